@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+
+
+namespace ClearDfuWrapper
+{
+	/// <summary>
+	/// Hidden helper window: zero opacity, disabled, borderless and kept off the taskbar. Its
+	/// handle is what the wrapper hands to SetNotificationWindow.
+	/// </summary>
+	public class ClearDfuForm : Form
+	{
+		public delegate void DeviceArrivalDelegate(string port, string linkInfo);
+
+		public delegate void DeviceRemovalDelegate(string port, string linkInfo);
+
+		public delegate void CustomEventDelegate(uint value, string message);
+
+		public delegate void AudioEventDelegate(uint id, uint value);
+
+
+
+		private DeviceArrivalDelegate DeviceArrivalEvent;
+
+		private DeviceRemovalDelegate DeviceRemovalEvent;
+
+		private CustomEventDelegate CustomEventEvent;
+
+		private AudioEventDelegate AudioEventEvent;
+
+		private System.ComponentModel.Container components;
+
+
+
+		public event DeviceArrivalDelegate DeviceArrival
+		{
+			// Synchronized locks on the instance, so concurrent add and remove calls cannot lose a
+			// handler.
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add
+			{
+				DeviceArrivalEvent = (DeviceArrivalDelegate)System.Delegate.Combine(DeviceArrivalEvent, value);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				DeviceArrivalEvent = (DeviceArrivalDelegate)System.Delegate.Remove(DeviceArrivalEvent, value);
+			}
+		}
+
+
+
+		[SpecialName]
+		protected void raise_DeviceArrival(string value0, string value1)
+		{
+			// Copying to a local keeps a handler removed on another thread after the null check
+			// from turning this into a null call.
+			DeviceArrivalDelegate deviceArrivalEvent = DeviceArrivalEvent;
+			if (deviceArrivalEvent != null)
+			{
+				deviceArrivalEvent(value0, value1);
+			}
+		}
+
+		public event DeviceRemovalDelegate DeviceRemoval
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add
+			{
+				DeviceRemovalEvent = (DeviceRemovalDelegate)System.Delegate.Combine(DeviceRemovalEvent, value);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				DeviceRemovalEvent = (DeviceRemovalDelegate)System.Delegate.Remove(DeviceRemovalEvent, value);
+			}
+		}
+
+
+
+		[SpecialName]
+		protected void raise_DeviceRemoval(string value0, string value1)
+		{
+			DeviceRemovalDelegate deviceRemovalEvent = DeviceRemovalEvent;
+			if (deviceRemovalEvent != null)
+			{
+				deviceRemovalEvent(value0, value1);
+			}
+		}
+
+
+
+
+		public event CustomEventDelegate CustomEvent
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add
+			{
+				CustomEventEvent = (CustomEventDelegate)System.Delegate.Combine(CustomEventEvent, value);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				CustomEventEvent = (CustomEventDelegate)System.Delegate.Remove(CustomEventEvent, value);
+			}
+		}
+
+		[SpecialName]
+		protected void raise_CustomEvent(uint value0, string value1)
+		{
+			CustomEventDelegate customEventEvent = CustomEventEvent;
+			if (customEventEvent != null)
+			{
+				customEventEvent(value0, value1);
+			}
+		}
+
+		public event AudioEventDelegate AudioEvent
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add
+			{
+				AudioEventEvent = (AudioEventDelegate)System.Delegate.Combine(AudioEventEvent, value);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				AudioEventEvent = (AudioEventDelegate)System.Delegate.Remove(AudioEventEvent, value);
+			}
+		}
+
+		[SpecialName]
+		protected void raise_AudioEvent(uint value0, uint value1)
+		{
+			AudioEventDelegate audioEventEvent = AudioEventEvent;
+			if (audioEventEvent != null)
+			{
+				audioEventEvent(value0, value1);
+			}
+		}
+
+
+
+
+		/// <summary>
+		/// num becomes true only once InitializeComponent returns. If it throws, the partly built
+		/// form is disposed before the exception escapes.
+		/// </summary>
+		public ClearDfuForm()
+		{
+			var num = false;
+			try
+			{
+				InitializeComponent();
+				num = true;
+			}
+			finally
+			{
+				if (!num)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		private void DisposeComponents()
+		{
+			if (components != null)
+			{
+				components.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			base.SuspendLayout();
+			AutoScaleDimensions = new SizeF(6f, 13f);
+			AutoScaleMode = AutoScaleMode.Font;
+			ClientSize = new Size(100, 100);
+			Enabled = false;
+			FormBorderStyle = FormBorderStyle.None;
+			Name = "ClearDfuForm";
+			Opacity = 0.0;
+			ShowIcon = false;
+			ShowInTaskbar = false;
+			Text = "ClearDfuForm";
+			TransparencyKey = SystemColors.Control;
+			ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// Owned components are released first. base.Dispose still runs in the finally block even
+		/// if that throws.
+		/// </summary>
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					DisposeComponents();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}

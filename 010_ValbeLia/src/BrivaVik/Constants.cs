@@ -1,0 +1,16 @@
+using System.Security.Cryptography;
+using Common;
+using SLFEncDec;
+
+namespace BrivaVik
+{
+	public partial class Constants
+	{
+		/// <summary>
+		/// Other partial parts cannot declare another parameterless constructor.
+		/// </summary>
+		public Constants()
+		{
+		}
+	}
+}

@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+
+namespace AlmeLia
+{
+  /// <summary>
+  /// Wraps one CROOM as packet and command type 50.
+  /// </summary>
+  public class CROOMCmd
+  {
+    #region Variables
+    /// <summary>
+    /// Created here so SetDefaultValues in the constructor has an instance to reset.
+    /// </summary>
+    private CROOM _ROOM = new CROOM();
+    #endregion
+    
+    #region Properties
+    /// <summary>
+    /// The ROOM class.
+    /// </summary>
+    public CROOM ROOM
+    {
+      get { return _ROOM; }
+      // Assigning shares the given instance rather than copying it.
+      set { _ROOM = value; }
+    }
+    #endregion
+    
+    #region Construction/Destruction
+    public CROOMCmd()
+    {
+      SetDefaultValues();
+    }
+    public CROOMCmd( CROOMCmd roomcmd ):this()
+    {
+      SetValues( roomcmd );
+    }
+    ~CROOMCmd()
+    {
+    }
+  #endregion
+
+    #region Public Methods
+    /// <summary>
+    /// This function causes the object to return to it's default settings.
+    /// </summary>
+    public virtual void SetDefaultValues()
+    {
+      ROOM.SetDefaultValues();
+      // A command defaults to ID 1.
+      ROOM.ID = 1;
+    }
+    /// <summary>
+    /// This function causes the object to use another's values.
+    /// </summary>
+    /// <param name="roomcmd">The object to copy values from.</param>
+    public void SetValues( CROOMCmd roomcmd )
+    {
+      // Copies into a new CROOM instead of sharing the source's. Listeners on the previous
+      // instance are left behind.
+      ROOM = new CROOM( roomcmd._ROOM );
+    }
+    /// <summary>
+    /// This function determines whether two objects have the same value.
+    /// </summary>
+    /// <param name="other">The value to compare to.</param>
+    /// <returns>True if Equal, False if not.</returns>
+    public override bool Equals( object other )
+    {
+      if ( other is CROOMCmd )
+      {
+        if ( !_ROOM.Equals( ( (CROOMCmd)other )._ROOM ) )
+          return false;
+      }
+      else
+        return false;
+      return true;
+    }
+    /// <summary>
+    /// The Hash function.
+    /// </summary>
+    /// <returns>The hash code.</returns>
+    public override int GetHashCode()
+    {
+      return base.GetHashCode();  // Just use the base.
+    }
+    
+    /// <summary>
+    /// This function detects if a parameter has a valid value.
+    /// </summary>
+    /// <returns>True if any value is valid, false if none are valid.</returns>
+    public virtual bool IsValid()
+    {
+      // Always true. The wrapped values are not checked here.
+      return true;
+    }
+    #endregion
+    #region Packet Access Methods
+    /// <summary>
+    /// The function gets the packet data.
+    /// </summary>
+    /// <param name="packet">The packet to get.</param>
+    /// <returns>True if successful, false if not.</returns>
+    public virtual C1Packet.SPacket GetPacketData()
+    {
+      C1Packet.SPacket packet;
+
+      // Type 50 must match SetPacketData and GetEPACommandTypeString.
+      C1Packet.InitPacket( out packet, 50, (byte)C1Packet.ePayloadID.Version2 );
+      
+      C1Packet.SPayload payload;
+      // The whole CROOM payload becomes the packet's only content.
+      _ROOM.GetPayloadData( out payload );
+      
+      uint uiIndex = 0;
+      uint uiDataLength = payload.Header.PayloadLength;
+      packet.Payload.Payload = new byte[uiDataLength];
+      
+      C1Packet.PayloadToByteArray( payload ).CopyTo( packet.Payload.Payload, uiIndex );
+      uiIndex += payload.Header.PayloadLength;
+      
+      C1Packet.CalculatePacketLength( ref packet );
+
+      return packet;
+    }
+    
+    /// <summary>
+    /// The function sets the payload data.
+    /// </summary>
+    /// <param name="packet">The packet used to set the data.</param>
+    /// <returns>True if successful, false if not.</returns>
+    public virtual bool SetPacketData( C1Packet.SPacket packet )
+    {
+      bool bRet = true;
+
+      // Only type 50 packets are accepted. Others return false with nothing changed.
+      if ( packet.Payload.Header.PayloadType == 50 )       
+      {
+        try
+        {
+          uint uiIndex = 0;
+          C1Packet.SPayload payloadROOM = C1Packet.ByteArrayToPayload( packet.Payload.Payload, ref uiIndex );
+          
+          // The returned bool reflects only the type check and unpacking. This call's result is
+          // not consulted.
+          ROOM.SetPayloadData( payloadROOM );
+      }
+      catch
+      {
+        bRet = false;
+      }
+      }
+      else
+      {
+        bRet = false;
+      }
+      
+      return bRet;
+    }
+    #endregion 
+    #region Other Access Methods
+    /// <summary>
+    /// The function gets the EPA command type string.
+    /// </summary>
+    /// <param name="commandType">The command type string.</param>
+    public virtual void GetEPACommandTypeString( ref string commandType )
+    {
+      // Same code as the packet type set in GetPacketData.
+      commandType = ( 50 ).ToString();
+    }
+    /// <summary>
+    /// The function gets the EPA command payload length.
+    /// </summary>
+    /// <param name="payloadLength">The maximum payload length string.</param>
+    public virtual void GetEPACommandPayloadLength( ref string payloadLength )
+    {
+      _ROOM.GetEPAPayloadLength( ref payloadLength );
+    }
+    /// <summary>
+    /// The function gets the EPA command payload.
+    /// </summary>
+    /// <param name="payload">The payload string.</param>
+    public virtual void GetEPACommandPayload( ref string payload )
+    {
+      // Cleared first, so the result holds only this command's payload.
+      payload = String.Empty;
+      
+      _ROOM.GetEPACommandPayload(  ref payload );
+    }
+    /// <summary>
+    /// The function gets the EPA command payload.
+    /// </summary>
+    /// <param name="payload">The payload string.</param>
+    public virtual void SetEPACommandPayload( string payload )
+    {
+      _ROOM.SetEPACommandPayload( payload );
+    }
+    #endregion
+    #region Helper Methods
+    public bool ROOMEquals( CROOM other )
+    {
+      return _ROOM.Equals( other );
+    }
+    #endregion
+  }
+}

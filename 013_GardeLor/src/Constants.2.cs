@@ -1,0 +1,11 @@
+#define TRACE
+
+using System.Diagnostics.CodeAnalysis;
+
+
+namespace GardeLor
+{
+    public partial class Constants
+    {
+    }
+}
