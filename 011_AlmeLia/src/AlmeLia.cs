@@ -3,8 +3,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Text;
 
-using C1Protocol;
-using static C1Packet;
+using static AlmeLia.C1Packet;
 
 namespace AlmeLia
 {

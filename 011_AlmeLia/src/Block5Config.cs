@@ -5,11 +5,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows;
 
-using NetSupportDotNet;
-using libRoomR;
-using EPAInterface;
-using OIDInterface;
-using DeviceInterface;
 
 namespace AlmeLia
 {

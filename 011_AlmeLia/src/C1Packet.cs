@@ -5,10 +5,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 
-using SLF;
-using SLF.Extensions;
-using SLF.Web.Helpers;
-using SLF.CLRMath;
 
 using Xml = System.Xml.Linq;
 

@@ -3,9 +3,7 @@ using System.Text;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using C1CoreLibraryTCPIP_VS2012;
-using C1Packet;
-using C1Payload;
+using static AlmeLia.C1Packet;
 
 namespace AlmeLia
 {

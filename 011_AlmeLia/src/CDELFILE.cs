@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using C1Threads;
-using C1Log;
 namespace AlmeLia
 {
  /// <summary>

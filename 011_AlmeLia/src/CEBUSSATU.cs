@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
 
-using CoolPhysical;
-using Brands;
 
-using static C1Packet;
+using static AlmeLia.C1Packet;
 
 namespace AlmeLia
 {

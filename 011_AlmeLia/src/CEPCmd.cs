@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AlmeLia;
-using DataManagement;
 
 namespace AlmeLia
 {

@@ -3,7 +3,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.ComponentModel;
-using TorlaRex;
 
 namespace AlmeLia
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Text;
-using Crestron.RoomR.Packet;
 
 namespace AlmeLia
 {

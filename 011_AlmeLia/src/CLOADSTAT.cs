@@ -6,8 +6,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-using C1PacketEPAV5;
-using C5Parameter;
 
 namespace AlmeLia
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using RoomR_V7;
 
 namespace AlmeLia
 {

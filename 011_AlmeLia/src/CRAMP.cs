@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using SharedResource;
 
 namespace AlmeLia
 {
@@ -785,25 +784,25 @@ namespace AlmeLia
 		/// </summary>
 		/// <param name="payload">The returned TP payload containing the property values of this instance</param>
 		/// <returns>true if gathering property values into the TP payload was successful, false if not</returns>
-		public virtual bool GetPayloadData(out SharedResource.C1Packet.SPayload payload)
+		public virtual bool GetPayloadData(out AlmeLia.C1Packet.SPayload payload)
 		{
 			bool functionReturnValue = true;
 			// The type written here must match the type SetPayloadData checks for, or the payload
 			// will be rejected on read.
-			SharedResource.C1Packet.InitPayload(out payload, (UInt16)1672, (byte)2);	// payload for RAMP Component Type
+			AlmeLia.C1Packet.InitPayload(out payload, (UInt16)1672, (byte)2);	// payload for RAMP Component Type
 			try
 			{
 				// Create payload for RAMP_GN
-				SharedResource.C1Packet.SPayload ramp_gn_payload = SharedResource.C1Packet.CreateStringPayload(_RAMP.RAMP_GN, 0);
+				AlmeLia.C1Packet.SPayload ramp_gn_payload = AlmeLia.C1Packet.CreateStringPayload(_RAMP.RAMP_GN, 0);
 
 				// Create payload for RAMP_PVG
-				SharedResource.C1Packet.SPayload ramp_pvg_payload = SharedResource.C1Packet.CreateStringPayload(_RAMP.RAMP_PVG, 0);
+				AlmeLia.C1Packet.SPayload ramp_pvg_payload = AlmeLia.C1Packet.CreateStringPayload(_RAMP.RAMP_PVG, 0);
 
 				// Create payload for RAMP_MSG
-				SharedResource.C1Packet.SPayload ramp_msg_payload = SharedResource.C1Packet.CreateStringPayload(_RAMP.RAMP_MSG, 0);
+				AlmeLia.C1Packet.SPayload ramp_msg_payload = AlmeLia.C1Packet.CreateStringPayload(_RAMP.RAMP_MSG, 0);
 
 				// Create payload for Label
-				SharedResource.C1Packet.SPayload label_payload = SharedResource.C1Packet.CreateStringPayload(_RAMP.Label, 0);
+				AlmeLia.C1Packet.SPayload label_payload = AlmeLia.C1Packet.CreateStringPayload(_RAMP.Label, 0);
 
 				UInt32 j = 0;
 				// Buffer size is 6 numeric slots × 16 = 96 bytes, plus 4 for ID, giving 100 bytes,
@@ -832,7 +831,7 @@ namespace AlmeLia
 				BitConverter.GetBytes((float)_RAMP.RAMP_GNL).CopyTo(payload.Payload, j);
 				j += sizeof(decimal);
 				// Payload data for RAMP_GN
-				SharedResource.C1Packet.PayloadToByteArray(ramp_gn_payload).CopyTo(payload.Payload, j);
+				AlmeLia.C1Packet.PayloadToByteArray(ramp_gn_payload).CopyTo(payload.Payload, j);
 				// The offset advances by the header's PayloadLength, the same figure counted into
 				// length above. If the two diverge, later fields land at the wrong place or
 				// overrun the buffer.
@@ -841,7 +840,7 @@ namespace AlmeLia
 				BitConverter.GetBytes((float)_RAMP.RAMP_PVGL).CopyTo(payload.Payload, j);
 				j += sizeof(decimal);
 				// Payload data for RAMP_PVG
-				SharedResource.C1Packet.PayloadToByteArray(ramp_pvg_payload).CopyTo(payload.Payload, j);
+				AlmeLia.C1Packet.PayloadToByteArray(ramp_pvg_payload).CopyTo(payload.Payload, j);
 				j += ramp_pvg_payload.Header.PayloadLength;
 				// Payload data for RAMP_PVR
 				BitConverter.GetBytes((float)_RAMP.RAMP_PVR).CopyTo(payload.Payload, j);
@@ -850,17 +849,17 @@ namespace AlmeLia
 				BitConverter.GetBytes((float)_RAMP.RAMP_MSGL).CopyTo(payload.Payload, j);
 				j += sizeof(decimal);
 				// Payload data for RAMP_MSG
-				SharedResource.C1Packet.PayloadToByteArray(ramp_msg_payload).CopyTo(payload.Payload, j);
+				AlmeLia.C1Packet.PayloadToByteArray(ramp_msg_payload).CopyTo(payload.Payload, j);
 				j += ramp_msg_payload.Header.PayloadLength;
 				// Payload data for ID
 				BitConverter.GetBytes(_RAMP.ID).CopyTo(payload.Payload, j);
 				j += sizeof(UInt32);
 				// Payload data for Label
-				SharedResource.C1Packet.PayloadToByteArray(label_payload).CopyTo(payload.Payload, j);
+				AlmeLia.C1Packet.PayloadToByteArray(label_payload).CopyTo(payload.Payload, j);
 				j += label_payload.Header.PayloadLength;
 
 				// Calculate payload length so it is up to date
-				SharedResource.C1Packet.CalculatePayloadLength(ref payload);
+				AlmeLia.C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch
 			{
@@ -874,7 +873,7 @@ namespace AlmeLia
 		/// </summary>
 		/// <param name="payload">The TP payload containing the property values</param>
 		/// <returns>true if retrieving the property values from the TP payload was successful, false if not</returns>
-		public virtual bool SetPayloadData(SharedResource.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+		public virtual bool SetPayloadData(AlmeLia.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool functionReturnValue = true;
 			// Payloads of any other type are rejected without touching any field. 1672 is the same
@@ -898,13 +897,13 @@ namespace AlmeLia
 					RAMP_GNL = (decimal)BitConverter.ToSingle(payload.Payload, (int)i);
 					i += sizeof(decimal);
 					// Payload data for RAMP_GN
-					SharedResource.C1Packet.SPayload ramp_gn_payload = SharedResource.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
+					AlmeLia.C1Packet.SPayload ramp_gn_payload = AlmeLia.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
 					RAMP_GN = Encoding.UTF8.GetString(ramp_gn_payload.Payload);
 					// Payload data for RAMP_PVGL
 					RAMP_PVGL = (decimal)BitConverter.ToSingle(payload.Payload, (int)i);
 					i += sizeof(decimal);
 					// Payload data for RAMP_PVG
-					SharedResource.C1Packet.SPayload ramp_pvg_payload = SharedResource.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
+					AlmeLia.C1Packet.SPayload ramp_pvg_payload = AlmeLia.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
 					RAMP_PVG = Encoding.UTF8.GetString(ramp_pvg_payload.Payload);
 					// Payload data for RAMP_PVR
 					RAMP_PVR = (decimal)BitConverter.ToSingle(payload.Payload, (int)i);
@@ -913,13 +912,13 @@ namespace AlmeLia
 					RAMP_MSGL = (decimal)BitConverter.ToSingle(payload.Payload, (int)i);
 					i += sizeof(decimal);
 					// Payload data for RAMP_MSG
-					SharedResource.C1Packet.SPayload ramp_msg_payload = SharedResource.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
+					AlmeLia.C1Packet.SPayload ramp_msg_payload = AlmeLia.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
 					RAMP_MSG = Encoding.UTF8.GetString(ramp_msg_payload.Payload);
 					// Payload data for ID
 					if (!isCopy) ID = BitConverter.ToUInt32(payload.Payload, (int)i);
 					i += sizeof(UInt32);
 					// Payload data for Label
-					SharedResource.C1Packet.SPayload label_payload = SharedResource.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
+					AlmeLia.C1Packet.SPayload label_payload = AlmeLia.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
 					Label = Encoding.UTF8.GetString(label_payload.Payload);
 
 					// Notifications are re-enabled only on this path, that is, only when they were
@@ -1072,21 +1071,21 @@ namespace AlmeLia
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// RAMP_EPT - We need to convert the number to 2 ascii bytes
-			payload += (SharedResource.C1Packet.ConvertNumberToString(RAMP_EPT, RAMP_EPT_MaxParameterSize, RAMP_EPT.ToString().Length));
+			payload += (AlmeLia.C1Packet.ConvertNumberToString(RAMP_EPT, RAMP_EPT_MaxParameterSize, RAMP_EPT.ToString().Length));
 			// RAMP_EPN - We need to convert the number to 4 ascii bytes
-			payload += (SharedResource.C1Packet.ConvertNumberToString(RAMP_EPN, RAMP_EPN_MaxParameterSize, RAMP_EPN.ToString().Length));
+			payload += (AlmeLia.C1Packet.ConvertNumberToString(RAMP_EPN, RAMP_EPN_MaxParameterSize, RAMP_EPN.ToString().Length));
 			// RAMP_GNL - We need to convert the number to 4 ascii bytes
-			payload += (SharedResource.C1Packet.ConvertNumberToString(RAMP_GNL, RAMP_GNL_MaxParameterSize, RAMP_GNL.ToString().Length));
+			payload += (AlmeLia.C1Packet.ConvertNumberToString(RAMP_GNL, RAMP_GNL_MaxParameterSize, RAMP_GNL.ToString().Length));
 			// RAMP_GN - We need to convert the number to 0 ascii bytes
 			payload += RAMP_GN;
 			// RAMP_PVGL - We need to convert the number to 4 ascii bytes
-			payload += (SharedResource.C1Packet.ConvertNumberToString(RAMP_PVGL, RAMP_PVGL_MaxParameterSize, RAMP_PVGL.ToString().Length));
+			payload += (AlmeLia.C1Packet.ConvertNumberToString(RAMP_PVGL, RAMP_PVGL_MaxParameterSize, RAMP_PVGL.ToString().Length));
 			// RAMP_PVG - We need to convert the number to 0 ascii bytes
 			payload += RAMP_PVG;
 			// RAMP_PVR - We need to convert the number to 10 ascii bytes
-			payload += (SharedResource.C1Packet.ConvertNumberToString(RAMP_PVR, RAMP_PVR_MaxParameterSize, RAMP_PVR.ToString().Length));
+			payload += (AlmeLia.C1Packet.ConvertNumberToString(RAMP_PVR, RAMP_PVR_MaxParameterSize, RAMP_PVR.ToString().Length));
 			// RAMP_MSGL - We need to convert the number to 4 ascii bytes
-			payload += (SharedResource.C1Packet.ConvertNumberToString(RAMP_MSGL, RAMP_MSGL_MaxParameterSize, RAMP_MSGL.ToString().Length));
+			payload += (AlmeLia.C1Packet.ConvertNumberToString(RAMP_MSGL, RAMP_MSGL_MaxParameterSize, RAMP_MSGL.ToString().Length));
 			// RAMP_MSG - We need to convert the number to 0 ascii bytes
 			payload += RAMP_MSG;
 		}
@@ -1103,11 +1102,11 @@ namespace AlmeLia
 			int cmdBegin = 0;	// The starting position of the parsed string
 
 			// RAMP_EPT
-			RAMP_EPT = SharedResource.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_EPT_MaxParameterSize);
+			RAMP_EPT = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_EPT_MaxParameterSize);
 			// RAMP_EPN
-			RAMP_EPN = SharedResource.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_EPN_MaxParameterSize);
+			RAMP_EPN = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_EPN_MaxParameterSize);
 			// RAMP_GNL
-			RAMP_GNL = SharedResource.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_GNL_MaxParameterSize);
+			RAMP_GNL = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_GNL_MaxParameterSize);
 			// RAMP_GN
 			Int32 strLength = 0;
 			// The string length comes from the RAMP_GNL property, not from the raw parsed number.
@@ -1121,15 +1120,15 @@ namespace AlmeLia
 			// padded text keeps the following fields aligned.
 			cmdBegin += strLength;
 			// RAMP_PVGL
-			RAMP_PVGL = SharedResource.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_PVGL_MaxParameterSize);
+			RAMP_PVGL = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_PVGL_MaxParameterSize);
 			// RAMP_PVG
 			strLength = Convert.ToInt32(RAMP_PVGL);
 			RAMP_PVG = payload.Substring(cmdBegin, strLength).Trim('\0');
 			cmdBegin += strLength;
 			// RAMP_PVR
-			RAMP_PVR = SharedResource.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_PVR_MaxParameterSize);
+			RAMP_PVR = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_PVR_MaxParameterSize);
 			// RAMP_MSGL
-			RAMP_MSGL = SharedResource.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_MSGL_MaxParameterSize);
+			RAMP_MSGL = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref cmdBegin, RAMP_MSGL_MaxParameterSize);
 			// RAMP_MSG
 			strLength = Convert.ToInt32(RAMP_MSGL);
 			RAMP_MSG = payload.Substring(cmdBegin, strLength).Trim('\0');

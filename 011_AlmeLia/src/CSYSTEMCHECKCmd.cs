@@ -1,7 +1,5 @@
 using System;
  
-using EPATimp2RoomR_V7;
-using EPACommand;
 
 namespace AlmeLia
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using RoomR_V7;
 using System.Runtime.InteropServices;
 
 

@@ -1,4 +1,4 @@
-using System;using System.Collections;using System.Collections.Generic;using System.IO;using System.Linq;using System.Runtime.InteropServices;using System.Text;using ComPortLib;using System.Xml.Linq;using System.ComponentModel;
+using System;using System.Collections;using System.Collections.Generic;using System.IO;using System.Linq;using System.Runtime.InteropServices;using System.Text;using System.Xml.Linq;using System.ComponentModel;
 namespace AlmeLia
 {
 /// <summary>

@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Text;
-using C1Packet;
-using C1ObjectLibrary;
-using SafeSlfRemoting;
-using RoomR;
+using static AlmeLia.C1Packet;
 
 
 namespace AlmeLia

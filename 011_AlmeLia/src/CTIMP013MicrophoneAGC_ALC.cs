@@ -1,4 +1,3 @@
-using IXDEZO;
 
 using System;
 using System.ComponentModel;

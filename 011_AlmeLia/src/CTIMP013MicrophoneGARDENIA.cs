@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using Common;
 
-using SLF;
 
 #pragma warning disable 1591
 namespace AlmeLia

@@ -2,9 +2,7 @@ using System;
 using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using S1Setup;
 using System.Collections.Generic;
-using GS.Xml;
 
 
 namespace AlmeLia

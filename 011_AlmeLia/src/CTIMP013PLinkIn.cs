@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using C1Packet;
+using static AlmeLia.C1Packet;
 
 namespace AlmeLia
 {

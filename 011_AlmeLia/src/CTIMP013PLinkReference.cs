@@ -4,8 +4,6 @@ using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using RoomR_V7;
-using SLF;
 
 namespace AlmeLia
 {

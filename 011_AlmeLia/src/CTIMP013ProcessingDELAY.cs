@@ -1,7 +1,6 @@
 using System;
 
 using AlmeLia;
-using Language;
 
 namespace AlmeLia
     {

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using RoomR_V7.Models;
-using Utilities;
 namespace AlmeLia
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Text;
 using System.Runtime.InteropServices;
 
-using T1Plugin;
 
 namespace AlmeLia
 {
@@ -963,15 +962,15 @@ namespace AlmeLia
 			return ret;
 		}
 
-		public virtual bool GetPayloadData(out CommonNL.C1Packet.SPayload payload)
+		public virtual bool GetPayloadData(out AlmeLia.C1Packet.SPayload payload)
 		{
 			bool ret = true;
 
-			CommonNL.C1Packet.InitPayload(out payload, 1005, 2);
+			AlmeLia.C1Packet.InitPayload(out payload, 1005, 2);
 			try
 			{
-				CommonNL.C1Packet.SPayload FILTER_11_ALL_Payload = CommonNL.C1Packet.CreateStringPayload(_TIMP013ProcessingFILTER_11.FILTER_11_ALL, 0);
-				CommonNL.C1Packet.SPayload Label_Payload = CommonNL.C1Packet.CreateStringPayload(_TIMP013ProcessingFILTER_11.Label, 0);
+				AlmeLia.C1Packet.SPayload FILTER_11_ALL_Payload = AlmeLia.C1Packet.CreateStringPayload(_TIMP013ProcessingFILTER_11.FILTER_11_ALL, 0);
+				AlmeLia.C1Packet.SPayload Label_Payload = AlmeLia.C1Packet.CreateStringPayload(_TIMP013ProcessingFILTER_11.Label, 0);
 
 
 				uint currentLocation = 0;
@@ -990,11 +989,11 @@ namespace AlmeLia
 				BitConverter.GetBytes((float)_TIMP013ProcessingFILTER_11.FILTER_11_GAIN).CopyTo(payload.Payload, currentLocation); currentLocation += 16;
 				BitConverter.GetBytes((float)_TIMP013ProcessingFILTER_11.FILTER_11_BW).CopyTo(payload.Payload, currentLocation); currentLocation += 16;
 				payload.Payload[currentLocation++] = _TIMP013ProcessingFILTER_11.FILTER_11_ENABLE;
-				CommonNL.C1Packet.PayloadToByteArray(FILTER_11_ALL_Payload).CopyTo(payload.Payload, currentLocation); currentLocation += FILTER_11_ALL_Payload.Header.PayloadLength;
+				AlmeLia.C1Packet.PayloadToByteArray(FILTER_11_ALL_Payload).CopyTo(payload.Payload, currentLocation); currentLocation += FILTER_11_ALL_Payload.Header.PayloadLength;
 				BitConverter.GetBytes(_TIMP013ProcessingFILTER_11.ID).CopyTo(payload.Payload, currentLocation); currentLocation += 4;
-				CommonNL.C1Packet.PayloadToByteArray(Label_Payload).CopyTo(payload.Payload, currentLocation); currentLocation += Label_Payload.Header.PayloadLength;
+				AlmeLia.C1Packet.PayloadToByteArray(Label_Payload).CopyTo(payload.Payload, currentLocation); currentLocation += Label_Payload.Header.PayloadLength;
 
-				CommonNL.C1Packet.CalculatePayloadLength(ref payload);
+				AlmeLia.C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch
 			{
@@ -1005,7 +1004,7 @@ namespace AlmeLia
 			return ret;
 		}
 
-		public virtual bool SetPayloadData(CommonNL.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+		public virtual bool SetPayloadData(AlmeLia.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool ret = true;
 
@@ -1033,7 +1032,7 @@ namespace AlmeLia
 					FILTER_11_ENABLE = payload.Payload[currentLocation++];
 					// ByteArrayToPayload moves currentLocation past the nested string payload, so
 					// the ID read below starts after it.
-					CommonNL.C1Packet.SPayload FILTER_11_ALL_Payload = CommonNL.C1Packet.ByteArrayToPayload(payload.Payload, ref currentLocation);
+					AlmeLia.C1Packet.SPayload FILTER_11_ALL_Payload = AlmeLia.C1Packet.ByteArrayToPayload(payload.Payload, ref currentLocation);
 					FILTER_11_ALL = Encoding.UTF8.GetString(FILTER_11_ALL_Payload.Payload);
 					// With isCopy set, this instance keeps its own ID. The offset still moves past
 					// the 4 ID bytes, so the Label is read from the right place.
@@ -1042,7 +1041,7 @@ namespace AlmeLia
 						ID = BitConverter.ToUInt32(payload.Payload, (int)currentLocation);
 					}
 					currentLocation += 4;
-					CommonNL.C1Packet.SPayload Label_Payload = CommonNL.C1Packet.ByteArrayToPayload(payload.Payload, ref currentLocation);
+					AlmeLia.C1Packet.SPayload Label_Payload = AlmeLia.C1Packet.ByteArrayToPayload(payload.Payload, ref currentLocation);
 					Label = Encoding.UTF8.GetString(Label_Payload.Payload);
 
 					if (!sendNotifications)
@@ -1145,11 +1144,11 @@ namespace AlmeLia
 		{
 			// The widths come from the MaxParameterSize constants. SetIXDEZOCommandPayload
 			// depends on this exact order.
-			payload += CommonNL.C1Packet.ConvertNumberToString(FILTER_11_TYPE, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
-			payload += CommonNL.C1Packet.ConvertNumberToString(FILTER_11_FCY, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_FCY_MaxParameterSize, FILTER_11_FCY.ToString().Length);
-			payload += CommonNL.C1Packet.ConvertNumberToString(FILTER_11_GAIN, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_GAIN_MaxParameterSize, FILTER_11_GAIN.ToString().Length);
-			payload += CommonNL.C1Packet.ConvertNumberToString(FILTER_11_BW, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_BW_MaxParameterSize, FILTER_11_BW.ToString().Length);
-			payload += CommonNL.C1Packet.ConvertNumberToString(FILTER_11_ENABLE, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
+			payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_11_TYPE, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
+			payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_11_FCY, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_FCY_MaxParameterSize, FILTER_11_FCY.ToString().Length);
+			payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_11_GAIN, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_GAIN_MaxParameterSize, FILTER_11_GAIN.ToString().Length);
+			payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_11_BW, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_BW_MaxParameterSize, FILTER_11_BW.ToString().Length);
+			payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_11_ENABLE, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
 			// ALL is appended as is, with at most 3 characters as its setter allows.
 			payload += FILTER_11_ALL;
 		}
@@ -1159,11 +1158,11 @@ namespace AlmeLia
 			int currentLocation = 0;
 			// Fields are read in the same order and at the same fixed widths that
 			// GetIXDEZOCommandPayload writes them: 3, 10, 7, 7 and 6 characters, then 3 for ALL.
-			FILTER_11_TYPE = Convert.ToByte(CommonNL.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_TYPE_MaxParameterSize));
-			FILTER_11_FCY = CommonNL.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_FCY_MaxParameterSize);
-			FILTER_11_GAIN = CommonNL.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_GAIN_MaxParameterSize);
-			FILTER_11_BW = CommonNL.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_BW_MaxParameterSize);
-			FILTER_11_ENABLE = Convert.ToByte(CommonNL.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_ENABLE_MaxParameterSize));
+			FILTER_11_TYPE = Convert.ToByte(AlmeLia.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_TYPE_MaxParameterSize));
+			FILTER_11_FCY = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_FCY_MaxParameterSize);
+			FILTER_11_GAIN = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_GAIN_MaxParameterSize);
+			FILTER_11_BW = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_BW_MaxParameterSize);
+			FILTER_11_ENABLE = Convert.ToByte(AlmeLia.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_ENABLE_MaxParameterSize));
 			// Substring throws if fewer than 3 characters remain. NUL padding is trimmed before
 			// the setter's length check.
 			FILTER_11_ALL = payload.Substring(currentLocation, 3).Trim(new char[] { '\0' });

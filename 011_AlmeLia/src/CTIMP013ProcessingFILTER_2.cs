@@ -5,7 +5,6 @@ using System.Text;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 
-using IGenericProtocol;
 namespace AlmeLia
 {
     public class CTIMP013ProcessingFILTER_2 : INotifyPropertyChanged

@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using C1UnitStructures;
-using C1CommandMap;
-using C1Controls;
-using C1Data;
-using IXDEZOAutomationMappings;
-using IXDEZODataObjects;
-using LANCommunication;
 
 namespace AlmeLia
 {

@@ -1,4 +1,3 @@
-using C1ProtocolPacket;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

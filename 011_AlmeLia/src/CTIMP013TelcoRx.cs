@@ -4,7 +4,6 @@ using System.Text;
 using System.ComponentModel;
 using System.IO.Ports;
 using System.Net.Sockets;
-using SLF;
 
 namespace AlmeLia
 {

@@ -5,8 +5,6 @@ using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using SLF;
-using TDEvent;
 
 namespace AlmeLia
 {

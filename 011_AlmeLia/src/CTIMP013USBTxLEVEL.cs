@@ -4,8 +4,7 @@ using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using C1Common;
-using C1Packet;
+using static AlmeLia.C1Packet;
 
 namespace AlmeLia 
 {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using SLF;
 using Common;
-using EPA;
 
 namespace AlmeLia
 {

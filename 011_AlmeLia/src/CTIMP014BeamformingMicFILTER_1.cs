@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using Global;
 
-using C1Packet;
+using static AlmeLia.C1Packet;
 
 namespace AlmeLia {
     /// <summary>

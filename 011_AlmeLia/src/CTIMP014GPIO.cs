@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
 using Common;
-using SLF;
-using SLF_Strings;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 

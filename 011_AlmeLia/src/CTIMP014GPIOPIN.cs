@@ -5,9 +5,7 @@ using System.Xml.Serialization;
 
 
 
-using SLF;
 using Common;
-using SLF_Strings;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 

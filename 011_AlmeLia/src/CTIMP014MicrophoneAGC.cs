@@ -5,8 +5,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using ControlFactory;
-using Has.Net;
 using System.Media;
 
 namespace AlmeLia

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
 using System;
-using SLF.c1Packet;
 
 namespace AlmeLia
 {

@@ -2,8 +2,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Common;
-using SLF.DataFunctions;
-using SLF.NewTelnetClient2;
 using System.ComponentModel;
 using System.Text;
 

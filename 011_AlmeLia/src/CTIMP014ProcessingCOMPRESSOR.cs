@@ -1,4 +1,3 @@
-using DradeTro.Technologies;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

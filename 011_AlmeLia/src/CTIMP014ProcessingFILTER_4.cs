@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using RoomR;
-using EPAUDP;
 
 namespace AlmeLia
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Text;
-using LibG3PacketSLN2;
 
 namespace AlmeLia
 {
@@ -765,18 +764,18 @@ namespace AlmeLia
                     IsValidLabel(_TIMP014ProcessingFILTER_5.Label));
         }
         //get payload data
-        public virtual bool GetPayloadData(out LibG3PacketSLN2.C1Packet.SPayload payload)
+        public virtual bool GetPayloadData(out AlmeLia.C1Packet.SPayload payload)
         {
             bool rc = true;
             uint index = 0;
 
             //initialize the payload
-            LibG3PacketSLN2.C1Packet.InitPayload(out payload, 1017, 2);
+            AlmeLia.C1Packet.InitPayload(out payload, 1017, 2);
             try
             {
                 //create payload for the variable size strings
-                LibG3PacketSLN2.C1Packet.SPayload FILTER_5_ALL_Payload = LibG3PacketSLN2.C1Packet.CreateStringPayload(_TIMP014ProcessingFILTER_5.FILTER_5_ALL);
-                LibG3PacketSLN2.C1Packet.SPayload Label_Payload = LibG3PacketSLN2.C1Packet.CreateStringPayload(_TIMP014ProcessingFILTER_5.Label);
+                AlmeLia.C1Packet.SPayload FILTER_5_ALL_Payload = AlmeLia.C1Packet.CreateStringPayload(_TIMP014ProcessingFILTER_5.FILTER_5_ALL);
+                AlmeLia.C1Packet.SPayload Label_Payload = AlmeLia.C1Packet.CreateStringPayload(_TIMP014ProcessingFILTER_5.Label);
                 // The fixed part is 1 + 3*16 + 1 + 4 = 54 bytes. The two string payloads add their
                 // header lengths, so strings taking a and b bytes give 54 + a + b. This sum must
                 // stay in step with the index advances below.
@@ -794,16 +793,16 @@ namespace AlmeLia
                 System.BitConverter.GetBytes((float)_TIMP014ProcessingFILTER_5.FILTER_5_GAIN).CopyTo(payload.Payload, index); index += 16;
                 System.BitConverter.GetBytes((float)_TIMP014ProcessingFILTER_5.FILTER_5_BW).CopyTo(payload.Payload, index); index += 16;
                 payload.Payload[index++] = _TIMP014ProcessingFILTER_5.FILTER_5_ENABLE;
-                LibG3PacketSLN2.C1Packet.PayloadToByteArray(FILTER_5_ALL_Payload).CopyTo(payload.Payload, index);
+                AlmeLia.C1Packet.PayloadToByteArray(FILTER_5_ALL_Payload).CopyTo(payload.Payload, index);
                 // The index moves by the header's PayloadLength, the same figure used for
                 // payloadSize, so ID lands right after the string bytes.
                 index += FILTER_5_ALL_Payload.Header.PayloadLength;
                 System.BitConverter.GetBytes(_TIMP014ProcessingFILTER_5.ID).CopyTo(payload.Payload, index); index += 4;
-                LibG3PacketSLN2.C1Packet.PayloadToByteArray(Label_Payload).CopyTo(payload.Payload, index);
+                AlmeLia.C1Packet.PayloadToByteArray(Label_Payload).CopyTo(payload.Payload, index);
                 index += Label_Payload.Header.PayloadLength;
 
                 //recalculate the payload length based on the size of the payload array
-                LibG3PacketSLN2.C1Packet.CalculatePayloadLength(ref payload);
+                AlmeLia.C1Packet.CalculatePayloadLength(ref payload);
             }
             catch
             {
@@ -814,7 +813,7 @@ namespace AlmeLia
             return (rc);
         }
         //set payload data
-        public virtual bool SetPayloadData(LibG3PacketSLN2.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+        public virtual bool SetPayloadData(AlmeLia.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool rc = true;
             uint index = 0;
@@ -844,7 +843,7 @@ namespace AlmeLia
                     FILTER_5_BW = (decimal)System.BitConverter.ToSingle(payload.Payload, (int)index);
                     index += 16;
                     FILTER_5_ENABLE = payload.Payload[index++];
-                    LibG3PacketSLN2.C1Packet.SPayload FILTER_5_ALL_Payload = LibG3PacketSLN2.C1Packet.ByteArrayToPayload(payload.Payload, ref index);
+                    AlmeLia.C1Packet.SPayload FILTER_5_ALL_Payload = AlmeLia.C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     // The decoded text goes through the setter, so text longer than 3 characters
                     // leaves the previous value in place.
                     FILTER_5_ALL = System.Text.Encoding.UTF8.GetString(FILTER_5_ALL_Payload.Payload);
@@ -855,7 +854,7 @@ namespace AlmeLia
                         ID = System.BitConverter.ToUInt32(payload.Payload, (int)index);
                     }
                     index += 4;
-                    LibG3PacketSLN2.C1Packet.SPayload Label_Payload = LibG3PacketSLN2.C1Packet.ByteArrayToPayload(payload.Payload, ref index);
+                    AlmeLia.C1Packet.SPayload Label_Payload = AlmeLia.C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     Label = System.Text.Encoding.UTF8.GetString(Label_Payload.Payload);
                     if(sendNotifications == false)
                     {
@@ -961,11 +960,11 @@ namespace AlmeLia
         {
             // Each number gets a field of its MaxParameterSize width (3, 10, 7, 7, 6). The third
             // argument is the length of its default text form.
-            payload += LibG3PacketSLN2.C1Packet.ConvertNumberToString(FILTER_5_TYPE, FILTER_5_TYPE_MaxParameterSize, FILTER_5_TYPE.ToString().Length);
-            payload += LibG3PacketSLN2.C1Packet.ConvertNumberToString(FILTER_5_FCY, FILTER_5_FCY_MaxParameterSize, FILTER_5_FCY.ToString().Length);
-            payload += LibG3PacketSLN2.C1Packet.ConvertNumberToString(FILTER_5_GAIN, FILTER_5_GAIN_MaxParameterSize, FILTER_5_GAIN.ToString().Length);
-            payload += LibG3PacketSLN2.C1Packet.ConvertNumberToString(FILTER_5_BW, FILTER_5_BW_MaxParameterSize, FILTER_5_BW.ToString().Length);
-            payload += LibG3PacketSLN2.C1Packet.ConvertNumberToString(FILTER_5_ENABLE, FILTER_5_ENABLE_MaxParameterSize, FILTER_5_ENABLE.ToString().Length);
+            payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_5_TYPE, FILTER_5_TYPE_MaxParameterSize, FILTER_5_TYPE.ToString().Length);
+            payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_5_FCY, FILTER_5_FCY_MaxParameterSize, FILTER_5_FCY.ToString().Length);
+            payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_5_GAIN, FILTER_5_GAIN_MaxParameterSize, FILTER_5_GAIN.ToString().Length);
+            payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_5_BW, FILTER_5_BW_MaxParameterSize, FILTER_5_BW.ToString().Length);
+            payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_5_ENABLE, FILTER_5_ENABLE_MaxParameterSize, FILTER_5_ENABLE.ToString().Length);
             // FILTER_5_ALL is appended as it stands, with no padding to its 3-character width.
             payload += FILTER_5_ALL;
         }
@@ -976,11 +975,11 @@ namespace AlmeLia
             // Fields must be read in the same order and widths that GetIXDEZOCommandPayload
             // writes them. Convert.ToByte rounds and throws OverflowException outside 0..255.
             // In-range values above the maximum are then clipped by the setter.
-            FILTER_5_TYPE = Convert.ToByte(LibG3PacketSLN2.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_TYPE_MaxParameterSize));
-            FILTER_5_FCY = LibG3PacketSLN2.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_FCY_MaxParameterSize);
-            FILTER_5_GAIN = LibG3PacketSLN2.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_GAIN_MaxParameterSize);
-            FILTER_5_BW = LibG3PacketSLN2.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_BW_MaxParameterSize);
-            FILTER_5_ENABLE = Convert.ToByte(LibG3PacketSLN2.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_ENABLE_MaxParameterSize));
+            FILTER_5_TYPE = Convert.ToByte(AlmeLia.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_TYPE_MaxParameterSize));
+            FILTER_5_FCY = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_FCY_MaxParameterSize);
+            FILTER_5_GAIN = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_GAIN_MaxParameterSize);
+            FILTER_5_BW = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_BW_MaxParameterSize);
+            FILTER_5_ENABLE = Convert.ToByte(AlmeLia.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_ENABLE_MaxParameterSize));
             // The last field is a fixed 3 characters with NUL padding trimmed. A payload shorter
             // than the numeric fields plus 3 makes Substring throw ArgumentOutOfRangeException.
             FILTER_5_ALL = payload.Substring(index, (int)FILTER_5_ALL_MaxParameterSize).Trim('\0');

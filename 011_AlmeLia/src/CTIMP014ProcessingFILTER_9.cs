@@ -1,11 +1,9 @@
-using C1Console;
 using System;
 using System.Linq;
 using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using C1Common;
 
 namespace AlmeLia
 {

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Collections.Generic;
 
-using SLF;
 
 #endregion
 

@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
-using C1Common;
-using EventManager;
-using RoomR_V7;
 
 namespace AlmeLia
 {

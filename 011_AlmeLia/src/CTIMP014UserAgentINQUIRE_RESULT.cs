@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Windows;
 using System.Runtime.InteropServices;
-using RoomR.Domain;
-using C1DataConversion;
 
 namespace AlmeLia
 {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using SLF;
 
 namespace AlmeLia
 {

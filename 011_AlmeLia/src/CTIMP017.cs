@@ -1,5 +1,4 @@
 using System;
-using Crestron.RoomR.EPA_Protocol;
 using System.ComponentModel.Design;
 
 namespace AlmeLia

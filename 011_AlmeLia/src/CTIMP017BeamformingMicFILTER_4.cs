@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
-using IXDEZO_v2;
 
 using TIMP017BeamformingMicFILTER_4PropertyID = System.UInt32; 
 

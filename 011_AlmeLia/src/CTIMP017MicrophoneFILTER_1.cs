@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using IXDEZOControl_V1;
 
 namespace AlmeLia
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using IXDEZOControl_V1;
 using System.ComponentModel;
 
 namespace AlmeLia

@@ -1,4 +1,3 @@
-using IXDEZOControl_V1;
 
 namespace AlmeLia
 {

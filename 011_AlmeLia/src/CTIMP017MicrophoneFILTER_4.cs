@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
-using C1Packet;
+using static AlmeLia.C1Packet;
 
 namespace AlmeLia
 {

@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using System.Runtime.CompilerServices;
 
-using SharedLocalFunctions;
 
 namespace AlmeLia
 {

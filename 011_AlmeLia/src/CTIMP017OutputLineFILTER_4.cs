@@ -3,14 +3,9 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Text;
-using SystemUtils;
-using RoomR_V7;
-using CommonUtils;
 using System.IO;
 using Path = System.IO.Path;
 
-using IXDEZOCommonV2;
-using EPASLFV2;
 
 namespace AlmeLia
 {

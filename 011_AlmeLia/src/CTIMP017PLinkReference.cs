@@ -288,15 +288,15 @@ namespace AlmeLia
 			return IsValidID(_TIMP017PLinkReference.ID) || IsValidLabel(_TIMP017PLinkReference.Label);
 		}
 
-		public virtual bool GetPayloadData(out global::C1Packet.SPayload payload)
+		public virtual bool GetPayloadData(out AlmeLia.C1Packet.SPayload payload)
 		{
 			bool flag = true;
 			// Type 301 is the only type SetPayloadData accepts, so both sides must change
 			// together.
-			global::C1Packet.InitPayload(out payload, 301, 2);
+			AlmeLia.C1Packet.InitPayload(out payload, 301, 2);
 			try
 			{
-				global::C1Packet.SPayload sPayload = global::C1Packet.CreateStringPayload(_TIMP017PLinkReference.Label, 0);
+				AlmeLia.C1Packet.SPayload sPayload = AlmeLia.C1Packet.CreateStringPayload(_TIMP017PLinkReference.Label, 0);
 				uint num = 0u;
 				// Packet layout is the 4-byte ID in host byte order, followed by the label as a
 				// nested string payload. For example, a nested PayloadLength of 10 gives a 14-byte
@@ -305,9 +305,9 @@ namespace AlmeLia
 				payload.Payload = new byte[num2];
 				BitConverter.GetBytes(_TIMP017PLinkReference.ID).CopyTo(payload.Payload, num);
 				num += 4u;
-				global::C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, num);
+				AlmeLia.C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, num);
 				num += sPayload.Header.PayloadLength;
-				global::C1Packet.CalculatePayloadLength(ref payload);
+				AlmeLia.C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch
 			{
@@ -316,7 +316,7 @@ namespace AlmeLia
 			return flag;
 		}
 
-		public virtual bool SetPayloadData(global::C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+		public virtual bool SetPayloadData(AlmeLia.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool flag = true;
 			if (payload.Header.PayloadType == 301)
@@ -339,7 +339,7 @@ namespace AlmeLia
 					num += 4u;
 					// Reads the nested label payload and advances num past it through the ref
 					// argument.
-					global::C1Packet.SPayload sPayload = global::C1Packet.ByteArrayToPayload(payload.Payload, ref num);
+					AlmeLia.C1Packet.SPayload sPayload = AlmeLia.C1Packet.ByteArrayToPayload(payload.Payload, ref num);
 					// The label is decoded as UTF-8. If the result is over 255 characters, the
 					// Label setter drops it and the previous label stays.
 					Label = System.Text.Encoding.UTF8.GetString(sPayload.Payload);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel;
-using EPAC1PacketWrapper_V2;
 using System.Runtime.InteropServices;
 
 namespace AlmeLia

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.XPath;
-using C1ProtocolDotNETLibrary;
 
 namespace AlmeLia
 {

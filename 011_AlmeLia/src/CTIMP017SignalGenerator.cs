@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Runtime.InteropServices;
-using SLF.Report;
 using System.ComponentModel;
 
 namespace AlmeLia

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using RoomRDataObject;
 
-using SLF;
 
 
 namespace AlmeLia

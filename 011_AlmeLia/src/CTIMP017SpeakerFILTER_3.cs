@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Timp2RoomR;
 
 namespace AlmeLia
 {
@@ -554,16 +553,16 @@ namespace AlmeLia
           
           \param payload The SPayload that will be created and filled with the class data.
         */
-        public virtual bool GetPayloadData(out Timp2RoomR.C1Packet.SPayload payload)
+        public virtual bool GetPayloadData(out AlmeLia.C1Packet.SPayload payload)
         {
             bool retval = true;
 
             // This payload type must stay the same as the one SetPayloadData checks for.
-            Timp2RoomR.C1Packet.InitPayload(out payload, 0x032D, 2);
+            AlmeLia.C1Packet.InitPayload(out payload, 0x032D, 2);
             try
             {
-                Timp2RoomR.C1Packet.SPayload payload_FILTER_3_ALL = Timp2RoomR.C1Packet.CreateStringPayload(_TIMP017SpeakerFILTER_3.FILTER_3_ALL, 0);
-                Timp2RoomR.C1Packet.SPayload payload_Label = Timp2RoomR.C1Packet.CreateStringPayload(_TIMP017SpeakerFILTER_3.Label, 0);
+                AlmeLia.C1Packet.SPayload payload_FILTER_3_ALL = AlmeLia.C1Packet.CreateStringPayload(_TIMP017SpeakerFILTER_3.FILTER_3_ALL, 0);
+                AlmeLia.C1Packet.SPayload payload_Label = AlmeLia.C1Packet.CreateStringPayload(_TIMP017SpeakerFILTER_3.Label, 0);
                 UInt32 offset = 0;
                 // Each decimal field gets a 16-byte slot (sizeof(decimal)), but only its first 4
                 // bytes are written, as a float, and the rest stay zero. With both strings empty
@@ -588,16 +587,16 @@ namespace AlmeLia
 
                 payload.Payload[offset++] = _TIMP017SpeakerFILTER_3.FILTER_3_ENABLE;
 
-                Timp2RoomR.C1Packet.PayloadToByteArray(payload_FILTER_3_ALL).CopyTo(payload.Payload, offset);
+                AlmeLia.C1Packet.PayloadToByteArray(payload_FILTER_3_ALL).CopyTo(payload.Payload, offset);
                 offset += payload_FILTER_3_ALL.Header.PayloadLength;
 
                 BitConverter.GetBytes(_TIMP017SpeakerFILTER_3.ID).CopyTo(payload.Payload, offset);
                 offset += sizeof(UInt32);
 
-                Timp2RoomR.C1Packet.PayloadToByteArray(payload_Label).CopyTo(payload.Payload, offset);
+                AlmeLia.C1Packet.PayloadToByteArray(payload_Label).CopyTo(payload.Payload, offset);
                 offset += payload_Label.Header.PayloadLength;
 
-                Timp2RoomR.C1Packet.CalculatePayloadLength(ref payload);
+                AlmeLia.C1Packet.CalculatePayloadLength(ref payload);
             }
             catch
             {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Dynamic;
 using System.Runtime.InteropServices;
 using System.Text;
-using EPA_V7;
 
 namespace AlmeLia
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
-using RoomR_V7;
 
 namespace AlmeLia
 {

@@ -5,7 +5,7 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-using SPayload = C1Packet.SPayload;
+using SPayload = AlmeLia.C1Packet.SPayload;
 
 namespace AlmeLia
 {

@@ -5,9 +5,6 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Linq;
-using C1ProtocolStructures;
-using C1RoomrProtocol;
-using C1Packet = C1RoomrProtocol.C1ProtocolStructures;
 
 namespace AlmeLia
 {

@@ -1,4 +1,3 @@
-using EPAProtocol;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

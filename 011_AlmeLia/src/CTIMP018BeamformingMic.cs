@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System;
 using System.Text;
-using static C1Packet;
+using static AlmeLia.C1Packet;
 
 namespace AlmeLia
 {

@@ -4,7 +4,6 @@ using System.Text;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
-using Converters;
 namespace AlmeLia
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-using Converters;
 
 namespace AlmeLia
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using RoomR_V7;
 using Common;
 using System.Text;
 

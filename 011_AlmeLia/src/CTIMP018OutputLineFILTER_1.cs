@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
-using MemLib;
-using SLF;
 
 namespace AlmeLia
 {

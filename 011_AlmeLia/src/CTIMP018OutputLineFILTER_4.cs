@@ -7,7 +7,6 @@ namespace AlmeLia
     using System.Runtime.InteropServices;
     using System.Text;
 
-    using C1Packet = C1PacketFunctions.CPacketFunctions;
 
     /// <summary>
     /// One equaliser filter on an output line. Every value passes through a setter that clamps it

@@ -4,8 +4,6 @@ using System.Text;
 
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using C1AVCommon;
-using C1RGPacket;
 
 namespace AlmeLia
 {

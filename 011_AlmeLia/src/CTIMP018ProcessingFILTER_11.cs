@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using SLF;
-using Globals;
 using System.ComponentModel;
 
 namespace AlmeLia

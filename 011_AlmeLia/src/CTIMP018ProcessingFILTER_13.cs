@@ -6,11 +6,7 @@ using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using RoomR_V7;
 
-using IXDEZOConfiguration = IXDEZOConfigurationClass.IXDEZOConfiguration;
-using CBlockProperties = IXDEZOConfigurationClass.CBlockProperties;
-using C1Packet = rRCommunications.Packet;
 using System.Windows;
 #endregion
 

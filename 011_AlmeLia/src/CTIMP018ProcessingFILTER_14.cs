@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using RoomR_V7;
-using SLF;
-using C1Packet = Common.C1Packet;
 
 namespace AlmeLia
 {

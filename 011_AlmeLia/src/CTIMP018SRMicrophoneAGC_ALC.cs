@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using SharpLibraryFramework_V7;
 
 namespace AlmeLia
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.Runtime.InteropServices;
-using C1Packet;
+using static AlmeLia.C1Packet;
 namespace AlmeLia
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 #region Includes
-using SLF.ReaderWriter;
 #endregion
 
 namespace AlmeLia

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 
 #region Includes
-using SLF.ReaderWriter;
 #endregion
 
 namespace AlmeLia

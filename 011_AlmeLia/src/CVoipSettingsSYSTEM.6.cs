@@ -2,21 +2,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using UCI.ClientPortableModules;
-using UCI.ClientData;
-using UCI.ClientData.PortableModules;
-using UCI.ClientData.PortableModules.Attributes;
-using UCI.ClientData.PortableModules.RAL;
-using UCI.ClientData.PortableModules.RAH;
-using UCI.ClientData.PortableModules.RAMM;
-using UCI.ClientData.PortableModules.RPL;
-using UCI.ClientData.PortableModules.RPH;
-using SLF.RomeSeattle.Client;
-using RoomR;
-using RoomR.ClientData;
-using ASIP;
 using AlmeLia;
-using UCI.ClientData.PortableModules.RAH;
 
 namespace AlmeLia
 {

@@ -5,7 +5,7 @@ namespace AlmeLia
     /// <summary>
     /// Holds the shared code enum, reached as Constants.EDataType.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
         public enum EDataType
         {

@@ -1,5 +1,3 @@
-using RoomR_V7;
-using SLFExtensions_V1;
 
 namespace AlmeLia
 {

@@ -4,7 +4,7 @@ namespace AlmeLia
     /// Holder for the numbering of device objects, their settings and protocol commands. Reference
     /// the enum as Constants.EObjects.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
        /// <summary>
        /// Every member after the first takes its value implicitly, one more than the member before

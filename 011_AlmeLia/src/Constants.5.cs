@@ -4,7 +4,7 @@ namespace AlmeLia
     /// Holds only the nested enum. Nothing here is instance state, so the class exists only to
     /// scope EOverriddenProperties by name.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
         /// <summary>
         /// The underlying type is the default int. Every label member shares the value 65538

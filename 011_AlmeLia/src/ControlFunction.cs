@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Runtime.InteropServices;
 using AlmeLia;
-using DataManagement;
 
 namespace AlmeLia
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using static C1Packet;
+using static AlmeLia.C1Packet;
 
 namespace AlmeLia
 {

@@ -5,9 +5,7 @@ using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using SLF;
 using Common;
-using RoomR;
 
 namespace AlmeLia
 {

@@ -5,7 +5,6 @@ using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using RoomR_V7;
 
 namespace AlmeLia 
 {

@@ -6,7 +6,6 @@ namespace AlmeLia
 using System;
 using System.ComponentModel; // for properties notification
 using System.Runtime.InteropServices;
-using SLF.Data;
 
 /// <summary>
 /// Holds the reserved block: a reserved string, an ID and a label. Every setter validates, and only

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
-using RoomR_V7;
-using TIMP;
-using Utility;
 
 namespace AlmeLia
 {

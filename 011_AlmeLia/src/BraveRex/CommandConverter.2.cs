@@ -1,7 +1,7 @@
 using System;
 using AlmeLia;
 using RenneMex;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 
 namespace BraveRex
 {

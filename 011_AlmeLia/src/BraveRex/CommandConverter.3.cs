@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using RenneMex;
 using AlmeLia;
+using CEPCFCmd = GardeLor.CEPCFCmd;
 
 namespace BraveRex
 {

@@ -5,6 +5,11 @@ using System.Globalization;
 using System.Text;
 using RenneMex;
 using Rproto = RenneMex;
+using CGPCmd = GardeLor.CGPCmd;
+using CMCCFCmd = GardeLor.CMCCFCmd;
+using CMETERCmd = GardeLor.CMETERCmd;
+using CMTCFCmd = GardeLor.CMTCFCmd;
+using CMTXCmd = GardeLor.CMTXCmd;
 
 namespace BraveRex
 {

@@ -9,12 +9,10 @@ using AlmeLia;
 using RenneMex;
 using Common;
 using System.Diagnostics;
-using RenneMex.Constants;
-using Slf;
+using static RenneMex.Constants;
 using System.CodeDom.Compiler;
 using System.Runtime.CompilerServices;
 using System.Net.Configuration;
-using Common.XmlParsing;
 
 namespace BraveRex
 {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using AlmeLia;
-using SLF.Diagnostics;
 using RenneMex;
-using RenneMex.C1Packet;
-using RTIEbusHelper;
+using static RenneMex.C1Packet;
 using EPayloadType = AlmeLia.Constants.EPayloadType;
+using CBXCFCmd = GardeLor.CBXCFCmd;
+using CDNLOADCmd = GardeLor.CDNLOADCmd;
 
 
 namespace BraveRex

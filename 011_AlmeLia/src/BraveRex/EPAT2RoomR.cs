@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RenneMex;
-using RenneMex.Extensions;
 using Common.Interfaces;
 
 

@@ -7,19 +7,8 @@ using System.Timers;
 using RenneMex;
 //
 using Constants = RenneMex.Constants;
-using Common = RenneMex.Config.Common;
-using Config = RenneMex.Config;
-using Device_Config = RenneMex.Config.Device_Config;
-using Data_Management = RenneMex.Data_Management;
-using Manager = RenneMex.Managers.Manager;
-using Messages = RenneMex.Messages;
-using Message_Helpers = RenneMex.Messages.Helpers;
 
-using Common_Server = RoomR_V7.Network_Infastructure;
-using PFSR = SLF.Presentation.FieldProcessing.Read;
-using PFSW = SLF.Presentation.FieldProcessing.Write;
 
-using DSW = Common.Data_Store.Write;
 
 namespace BraveRex
 {

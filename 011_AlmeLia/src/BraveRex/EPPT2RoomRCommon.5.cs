@@ -2,6 +2,9 @@ using System;
 using System.Xml.XPath;
 using RenneMex;
 using AlmeLia;
+using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CGPCmd = GardeLor.CGPCmd;
+using CMTXCmd = GardeLor.CMTXCmd;
 
 namespace BraveRex
 {

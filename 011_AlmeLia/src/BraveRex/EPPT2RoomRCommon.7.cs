@@ -2,9 +2,10 @@ using System;
 using System.Linq;
 using AlmeLia;
 using RenneMex;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 using System.Globalization;
-using Common.Utahsystem;
+using static Common.Utahsystem;
+using CDNLOADCmd = GardeLor.CDNLOADCmd;
 
 namespace BraveRex
 {

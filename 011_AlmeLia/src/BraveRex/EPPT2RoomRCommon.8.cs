@@ -1,22 +1,7 @@
 using System.Globalization;
 using System.Linq;
-using SLF.RoomRMessageGenerator.ProtocolBuilders;
-using SLF.TIMPMessageGenerator;
-using EPATimp2RoomR;
-using EPAROOMR;
 using RenneMex;
-using RenneMex.Constants;
-using Common.Serialization;
-using RoomR_V7;
-using rmrWinService;
-using Roomr.Winservice.Lib;
-using Roomr.Winservice.Models;
-using Common.DataManagement;
-using EPA_Common;
-using Siemens.Healthcare.RDSS.Common;
-using Siemens.Healthcare.RDSS.Common.Exceptions;
-using EPA3;
-using Siemens.Healthcare.RDSS.Common.ServiceLocator;
+using static RenneMex.Constants;
 using System;
 namespace BraveRex
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using RenneMex;
-using Slf;
 using System.Globalization;
 
 namespace BraveRex

@@ -2,15 +2,7 @@
 
 using System;
 
-using RenneMex.Commands;
-using Common.Extensions;
-using RenneMex.RmrImplementation;
-using RenneMex.Constants;
-using RenneMex.Is;
-using RenneMex.Extensions;
-using SLF;
-using RenneMex.UpdatePacket.Enums;
-using RenneMex.UpdatePacket;
+using static RenneMex.Constants;
 
 #endregion // Using Directives
 

@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using Utahsystem;
-using RoomR;
 using System.Linq;
 using System.Globalization;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common;
 using AlmeLia;
-using Common.Devices;
 using RenneMex;
+using Constants = RenneMex.Constants;
+using CMTX = GardeLor.CMTX;
 
 namespace BraveRex
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 
-using Slf;
 using AlmeLia;
 using RenneMex;
 

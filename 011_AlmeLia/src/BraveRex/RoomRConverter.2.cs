@@ -2,6 +2,7 @@ namespace BraveRex
 {
    using AlmeLia;
    using RenneMex;
+   using CMTX = GardeLor.CMTX;
 
    partial class RoomRConverter
    {

@@ -1,16 +1,10 @@
 using System;
-using RoomR_V7;
 
 using Common;
-using EPPT2RoomRCommon;
-using TimpParserEpat;
 using TimeZoneOffset = System.Int16;
 
 using MyEPATimpProtocol = AlmeLia;
 
-using RoomRObjectsGroup = RenneMex.CObjectsGroup;
-using RoomRObjects = RenneMex.CObjects<RenneMex.CControlDataObject>;
-using RoomRObject = RenneMex.CObject<RenneMex.CControlDataObject>;
 
 namespace BraveRex
 {

@@ -5,10 +5,12 @@ using System.IO;
 using System.Globalization;
 using System.Xml.Linq;
 using RenneMex;
-using EPAT2RoomR;
+using static BraveRex.EPAT2RoomR;
 
 using AlmeLia;
-using Slf;
+using C1Packet = RenneMex.C1Packet;
+using CMTX = GardeLor.CMTX;
+using CMTXCmd = GardeLor.CMTXCmd;
 
 namespace BraveRex
 {

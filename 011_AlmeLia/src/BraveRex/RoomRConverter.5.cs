@@ -7,15 +7,12 @@ using System.Xml.Linq;
 using System.Globalization;
 using RenneMex;
 using Common;
-using Common.Utahsystem;
-using Slf;
+using static Common.Utahsystem;
 
-using Tripod;
 
-using Common.EPAT.Extensions;
-using Common.EPAT;
 using AlmeLia;
-using EPAT2RoomR;
+using static BraveRex.EPAT2RoomR;
+using CMTX = GardeLor.CMTX;
 
 namespace BraveRex
 {
@@ -226,11 +223,11 @@ namespace BraveRex
         {
             bool ret = true;
 
-            List<CGGMIC> gatingGroupsProperties = new List<CGGMIC>();
+            List<GgmicConfig> gatingGroupsProperties = new List<GgmicConfig>();
 
             foreach (CGatingGroupProps ggp in gatingGroupProps)
             {
-                CGGMIC ggmic = new CGGMIC();
+                GgmicConfig ggmic = new GgmicConfig();
                 ggmic.GGMIC_GGN = ggp.GatingGroupID;
                 // Every gating-group property here uses bank 1; only the property number changes.
                 ggmic.GGMIC_BN = 1m;
@@ -242,7 +239,7 @@ namespace BraveRex
                 gatingGroupsProperties.Add(ggmic);
 
 
-                ggmic = new CGGMIC();
+                ggmic = new GgmicConfig();
                 ggmic.GGMIC_GGN = ggp.GatingGroupID;
                 ggmic.GGMIC_BN = 1m;
                 ggmic.GGMIC_PN = 2m;
@@ -253,7 +250,7 @@ namespace BraveRex
                 gatingGroupsProperties.Add(ggmic);
 
 
-                ggmic = new CGGMIC();
+                ggmic = new GgmicConfig();
                 ggmic.GGMIC_GGN = ggp.GatingGroupID;
                 ggmic.GGMIC_BN = 1m;
                 ggmic.GGMIC_PN = 3m;
@@ -266,7 +263,7 @@ namespace BraveRex
                 gatingGroupsProperties.Add(ggmic);
 
 
-                ggmic = new CGGMIC();
+                ggmic = new GgmicConfig();
                 ggmic.GGMIC_GGN = ggp.GatingGroupID;
                 ggmic.GGMIC_BN = 1m;
                 ggmic.GGMIC_PN = 4m;

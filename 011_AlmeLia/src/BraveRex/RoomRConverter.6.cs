@@ -5,7 +5,8 @@ using System.IO;
 using System.Linq;
 using RenneMex;
 using AlmeLia;
-using EPAT2RoomR;
+using static BraveRex.EPAT2RoomR;
+using CMTX = GardeLor.CMTX;
 
 namespace BraveRex
 {

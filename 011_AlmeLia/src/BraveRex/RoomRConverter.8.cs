@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Globalization;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RenneMex;
 using AlmeLia;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-using EPAT2RoomR;
+using static BraveRex.EPAT2RoomR;
 using AlmeLia;
 
 

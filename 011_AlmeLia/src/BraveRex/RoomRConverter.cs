@@ -4,8 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Common;
-using Slf;
-using EPAT2RoomR;
+using static BraveRex.EPAT2RoomR;
 using RenneMex;
 using AlmeLia;
 
@@ -233,7 +232,7 @@ namespace BraveRex
         private Dictionary<string, List<CTIMP014VoIPTx>> _VoipTxs = new Dictionary<string, List<CTIMP014VoIPTx>>();
         private Dictionary<string, List<CTIMP013Dante>> _Dantes = new Dictionary<string, List<CTIMP013Dante>>();
         private Dictionary<string, List<CTIMP013SignalGenerator>> _SignalGenerators = new Dictionary<string, List<CTIMP013SignalGenerator>>();
-        private Dictionary<string, List<CGGMIC>> _GatingGroups = new Dictionary<string, List<CGGMIC>>();
+        private Dictionary<string, List<GgmicConfig>> _GatingGroups = new Dictionary<string, List<GgmicConfig>>();
         private List<CTIMP013GPIO> _GPIOs = new List<CTIMP013GPIO>();
 
         /// <summary>

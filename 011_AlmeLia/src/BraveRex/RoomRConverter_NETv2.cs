@@ -1,6 +1,6 @@
 namespace BraveRex
 {
-    using EPAT2RoomR;
+    using static BraveRex.EPAT2RoomR;
     using AlmeLia;
     using RenneMex;
     using System;
