@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Controls;
 using System.ComponentModel;
-using System.Windows.Effects;
+using System.Windows.Media.Effects;
 
 namespace PrivaRix
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
 namespace PrivaRix
 {
