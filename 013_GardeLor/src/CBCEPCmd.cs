@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GardeLor;
-using Commands;
-using C1ComponentBlocks;
 
 namespace GardeLor
 {

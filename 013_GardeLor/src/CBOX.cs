@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Runtime.InteropServices;
 using GardeLor;
-using Commands;
-using C1ComponentBlocks;
 
 namespace GardeLor
 {

@@ -1,6 +1,5 @@
 namespace GardeLor
 {
-    using Talleren.C1Core;
     using System;
     using System.ComponentModel;
     using System.Runtime.InteropServices;

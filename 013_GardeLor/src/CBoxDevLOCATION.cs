@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.ComponentModel;
-using RoomR_V7;
 
 namespace GardeLor
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Globalization;                 // amongst others, used for string comparison
-using UserCommon;
 
 namespace GardeLor
 {
@@ -256,18 +255,18 @@ namespace GardeLor
             ;
         }
 
-        public virtual bool GetPayloadData(out CBinaryPacket.SPayload payload)
+        public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool result = true;
             // Type 0x35 must match the check in SetPayloadData, or packets built here are rejected
             // there.
-            CBinaryPacket.InitPayload(out payload, (byte)0x35, 3);
+            C1Packet.InitPayload(out payload, (byte)0x35, 3);
 
             try
             {
-                CBinaryPacket.SPayload REDUNDANT_ETHERNET_PORT_STATIC_IPPayload = CBinaryPacket.CreateStringPayload(_BoxDevREDUNDANT_ETHERNET_PORT.REDUNDANT_ETHERNET_PORT_STATIC_IP, 0);
-                CBinaryPacket.SPayload REDUNDANT_ETHERNET_PORT_SUBNET_MASKPayload = CBinaryPacket.CreateStringPayload(_BoxDevREDUNDANT_ETHERNET_PORT.REDUNDANT_ETHERNET_PORT_SUBNET_MASK, 0);
-                CBinaryPacket.SPayload REDUNDANT_ETHERNET_PORT_GATEWAY_IPPayload = CBinaryPacket.CreateStringPayload(_BoxDevREDUNDANT_ETHERNET_PORT.REDUNDANT_ETHERNET_PORT_GATEWAY_IP, 0);
+                C1Packet.SPayload REDUNDANT_ETHERNET_PORT_STATIC_IPPayload = C1Packet.CreateStringPayload(_BoxDevREDUNDANT_ETHERNET_PORT.REDUNDANT_ETHERNET_PORT_STATIC_IP, 0);
+                C1Packet.SPayload REDUNDANT_ETHERNET_PORT_SUBNET_MASKPayload = C1Packet.CreateStringPayload(_BoxDevREDUNDANT_ETHERNET_PORT.REDUNDANT_ETHERNET_PORT_SUBNET_MASK, 0);
+                C1Packet.SPayload REDUNDANT_ETHERNET_PORT_GATEWAY_IPPayload = C1Packet.CreateStringPayload(_BoxDevREDUNDANT_ETHERNET_PORT.REDUNDANT_ETHERNET_PORT_GATEWAY_IP, 0);
 
                 uint offset = 0;
                 // Layout is 1 DHCP byte, three nested string payloads, then 4 ID bytes. With
@@ -279,13 +278,13 @@ namespace GardeLor
 
                 payload.Payload[offset++] = _BoxDevREDUNDANT_ETHERNET_PORT.REDUNDANT_ETHERNET_PORT_DHCP_ENABLE;
 
-                CBinaryPacket.PayloadToByteArray(REDUNDANT_ETHERNET_PORT_STATIC_IPPayload).CopyTo(payload.Payload, offset);
+                C1Packet.PayloadToByteArray(REDUNDANT_ETHERNET_PORT_STATIC_IPPayload).CopyTo(payload.Payload, offset);
                 offset += REDUNDANT_ETHERNET_PORT_STATIC_IPPayload.Header.PayloadLength;
 
-                CBinaryPacket.PayloadToByteArray(REDUNDANT_ETHERNET_PORT_SUBNET_MASKPayload).CopyTo(payload.Payload, offset);
+                C1Packet.PayloadToByteArray(REDUNDANT_ETHERNET_PORT_SUBNET_MASKPayload).CopyTo(payload.Payload, offset);
                 offset += REDUNDANT_ETHERNET_PORT_SUBNET_MASKPayload.Header.PayloadLength;
 
-                CBinaryPacket.PayloadToByteArray(REDUNDANT_ETHERNET_PORT_GATEWAY_IPPayload).CopyTo(payload.Payload, offset);
+                C1Packet.PayloadToByteArray(REDUNDANT_ETHERNET_PORT_GATEWAY_IPPayload).CopyTo(payload.Payload, offset);
                 offset += REDUNDANT_ETHERNET_PORT_GATEWAY_IPPayload.Header.PayloadLength;
 
                 // BitConverter uses machine byte order. SetPayloadData reads the ID back with
@@ -295,7 +294,7 @@ namespace GardeLor
 
                 // Runs after the body is filled, so the header length matches the bytes actually
                 // written.
-                CBinaryPacket.CalculatePayloadLength(ref payload);
+                C1Packet.CalculatePayloadLength(ref payload);
             }
             catch
             {
@@ -307,7 +306,7 @@ namespace GardeLor
             return result;
         }
 
-        public virtual bool SetPayloadData(CBinaryPacket.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+        public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool result = true;
 
@@ -328,14 +327,14 @@ namespace GardeLor
                     // stored as 1.
                     REDUNDANT_ETHERNET_PORT_DHCP_ENABLE = payload.Payload[index++];
 
-                    CBinaryPacket.SPayload REDUNDANT_ETHERNET_PORT_STATIC_IPPayload = CBinaryPacket.ByteArrayToPayload(payload.Payload, ref index);
+                    C1Packet.SPayload REDUNDANT_ETHERNET_PORT_STATIC_IPPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     // Bytes are decoded as UTF-8. A decoded string over 20 characters is refused
                     // by the setter, so the old value stays and the remaining fields are still
                     // read.
                     REDUNDANT_ETHERNET_PORT_STATIC_IP = System.Text.Encoding.UTF8.GetString(REDUNDANT_ETHERNET_PORT_STATIC_IPPayload.Payload);
-                    CBinaryPacket.SPayload REDUNDANT_ETHERNET_PORT_SUBNET_MASKPayload = CBinaryPacket.ByteArrayToPayload(payload.Payload, ref index);
+                    C1Packet.SPayload REDUNDANT_ETHERNET_PORT_SUBNET_MASKPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     REDUNDANT_ETHERNET_PORT_SUBNET_MASK = System.Text.Encoding.UTF8.GetString(REDUNDANT_ETHERNET_PORT_SUBNET_MASKPayload.Payload);
-                    CBinaryPacket.SPayload REDUNDANT_ETHERNET_PORT_GATEWAY_IPPayload = CBinaryPacket.ByteArrayToPayload(payload.Payload, ref index);
+                    C1Packet.SPayload REDUNDANT_ETHERNET_PORT_GATEWAY_IPPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     REDUNDANT_ETHERNET_PORT_GATEWAY_IP = System.Text.Encoding.UTF8.GetString(REDUNDANT_ETHERNET_PORT_GATEWAY_IPPayload.Payload);
 
                     // With isCopy set, the ID is left alone, so packet contents can be copied onto
@@ -438,7 +437,7 @@ namespace GardeLor
         {
             // DHCP goes out as a number sized by DHCP_ENABLE_MaxParameterSize (3). The strings
             // follow as they are.
-            payload = payload + CBinaryPacket.ConvertNumberToString(this.REDUNDANT_ETHERNET_PORT_DHCP_ENABLE, REDUNDANT_ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize, this.REDUNDANT_ETHERNET_PORT_DHCP_ENABLE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(this.REDUNDANT_ETHERNET_PORT_DHCP_ENABLE, REDUNDANT_ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize, this.REDUNDANT_ETHERNET_PORT_DHCP_ENABLE.ToString().Length);
             payload = payload + this.REDUNDANT_ETHERNET_PORT_STATIC_IP;
             payload = payload + this.REDUNDANT_ETHERNET_PORT_SUBNET_MASK;
             payload = payload + this.REDUNDANT_ETHERNET_PORT_GATEWAY_IP;
@@ -450,7 +449,7 @@ namespace GardeLor
             // Expects a 3-character number, then three 20-character fields with NULs trimmed from
             // both ends. A string shorter than 63 characters makes Substring throw, and fields
             // read before that keep their new values.
-            this.REDUNDANT_ETHERNET_PORT_DHCP_ENABLE = Convert.ToByte(CBinaryPacket.ConvertStringToNumber(payload, ref index, REDUNDANT_ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize));
+            this.REDUNDANT_ETHERNET_PORT_DHCP_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, REDUNDANT_ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize));
             this.REDUNDANT_ETHERNET_PORT_STATIC_IP = payload.Substring(index, (int)REDUNDANT_ETHERNET_PORT_STATIC_IP_MaxParameterSize).Trim('\0');
             index += (int)REDUNDANT_ETHERNET_PORT_STATIC_IP_MaxParameterSize;
             this.REDUNDANT_ETHERNET_PORT_SUBNET_MASK = payload.Substring(index, (int)REDUNDANT_ETHERNET_PORT_SUBNET_MASK_MaxParameterSize).Trim('\0');

@@ -1,5 +1,4 @@
 using System;
-using EppProtocolPackets;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 

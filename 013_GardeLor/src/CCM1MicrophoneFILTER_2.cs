@@ -4,7 +4,6 @@ namespace GardeLor
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Text;
-    using C1Tool;
 
     public class CCM1MicrophoneFILTER_2 : INotifyPropertyChanged
     {

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using SLF;
-using RoomR_V7;
 
 #region CCM1MicrophoneFILTER_4
 namespace GardeLor

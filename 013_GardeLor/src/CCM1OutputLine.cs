@@ -1,4 +1,3 @@
-using EpptCommon_V3;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using C1Packet = SLF.SLFEpptProtocol.EpptProtocolCore.CPacket;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using C1Packet = SLF.SLFEpptProtocol.EpptProtocolCore.CPacket;
 
 namespace GardeLor
 {

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Linq; 
 using System.Text;
 using System.Runtime.InteropServices;
-using C1Utilities;
-using static C1Packet;
-using C1Text;
+using static GardeLor.C1Packet;
 
 namespace GardeLor
 {

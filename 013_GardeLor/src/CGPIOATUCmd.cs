@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using C1Utilities;
-using C1Logging;
-using static C1Packet;
-using C1Text;
+using static GardeLor.C1Packet;
 
 namespace GardeLor
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
-using RR.SLF.File;
 using System.ComponentModel;
 
 namespace GardeLor

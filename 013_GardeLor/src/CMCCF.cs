@@ -1,7 +1,7 @@
 namespace GardeLor
 {
     using System;
-	using C1Packet;
+	using static GardeLor.C1Packet;
     using System.ComponentModel;
 	using System.Runtime.InteropServices;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.ComponentModel;
 using System.Net.Sockets;
-using C1ClassLibrary;
 
 namespace GardeLor
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
-using RoomR_V7;
 
 #pragma warning disable 1591
 

@@ -1,5 +1,4 @@
 using System;
-using RoomR_V7;
 
 #pragma warning disable 1591
 

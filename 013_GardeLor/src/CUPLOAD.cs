@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.ComponentModel;
-using static C1Packet;
+using static GardeLor.C1Packet;
 
 namespace GardeLor
 {

@@ -1,5 +1,5 @@
 using System;
-using static C1Packet;
+using static GardeLor.C1Packet;
 
 namespace GardeLor
 {

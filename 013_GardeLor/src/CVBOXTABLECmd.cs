@@ -1,6 +1,5 @@
 namespace GardeLor
 {
-    using CCL;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -1,4 +1,3 @@
-using C1Common;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

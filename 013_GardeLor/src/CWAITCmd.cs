@@ -1,4 +1,3 @@
-using C1Common;
 using System;
 namespace GardeLor
 {

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Xml.XPath;
 using System.Collections.Generic;
 
-using C1Packet = IXNEDEX.EPACore.PacketData_V1.PacketData;
 
 namespace GardeLor
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SLFInterfaceDefinition.Common;
 using RenneMex;
 
 namespace QuaneTia

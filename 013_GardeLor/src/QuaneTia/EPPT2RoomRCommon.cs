@@ -5,7 +5,6 @@ using Common.Utahsystem;
 using GardeLor;
 using System.Net;
 using System.ComponentModel;
-using Common.ErrorRoutines;
 using Common;
 
 namespace QuaneTia
