@@ -7,7 +7,7 @@ namespace RenneMex
     /// LocationID path. Each property has static metadata (_Max, _Min, _Default, _Increment,
     /// _PropertyID) that the setters, validators and GetValue/SetValue rely on.
     /// </summary>
-    public class CAutomaticGainControl : IROblaLixObj, System.ComponentModel.INotifyPropertyChanged
+    public class CAutomaticGainControl : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
     {
         public CAutomaticGainControl()
         {

@@ -9,7 +9,7 @@ namespace RenneMex
     /// PropertyChanged only when the value is stored. The same object can be built from or turned
     /// into a type-21 protocol payload.
     /// </summary>
-    public class CCompressor : IROblaLixObj, System.ComponentModel.INotifyPropertyChanged
+    public class CCompressor : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
         /// Field order matches the order in which fields appear in the binary payload.

@@ -405,17 +405,17 @@ namespace RenneMex
         /// Gets the data of the whole object into a packet.
         /// </summary>
         /// <returns>True if the data was written correctly.</returns>
-        public virtual bool GetPayloadData(out CIRPacket.SPayload payload)
+        public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool success = true;
-            CIRPacket.InitPayload(out payload, (byte)CIRPacket.EPayloadType.eptGLink, 7);
+            C1Packet.InitPayload(out payload, (byte)C1Packet.EPayloadType.eptGLink, 7);
             try
             {
-                CIRPacket.SPayload _FutureDataPayload;
-                CIRPacket.InitPayload(out _FutureDataPayload, (byte)CIRPacket.EPayloadType.eptBinaryData, 1);
+                C1Packet.SPayload _FutureDataPayload;
+                C1Packet.InitPayload(out _FutureDataPayload, (byte)C1Packet.EPayloadType.eptBinaryData, 1);
                 _FutureDataPayload.Payload = _GLink.FutureData;
-                CIRPacket.CalculatePayloadLength(ref _FutureDataPayload);
-                CIRPacket.SPayload _LocationIDPayload;
+                C1Packet.CalculatePayloadLength(ref _FutureDataPayload);
+                C1Packet.SPayload _LocationIDPayload;
                 _LocationID.GetPayloadData(out _LocationIDPayload);
                 uint _Offset = 0;
                 // The buffer size must match the writes below: 4 bytes of ID, the nested
@@ -428,17 +428,17 @@ namespace RenneMex
                 // BitConverter too, so both ends need the same order.
                 BitConverter.GetBytes(_GLink.ID).CopyTo(payload.Payload, _Offset);
                 _Offset += sizeof(uint);
-                CIRPacket.PayloadToByteArray(_FutureDataPayload).CopyTo(payload.Payload, _Offset);
+                C1Packet.PayloadToByteArray(_FutureDataPayload).CopyTo(payload.Payload, _Offset);
                 // The offset advances by Header.PayloadLength, so that value must equal the length
                 // of the array PayloadToByteArray returns. Otherwise later fields shift or overrun
                 // the buffer.
                 _Offset += _FutureDataPayload.Header.PayloadLength;
                 BitConverter.GetBytes(_GLink.FutureDataLength).CopyTo(payload.Payload, _Offset);
                 _Offset += sizeof(uint);
-                CIRPacket.PayloadToByteArray(_LocationIDPayload).CopyTo(payload.Payload, _Offset);
+                C1Packet.PayloadToByteArray(_LocationIDPayload).CopyTo(payload.Payload, _Offset);
                 _Offset += _LocationIDPayload.Header.PayloadLength;
                 // Runs after the buffer is filled so the header length reflects the final payload.
-                CIRPacket.CalculatePayloadLength(ref payload);
+                C1Packet.CalculatePayloadLength(ref payload);
             }
             catch
             {
@@ -453,11 +453,11 @@ namespace RenneMex
         /// </summary>
         /// <param name="payload">Payload from which to get the data.</param>
         /// <returns>true if data was read all correctly</returns>
-        public virtual bool SetPayloadData(CIRPacket.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+        public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool success = true;
             // Only eptGLink payloads are read. Any other type returns false and changes no field.
-            if (payload.Header.PayloadType == (byte)CIRPacket.EPayloadType.eptGLink)
+            if (payload.Header.PayloadType == (byte)C1Packet.EPayloadType.eptGLink)
             {
                 try
                 {
@@ -472,7 +472,7 @@ namespace RenneMex
                     ID = BitConverter.ToUInt32(payload.Payload, (int)_Offset);
                     _Offset += sizeof(uint);
                     // ByteArrayToPayload advances _Offset past the nested payload it reads.
-                    CIRPacket.SPayload _FutureDataPayload = CIRPacket.ByteArrayToPayload(payload.Payload, ref _Offset);
+                    C1Packet.SPayload _FutureDataPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref _Offset);
                     // The length is set from the received array before the array itself, because
                     // IsValidFutureData rejects an array longer than the current FutureDataLength.
                     FutureDataLength = (uint)_FutureDataPayload.Payload.Length;
@@ -481,7 +481,7 @@ namespace RenneMex
                     // FutureData.Length. A value above 20971520 is clamped.
                     FutureDataLength = BitConverter.ToUInt32(payload.Payload, (int)_Offset);
                     _Offset += sizeof(uint);
-                    CIRPacket.SPayload _LocationIDPayload = CIRPacket.ByteArrayToPayload(payload.Payload, ref _Offset);
+                    C1Packet.SPayload _LocationIDPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref _Offset);
                     if (!isCopy)
                     LocationID.SetPayloadData(_LocationIDPayload, isCopy, sendNotifications);
                     if (!sendNotifications)
@@ -516,7 +516,7 @@ namespace RenneMex
                 // The node for this link goes after the given path, so the path runs from the root
                 // to this object.
                 _Node.ObjectID = ID;
-                _Node.Type = (byte)CIRPacket.EPayloadType.eptGLink;
+                _Node.Type = (byte)C1Packet.EPayloadType.eptGLink;
                 CIDNode[] _Nodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; i++)
                 {
@@ -527,7 +527,7 @@ namespace RenneMex
                 // Count is a byte, so a given path of 255 nodes gives 256, which is stored as 0.
                 LocationID.Count = (byte)(_Nodes.Length);
                 LocationID.IDNode = _Nodes;
-                CIRPacket.SPayload _LocationIDPayload;
+                C1Packet.SPayload _LocationIDPayload;
                 LocationID.GetPayloadData(out _LocationIDPayload);
                 // TotalSize is taken from the serialized location, so it must be computed after
                 // VersionNumber, Count and IDNode are set.

@@ -356,21 +356,21 @@ namespace RenneMex
         /// Gets the data of the whole object into a packet.
         /// </summary>
         /// <returns>Packet with the object's data.</returns>
-        public virtual CIRPacket.SPacket GetPacketData()
+        public virtual C1Packet.SPacket GetPacketData()
         {
-            CIRPacket.SPacket packet;
+            C1Packet.SPacket packet;
             // Unlike CGLink.GetPayloadData, this method has no try/catch. A failure while building
             // or copying a nested payload reaches the caller.
-            CIRPacket.InitPacket(out packet, (byte)CIRPacket.EPayloadType.eptGetValueCommand, 7);
+            C1Packet.InitPacket(out packet, (byte)C1Packet.EPayloadType.eptGetValueCommand, 7);
             // SetPacketData decodes these bytes as UTF-8, so the string payload must carry UTF-8.
-            CIRPacket.SPayload _MessagePayload = CIRPacket.CreateStringPayload(_GetValue.Message);
+            C1Packet.SPayload _MessagePayload = C1Packet.CreateStringPayload(_GetValue.Message);
             
-            CIRPacket.SPayload _ValueArrayPayload;
-            CIRPacket.InitPayload(out _ValueArrayPayload, (byte)CIRPacket.EPayloadType.eptBinaryData, 1);
+            C1Packet.SPayload _ValueArrayPayload;
+            C1Packet.InitPayload(out _ValueArrayPayload, (byte)C1Packet.EPayloadType.eptBinaryData, 1);
             _ValueArrayPayload.Payload = ValueArray;
-            CIRPacket.CalculatePayloadLength(ref _ValueArrayPayload);
+            C1Packet.CalculatePayloadLength(ref _ValueArrayPayload);
             
-            CIRPacket.SPayload _LocationIDPayload;
+            C1Packet.SPayload _LocationIDPayload;
             _LocationID.GetPayloadData(out _LocationIDPayload);
             uint _Offset = 0;
             // The fixed fields take 24 bytes: bool 1, ID 4, PropertyID 4, PropertyTypeID 1,
@@ -391,7 +391,7 @@ namespace RenneMex
             _Offset += sizeof(uint);
             packet.Payload.Payload[_Offset] = (byte)_GetValue.PropertyTypeID;
             _Offset += sizeof(byte);
-            CIRPacket.PayloadToByteArray(_MessagePayload).CopyTo(packet.Payload.Payload, _Offset);
+            C1Packet.PayloadToByteArray(_MessagePayload).CopyTo(packet.Payload.Payload, _Offset);
             // Advancing by Header.PayloadLength only works if it equals the length of the array
             // PayloadToByteArray returned. Otherwise later fields shift or overrun.
             _Offset += _MessagePayload.Header.PayloadLength;
@@ -399,16 +399,16 @@ namespace RenneMex
             _Offset += sizeof(ushort);
             BitConverter.GetBytes(_GetValue.ValueArrayLength).CopyTo(packet.Payload.Payload, _Offset);
             _Offset += sizeof(uint);
-            CIRPacket.PayloadToByteArray(_ValueArrayPayload).CopyTo(packet.Payload.Payload, _Offset);
+            C1Packet.PayloadToByteArray(_ValueArrayPayload).CopyTo(packet.Payload.Payload, _Offset);
             _Offset += _ValueArrayPayload.Header.PayloadLength;
             BitConverter.GetBytes(_GetValue.GroupID).CopyTo(packet.Payload.Payload, _Offset);
             _Offset += sizeof(uint);
             BitConverter.GetBytes(_GetValue.GroupType).CopyTo(packet.Payload.Payload, _Offset);
             _Offset += sizeof(uint);
-            CIRPacket.PayloadToByteArray(_LocationIDPayload).CopyTo(packet.Payload.Payload, _Offset);
+            C1Packet.PayloadToByteArray(_LocationIDPayload).CopyTo(packet.Payload.Payload, _Offset);
             _Offset += _LocationIDPayload.Header.PayloadLength;
             // The packet length is computed last, after the payload buffer is complete.
-            CIRPacket.CalculatePacketLength(ref packet);
+            C1Packet.CalculatePacketLength(ref packet);
             return packet;
         }
 
@@ -417,12 +417,12 @@ namespace RenneMex
         /// </summary>
         /// <param name="packet">Packet from which to get the data.</param>
         /// <returns>true if data was read all correctly</returns>
-        public virtual bool SetPacketData(CIRPacket.SPacket packet)
+        public virtual bool SetPacketData(C1Packet.SPacket packet)
         {
             bool success = true;
             // Only eptGetValueCommand packets are read. Any other type returns false and changes
             // no field.
-            if (packet.Payload.Header.PayloadType == (byte)CIRPacket.EPayloadType.eptGetValueCommand)
+            if (packet.Payload.Header.PayloadType == (byte)C1Packet.EPayloadType.eptGetValueCommand)
             {
                 try
                 {
@@ -439,7 +439,7 @@ namespace RenneMex
                     PropertyTypeID = packet.Payload.Payload[_Offset];
                     _Offset += sizeof(byte);
                     // ByteArrayToPayload advances _Offset past the nested message.
-                    CIRPacket.SPayload _MessagePayload = CIRPacket.ByteArrayToPayload(packet.Payload.Payload, ref _Offset);
+                    C1Packet.SPayload _MessagePayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref _Offset);
                     // A decoded message longer than 256 characters is rejected by the setter and
                     // the previous Message is kept. Reading continues.
                     Message = Encoding.UTF8.GetString(_MessagePayload.Payload);
@@ -449,7 +449,7 @@ namespace RenneMex
                     // received array's length.
                     ValueArrayLength = BitConverter.ToUInt32(packet.Payload.Payload, (int)_Offset);
                     _Offset += sizeof(uint);
-                    CIRPacket.SPayload _ValueArrayPayload = CIRPacket.ByteArrayToPayload(packet.Payload.Payload, ref _Offset);
+                    C1Packet.SPayload _ValueArrayPayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref _Offset);
                     // Set from the array before the array is assigned, so IsValidValueArray
                     // accepts it. After a full read the stored length equals ValueArray.Length.
                     ValueArrayLength = (uint)_ValueArrayPayload.Payload.Length;
@@ -458,7 +458,7 @@ namespace RenneMex
                     _Offset += sizeof(uint);
                     GroupType = BitConverter.ToUInt32(packet.Payload.Payload, (int)_Offset);
                     _Offset += sizeof(uint);
-                    CIRPacket.SPayload _LocationIDPayload = CIRPacket.ByteArrayToPayload(packet.Payload.Payload, ref _Offset);
+                    C1Packet.SPayload _LocationIDPayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref _Offset);
                     LocationID.SetPayloadData(_LocationIDPayload);
                 }
                 catch

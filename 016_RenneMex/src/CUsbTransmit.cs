@@ -11,7 +11,7 @@ namespace RenneMex
     /// Class to define a usb output on a mixer or matrix
     /// </summary>
     /// <remarks>USB route table for transmit</remarks>
-    public class CUsbTransmit : IROblaLixObj, IRChannel, IROutput, INotifyPropertyChanged
+    public class CUsbTransmit : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged
     {
         /// <summary>
         /// Struct for storing object data

@@ -7,7 +7,7 @@ namespace RenneMex
     /// keep the old one when the check fails, without throwing. The object converts to and from an
     /// SPayload of type VTable.
     /// </summary>
-    public class CVTable : IROblaLixObj, System.ComponentModel.INotifyPropertyChanged
+    public class CVTable : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
         /// SVTable holds a structure for protocol communications for objects that are sent and received between the RApp (Firmware Hardware) 
