@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -1,3 +1,4 @@
+using RenneMex;
 #pragma warning disable 1591
 
 namespace BeltaRex

@@ -1,12 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
 
-using EPAT_PacketProtocols;
 using System.ComponentModel;
 using System.Windows;
-using RoomR_V7.Connection_Interface.Business;
-using RoomR_V7.CommandHandling;
 using System.Xml.Serialization;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -1,4 +1,5 @@
 using System;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using BrineLor;
+using RenneMex;
 
 namespace BeltaRex
 {

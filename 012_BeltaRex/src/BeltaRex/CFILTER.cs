@@ -1,10 +1,8 @@
 using System.ComponentModel;
-using Serial;
-using SLF;
 using System;
 using System.Runtime.InteropServices;
 using Common;
-using RoomR_Database;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using BeltaRex;
+using RenneMex;
 
 namespace BeltaRex
 	{

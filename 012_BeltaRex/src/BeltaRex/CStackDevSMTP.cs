@@ -1,3 +1,4 @@
+using RenneMex;
   using System;
   using System.ComponentModel;
   using System.Runtime.InteropServices;

@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using System;
 using System.ComponentModel;
+using RenneMex;
 namespace BeltaRex {
     public class CTIMP013BeamformingMicFILTER_4 : INotifyPropertyChanged {
         #region Code sub-structures

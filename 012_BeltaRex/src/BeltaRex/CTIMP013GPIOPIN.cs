@@ -7,6 +7,7 @@ using System.Windows.Controls;
 
 // Custom includes
 using System.Runtime.InteropServices;
+using RenneMex;
 
 namespace BeltaRex
 {

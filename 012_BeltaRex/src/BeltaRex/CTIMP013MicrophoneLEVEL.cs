@@ -1,8 +1,8 @@
 using System;
-using EPAProtocol;
 using System.Xml.XPath;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -2,10 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using BeltaRex;
+using RenneMex;
 #if UNIX 
 #else
-using roomrSupport_V3;
-using C1Common;
 
 #endif
 namespace BeltaRex

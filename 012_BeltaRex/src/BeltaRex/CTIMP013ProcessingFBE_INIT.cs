@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 #endregion
 

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using C7;
 using System.ComponentModel;
+using RenneMex;
 
 namespace BeltaRex
 {

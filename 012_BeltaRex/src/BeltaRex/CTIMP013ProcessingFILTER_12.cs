@@ -1,8 +1,8 @@
-using SLF;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
+using RenneMex;
 
 namespace BeltaRex
 {

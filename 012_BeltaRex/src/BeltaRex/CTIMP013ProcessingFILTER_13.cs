@@ -2,8 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
-using LogHelperNamespace;
-using C1LibraryNamespace;
+using RenneMex;
 
 namespace BeltaRex
 {

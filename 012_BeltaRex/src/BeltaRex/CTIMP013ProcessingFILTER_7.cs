@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using System.Windows;
 using System.ComponentModel;
+using RenneMex;
 
 
 namespace BeltaRex

@@ -1,7 +1,7 @@
-using C1;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -2,6 +2,7 @@ using System;
 using System.Linq.Expressions;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using RenneMex;
 
 namespace BeltaRex
 {

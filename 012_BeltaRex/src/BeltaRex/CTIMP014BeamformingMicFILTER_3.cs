@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
+using RenneMex;
 
 namespace BeltaRex
 {

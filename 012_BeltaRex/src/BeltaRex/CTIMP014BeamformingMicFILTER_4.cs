@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
-using EPAParamProtocol_V3;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 namespace BeltaRex
 {

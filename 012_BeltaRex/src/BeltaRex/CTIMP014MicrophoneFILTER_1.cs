@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using Common.EPAcs;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.IO;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using SLF.Collections;
-using SLF.BinaryConverter;
-using Common.Device;
 using C1Packet = Common.Device.CChaperonTcuI1Packet;
 
 namespace BeltaRex

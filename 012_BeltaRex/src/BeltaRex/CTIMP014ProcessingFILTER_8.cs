@@ -1,9 +1,7 @@
-using EPABlockModel;
-using C1Proj;
-using C1Server_V3;
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -3,7 +3,6 @@ using System.Xml.XPath;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using VSYS_PCC_Common_V4;
 namespace BeltaRex
 {
 	/// <summary>

@@ -2,8 +2,7 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using Utilities;
-using SLF;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using Utilities;
-using SLF;
 
 namespace BeltaRex
 {

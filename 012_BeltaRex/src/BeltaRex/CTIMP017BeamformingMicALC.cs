@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -1,3 +1,4 @@
+using RenneMex;
 namespace BeltaRex
 {
     using System;

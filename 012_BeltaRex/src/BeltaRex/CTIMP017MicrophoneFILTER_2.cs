@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using SimpleLogger;
 using BeltaRex;
-using C1Rmr;
-using XmlParser;
+using RenneMex;
 
 namespace BeltaRex
 {

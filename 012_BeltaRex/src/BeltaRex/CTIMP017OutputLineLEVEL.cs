@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using RoomR_V7.Properties;
-using RoomR_V7.Utils;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using RenneMex;
 
-using EPA3WinDLLTypes;
 namespace BeltaRex
 {
   /// <summary>

@@ -6,7 +6,6 @@ using EventArgs = System.EventArgs;
 using ASTSIM3 = RoomR_V7.EPA.ASTSIM3;
 using C1Packet = SLF.Common.C1Packet;
 
-using EPA;
 using CRC16 = SLF.Common.CRC16;
 
 namespace BeltaRex

@@ -1,8 +1,8 @@
 using System;
 using Common;
-using SLF;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 namespace BeltaRex
 {

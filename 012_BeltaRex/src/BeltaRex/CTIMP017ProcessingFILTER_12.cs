@@ -1,7 +1,7 @@
 using System;
-using Comm;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 
 namespace BeltaRex

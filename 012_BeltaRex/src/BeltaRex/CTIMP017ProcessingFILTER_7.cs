@@ -2,9 +2,9 @@ using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.ComponentModel;
+using RenneMex;
 
 
-using IXDEZOUtilityLibrary;
 
 namespace BeltaRex
 {

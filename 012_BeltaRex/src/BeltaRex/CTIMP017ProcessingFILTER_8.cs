@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
+using RenneMex;
 
 namespace BeltaRex
 {

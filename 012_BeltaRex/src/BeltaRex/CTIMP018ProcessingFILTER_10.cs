@@ -1,5 +1,5 @@
 using System;
-using C1RoomR_V2;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -1,8 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using Torritix.EPADBManager;
-using Torritix.EPAOmrConfigManager;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
+using RenneMex;
 // 18 : FILTER_15(218 : 224)
 namespace BeltaRex
 {

@@ -1,8 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using RoomR7_V3;
-using C1ProductRuleBase;
+using RenneMex;
 
 
 namespace BeltaRex

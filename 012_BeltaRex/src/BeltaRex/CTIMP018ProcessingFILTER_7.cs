@@ -2,10 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 
-using Common.Messaging;
-using FlightState;
 
 using System.Runtime.InteropServices;
+using RenneMex;
 
 
 

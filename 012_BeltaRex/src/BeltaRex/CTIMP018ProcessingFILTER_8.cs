@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Security.Permissions;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
-using EpatTimpDataBlock;
+using RenneMex;
 
 namespace BeltaRex
 {

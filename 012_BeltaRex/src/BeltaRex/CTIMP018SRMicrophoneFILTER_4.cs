@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Diagnostics.Contracts;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -1,6 +1,6 @@
 using System;
-using WelteRio.CommandProcessor_V7;
 using System.ComponentModel;
+using RenneMex;
 
 namespace BeltaRex
 {

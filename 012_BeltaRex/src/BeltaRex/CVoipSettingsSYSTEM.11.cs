@@ -1,8 +1,6 @@
-using SimpleLogFacility;
 using Common;
 using System;
 using System.Timers;
-using RoomR_V7;
 using System.ComponentModel;
 
 namespace BeltaRex

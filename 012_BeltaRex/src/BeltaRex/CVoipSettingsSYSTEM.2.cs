@@ -10,12 +10,6 @@ namespace BeltaRex
     public partial class CVoipSettingsSYSTEM : INotifyPropertyChanged
     {
         
-        /// <summary>
-        /// Backing store for every instance property in this file. Getters read straight from it.
-        /// Setters here write to it only after the incoming value has been clamped and has passed
-        /// its IsValid check.
-        /// </summary>
-        private CVoipSettingsSYSTEM.SVoipSettingsSYSTEM _VoipSettingsSYSTEM;
         
         /// <summary>
         /// Log level for this stack module, kept between 0 and 8. A larger value is clamped to 8

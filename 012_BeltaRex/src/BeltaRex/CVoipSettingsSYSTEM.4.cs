@@ -1,9 +1,6 @@
-using IXDEZOGeneratedProtocol_V2;
-using RoomR_V7;
 
 #region using directives
 
-using SLF.MessageDispatching;
 using ComponentModel = System.ComponentModel;
 
 #endregion

@@ -1,12 +1,5 @@
 using System.ComponentModel;
 using System.Net.Sockets;
-using BeltaRex.CollectionExtension;
-using BeltaRex.TimpMessage;
-using SLF;
-using SLF.EventBus;
-using SLF.EventBus.Interface;
-using BeltaRex.EventSetHelper;
-using ROOMR_V7.Data;
 
 namespace BeltaRex
 {

@@ -1,5 +1,5 @@
 namespace BeltaRex {
-    public class Constants {
+    public partial class Constants {
         /// <summary>
         /// Numbers are fixed only up to 70. Every member after that takes its value from its
         /// position, so inserting, removing or reordering one shifts every later value.

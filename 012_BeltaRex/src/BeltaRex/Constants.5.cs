@@ -1,4 +1,3 @@
-using T200RoomR_V7.SIMPL;
 
 namespace BeltaRex
 {
@@ -6,7 +5,7 @@ namespace BeltaRex
     /// Holds the numeric signal slots the adapter uses to expose device blocks, settings, the
     /// version entry and the count entry to the room-control side.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
         /// <summary>
         /// Every member takes an explicit value, so the members are not numbered by position.

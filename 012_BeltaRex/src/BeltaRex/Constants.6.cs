@@ -1,4 +1,3 @@
-using RoomRNet;
 using Common;
 using System.Windows.Forms;
 

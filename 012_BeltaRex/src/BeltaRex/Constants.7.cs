@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 
-using RoomR_V7;
 using Common;
 namespace BeltaRex
 {
@@ -9,7 +8,7 @@ namespace BeltaRex
     /// Holds only the property-number enumeration. Every member's integer value is a wire
     /// identifier, so members are never renumbered.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
         /// <summary>
         /// Members without an explicit value take the previous value plus one. Inserting, removing

@@ -4,7 +4,7 @@ using System.Text;
 using BeltaRex;
 using RenneMex;
 using Common;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 
 
 namespace BrineLor

@@ -3,14 +3,10 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Ldi.CommandConverter.Rmr2TimpProtocol;
 using Slf;
-using Rmr;
 using RenneMex;
 using BeltaRex;
 using System.Text.RegularExpressions;
-using SLF;
-using SLFec;
 
 namespace BrineLor
 {

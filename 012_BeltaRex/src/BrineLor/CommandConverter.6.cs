@@ -1,11 +1,8 @@
 using System;
-using EPAT2RoomR;
+using static BrineLor.EPAT2RoomR;
 using BeltaRex;
-using MyEnums;
 using RenneMex;
-using RenneMex.C1Packet;
-using RenneMex.Helpers;
-using RenneMex.CommandStructures;
+using static RenneMex.C1Packet;
 
 namespace BrineLor
 {

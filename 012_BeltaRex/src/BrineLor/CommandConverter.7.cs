@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using EPAT2RoomR;
+using static BrineLor.EPAT2RoomR;
 using RenneMex;
 using BeltaRex;
 using Slf;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using RenneMex;
-using RenneMex.C1Packet;
-using RenneMex.Constants;
+using static RenneMex.C1Packet;
+using static RenneMex.Constants;
 using Common.Interfaces;
 
 namespace BrineLor

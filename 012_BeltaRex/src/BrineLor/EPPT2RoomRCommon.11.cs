@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using RenneMex;
 using Slf;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 using System.Globalization;
 
 namespace BrineLor

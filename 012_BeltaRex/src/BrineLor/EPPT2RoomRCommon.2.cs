@@ -1,11 +1,8 @@
 using System;
 
 using RenneMex;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 
-using RenneMex.Endpoints;
-using Tps.Common;
-using Tps.RoomR_V7;
 
 namespace BrineLor
 {

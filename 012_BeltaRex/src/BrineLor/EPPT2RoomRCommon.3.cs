@@ -1,7 +1,7 @@
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RenneMex;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 using System.Xml.XPath;
 
 namespace BrineLor

@@ -3,7 +3,6 @@ using System.Globalization;
 
 using BeltaRex;
 using RenneMex;
-using SLF;
 
 
 namespace BrineLor

@@ -1,9 +1,9 @@
 using System;
 using System.Globalization;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BeltaRex;
 using RenneMex;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 using Slf;
 using EOverriddenProperties = RenneMex.Constants.EOverriddenProperties;
 using EProperties = RenneMex.Constants.EProperties;

@@ -1,11 +1,7 @@
-using Common.SequenceGenerators;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BeltaRex;
 using RenneMex;
 using static RenneMex.Constants;
-using RenneMex.Datatypes;
-using RenneMex.NetWork;
-using RoomR_V7;
 using System;
 using System.Collections.Generic;
 

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using BeltaRex;
-using Common.Devices;
-using EPAT2RoomR;
+using static BrineLor.EPAT2RoomR;
 
 using RenneMex;
 using Common;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using BeltaRex;
 using RenneMex;
-using E2RCommon = EPAT2RoomR.EPAT2RoomRCommon;
 
 namespace BrineLor
 {

@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using EPAT2RoomR;
+using static BrineLor.EPAT2RoomR;
 using BeltaRex;
 using Slf;
 using RenneMex;
 
 using Tag = System.UInt32;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System.Xml.XPath;
-using E2RProtocol;
 
 namespace BrineLor
 {

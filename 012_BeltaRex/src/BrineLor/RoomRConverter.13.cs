@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 
 using Slf;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BeltaRex;
 using RenneMex;
 
-using EPAT2RoomR;
+using static BrineLor.EPAT2RoomR;
 
 namespace BrineLor
 {

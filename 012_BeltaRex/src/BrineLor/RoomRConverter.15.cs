@@ -8,7 +8,6 @@ using Common;
 using BeltaRex;
 using RenneMex;
 using Slf;
-using Util;
 
 namespace BrineLor
 {

@@ -1,10 +1,7 @@
 using BeltaRex;
-using EPPT2RoomRCommon;
+using static BrineLor.EPPT2RoomRCommon;
 using RenneMex;
 using System;
-using MyDll;
-using BitStreamLib;
-using MyEncode;
 
 namespace BrineLor
 {

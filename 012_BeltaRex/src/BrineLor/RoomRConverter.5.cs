@@ -2,7 +2,6 @@ using System;
 using BeltaRex;
 using RenneMex;
 using System.Globalization;
-using PPT2RoomR;
 
 namespace BrineLor
 {

@@ -1,14 +1,8 @@
 using System;
 using Slf;
 using RenneMex;
-using EPAT2RoomR;
-using RmrComm_V7;
+using static BrineLor.EPAT2RoomR;
 using BeltaRex;
-using RmrComm_V7.Communicators;
-using BeltaRex.TIMP100;
-using RenneMex.CommTables;
-using BeltaRex.TIMP010;
-using BeltaRex.TIMP014;
 
 
 namespace BrineLor

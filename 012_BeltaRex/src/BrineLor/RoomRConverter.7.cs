@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using RenneMex;
 using Slf;
 using Common;
-using EPAT2RoomR;
+using static BrineLor.EPAT2RoomR;
 using BeltaRex;
 using System.Linq;
 

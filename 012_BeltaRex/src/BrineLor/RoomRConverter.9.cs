@@ -2,9 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using U16 = System.UInt16;
 using U32 = System.UInt32;
+using RenneMex;
 
 namespace BrineLor
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using Common;
-using EPAT2RoomR;
+using static BrineLor.EPAT2RoomR;
 using BeltaRex;
 
 namespace BrineLor
@@ -14,12 +14,7 @@ namespace BrineLor
         //--------------------------------------------------------------------------------------------------
 		//	FILE NAME, HEADER and TABLE DEFINITIONS - VoIP Settings
 		//--------------------------------------------------------------------------------------------------
-		private const string _VoipSettingsFileName = "VoipSettingsCFG";
 
-		private const string _VoipSettingsHeader = @"VOIP CONFIGURATION FILE{0}{0}";
-		private const string _VoipSettingsTableStart = @"VOIP SETTINGS CONFIGURATION TABLE - START{0}";
-		private const string _VoipSettingsTableHeader = @"BN,PN,PV{0}";
-		private const string _VoipSettingsTableEnd = @"VOIP SETTINGS CONFIGURATION TABLE - END{0}";
 
 		private const uint _VoipSettingsUnitNumber = 1;
 		private const uint _VoipSettingsParameterCount = 96;
@@ -28,7 +23,6 @@ namespace BrineLor
 		//--------------------------------------------------------------------------------------------------
 		//	COLLECTIONS OBJECTS - VoIP Settings
 		//--------------------------------------------------------------------------------------------------
-		Dictionary<uint, CVoipSettings> _VoipSettings;
 		//--------------------------------------------------------------------------------------------------
 		private bool WriteVoipSettingsToFile(ref EErrorCodes error)
         {
