@@ -12,7 +12,7 @@ namespace GardeLor
     /// <summary>
     /// All numbers go through BitConverter in machine byte order, with no padding between fields.
     /// </summary>
-    public class C1Packet
+    public partial class C1Packet
     {
         #region Constants
         public const ulong PacketSignature = (ulong)0xFEEDFEEDFEEDFEED;
@@ -78,8 +78,8 @@ namespace GardeLor
         /// The two maps must stay inverse; an entry added to one needs its mirror. UTF8_String is
         /// in neither.
         /// </summary>
-        public static Dictionary<Constants.EDataType, Type> RoomRTypeIDToCLRType =
-        new Dictionary<Constants.EDataType, Type> { { Constants.EDataType.Boolean, typeof(bool) },
+        public static Dictionary<Constants.EDataType, System.Type> RoomRTypeIDToCLRType =
+        new Dictionary<Constants.EDataType, System.Type> { { Constants.EDataType.Boolean, typeof(bool) },
                                                          { Constants.EDataType.UInt_8, typeof(byte) },
                                                          { Constants.EDataType.UInt_16, typeof(UInt16) },
                                                          { Constants.EDataType.UInt_32, typeof(UInt32) },
@@ -89,8 +89,8 @@ namespace GardeLor
                                                          { Constants.EDataType.Int_64, typeof(Int64) },
                                                          { Constants.EDataType.Decimal, typeof(Decimal) }};
 
-        public static Dictionary<Type, Constants.EDataType> CLRTypeToRoomRTypeID =
-        new Dictionary<Type, Constants.EDataType> { { typeof(bool), Constants.EDataType.Boolean },
+        public static Dictionary<System.Type, Constants.EDataType> CLRTypeToRoomRTypeID =
+        new Dictionary<System.Type, Constants.EDataType> { { typeof(bool), Constants.EDataType.Boolean },
                                                          { typeof(byte), Constants.EDataType.UInt_8 },
                                                          { typeof(UInt16), Constants.EDataType.UInt_16 },
                                                          { typeof(UInt32), Constants.EDataType.UInt_32 },
