@@ -271,6 +271,14 @@ namespace RenneMex
 		}
 
 		/// <summary>
+		/// A text payload of type UTF8_String.
+		/// </summary>
+		public static SPayload CreateStringPayload(string str)
+		{
+			return CreateStringPayload(str, (ushort)Constants.EDataType.UTF8_String);
+		}
+
+		/// <summary>
 		/// DataLength records the byte count so that XElementToBinary can check the decoded length.
 		/// </summary>
 		public static XElement BinaryToXElement(byte[] data)

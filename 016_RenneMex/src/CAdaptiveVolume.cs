@@ -979,7 +979,7 @@ namespace RenneMex
 
             // SetPayloadData accepts only EAdaptiveVolume, so the type written here must match the
             // one checked there.
-            C1Packet.InitPayload( out payload, TNetMsgIDObject.EAdaptiveVolume, TNetMsgPropertyID.EObjectEvent | TNetMsgPropertyID.EObjectSet | TNetMsgPropertyID.EObjectGet );
+            C1Packet.InitPayload( out payload, (ushort)Constants.EDataType.AdaptiveVolume, 7 );
 
             try
             {
@@ -987,7 +987,7 @@ namespace RenneMex
                 C1Packet.SPayload FutureData_Payload;
                 // FutureData is sent as its own byte-array payload, so ByteArrayToPayload can read
                 // it back and move the offset past it.
-                C1Packet.InitPayload( out FutureData_Payload, TNetMsgIDArray.EByteArray, TNetMsgPropertyID.EObjectEvent );
+                C1Packet.InitPayload( out FutureData_Payload, (ushort)Constants.EDataType.BinaryBlob, 1 );
                 FutureData_Payload.Payload = _AdaptiveVolume.FutureData;
                 C1Packet.CalculatePayloadLength(ref FutureData_Payload);
                 C1Packet.SPayload LocationID_Payload;
@@ -1061,7 +1061,7 @@ namespace RenneMex
             uint     payloadlocation;
 
             // Any other payload type leaves the object untouched.
-            if (payload.Header.PayloadType == TNetMsgIDObject.EAdaptiveVolume)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.AdaptiveVolume)
             {
                 try
                 {
@@ -1148,7 +1148,7 @@ namespace RenneMex
             {
                 CIDNode newnode = new CIDNode();
                 newnode.ObjectID = ID;
-                newnode.Type = TNetMsgIDObject.EAdaptiveVolume;
+                newnode.Type = (ushort)Constants.EDataType.AdaptiveVolume;
 
                 // A new array is built, so the caller's nodes array is not modified.
                 CIDNode[] node = new CIDNode[nodes.Length + 1];

@@ -65,7 +65,7 @@ namespace RenneMex
             uint     payloadlocation;
             uint     payloadlength;
 
-            C1Packet.InitPayload( out payload, TNetMsgIDObject.EAudioConfiguration, TNetMsgPropertyID.EObjectEvent | TNetMsgPropertyID.EObjectSet | TNetMsgPropertyID.EObjectGet );
+            C1Packet.InitPayload( out payload, (ushort)Constants.EDataType.AudioConfiguration, 7 );
 
             try
             {
@@ -100,7 +100,7 @@ namespace RenneMex
 
             // Only an EAudioConfiguration payload is accepted. The nested CConfig payload inside
             // it is handed to the base, with isCopy and sendNotifications passed on unchanged.
-            if (payload.Header.PayloadType == TNetMsgIDObject.EAudioConfiguration)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.AudioConfiguration)
             {
                 try
                 {
@@ -134,7 +134,7 @@ namespace RenneMex
             {
                 CIDNode newnode = new CIDNode();
                 newnode.ObjectID = ID;
-                newnode.Type = TNetMsgIDObject.EAudioConfiguration;
+                newnode.Type = (ushort)Constants.EDataType.AudioConfiguration;
 
                 CIDNode[] node = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; ++i)

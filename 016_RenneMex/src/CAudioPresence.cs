@@ -288,14 +288,14 @@ namespace RenneMex
       bool successfulConversion = true;
 
       // Create the payload
-      C1Packet.InitPayload(out payload, (byte)C1Packet.PayloadType.AudioPresence, 7);
+      C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.AudioPresence, 7);
 
       try
       {
 
         // Create internal payload
         C1Packet.SPayload payloadFutureData;
-        C1Packet.InitPayload(out payloadFutureData, (byte)C1Packet.PayloadType.CBytes, 1);
+        C1Packet.InitPayload(out payloadFutureData, (ushort)Constants.EDataType.BinaryBlob, 1);
         // The payload refers to the stored array itself, not a copy.
         payloadFutureData.Payload = _AudioPresence.FutureData;
         C1Packet.CalculatePayloadLength(ref payloadFutureData);
@@ -327,7 +327,7 @@ namespace RenneMex
     {
       bool successfulConversion = true;
 
-      if (payload.Header.PayloadType == (byte)C1Packet.PayloadType.AudioPresence)
+      if (payload.Header.PayloadType == (ushort)Constants.EDataType.AudioPresence)
       {
         try
         {
@@ -373,7 +373,7 @@ namespace RenneMex
       {
         CIDNode node = new CIDNode();
         node.ObjectID = ID;
-        node.Type = (byte)C1Packet.PayloadType.AudioPresence;
+        node.Type = (ushort)Constants.EDataType.AudioPresence;
 
         // The caller's array is copied into a longer one and left unchanged.
         CIDNode[] temp = new CIDNode[nodes.Length + 1];

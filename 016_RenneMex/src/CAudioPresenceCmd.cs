@@ -185,7 +185,7 @@ namespace RenneMex
     {
       // Create the outer packet
       C1Packet.SPacket packet;
-      C1Packet.InitPacket(out packet, (byte)C1Packet.PayloadType.AudioPresenceCmd, 7);
+      C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.AudioPresence, 7);
 
       // Create payloads
       C1Packet.SPayload payloadMessage = C1Packet.CreateStringPayload(_AudioPresenceCmd.Message, 0);
@@ -236,7 +236,7 @@ namespace RenneMex
     {
       bool successfulConversion = true;
 
-      if (packet.Payload.Header.PayloadType == (byte)C1Packet.PayloadType.AudioPresenceCmd)
+      if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.AudioPresence)
       {
         try
         {

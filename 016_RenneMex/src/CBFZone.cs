@@ -236,14 +236,14 @@ namespace RenneMex
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool bSuccess = true;
-			C1Packet.InitPayload(out payload, (ushort)Constants.EDataTypes.BFZONE_DATA, 7);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.BFZone, 7);
 			
 			try
 			{
 				C1Packet.SPayload uint8FutureDataPayload;
 				// FutureData travels as a nested UINT_8_DATA payload, version 1, with its own
 				// 8-byte header.
-				C1Packet.InitPayload(out uint8FutureDataPayload, (ushort)Constants.EDataTypes.UINT_8_DATA, 1);
+				C1Packet.InitPayload(out uint8FutureDataPayload, (ushort)Constants.EDataType.BinaryBlob, 1);
 				uint8FutureDataPayload.Payload = _BFZone.FutureData;
 				C1Packet.CalculatePayloadLength(ref uint8FutureDataPayload);
 				C1Packet.SPayload locationIDPayload;
@@ -282,7 +282,7 @@ namespace RenneMex
 		{
 			bool bSuccess = true;
 
-			if(payload.Header.PayloadType == (ushort)Constants.EDataTypes.BFZONE_DATA)
+			if(payload.Header.PayloadType == (ushort)Constants.EDataType.BFZone)
 			{		
 				try 
 				{
@@ -334,7 +334,7 @@ namespace RenneMex
 			{
 				CIDNode myNode = new CIDNode();
 				myNode.ObjectID = this.ID;
-				myNode.Type = (ushort)Constants.EDataTypes.BFZONE_DATA;
+				myNode.Type = (ushort)Constants.EDataType.BFZone;
 				
 				//Add new node to Array
 				CIDNode[] arrNode = new CIDNode[nodes.Length + 1];
@@ -436,18 +436,18 @@ namespace RenneMex
 			
 			if(localobject != null && localobject is CBFZone)
 			{
-				switch((Constants.EDataTypes)propertyid)
+				switch(propertyid)
 				{
-					case Constants.EDataTypes.ID_PROPERTY:
+					case 154:
 						obj = ID;
 						break;
-					case Constants.EDataTypes.ENABLE_PROPERTY:
+					case 178:
 						obj = Enable;
 						break;
-					case Constants.EDataTypes.FUTUREDATA_PROPERTY:
+					case 203:
 						obj = FutureData;
 						break;
-					case Constants.EDataTypes.FUTUREDATALENGTH_PROPERTY:
+					case 204:
 						obj = FutureDataLength;
 						break;
 				}
@@ -468,18 +468,18 @@ namespace RenneMex
 			
 			if(localobject != null && localobject is CBFZone)
 			{
-				switch((Constants.EDataTypes)propertyid)
+				switch(propertyid)
 				{
-					case Constants.EDataTypes.ID_PROPERTY:
+					case 154:
 						ID = Convert.ToUInt32(value);
 						break;
-					case Constants.EDataTypes.ENABLE_PROPERTY:
+					case 178:
 						Enable = Convert.ToByte(value);
 						break;
-					case Constants.EDataTypes.FUTUREDATA_PROPERTY:
+					case 203:
 						FutureData = (byte[])value;
 						break;
-					case Constants.EDataTypes.FUTUREDATALENGTH_PROPERTY:
+					case 204:
 						FutureDataLength = Convert.ToUInt32(value);
 						break;
 				}

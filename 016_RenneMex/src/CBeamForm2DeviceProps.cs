@@ -984,13 +984,13 @@ namespace RenneMex
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool result = true;
-			C1Packet.InitPayload(out payload, (UInt32)(EPayloadType.BeamForm2DeviceProps),7);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.BeamForm2DeviceProps,7);
 			try
 			{
 				C1Packet.SPayload tmp;
 				// FutureData is wrapped in its own byte-array payload so the reader can recover
 				// its length from that payload's header.
-				C1Packet.InitPayload(out tmp, (UInt32)(EPayloadType.PayloadByteArray),1);
+				C1Packet.InitPayload(out tmp, (ushort)Constants.EDataType.BinaryBlob,1);
 				tmp.Payload = _BeamForm2DeviceProps.FutureData;
 				C1Packet.CalculatePayloadLength(ref tmp);
 
@@ -1045,7 +1045,7 @@ namespace RenneMex
 		{
 			bool result = true;
 			// Only payloads tagged BeamForm2DeviceProps are parsed.
-			if (payload.Header.PayloadType == (UInt32)(EPayloadType.BeamForm2DeviceProps))
+			if (payload.Header.PayloadType == (ushort)Constants.EDataType.BeamForm2DeviceProps)
 			{
 				try
 				{
@@ -1122,7 +1122,7 @@ namespace RenneMex
 			{
 				CIDNode newnode = new CIDNode();
 				newnode.ObjectID = ID;
-				newnode.Type = (UInt32)EPayloadType.BeamForm2DeviceProps;
+				newnode.Type = (ushort)Constants.EDataType.BeamForm2DeviceProps;
 				// The path of this object is the caller's nodes plus one node carrying this ID.
 				// For example, 2 parent nodes give Count 3. Count is a byte, so paths longer than
 				// 255 nodes wrap.

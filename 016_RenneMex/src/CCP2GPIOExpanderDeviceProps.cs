@@ -704,11 +704,11 @@ namespace RenneMex {
 
             // The header is set up before the try block, so a failed build still returns a payload
             // of the right type but with incomplete content.
-            C1Packet.InitPayload(out payload, (ushort)PType.PT_CP2GPIOExpanderDeviceProps, (ushort)ESPayloadLength.PL_CP2GPIOEXPANDERDEVICEPROPS);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.CP2GPIOExpanderDeviceProps, 7);
             try {
-                C1Packet.SPayload name_p = C1Packet.CreateStringPayload(_CP2GPIOExpanderDeviceProps.Name, (ushort)PType.PT_STRING);
-                C1Packet.SPayload serialnumber_p = C1Packet.CreateStringPayload(_CP2GPIOExpanderDeviceProps.SerialNumber, (ushort)PType.PT_STRING);
-                C1Packet.SPayload plinkdevicetypename_p = C1Packet.CreateStringPayload(_CP2GPIOExpanderDeviceProps.PLinkDeviceTypeName, (ushort)PType.PT_STRING);
+                C1Packet.SPayload name_p = C1Packet.CreateStringPayload(_CP2GPIOExpanderDeviceProps.Name, (ushort)Constants.EDataType.UTF8_String);
+                C1Packet.SPayload serialnumber_p = C1Packet.CreateStringPayload(_CP2GPIOExpanderDeviceProps.SerialNumber, (ushort)Constants.EDataType.UTF8_String);
+                C1Packet.SPayload plinkdevicetypename_p = C1Packet.CreateStringPayload(_CP2GPIOExpanderDeviceProps.PLinkDeviceTypeName, (ushort)Constants.EDataType.UTF8_String);
                 C1Packet.SPayload locationid_p;
                 _LocationID.GetPayloadData(out locationid_p);
                 C1Packet.SPayload gpiopin_0_p;
@@ -855,7 +855,7 @@ namespace RenneMex {
             bool bRetVal = true;
             // A payload of any other type is rejected before anything is read, so this object is
             // left untouched.
-            if (payload.Header.PayloadType == (ushort)PType.PT_CP2GPIOExpanderDeviceProps) {
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.CP2GPIOExpanderDeviceProps) {
                 try {
                     // With notifications off, each property setter below stays silent, and one
                     // combined event is raised at the end instead of one per field.
@@ -974,7 +974,7 @@ namespace RenneMex {
                 // The node takes ID at the time of the call. Changing ID later does not update the
                 // path until this method runs again.
                 thisnode.ObjectID = ID;
-                thisnode.Type = (ushort)PType.PT_CP2GPIOExpanderDeviceProps;
+                thisnode.Type = (ushort)Constants.EDataType.CP2GPIOExpanderDeviceProps;
                 // nodes must not be null when addNode is true. The parent's array is copied, not
                 // shared.
                 CIDNode[] nodearray = new CIDNode[nodes.Length + 1];

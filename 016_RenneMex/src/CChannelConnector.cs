@@ -541,13 +541,13 @@ namespace RenneMex
         {
             // Initialize the results.
             bool rc = true;
-            C1Packet.InitPayload(out payload, (byte)P1Constants.PayloadTypes.ePayloadTypeChannelConnector, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.ChannelConnector, 7);
             
             try
             {
 				C1Packet.SPayload tempFutureData;
                 // Get the futuredata payload.                
-                C1Packet.InitPayload(out tempFutureData, (byte)P1Constants.PayloadTypes.ePayloadTypeFutureData, 1);
+                C1Packet.InitPayload(out tempFutureData, (ushort)Constants.EDataType.BinaryBlob, 1);
                 tempFutureData.Payload = _ChannelConnector.FutureData;
                 C1Packet.CalculatePayloadLength(ref tempFutureData);
 				
@@ -611,7 +611,7 @@ namespace RenneMex
 			// Evaluate if the found payload has the correct header payload type
             bool rc = true;
             // A payload of any other type is refused without touching any field.
-            if (payload.Header.PayloadType == (byte)P1Constants.PayloadTypes.ePayloadTypeChannelConnector)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.ChannelConnector)
             {
                 try
                 {
@@ -703,7 +703,7 @@ namespace RenneMex
                 // The node uses ID as it is now. A later change to ID does not update the
                 // LocationID built here.
                 itsID.ObjectID = ID;
-                itsID.Type = (byte)P1Constants.PayloadTypes.ePayloadTypeChannelConnector;
+                itsID.Type = (ushort)Constants.EDataType.ChannelConnector;
                 
                 // Create the full collection of nodes 
                 CIDNode[] allNodes = new CIDNode[nodes.Length + 1];

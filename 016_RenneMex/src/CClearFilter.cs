@@ -159,7 +159,7 @@ namespace RenneMex
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, C1Packet.EPayloadType.PayloadTypeClearFilter, (uint)C1Packet.EPacketVersion.Version7);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.ClearFilter, 7);
 
             C1Packet.SPayload string_message = C1Packet.CreateStringPayload(_ClearFilter.Message);
             C1Packet.SPayload string_group_name = C1Packet.CreateStringPayload(_ClearFilter.GroupName);
@@ -197,7 +197,7 @@ namespace RenneMex
         {
             bool result = true;
             // A packet of any other payload type is rejected without touching any field.
-            if (packet.Payload.Header.PayloadType == (UInt32)C1Packet.EPayloadType.PayloadTypeClearFilter)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.ClearFilter)
             {
                 try
                 {

@@ -122,7 +122,7 @@ namespace RenneMex
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, C1Packet.EPayloadType.PayloadTypeClearMatrix, (uint)C1Packet.EPacketVersion.Version7);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.ClearMatrix, 7);
 
             C1Packet.SPayload string_payload = C1Packet.CreateStringPayload(_ClearMatrix.Message);
             C1Packet.SPayload location_payload;
@@ -151,7 +151,7 @@ namespace RenneMex
         {
             bool result = true;
             // Any other payload type returns false with no field changed.
-            if (packet.Payload.Header.PayloadType == (UInt32)C1Packet.EPayloadType.PayloadTypeClearMatrix)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.ClearMatrix)
             {
                 try
                 {

@@ -559,17 +559,17 @@ namespace RenneMex
 			bool retVal = true;
 			// Runs before the try so payload is assigned on every path, as an out parameter
 			// requires. On an exception the method returns false with this initialised payload.
-			C1Packet.InitPayload(out payload, (ushort)CRmrProtocolTypes.eRmrCmd, 7);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Command, 7);
 
 			try
 			{
 				C1Packet.SPayload cmdData;
-				C1Packet.InitPayload(out cmdData, (ushort)CRmrProtocolTypes.eByteArray, 1);
+				C1Packet.InitPayload(out cmdData, (ushort)Constants.EDataType.BinaryBlob, 1);
 				cmdData.Payload = this._Command.Cmd;
 				C1Packet.CalculatePayloadLength(ref cmdData);
 
 				C1Packet.SPayload futuredataData;
-				C1Packet.InitPayload(out futuredataData, (ushort)CRmrProtocolTypes.eByteArray, 1);
+				C1Packet.InitPayload(out futuredataData, (ushort)Constants.EDataType.BinaryBlob, 1);
 				futuredataData.Payload = this._Command.FutureData;
 				C1Packet.CalculatePayloadLength(ref futuredataData);
 
@@ -620,7 +620,7 @@ namespace RenneMex
 		{
 			bool retVal = true;
 
-			if(payload.Header.PayloadType == (ushort)CRmrProtocolTypes.eRmrCmd)
+			if(payload.Header.PayloadType == (ushort)Constants.EDataType.Command)
 			{
 				try
 				{
@@ -694,7 +694,7 @@ namespace RenneMex
 			{
 				CIDNode node = new CIDNode();
 				node.ObjectID = this.ID;
-				node.Type = (ushort)CRmrProtocolTypes.eRmrCmd;
+				node.Type = (ushort)Constants.EDataType.Command;
 				CIDNode[] newNodes = new CIDNode[nodes.Length+1];
 				for(int i=0;i<nodes.Length;i++)
 				{

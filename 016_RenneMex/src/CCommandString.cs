@@ -389,12 +389,12 @@ namespace RenneMex
 			bool retVal = true;
 			// Runs before the try so the out parameter is assigned even when the method returns
 			// false.
-			C1Packet.InitPayload(out payload, (ushort)CRmrProtocolTypes.eRmrCommandString, 7);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.CommandString, 7);
 
 			try
 			{
 				C1Packet.SPayload futuredataData;
-				C1Packet.InitPayload(out futuredataData, (ushort)CRmrProtocolTypes.eByteArray, 1);
+				C1Packet.InitPayload(out futuredataData, (ushort)Constants.EDataType.BinaryBlob, 1);
 				futuredataData.Payload = this._CommandString.FutureData;
 				C1Packet.CalculatePayloadLength(ref futuredataData);
 
@@ -441,7 +441,7 @@ namespace RenneMex
 		{
 			bool retVal = true;
 
-			if(payload.Header.PayloadType == (ushort)CRmrProtocolTypes.eRmrCommandString)
+			if(payload.Header.PayloadType == (ushort)Constants.EDataType.CommandString)
 			{
 				try
 				{
@@ -505,7 +505,7 @@ namespace RenneMex
 			{
 				CIDNode node = new CIDNode();
 				node.ObjectID = this.ID;
-				node.Type = (ushort)CRmrProtocolTypes.eRmrCommandString;
+				node.Type = (ushort)Constants.EDataType.CommandString;
 				CIDNode[] newNodes = new CIDNode[nodes.Length+1];
 				for(int i=0;i<nodes.Length;i++)
 				{

@@ -989,13 +989,13 @@ namespace RenneMex
 
             // The header is set before the try so the out parameter is always assigned, even when
             // serialization fails.
-            C1Packet.InitPayload(out payload, (byte)C1Packet.PROTO_DATATYPE.COMPONENT_GROUP, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.ComponentGroup, 7);
 
             try
             {
-                C1Packet.SPayload payloadName = C1Packet.CreateStringPayload(_ComponentGroup.Name, (byte)C1Packet.PROTO_DATATYPE.TEXT);
+                C1Packet.SPayload payloadName = C1Packet.CreateStringPayload(_ComponentGroup.Name, (ushort)Constants.EDataType.UTF8_String);
                 C1Packet.SPayload payloadFutureData;
-                C1Packet.InitPayload(out payloadFutureData, (byte)C1Packet.PROTO_DATATYPE.BYTE_ARRAY, 1);
+                C1Packet.InitPayload(out payloadFutureData, (ushort)Constants.EDataType.BinaryBlob, 1);
                 payloadFutureData.Payload = _ComponentGroup.FutureData;
                 C1Packet.CalculatePayloadLength(ref payloadFutureData);
                 C1Packet.SPayload payloadLocationID;
@@ -1074,7 +1074,7 @@ namespace RenneMex
             bool success = true;
             
             // Any other payload type returns false without touching a field.
-            if (payload.Header.PayloadType == (int)C1Packet.PROTO_DATATYPE.COMPONENT_GROUP)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.ComponentGroup)
             {
                 try
                 {
@@ -1178,7 +1178,7 @@ namespace RenneMex
                 // The node captures ID at this moment; changing ID later does not update the path,
                 // so set ID before calling this.
                 argNode.ObjectID = this.ID;
-                argNode.Type = (byte)C1Packet.PROTO_DATATYPE.COMPONENT_GROUP;
+                argNode.Type = (ushort)Constants.EDataType.ComponentGroup;
                 CIDNode[] locationNodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; i++)
                 {

@@ -182,12 +182,12 @@ namespace RenneMex // V7.0
         {
             uint i = 0;
             C1Packet.SPacket Packet = new C1Packet.SPacket();
-            C1Packet.InitPacket(out Packet, (byte)C1Definitions.PacketTypes.Command, 
-                                    (ushort)C1Definitions.Commands.CMD_CONNECT); 
+            C1Packet.InitPacket(out Packet, (ushort)Constants.EPayloadType.Connect, 
+                                    7); 
 
             // The field order is SuccessStatus byte, Message payload, Connection payload.
             // SetPacketData reads in that same order, so the two must change together.
-            C1Packet.SPayload StringPayload = C1Packet.CreateStringPayload(_Connect.Message, false);
+            C1Packet.SPayload StringPayload = C1Packet.CreateStringPayload(_Connect.Message);
 
             C1Packet.SPayload ConnectionPayload ;
             _Connection.GetPayloadData(out ConnectionPayload);
@@ -228,7 +228,7 @@ namespace RenneMex // V7.0
             bool _bLoaded = true;
 
             // Only command packets are read. Any other type returns false with nothing changed.
-            if (packet.Payload.Header.PayloadType == (byte)C1Definitions.PacketTypes.Command)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.Connect)
             {
                 // Any exception, such as a payload too short for the reads, returns false.
                 // Properties already assigned before the failure keep their new values.

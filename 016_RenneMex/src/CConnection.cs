@@ -564,19 +564,19 @@ namespace RenneMex // V7.0
 
             // The payload is initialised before the try, so the out parameter always carries this
             // type even when building fails. SetPayloadData accepts only this NonVolatile type.
-            C1Packet.InitPayload(out payload, (byte)C1Definitions.PayloadTypes.NonVolatile, (ushort)C1Definitions.ConnectionData);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Connection, 7);
 
             try
             {
                 C1Packet.SPayload FDataPayload;
                 // FutureData travels in its own FillData sub-payload, so a reader can step over it
                 // by its length whatever its contents.
-                C1Packet.InitPayload(out FDataPayload, (byte)C1Definitions.PayloadTypes.FillData, (ushort)1);
+                C1Packet.InitPayload(out FDataPayload, (ushort)Constants.EDataType.BinaryBlob, (ushort)1);
                 FDataPayload.Payload = _Connection.FutureData;
                 C1Packet.CalculatePayloadLength(ref FDataPayload);
 
-                C1Packet.SPayload strUsrNamePayload = C1Packet.CreateStringPayload(_Connection.UsrName, false);
-                C1Packet.SPayload strPasswordPayload = C1Packet.CreateStringPayload(_Connection.Password, false);
+                C1Packet.SPayload strUsrNamePayload = C1Packet.CreateStringPayload(_Connection.UsrName);
+                C1Packet.SPayload strPasswordPayload = C1Packet.CreateStringPayload(_Connection.Password);
 
                 uint i = 0;
 
@@ -658,7 +658,7 @@ namespace RenneMex // V7.0
         {
             bool _bStateOK = true;
 
-            if (payload.Header.PayloadType == (byte)C1Definitions.PayloadTypes.NonVolatile)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.Connection)
             {
                 try
                 {

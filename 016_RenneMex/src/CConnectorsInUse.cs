@@ -335,14 +335,14 @@ namespace RenneMex
 			bool retVal = true;
 
 			C1Packet.InitPayload(out payload, 
-								 (byte)C1Packet.ENUMS.PAYLOAD_TYPES.CONNECTORS_IN_USE, 
-								 (byte)C1Packet.ENUMS.SUPPORTED_VERSIONS.VERSION_7);
+								 (ushort)Constants.EDataType.ConnectorsInUse, 
+								 7);
             try
             {
                 uint index = 0;
                 C1Packet.SPayload factory;
                 C1Packet.InitPayload(out factory,
-                                     (byte)C1Packet.ENUMS.PAYLOAD_TYPES.FACTORY_DATA,
+                                     (ushort)Constants.EDataType.BinaryBlob,
                                      1);
                 factory.Payload = _ConnectorsInUse.FutureData;
                 C1Packet.CalculatePayloadLength(ref factory);
@@ -402,7 +402,7 @@ namespace RenneMex
 		{
 			bool				retVal		= true;
 
-			if (payload.Header.PayloadType == (byte)C1Packet.ENUMS.PAYLOAD_TYPES.CONNECTORS_IN_USE)
+			if (payload.Header.PayloadType == (ushort)Constants.EDataType.ConnectorsInUse)
 			{
 				try
 				{
@@ -476,7 +476,7 @@ namespace RenneMex
 			{
 				CIDNode node = new CIDNode();
 				node.ObjectID = this.ID;
-				node.Type = (byte)C1Packet.ENUMS.PAYLOAD_TYPES.CONNECTORS_IN_USE;
+				node.Type = (ushort)Constants.EDataType.ConnectorsInUse;
 			
 				// Builds a new array with this object's node appended last; the caller's array is
 				// left as is.

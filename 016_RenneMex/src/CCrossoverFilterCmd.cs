@@ -437,12 +437,12 @@ namespace RenneMex
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, (byte)C1Packet.PacketPayloadType.CROSSOVERFILTERCONFIG, (byte)C1Packet.PayloadGroup.FILTER);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.CrossoverFilterCmd, 7);
 
             C1Packet.SPayload messagepayload;
-            messagepayload = C1Packet.CreateStringPayload(_CrossoverFilterCmd.Message, (byte)C1Packet.PacketStringFormat.Ascii);
+            messagepayload = C1Packet.CreateStringPayload(_CrossoverFilterCmd.Message, (ushort)Constants.EDataType.UTF8_String);
             C1Packet.SPayload groupnamepayload;
-            groupnamepayload = C1Packet.CreateStringPayload(_CrossoverFilterCmd.GroupName, (byte)C1Packet.PacketStringFormat.Ascii);
+            groupnamepayload = C1Packet.CreateStringPayload(_CrossoverFilterCmd.GroupName, (ushort)Constants.EDataType.UTF8_String);
             C1Packet.SPayload locationidpayload;
             _LocationID.GetPayloadData(out locationidpayload);
 
@@ -542,7 +542,7 @@ namespace RenneMex
         {
             bool success = true;
             // A packet of any other payload type is refused without touching any field.
-            if (packet.Payload.Header.PayloadType == ((byte)C1Packet.PacketPayloadType.CROSSOVERFILTERCONFIG))
+            if (packet.Payload.Header.PayloadType == ((ushort)Constants.EPayloadType.CrossoverFilterCmd))
             {
                 // A payload that is too short makes BitConverter or the indexer throw, and the
                 // result is then false. Fields read before that point keep their new values and

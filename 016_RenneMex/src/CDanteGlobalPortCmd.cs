@@ -145,7 +145,7 @@ namespace RenneMex
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, C1Packet.ePayloadType.eComm_Set_Dante_Global_Port, C1Packet.ePayloadFlags.ePF_Set);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.DanteGlobalPortCmd, 7);
 
             C1Packet.SPayload messagePayload = C1Packet.CreateStringPayload(_DanteGlobalPortCmd.Message, 0);
 
@@ -175,7 +175,7 @@ namespace RenneMex
             bool packetDataSet = true;
 
             // Packets of any other payload type are refused without touching the fields.
-            if (packet.Payload.Header.PayloadType == C1Packet.ePayloadType.eComm_Set_Dante_Global_Port)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.DanteGlobalPortCmd)
             {
                 try
                 {

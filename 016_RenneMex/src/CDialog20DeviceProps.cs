@@ -1346,7 +1346,7 @@ namespace RenneMex
 		{
 			bool rtval = true;
 			// Payload type tag for this class; SetPayloadData rejects any other tag.
-			C1Packet.InitPayload(out payload, (byte)ERmrType.eDialog20DeviceProps, 7);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Dialog20DeviceProps, 7);
 			try
 			{
 				//Name
@@ -1503,7 +1503,7 @@ namespace RenneMex
 			bool rtval = true;
 
 			// A payload of any other type returns false and leaves every property untouched.
-			if(payload.Header.PayloadType == (byte)ERmrType.eDialog20DeviceProps)
+			if(payload.Header.PayloadType == (ushort)Constants.EDataType.Dialog20DeviceProps)
 			{
 				try
 				{
@@ -1629,7 +1629,7 @@ namespace RenneMex
 				// nodes.
 				CIDNode idnode = new CIDNode();
 						idnode.ObjectID = ID;
-						idnode.Type = (byte)ERmrType.eDialog20DeviceProps;
+						idnode.Type = (ushort)Constants.EDataType.Dialog20DeviceProps;
 
 				// The parent path is copied rather than modified. For example, a 2-node parent
 				// path gives this object a 3-node path. A null nodes array throws here.

@@ -1527,7 +1527,7 @@ namespace RenneMex
          bool returnValue = true;
          // The type 140 used here is the value SetPayloadData requires and the Type that
          // SetLocationNodes gives this object's node.
-         C1Packet.InitPayload( out payload, 140, (uint)7 );
+         C1Packet.InitPayload( out payload, 140, 7 );
          try
          {
 

@@ -432,7 +432,7 @@ namespace RenneMex
 
             // The header is set up before the try, so the out parameter is always assigned, even
             // when the method returns false.
-            C1Packet.InitPayload(out payload, (byte)C1Packet.PayloadTypes.Dialog20Transmitter, (byte)7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Dialog20Transmitter, (byte)7);
             try
             {
                 C1Packet.SPayload locationIDPayload;
@@ -474,7 +474,7 @@ namespace RenneMex
         {
             bool retval = true;
 
-            if (payload.Header.PayloadType == (byte)C1Packet.PayloadTypes.Dialog20Transmitter)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.Dialog20Transmitter)
             {
                 try
                 {
@@ -538,7 +538,7 @@ namespace RenneMex
                 // The node captures the current ID. Changing ID afterwards does not update the
                 // stored path.
                 node.ObjectID = ID;
-                node.Type = (byte)RenneMex.C1Packet.PayloadTypes.Dialog20Transmitter;
+                node.Type = (ushort)Constants.EDataType.Dialog20Transmitter;
 
                 CIDNode[] newNodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; i++) newNodes[i] = nodes[i];

@@ -435,7 +435,7 @@ namespace RenneMex
 		public virtual Boolean GetPayloadData (out C1Packet.SPayload payload)
 		{ //get the payload object
 			bool tReturn = true;
-			C1Packet.InitPayload (out payload, (byte)Classes.EthernetValues, 7);
+			C1Packet.InitPayload (out payload, (ushort)Constants.EDataType.EthernetValues, 7);
 			try
 			{ //attempt operation
 				C1Packet.SPayload tIPAddress = C1Packet.CreateStringPayload (_EthernetValues.IPAddress, 0);
@@ -627,7 +627,7 @@ namespace RenneMex
 				// The node captures ID at call time, so ID must be set before this call; a later
 				// ID change is not reflected in the path.
 				tNode.ObjectID = ID;
-				tNode.Type = Classes.EthernetValues;
+				tNode.Type = (ushort)Constants.EDataType.EthernetValues;
 				// The path is the caller's nodes plus this object's node at the end; for a parent
 				// path of 2 nodes the result has 3, with this object at index 2.
 				CIDNode [] tNodes = new CIDNode [nodes.Length + 1];

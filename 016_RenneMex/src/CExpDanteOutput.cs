@@ -687,15 +687,15 @@ namespace RenneMex
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
             {
             bool payloadbool = true;
-            C1Packet.InitPayload(out payload, (byte)C1Packet.EPayloadType.ExpDanteOutput, (byte)C1Packet.EPayloadOptionBits.NextPayloadObjects);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.ExpDanteOutput, 7);
             try
                 {
-                    C1Packet.SPayload NamePayload = C1Packet.CreateStringPayload(_ExpDanteOutput.Name,(byte)C1Packet.EPayloadOptionBits.None);
+                    C1Packet.SPayload NamePayload = C1Packet.CreateStringPayload(_ExpDanteOutput.Name,(ushort)Constants.EDataType.UTF8_String);
                     C1Packet.SPayload FutureDataPayload;
-                    C1Packet.InitPayload(out FutureDataPayload, (byte)C1Packet.EPayloadType.CompressedData, (byte)C1Packet.EPayloadOptionBits.Compressed);
+                    C1Packet.InitPayload(out FutureDataPayload, (ushort)Constants.EDataType.BinaryBlob, 1);
                     FutureDataPayload.Payload = _ExpDanteOutput.FutureData;
                     C1Packet.CalculatePayloadLength(ref FutureDataPayload);
-                    C1Packet.SPayload SecondaryNamePayload = C1Packet.CreateStringPayload(_ExpDanteOutput.SecondaryName,(byte)C1Packet.EPayloadOptionBits.None);
+                    C1Packet.SPayload SecondaryNamePayload = C1Packet.CreateStringPayload(_ExpDanteOutput.SecondaryName,(ushort)Constants.EDataType.UTF8_String);
                     C1Packet.SPayload LocationIDPayload;
                     _LocationID.GetPayloadData(out LocationIDPayload);
 
@@ -748,7 +748,7 @@ namespace RenneMex
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
             {
             bool payloadbool = true;
-            if (payload.Header.PayloadType == (byte)C1Packet.EPayloadType.ExpDanteOutput)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.ExpDanteOutput)
                 {
                 try
                     {
@@ -826,7 +826,7 @@ namespace RenneMex
                 {
                 CIDNode Node = new CIDNode();
                 Node.ObjectID = this.ID;
-                Node.Type = (uint)C1Packet.EPayloadType.ExpDanteOutput;
+                Node.Type = (ushort)Constants.EDataType.ExpDanteOutput;
                 CIDNode[] newnodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; i++)
                     {

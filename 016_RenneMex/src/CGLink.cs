@@ -408,11 +408,11 @@ namespace RenneMex
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool success = true;
-            C1Packet.InitPayload(out payload, (byte)C1Packet.EPayloadType.eptGLink, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.GLink, 7);
             try
             {
                 C1Packet.SPayload _FutureDataPayload;
-                C1Packet.InitPayload(out _FutureDataPayload, (byte)C1Packet.EPayloadType.eptBinaryData, 1);
+                C1Packet.InitPayload(out _FutureDataPayload, (ushort)Constants.EDataType.BinaryBlob, 1);
                 _FutureDataPayload.Payload = _GLink.FutureData;
                 C1Packet.CalculatePayloadLength(ref _FutureDataPayload);
                 C1Packet.SPayload _LocationIDPayload;
@@ -457,7 +457,7 @@ namespace RenneMex
         {
             bool success = true;
             // Only eptGLink payloads are read. Any other type returns false and changes no field.
-            if (payload.Header.PayloadType == (byte)C1Packet.EPayloadType.eptGLink)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.GLink)
             {
                 try
                 {
@@ -516,7 +516,7 @@ namespace RenneMex
                 // The node for this link goes after the given path, so the path runs from the root
                 // to this object.
                 _Node.ObjectID = ID;
-                _Node.Type = (byte)C1Packet.EPayloadType.eptGLink;
+                _Node.Type = (ushort)Constants.EDataType.GLink;
                 CIDNode[] _Nodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; i++)
                 {

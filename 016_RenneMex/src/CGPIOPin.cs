@@ -708,20 +708,20 @@ namespace RenneMex
 			// Any exception while building the payload returns false. The header set by
 			// InitPayload is kept, but the body may be incomplete.
 			bool retVal =  true;
-			C1Packet.InitPayload(out payload, (byte)PayloadType.ePayloadType_KeyCGPIOPin, 7);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.GPIOPin, 7);
 			try
 			{
 			//Name
-			C1Packet.SPayload NamePayload = C1Packet.CreateStringPayload(_GPIOPin.Name, (byte)PayloadType.ePayloadType_Name);
+			C1Packet.SPayload NamePayload = C1Packet.CreateStringPayload(_GPIOPin.Name, (ushort)Constants.EDataType.UTF8_String);
 
 			//FutureData
 			C1Packet.SPayload FutureDataPayload;
-			C1Packet.InitPayload(out FutureDataPayload, (byte)PayloadType.ePayloadType_FutureData, 1);
+			C1Packet.InitPayload(out FutureDataPayload, (ushort)Constants.EDataType.BinaryBlob, 1);
 			FutureDataPayload.Payload = _GPIOPin.FutureData;
 			C1Packet.CalculatePayloadLength(ref FutureDataPayload);
 
 			//GPIOPort
-			C1Packet.SPayload GPIOPortPayload = C1Packet.CreateStringPayload(_GPIOPin.GPIOPort, (byte)PayloadType.ePayloadType_Name);
+			C1Packet.SPayload GPIOPortPayload = C1Packet.CreateStringPayload(_GPIOPin.GPIOPort, (ushort)Constants.EDataType.UTF8_String);
 
 
 			C1Packet.SPayload LocationIDPayload;
@@ -816,7 +816,7 @@ namespace RenneMex
 		{
 			bool retVal = true;
 			// Any other payload type is refused without touching the object.
-			if(payload.Header.PayloadType == (byte)PayloadType.ePayloadType_KeyCGPIOPin)
+			if(payload.Header.PayloadType == (ushort)Constants.EDataType.GPIOPin)
 			{
 			try{
 				// With notifications off, the per-property events are suppressed. A single
@@ -891,7 +891,7 @@ namespace RenneMex
 				// must be set before this call.
 				CIDNode idNode = new CIDNode();
 				idNode.ObjectID = ID;
-				idNode.Type = (byte)PayloadType.ePayloadType_KeyCGPIOPin;
+				idNode.Type = (ushort)Constants.EDataType.GPIOPin;
 				CIDNode[] tempNodes = new CIDNode[nodes.Length + 1];
 				for(int i = 0; i < nodes.Length; i++)
 				{

@@ -228,13 +228,13 @@ namespace RenneMex
         {
             bool success = true;
 
-            C1Packet.InitPayload(out payload, (byte)C1Packet.EPayloadType.EPT_R_ROOMR_GATE_PRESENCE, 0x07);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.GatePresence, 0x07);
 
             // Any exception makes the method return false, and payload may then be left partly
             // built.
             try
             {
-                C1Packet.SPayload _futuredata_payload; C1Packet.InitPayload(out _futuredata_payload, (byte)C1Packet.EPayloadType.EPT_R_ROOMR_BYTE_ARRAY, (byte)0x01);_futuredata_payload.Payload = _GatePresence.FutureData; C1Packet.CalculatePayloadLength(ref _futuredata_payload);
+                C1Packet.SPayload _futuredata_payload; C1Packet.InitPayload(out _futuredata_payload, (ushort)Constants.EDataType.BinaryBlob, (byte)0x01);_futuredata_payload.Payload = _GatePresence.FutureData; C1Packet.CalculatePayloadLength(ref _futuredata_payload);
                 C1Packet.SPayload _locationid_payload;_LocationID.GetPayloadData(out _locationid_payload);
 
                 uint index = 0;
@@ -266,7 +266,7 @@ namespace RenneMex
         {
             bool success = true;
 
-            if (payload.Header.PayloadType == (byte)C1Packet.EPayloadType.EPT_R_ROOMR_GATE_PRESENCE)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.GatePresence)
             {
                 try
                 {
@@ -428,16 +428,16 @@ namespace RenneMex
                 // Values are read from this instance. An unknown property ID returns null.
                 switch (propertyid)
                 {
-                    case (uint)C1Packet.EPropertyID.EPID_ROOMR_ID:
+                    case 154:
                         value = ID;
                         break;
-                    case (uint)C1Packet.EPropertyID.EPID_ROOMR_PRESENCE_VALUE:
+                    case 193:
                         value = PresenceValue;
                         break;
-                    case (uint)C1Packet.EPropertyID.EPID_ROOMR_FUTURE_DATA:
+                    case 203:
                         value = FutureData;
                         break;
-                    case (uint)C1Packet.EPropertyID.EPID_ROOMR_FUTURE_DATA_LENGTH:
+                    case 204:
                         value = FutureDataLength;
                         break;
                     default:
@@ -460,16 +460,16 @@ namespace RenneMex
                 // InvalidCastException.
                 switch (propertyid)
                 {
-                    case (uint)C1Packet.EPropertyID.EPID_ROOMR_ID:
+                    case 154:
                         ID = Convert.ToUInt32(value);
                         break;
-                    case (uint)C1Packet.EPropertyID.EPID_ROOMR_PRESENCE_VALUE:
+                    case 193:
                         PresenceValue = Convert.ToByte(value);
                         break;
-                    case (uint)C1Packet.EPropertyID.EPID_ROOMR_FUTURE_DATA:
+                    case 203:
                         FutureData = (byte[])value;
                         break;
-                    case (uint)C1Packet.EPropertyID.EPID_ROOMR_FUTURE_DATA_LENGTH:
+                    case 204:
                         FutureDataLength = Convert.ToUInt32(value);
                         break;
                     default:

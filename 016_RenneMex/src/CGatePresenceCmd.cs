@@ -166,7 +166,7 @@ namespace RenneMex
         {
             C1Packet.SPacket packet;
 
-            C1Packet.InitPacket(out packet, (byte)C1Packet.EPayloadType.EPT_R_ROOMR_GATE_PRESENCE_CMD, 0x07);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.GatePresence, 0x07);
 
             C1Packet.SPayload _message_payload = C1Packet.CreateStringPayload(_GatePresenceCmd.Message, 0x00);
 
@@ -207,7 +207,7 @@ namespace RenneMex
         {
             bool success = true;
 
-            if (packet.Payload.Header.PayloadType == (byte)C1Packet.EPayloadType.EPT_R_ROOMR_GATE_PRESENCE_CMD)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.GatePresence)
             {
                 try
                 {

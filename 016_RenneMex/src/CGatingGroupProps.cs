@@ -1214,12 +1214,12 @@ namespace RenneMex
 
             // This is initialised before the try block so the out parameter is assigned even when
             // serialisation fails and false is returned.
-            C1Packet.InitPayload(out payload, (byte)C1Packet.EType.GATINGGROUPPROPS, C1Packet.EPacketVersions.LATEST);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.GatingGroupProps, 7);
 
             try
             {
                 C1Packet.SPayload _SxonPayload;
-                C1Packet.InitPayload(out _SxonPayload, (byte)C1Packet.EType.SXON, C1Packet.EPacketVersions.VERSION_1);
+                C1Packet.InitPayload(out _SxonPayload, (ushort)Constants.EDataType.BinaryBlob, 1);
                 _SxonPayload.Payload = _GatingGroupProps.FutureData;
                 C1Packet.CalculatePayloadLength(ref _SxonPayload);
 
@@ -1319,7 +1319,7 @@ namespace RenneMex
             Boolean Result = true;
 
             // Any other payload type returns false without touching this object.
-            if (payload.Header.PayloadType == (byte)C1Packet.EType.GATINGGROUPPROPS)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.GatingGroupProps)
             {
                 try
                 {
@@ -1443,7 +1443,7 @@ namespace RenneMex
                 // ObjectID captures the ID at this moment; a later change to ID does not update
                 // the path.
                 node.ObjectID = this.ID;
-                node.Type = (byte) C1Packet.EType.GATINGGROUPPROPS;
+                node.Type = (ushort)Constants.EDataType.GatingGroupProps;
 
                 CIDNode[] _Nodes = new CIDNode[nodes.Length + 1];
 

@@ -249,7 +249,7 @@ namespace RenneMex
 		public virtual C1Packet.SPacket GetPacketData()
 		{
             C1Packet.SPacket packet;
-			C1Packet.InitPacket(out packet, (byte)CConstants.RmrPayloadType.GetLiveValues, (byte)CConstants.RmrProtocolVersion.V7);
+			C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.GetLiveValues, 7);
             
 
             C1Packet.SPayload payloadName = C1Packet.CreateStringPayload(_GetLiveValues.Name, 0);
@@ -301,7 +301,7 @@ namespace RenneMex
 			bool ret = true;
 
             // Check that packet payload is of correct type
-			if (packet.Payload.Header.PayloadType == (byte)CConstants.RmrPayloadType.GetLiveValues)
+			if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.GetLiveValues)
 			{
 				// Fields are read in the order GetPacketData writes them, and ByteArrayToPayload
 				// moves index past each embedded payload.

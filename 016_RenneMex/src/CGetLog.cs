@@ -282,7 +282,7 @@ namespace RenneMex
 		public virtual C1Packet.SPacket GetPacketData()
 		{
             C1Packet.SPacket packet;
-			C1Packet.InitPacket(out packet, (byte)CConstants.RmrPayloadType.GetLog, (byte)CConstants.RmrProtocolVersion.V7);
+			C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.GetLog, 7);
             
 
             C1Packet.SPayload payloadName = C1Packet.CreateStringPayload(_GetLog.Name, 0);
@@ -291,7 +291,7 @@ namespace RenneMex
             C1Packet.SPayload payloadSystemLog;
             // The log is wrapped as a BinaryData payload marked V1, while the packet itself is
             // built as V7.
-            C1Packet.InitPayload(out payloadSystemLog, (byte)CConstants.RmrPayloadType.BinaryData, (byte)CConstants.RmrProtocolVersion.V1);
+            C1Packet.InitPayload(out payloadSystemLog, (ushort)Constants.EDataType.BinaryBlob, 1);
             // The payload refers to the same array as _GetLog.SystemLog; no copy is made.
             payloadSystemLog.Payload = _GetLog.SystemLog;
             C1Packet.CalculatePayloadLength(ref payloadSystemLog);
@@ -343,7 +343,7 @@ namespace RenneMex
 			bool ret = true;
 
             // Check that packet payload is of correct type
-			if (packet.Payload.Header.PayloadType == (byte)CConstants.RmrPayloadType.GetLog)
+			if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.GetLog)
 			{
 				try
 				{

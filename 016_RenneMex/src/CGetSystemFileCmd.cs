@@ -264,14 +264,14 @@ namespace RenneMex
 		public virtual C1Packet.SPacket GetPacketData()
 		{
             C1Packet.SPacket packet;
-			C1Packet.InitPacket(out packet, (byte)CConstants.RmrPayloadType.GetSystemFileCmd, (byte)CConstants.RmrProtocolVersion.V7);
+			C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.GetSystemFile, 7);
             
 
             C1Packet.SPayload payloadBinaryFilename = C1Packet.CreateStringPayload(_GetSystemFileCmd.BinaryFilename, 0);
             C1Packet.SPayload payloadMessage = C1Packet.CreateStringPayload(_GetSystemFileCmd.Message, 0);
 
             C1Packet.SPayload payloadSystemFile;
-            C1Packet.InitPayload(out payloadSystemFile, (byte)CConstants.RmrPayloadType.BinaryData, (byte)CConstants.RmrProtocolVersion.V1);
+            C1Packet.InitPayload(out payloadSystemFile, (ushort)Constants.EDataType.BinaryBlob, 1);
             // The payload refers to the same array as _GetSystemFileCmd.SystemFile; no copy is
             // made.
             payloadSystemFile.Payload = _GetSystemFileCmd.SystemFile;
@@ -323,7 +323,7 @@ namespace RenneMex
 			bool ret = true;
 
             // Check that packet payload is of correct type
-			if (packet.Payload.Header.PayloadType == (byte)CConstants.RmrPayloadType.GetSystemFileCmd)
+			if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.GetSystemFile)
 			{
 				try
 				{

@@ -277,7 +277,7 @@ namespace RenneMex
             SuccessStatus = false;
             ID = 0;
             PropertyID = 0;
-            PropertyTypeID = (byte)EPropertyTypeID.eptNone;
+            PropertyTypeID = 0;
             Message = ("");
             PropertyIndex = 0;
             ValueArrayLength = 0;
@@ -361,12 +361,12 @@ namespace RenneMex
             C1Packet.SPacket packet;
             // Unlike CGLink.GetPayloadData, this method has no try/catch. A failure while building
             // or copying a nested payload reaches the caller.
-            C1Packet.InitPacket(out packet, (byte)C1Packet.EPayloadType.eptGetValueCommand, 7);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.GetValue, 7);
             // SetPacketData decodes these bytes as UTF-8, so the string payload must carry UTF-8.
             C1Packet.SPayload _MessagePayload = C1Packet.CreateStringPayload(_GetValue.Message);
             
             C1Packet.SPayload _ValueArrayPayload;
-            C1Packet.InitPayload(out _ValueArrayPayload, (byte)C1Packet.EPayloadType.eptBinaryData, 1);
+            C1Packet.InitPayload(out _ValueArrayPayload, (ushort)Constants.EDataType.BinaryBlob, 1);
             _ValueArrayPayload.Payload = ValueArray;
             C1Packet.CalculatePayloadLength(ref _ValueArrayPayload);
             
@@ -422,7 +422,7 @@ namespace RenneMex
             bool success = true;
             // Only eptGetValueCommand packets are read. Any other type returns false and changes
             // no field.
-            if (packet.Payload.Header.PayloadType == (byte)C1Packet.EPayloadType.eptGetValueCommand)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.GetValue)
             {
                 try
                 {

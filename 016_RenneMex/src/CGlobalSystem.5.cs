@@ -19,22 +19,18 @@ namespace RenneMex {
 
             // This call sits outside the try so that payload is definitely assigned on every path,
             // as an out parameter must be. An exception thrown by this call is not caught here and
-            // reaches the caller instead of producing false. The size given here is not the final
-            // length, because the buffer is replaced below and the length is recalculated at the
-            // end.
-            C1Packet.InitPayload(out payload, (uint)GS_PAYLOAD.SIZE, (ushort)C1Packet.PacketType.GLOBALSYSTEM);
+            // reaches the caller instead of producing false.
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.GlobalSystem, 7);
             try {
                 C1Packet.SPayload TimePayload;
-                // The buffer this InitPayload sets up is replaced by FutureData on the next line,
-                // so STATIC_SIZE matters only until the length is recalculated.
-                C1Packet.InitPayload(out TimePayload, (uint)SNMP_PAYLOAD.STATIC_SIZE, (ushort)C1Packet.PacketType.SNMP_TIME);
+                C1Packet.InitPayload(out TimePayload, (ushort)Constants.EDataType.BinaryBlob, 1);
 
                 // The content of this piece is _GlobalSystem.FutureData as it stands at this
                 // moment, not the STATIC_SIZE buffer from InitPayload.
                 TimePayload.Payload = _GlobalSystem.FutureData;
                 // Needed after the buffer swap. The size sum and the offset advance both read
                 // TimePayload.Header.PayloadLength, so the header must describe FutureData rather
-                // than what InitPayload set.
+                // than the empty array InitPayload set.
                 C1Packet.CalculatePayloadLength(ref TimePayload);
 
                 // Each location name becomes its own sub-payload. Their order in the message is

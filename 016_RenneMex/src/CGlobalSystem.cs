@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PacketLogic;
 using System.ComponentModel;
 
 

@@ -476,15 +476,15 @@ namespace RenneMex
             // The outer payload carries the version number, CRC and length header options. The
             // FutureData sub-payload below carries no header options.
             C1Packet.InitPayload(out payload, 
-                                 (byte)((byte)C1Packet.EPayloadType.TYPE_GENERAL | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_OBJECT | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_IDLIST),
-                                 (byte)((byte)C1Packet.EPayloadHeaderOptions.HEADER_VERSIONNUMBER | (byte)C1Packet.EPayloadHeaderOptions.HEADER_PAYLOADCRC | (byte)C1Packet.EPayloadHeaderOptions.HEADER_PAYLOADLENGTH));
+                                 (ushort)Constants.EDataType.IDList,
+                                 7);
 
             try
             {
                 C1Packet.SPayload FutureData1_sub;
                 C1Packet.InitPayload(out FutureData1_sub, 
-                                     (byte)((byte)C1Packet.EPayloadType.TYPE_GENERAL | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_BYTEARRAY), 
-                                     (byte)C1Packet.EPayloadHeaderOptions.HEADER_NOOPTIONS);
+                                     (ushort)Constants.EDataType.BinaryBlob, 
+                                     1);
                 FutureData1_sub.Payload = _IDList.FutureData;
                 C1Packet.CalculatePayloadLength(ref FutureData1_sub);
                 var LocationID2_sub = new C1Packet.SPayload();
@@ -552,7 +552,7 @@ namespace RenneMex
             // value being read.
             var ret = true;
 
-            if (payload.Header.PayloadType == (byte)((byte)C1Packet.EPayloadType.TYPE_GENERAL | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_OBJECT | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_IDLIST))
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.IDList)
             {
 
                 try
@@ -626,7 +626,7 @@ namespace RenneMex
                 var idNode = new CIDNode();
                 idNode.ObjectID = ID;
                 // The node type is the same type code this class writes as its payload type.
-                idNode.Type = ((byte)C1Packet.EPayloadType.TYPE_GENERAL | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_OBJECT | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_IDLIST);
+                idNode.Type = (ushort)Constants.EDataType.IDList;
 
                 var newNodes = new CIDNode[nodes.Length + 1];
 

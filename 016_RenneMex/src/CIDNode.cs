@@ -560,15 +560,15 @@ namespace RenneMex
             // SetPayloadData accepts only this exact type byte, so the two methods must use the
             // same type code.
             C1Packet.InitPayload(out payload, 
-                                 (byte)((byte)C1Packet.EPayloadType.TYPE_GENERAL | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_ADDRESS), 
-                                 (byte)((byte)C1Packet.EPayloadHeaderOptions.HEADER_VERSIONNUMBER | (byte)C1Packet.EPayloadHeaderOptions.HEADER_PAYLOADCRC | (byte)C1Packet.EPayloadHeaderOptions.HEADER_PAYLOADLENGTH));
+                                 (ushort)Constants.EDataType.IDNode, 
+                                 7);
 
             try
             {
                 C1Packet.SPayload FutureData1_sub;
                 C1Packet.InitPayload(out FutureData1_sub, 
-                                     (byte)((byte)C1Packet.EPayloadType.TYPE_GENERAL | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_BYTEARRAY), 
-                                     (byte)C1Packet.EPayloadHeaderOptions.HEADER_NOOPTIONS);
+                                     (ushort)Constants.EDataType.BinaryBlob, 
+                                     1);
                 FutureData1_sub.Payload = _IDNode.FutureData;
                 C1Packet.CalculatePayloadLength(ref FutureData1_sub);
 
@@ -627,7 +627,7 @@ namespace RenneMex
             // on a body too short for BitConverter.
             var ret = true;
 
-            if (payload.Header.PayloadType == (byte)((byte)C1Packet.EPayloadType.TYPE_GENERAL | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_ADDRESS))
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.IDNode)
             {
 
                 try

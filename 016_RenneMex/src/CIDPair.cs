@@ -338,8 +338,8 @@ namespace RenneMex
             // SetPayloadData accepts only this exact type byte, so the two methods must use the
             // same type code.
             C1Packet.InitPayload(out payload, 
-                                 (byte)((byte)C1Packet.EPayloadType.TYPE_GENERAL | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_IDPAIR), 
-                                 (byte)((byte)C1Packet.EPayloadHeaderOptions.HEADER_VERSIONNUMBER | (byte)C1Packet.EPayloadHeaderOptions.HEADER_PAYLOADCRC | (byte)C1Packet.EPayloadHeaderOptions.HEADER_PAYLOADLENGTH));
+                                 (ushort)Constants.EDataType.IDPair, 
+                                 7);
 
             try
             {
@@ -383,7 +383,7 @@ namespace RenneMex
             // to 7 bytes fails only after ID_One has already been set.
             var ret = true;
 
-            if (payload.Header.PayloadType == (byte)((byte)C1Packet.EPayloadType.TYPE_GENERAL | (byte)C1Packet.EGeneralSubTypes.SUBTYPE_IDPAIR))
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.IDPair)
             {
 
                 try

@@ -258,7 +258,7 @@ namespace RenneMex
         {
             C1Packet.SPacket packet;
             // The header carries the payload type that SetPacketData checks on receipt.
-            C1Packet.InitPacket(out packet, (ushort)IPayload.EPayloadTypes.PayloadIPAddressChanged, (ushort)ICommon.EVersion.Current);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.IPAddressChanged, 7);
 
             // Always Payload[0]
             C1Packet.SPayload payloadMessage = C1Packet.CreateStringPayload(_IPAddressChanged.Message, 0);
@@ -317,7 +317,7 @@ namespace RenneMex
             bool returnError = true;
 
             // A packet of another payload type is refused without touching any field.
-            if (packet.Payload.Header.PayloadType == (ushort)IPayload.EPayloadTypes.PayloadIPAddressChanged)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.IPAddressChanged)
             {
                 // Any exception from reading past the buffer is turned into a false result below.
                 try // Assigning corrupt data could cause an out of range exception

@@ -641,7 +641,7 @@ namespace RenneMex
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool success = true;
-            C1Packet.InitPayload(out payload, C1Packet.ePayloadType.RMR_COMPLEX_1_DATA, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.LocationID, 7);
 
             try
             {
@@ -649,7 +649,7 @@ namespace RenneMex
                 // FutureData is wrapped in its own binary payload so that it carries its own
                 // header. SetPayloadData reads it back with ByteArrayToPayload, which advances
                 // past it.
-                C1Packet.InitPayload(out fdpayload, C1Packet.ePayloadType.RMR_BINARY_1_DATA, 1);
+                C1Packet.InitPayload(out fdpayload, (ushort)Constants.EDataType.BinaryBlob, 1);
                 fdpayload.Payload = this._LocationID.FutureData;
                 C1Packet.CalculatePayloadLength(ref fdpayload);
                 UInt32 IDNodeSize = 0;

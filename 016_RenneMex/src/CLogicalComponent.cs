@@ -1955,7 +1955,7 @@ namespace RenneMex
         {
             bool returnValue = true;
 
-            C1Packet.InitPayload(out payload, (byte)(sEnvelope_PayloadTypes.eEPT_CLogicalComponent), (byte)sEnvelope_TableIDs.eEVT_CLogicalComponent);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.LogicalComponent, 7);
 
             try
             {
@@ -1963,7 +1963,7 @@ namespace RenneMex
 
 
                 C1Packet.SPayload FutureData_Payload;
-                C1Packet.InitPayload(out FutureData_Payload, (byte)sEnvelope_PayloadTypes.eEPT_bytearray, (byte)sEnvelope_TableIDs.eEVT_byte);
+                C1Packet.InitPayload(out FutureData_Payload, (ushort)Constants.EDataType.BinaryBlob, 1);
                 FutureData_Payload.Payload = _LogicalComponent.FutureData;
                 C1Packet.CalculatePayloadLength(ref FutureData_Payload);
 
@@ -2072,7 +2072,7 @@ namespace RenneMex
         {
             bool returnValue = true;
 
-            if (payload.Header.PayloadType == (UInt32)sEnvelope_PayloadTypes.eEPT_CLogicalComponent)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.LogicalComponent)
             {
                 try
                 {
@@ -2206,7 +2206,7 @@ namespace RenneMex
             {
                 CIDNode tempNode = new CIDNode();
                 tempNode.ObjectID = this.ID;
-                tempNode.Type = (uint)sEnvelope_PayloadTypes.eEPT_CLogicalComponent;
+                tempNode.Type = (ushort)Constants.EDataType.LogicalComponent;
                 tempNodes = new CIDNode[nodes.Length + 1];
                 for (int lcv = 0; lcv < nodes.Length; lcv++)
                 {

@@ -478,8 +478,8 @@ namespace RenneMex
         {
             C1Packet.SPacket packet;
 
-            C1Packet.InitPacket(out packet, C1Packet.E_RDP_PAYLOAD_TYPE.RDP_PAYLOAD_TYPE_MATRIX_CMD,
-                C1Packet.E_PDP_PACKET_TYPE.PDP_PACKET_TYPE_AUDIO_SETTING);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.MatrixCmd,
+                7);
 
             // Strings are wrapped as length-carrying sub-payloads, so the reader can find where
             // each one ends.
@@ -590,7 +590,7 @@ namespace RenneMex
         {
             bool result = true;
 
-            if (packet.Payload.Header.PayloadType == C1Packet.E_RDP_PAYLOAD_TYPE.RDP_PAYLOAD_TYPE_MATRIX_CMD)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.MatrixCmd)
             {
                 try
                 {

@@ -312,11 +312,11 @@ public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 {
     bool success = true;
     // Initialized before the try, so the out parameter is assigned even when serialization fails.
-    C1Packet.InitPayload(out payload, (byte)EObjectType.Meter, 7);
+    C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Meter, 7);
     try
     {
         C1Packet.SPayload payload_FutureData;
-        C1Packet.InitPayload(out payload_FutureData, (byte)EPayloadType.ByteArray, (byte)EByteArrayType.Bytes);
+        C1Packet.InitPayload(out payload_FutureData, (ushort)Constants.EDataType.BinaryBlob, 1);
         payload_FutureData.Payload = this._Meter.FutureData;
         // The sizing and offsets below rely on Header.PayloadLength matching the bytes that
         // PayloadToByteArray writes, so this runs before either is used.
@@ -360,7 +360,7 @@ public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 {
     bool success = true;
-    if (payload.Header.PayloadType == (byte)EObjectType.Meter)
+    if (payload.Header.PayloadType == (ushort)Constants.EDataType.Meter)
     {
         try
         {
@@ -428,7 +428,7 @@ public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
     {
         CIDNode node = new CIDNode();
         node.ObjectID = (UInt32) this.ID;
-        node.Type = (byte) EObjectType.Meter;
+        node.Type = (ushort)Constants.EDataType.Meter;
         CIDNode[] newnodes = new CIDNode[nodes.Length + 1];
         for (int i = 0; i < nodes.Length; i++)
         {

@@ -205,7 +205,7 @@ public virtual bool IsValid()   //  returns true if any property is valid
 public virtual C1Packet.SPacket GetPacketData()
 {
     C1Packet.SPacket packet;
-    C1Packet.InitPacket(out packet, (UInt16) EControlType.MeteringCommand, 0x0007);
+    C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.Meter, 0x0007);
     C1Packet.SPayload payload_Message = C1Packet.CreateStringPayload(this._MeterCmd.Message, 0);
     UInt32 total_PayloadMeter = 0;
     C1Packet.SPayload[] payload_Meter = new C1Packet.SPayload[this._Meter.Length];
@@ -244,7 +244,7 @@ public virtual C1Packet.SPacket GetPacketData()
 public virtual bool SetPacketData(C1Packet.SPacket packet)
 {
     bool success = true;
-    if (packet.Payload.Header.PayloadType == (UInt16) EControlType.MeteringCommand)
+    if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.Meter)
     {
         try
         {

@@ -470,7 +470,7 @@ namespace RenneMex
                 C1Packet.SPayload FutureData_Payload;
                 // FutureData travels as its own nested payload of type 9, so SetPayloadData can
                 // cut it out with ByteArrayToPayload before it reads FutureDataLength.
-                C1Packet.InitPayload(out FutureData_Payload, 9, RoomRPacket.PAYLOAD_HEADER_SIZE_STD_UINT8);
+                C1Packet.InitPayload(out FutureData_Payload, 9, 1);
                 FutureData_Payload.Payload = _NoiseCancellation2.FutureData;
                 C1Packet.CalculatePayloadLength(ref FutureData_Payload);
 
@@ -482,19 +482,19 @@ namespace RenneMex
                 // SetPayloadData reads them back in exactly this order, so a change here must be
                 // made there too. BitConverter writes the uint fields in the machine's byte order.
                 uint payloadindex = 0;
-                uint payloadlen = RoomRPacket.PAYLOAD_HEADER_SIZE_STD_UINT32 + RoomRPacket.PAYLOAD_HEADER_SIZE_STD_UINT8 + FutureData_Payload.Header.PayloadLength + RoomRPacket.PAYLOAD_HEADER_SIZE_STD_UINT32 + RoomRPacket.PAYLOAD_HEADER_SIZE_STD_UINT8 + LocationID_Payload.Header.PayloadLength;
+                uint payloadlen = 4u + 1 + FutureData_Payload.Header.PayloadLength + 4u + 1 + LocationID_Payload.Header.PayloadLength;
                 payload.Payload = new byte[payloadlen];
 
                 //
                 // Copy over each variable to the payload
                 //
                 BitConverter.GetBytes(_NoiseCancellation2.ID).CopyTo(payload.Payload, payloadindex);
-                payloadindex += RoomRPacket.PAYLOAD_HEADER_SIZE_STD_UINT32;
+                payloadindex += 4u;
                 payload.Payload[payloadindex++] = _NoiseCancellation2.Enable;
                 C1Packet.PayloadToByteArray(FutureData_Payload).CopyTo(payload.Payload, payloadindex);
                 payloadindex += FutureData_Payload.Header.PayloadLength;
                 BitConverter.GetBytes(_NoiseCancellation2.FutureDataLength).CopyTo(payload.Payload, payloadindex);
-                payloadindex += RoomRPacket.PAYLOAD_HEADER_SIZE_STD_UINT32;
+                payloadindex += 4u;
                 payload.Payload[payloadindex++] = _NoiseCancellation2.NoiseCancellationLevel;
                 C1Packet.PayloadToByteArray(LocationID_Payload).CopyTo(payload.Payload, payloadindex);
                 payloadindex += LocationID_Payload.Header.PayloadLength;
@@ -538,7 +538,7 @@ namespace RenneMex
                     //
                     if (!isCopy)
                         ID = BitConverter.ToUInt32(payload.Payload, (int)payloadindex);
-                    payloadindex += RoomRPacket.PAYLOAD_HEADER_SIZE_STD_UINT32;
+                    payloadindex += 4u;
                     Enable = payload.Payload[payloadindex++];
                     C1Packet.SPayload FutureData_Payload = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadindex);
                     // FutureDataLength is first set to the received array's length because the
@@ -549,7 +549,7 @@ namespace RenneMex
                     FutureDataLength = (uint)FutureData_Payload.Payload.Length;
                     FutureData = FutureData_Payload.Payload;
                     FutureDataLength = BitConverter.ToUInt32(payload.Payload, (int)payloadindex);
-                    payloadindex += RoomRPacket.PAYLOAD_HEADER_SIZE_STD_UINT32;
+                    payloadindex += 4u;
                     NoiseCancellationLevel = payload.Payload[payloadindex++];
                     C1Packet.SPayload LocationID_Payload = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadindex);
                     if (!isCopy)

@@ -946,12 +946,12 @@ namespace RenneMex
         {
             bool rc = true;
 
-            C1Packet.InitPayload(out payload, (byte)C1Packet.EPayloadType.NoiseGateType, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.NoiseGate, 7);
 
             try
             {
                 C1Packet.SPayload     FutureDataPayload;
-                C1Packet.InitPayload(out FutureDataPayload, (byte)C1Packet.EPayloadType.UInt8ArrayType, 1);
+                C1Packet.InitPayload(out FutureDataPayload, (ushort)Constants.EDataType.BinaryBlob, 1);
                 // The array is referenced, not copied, into the nested payload.
                 FutureDataPayload.Payload = _NoiseGate.FutureData;
                 C1Packet.CalculatePayloadLength(ref FutureDataPayload);
@@ -994,7 +994,7 @@ namespace RenneMex
             bool rc = true;
 
             // Any other payload type is refused without changing any field.
-            if (payload.Header.PayloadType == (byte)C1Packet.EPayloadType.NoiseGateType)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.NoiseGate)
             {
                 try
                 {
@@ -1066,7 +1066,7 @@ namespace RenneMex
             {
                 CIDNode     node = new CIDNode();
                 node.ObjectID = ID;
-                node.Type = (byte)C1Packet.EPayloadType.NoiseGateType;
+                node.Type = (ushort)Constants.EDataType.NoiseGate;
 
                 CIDNode[] newNodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; i++)

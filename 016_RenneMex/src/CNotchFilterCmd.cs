@@ -451,12 +451,12 @@ namespace RenneMex
         {
             // create an empty packet
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, C1PacketEnums.Type.PT_NOTCHFILTERCMD,
-                                    C1PacketEnums.Stream.ST_C1);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.NotchFilterCmd,
+                                    7);
             C1Packet.SPayload messagepayload = C1Packet.CreateStringPayload(_NotchFilterCmd.Message,
-                                    C1PacketEnums.Type.PT_NULL);
+                                    (ushort)Constants.EDataType.UTF8_String);
             C1Packet.SPayload groupnamepayload = C1Packet.CreateStringPayload(_NotchFilterCmd.GroupName,
-                                    C1PacketEnums.Type.PT_NULL);
+                                    (ushort)Constants.EDataType.UTF8_String);
             C1Packet.SPayload locationidpayload;
             _LocationID.GetPayloadData(out locationidpayload);
 
@@ -523,7 +523,7 @@ namespace RenneMex
             bool success = true;
             // Only a payload of type PT_NOTCHFILTERCMD is decoded. Any other type returns false
             // and changes nothing.
-            if (packet.Payload.Header.PayloadType == C1PacketEnums.Type.PT_NOTCHFILTERCMD)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.NotchFilterCmd)
             {
                 // If a read runs past the end of the array, the exception is caught and false is
                 // returned. Fields assigned before the failing read keep their new values and have

@@ -1437,7 +1437,7 @@ namespace RenneMex
                 C1Packet.SPayload FutureData_payload;
                 // FutureData gets its own sub-payload so its variable length can be recovered. The
                 // separate FutureDataLength field follows it in the stream.
-                C1Packet.InitPayload(out FutureData_payload, 9, (int)C1Packet.SizeOf.BYTE);
+                C1Packet.InitPayload(out FutureData_payload, 9, 1);
                 FutureData_payload.Payload = _OutputGR.FutureData;
                 C1Packet.CalculatePayloadLength(ref FutureData_payload);
                 C1Packet.SPayload Filter_payload;
@@ -1467,19 +1467,19 @@ namespace RenneMex
                 // the reads in SetPayloadData. Adding, removing or reordering a field means
                 // changing all three places, or every later offset shifts.
                 UInt32 payloadSize =(
-                        (UInt32)C1Packet.SizeOf.DECIMAL + 
-                        (UInt32)C1Packet.SizeOf.BYTE +
-                        (UInt32)C1Packet.SizeOf.UINT32 +
+                        4u + 
+                        1u +
+                        4u +
                         ChannelName_payload.Header.PayloadLength + 
                         ChannelSecondaryName_payload.Header.PayloadLength + 
-                        (UInt32)C1Packet.SizeOf.BYTE +
-                        (UInt32)C1Packet.SizeOf.DECIMAL +
-                        (UInt32)C1Packet.SizeOf.DECIMAL +
+                        1u +
+                        4u +
+                        4u +
                         FutureData_payload.Header.PayloadLength +
-                        (UInt32)C1Packet.SizeOf.UINT32 +
-                        (UInt32)C1Packet.SizeOf.UINT32 +
-                        (UInt32)C1Packet.SizeOf.BYTE +
-                        (UInt32)C1Packet.SizeOf.BYTE +
+                        4u +
+                        4u +
+                        1u +
+                        1u +
                         Filter_payload.Header.PayloadLength + Filter_payload1.Header.PayloadLength + Filter_payload2.Header.PayloadLength + Filter_payload3.Header.PayloadLength + 
                         Compressor_payload.Header.PayloadLength + 
                         Delay_payload.Header.PayloadLength + 
@@ -1495,33 +1495,33 @@ namespace RenneMex
                 // change together. Every 0.5 step in -65..20 is exact as a float, so grid values
                 // round-trip unchanged; for example, -64.5 comes back as -64.5.
                 BitConverter.GetBytes((Single)_OutputGR.Gain).CopyTo(payload.Payload, startIndex);
-                startIndex += (UInt32)C1Packet.SizeOf.DECIMAL;
+                startIndex += 4u;
                 payload.Payload[startIndex] = (Byte)_OutputGR.Polarity;
-                startIndex += (UInt32)C1Packet.SizeOf.BYTE;
+                startIndex += 1u;
                 BitConverter.GetBytes((UInt32)_OutputGR.ID).CopyTo(payload.Payload, startIndex);
-                startIndex += (UInt32)C1Packet.SizeOf.UINT32;
+                startIndex += 4u;
 
                 C1Packet.PayloadToByteArray(ChannelName_payload).CopyTo(payload.Payload, startIndex);
                 startIndex += ChannelName_payload.Header.PayloadLength;
                 C1Packet.PayloadToByteArray(ChannelSecondaryName_payload).CopyTo(payload.Payload, startIndex);
                 startIndex += ChannelSecondaryName_payload.Header.PayloadLength;
                 payload.Payload[startIndex] = (Byte)_OutputGR.Mute;
-                startIndex += (UInt32)C1Packet.SizeOf.BYTE;
+                startIndex += 1u;
 
                 BitConverter.GetBytes((Single)_OutputGR.GainMin).CopyTo(payload.Payload, startIndex);
-                startIndex += (UInt32)C1Packet.SizeOf.DECIMAL;
+                startIndex += 4u;
                 BitConverter.GetBytes((Single)_OutputGR.GainMax).CopyTo(payload.Payload, startIndex);
-                startIndex += (UInt32)C1Packet.SizeOf.DECIMAL;
+                startIndex += 4u;
                 C1Packet.PayloadToByteArray(FutureData_payload).CopyTo(payload.Payload, startIndex);
                 startIndex += FutureData_payload.Header.PayloadLength;
                 BitConverter.GetBytes((UInt32)_OutputGR.FutureDataLength).CopyTo(payload.Payload, startIndex);
-                startIndex += (UInt32)C1Packet.SizeOf.UINT32;
+                startIndex += 4u;
                 BitConverter.GetBytes((UInt32)_OutputGR.ModelID).CopyTo(payload.Payload, startIndex);
-                startIndex += (UInt32)C1Packet.SizeOf.UINT32;
+                startIndex += 4u;
                 payload.Payload[startIndex] = (Byte)_OutputGR.MicLineSwitch;
-                startIndex += (UInt32)C1Packet.SizeOf.BYTE;
+                startIndex += 1u;
                 payload.Payload[startIndex] = (Byte)_OutputGR.NumberOpenMicsEnable;
-                startIndex += (UInt32)C1Packet.SizeOf.BYTE;
+                startIndex += 1u;
 
                 C1Packet.PayloadToByteArray(Filter_payload).CopyTo(payload.Payload, startIndex);
                 startIndex += Filter_payload.Header.PayloadLength;
@@ -1576,15 +1576,15 @@ namespace RenneMex
 
                     UInt32 startIndex = 0;
                     Gain = (Decimal)BitConverter.ToSingle(payload.Payload, (int)startIndex);
-                    startIndex += (UInt32)C1Packet.SizeOf.DECIMAL;
+                    startIndex += 4u;
                     Polarity = (Byte)payload.Payload[startIndex];
-                    startIndex += (UInt32)C1Packet.SizeOf.BYTE;
+                    startIndex += 1u;
                     // When isCopy is set, the identity fields (ID, both names, ModelID and
                     // LocationID) keep their current values. Their bytes are still stepped over,
                     // so every later field stays aligned.
                     if (!isCopy)
                         ID = BitConverter.ToUInt32(payload.Payload, (int)startIndex);
-                    startIndex += (UInt32)C1Packet.SizeOf.UINT32;
+                    startIndex += 4u;
 
                     // ByteArrayToPayload moves startIndex past the whole sub-payload through the
                     // ref argument. That is why no manual advance follows here, unlike the
@@ -1596,12 +1596,12 @@ namespace RenneMex
                     if (!isCopy)
                         ChannelSecondaryName = Encoding.UTF8.GetString(ChannelSecondaryName_payload.Payload);
                     Mute = (Byte)payload.Payload[startIndex];
-                    startIndex += (UInt32)C1Packet.SizeOf.BYTE;
+                    startIndex += 1u;
 
                     GainMin = (Decimal)BitConverter.ToSingle(payload.Payload, (int)startIndex);
-                    startIndex += (UInt32)C1Packet.SizeOf.DECIMAL;
+                    startIndex += 4u;
                     GainMax = (Decimal)BitConverter.ToSingle(payload.Payload, (int)startIndex);
-                    startIndex += (UInt32)C1Packet.SizeOf.DECIMAL;
+                    startIndex += 4u;
                     C1Packet.SPayload FutureData_payload = C1Packet.ByteArrayToPayload(payload.Payload, ref startIndex);
                     // FutureDataLength is set to the incoming array length before FutureData is
                     // assigned, because IsValidFutureData rejects any array longer than the
@@ -1613,14 +1613,14 @@ namespace RenneMex
                     // The explicit length field from the stream overwrites the provisional length,
                     // so after decoding FutureDataLength is not tied to FutureData.Length.
                     FutureDataLength = BitConverter.ToUInt32(payload.Payload, (int)startIndex);
-                    startIndex += (UInt32)C1Packet.SizeOf.UINT32;
+                    startIndex += 4u;
                     if (!isCopy)
                         ModelID = BitConverter.ToUInt32(payload.Payload, (int)startIndex);
-                    startIndex += (UInt32)C1Packet.SizeOf.UINT32;
+                    startIndex += 4u;
                     MicLineSwitch = (Byte)payload.Payload[startIndex];
-                    startIndex += (UInt32)C1Packet.SizeOf.BYTE;
+                    startIndex += 1u;
                     NumberOpenMicsEnable = (Byte)payload.Payload[startIndex];
-                    startIndex += (UInt32)C1Packet.SizeOf.BYTE;
+                    startIndex += 1u;
 
                     C1Packet.SPayload Filter_payload = C1Packet.ByteArrayToPayload(payload.Payload, ref startIndex);
                     // Filter sub-payloads are applied to the existing slot objects in order 0 to

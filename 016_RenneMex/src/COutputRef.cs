@@ -892,7 +892,7 @@ namespace RenneMex
             // string (1), UInt32 (2), uint8[] (3), UInt32 (2), UInt32 (2), UInt16 (2), UInt32 (2), UInt32 (2), Int16 (2), UInt32 (2), Int16 (2), Data Members (26)
             // COutputRef Version 1
             //
-            C1Packet.InitPayload(out payload, (ushort)C1Packet.EPayloadType.EPT_OutputRef, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.OutputRef, 7);
             try
             {
                 //
@@ -905,7 +905,7 @@ namespace RenneMex
                 // FutureData
                 //
                 C1Packet.SPayload FutureDataPayload;
-                C1Packet.InitPayload(out FutureDataPayload, (ushort)C1Packet.EPayloadType.EPT_Uint8Array, 1);
+                C1Packet.InitPayload(out FutureDataPayload, (ushort)Constants.EDataType.BinaryBlob, 1);
                 FutureDataPayload.Payload = _OutputRef.FutureData;
                 C1Packet.CalculatePayloadLength(ref FutureDataPayload);
 
@@ -972,7 +972,7 @@ namespace RenneMex
         {
             bool success = true;
 
-            if (payload.Header.PayloadType == (ushort)C1Packet.EPayloadType.EPT_OutputRef)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.OutputRef)
             {
                 try
                 {
@@ -1110,7 +1110,7 @@ namespace RenneMex
                 // The node records the ID at the time of the call. A later change to ID does not
                 // update the path.
                 curNode.ObjectID = this.ID;
-                curNode.Type = (ushort)C1Packet.EPayloadType.EPT_OutputRef;
+                curNode.Type = (ushort)Constants.EDataType.OutputRef;
 
                 //
                 // Append node.

@@ -243,7 +243,7 @@ namespace RenneMex
 
             // Done before the try, so the out parameter is always assigned even when false is
             // returned.
-            C1Packet.InitPayload(out payload, (byte)C1Packet.EPAYLOADTYPE.RRROOMR_OUTPUTREFCPT);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.OutputRefCpt, 7);
 
             try
             {
@@ -288,7 +288,7 @@ namespace RenneMex
         {
             bool retVal = true;
 
-            if (payload.Header.PayloadType == (byte)C1Packet.EPAYLOADTYPE.RRROOMR_OUTPUTREFCPT)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.OutputRefCpt)
             {
                 try
                 {

@@ -286,7 +286,7 @@ SetDefaultValues();
         {
             bool retVal = true;
 
-            C1Packet.InitPayload(out payload, (byte)C1Packet.EPAYLOADTYPE.RRROOMR_OUTPUTREFCUSTOMPROPS);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.OutputRefCustomProps, 7);
 
             try
             {
@@ -370,7 +370,7 @@ SetDefaultValues();
         {
             bool retVal = true;
 
-            if (payload.Header.PayloadType == (byte)C1Packet.EPAYLOADTYPE.RRROOMR_OUTPUTREFCUSTOMPROPS)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.OutputRefCustomProps)
             {
                 try
                 {
@@ -482,7 +482,7 @@ SetDefaultValues();
                 CIDNode node = new CIDNode();
 
                 node.ObjectID = ID;
-                node.Type = (byte)C1Packet.EPAYLOADTYPE.RRROOMR_OUTPUTREFCUSTOMPROPS;
+                node.Type = (ushort)Constants.EDataType.OutputRefCustomProps;
     
                 CIDNode[] nodeArray = new CIDNode[nodes.Length + 1];
     

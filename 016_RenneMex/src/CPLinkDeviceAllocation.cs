@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Utilities;
 using System.Runtime.InteropServices;
 
 namespace RenneMex

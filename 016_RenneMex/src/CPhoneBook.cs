@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using RmrStructsV7;
-using RmrClassesV7;
 
 namespace RenneMex
 {
@@ -892,7 +890,7 @@ namespace RenneMex
         {
             Boolean result = true;
             // The outer payload is tagged PT_PhoneBook, the only type SetPayloadData accepts.
-            C1Packet.InitPayload(out payload, (Byte)EWBPUPayloadTypes.PT_PhoneBook, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.PhoneBook, 7);
 
             try
             {
@@ -902,7 +900,7 @@ namespace RenneMex
                 C1Packet.SPayload FutureData;
                 // FutureData travels as its own PT_Binary sub-payload, so its size is carried in
                 // its own header, apart from the FutureDataLength field written after it.
-                C1Packet.InitPayload(out FutureData, (Byte)EWBPUPayloadTypes.PT_Binary, 01);
+                C1Packet.InitPayload(out FutureData, (ushort)Constants.EDataType.BinaryBlob, 01);
                 FutureData.Payload = _PhoneBook.FutureData;
                 // The header length must be calculated here, because the size sum and the offset
                 // advance below both read it.
@@ -1222,7 +1220,7 @@ namespace RenneMex
             Boolean result = true;
             // A payload of any other type is rejected with false, and nothing on this object is
             // touched.
-            if (payload.Header.PayloadType == (Byte)EWBPUPayloadTypes.PT_PhoneBook)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.PhoneBook)
             { 
                 try
                 {
@@ -1405,7 +1403,7 @@ namespace RenneMex
                 // The node takes the current ID, so ID must be set before this call. A later ID
                 // change does not update the path.
                 node.ObjectID = ID;
-                node.Type = (Byte)EWBPUPayloadTypes.PT_PhoneBook;
+                node.Type = (ushort)Constants.EDataType.PhoneBook;
                 // The path is the parent's nodes followed by this object's node. Example: parent
                 // path [A, B] gives [A, B, this] with Count 3. A null nodes throws here.
                 CIDNode[] tempnodes = new CIDNode[nodes.Length + 1];

@@ -228,7 +228,7 @@ namespace RenneMex
         {
 
             bool retval = true;
-            C1Packet.InitPayload(out payload,(uint)EPayloadType.E_PayloadType_Preset, 7);
+            C1Packet.InitPayload(out payload,(ushort)Constants.EDataType.Preset, 7);
             try
             {
 
@@ -335,7 +335,7 @@ namespace RenneMex
         {
             bool retval = true;
             //check the contents of the payload match the expected structure
-            if (payload.Header.PayloadType == (uint)EPayloadType.E_PayloadType_Preset)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.Preset)
             {
                 try
                 {
@@ -439,7 +439,7 @@ namespace RenneMex
             {
                 CIDNode thisNode = new CIDNode();
                 thisNode.ObjectID = this.ID;
-                thisNode.Type = (uint)EPayloadType.E_PayloadType_Preset;
+                thisNode.Type = (ushort)Constants.EDataType.Preset;
                 //append this nodes IDNodes to that of the parent
                 CIDNode[] localNode = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; i++)

@@ -604,7 +604,7 @@ namespace RenneMex
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packetdata;
-            C1Packet.InitPacket(out packetdata, (byte)C1CommandMap.Command.Set_Relative_Value, 7);
+            C1Packet.InitPacket(out packetdata, (ushort)Constants.EPayloadType.SetRelativeValue, 7);
 
             // The nested payloads are built first because their Header.PayloadLength values are
             // needed to size the buffer below.
@@ -615,7 +615,7 @@ namespace RenneMex
             // propertytypeid(1) + message(anything) + groupname(anything) + groupid(4) + grouptype(4) +
             // propertyindex(2) + valuearraylength(4) + valuearray(anything) + locationid(anything)
             C1Packet.SPayload arraypayloadvalue;
-            C1Packet.InitPayload(out arraypayloadvalue, (byte)C1CommandMap.CommandPayTypes.Byte_Array, 1);
+            C1Packet.InitPayload(out arraypayloadvalue, (ushort)Constants.EDataType.BinaryBlob, 1);
             arraypayloadvalue.Payload = _SetRelativeValue.ValueArray;
             C1Packet.CalculatePayloadLength(ref arraypayloadvalue);
 
@@ -693,7 +693,7 @@ namespace RenneMex
             bool retval = true;
 
             // A packet for any other command returns false and leaves every field unchanged.
-            if (packet.Payload.Header.PayloadType == (byte)C1CommandMap.Command.Set_Relative_Value)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.SetRelativeValue)
             {
                 try
                 {

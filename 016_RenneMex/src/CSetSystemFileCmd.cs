@@ -331,14 +331,14 @@ namespace RenneMex
 		public virtual C1Packet.SPacket GetPacketData()
 		{
 			C1Packet.SPacket packetdata;
-			C1Packet.InitPacket(out packetdata, (byte)C1CommandMap.Command.Set_System_File_Command, (byte)7);
+			C1Packet.InitPacket(out packetdata, (ushort)Constants.EPayloadType.SetSystemFile, (byte)7);
 
 			C1Packet.SPayload stringpayloadbinaryFilename = C1Packet.CreateStringPayload(_SetSystemFileCmd.BinaryFilename, (byte)0);
 			C1Packet.SPayload stringpayloadmessage = C1Packet.CreateStringPayload(_SetSystemFileCmd.Message, (byte)0);
 			// success(1) + binaryFilename(anything) + message(anything) + binarydata(anything) + 
 			// binarydatalength(4)
 			C1Packet.SPayload arraypayload;
-			C1Packet.InitPayload(out arraypayload, (byte)C1CommandMap.CommandPayTypes.Byte_Array, (byte)1);
+			C1Packet.InitPayload(out arraypayload, (ushort)Constants.EDataType.BinaryBlob, (byte)1);
 			arraypayload.Payload = _SetSystemFileCmd.SDFValueArray;
 			C1Packet.CalculatePayloadLength(ref arraypayload);
 
@@ -384,7 +384,7 @@ namespace RenneMex
 			bool retval = true;
             
 			// Any other command type returns false with no field changed.
-			if (packet.Payload.Header.PayloadType == (byte)C1CommandMap.Command.Set_System_File_Command)
+			if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.SetSystemFile)
 			{
 				try
 				{

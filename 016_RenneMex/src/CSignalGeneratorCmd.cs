@@ -3,8 +3,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Collections.Generic;
 
-using Dalvora.BranoRel.RmrLibrary1;
-using S_Payload = Dalvora.BranoRel.RmrLibrary1.C1Packet.SPayload;
+using S_Payload = RenneMex.C1Packet.SPayload;
 using System.Text;
 
 namespace RenneMex
@@ -260,7 +259,7 @@ namespace RenneMex
 		{
 			C1Packet.SPacket packet;
 
-			C1Packet.InitPacket(out packet, (byte)IRProtocolTypes.eProtoSignalGeneratorCmd, (byte)IRProtocolMinorTypes.eMinorSignalGeneratorCmd);
+			C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.SignalGeneratorCmd, 7);
 
 			S_Payload messagepayload = C1Packet.CreateStringPayload(_SignalGeneratorCmd.Message, 0);
 			S_Payload signalgeneratorpayload;
@@ -305,7 +304,7 @@ namespace RenneMex
 			bool isvalid = true;
 
 			// Only the major payload type is compared; the minor type is not checked here.
-			if(packet.Payload.Header.PayloadType == (byte)IRProtocolTypes.eProtoSignalGeneratorCmd)
+			if(packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.SignalGeneratorCmd)
 			{
 				try
 				{

@@ -897,7 +897,7 @@ namespace RenneMex
 
 			// The payload header carries the SkypeTransmit type code. SetPayloadData refuses any
 			// other type.
-			C1Packet.InitPayload(out payload, (byte)((int)CProtocol.EType.SkypeTransmit), 7);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.SkypeTransmit, 7);
 
 			try
 			{
@@ -906,7 +906,7 @@ namespace RenneMex
 				C1Packet.SPayload _chnnm = C1Packet.CreateStringPayload(_SkypeTransmit.ChannelName, 0);
 				C1Packet.SPayload _chsecname = C1Packet.CreateStringPayload(_SkypeTransmit.ChannelSecondaryName, 0);
 				C1Packet.SPayload _futuredatapayload;
-				C1Packet.InitPayload(out _futuredatapayload, (byte)C1Packet.EType.Bytes, 1);
+				C1Packet.InitPayload(out _futuredatapayload, (ushort)Constants.EDataType.BinaryBlob, 1);
 				_futuredatapayload.Payload = _SkypeTransmit.FutureData;
 				C1Packet.CalculatePayloadLength(ref _futuredatapayload);
 				C1Packet.SPayload _LocationIDPayload;
@@ -970,7 +970,7 @@ namespace RenneMex
 			bool _return = true;
 
 			// A payload of another type returns false without touching any field.
-			if (payload.Header.PayloadType == (byte)CProtocol.EType.SkypeTransmit)
+			if (payload.Header.PayloadType == (ushort)Constants.EDataType.SkypeTransmit)
 			{
 				try
 				{
@@ -1064,7 +1064,7 @@ namespace RenneMex
 			{
 				CIDNode _idnode = new CIDNode();
 				_idnode.ObjectID = ID;
-				_idnode.Type = (byte)CRoomRData.EType.SkypeTransmit;
+				_idnode.Type = (ushort)Constants.EDataType.SkypeTransmit;
 
 				CIDNode[] _newnodes = new CIDNode[nodes.Length + 1];
 				for (int _i = 0; _i < nodes.Length; ++_i)

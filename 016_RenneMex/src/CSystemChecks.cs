@@ -344,8 +344,8 @@ namespace RenneMex
         {
             C1Packet.SPacket packet;
             C1Packet.InitPacket(out packet,
-                (byte)ENPayloadType.ePT_SysChecks,
-                (byte)ENPayloadStructureVersion.ePSV_SysChecks);
+                (ushort)Constants.EPayloadType.SystemChecks,
+                7);
 
             C1Packet.SPayload tempPayload1 = C1Packet.CreateStringPayload(_SystemChecks.Message, 0);
 
@@ -490,7 +490,7 @@ namespace RenneMex
 
             // Only the payload type is checked; the structure version is not compared. A packet of
             // any other type returns false without touching this object.
-            if (packet.Payload.Header.PayloadType == (byte)ENPayloadType.ePT_SysChecks)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.SystemChecks)
             {
                 // Any exception ends parsing and returns false, for example a payload shorter than
                 // the fields read or a count rejected by ReadElementCount. Fields assigned before

@@ -145,8 +145,8 @@ namespace RenneMex
         {
             C1Packet.SPacket packet;
             C1Packet.InitPacket(out packet,
-                (byte)ENPayloadType.ePT_SystemDefault,
-                (byte)ENPayloadStructureVersion.ePSV_SystemDefault);
+                (ushort)Constants.EPayloadType.SystemDefault,
+                7);
 
             C1Packet.SPayload tempPayload = C1Packet.CreateStringPayload(_SystemDefault.Message, 0);
 
@@ -178,7 +178,7 @@ namespace RenneMex
 
             // Only the payload type is checked. The read order must match the order GetPacketData
             // writes.
-            if (packet.Payload.Header.PayloadType == (byte)ENPayloadType.ePT_SystemDefault)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.SystemDefault)
             {
                 // A payload shorter than the fields read throws and yields false. SuccessStatus or
                 // ID may already hold new values by then. A Message over 256 chars is dropped by

@@ -1078,7 +1078,7 @@ namespace RenneMex{//namespace open
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool success = true;
-            C1Packet.InitPayload(out payload, (uint)IRRoomRObj_Payload.TelcoConfig, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.TelcoConfig, 7);
             try
             {
 			//create payload for FutureData	
@@ -1087,7 +1087,7 @@ namespace RenneMex{//namespace open
 			C1Packet.SPayload localnumber;	
 			// The FutureData bytes are wrapped in their own binary envelope. Payload refers to the
 			// stored array and does not copy it.
-			C1Packet.InitPayload(out futuredata, (uint)IRRoomRObj_Payload.Binary, 1);	
+			C1Packet.InitPayload(out futuredata, (ushort)Constants.EDataType.BinaryBlob, 1);	
 			futuredata.Payload = _TelcoConfig.FutureData;	
 			// The header length has to be computed before totalLength, which adds
 			// futuredata.Header.PayloadLength.
@@ -1178,7 +1178,7 @@ namespace RenneMex{//namespace open
         {
             bool success = true;
             // A payload of any other type is refused with false, and no field is touched.
-            if (payload.Header.PayloadType == (uint)IRRoomRObj_Payload.TelcoConfig) 
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.TelcoConfig) 
             {
                 try
                 {
@@ -1279,7 +1279,7 @@ namespace RenneMex{//namespace open
 			if (addNode) {
 				CIDNode idnode = new CIDNode();
 				idnode.ObjectID = ID;
-				idnode.Type = (uint)IRRoomRObj_Payload.TelcoConfig;
+				idnode.Type = (ushort)Constants.EDataType.TelcoConfig;
 				// A new array is built, so the caller's nodes array is never modified.
 				CIDNode[] newnodes = new CIDNode[nodes.Length + 1];
 				for (int x = 0; x < nodes.Length; x++) {
@@ -1405,69 +1405,69 @@ namespace RenneMex{//namespace open
             // switch reads this object's own fields.
             if((obj!= null) && ( obj is CTelcoConfig))
             {
-                switch((PropertyList)propertyid)
+                switch(propertyid)
                 {//start of switch
-                    case PropertyList.TelcoConfig_TelcoAdaptMode:
+                    case 19:
                         value = TelcoAdaptMode;
                         break;
-                    case PropertyList.TelcoConfig_AutoAnswerRings:
+                    case 20:
                         value = AutoAnswerRings;
                         break;
-                    case PropertyList.TelcoConfig_RingerSelection:
+                    case 21:
                         value = RingerSelection;
                         break;
-                    case PropertyList.TelcoConfig_AutoDisconnect:
+                    case 22:
                         value = AutoDisconnect;
                         break;
-                    case PropertyList.TelcoConfig_HookFlashDuration:
+                    case 23:
                         value = HookFlashDuration;
                         break;
-                    case PropertyList.TelcoConfig_RingCadence:
+                    case 26:
                         value = RingCadence;
                         break;
-                    case PropertyList.TelcoConfig_RingOnTime:
+                    case 27:
                         value = RingOnTime;
                         break;
-                    case PropertyList.TelcoConfig_RingOffTime:
+                    case 28:
                         value = RingOffTime;
                         break;
-                    case PropertyList.TelcoConfig_CountryCode:
+                    case 111:
                         value = CountryCode;
                         break;
-                    case PropertyList.TelcoConfig_ID:
+                    case 154:
                         value = ID;
                         break;
-                    case PropertyList.TelcoConfig_FutureData:
+                    case 203:
                         value = FutureData;
                         break;
-                    case PropertyList.TelcoConfig_FutureDataLength:
+                    case 204:
                         value = FutureDataLength;
                         break;
-                    case PropertyList.TelcoConfig_AutoAnswerEnable:
+                    case 234:
                         value = AutoAnswerEnable;
                         break;
-                    case PropertyList.TelcoConfig_DTMFLevel:
+                    case 66008:
                         value = DTMFLevel;
                         break;
-                    case PropertyList.TelcoConfig_RingerEnable:
+                    case 66009:
                         value = RingerEnable;
                         break;
-                    case PropertyList.TelcoConfig_RingerLevel:
+                    case 66010:
                         value = RingerLevel;
                         break;
-                    case PropertyList.TelcoConfig_AudibleHookIndicationEnable:
+                    case 66011:
                         value = AudibleHookIndicationEnable;
                         break;
-                    case PropertyList.TelcoConfig_AudibleHookIndicationLevel:
+                    case 66012:
                         value = AudibleHookIndicationLevel;
                         break;
-                    case PropertyList.TelcoConfig_LocalNumber:
+                    case 66016:
                         value = LocalNumber;
                         break;
-                    case PropertyList.TelcoConfig_DialToneLevel:
+                    case 66124:
                         value = DialToneLevel;
                         break;
-                    case PropertyList.TelcoConfig_AudibleConnectLevel:
+                    case 66217:
                         value = AudibleConnectLevel;
                         break;
 
@@ -1488,75 +1488,75 @@ namespace RenneMex{//namespace open
 
             if((obj!= null) && ( obj is CTelcoConfig))
             {
-                switch((PropertyList)propertyid)
+                switch(propertyid)
                 {//start of switch
-                    case PropertyList.TelcoConfig_TelcoAdaptMode:
+                    case 19:
                         // Convert.ToByte throws an OverflowException for values outside 0..255,
                         // such as 300, before any clamping runs. These exceptions are not caught
                         // here.
                         TelcoAdaptMode = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_AutoAnswerRings:
+                    case 20:
                         AutoAnswerRings = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_RingerSelection:
+                    case 21:
                         RingerSelection = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_AutoDisconnect:
+                    case 22:
                         AutoDisconnect = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_HookFlashDuration:
+                    case 23:
                         HookFlashDuration = Convert.ToUInt16(value);
                         break;
-                    case PropertyList.TelcoConfig_RingCadence:
+                    case 26:
                         RingCadence = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_RingOnTime:
+                    case 27:
                         RingOnTime = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_RingOffTime:
+                    case 28:
                         RingOffTime = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_CountryCode:
+                    case 111:
                         CountryCode = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_ID:
+                    case 154:
                         ID = Convert.ToUInt32(value);
                         break;
-                    case PropertyList.TelcoConfig_FutureData:
+                    case 203:
                         // A value that is not a byte[] throws an InvalidCastException here.
                         FutureData = (byte[])value;
                         break;
-                    case PropertyList.TelcoConfig_FutureDataLength:
+                    case 204:
                         FutureDataLength = Convert.ToUInt32(value);
                         break;
-                    case PropertyList.TelcoConfig_AutoAnswerEnable:
+                    case 234:
                         AutoAnswerEnable = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_DTMFLevel:
+                    case 66008:
                         DTMFLevel = Convert.ToDecimal(value);
                         break;
-                    case PropertyList.TelcoConfig_RingerEnable:
+                    case 66009:
                         RingerEnable = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_RingerLevel:
+                    case 66010:
                         RingerLevel = Convert.ToDecimal(value);
                         break;
-                    case PropertyList.TelcoConfig_AudibleHookIndicationEnable:
+                    case 66011:
                         AudibleHookIndicationEnable = Convert.ToByte(value);
                         break;
-                    case PropertyList.TelcoConfig_AudibleHookIndicationLevel:
+                    case 66012:
                         AudibleHookIndicationLevel = Convert.ToDecimal(value);
                         break;
-                    case PropertyList.TelcoConfig_LocalNumber:
+                    case 66016:
                         // Convert.ToString turns a null object into an empty string, so a null
                         // value clears LocalNumber.
                         LocalNumber = Convert.ToString(value);
                         break;
-                    case PropertyList.TelcoConfig_DialToneLevel:
+                    case 66124:
                         DialToneLevel = Convert.ToDecimal(value);
                         break;
-                    case PropertyList.TelcoConfig_AudibleConnectLevel:
+                    case 66217:
                         AudibleConnectLevel = Convert.ToDecimal(value);
                         break;
 

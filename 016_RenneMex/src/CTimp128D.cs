@@ -488,14 +488,14 @@ namespace RenneMex
 			// The node uses the props' ObjectID at call time, so objects fetched before and after
 			// that ID changes carry different locations.
 			cIDNode.ObjectID = _TimpDeviceProps.ObjectID;
-			cIDNode.Type = C1Types.eObject.ETimp;
+			cIDNode.Type = (ushort)Constants.EDataType.Timp128D;
 			CIDNode[] locationNodes = new CIDNode[1]
 			{
 				cIDNode
 			};
-			_TimpDeviceProps.LocationID.VersionNumber = 1u;
+			_TimpDeviceProps.LocationID.VersionNumber = 1;
 			// Count must agree with the single node assigned to IDNode just below.
-			_TimpDeviceProps.LocationID.Count = 1u;
+			_TimpDeviceProps.LocationID.Count = 1;
 			_TimpDeviceProps.LocationID.IDNode = locationNodes;
 			C1Packet.SPayload sPayload = default(C1Packet.SPayload);
 			// TotalSize is taken from the payload encoded after VersionNumber, Count and IDNode

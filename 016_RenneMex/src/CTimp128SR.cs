@@ -427,13 +427,13 @@ namespace RenneMex
 			cIDNode.ObjectID = _TimpDeviceProps.ObjectID;
 			// This type value is what separates this model's location from the other model's, even
 			// when both share the same ObjectID.
-			cIDNode.Type = RenneMex.C1Types.eObject.ETimpSR;
+			cIDNode.Type = (ushort)Constants.EDataType.Timp128SR;
 			CIDNode[] locationNodes = new CIDNode[1]
 			{
 				cIDNode
 			};
-			_TimpDeviceProps.LocationID.VersionNumber = 1u;
-			_TimpDeviceProps.LocationID.Count = 1u;
+			_TimpDeviceProps.LocationID.VersionNumber = 1;
+			_TimpDeviceProps.LocationID.Count = 1;
 			_TimpDeviceProps.LocationID.IDNode = locationNodes;
 			C1Packet.SPayload sPayload = default(C1Packet.SPayload);
 			_TimpDeviceProps.LocationID.GetPayloadData(out sPayload);

@@ -1,6 +1,4 @@
 using System;
-using IIDXCPNet;
-using IIDXCPNet.Conversion;
 
 
 
@@ -590,7 +588,7 @@ namespace RenneMex
 			// here, or this line throws.
 			node1.ObjectID = _TimpDeviceProps.ObjectID;
 
-			node1.Type = CIDType.kTimp128XTD; // 0x93
+			node1.Type = (ushort)Constants.EDataType.Timp128TD; // 0x93
 
 			CIDNode[] nodeArray = new CIDNode[1];
 

@@ -1,7 +1,5 @@
 using System;
 
-using IIDXCPNet;
-using IIDXCPNet.Conversion;
 
 
 namespace RenneMex
@@ -622,7 +620,7 @@ namespace RenneMex
 			// replaced keep the earlier one. _TimpDeviceProps must be non-null, or this throws.
 			node1.ObjectID = _TimpDeviceProps.ObjectID;
 
-			node1.Type = CIDType.kTimp128XV; // 0x94
+			node1.Type = (ushort)Constants.EDataType.Timp128V; // 0x94
 
 			CIDNode[] nodeArray = new CIDNode[1];
 

@@ -553,7 +553,7 @@ namespace RenneMex
             // This reads _TimpDeviceProps directly, so the field must not be null. Assigning null
             // through the TimpDeviceProps setter makes every later getter throw here.
             pIDNode.ObjectID = this._TimpDeviceProps.ObjectID;
-            pIDNode.Type = CIDNode.Location.PHY_TIMP_128VD2;
+            pIDNode.Type = (ushort)Constants.EDataType.Timp128VD2;
 
             CIDNode[] p = new CIDNode[1];
             p[0] = pIDNode;

@@ -461,7 +461,7 @@ namespace RenneMex
             // _TimpDeviceProps must be non-null here. A null assigned through the setter makes
             // every getter throw.
             pIDNode.ObjectID = this._TimpDeviceProps.ObjectID;
-            pIDNode.Type = CIDNode.Location.PHY_TIMP_48T;
+            pIDNode.Type = (ushort)Constants.EDataType.Timp48T;
 
             CIDNode[] p = new CIDNode[1];
             p[0] = pIDNode;

@@ -1542,7 +1542,7 @@ namespace RenneMex
             bool returnValue = true;
 
             //Make sure we can allocate payload
-            C1Packet.InitPayload(out payload, (uint)C1Packet.EPayloadTypesV7.PayloadUsbTransmit, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.UsbTransmit, 7);
             try
             {
                 //Create payloads of internal strings, arrays, and contained objects.
@@ -1625,7 +1625,7 @@ namespace RenneMex
             bool returnValue = true;
 
             //Make sure we are getting the correct object payload
-            if (payload.Header.PayloadType == (uint)C1Packet.EPayloadTypesV7.PayloadUsbTransmit)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.UsbTransmit)
             {
                 //Handle property changes
                 try
@@ -1746,7 +1746,7 @@ namespace RenneMex
                 // update the path until this method runs again.
                 objNode.ObjectID = this.ID;
                 // The node carries this class's payload type alongside the ID.
-                objNode.Type = (uint)C1Packet.EPayloadTypesV7.PayloadUsbTransmit;
+                objNode.Type = (ushort)Constants.EDataType.UsbTransmit;
                 // Parent nodes are copied in order and this object's node goes last. Example: a
                 // parent path of 2 nodes gives 3 nodes and Count 3.
                 CIDNode[] tmpNodes = new CIDNode[nodes.Length + 1];

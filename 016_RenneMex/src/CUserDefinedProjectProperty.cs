@@ -228,7 +228,7 @@ namespace RenneMex
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             Boolean retVal = true;
-            C1Packet.InitPayload(out payload, (UInt32)RmrProtocolDef_V7.PAYLOAD_TYPE.USER_DEFINED_PROJECT_PROPERTY, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.UserDefinedProjectProperty, 7);
 
             try
             {
@@ -284,7 +284,7 @@ namespace RenneMex
             Boolean retVal = true;
 
             // A payload of any other type is refused without touching the object.
-            if (payload.Header.PayloadType == (UInt32)RmrProtocolDef_V7.PAYLOAD_TYPE.USER_DEFINED_PROJECT_PROPERTY)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.UserDefinedProjectProperty)
             {
                 try
                 {

@@ -397,13 +397,13 @@ namespace RenneMex
             // Count (2), AuthenticationPort (2), device count (4), then one payload per device.
             // SetPayloadData reads in this same order.
             bool isSuccess = true;
-            C1Packet.InitPayload(out payload, /*type*/ RenneMex.EOblaLixPayloadType.VTable, /*version*/ 7);
+            C1Packet.InitPayload(out payload, /*type*/ (ushort)Constants.EDataType.VTable, /*version*/ 7);
             try
         {
             C1Packet.SPayload Payload_VTable_Name;
             Payload_VTable_Name = C1Packet.CreateStringPayload(  _VTable.Name, /*type*/ 0 );
             C1Packet.SPayload Combined_VTable_FutureData;
-            C1Packet.InitPayload( out Combined_VTable_FutureData, /*type*/ RenneMex.EOblaLixPayloadType.Byte, /*version*/ 1);
+            C1Packet.InitPayload( out Combined_VTable_FutureData, /*type*/ (ushort)Constants.EDataType.BinaryBlob, /*version*/ 1);
             Combined_VTable_FutureData.Payload = _VTable.FutureData;
             C1Packet.CalculatePayloadLength(ref Combined_VTable_FutureData);
             // VTableDevice_Combined
@@ -473,7 +473,7 @@ namespace RenneMex
             bool isSuccess = true;
             
             // A payload of any other type returns false and changes nothing.
-            if(payload.Header.PayloadType == (byte)RenneMex.EOblaLixPayloadType.VTable) 
+            if(payload.Header.PayloadType == (ushort)Constants.EDataType.VTable) 
             {
                 try
                 {

@@ -146,7 +146,7 @@ namespace RenneMex
             // Layout: SuccessStatus (1 byte), Message payload, then VTable payload. SetPacketData
             // reads in this same order.
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, /*type*/ RenneMex.EOblaLixCmdS.VTableCmd, /*version*/ 7);
+            C1Packet.InitPacket(out packet, /*type*/ (ushort)Constants.EPayloadType.VTable, /*version*/ 7);
         
             C1Packet.SPayload Payload__VTableCmd_Message;
             Payload__VTableCmd_Message = C1Packet.CreateStringPayload(  _VTableCmd.Message, /*type*/ 0 );
@@ -181,7 +181,7 @@ namespace RenneMex
         public virtual bool SetPacketData(C1Packet.SPacket packet)
         {
             bool isSuccess = true;
-            if(packet.Payload.Header.PayloadType == (byte)RenneMex.EOblaLixCmdS.VTableCmd) 
+            if(packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.VTable) 
             {
                 try
                 {

@@ -338,14 +338,14 @@ namespace RenneMex
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             Boolean retVal = true;
-            C1Packet.InitPayload(out payload, (UInt32)RmrProtocolDef_V7.PAYLOAD_TYPE.VERSION, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Version, 7);
 
             try
             {
                 C1Packet.SPayload futuredataPayload;
                 // FutureData travels as its own nested payload, so its byte count is carried with
                 // it.
-                C1Packet.InitPayload(out futuredataPayload, (UInt32)RmrProtocolDef_V7.PAYLOAD_TYPE.BYTE_ARRAY, 1);
+                C1Packet.InitPayload(out futuredataPayload, (ushort)Constants.EDataType.BinaryBlob, 1);
                 futuredataPayload.Payload = _Version.FutureData;
                 C1Packet.CalculatePayloadLength(ref futuredataPayload);
 
@@ -407,7 +407,7 @@ namespace RenneMex
         {
             Boolean retVal = true;
 
-            if (payload.Header.PayloadType == (UInt32)RmrProtocolDef_V7.PAYLOAD_TYPE.VERSION)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.Version)
             {
                 try
                 {
@@ -479,7 +479,7 @@ namespace RenneMex
             {
 				CIDNode  node = new  CIDNode();
 				node.ObjectID = ID;
-				node.Type = ((uint)RmrProtocolDef_V7.PAYLOAD_TYPE.VERSION);
+				node.Type = ((ushort)Constants.EDataType.Version);
 
                 CIDNode[] tmpNodes = new CIDNode[nodes.Length + 1];
 
@@ -593,33 +593,33 @@ namespace RenneMex
                 if (currentObject is CVersion)
                 {
 
-                    switch ((RmrProtocolDef_V7.PropertyID)propertyid)
+                    switch (propertyid)
                     {
-                        case RmrProtocolDef_V7.PropertyID.ID:
+                        case 154:
                             retVal = ID;
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.VERSION_FUTURE_DATA:
+                        case 203:
                             retVal = FutureData;
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.VERSION_FUTURE_DATA_LENGTH:
+                        case 204:
                             retVal = FutureDataLength;
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.MAJOR:
+                        case 65642:
                             retVal = Major;
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.MINOR:
+                        case 65643:
                             retVal = Minor;
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.REVISION:
+                        case 65644:
                             retVal = Revision;
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.BUILD:
+                        case 65645:
                             retVal = Build;
                             break;
 
@@ -641,38 +641,38 @@ namespace RenneMex
                 if (currentObject is CVersion)
                 {
 
-                    switch ((RmrProtocolDef_V7.PropertyID)propertyid)
+                    switch (propertyid)
                     {
-                        case RmrProtocolDef_V7.PropertyID.ID:
+                        case 154:
                             // Convert throws when the value does not fit, e.g. a negative number.
                             // The exception is not caught in this method.
                             ID = Convert.ToUInt32(value);
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.VERSION_FUTURE_DATA:
+                        case 203:
                             // A value that is not a Byte[] throws InvalidCastException.
                             FutureData = (Byte[])value;
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.VERSION_FUTURE_DATA_LENGTH:
+                        case 204:
                             FutureDataLength = Convert.ToUInt32(value);
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.MAJOR:
+                        case 65642:
                             // Convert.ToByte throws OverflowException above 255. The same applies
                             // to Minor, Revision and Build.
                             Major = Convert.ToByte(value);
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.MINOR:
+                        case 65643:
                             Minor = Convert.ToByte(value);
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.REVISION:
+                        case 65644:
                             Revision = Convert.ToByte(value);
                             break;
 
-                        case RmrProtocolDef_V7.PropertyID.BUILD:
+                        case 65645:
                             Build = Convert.ToByte(value);
                             break;
 

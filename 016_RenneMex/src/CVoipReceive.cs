@@ -3,7 +3,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using RenneMex.Enums;
 
 #endregion
 
@@ -524,7 +523,7 @@ namespace RenneMex
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool ret = true;
-            C1Packet.InitPayload(out payload, (byte)EPacketTypes.VoipReceive, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.VoipReceive, 7);
             try
             {
                 C1Packet.SPayload channelnamepayload = C1Packet.CreateStringPayload(_VoipReceive.ChannelName, 0);
@@ -586,7 +585,7 @@ namespace RenneMex
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool ret = true;
-            if (payload.Header.PayloadType == (byte)EPacketTypes.VoipReceive)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.VoipReceive)
             {
                 try
                 {
@@ -682,7 +681,7 @@ namespace RenneMex
             {
                 CIDNode idnode = new CIDNode();
                 idnode.ObjectID = ID;
-                idnode.Type = (byte)EPacketTypes.VoipReceive;
+                idnode.Type = (ushort)Constants.EDataType.VoipReceive;
                 CIDNode[] newnodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; i++)
                 {

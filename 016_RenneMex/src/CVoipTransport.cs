@@ -705,11 +705,11 @@ namespace RenneMex
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool bRc = true;
-            C1Packet.InitPayload(out payload, (uint)C1Packet.EPayloadType.VoipTransport, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.VoipTransport, 7);
             try
             {
                 C1Packet.SPayload futuredataPayload;
-                C1Packet.InitPayload(out futuredataPayload, (uint)C1Packet.EPayloadType.Binary, 1);
+                C1Packet.InitPayload(out futuredataPayload, (ushort)Constants.EDataType.BinaryBlob, 1);
                 futuredataPayload.Payload = _VoipTransport.FutureData;
                 C1Packet.CalculatePayloadLength(ref futuredataPayload);
                 
@@ -768,7 +768,7 @@ namespace RenneMex
         {
             bool bRc = true;
             // A payload of another type returns false and leaves every field untouched.
-            if (payload.Header.PayloadType == (uint)C1Packet.EPayloadType.VoipTransport)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.VoipTransport)
             {
                 try
                 {
@@ -851,7 +851,7 @@ namespace RenneMex
             {
                 CIDNode newnode = new CIDNode();
                 newnode.ObjectID = ID;
-                newnode.Type = (uint)C1Packet.EPayloadType.VoipTransport;
+                newnode.Type = (ushort)Constants.EDataType.VoipTransport;
                 CIDNode[] tempnodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; ++i)
                 {

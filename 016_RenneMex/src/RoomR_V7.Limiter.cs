@@ -927,11 +927,11 @@ namespace RenneMex
             bool returnValue = true;
             // The header is initialized before the try, so the out parameter is set even when
             // false is returned.
-            C1Packet.InitPayload(out payload, (ushort)C1Packet.Types.LIMITER, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Limiter, 7);
             try
             {
                 C1Packet.SPayload FutureDataPL;
-                C1Packet.InitPayload(out FutureDataPL, (ushort)C1Packet.Types.OPAQUE, 1);
+                C1Packet.InitPayload(out FutureDataPL, (ushort)Constants.EDataType.BinaryBlob, 1);
                 // The nested payload refers to the same array as this object; it is not a copy.
                 FutureDataPL.Payload = _Limiter.FutureData;
                 C1Packet.CalculatePayloadLength(ref FutureDataPL);
@@ -1004,7 +1004,7 @@ namespace RenneMex
         {
             bool returnValue = true;
             // A payload of any other type is refused, and no field changes.
-            if (payload.Header.PayloadType == (ushort)C1Packet.Types.LIMITER)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.Limiter)
             {
                 try
                 {
@@ -1080,7 +1080,7 @@ namespace RenneMex
             {
                 CIDNode idNode = new CIDNode();
                 idNode.ObjectID = ID;
-                idNode.Type = (ushort)C1Packet.Types.LIMITER;
+                idNode.Type = (ushort)Constants.EDataType.Limiter;
                 // This builds a new array one longer than the parent chain and leaves the caller's
                 // array unchanged. With two parent nodes the result holds three, with this limiter
                 // last.

@@ -300,7 +300,7 @@ public class CPartitionPresetChange : IRCommand, INotifyPropertyChanged
 	{
 		// Create the packet
 		
-		C1Packet.SPacket packet; C1Packet.InitPacket(out packet, (byte)PayLoadType.eClass_CPartitionPresetChange, 7);
+		C1Packet.SPacket packet; C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.PartitionPresetChange, 7);
 		// String payloads are built first so their lengths are known before the buffer is sized.
 		C1Packet.SPayload headerpayload = C1Packet.CreateStringPayload(_PartitionPresetChange.Message);
 		C1Packet.SPayload headerpayload1 = C1Packet.CreateStringPayload(_PartitionPresetChange.PartitionName);
@@ -359,7 +359,7 @@ public class CPartitionPresetChange : IRCommand, INotifyPropertyChanged
 		bool returnval = true;
 		//move data into variables here
 
-		if (packet.Payload.Header.PayloadType == (byte)PayLoadType.eClass_CPartitionPresetChange)
+		if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.PartitionPresetChange)
 		{
 			// A short or malformed payload throws inside this block and makes the method return
 			// false. Fields assigned before the failing read keep their new values.
@@ -868,7 +868,7 @@ public class CPartitionState : IRRoomRObj, INotifyPropertyChanged
 	{
 		bool returnval = true;
 		
-		C1Packet.InitPayload(out payload, (byte)PayLoadType.eClass_CPartitionState, 7);
+		C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.PartitionState, 7);
 
 		// Any exception while building makes the method return false, with payload left as
 		// initialised above.
@@ -878,7 +878,7 @@ public class CPartitionState : IRRoomRObj, INotifyPropertyChanged
 
 			C1Packet.SPayload headerpayload3;
 
-			C1Packet.InitPayload(out headerpayload3, (byte)PayLoadType.eBytes, 1);
+			C1Packet.InitPayload(out headerpayload3, (ushort)Constants.EDataType.BinaryBlob, 1);
 
             // The nested payload refers to the same array as FutureData; no copy is made.
             headerpayload3.Payload = _PartitionState.FutureData;
@@ -927,7 +927,7 @@ public class CPartitionState : IRRoomRObj, INotifyPropertyChanged
 		bool returnval = true;
 		
 		// A payload of any other type returns false with no field changed.
-		if (payload.Header.PayloadType == (byte)PayLoadType.eClass_CPartitionState)
+		if (payload.Header.PayloadType == (ushort)Constants.EDataType.PartitionState)
 		{
 			
 			try
