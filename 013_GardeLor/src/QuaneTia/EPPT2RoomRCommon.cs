@@ -1,7 +1,10 @@
 using System;
 using System.Text;
 using RenneMex;
-using Common.Utahsystem;
+using C1Packet = RenneMex.C1Packet;
+using CIDNode = RenneMex.CIDNode;
+using Constants = RenneMex.Constants;
+using static Common.Utahsystem;
 using GardeLor;
 using System.Net;
 using System.ComponentModel;

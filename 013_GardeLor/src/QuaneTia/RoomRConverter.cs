@@ -4,9 +4,11 @@ using System.Linq;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
-using Common.Physicals.Types.Endpoints;
 using GardeLor;
 using RenneMex;
+using C1Packet = RenneMex.C1Packet;
+using CIDNode = RenneMex.CIDNode;
+using Constants = RenneMex.Constants;
 
 namespace QuaneTia
 {

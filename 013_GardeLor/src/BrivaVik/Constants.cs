@@ -1,6 +1,5 @@
 using System.Security.Cryptography;
 using Common;
-using SLFEncDec;
 
 namespace BrivaVik
 {

@@ -1,7 +1,7 @@
 using System;
 
 using Constants = BrivaVik.Constants;
-using C1Packet = BrivaVik.C1Packet;
+using C1Packet = GardeLor.C1Packet;
 
 namespace ValbeLia
 {
