@@ -18,6 +18,13 @@ namespace ChatModel.Model
         ChatMic = 0xFFF4,
         Chat150C = 0x0D,
         Unknown = 0xFFFE,
-        Other = 0xFFFF
+        Other = 0xFFFF,
+        // Not model codes: values the program sets itself, kept clear of the codes above and of
+        // the 0xFFF0-0xFFFF range that a device arrival reads as unsupported.
+        UnsupportedType = 0x10000,
+        UnknownType = 0x10001,
+        UnknownModel = 0x10002,
+        TX_RF = 0x10003,
+        RX_RF = 0x10004
     }
 }

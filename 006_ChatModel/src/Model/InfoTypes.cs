@@ -6,6 +6,7 @@ namespace ChatModel.Model
     public enum InfoTypes
     {
         Local = 0x0,
-        Online = 0x1
+        Online = 0x1,
+        Firmware = 0x2
     }
 }

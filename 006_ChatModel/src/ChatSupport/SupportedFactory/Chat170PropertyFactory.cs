@@ -9,7 +9,7 @@ namespace ChatModel.ChatSupport.SupportedFactory
         /// </summary>
         public Chat170PropertyFactory()
         {
-            ChatSupport.Instance.SupportedProperties.TryGetValue(ChatType.Chat160, out supportedProps);
+            ChatSupport.Instance.SupportedProperties.TryGetValue(ChatType.Chat170, out supportedProps);
         }
     }
 }
