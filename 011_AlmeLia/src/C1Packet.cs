@@ -271,7 +271,7 @@ namespace AlmeLia
 		/// The version is fixed at 1 and the length is already computed, so the result can go
 		/// straight into a packet.
 		/// </summary>
-		public static SPayload CreateStringPayload( string str, UInt16 dataType )
+		public static SPayload CreateStringPayload( string str, UInt16 dataType = 0 )
 		{
             SPayload payLoad            = new SPayload();            
 

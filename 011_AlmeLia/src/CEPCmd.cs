@@ -33,7 +33,7 @@ namespace AlmeLia
 
         #region "Public Properties"
         // Start Non-Array Properties
-        public EndPointSettings Process
+        public EndPointSettings EP
         {
             get
             {
@@ -51,15 +51,15 @@ namespace AlmeLia
         #region "Public Methods"
         public virtual void SetDefaultValues()
         {
-            Process.SetDefaultValues();
+            EP.SetDefaultValues();
             // A new command's process gets ID 1.
-            Process.ID = 1;
+            EP.ID = 1;
         }
 
         public void SetValues(CEPCmd epcmd)
         {
             // Copies into a new EndPointSettings, so two commands never share one.
-            this.Process = new EndPointSettings(epcmd.Process);
+            this.EP = new EndPointSettings(epcmd.EP);
         }
 
         public override bool Equals(object other)
@@ -109,9 +109,9 @@ namespace AlmeLia
 
                     // ep 
                     C1Packet.SPayload payloadEP = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
-                    // The packet carries a single nested payload, which is handed to Process
+                    // The packet carries a single nested payload, which is handed to EP
                     // whole.
-                    Process.SetPayloadData(payloadEP);
+                    EP.SetPayloadData(payloadEP);
 
                 }
                 catch

@@ -53,7 +53,7 @@ namespace BraveRex
         internal System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<AlmeLia.CTIMP013Microphone>> _Microphones = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<AlmeLia.CTIMP013Microphone>>();
         internal System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<AlmeLia.CTIMP018SRMicrophone>> _SRMicrophones = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<AlmeLia.CTIMP018SRMicrophone>>();
         internal System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<AlmeLia.CTIMP013BeamformingMic>> _BeamFormingMicrophones = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<AlmeLia.CTIMP013BeamformingMic>>();
-        internal System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<GardeLor.CMTX>> _Crosspoints = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<GardeLor.CMTX>>();
+        internal System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<AlmeLia.MatrixConfiguration>> _Crosspoints = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<AlmeLia.MatrixConfiguration>>();
 
         /// <summary>
         /// All tables are filled once, when the instance is constructed. Every Init method is

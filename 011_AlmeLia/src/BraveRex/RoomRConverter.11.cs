@@ -9,7 +9,7 @@ using Common;
 using AlmeLia;
 using RenneMex;
 using Constants = RenneMex.Constants;
-using CMTX = GardeLor.CMTX;
+using CMTX = AlmeLia.MatrixConfiguration;
 
 namespace BraveRex
 {

@@ -2,7 +2,7 @@ namespace BraveRex
 {
    using AlmeLia;
    using RenneMex;
-   using CMTX = GardeLor.CMTX;
+   using CMTX = AlmeLia.MatrixConfiguration;
 
    partial class RoomRConverter
    {

@@ -9,7 +9,7 @@ using static BraveRex.EPAT2RoomR;
 
 using AlmeLia;
 using C1Packet = RenneMex.C1Packet;
-using CMTX = GardeLor.CMTX;
+using CMTX = AlmeLia.MatrixConfiguration;
 using CMTXCmd = GardeLor.CMTXCmd;
 
 namespace BraveRex

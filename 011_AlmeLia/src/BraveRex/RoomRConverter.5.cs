@@ -12,7 +12,7 @@ using static Common.Utahsystem;
 
 using AlmeLia;
 using static BraveRex.EPAT2RoomR;
-using CMTX = GardeLor.CMTX;
+using CMTX = AlmeLia.MatrixConfiguration;
 
 namespace BraveRex
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using RenneMex;
 using AlmeLia;
 using static BraveRex.EPAT2RoomR;
-using CMTX = GardeLor.CMTX;
+using CMTX = AlmeLia.MatrixConfiguration;
 
 namespace BraveRex
 {
