@@ -558,7 +558,7 @@ namespace AlmeLia
 		public virtual bool GetPayloadData(out SPayload payload)
 		{
 			var success = true;
-			InitPayload(out payload, (ushort)PayloadType.ConfigGPIOATU, PayloadInfo.Version);
+			InitPayload(out payload, (UInt16)Constants.EDataType.GPIOATU, 2);
 			try
 			{
 				var subPayload0 = CreateStringPayload(_GPIOATU.GPIOATU_MSG, (ushort)0);
@@ -602,7 +602,7 @@ namespace AlmeLia
 	    {
 	    	var success = true;
 	    
-	    	if (payload.Header.PayloadType == (ushort)PayloadType.ConfigGPIOATU)
+	    	if (payload.Header.PayloadType == (UInt16)Constants.EDataType.GPIOATU)
 	    	{
 	    		try
 	    		{
@@ -887,7 +887,7 @@ namespace AlmeLia
 		public virtual SPacket GetPacketData()
 		{
 			SPacket packet;
-			InitPacket(out packet, (ushort)PacketType.RoomRGPIOATU, PacketInfo.Version);
+			InitPacket(out packet, (UInt16)Constants.EPayloadType.GPIOATUCmd, 2);
 
 			// Get the payload.
 			SPayload packetPayload;
@@ -910,7 +910,7 @@ namespace AlmeLia
 		public virtual bool SetPacketData(SPacket packet)
 		{
 			var success = true;
-			if (packet.Payload.Header.PayloadType == (ushort)PacketType.RoomRGPIOATU)
+			if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.GPIOATUCmd)
 			{
 				try
 				{

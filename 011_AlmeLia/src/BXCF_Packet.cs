@@ -477,7 +477,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool success = true;
-            C1Packet.InitPayload(out payload, (UInt32)C1Packet.PAYLOADTYPE.BXCF, 0x2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.BXCF, 0x2);
             try
             {
                 UInt32 payloadIndex = 0;
@@ -526,7 +526,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool success = true;
-            if (payload.Header.PayloadType == (UInt32)C1Packet.PAYLOADTYPE.BXCF)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.BXCF)
             {
                 try
                 {
@@ -863,7 +863,7 @@ namespace AlmeLia
             C1Packet.SPacket packet;
             // The packet payload is the block's full serialized payload, copied with its own
             // header.
-            C1Packet.InitPacket(out packet, (UInt32)C1Packet.PACKETTYPE.SET_BXCF, 2);
+            C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.BXCFCmd, 2);
             C1Packet.SPayload param0;
             _block.GetPayloadData(out param0);
             UInt32 payloadIndex = 0;
@@ -881,7 +881,7 @@ namespace AlmeLia
             bool success = true;
             // The type check uses the packet's payload header. Inside the try, the nested block
             // payload then gets its own BXCF check in SetPayloadData.
-            if (packet.Payload.Header.PayloadType == (UInt32)C1Packet.PACKETTYPE.SET_BXCF)
+            if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.BXCFCmd)
             {
                 try 
                 {

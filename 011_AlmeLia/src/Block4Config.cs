@@ -339,7 +339,7 @@ namespace AlmeLia
 			{
 				bool bRet = true;
 				
-				C1Packet.InitPayload(out payload, (ushort)CBoxDevRSVD4_PayloadType.eRSVD4_TYPE_PAYLOAD, (byte)2);
+				C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.BoxDevRSVD4, (byte)2);
 				
 				try
 				{
@@ -378,7 +378,7 @@ namespace AlmeLia
 			{
 				bool bRet = true;
 				
-				if (payload.Header.PayloadType == (ushort)CBoxDevRSVD4_PayloadType.eRSVD4_TYPE_PAYLOAD)
+				if (payload.Header.PayloadType == (UInt16)Constants.EDataType.BoxDevRSVD4)
 				{
 					try
 					{

@@ -231,12 +231,12 @@ namespace AlmeLia
 		/// serialisation work before any data is added. PayloadLength stays 0 until it is
 		/// calculated.
 		/// </summary>
-		public static void InitPayload( out SPayload payload, UInt16 payloadType, UInt16 payloadVersion ) 
+		public static void InitPayload( out SPayload payload, UInt32 payloadType, UInt32 payloadVersion ) 
 		{			
 			payload						= new SPayload();
 
-			payload.Header.PayloadType	= payloadType;
-			payload.Header.PayloadVersion= payloadVersion;
+			payload.Header.PayloadType	= (UInt16) payloadType;
+			payload.Header.PayloadVersion= (UInt16) payloadVersion;
 			payload.Payload				= new byte[ 0 ];
 		}
 
@@ -271,11 +271,11 @@ namespace AlmeLia
 		/// The version is fixed at 1 and the length is already computed, so the result can go
 		/// straight into a packet.
 		/// </summary>
-		public static SPayload CreateStringPayload( string str, UInt16 dataType = 0 )
+		public static SPayload CreateStringPayload( string str, UInt32 dataType = 0 )
 		{
             SPayload payLoad            = new SPayload();            
 
-		    payLoad.Header.PayloadType  = dataType;
+		    payLoad.Header.PayloadType  = (UInt16) dataType;
 			payLoad.Header.PayloadVersion= 1;
 			payLoad.Payload				= Encoding.UTF8.GetBytes( str );
 			payLoad.Header.PayloadLength= (UInt32) ( Marshal.SizeOf( payLoad.Header ) + payLoad.Payload.Length );
@@ -335,6 +335,14 @@ namespace AlmeLia
 			    numStr                  = numStr.Insert( index, "0" );
 
 			return numStr;
+		}
+
+		/// <summary>
+		/// The same, for callers that hold the padding as an int.
+		/// </summary>
+		public static string ConvertNumberToString( decimal number, int padding, int numberLength )
+		{
+			return ConvertNumberToString( number, (uint) padding, numberLength );
 		}
 
 		static char [] hexChars         = new char[] { 'a', 'b', 'c', 'd', 'e', 'f', 'A', 'B', 'C', 'D', 'E', 'F' };

@@ -358,7 +358,7 @@ namespace AlmeLia
 
         public static UInt32 BOX_BXNL_PropertyID
         {
-            get { return (UInt32)eProperties.BOX_BXNL; }
+            get { return (UInt32)Constants.EProperties.BOX_BXNL; }
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace AlmeLia
 
         public static UInt32 BOX_BXN_PropertyID
         {
-            get { return (UInt32)eProperties.BOX_BXN; }
+            get { return (UInt32)Constants.EProperties.BOX_BXN; }
         }
 
         public static decimal BOX_BN_Max
@@ -472,7 +472,7 @@ namespace AlmeLia
 
         public static UInt32 BOX_BN_PropertyID
         {
-            get { return (UInt32)eProperties.BOX_BN; }
+            get { return (UInt32)Constants.EProperties.BOX_BN; }
         }
 
         public static decimal BOX_PN_Max
@@ -527,7 +527,7 @@ namespace AlmeLia
 
         public static UInt32 BOX_PN_PropertyID
         {
-            get { return (UInt32)eProperties.BOX_PN; }
+            get { return (UInt32)Constants.EProperties.BOX_PN; }
         }
 
         public static decimal BOX_PVL_Max
@@ -582,7 +582,7 @@ namespace AlmeLia
 
         public static UInt32 BOX_PVL_PropertyID
         {
-            get { return (UInt32)eProperties.BOX_PVL; }
+            get { return (UInt32)Constants.EProperties.BOX_PVL; }
         }
 
         public static UInt32 BOX_PV_Max
@@ -637,7 +637,7 @@ namespace AlmeLia
 
         public static UInt32 BOX_PV_PropertyID
         {
-            get { return (UInt32)eProperties.BOX_PV; }
+            get { return (UInt32)Constants.EProperties.BOX_PV; }
         }
 
         public static decimal BOX_MSGL_Max
@@ -692,7 +692,7 @@ namespace AlmeLia
 
         public static UInt32 BOX_MSGL_PropertyID
         {
-            get { return (UInt32)eProperties.BOX_MSGL; }
+            get { return (UInt32)Constants.EProperties.BOX_MSGL; }
         }
 
         public static UInt32 BOX_MSG_Max
@@ -747,7 +747,7 @@ namespace AlmeLia
 
         public static UInt32 BOX_MSG_PropertyID
         {
-            get { return (UInt32)eProperties.BOX_MSG; }
+            get { return (UInt32)Constants.EProperties.BOX_MSG; }
         }
 
         public static UInt32 ID_Max
@@ -802,7 +802,7 @@ namespace AlmeLia
 
         public static UInt32 ID_PropertyID
         {
-            get { return (UInt32)eCommonProperties.ID; }
+            get { return (UInt32)Constants.EProperties.ID; }
         }
 
         /// <summary>
@@ -860,7 +860,7 @@ namespace AlmeLia
 
         public static UInt32 Label_PropertyID
         {
-            get { return (UInt32)eCommonProperties.Label; }
+            get { return (UInt32)Constants.EOverriddenProperties.BOXLabel; }
         }
 
 
@@ -942,7 +942,7 @@ IsValidLabel(_BOX.Label);
         public virtual Boolean GetPayloadData(out C1Packet.SPayload payload)
         {
             Boolean retVal = true;
-            C1Packet.InitPayload(out payload, (UInt32)ePayloadType.TIMP_BOX, (UInt16)2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.BOX, (UInt16)2);
             try
             {
                 C1Packet.SPayload boxbxnPayload = C1Packet.CreateStringPayload(_BOX.BOX_BXN, 0);
@@ -1038,7 +1038,7 @@ IsValidLabel(_BOX.Label);
 
             // Only TIMP_BOX payloads are read. Any other type returns false and leaves every field
             // untouched.
-            if (payload.Header.PayloadType == (UInt32)ePayloadType.TIMP_BOX)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.BOX)
             {
                 try
                 {
@@ -1131,7 +1131,7 @@ IsValidLabel(_BOX.Label);
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The trailing comma lets the overload append the sub-block number directly.
-            String configBeginning = String.Format("{0},{1},", (UInt16)eDeviceTypes.BOX,ID);
+            String configBeginning = String.Format("{0},{1},", (UInt16)0,ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -1161,7 +1161,7 @@ IsValidLabel(_BOX.Label);
         {
             // Unlike GetEPAConfigString, this overwrites configString rather than appending, and
             // ends without a comma.
-            configString = String.Format("{0},{1}", (UInt16)eDeviceTypes.BOX,ID);
+            configString = String.Format("{0},{1}", (UInt16)0,ID);
         }
         
         public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)

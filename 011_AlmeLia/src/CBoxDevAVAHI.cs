@@ -256,7 +256,7 @@ namespace AlmeLia
 
 			public virtual void GetEPAConfigString(ref string configString)
 			{
-								var prefix = String.Format("{0},{1},", (int)TorlaRex2.EPABOXDevice.AVAHI, ID);
+								var prefix = String.Format("{0},{1},", 13, ID);
 								GetEPAConfigString(prefix, ref configString);
 			}
 
@@ -265,13 +265,13 @@ namespace AlmeLia
 			    	
                                 // Appends one line ending in CRLF, so callers can build up several
                                 // devices. The literal 1 is the parameter number of AVAHI_ENABLE.
-                                configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,(int)TorlaRex2.EPABOXDevice.AVAHI,(int)1,AVAHI_ENABLE);
+                                configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,13,(int)1,AVAHI_ENABLE);
             }
 
             public virtual void GetEPAGroupConfigString(ref string configString)
             {
 				// Overwrites, unlike GetEPAConfigString, which appends.
-				configString = string.Format("{0},{1}", (int)TorlaRex2.EPABOXDevice.AVAHI, ID);
+				configString = string.Format("{0},{1}", 13, ID);
             }
 
             public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

@@ -699,15 +699,15 @@ namespace AlmeLia
         {
             bool valid = true;
             // The payload is tagged BOXDEVUNIT, the only type SetPayloadData accepts back.
-            C1Packet.InitPayload(out payload, (uint)C1Packet.PayloadTypes.BOXDEVUNIT, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.BoxDevUNIT, 2);
             try
             {
-            C1Packet.SPayload UNIT_IPPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.UNIT_IP,(uint)C1Packet.PayloadTypes.STRING);
-            C1Packet.SPayload UNIT_MODELPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.UNIT_MODEL,(uint)C1Packet.PayloadTypes.STRING);
-            C1Packet.SPayload UNIT_SNPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.UNIT_SN,(uint)C1Packet.PayloadTypes.STRING);
-            C1Packet.SPayload UNIT_MACPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.UNIT_MAC,(uint)C1Packet.PayloadTypes.STRING);
-            C1Packet.SPayload UNIT_NAMEPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.UNIT_NAME,(uint)C1Packet.PayloadTypes.STRING);
-            C1Packet.SPayload LabelPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.Label,(uint)C1Packet.PayloadTypes.STRING);
+            C1Packet.SPayload UNIT_IPPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.UNIT_IP,0);
+            C1Packet.SPayload UNIT_MODELPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.UNIT_MODEL,0);
+            C1Packet.SPayload UNIT_SNPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.UNIT_SN,0);
+            C1Packet.SPayload UNIT_MACPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.UNIT_MAC,0);
+            C1Packet.SPayload UNIT_NAMEPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.UNIT_NAME,0);
+            C1Packet.SPayload LabelPayload = C1Packet.CreateStringPayload(_BoxDevUNIT.Label,0);
             uint itemPosition = 0;
             // The length is each string sub-payload's own header length, plus one byte each for
             // DID and LED, plus four for ID. For example, six string sub-payloads reporting 10
@@ -753,7 +753,7 @@ namespace AlmeLia
         {
             bool valid = true;
             // Any payload type other than BOXDEVUNIT returns false without touching a field.
-            if (payload.Header.PayloadType == (uint)C1Packet.PayloadTypes.BOXDEVUNIT)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.BoxDevUNIT)
             {
                 try
                 {

@@ -379,7 +379,7 @@ namespace AlmeLia
             bool ret = true;
 
             // intialize the payload
-            C1Packet.InitPayload(out payload, (ushort)PayloadType.PT_DevVOIP_CFG, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.BoxDevVOIP_CFG, 2);
         
             // Any exception while building makes the method return false, and the payload may then
             // be left partly filled.
@@ -465,7 +465,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool ret = true;
-            if (payload.Header.PayloadType == (ushort)PayloadType.PT_DevVOIP_CFG)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.BoxDevVOIP_CFG)
             {
                 try
                 {

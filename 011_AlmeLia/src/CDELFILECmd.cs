@@ -72,7 +72,7 @@ namespace AlmeLia {
 			C1Packet.SPacket packet;
 			// Only the single DELFILE payload goes into this packet. Its buffer size is that
 			// payload's PayloadLength, copied at offset 0.
-			C1Packet.InitPacket(out packet, (byte)E_PAYLOAD_TYPE.COMMAND_DELFILE, 2);
+			C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.DELFILECmd, 2);
 
 			C1Packet.SPayload payload;
 			_DELFILE.GetPayloadData(out payload);
@@ -94,7 +94,7 @@ namespace AlmeLia {
 		public virtual bool SetPacketData(C1Packet.SPacket packet) {
 			bool success = true;
 			//DELFILE
-			if (packet.Payload.Header.PayloadType == (byte)E_PAYLOAD_TYPE.COMMAND_DELFILE) {
+			if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.DELFILECmd) {
 				try {
 					uint offset = 0;
 					// The packet's buffer must hold one serialized payload starting at offset 0.
@@ -116,7 +116,7 @@ namespace AlmeLia {
 		///<para>Converts command type enum to a string.</para>
 		///</summary>
 		public virtual void GetEPACommandTypeString(ref string commandType) {
-			commandType = ((byte)E_PAYLOAD_TYPE.COMMAND_DELFILE).ToString();
+			commandType = ((byte)Constants.EPayloadType.DELFILECmd).ToString();
 		}
 
 		///<summary>

@@ -736,7 +736,7 @@ namespace AlmeLia
     {
       bool result = true;
 
-      if (payload.Header.PayloadType == (UInt16)C1Packet.EPayloadType.eptDISC)
+      if (payload.Header.PayloadType == (UInt16)Constants.EDataType.DISC)
       {
         try
         {

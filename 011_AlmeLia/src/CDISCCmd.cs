@@ -71,7 +71,7 @@ namespace AlmeLia
     {
       bool result = true;
 
-      if (packet.Payload.Header.PayloadType == (UInt16)C1Packet.EPacketType.eptDISC)
+      if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.DISCCmd)
       {
         try
         {

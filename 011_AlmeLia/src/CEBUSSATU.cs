@@ -514,7 +514,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out SPayload payload)
         {
             bool returnValue = true;
-            InitPayload(out payload, (ushort)EPacketPayload.SSATUMessage, (ushort)EPacketVersion.Version2);
+            InitPayload(out payload, (UInt16)Constants.EDataType.EBUSSATU, 2);
 
             try
             {
@@ -552,7 +552,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool returnValue = true;
-            if (payload.Header.PayloadType == (ushort)EPacketPayload.SSATUMessage)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.EBUSSATU)
             {
                 try
                 {
@@ -641,17 +641,17 @@ namespace AlmeLia
 
             // Produces only "prefix,value". For any other sub-block or parameter number,
             // macrostring is left unchanged.
-            if (subBlockNumber == (uint)EBUSSATUSubBlock.Primary)
+            if (subBlockNumber == (uint)0)
             {
                 switch ((EBUSSATUParameter)parameterNumber)
                 {
-                   case EBUSSATUParameter.EBUSSATU_MSGL:
+                   case 0:
                         macrostring = string.Format("{0},{1}",
                                                     prefix,
                                                     EBUSSATU_MSGL);
                         break;
 
-                   case EBUSSATUParameter.EBUSSATU_MSG:
+                   case 1:
                         macrostring = string.Format("{0},{1}",
                                                     prefix,
                                                     EBUSSATU_MSG);

@@ -81,7 +81,7 @@ namespace AlmeLia
         {
             SPacket packet;
 
-            InitPacket(out packet, (ushort)EPacketPayload.SSATUCommand, (ushort)EPacketVersion.Version2);
+            InitPacket(out packet, (UInt16)Constants.EPayloadType.EBUSSATUCmd, 2);
 
             SPayload ebussatupayload;
 
@@ -99,7 +99,7 @@ namespace AlmeLia
 
             bool returnValue = true;
             // Other packet types return false and leave EBUSSATU untouched.
-            if (packet.Payload.Header.PayloadType == (ushort)EPacketPayload.SSATUCommand)
+            if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.EBUSSATUCmd)
             {
                 try
                 {

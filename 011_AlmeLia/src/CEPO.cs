@@ -1066,7 +1066,7 @@ namespace AlmeLia
             bool result = true;
             // Called outside the try, so payload is assigned on every path, as the out parameter
             // requires.
-            C1Packet.InitPayload(out payload, (ushort)C1EPAProperties.EPOPROPERTIES, (ushort)C1PayloadIDs.EPACONFIG);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.EPO, 2);
             try
             {
                 C1Packet.SPayload _EPO_GN_Payload = C1Packet.CreateStringPayload(this._EPO.GroupName);
@@ -1138,7 +1138,7 @@ namespace AlmeLia
             bool result = true;
             // Only payloads typed as EPO properties are read. Any other type returns false and
             // changes nothing.
-            if (payload.Header.PayloadType == (ushort)C1EPAProperties.EPOPROPERTIES)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.EPO)
             {
                 try
                 {
@@ -1217,18 +1217,18 @@ namespace AlmeLia
             // 0.000M prints "0.000", while a value read back from the binary payload prints "0".
             // Strings are written as they are, so a comma or line break inside one shares the
             // line's separators. Identifier and Label are not written.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_EPT, this.EndPointType);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_EPN, this.EndPointNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_GNL, this.GroupNameLength);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_GN, this.GroupName);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_BN, this.BlockNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_PN, this.ParameterNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_PVL, this.ParameterValueLength);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_PV, this.ParameterValue);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_OPVL, this.OptionParameterValueLength);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_OPV, this.OptionParameterValue);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_MSGL, this.MessageLength);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)C1EPAInterfaces.IPropertiesOffsets.EPO_MSG, this.EPO_MSG);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, this.EndPointType);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, this.EndPointNumber);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, this.GroupNameLength);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, this.GroupName);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, this.BlockNumber);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, this.ParameterNumber);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)6, this.ParameterValueLength);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)7, this.ParameterValue);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)8, this.OptionParameterValueLength);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)9, this.OptionParameterValue);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)10, this.MessageLength);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)11, this.EPO_MSG);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
@@ -1243,42 +1243,42 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_EPT:
+                    case (uint)0:
                         // Produces "prefix,value" with the same culture-dependent decimal text as
                         // the config lines.
                         macrostring = string.Format("{0},{1}", prefix, this.EndPointType);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_EPN:
+                    case (uint)1:
                         macrostring = string.Format("{0},{1}", prefix, this.EndPointNumber);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_GNL:
+                    case (uint)2:
                         macrostring = string.Format("{0},{1}", prefix, this.GroupNameLength);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_GN:
+                    case (uint)3:
                         macrostring = string.Format("{0},{1}", prefix, this.GroupName);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_BN:
+                    case (uint)4:
                         macrostring = string.Format("{0},{1}", prefix, this.BlockNumber);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_PN:
+                    case (uint)5:
                         macrostring = string.Format("{0},{1}", prefix, this.ParameterNumber);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_PVL:
+                    case (uint)6:
                         macrostring = string.Format("{0},{1}", prefix, this.ParameterValueLength);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_PV:
+                    case (uint)7:
                         macrostring = string.Format("{0},{1}", prefix, this.ParameterValue);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_OPVL:
+                    case (uint)8:
                         macrostring = string.Format("{0},{1}", prefix, this.OptionParameterValueLength);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_OPV:
+                    case (uint)9:
                         macrostring = string.Format("{0},{1}", prefix, this.OptionParameterValue);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_MSGL:
+                    case (uint)10:
                         macrostring = string.Format("{0},{1}", prefix, this.MessageLength);
                         break;
-                    case (uint)C1EPAInterfaces.IPropertiesOffsets.EPO_MSG:
+                    case (uint)11:
                         macrostring = string.Format("{0},{1}", prefix, this.EPO_MSG);
                         break;
                     default:

@@ -100,7 +100,7 @@ namespace AlmeLia
 		public virtual C1Packet.SPacket GetPacketData()
 		{
 			C1Packet.SPacket packet;
-			C1Packet.InitPacket(out packet, (uint)PacketTypes.EPR, (uint)ArrayTypes.ARRAY_VSA);
+			C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.EPRCmd, 2);
 
 			//Payload
 			C1Packet.SPayload ePR;
@@ -123,7 +123,7 @@ namespace AlmeLia
 			bool result = true;
 
 			// A packet of any other type returns false and leaves EPR unchanged.
-			if (packet.Payload.Header.PayloadType == (uint)PacketTypes.EPR)
+			if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.EPRCmd)
 			{
 				try
 				{

@@ -406,7 +406,7 @@ namespace AlmeLia
 		{
 			bool result = true;
 
-			C1Packet.InitPayload(out payload, (uint)PayloadTypes.FACTORYDEFAULT, (uint)ArrayTypes.ARRAY_VSA);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.FACTORYDEFAULT, 2);
 
 			try
 			{
@@ -458,7 +458,7 @@ namespace AlmeLia
 			bool result = true;
 
 			// Any other payload type returns false and changes nothing.
-			if (payload.Header.PayloadType == (uint)PayloadTypes.FACTORYDEFAULT)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.FACTORYDEFAULT)
 			{
 				try
 				{
@@ -525,7 +525,7 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(ref string configString)
 		{
             // Each line reads "<block>,<ID>,<block>,<sub-block>,<value>".
-            string configBeginning = string.Format("{0},{1},", (ushort)ParamBlockNos.FACTORYDEFAULT_paramBlock, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)0, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -533,17 +533,17 @@ namespace AlmeLia
 		{
 			// Appends to configString rather than replacing it. Only the four box name and message
 			// fields are written. Values are formatted with the current culture.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ParamBlockNos.FACTORYDEFAULT_paramBlock, (ushort)SubBlockNo.FACTORYDEFAULT_BXNL_SubBlockNo, FACTORYDEFAULT_BXNL);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ParamBlockNos.FACTORYDEFAULT_paramBlock, (ushort)SubBlockNo.FACTORYDEFAULT_BXN_SubBlockNo, FACTORYDEFAULT_BXN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ParamBlockNos.FACTORYDEFAULT_paramBlock, (ushort)SubBlockNo.FACTORYDEFAULT_MSGL_SubBlockNo, FACTORYDEFAULT_MSGL);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ParamBlockNos.FACTORYDEFAULT_paramBlock, (ushort)SubBlockNo.FACTORYDEFAULT_MSG_SubBlockNo, FACTORYDEFAULT_MSG);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, FACTORYDEFAULT_BXNL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, FACTORYDEFAULT_BXN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, FACTORYDEFAULT_MSGL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, FACTORYDEFAULT_MSG);
 
 		}
 		
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString, unlike GetEPAConfigString, which appends.
-            configString = string.Format("{0},{1}", (ushort)ParamBlockNos.FACTORYDEFAULT_paramBlock, ID);
+            configString = string.Format("{0},{1}", (ushort)0, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -558,16 +558,16 @@ namespace AlmeLia
                 case ParamBlockNos.FACTORYDEFAULT_paramBlock:
                     switch ((AlmeLia.SubBlockNo)parameterNumber)
                     {
-                        case AlmeLia.SubBlockNo.FACTORYDEFAULT_BXNL_SubBlockNo:
+                        case 0:
                             macrostring = string.Format("{0},{1}", prefix, FACTORYDEFAULT_BXNL);
                             break;
-                        case AlmeLia.SubBlockNo.FACTORYDEFAULT_BXN_SubBlockNo:
+                        case 1:
                             macrostring = string.Format("{0},{1}", prefix, FACTORYDEFAULT_BXN);
                             break;
-                        case AlmeLia.SubBlockNo.FACTORYDEFAULT_MSGL_SubBlockNo:
+                        case 2:
                             macrostring = string.Format("{0},{1}", prefix, FACTORYDEFAULT_MSGL);
                             break;
-                        case AlmeLia.SubBlockNo.FACTORYDEFAULT_MSG_SubBlockNo:
+                        case 3:
                             macrostring = string.Format("{0},{1}", prefix, FACTORYDEFAULT_MSG);
                             break;
                     }

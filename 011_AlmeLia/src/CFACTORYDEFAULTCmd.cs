@@ -95,7 +95,7 @@ namespace AlmeLia
 		public virtual C1Packet.SPacket GetPacketData()
 		{
 			C1Packet.SPacket packet;
-			C1Packet.InitPacket(out packet, (uint)PacketTypes.FACTORYDEFAULT, (uint)ArrayTypes.ARRAY_VSA);
+			C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.FACTORYDEFAULTCmd, 2);
 
 			//Payload
 			C1Packet.SPayload factorydefault;
@@ -119,7 +119,7 @@ namespace AlmeLia
 			bool result = true;
 
 			// Any other packet type returns false and leaves FACTORYDEFAULT unchanged.
-			if (packet.Payload.Header.PayloadType == (uint)PacketTypes.FACTORYDEFAULT)
+			if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.FACTORYDEFAULTCmd)
 			{
 				try
 				{

@@ -424,7 +424,7 @@ namespace AlmeLia
     {
       // Block number, then ID, each followed by a comma, in the configBeginning shape the overload
       // expects.
-      string configBeginning = string.Format("{0},{1},", (ushort)SBlocks.BLOCKS_Properties, this.ID);
+      string configBeginning = string.Format("{0},{1},", (ushort)0, this.ID);
       GetEPAConfigString(configBeginning, ref configString);
     }
 
@@ -433,20 +433,20 @@ namespace AlmeLia
       // Appends one CRLF-terminated line per parameter; ID and Label are not written. With
       // configBeginning "B,5," and group G, the first line reads "B,5,G,0,12.34\r\n". Decimals are
       // formatted with the current culture.
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigGroups.GroupNumbers_GATEREPORT, (ushort)CGATEREPORT.GATEREPORT_BXNL_ParameterNumber, this.GATEREPORT_BXNL);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigGroups.GroupNumbers_GATEREPORT, (ushort)CGATEREPORT.GATEREPORT_BXN_ParameterNumber, this.GATEREPORT_BXN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigGroups.GroupNumbers_GATEREPORT, (ushort)CGATEREPORT.GATEREPORT_TOV_ParameterNumber, this.GATEREPORT_TOV);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigGroups.GroupNumbers_GATEREPORT, (ushort)CGATEREPORT.GATEREPORT_RN_ParameterNumber, this.GATEREPORT_RN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigGroups.GroupNumbers_GATEREPORT, (ushort)CGATEREPORT.GATEREPORT_PVL_ParameterNumber, this.GATEREPORT_PVL);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigGroups.GroupNumbers_GATEREPORT, (ushort)CGATEREPORT.GATEREPORT_PV_ParameterNumber, this.GATEREPORT_PV);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigGroups.GroupNumbers_GATEREPORT, (ushort)CGATEREPORT.GATEREPORT_MSGL_ParameterNumber, this.GATEREPORT_MSGL);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigGroups.GroupNumbers_GATEREPORT, (ushort)CGATEREPORT.GATEREPORT_MSG_ParameterNumber, this.GATEREPORT_MSG);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_BXNL_ParameterNumber, this.GATEREPORT_BXNL);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_BXN_ParameterNumber, this.GATEREPORT_BXN);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_TOV_ParameterNumber, this.GATEREPORT_TOV);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_RN_ParameterNumber, this.GATEREPORT_RN);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_PVL_ParameterNumber, this.GATEREPORT_PVL);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_PV_ParameterNumber, this.GATEREPORT_PV);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_MSGL_ParameterNumber, this.GATEREPORT_MSGL);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_MSG_ParameterNumber, this.GATEREPORT_MSG);
     }
 
     virtual public void GetEPAGroupConfigString(ref string configString)
     {
       // Replaces configString instead of appending to it.
-      configString = string.Format("{0},{1}", (ushort)SBlocks.BLOCKS_Properties, this.ID);
+      configString = string.Format("{0},{1}", (ushort)0, this.ID);
     }
 
     virtual public void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -454,7 +454,7 @@ namespace AlmeLia
       string basestring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
       // Only the GATEREPORT group is handled. For any other group, or a parameter number outside
       // 0–7, macrostring stays as passed in.
-      if (subBlockNumber == (uint)EPAConfigGroups.GroupNumbers_GATEREPORT)
+      if (subBlockNumber == (uint)0)
       {
         switch (parameterNumber)
         {

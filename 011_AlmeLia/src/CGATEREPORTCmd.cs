@@ -83,7 +83,7 @@ namespace AlmeLia
 		{
 			SPacket packet;
 
-			InitPacket(out packet, (ushort)PT.PT_REQUEST_GATE_REPORT, 2);
+			InitPacket(out packet, (UInt16)Constants.EPayloadType.GATEREPORTCmd, 2);
 
 			SPayload payload;
 			_GATEREPORT.GetPayloadData(out payload);
@@ -117,7 +117,7 @@ namespace AlmeLia
 			// unpacking throws.
 			bool result = true;
 
-            if (packet.Payload.Header.PayloadType == (ushort)PT.PT_REQUEST_GATE_REPORT)
+            if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.GATEREPORTCmd)
 			{
 
 				try
@@ -144,39 +144,39 @@ namespace AlmeLia
         /// Gets the PT value used when sending out packet information.
         /// </summary>
         /// <param name="commandType">String containing the PT value.</param>
-        public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+        public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((UInt16)PT.PT_REQUEST_GATE_REPORT).ToString();
+            commandType = ((UInt16)Constants.EPayloadType.GATEREPORTCmd).ToString();
         }
 
         /// <summary>
         /// Gets the Payload Length value used when sending out packet information.
         /// </summary>
         /// <param name="payloadLength">String containing the Payload Length.</param>
-        public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+        public virtual void GetEPACommandPayloadLength(ref string payloadLength)
 		{
-			_GATEREPORT.GetIXDEZOPayloadLength(ref payloadLength);
+			_GATEREPORT.GetEPAPayloadLength(ref payloadLength);
 		}
 
         /// <summary>
         /// Gets the Payload value used when sending out packet information.
         /// </summary>
         /// <param name="payload">String containing the Payload value.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Cleared first so the result holds only this command's payload text, not whatever the
 			// caller passed in.
 			payload = string.Empty;
-			_GATEREPORT.GetIXDEZOCommandPayload(ref payload);
+			_GATEREPORT.GetEPACommandPayload(ref payload);
 		}
 
         /// <summary>
         /// Sets the current CGATEREPORT from the provided payload data.
         /// </summary>
         /// <param name="payload">String containing the Payload value.</param>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
-			_GATEREPORT.SetIXDEZOCommandPayload(payload);
+			_GATEREPORT.SetEPACommandPayload(payload);
 		}
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace AlmeLia
             C1Packet.SPacket packet;
             // The packet is tagged with the command type, and SetPacketData accepts only that same
             // value.
-            C1Packet.InitPacket(out packet, (ushort)AFE_CommandType.GPIOATU_OUTCommand, (uint)C1Packet.ePacketSource.CALDENO_UNIT);
+            C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.GPIOATU_OUTCmd, 2);
 
             C1Packet.SPayload payload;
             _GPIOATU_OUT.GetPayloadData(out payload);
@@ -100,7 +100,7 @@ namespace AlmeLia
             bool flag = true;
             // A packet of any other command type returns false and leaves the stored values as
             // they were.
-            if (packet.Payload.Header.PayloadType == (ushort)AFE_CommandType.GPIOATU_OUTCommand)
+            if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.GPIOATU_OUTCmd)
             {
                 uint index;
                 try

@@ -235,7 +235,7 @@ namespace AlmeLia
         {
             get
             {
-                return (uint)AFE_ePropertyIndex.PI_HEARTBEAT_MSGL;
+                return (uint)Constants.EProperties.HEARTBEAT_MSGL;
             }
         }
 
@@ -323,7 +323,7 @@ namespace AlmeLia
         {
             get
             {
-                return (uint)AFE_ePropertyIndex.PI_HEARTBEAT_MSG;
+                return (uint)Constants.EProperties.HEARTBEAT_MSG;
             }
         }
 
@@ -411,7 +411,7 @@ namespace AlmeLia
         {
             get
             {
-                return (uint)AFE_ePropertyIndex.PI_ID;
+                return (uint)Constants.EProperties.ID;
             }
         }
 
@@ -499,7 +499,7 @@ namespace AlmeLia
         {
             get
             {
-                return (uint)AFE_ePropertyIndex.PI_LABEL;
+                return (uint)Constants.EOverriddenProperties.HEARTBEATLabel;
             }
         }
 
@@ -560,7 +560,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool flag = true;
-            C1Packet.InitPayload(out payload, (ushort)AFE_ePayloadType.PT_HEARTBEAT, (uint)C1Packet.ePacketSource.ACTIVE_SOURCE);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.HEARTBEAT, 2);
 
             try
             {
@@ -597,7 +597,7 @@ namespace AlmeLia
             bool flag = true;
 
             // Any other payload type returns false and leaves the fields untouched.
-            if (payload.Header.PayloadType == (ushort)AFE_ePayloadType.PT_HEARTBEAT)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.HEARTBEAT)
             {
                 try
                 {
@@ -646,7 +646,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             // Each config line starts with "blockId,ID,".
-            string configBeginning = string.Format("{0},{1},", (ushort)EPA_BLOCK_ID.BID_HEARTBEAT, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)0, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -655,16 +655,16 @@ namespace AlmeLia
             // Appends one line per parameter, in the form prefix +
             // "parameterBlock,subBlock,value\r\n". Values are formatted with the current culture.
             // ID and Label are not written.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPA_PARAMETER_BLOCK_ID_HEARTBEAT.PBID_HEARTBEAT_MSGL, (ushort)HEARTBEAT_Sub_Block.SBID_HEARTBEAT_MSGL, HEARTBEAT_MSGL);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, HEARTBEAT_MSGL);
 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPA_PARAMETER_BLOCK_ID_HEARTBEAT.PBID_HEARTBEAT_MSG, (ushort)HEARTBEAT_Sub_Block.SBID_HEARTBEAT_MSG, HEARTBEAT_MSG);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, HEARTBEAT_MSG);
 
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites the string instead of appending, and holds only the block ID and the ID.
-            configString = string.Format("{0},{1}", (ushort)EPA_BLOCK_ID.BID_HEARTBEAT, ID);
+            configString = string.Format("{0},{1}", (ushort)0, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -672,7 +672,7 @@ namespace AlmeLia
             // macrostring is left unchanged when no case matches.
             switch (subBlockNumber)
             {
-                case (ushort)EPA_PARAMETER_BLOCK_ID_HEARTBEAT.PBID_HEARTBEAT_MSGL:
+                case (ushort)0:
                     switch (parameterNumber)
                     {
                         case (ushort)HEARTBEAT_Sub_Block.SBID_HEARTBEAT_MSGL: macrostring = string.Format("{0},{1}", prefix, HEARTBEAT_MSGL); break;

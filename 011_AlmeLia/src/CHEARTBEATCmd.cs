@@ -75,7 +75,7 @@ namespace AlmeLia
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, (ushort)AFE_CommandType.HEARTBEATCommand, (uint)C1Packet.ePacketSource.CALDENO_UNIT);
+            C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.HEARTBEATCmd, 2);
 
             C1Packet.SPayload payload;
             _HEARTBEAT.GetPayloadData(out payload);
@@ -96,7 +96,7 @@ namespace AlmeLia
         {
             bool flag = true;
             // A packet of another command type returns false, and the heartbeat is left unchanged.
-            if (packet.Payload.Header.PayloadType == (ushort)AFE_CommandType.HEARTBEATCommand)
+            if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.HEARTBEATCmd)
             {
                 uint index;
                 try

@@ -181,7 +181,7 @@ namespace AlmeLia
         {
             get
             {
-                return (uint)AFE_ePropertyIndex.PI_resv01;
+                return (uint)Constants.EProperties.ObjectID;
             }
         }
 
@@ -269,7 +269,7 @@ namespace AlmeLia
         {
             get
             {
-                return (uint)AFE_ePropertyIndex.PI_resv02;
+                return (uint)Constants.EProperties.Type;
             }
         }
 
@@ -322,7 +322,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool flag = true;
-            C1Packet.InitPayload(out payload, (ushort)AFE_ePayloadType.PT_IDNode, (uint)C1Packet.ePacketSource.ACTIVE_SOURCE);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.IDNode, 2);
 
             try
             {
@@ -349,7 +349,7 @@ namespace AlmeLia
             bool flag = true;
 
             // Any other payload type returns false and leaves the fields untouched.
-            if (payload.Header.PayloadType == (ushort)AFE_ePayloadType.PT_IDNode)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.IDNode)
             {
                 try
                 {

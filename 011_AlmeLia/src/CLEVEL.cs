@@ -804,7 +804,7 @@ namespace AlmeLia
 		{
 			bool ret = true;
 
-			C1Packet.InitPayload(out payload, (ushort)C1SLFDefinitions.ePTType.PT_SPT_LEVEL, 2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.LEVEL, 2);
 			try
 			{
 				// The three strings are wrapped as nested payloads first because their lengths are
@@ -869,7 +869,7 @@ namespace AlmeLia
 			bool ret = true;
 
 			// A payload of another type returns false without touching any field.
-			if (payload.Header.PayloadType == (UInt16)C1SLFDefinitions.ePTType.PT_SPT_LEVEL)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.LEVEL)
 			{
 				try
 				{

@@ -90,7 +90,7 @@ namespace AlmeLia
         public virtual C1Packet.SPacket GetPacketData()  
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, (UInt32)AlmeLia.Constants.PAYLOADTYPE.PAYLOADTYPELEVELTABLE, (UInt32)AlmeLia.Constants.COMMAND.COMMANDSET);
+            C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.LEVELTABLECmd, 2);
             C1Packet.SPayload payload;
 
             UInt32 index = 0;
@@ -115,7 +115,7 @@ namespace AlmeLia
             bool bRetVal = true;
             // Only a level-table payload type is accepted; any other type returns false and leaves
             // the table untouched.
-            if (packet.Payload.Header.PayloadType == (UInt32)AlmeLia.Constants.PAYLOADTYPE.PAYLOADTYPELEVELTABLE)
+            if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.LEVELTABLECmd)
             {
                 try
                 {

@@ -527,7 +527,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             // Every config line starts with the meter sub-type and this meter's ID.
-            string configBeginning = String.Format("{0},{1},", ((UInt16)(C1Packet.EPAIDSubTypes.METER)), _METER.ID);
+            string configBeginning = String.Format("{0},{1},", ((UInt16)(0)), _METER.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -549,7 +549,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending.
-            configString = String.Format("{0},{1}", ((UInt16)(C1Packet.EPAIDSubTypes.METER)), _METER.ID);
+            configString = String.Format("{0},{1}", ((UInt16)(0)), _METER.ID);
         }
 
         /// <summary>

@@ -728,7 +728,7 @@ namespace AlmeLia
       {
          // The upper 16 bits hold PSPECIFIC_PID_DATA_TYPE and the lower 16 bits hold PID_STRING.
          // The sum keeps the two apart only while PID_STRING fits in 16 bits.
-         get { return ((uint)EPropertyIdProtocolSpecific.PSPECIFIC_PID_DATA_TYPE<<16) + (uint)EPropertyIdDataTypes.PID_STRING; }
+         get { return ((uint)Constants.EOverriddenProperties.NAME_CREATELabel<<16) + (uint)Constants.EOverriddenProperties.NAME_CREATELabel; }
       }
       #endregion
       #endregion
@@ -814,7 +814,7 @@ namespace AlmeLia
          bool retVal = true;
 
          // PR_CNAME_CREATE is the type SetPayloadData checks for on the way back in.
-         C1Packet.InitPayload(out payload, (uint)EPropertyIdProtocol.PR_CNAME_CREATE, 2);
+         C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.NAME_CREATE, 2);
 
          try
          {
@@ -875,7 +875,7 @@ namespace AlmeLia
       {
          bool retVal = true;
          // Payloads of any other type are refused before any field is touched.
-         if (payload.Header.PayloadType == (uint)EPropertyIdProtocol.PR_CNAME_CREATE)
+         if (payload.Header.PayloadType == (UInt16)Constants.EDataType.NAME_CREATE)
          {
             try
             {

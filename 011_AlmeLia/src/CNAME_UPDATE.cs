@@ -971,11 +971,11 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The default prefix is "0,<ID>,", so ID 5 and N1L 12.5 give the line "0,5,0,0,12.5".
             string configBeginning = String.Format("{0},{1},", (UInt16)0, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -983,7 +983,7 @@ namespace AlmeLia
         /// to 8, and the value. The numbers match the *_ParameterNumber values. ID and Label have
         /// no line.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, NAME_UPDATE_N1L);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, NAME_UPDATE_N1);
@@ -997,9 +997,9 @@ namespace AlmeLia
         }
 
         /// <summary>
-        /// This replaces configString rather than appending to it, unlike GetIXDEZOConfigString.
+        /// This replaces configString rather than appending to it, unlike GetEPAConfigString.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}", (UInt16)0, this.ID);
         }
@@ -1008,7 +1008,7 @@ namespace AlmeLia
         /// Only sub-block 0 is handled. For any other sub-block, or a parameter number outside 0 to
         /// 8, macrostring is left as passed in.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string suffix = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // The parameter numbers in the cases below follow the *_ParameterNumber values.
@@ -1057,7 +1057,7 @@ namespace AlmeLia
                 }
             }}
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // String fields have a MaxParameterSize of 0 because their width varies, so this
             // counts only the fixed-width numbers: 4+4+2+2+2+4 = 18.
@@ -1068,11 +1068,11 @@ namespace AlmeLia
         /// <summary>
         /// Writes fixed-width numbers of widths 4, 4, 2, 2, 2 and 4 with the raw strings between
         /// them. Length fields are written as stored and are not recomputed from the strings, so
-        /// N1L, N2L and MSGL must already match their strings for SetIXDEZOCommandPayload to
+        /// N1L, N2L and MSGL must already match their strings for SetEPACommandPayload to
         /// split the text correctly. Example: N1L 3 with "abc", N2L 0 with "", and MSGL 2 with "hi"
         /// gives 4+3+4+0+2+2+2+4+2 = 23 characters. ID and Label are not included.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(NAME_UPDATE_N1L, NAME_UPDATE_N1L_MaxParameterSize, NAME_UPDATE_N1L.ToString().Length);
             payload += NAME_UPDATE_N1;
@@ -1086,11 +1086,11 @@ namespace AlmeLia
         }
 
         /// <summary>
-        /// Parses the layout written by GetIXDEZOCommandPayload, which has fixed-width numbers
+        /// Parses the layout written by GetEPACommandPayload, which has fixed-width numbers
         /// and strings whose length comes from the preceding length field. Substring throws if a
         /// length is negative or exceeds the remaining text, and nothing here catches it.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             NAME_UPDATE_N1L = C1Packet.ConvertStringToNumber(payload, ref index, NAME_UPDATE_N1L_MaxParameterSize);

@@ -1747,7 +1747,7 @@ namespace AlmeLia
         {
             // The prefix is "sub block,ID," and ends in a comma. Each line written below therefore
             // reads: sub block, ID, 0, parameter number, value.
-            string configBeginning = String.Format("{0},{1},", (ushort)COMMAND_SUB_BLOCK_NUMBER.SETTINGS_COMMANDS,ID );
+            string configBeginning = String.Format("{0},{1},", (ushort)0,ID );
             GetEPAConfigString(configBeginning,ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -1771,7 +1771,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike GetEPAConfigString, this replaces configString and has no trailing comma.
-            configString = String.Format("{0},{1}", (ushort)COMMAND_SUB_BLOCK_NUMBER.SETTINGS_COMMANDS,ID); 
+            configString = String.Format("{0},{1}", (ushort)0,ID); 
         }
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
@@ -1780,7 +1780,7 @@ namespace AlmeLia
             // Only the settings sub block is handled. Any other sub block, or a parameter number
             // outside 0–11, leaves macrostring as passed in. The result holds only the prefix and
             // the value, without sub block or parameter number.
-            if(subBlockNumber == (ushort)COMMAND_SUB_BLOCK_NUMBER.SETTINGS_COMMANDS)
+            if(subBlockNumber == (ushort)0)
             {
                 switch (parameterNumber)
                 {

@@ -573,7 +573,7 @@ namespace AlmeLia
       bool bRet = true;
 
       // Type 1713 must match the check in SetPayloadData.
-      C1Packet.InitPayload( out payload, 1713, (byte)C1Packet.ePayloadID.Version2 );
+      C1Packet.InitPayload( out payload, 1713, 2 );
       try
       {
         C1Packet.SPayload payloadROOMATU_MSG = C1Packet.CreateStringPayload( _ROOMATU.ROOMATU_MSG );

@@ -107,7 +107,7 @@ namespace AlmeLia
       C1Packet.SPacket packet;
 
       // Type 45 must match SetPacketData and GetEPACommandTypeString.
-      C1Packet.InitPacket( out packet, 45, (byte)C1Packet.ePayloadID.Version2 );
+      C1Packet.InitPacket( out packet, 45, 2 );
       
       C1Packet.SPayload payload;
       // The whole CROOMATU payload, header included, becomes the packet's only content.

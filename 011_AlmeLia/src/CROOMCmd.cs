@@ -107,7 +107,7 @@ namespace AlmeLia
       C1Packet.SPacket packet;
 
       // Type 50 must match SetPacketData and GetEPACommandTypeString.
-      C1Packet.InitPacket( out packet, 50, (byte)C1Packet.ePayloadID.Version2 );
+      C1Packet.InitPacket( out packet, 50, 2 );
       
       C1Packet.SPayload payload;
       // The whole CROOM payload becomes the packet's only content.

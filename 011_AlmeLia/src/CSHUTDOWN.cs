@@ -1025,13 +1025,13 @@ namespace AlmeLia
     /// Append the IXDEZO configuration string values to the existing configuration string.
     /// </summary>
     /// <param name='configString'>Configuration string to append to.</param>
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
       {
       // Every line starts "0,<ID>,". With ID 5 and box name BOX1, the second line is
       // "0,5,0,1,BOX1\r\n".
       string configBeginning = String.Format("{0},{1},", (ushort)0, ID);
 
-      GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
       }
 
     /// <summary>
@@ -1039,7 +1039,7 @@ namespace AlmeLia
     /// </summary>
     /// <param name='configBeginning'>Prefix of every configuration line.</param>
     /// <param name='configString'>Configuration string to append to.</param>
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
       {
       // Writes one line for each parameter number 0 to 3, each ending in CRLF and appended to
       // configString. ID appears only in the prefix, and Label is not written.
@@ -1052,7 +1052,7 @@ namespace AlmeLia
     /// <summary>
     /// Returns the configuration string for a top-level group.
     /// </summary>
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
       {
       // Replaces configString rather than appending to it. With ID 5 the result is "0,5".
       configString = String.Format("{0},{1}", (ushort)0, ID);
@@ -1061,7 +1061,7 @@ namespace AlmeLia
     /// <summary>
     /// Returns the IXDEZO Macro string.
     /// </summary>
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
       {
       string MacroUppercase = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -1089,7 +1089,7 @@ namespace AlmeLia
     /// <summary>
     /// Get and set the IXDEZO payload length for the current Game Object data.  This value represents the total number of state parameter bytes received from the driver.
     /// </summary>
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
       {
       uint length = 0;
 
@@ -1103,12 +1103,12 @@ namespace AlmeLia
     /// <summary>
     /// Get/Set the IXDEZO Payload to/from a string representation that IXDEZO commands deal in.
     /// </summary>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
       {
           // Appends to payload without clearing it. Each length value is formatted by
           // ConvertNumberToString with a maximum size of 4, and each string follows as it is.
           // Nothing here makes SHUTDOWN_BXNL match SHUTDOWN_BXN.Length, yet
-          // SetIXDEZOCommandPayload reads that value as the character count, so the two must
+          // SetEPACommandPayload reads that value as the character count, so the two must
           // agree.
           payload += C1Packet.ConvertNumberToString(SHUTDOWN_BXNL, (ushort)SHUTDOWN_BXNL_MaxParameterSize, (ushort)SHUTDOWN_BXNL.ToString().Length);
               payload += SHUTDOWN_BXN;
@@ -1119,7 +1119,7 @@ namespace AlmeLia
     /// <summary>
     /// Get and Set the IXDEZO Payload.  This is the string of bytes that is communicated to and from the Host PC and controller.
     /// </summary>
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
       {
           int cursor = 0;
           // cursor moves past the length field, and exactly that many characters are then taken as

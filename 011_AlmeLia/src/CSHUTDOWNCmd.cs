@@ -175,7 +175,7 @@ namespace AlmeLia
     /// <summary>
     /// Get the IXDEZO Command Type in string format.  Used by the IXDEZO Client application.
     /// </summary>
-    public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+    public virtual void GetEPACommandTypeString(ref string commandType)
       {
       commandType = 22.ToString();
       }
@@ -183,27 +183,27 @@ namespace AlmeLia
     /// <summary>
     /// Get the IXDEZO Command Type payload length.
     /// </summary>
-    public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+    public virtual void GetEPACommandPayloadLength(ref string payloadLength)
       {
-      _SHUTDOWN.GetIXDEZOPayloadLength(ref payloadLength);
+      _SHUTDOWN.GetEPAPayloadLength(ref payloadLength);
       }
 
     /// <summary>
     /// Get and Set the IXDEZO Payload.  This is the string of bytes that is communicated to and from the Host PC and controller.
     /// </summary>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
       {
-      // Cleared first because CSHUTDOWN.GetIXDEZOCommandPayload appends.
+      // Cleared first because CSHUTDOWN.GetEPACommandPayload appends.
       payload = string.Empty;
-      _SHUTDOWN.GetIXDEZOCommandPayload(ref payload);
+      _SHUTDOWN.GetEPACommandPayload(ref payload);
       }
 
     /// <summary>
     /// Get and Set the IXDEZO Payload.  This is the string of bytes that is communicated to and from the Host PC and controller.
     /// </summary>
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
       {
-      _SHUTDOWN.SetIXDEZOCommandPayload(payload);
+      _SHUTDOWN.SetEPACommandPayload(payload);
       }
     #endregion
   #endregion Serializing Functions

@@ -107,7 +107,7 @@ namespace AlmeLia
 		public virtual C1Packet.SPacket GetPacketData()
 		{
 			C1Packet.SPacket TxPacket;
-			C1Packet.InitPacket(out TxPacket, (ushort)CommandInfo.eCommandTypes.SYSTEMCHECK, (byte)C1Packet.Common.ePriority.COMMAND_PRIORITY);
+			C1Packet.InitPacket(out TxPacket, (UInt16)Constants.EPayloadType.SYSTEMCHECKCmd, 2);
 
 			C1Packet.SPayload Payload;
 			_SYSTEMCHECK.GetPayloadData(out Payload);
@@ -138,7 +138,7 @@ namespace AlmeLia
 
             // Only packets whose payload type is SYSTEMCHECK are accepted; any other type returns
             // false without touching the held data.
-            if (packet.Payload.Header.PayloadType == (ushort)CommandInfo.eCommandTypes.SYSTEMCHECK)
+            if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.SYSTEMCHECKCmd)
             {
                     try
                     {

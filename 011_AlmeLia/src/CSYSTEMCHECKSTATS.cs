@@ -818,7 +818,7 @@ namespace AlmeLia
                 uint index = 0;
                 uint payloadLength;
 
-                // The length is four 16-byte numeric slots, plus CSize.UINT32 for the ID, plus the
+                // The length is four 16-byte numeric slots, plus sizeof(UInt32) for the ID, plus the
                 // three string payloads at their own header lengths. The terms must cover exactly
                 // what is written below. If they fall short, CopyTo runs past the array and the
                 // catch returns false.
@@ -828,7 +828,7 @@ namespace AlmeLia
                     payloadSYSTEMCHECKSTATS_SV.Header.PayloadLength +
                     16 +
                     payloadSYSTEMCHECKSTATS_MSG.Header.PayloadLength +
-                    CSize.UINT32 + payloadLabel.Header.PayloadLength;
+                    sizeof(UInt32) + payloadLabel.Header.PayloadLength;
 
                 payload.Payload = new byte[payloadLength];
 
@@ -857,7 +857,7 @@ namespace AlmeLia
                 index += payloadSYSTEMCHECKSTATS_MSG.Header.PayloadLength;
                 //Get byte array representing the current data of the ID property and put into payload
                 BitConverter.GetBytes(_SYSTEMCHECKSTATS.ID).CopyTo(payload.Payload, index);
-                index += CSize.UINT32;
+                index += sizeof(UInt32);
                 //Get byte array representing the current data of the Label property and put into payload
                 C1Packet.PayloadToByteArray(payloadLabel).CopyTo(payload.Payload, index);
                 index += payloadLabel.Header.PayloadLength;
@@ -926,7 +926,7 @@ namespace AlmeLia
                     }
                     // The index moves past the ID even when isCopy skips reading it, so Label is
                     // still read from the right offset.
-                    index += CSize.UINT32;
+                    index += sizeof(UInt32);
                     //Set the Label property of the current object from the payload data
                     C1Packet.SPayload payloadLabel = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     // Label is read last. If its decoded text exceeds 255 characters, the previous

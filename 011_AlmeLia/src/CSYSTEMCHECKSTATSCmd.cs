@@ -76,7 +76,7 @@ namespace AlmeLia
 		public virtual C1Packet.SPacket GetPacketData()
 		{
 			C1Packet.SPacket packet;
-			C1Packet.InitPacket(out packet, (UInt16)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PACKETTYPE.EPA_DRAVETRO_PACKETTYPE_SYSTEMCHECKSTATSCMD, (byte)C1Packet.PacketVersion.V2);
+			C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.SYSTEMCHECKSTATSCmd, (byte)C1Packet.PacketVersion.V2);
 
 			C1Packet.SPayload payload;
 			_SYSTEMCHECKSTATS.GetPayloadData(out payload);
@@ -97,7 +97,7 @@ namespace AlmeLia
 		{
 			bool result = true;
 			// Any other packet type returns false and leaves the stats untouched.
-			if (packet.Payload.Header.PayloadType == (UInt16)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PACKETTYPE.EPA_DRAVETRO_PACKETTYPE_SYSTEMCHECKSTATSCMD)
+			if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.SYSTEMCHECKSTATSCmd)
 			{
 				try
 				{

@@ -283,7 +283,7 @@
       /// </summary>
       public virtual void GetEPAConfigString(ref string configString)
       {
-        string configBeginning = String.Format("{0},{1},", (ushort)STACKBLOCKS.STACK_SYSTEM_BLOCK_STACK_FULL, ID);
+        string configBeginning = String.Format("{0},{1},", (ushort)1, ID);
         GetEPAConfigString(configBeginning, ref configString);
       }
       /// <summary>
@@ -292,15 +292,15 @@
       /// </summary>
       public virtual void GetEPAConfigString(string configBeginning, ref string configString)
       {
-        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)STACKBLOCKS.STACK_SYSTEM_BLOCK_STACK_FULL, (ushort)SYSTEM_SFTYMUTE_ParameterNumber, SYSTEM_SFTYMUTE);
-        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)STACKBLOCKS.STACK_SYSTEM_BLOCK_STACK_FULL, (ushort)SYSTEM_MASTER_ParameterNumber, SYSTEM_MASTER);
+        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)SYSTEM_SFTYMUTE_ParameterNumber, SYSTEM_SFTYMUTE);
+        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)SYSTEM_MASTER_ParameterNumber, SYSTEM_MASTER);
       }
       /// <summary>
       /// Overwrites configString rather than appending, leaving just "&lt;block&gt;,&lt;ID&gt;".
       /// </summary>
       public virtual void GetEPAGroupConfigString(ref string configString)
       {
-        configString = String.Format("{0},{1}", (ushort)STACKBLOCKS.STACK_SYSTEM_BLOCK_STACK_FULL, ID);
+        configString = String.Format("{0},{1}", (ushort)1, ID);
       }
       /// <summary>
       /// Leaves macrostring unchanged for another sub-block or a parameter number outside 1 to 5.
@@ -308,7 +308,7 @@
       /// </summary>
       public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
       {
-        if (subBlockNumber == (UInt32)STACKBLOCKS.STACK_SYSTEM_BLOCK_STACK_FULL)
+        if (subBlockNumber == (UInt32)1)
         {
           switch (parameterNumber)
           {

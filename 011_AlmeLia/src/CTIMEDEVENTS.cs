@@ -278,7 +278,7 @@ namespace AlmeLia
 		{
 			get
 			{
-				return (UInt32)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PARAMETERID.EPA_DRAVETRO_PARAMETERID_CTIMEDEVENTS_BXNL;
+				return (UInt32)Constants.EProperties.TIMEDEVENTS_BXNL;
 			}
 		}
 		
@@ -367,7 +367,7 @@ namespace AlmeLia
 		{
 			get
 			{
-				return (UInt32)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PARAMETERID.EPA_DRAVETRO_PARAMETERID_CTIMEDEVENTS_BXN;
+				return (UInt32)Constants.EProperties.TIMEDEVENTS_BXN;
 			}
 		}
 		
@@ -455,7 +455,7 @@ namespace AlmeLia
 		{
 			get
 			{
-				return (UInt32)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PARAMETERID.EPA_DRAVETRO_PARAMETERID_CTIMEDEVENTS_MSGL;
+				return (UInt32)Constants.EProperties.TIMEDEVENTS_MSGL;
 			}
 		}
 		
@@ -543,7 +543,7 @@ namespace AlmeLia
 		{
 			get
 			{
-				return (UInt32)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PARAMETERID.EPA_DRAVETRO_PARAMETERID_CTIMEDEVENTS_MSG;
+				return (UInt32)Constants.EProperties.TIMEDEVENTS_MSG;
 			}
 		}
 		
@@ -631,7 +631,7 @@ namespace AlmeLia
 		{
 			get
 			{
-				return (UInt32)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PARAMETERID.EPA_DRAVETRO_KEY_ID;
+				return (UInt32)Constants.EProperties.ID;
 			}
 		}
 		
@@ -719,7 +719,7 @@ namespace AlmeLia
 		{
 			get
 			{
-				return (UInt32)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PARAMETERID.EPA_DRAVETRO_PARAMETERID_RESERVED_LABEL;
+				return (UInt32)Constants.EOverriddenProperties.TIMEDEVENTSLabel;
 			}
 		}
 		#endregion
@@ -776,7 +776,7 @@ namespace AlmeLia
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool result = true;
-			C1Packet.InitPayload(out payload, (UInt16)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PARAMETERID.EPA_DRAVETRO_PARAMETERID_CTIMEDEVENTS, (byte)C1Packet.PacketVersion.V2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMEDEVENTS, (byte)C1Packet.PacketVersion.V2);
 
 			try
 			{
@@ -830,7 +830,7 @@ namespace AlmeLia
 		public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool result = true;
-			if (payload.Header.PayloadType == (UInt16)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PARAMETERID.EPA_DRAVETRO_PARAMETERID_CTIMEDEVENTS)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMEDEVENTS)
 			{
 				try
 				{

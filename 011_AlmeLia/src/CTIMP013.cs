@@ -377,7 +377,7 @@ namespace AlmeLia
             CIDNode Node = new CIDNode();
 
             Node.ObjectID = _Device.ObjectID;
-            Node.Type = CIDNode.NodeType.NODE_TYPE_DEVICE_BOX;
+            Node.Type = (ushort)Constants.EDevices.TIMP013;
 
             CIDNode[] Nodes = new CIDNode[] { Node };
 

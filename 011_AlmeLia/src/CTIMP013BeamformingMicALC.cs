@@ -226,7 +226,7 @@ namespace AlmeLia
             bool wResult = true;
             // Called before the try so the out parameter is always assigned, even when the method
             // returns false.
-            C1Packet.InitPayload(out payload, (UInt16)C1Packet.PayloadTypes.TIMP013BeamformingMicALC, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013BeamformingMicALC, 2);
             try
             {
                 C1Packet.SPayload wNamePayload = C1Packet.CreateStringPayload(_TIMP013BeamformingMicALC.Label, 0);
@@ -259,7 +259,7 @@ namespace AlmeLia
         {
             bool wResult = true;
             // A payload of any other type returns false and leaves every field untouched.
-            if (payload.Header.PayloadType == (UInt16)C1Packet.PayloadTypes.TIMP013BeamformingMicALC)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013BeamformingMicALC)
             {
                 try
                 {
@@ -295,26 +295,26 @@ namespace AlmeLia
             return wResult;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
            // Example: with ID 5 and value 1 the line is "<block>,5,<block>,1,1" followed by CRLF.
            string wConfigBeginning = String.Format("{0},{1},", (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicALC, ID);
-           GetIXDEZOConfigString(wConfigBeginning, ref configString);
+           GetEPAConfigString(wConfigBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends to configString so several blocks can share one text. The literal 1 equals
             // TIMP013BeamformingMicALC_ALC_ENABLE_ParameterNumber.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicALC, (UInt16)1, this.TIMP013BeamformingMicALC_ALC_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString, with no trailing comma or line break.
             configString = String.Format("{0},{1}", (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicALC, ID);
         }
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string wConfigBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only the enable parameter of this block is produced. Otherwise macrostring keeps its
@@ -324,19 +324,19 @@ namespace AlmeLia
                 macrostring = String.Format("{0},{1}", prefix, this.TIMP013BeamformingMicALC_ALC_ENABLE);
             }
         }
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 length = CTIMP013BeamformingMicALC.TIMP013BeamformingMicALC_ALC_ENABLE_MaxParameterSize + CTIMP013BeamformingMicALC.ID_MaxParameterSize;
             // Example: 3 + 0 gives "3".
             payloadLength = String.Format("{0}", length);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Writes the value into a field of 3 characters. The last argument is its digit count,
             // which is 1 for any value from 0 to 2.
             payload += C1Packet.ConvertNumberToString(this.TIMP013BeamformingMicALC_ALC_ENABLE, CTIMP013BeamformingMicALC.TIMP013BeamformingMicALC_ALC_ENABLE_MaxParameterSize, this.TIMP013BeamformingMicALC_ALC_ENABLE.ToString().Length);
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int collectIndex = 0;
             // Parses up to 3 characters from index 0. A number outside the byte range makes

@@ -759,7 +759,7 @@ namespace AlmeLia
 			Boolean isSuccess = true;
 			// The payload type set here is the one SetPayloadData checks; packets of any other
 			// type are refused there.
-			C1Packet.InitPayload(out payload, (UInt16)C1Object.C1Objects.TIMP013BeamformingMicFILTER_4, (Byte)C1Packet.PacketPriority.Normal);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013BeamformingMicFILTER_4, 2);
 
 			try
 			{
@@ -807,7 +807,7 @@ namespace AlmeLia
 		public virtual Boolean SetPayloadData(C1Packet.SPayload payload, Boolean isCopy = false, Boolean sendNotifications = true)
 		{
 			Boolean isSuccess = true;
-			if (payload.Header.PayloadType == (UInt16)C1Object.C1Objects.TIMP013BeamformingMicFILTER_4)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013BeamformingMicFILTER_4)
 			{
 				try
 				{

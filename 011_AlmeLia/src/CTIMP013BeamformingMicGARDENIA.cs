@@ -227,7 +227,7 @@ namespace AlmeLia
             bool wResult = true;
             // Initialized before the try so the out parameter is assigned even when building
             // fails.
-            C1Packet.InitPayload(out payload, (UInt16)C1Packet.PayloadTypes.TIMP013BeamformingMicGARDENIA, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013BeamformingMicGARDENIA, 2);
             try
             {
                 C1Packet.SPayload wNamePayload = C1Packet.CreateStringPayload(_TIMP013BeamformingMicGARDENIA.Label, 0);
@@ -260,7 +260,7 @@ namespace AlmeLia
         {
             bool wResult = true;
             // A payload of another type is refused without changing any field.
-            if (payload.Header.PayloadType == (UInt16)C1Packet.PayloadTypes.TIMP013BeamformingMicGARDENIA)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013BeamformingMicGARDENIA)
             {
                 try
                 {
@@ -296,26 +296,26 @@ namespace AlmeLia
             return wResult;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
            // Example: with ID 5 and enable 1 the line is "<block>,5,<block>,1,1" followed by CRLF.
            string wConfigBeginning = String.Format("{0},{1},", (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicGARDENIA, ID);
-           GetIXDEZOConfigString(wConfigBeginning, ref configString);
+           GetEPAConfigString(wConfigBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends, so several blocks can build one config text. The literal 1 matches
             // GARDENIA_ENABLE_ParameterNumber.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicGARDENIA, (UInt16)1, this.GARDENIA_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites rather than appends, and has no trailing comma or line break.
             configString = String.Format("{0},{1}", (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicGARDENIA, ID);
         }
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string wConfigBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // For any other sub-block or parameter, macrostring is left as passed in.
@@ -324,18 +324,18 @@ namespace AlmeLia
                 macrostring = String.Format("{0},{1}", prefix, this.GARDENIA_ENABLE);
             }
         }
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 length = CTIMP013BeamformingMicGARDENIA.GARDENIA_ENABLE_MaxParameterSize + CTIMP013BeamformingMicGARDENIA.ID_MaxParameterSize;
             payloadLength = String.Format("{0}", length);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Writes the enable value in a field of MaxParameterSize (3) characters. The last
             // argument is its digit count, which is 1 for values 0 to 2.
             payload += C1Packet.ConvertNumberToString(this.GARDENIA_ENABLE, CTIMP013BeamformingMicGARDENIA.GARDENIA_ENABLE_MaxParameterSize, this.GARDENIA_ENABLE.ToString().Length);
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int collectIndex = 0;
             // Reads at most 3 characters from the start. A number that does not fit a byte makes

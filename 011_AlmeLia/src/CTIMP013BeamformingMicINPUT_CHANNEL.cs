@@ -475,16 +475,16 @@ namespace AlmeLia
             return result;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is the block number and ID. For example, ID=42, START=3 and COUNT=4
             // produce "8,42,8,1,3\r\n8,42,8,2,4\r\n".
             string configBeginning = String.Format("{0},{1},",(ushort)8, ID); 
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // These lines are appended to configString, so the caller must clear it first if a
             // fresh string is needed.
@@ -492,13 +492,13 @@ namespace AlmeLia
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, 2, INPUT_CHANNEL_COUNT);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString rather than appending to it.
             configString = String.Format("{0},{1}", (ushort)8, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string configstring = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -519,7 +519,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
            // 6 + 6 + 0 = 12. The ID adds no length, and only START and COUNT are written to the
            // command payload.
@@ -528,15 +528,15 @@ namespace AlmeLia
             payloadLength = String.Format("{0}", currentpayloadlength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The order and sizes here must match SetIXDEZOCommandPayload, which reads START and
+            // The order and sizes here must match SetEPACommandPayload, which reads START and
             // then COUNT with the same MaxParameterSize.
             payload += C1Packet.ConvertNumberToString(INPUT_CHANNEL_START, INPUT_CHANNEL_START_MaxParameterSize, INPUT_CHANNEL_START.ToString().Length);
             payload += C1Packet.ConvertNumberToString(INPUT_CHANNEL_COUNT, INPUT_CHANNEL_COUNT_MaxParameterSize, INPUT_CHANNEL_COUNT.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startIndex = 0;
 

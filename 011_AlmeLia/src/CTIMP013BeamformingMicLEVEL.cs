@@ -685,16 +685,16 @@ namespace AlmeLia
 					// macrostring unchanged.
 					switch ((CTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumber)parameterNumber)
 					{
-						case CTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumber.eCTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumberTIMP013BeamformingMicLEVEL_LEVEL_GAIN:
+						case 1:
 							macrostring = string.Format("{0},{1}", prefix, this.TIMP013BeamformingMicLEVEL_LEVEL_GAIN);
 							break;
-						case CTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumber.eCTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumberLEVEL_MUTE:
+						case 2:
 							macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MUTE);
 							break;
-						case CTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumber.eCTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumberTIMP013BeamformingMicLEVEL_LEVEL_MAX_GAIN:
+						case 5:
 							macrostring = string.Format("{0},{1}", prefix, this.TIMP013BeamformingMicLEVEL_LEVEL_MAX_GAIN);
 							break;
-						case CTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumber.eCTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumberTIMP013BeamformingMicLEVEL_LEVEL_MIN_GAIN:
+						case 6:
 							macrostring = string.Format("{0},{1}", prefix, this.TIMP013BeamformingMicLEVEL_LEVEL_MIN_GAIN);
 							break;
 						default:

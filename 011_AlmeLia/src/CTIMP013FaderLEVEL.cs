@@ -680,18 +680,18 @@ namespace AlmeLia
 		
 		
 		
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Each line reads "1,<Id>,1,<param>,<value>". For example, Id 5 with gain -10.5 gives
 			// "1,5,1,1,-10.5\r\n". The parameter numbers 1, 2, 6 and 7 match the *_ParameterNumber
 			// constants.
 			string configBeginning = string.Format("{0},{1},", 1, Id);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
 		/// Appends to configString. Id and Label get no lines of their own.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
@@ -701,7 +701,7 @@ namespace AlmeLia
 		
 		
 		
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Replaces configString rather than appending to it.
 			configString = string.Format("{0},{1}", 1, Id);			
@@ -709,7 +709,7 @@ namespace AlmeLia
 		
 		
 		
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{			
 			string commandPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// Only sub-block 1 with parameter 1, 2, 6 or 7 sets macrostring, as "prefix,value".
@@ -735,7 +735,7 @@ namespace AlmeLia
 			}
 		}
 		
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{			
 			// 7 + 3 + 6 + 6 + 0 = 22 characters. Label has no share.
 			UInt32 length = LEVEL_GAIN_MaxParameterSize 
@@ -749,10 +749,10 @@ namespace AlmeLia
 		
 		/// <summary>
 		/// Fields are appended in the order gain, mute, max gain, min gain, each at its
-		/// MaxParameterSize width. SetIXDEZOCommandPayload reads the same order and widths, so
+		/// MaxParameterSize width. SetEPACommandPayload reads the same order and widths, so
 		/// the two must change together.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(LEVEL_GAIN, LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
@@ -760,7 +760,7 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(TIMP013FaderLEVEL_LEVEL_MIN_GAIN, TIMP013FaderLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013FaderLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{			
 			int index = 0;
 			LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, LEVEL_GAIN_MaxParameterSize);

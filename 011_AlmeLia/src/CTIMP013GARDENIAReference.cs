@@ -136,7 +136,7 @@ namespace AlmeLia
         {
             Boolean Result = true;
 
-            C1Packet.InitPayload(out payload, (UInt32)PAYLOADTYPE.PAYLOAD_ID_TIMP_013_GARDENIA_REFERENCE, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013GARDENIAReference, 2);
 
             try
             {
@@ -170,7 +170,7 @@ namespace AlmeLia
         {
             Boolean Result = true;
 
-            if (payload.Header.PayloadType == (UInt32)PAYLOADTYPE.PAYLOAD_ID_TIMP_013_GARDENIA_REFERENCE)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013GARDENIAReference)
             {
                 try
                 {

@@ -201,7 +201,7 @@ namespace AlmeLia
             get
             {
 				// Matches the parameter number written in the config line and tested in
-				// GetIXDEZOMacroString.
+				// GetEPAMacroString.
 				return 1;
             }
         }
@@ -210,7 +210,7 @@ namespace AlmeLia
         {
             get
             {
-				// Field width used by the command payload methods and by GetIXDEZOPayloadLength.
+				// Field width used by the command payload methods and by GetEPAPayloadLength.
 				return 3;
             }
         }
@@ -579,13 +579,13 @@ AGC_ALC_MODE = (byte)payload.Payload[payloadIdx++];
 		/// Returns the instance data and parameters as they would be displayed in a Config File.
 		/// </summary>
 		/// <param name="configString">String containing formatted instance data.</param>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning;
 			// Structure number 5 must match the one in the second overload, the group string and
-			// GetIXDEZOMacroString.
+			// GetEPAMacroString.
 			configBeginning = String.Format("{0},{1},", (ushort)5, (UInt32)ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
 		/// <summary>
@@ -593,7 +593,7 @@ AGC_ALC_MODE = (byte)payload.Payload[payloadIdx++];
 		/// </summary>
 		/// <param name="configBeginning">String containing structure numbers and instance number.</param>
 		/// <param name="configString">String containing formatted instance data.</param>
-		public virtual void GetIXDEZOConfigString(String configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(String configBeginning, ref string configString)
 		{
 			// Appends rather than replaces, so one string can collect several objects. With ID 3
 			// and mode 2 the line is "5,3,5,1,2\r\n". The 1 matches AGC_ALC_MODE_ParameterNumber.
@@ -607,7 +607,7 @@ AGC_ALC_MODE = (byte)payload.Payload[payloadIdx++];
 		/// Returns the structure number and instance number as they would be used for Groups.
 		/// </summary>
 		/// <param name="configString">String containing structure number and instance number.</param>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Replaces the string instead of appending. ID 3 gives "5,3".
 			configString = string.Format(
@@ -622,7 +622,7 @@ AGC_ALC_MODE = (byte)payload.Payload[payloadIdx++];
 		/// <param name="subBlockNumber">Structure number.</param>
 		/// <param name="parameterNumber">Parameter number.</param>
 		/// <param name="macrostring">String containing structure number and parameter number.</param>
-		public virtual void GetIXDEZOMacroString(
+		public virtual void GetEPAMacroString(
 			string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			// Only structure 5 with parameter 1 writes the macro; any other pair leaves
@@ -641,7 +641,7 @@ AGC_ALC_MODE = (byte)payload.Payload[payloadIdx++];
 		/// Returns the length of this structures payload.
 		/// </summary>
 		/// <param name="payloadLength">String containing structure's payload length.</param>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sums the per-field widths: 3 for the mode plus 0 for the ID gives "3". The label is
 			// not counted.
@@ -656,7 +656,7 @@ AGC_ALC_MODE = (byte)payload.Payload[payloadIdx++];
 		/// Returns the payload that would be used for simple commands, like Mute.
 		/// </summary>
 		/// <param name="payload">String containing simple command values.</param>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Appends the mode at width AGC_ALC_MODE_MaxParameterSize, so the caller can chain
 			// several command fields.
@@ -668,7 +668,7 @@ AGC_ALC_MODE = (byte)payload.Payload[payloadIdx++];
 		/// Sets this object's fields to those specified by the payload.
 		/// </summary>
 		/// <param name="payload">String containing simple command values.</param>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int delimiterIndex = 0;
 // Reads the first field from index 0. Convert.ToByte throws for numbers outside 0-255, and the

@@ -201,7 +201,7 @@ namespace AlmeLia
             get
             {
 				// Matches the parameter number written in the config line and tested in
-				// GetIXDEZOMacroString.
+				// GetEPAMacroString.
 				return 1;
             }
         }
@@ -210,7 +210,7 @@ namespace AlmeLia
         {
             get
             {
-				// Field width used by the command payload methods and by GetIXDEZOPayloadLength.
+				// Field width used by the command payload methods and by GetEPAPayloadLength.
 				return 5;
             }
         }
@@ -582,13 +582,13 @@ EBUSS_CHAN = (UInt16)BitConverter.ToUInt16(payload.Payload, (int)payloadIdx);
 		/// Returns the instance data and parameters as they would be displayed in a Config File.
 		/// </summary>
 		/// <param name="configString">String containing formatted instance data.</param>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning;
 			// Structure number 11 must match the one in the second overload, the group string and
-			// GetIXDEZOMacroString.
+			// GetEPAMacroString.
 			configBeginning = String.Format("{0},{1},", (ushort)11, (UInt32)ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
 		/// <summary>
@@ -596,7 +596,7 @@ EBUSS_CHAN = (UInt16)BitConverter.ToUInt16(payload.Payload, (int)payloadIdx);
 		/// </summary>
 		/// <param name="configBeginning">String containing structure numbers and instance number.</param>
 		/// <param name="configString">String containing formatted instance data.</param>
-		public virtual void GetIXDEZOConfigString(String configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(String configBeginning, ref string configString)
 		{
 			// Appends rather than replaces, so one string can collect several objects. With ID 3
 			// and channel 42 the line is "11,3,11,1,42\r\n". The 1 matches
@@ -611,7 +611,7 @@ EBUSS_CHAN = (UInt16)BitConverter.ToUInt16(payload.Payload, (int)payloadIdx);
 		/// Returns the structure number and instance number as they would be used for Groups.
 		/// </summary>
 		/// <param name="configString">String containing structure number and instance number.</param>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Replaces the string instead of appending. ID 3 gives "11,3".
 			configString = string.Format(
@@ -626,7 +626,7 @@ EBUSS_CHAN = (UInt16)BitConverter.ToUInt16(payload.Payload, (int)payloadIdx);
 		/// <param name="subBlockNumber">Structure number.</param>
 		/// <param name="parameterNumber">Parameter number.</param>
 		/// <param name="macrostring">String containing structure number and parameter number.</param>
-		public virtual void GetIXDEZOMacroString(
+		public virtual void GetEPAMacroString(
 			string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			// Only structure 11 with parameter 1 writes the macro; any other pair leaves
@@ -645,7 +645,7 @@ EBUSS_CHAN = (UInt16)BitConverter.ToUInt16(payload.Payload, (int)payloadIdx);
 		/// Returns the length of this structures payload.
 		/// </summary>
 		/// <param name="payloadLength">String containing structure's payload length.</param>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sums the per-field widths: 5 for the channel plus 0 for the ID gives "5". The label
 			// is not counted.
@@ -660,7 +660,7 @@ EBUSS_CHAN = (UInt16)BitConverter.ToUInt16(payload.Payload, (int)payloadIdx);
 		/// Returns the payload that would be used for simple commands, like Mute.
 		/// </summary>
 		/// <param name="payload">String containing simple command values.</param>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Appends the channel at width EBUSS_CHAN_MaxParameterSize, so the caller can chain
 			// several command fields.
@@ -672,7 +672,7 @@ EBUSS_CHAN = (UInt16)BitConverter.ToUInt16(payload.Payload, (int)payloadIdx);
 		/// Sets this object's fields to those specified by the payload.
 		/// </summary>
 		/// <param name="payload">String containing simple command values.</param>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int delimiterIndex = 0;
 // Reads the first field from index 0. Convert.ToUInt16 throws for numbers outside 0-65535, and the

@@ -508,15 +508,15 @@ namespace AlmeLia
         
         // String pertaining to the IXDEZO configuration file of the TIMP013MicrophoneFILTER_4 parameter
         // Config parms in the file are of the format: Group #, ID, SubBlock #, Parm #, value  
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Adds group 10 and the ID in front of each line. For example, with ID 7 the default
             // centre frequency line reads "10,7,10,2,1000.000\r\n".
             string configBeginning = string.Format("{0},{1},", (UInt16)(10), ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends one line per parameter 1 to 5. FILTER_4_ALL is not written to the config
             // string.
@@ -527,13 +527,13 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(10), (UInt16)(5), FILTER_4_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString rather than appending to it.
             configString = string.Format("{0},{1}", (UInt16)(10), ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string tempMacroString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -572,7 +572,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Gives 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not part of the command payload.
             UInt32 length = 0;
@@ -588,10 +588,10 @@ namespace AlmeLia
         //
         // Payload Format Definition
         // 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are written in parameter-number order, each with its max width.
-            // SetIXDEZOCommandPayload reads them back in the same order and with the same
+            // SetEPACommandPayload reads them back in the same order and with the same
             // widths.
             payload += C1Packet.ConvertNumberToString(FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_FCY, FILTER_4_FCY_MaxParameterSize, FILTER_4_FCY.ToString().Length);
@@ -602,7 +602,7 @@ namespace AlmeLia
             payload += FILTER_4_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             // Convert.ToByte throws on a number outside 0 to 255 before the setter can clamp it.

@@ -480,13 +480,13 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             String configBeginning = String.Format("{0},{1},", (UInt16)1, Id);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             // Parameter numbers 1, 2, 3, 4, 7 and 8 match the *_ParameterNumber constants; no line
             // is written for 5 or 6. A decimal keeps its scale in text, so 0.000M prints "0.000",
@@ -499,7 +499,7 @@ namespace AlmeLia
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
         }
         
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             // Assigns rather than appends, so any earlier content is replaced.
             configString = String.Format("{0},{1}", (UInt16)1, Id);
@@ -509,7 +509,7 @@ namespace AlmeLia
         /// The result is "&lt;prefix&gt;,&lt;value&gt;". An unknown sub-block or parameter number
         /// leaves macrostring unchanged.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             String commonMacroString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
@@ -542,7 +542,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         { 
             // Sums to 35 (8+3+6+6+6+6+0). The label is not counted and the Id adds 0.
             UInt32 payloadLen = CTIMP013MicrophoneLEVEL.LEVEL_GAIN_FINE_MaxParameterSize + 
@@ -555,10 +555,10 @@ namespace AlmeLia
             payloadLength = String.Format("{0}", payloadLen);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
             // Fields are appended in the same order and with the same sizes that
-            // SetIXDEZOCommandPayload reads. Id and Label are not part of this payload. The
+            // SetEPACommandPayload reads. Id and Label are not part of this payload. The
             // length argument follows the decimal's scale, so 0.000M passes 5 and 0M passes 1.
             payload += C1Packet.ConvertNumberToString(LEVEL_GAIN_FINE, CTIMP013MicrophoneLEVEL.LEVEL_GAIN_FINE_MaxParameterSize, LEVEL_GAIN_FINE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(LEVEL_MUTE, CTIMP013MicrophoneLEVEL.LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
@@ -568,10 +568,10 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(LEVEL_MIN_GAIN, CTIMP013MicrophoneLEVEL.LEVEL_MIN_GAIN_MaxParameterSize, LEVEL_MIN_GAIN.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             // One index advances through every field, so the read order must match
-            // GetIXDEZOCommandPayload. Convert.ToByte throws OverflowException for a value
+            // GetEPACommandPayload. Convert.ToByte throws OverflowException for a value
             // outside 0 to 255, and nothing here catches it; fields set before that keep their new
             // values.
             Int32 index = 0;

@@ -442,39 +442,39 @@ namespace AlmeLia
         /// TIMP013 group number followed by ",3,". Each call appends to configString, so the line's
         /// own entries (the overload below) come before those of the blocks, in block order.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = String.Format("{0},{1},", (ushort)IXDEZOGroupType.TIMP013, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         
-            _TIMP013OutputLineLEVEL.GetIXDEZOConfigString(configBeginning, ref configString); 
-            _TIMP013OutputLineFILTER_1.GetIXDEZOConfigString(configBeginning, ref configString); 
-            _TIMP013OutputLineFILTER_2.GetIXDEZOConfigString(configBeginning, ref configString); 
-            _TIMP013OutputLineFILTER_3.GetIXDEZOConfigString(configBeginning, ref configString); 
-            _TIMP013OutputLineFILTER_4.GetIXDEZOConfigString(configBeginning, ref configString); 
-            _TIMP013OutputLineGRAPHICEQ.GetIXDEZOConfigString(configBeginning, ref configString); 
-            _TIMP013OutputLineLIMITER.GetIXDEZOConfigString(configBeginning, ref configString); 
-            _TIMP013OutputLineDELAY.GetIXDEZOConfigString(configBeginning, ref configString); 
-            _TIMP013OutputLineCOMPRESSOR.GetIXDEZOConfigString(configBeginning, ref configString); 
-            _TIMP013OutputLineEBUSS.GetIXDEZOConfigString(configBeginning, ref configString); 
+            _TIMP013OutputLineLEVEL.GetEPAConfigString(configBeginning, ref configString); 
+            _TIMP013OutputLineFILTER_1.GetEPAConfigString(configBeginning, ref configString); 
+            _TIMP013OutputLineFILTER_2.GetEPAConfigString(configBeginning, ref configString); 
+            _TIMP013OutputLineFILTER_3.GetEPAConfigString(configBeginning, ref configString); 
+            _TIMP013OutputLineFILTER_4.GetEPAConfigString(configBeginning, ref configString); 
+            _TIMP013OutputLineGRAPHICEQ.GetEPAConfigString(configBeginning, ref configString); 
+            _TIMP013OutputLineLIMITER.GetEPAConfigString(configBeginning, ref configString); 
+            _TIMP013OutputLineDELAY.GetEPAConfigString(configBeginning, ref configString); 
+            _TIMP013OutputLineCOMPRESSOR.GetEPAConfigString(configBeginning, ref configString); 
+            _TIMP013OutputLineEBUSS.GetEPAConfigString(configBeginning, ref configString); 
         }
 
         /// <summary>
         /// Adds nothing here. This is the hook through which a derived class appends the line's own
         /// entries using the shared prefix.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending, and leaves no trailing comma.
             configString = String.Format("{0},{1}", (ushort)IXDEZOGroupType.TIMP013, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string configBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -486,49 +486,49 @@ namespace AlmeLia
             switch (subBlockNumber)
             {
                 case 1:
-                    _TIMP013OutputLineLEVEL.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013OutputLineLEVEL.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
                 case 2:
-                    _TIMP013OutputLineFILTER_1.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013OutputLineFILTER_1.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
                 case 3:
-                    _TIMP013OutputLineFILTER_2.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013OutputLineFILTER_2.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
                 case 4:
-                    _TIMP013OutputLineFILTER_3.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013OutputLineFILTER_3.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
                 case 5:
-                    _TIMP013OutputLineFILTER_4.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013OutputLineFILTER_4.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
                 case 6:
-                    _TIMP013OutputLineGRAPHICEQ.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013OutputLineGRAPHICEQ.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
                 case 7:
-                    _TIMP013OutputLineLIMITER.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013OutputLineLIMITER.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
                 case 8:
-                    _TIMP013OutputLineDELAY.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013OutputLineDELAY.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
                 case 9:
-                    _TIMP013OutputLineCOMPRESSOR.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013OutputLineCOMPRESSOR.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
                 case 10:
-                    _TIMP013OutputLineEBUSS.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013OutputLineEBUSS.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID_MaxParameterSize is 0, so this always reports "0".
             UInt32 num = ID_MaxParameterSize;
@@ -536,11 +536,11 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", num);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
         #endregion

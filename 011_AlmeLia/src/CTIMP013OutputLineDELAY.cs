@@ -316,7 +316,7 @@ namespace AlmeLia
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool success = true;
-			C1Packet.InitPayload(out payload, (ushort)C1Packet.TIMP013RTPIsubBlockRequestTypes.outputLineDELAY, (byte)C1Packet.PAYLOADTYPE.DATA);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013OutputLineDELAY, 2);
 			{
 				try
 				{
@@ -351,7 +351,7 @@ namespace AlmeLia
 
 			// A payload of another type returns false and changes no field. On a short buffer the
 			// catch returns false, but fields assigned before the failure keep their new values.
-			if (payload.Header.PayloadType == (ushort)C1Packet.TIMP013RTPIsubBlockRequestTypes.outputLineDELAY)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013OutputLineDELAY)
 			{
 				try
 				{
@@ -387,15 +387,15 @@ namespace AlmeLia
 		}
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (Int32)C1Packet.TIMP013OutputLineSBNs.DELAY, ID);
+			string configBeginning = string.Format("{0},{1},", (Int32)8, ID);
 
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends one CRLF-ended line per parameter, so several blocks can build one string.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (Int32)C1Packet.TIMP013OutputLineDELAYSBNs.ENABLE, (Int32)C1Packet.TIMP013OutputLineDELAYPPNs.ENABLE, DELAY_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (Int32)C1Packet.TIMP013OutputLineDELAYSBNs.DELAY, (Int32)C1Packet.TIMP013OutputLineDELAYPPNs.DELAY, DELAY_VALUE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (Int32)8, (Int32)1, DELAY_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (Int32)8, (Int32)2, DELAY_VALUE);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
@@ -407,15 +407,15 @@ namespace AlmeLia
 		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string temp = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-				if (subBlockNumber == (Int32)C1Packet.TIMP013OutputLineSBNs.DELAY)
+				if (subBlockNumber == (Int32)8)
 				{
 					// An unknown parameter number leaves macrostring unchanged.
 					switch (parameterNumber)
 					{
-						case (UInt32)C1Packet.TIMP013OutputLineDELAYPPNs.ENABLE:
+						case (UInt32)1:
 							macrostring = string.Format("{0},{1}", prefix, DELAY_ENABLE);
 							break;
-						case (UInt32)C1Packet.TIMP013OutputLineDELAYPPNs.DELAY:
+						case (UInt32)2:
 							macrostring = string.Format("{0},{1}", prefix, DELAY_VALUE);
 							break;
 					}

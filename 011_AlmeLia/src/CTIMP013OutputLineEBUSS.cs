@@ -251,7 +251,7 @@ namespace AlmeLia
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool success = true;
-			C1Packet.InitPayload(out payload, (ushort)C1Packet.TIMP013RTPIsubBlockRequestTypes.outputLineEBUSS, (byte)C1Packet.PAYLOADTYPE.DATA);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013OutputLineEBUSS, 2);
 			{
 				try
 				{
@@ -282,7 +282,7 @@ namespace AlmeLia
 
 			// A payload of another type returns false and changes nothing. After an exception,
 			// fields assigned before it keep their new values.
-			if (payload.Header.PayloadType == (ushort)C1Packet.TIMP013RTPIsubBlockRequestTypes.outputLineEBUSS)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013OutputLineEBUSS)
 			{
 				try
 				{
@@ -316,13 +316,13 @@ namespace AlmeLia
 		}
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (Int32)C1Packet.TIMP013OutputLineSBNs.EBUSS, ID);
+			string configBeginning = string.Format("{0},{1},", (Int32)10, ID);
 
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (Int32)C1Packet.TIMP013OutputLineEBUSSSBNs.REF_CHAN, (Int32)C1Packet.TIMP013OutputLineEBUSSPPNs.REF_CHAN, EBUSS_REF_CHAN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (Int32)10, (Int32)2, EBUSS_REF_CHAN);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
@@ -334,12 +334,12 @@ namespace AlmeLia
 		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string temp = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-				if (subBlockNumber == (Int32)C1Packet.TIMP013OutputLineSBNs.EBUSS)
+				if (subBlockNumber == (Int32)10)
 				{
 					// An unknown parameter number leaves macrostring unchanged.
 					switch (parameterNumber)
 					{
-						case (UInt32)C1Packet.TIMP013OutputLineEBUSSPPNs.REF_CHAN:
+						case (UInt32)2:
 							macrostring = string.Format("{0},{1}", prefix, EBUSS_REF_CHAN);
 							break;
 					}

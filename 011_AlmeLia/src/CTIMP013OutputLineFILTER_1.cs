@@ -1027,7 +1027,7 @@ namespace AlmeLia
             bool ok = true;
 
             //init local C1 structure to all zeros and set payload type
-            C1Packet.InitPayload(out payload, (UInt16)EPayloadType.TimpLineOutputFilter, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013OutputLineFILTER_1, 2);
 
             try
             {
@@ -1101,7 +1101,7 @@ namespace AlmeLia
             bool ok = true;
 
             // A payload of any other type returns false without touching a field.
-            if (payload.Header.PayloadType == (UInt16)EPayloadType.TimpLineOutputFilter)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013OutputLineFILTER_1)
             {
                 try
                 {
@@ -1185,12 +1185,12 @@ namespace AlmeLia
 		/// </summary>
 		/// <param name="configString">config string the lines are appended to</param>
 		//-------------------------------------------------------------------------------
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Each line then starts with block number and ID, and the called overload adds the
 			// block number again. The result is "block,ID,block,param,value".
-			string configBeginning = string.Format("{0},{1},", (ushort)BlockNumber.TIMP013OutputLine, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			string configBeginning = string.Format("{0},{1},", (ushort)2, ID);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		//-------------------------------------------------------------------------------
@@ -1200,20 +1200,20 @@ namespace AlmeLia
 		/// <param name="configBeginning">Beginning of each config line</param>
 		/// <param name="configString">config string the lines are appended to</param>
 		//-------------------------------------------------------------------------------
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// One line per numeric field, each ending in CR LF. FILTER_1_ALL, ID and Label get no
 			// line. Decimal values print with their stored scale, so 1000.000M prints as
 			// "1000.000".
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BlockNumber.TIMP013OutputLine, (ushort)TIMP013OutputLineBlockParameterNumber.FILTER_1_TYPE, FILTER_1_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1, FILTER_1_TYPE);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BlockNumber.TIMP013OutputLine, (ushort)TIMP013OutputLineBlockParameterNumber.FILTER_1_FCY, FILTER_1_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, FILTER_1_FCY);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BlockNumber.TIMP013OutputLine, (ushort)TIMP013OutputLineBlockParameterNumber.TIMP013OutputLineFILTER_1_FILTER_1_GAIN, TIMP013OutputLineFILTER_1_FILTER_1_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)3, TIMP013OutputLineFILTER_1_FILTER_1_GAIN);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BlockNumber.TIMP013OutputLine, (ushort)TIMP013OutputLineBlockParameterNumber.FILTER_1_BW, FILTER_1_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)4, FILTER_1_BW);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BlockNumber.TIMP013OutputLine, (ushort)TIMP013OutputLineBlockParameterNumber.FILTER_1_ENABLE, FILTER_1_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)5, FILTER_1_ENABLE);
 		}
 
 		//-------------------------------------------------------------------------------
@@ -1222,11 +1222,11 @@ namespace AlmeLia
 		/// </summary>
 		/// <param name="configString">out group config string</param>
 		//-------------------------------------------------------------------------------
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			// This assigns rather than appends, unlike GetIXDEZOConfigString, so any earlier
+			// This assigns rather than appends, unlike GetEPAConfigString, so any earlier
 			// content of configString is replaced.
-			configString = string.Format("{0},{1}", (ushort)BlockNumber.TIMP013OutputLine, ID);
+			configString = string.Format("{0},{1}", (ushort)2, ID);
 		}
 
 		//-------------------------------------------------------------------------------
@@ -1237,7 +1237,7 @@ namespace AlmeLia
 		/// <param name="parameterNumber">Parameter number</param>
 		/// <param name="macrostring">out macro string</param>
 		//-------------------------------------------------------------------------------
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// We could get the block number from subBlockNumber or we can grab the constant from the block class.
 			// If there is more than one block per file this must not be a hard coded constant in the block class
@@ -1247,7 +1247,7 @@ namespace AlmeLia
 			{
 				// Only this block number produces output. For any other block, or for ID and
 				// Label, macrostring is left unchanged.
-				case (uint)BlockNumber.TIMP013OutputLine:
+				case (uint)1:
 					switch(parameterNumber)
 					{
 						case (uint)TIMP013OutputLineBlockParameterNumber.FILTER_1_TYPE: macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE); break;
@@ -1269,7 +1269,7 @@ namespace AlmeLia
 		/// </summary>
 		/// <param name="payloadLength">out payload length string</param>
 		//-------------------------------------------------------------------------------
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			//calcuate the payload length
 			uint iPayloadLength = FILTER_1_TYPE_MaxParameterSize +
@@ -1290,7 +1290,7 @@ namespace AlmeLia
 		/// </summary>
 		/// <param name="payload">out payload string</param>
 		//-------------------------------------------------------------------------------
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Written in parameter-number order: TYPE, FCY, GAIN, BW, ENABLE, then FILTER_1_ALL.
 			// ID and Label are not part of this text.
@@ -1310,9 +1310,9 @@ namespace AlmeLia
 		/// </summary>
 		/// <param name="payload">Payload string</param>
 		//-------------------------------------------------------------------------------
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
-			// Fields are read in the same order GetIXDEZOCommandPayload writes them (parameter
+			// Fields are read in the same order GetEPACommandPayload writes them (parameter
 			// numbers 1 to 6). Each field is consumed using that field's MaxParameterSize, so both
 			// sides must keep matching widths.
 			int charNumber = 0;

@@ -422,7 +422,7 @@ namespace AlmeLia
 			Boolean retVal = true;
 			// The payload is initialised before the try so the out parameter is always assigned,
 			// even when false is returned.
-			C1Packet.InitPayload(out payload, (UInt16)C1ProtocolEnumerator.EPayloadTypes.TIMP013OutputLineFILTER_2PayloadID, (UInt16)C1Packet.NET_VERSION);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013OutputLineFILTER_2, 2);
 			try
 			{
 				C1Packet.SPayload FILTER_2_ALL = C1Packet.CreateStringPayload(_TIMP013OutputLineFILTER_2.FILTER_2_ALL, 0);
@@ -468,7 +468,7 @@ namespace AlmeLia
 			Boolean retVal = true;
 
 			// A payload of any other type is refused without touching any field.
-			if (payload.Header.PayloadType == (UInt16)C1ProtocolEnumerator.EPayloadTypes.TIMP013OutputLineFILTER_2PayloadID)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013OutputLineFILTER_2)
 			{
 				try
 				{
@@ -529,7 +529,7 @@ namespace AlmeLia
 			String configBeginning;
 			// The line prefix is "payload id,ID,". Each parameter line then adds the sub-block
 			// number, the parameter number and the value.
-			configBeginning = String.Format("{0},{1},", (UInt16)EPayloadParameterArray.TIMP013OutputLineFILTER_2PayloadID, ID);
+			configBeginning = String.Format("{0},{1},", (UInt16)3, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -537,17 +537,17 @@ namespace AlmeLia
 		{
 			// Only the five numeric settings are emitted, one CRLF-terminated line each. ALL and
 			// Label do not appear.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP013EPAParameterArray.FILTER_2Array, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_TYPEParameterNumber, FILTER_2_TYPE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP013EPAParameterArray.FILTER_2Array, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_FCYParameterNumber, FILTER_2_FCY);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP013EPAParameterArray.FILTER_2Array, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayGAINParameterNumber, TIMP013OutputLineFILTER_2_FILTER_2_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP013EPAParameterArray.FILTER_2Array, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_BWParameterNumber, FILTER_2_BW);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP013EPAParameterArray.FILTER_2Array, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_ENABLEParameterNumber, FILTER_2_ENABLE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_TYPEParameterNumber, FILTER_2_TYPE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_FCYParameterNumber, FILTER_2_FCY);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayGAINParameterNumber, TIMP013OutputLineFILTER_2_FILTER_2_GAIN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_BWParameterNumber, FILTER_2_BW);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_ENABLEParameterNumber, FILTER_2_ENABLE);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
 			// This replaces configString rather than appending to it, unlike GetEPAConfigString.
-			configString = String.Format("{0},{1}", (UInt16)EPayloadParameterArray.TIMP013OutputLineFILTER_2PayloadID, ID);
+			configString = String.Format("{0},{1}", (UInt16)3, ID);
 		}
 
 		public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
@@ -555,7 +555,7 @@ namespace AlmeLia
 			String macrostr = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// The result is "prefix,value". If the sub-block or parameter number does not match,
 			// macrostring is left as it was.
-			if ((TIMP013EPAParameterArray)subBlockNumber == TIMP013EPAParameterArray.FILTER_2Array)
+			if ((TIMP013EPAParameterArray)subBlockNumber == 3)
 			{
 				switch ((TIMP013EPAParameterArray)parameterNumber)
 				{

@@ -1218,7 +1218,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The beginning is "block,ID," so every line produced below carries this object's ID.
-            string configbeginning = string.Format("{0},{1},", (UInt16)SEPAConfig.EPAConfigurationBlockNumbers.TIMP013Output, ID);
+            string configbeginning = string.Format("{0},{1},", (UInt16)4, ID);
             GetEPAConfigString(configbeginning, ref configString);
         }
 
@@ -1228,18 +1228,18 @@ namespace AlmeLia
             // One line per parameter: beginning, sub-block, parameter number, value, then CRLF.
             // Parameter numbers 1–5 match the _ParameterNumber properties. FILTER_3_ALL (parameter
             // 6) is not written here.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SEPAConfig.EPAConfigSubBlockNumbers.TIMP013Output.FILTER_3, 1, FILTER_3_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SEPAConfig.EPAConfigSubBlockNumbers.TIMP013Output.FILTER_3, 2, FILTER_3_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SEPAConfig.EPAConfigSubBlockNumbers.TIMP013Output.FILTER_3, 3, FILTER_3_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SEPAConfig.EPAConfigSubBlockNumbers.TIMP013Output.FILTER_3, 4, TIMP013OutputLineFILTER_3_FILTER_3_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SEPAConfig.EPAConfigSubBlockNumbers.TIMP013Output.FILTER_3, 5, FILTER_3_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 1, FILTER_3_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 2, FILTER_3_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 3, FILTER_3_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 4, TIMP013OutputLineFILTER_3_FILTER_3_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 5, FILTER_3_ENABLE);
         } //End of GetEPAConfigString() 
 
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Assigns rather than appends, so any text already in configString is replaced.
-            configString = string.Format("{0},{1}", (UInt16)SEPAConfig.EPAConfigurationBlockNumbers.TIMP013Output, ID);
+            configString = string.Format("{0},{1}", (UInt16)4, ID);
         }
 
 
@@ -1248,7 +1248,7 @@ namespace AlmeLia
             string  beginningString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only the FILTER_3 sub-block is handled. For any other sub-block or parameter number,
             // macrostring is left as it was passed in.
-            if (subBlockNumber == (uint)SEPAConfig.EPAConfigSubBlockNumbers.TIMP013Output.FILTER_3)
+            if (subBlockNumber == (uint)4)
             {
                 switch (parameterNumber)
                 {

@@ -659,14 +659,14 @@ namespace AlmeLia
             return (retVal);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is sub-block 5 followed by the ID, e.g. "5,7," for ID 7.
             var commandPrefix = string.Format("{0},{1},", (UInt16)5, ID);
-            GetIXDEZOConfigString(commandPrefix, ref configString);
+            GetEPAConfigString(commandPrefix, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)1, FILTER_4_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)2, FILTER_4_FCY);
@@ -675,14 +675,14 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)5, FILTER_4_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
            // Unlike the config methods, this replaces configString rather than appending, e.g.
            // "5,7" for ID 7.
            configString = string.Format("{0},{1}", (UInt16)5, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // Only sub-block 5 with parameters 1–6 sets macrostring. Any other combination leaves
             // it unchanged.
@@ -729,7 +729,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36, the full command payload length when ALL holds 3
             // characters.
@@ -749,7 +749,7 @@ namespace AlmeLia
         /// order 1–6 with widths 3, 10, 7, 7 and 6 taken from the *_MaxParameterSize values. ALL is
         /// appended as it stands, with no width applied.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((Decimal)FILTER_4_TYPE, CTIMP013OutputLineFILTER_4.FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_FCY, CTIMP013OutputLineFILTER_4.FILTER_4_FCY_MaxParameterSize, FILTER_4_FCY.ToString().Length);
@@ -759,10 +759,10 @@ namespace AlmeLia
             payload += FILTER_4_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // startPosition moves past each field through the ref argument, so field order and
-            // widths must match GetIXDEZOCommandPayload.
+            // widths must match GetEPACommandPayload.
             int startPosition = 0;
             // Convert.ToByte throws OverflowException for a number outside 0–255 before the setter
             // can clamp it. The same holds for ENABLE.

@@ -2195,7 +2195,7 @@ namespace AlmeLia
         {
             // The prefix is the sub-block number and the ID. Each line the overload writes starts
             // with this prefix.
-            string configBeginning = string.Format("{0},{1},", FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, this.ID);
+            string configBeginning = string.Format("{0},{1},", 6, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -2210,17 +2210,17 @@ namespace AlmeLia
             // writes eleven lines, ENABLE and then GAIN_1 to GAIN_10; ID and Label are not written
             // as lines of their own. Gains print with their decimal scale: defaults set from
             // 0.000M appear as "0.000", while a gain read from a packet appears as, say, "2".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_1_OUTPUTLINGEQ, this.GRAPHICEQ_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_2_OUTPUTLINGEQ, this.GRAPHICEQ_GAIN_1);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_3_OUTPUTLINGEQ, this.GRAPHICEQ_GAIN_2);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_4_OUTPUTLINGEQ, this.GRAPHICEQ_GAIN_3);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_5_OUTPUTLINGEQ, this.GRAPHICEQ_GAIN_4);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_6_OUTPUTLINGEQ, this.GRAPHICEQ_GAIN_5);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_7_OUTPUTLINGEQ, this.GRAPHICEQ_GAIN_6);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_8_OUTPUTLINGEQ, this.GRAPHICEQ_GAIN_7);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_9_OUTPUTLINGEQ, this.GRAPHICEQ_GAIN_8);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_10_OUTPUTLINGEQ, this.GRAPHICEQ_GAIN_9);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, FieldDefinitions.PARAMETER_NUMBER_11_OUTPUTLINGEQ, this.GRAPHICEQ_GAIN_10);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 1, this.GRAPHICEQ_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 2, this.GRAPHICEQ_GAIN_1);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 3, this.GRAPHICEQ_GAIN_2);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 4, this.GRAPHICEQ_GAIN_3);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 5, this.GRAPHICEQ_GAIN_4);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 6, this.GRAPHICEQ_GAIN_5);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 7, this.GRAPHICEQ_GAIN_6);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 8, this.GRAPHICEQ_GAIN_7);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 9, this.GRAPHICEQ_GAIN_8);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 10, this.GRAPHICEQ_GAIN_9);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 11, this.GRAPHICEQ_GAIN_10);
         }
 
         /// <summary>
@@ -2230,7 +2230,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the methods above, this replaces configString instead of appending to it.
-            configString = string.Format("{0},{1}", FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ, this.ID);
+            configString = string.Format("{0},{1}", 6, this.ID);
         }
 
         /// <summary>
@@ -2245,7 +2245,7 @@ namespace AlmeLia
             string prefixstring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             // For any other sub-block, macrostring is left exactly as passed in.
-            if (subBlockNumber == FieldDefinitions.SUBBLOCK_NUMBER_6_OUTPUTLINGEQ)
+            if (subBlockNumber == 6)
             {
                 switch (parameterNumber)
                 {
@@ -2256,52 +2256,52 @@ namespace AlmeLia
                             prefix,
                             this.GRAPHICEQ_ENABLE);
                         break;
-                    case FieldDefinitions.PARAMETER_NUMBER_2_OUTPUTLINGEQ:
+                    case 2:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_1);
                         break;
-                    case FieldDefinitions.PARAMETER_NUMBER_3_OUTPUTLINGEQ:
+                    case 3:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_2);
                         break;
-                    case FieldDefinitions.PARAMETER_NUMBER_4_OUTPUTLINGEQ:
+                    case 4:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_3);
                         break;
-                    case FieldDefinitions.PARAMETER_NUMBER_5_OUTPUTLINGEQ:
+                    case 5:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_4);
                         break;
-                    case FieldDefinitions.PARAMETER_NUMBER_6_OUTPUTLINGEQ:
+                    case 6:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_5);
                         break;
-                    case FieldDefinitions.PARAMETER_NUMBER_7_OUTPUTLINGEQ:
+                    case 7:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_6);
                         break;
-                    case FieldDefinitions.PARAMETER_NUMBER_8_OUTPUTLINGEQ:
+                    case 8:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_7);
                         break;
-                    case FieldDefinitions.PARAMETER_NUMBER_9_OUTPUTLINGEQ:
+                    case 9:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_8);
                         break;
-                    case FieldDefinitions.PARAMETER_NUMBER_10_OUTPUTLINGEQ:
+                    case 10:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_9);
                         break;
-                    case FieldDefinitions.PARAMETER_NUMBER_11_OUTPUTLINGEQ:
+                    case 11:
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_10);

@@ -133,7 +133,7 @@ namespace AlmeLia
         public static uint LEVEL_GAIN_MaxParameterSize
         {
             // This is the character width of the gain in the command payload, and it is also
-            // counted in GetIXDEZOPayloadLength.
+            // counted in GetEPAPayloadLength.
             get { return 7; }
         }
 
@@ -810,20 +810,20 @@ namespace AlmeLia
 
             return (retVal);
         }
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Create a beginning with the subblock and parameter. The rest will be added for each element in an array
             string configBeginning = string.Format("{0},{1},", (UInt16)1, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Lines are appended to configString, so the caller builds a whole configuration by
         /// passing the same string to several blocks.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // The parameter numbers 1, 2, 3, 4, 7 and 8 match the _ParameterNumber properties and
-            // the cases in GetIXDEZOMacroString. Decimals are formatted with the current culture
+            // the cases in GetEPAMacroString. Decimals are formatted with the current culture
             // and keep their scale, so the default gain 0.000m prints as "0.000".
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, LEVEL_MUTE);
@@ -832,12 +832,12 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, LEVEL_MAX_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)8, LEVEL_MIN_GAIN);
         }
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config methods, this overwrites configString instead of appending to it.
             configString = string.Format("{0},{1}", (UInt16)1, ID);
         }
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Only sub-block 1 is handled. An unknown sub-block or parameter number leaves
             // macrostring as it was.
@@ -871,7 +871,7 @@ namespace AlmeLia
                 }
             }
         }
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // This is the sum of the fixed field widths: 7 + 3 + 3 + 3 + 6 + 6 + 0 (ID) = 28. The
             // label is not part of the command payload.
@@ -879,10 +879,10 @@ namespace AlmeLia
 
             payloadLength = string.Format("{0}", totalLength);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each field is written at its MaxParameterSize width, in this order.
-            // SetIXDEZOCommandPayload reads them back in the same order using the same widths,
+            // SetEPACommandPayload reads them back in the same order using the same widths,
             // so the order and the widths must stay in step.
             payload += C1Packet.ConvertNumberToString(LEVEL_GAIN, CTIMP013OutputLineLEVEL.LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(LEVEL_MUTE, CTIMP013OutputLineLEVEL.LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
@@ -891,7 +891,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(LEVEL_MAX_GAIN, CTIMP013OutputLineLEVEL.LEVEL_MAX_GAIN_MaxParameterSize, LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(LEVEL_MIN_GAIN, CTIMP013OutputLineLEVEL.LEVEL_MIN_GAIN_MaxParameterSize, LEVEL_MIN_GAIN.ToString().Length);
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // index moves forward through the string field by field. Nothing here catches a parse
             // failure, so exceptions reach the caller, and any fields already assigned keep their

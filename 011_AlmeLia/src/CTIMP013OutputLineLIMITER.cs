@@ -323,7 +323,7 @@ namespace AlmeLia
         {
             bool retVal = true;
             // This type code is checked in SetPayloadData, which returns false for any other type.
-            CPacketUtility.InitPayload(out payload, (ushort)EDataType.FILTER_LINE_LIMITER, 2);
+            CPacketUtility.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013OutputLineLIMITER, 2);
             try
             {
                 SPayload labelPayload = CPacketUtility.CreateStringPayload(_TIMP013OutputLineLIMITER.Label, (byte)EDataType.FILTER_LABEL);
@@ -370,7 +370,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool retVal = true;
-            if (payload.Header.PayloadType == (ushort)EDataType.FILTER_LINE_LIMITER)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013OutputLineLIMITER)
             {
                 try
                 {
@@ -420,7 +420,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             // Prefix is "<CONFIG_SET_VALUE>,<ID>,"; one line per parameter is appended after it.
-            string configBeginning = String.Format("{0},{1},", (ushort)EBlockCommandType.CONFIG_SET_VALUE, ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)7, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -450,7 +450,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString rather than appending to it, and has no trailing comma.
-            configString = String.Format("{0},{1}", (ushort)EBlockCommandType.CONFIG_SET_VALUE, ID);
+            configString = String.Format("{0},{1}", (ushort)7, ID);
         }
 
         /// <summary>

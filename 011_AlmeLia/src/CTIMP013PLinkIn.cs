@@ -227,7 +227,7 @@ namespace AlmeLia
             bool retVal = true;
             // This type code must match the check in SetPayloadData, or reading the payload back
             // returns false.
-            CPacketUtility.InitPayload(out payload, (byte)EDataType.LINK_COM_ARRAY, 2);
+            CPacketUtility.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013PLinkIn, 2);
             try
             {
                 SPayload labelPayload = CPacketUtility.CreateStringPayload(_TIMP013PLinkIn.Label, (byte)EDataType.FILTER_LABEL);
@@ -271,7 +271,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool retVal = true;
-            if (payload.Header.PayloadType == (byte)EDataType.LINK_COM_ARRAY)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013PLinkIn)
             {
                 try
                 {

@@ -108,7 +108,7 @@ namespace AlmeLia
 			Label = "";
 			TIMP013PLinkOutLEVEL.SetDefaultValues();
 
-			// The level object answers to sub-block 1, which GetIXDEZOMacroString routes to it.
+			// The level object answers to sub-block 1, which GetEPAMacroString routes to it.
 			TIMP013PLinkOutLEVEL.ID = 1;
 		}
 		
@@ -229,29 +229,29 @@ namespace AlmeLia
 			return isValid;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Prefix is the block number and ID, e.g. ID 5 gives "19,5,"; the level object appends
 			// its own entries after it.
 			string configBeginning = string.Format("{0},{1},", (ushort)19, ID);
 				
 			// get config for this class
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 			// loop through sub-classes
-			_TIMP013PLinkOutLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP013PLinkOutLEVEL.GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// get config for this class
 			configString = string.Format("{0},{1}", (ushort)19, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -262,14 +262,14 @@ namespace AlmeLia
 					break;
 				case 1:
 					// loop through sub-classes
-					_TIMP013PLinkOutLEVEL.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+					_TIMP013PLinkOutLEVEL.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
 					break;
 				default:
 					break;
 			}
 		}
 		
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// ID_MaxParameterSize is 0, so this always yields "0".
 			UInt32 length = ID_MaxParameterSize;
@@ -277,11 +277,11 @@ namespace AlmeLia
 			payloadLength = string.Format("{0}", length);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 		}
 		

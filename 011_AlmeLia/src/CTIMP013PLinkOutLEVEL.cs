@@ -623,15 +623,15 @@ namespace AlmeLia
 			return bSetPayloadSuccess;
 		} // SetPayloadData
 
-		virtual public void GetIXDEZOConfigString(ref string configString)
+		virtual public void GetEPAConfigString(ref string configString)
 		{
 			// Every config line starts with "1,<ID>,". For ID 7, the gain line reads
 			// "1,7,1,1,<gain>".
 			string configBeginning = (String.Format("{0},{1},", 1, ID));
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		virtual public void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		virtual public void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Only parameter numbers 1, 2, 5 and 6 are emitted. ID and label are never part of the
 			// config text.
@@ -641,13 +641,13 @@ namespace AlmeLia
 			configString += (String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, 1, TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN));
 		}
 
-		virtual public void GetIXDEZOGroupConfigString(ref string configString)
+		virtual public void GetEPAGroupConfigString(ref string configString)
 		{
-			// Replaces configString rather than appending to it, unlike GetIXDEZOConfigString.
+			// Replaces configString rather than appending to it, unlike GetEPAConfigString.
 			configString = String.Format("{0},{1}", 1, ID);
 		}
 
-		virtual public void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		virtual public void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			String formatString = String.Format("{0},{1},{2},",prefix,subBlockNumber,parameterNumber);
 			// Only sub-block 1 produces output. For any other sub-block or parameter number,
@@ -680,7 +680,7 @@ namespace AlmeLia
 			}
 		}
 
-		virtual public void GetIXDEZOPayloadLength(ref string payloadLength)
+		virtual public void GetEPAPayloadLength(ref string payloadLength)
 		{
 			UInt32 _totalLength = 0;
 			// Fixed-width text sizes are gain 8 + mute 8 + max gain 6 + min gain 6 + ID 0 = 28
@@ -690,21 +690,21 @@ namespace AlmeLia
 			payloadLength = String.Format("{0}",_totalLength.ToString());
 		}
 
-		virtual public void GetIXDEZOCommandPayload(ref string payload)
+		virtual public void GetEPACommandPayload(ref string payload)
 		{
 			// Fields are written in the order gain, mute, max gain, min gain, each padded to its
-			// MaxParameterSize. SetIXDEZOCommandPayload reads them in the same order and widths.
+			// MaxParameterSize. SetEPACommandPayload reads them in the same order and widths.
 			payload += C1Packet.ConvertNumberToString(TIMP013PLinkOutLEVEL_LEVEL_GAIN, TIMP013PLinkOutLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP013PLinkOutLEVEL_LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP013PLinkOutLEVEL_LEVEL_MUTE, TIMP013PLinkOutLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013PLinkOutLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013PLinkOutLEVEL_LEVEL_MAX_GAIN, TIMP013PLinkOutLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013PLinkOutLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN, TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 		}
 
-		virtual public void SetIXDEZOCommandPayload(String payload)
+		virtual public void SetEPACommandPayload(String payload)
 		{
 			int i = 0;
 			// The same shared index i is advanced by each read. The field order here must match
-			// GetIXDEZOCommandPayload.
+			// GetEPACommandPayload.
 			TIMP013PLinkOutLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref i, TIMP013PLinkOutLEVEL_LEVEL_GAIN_MaxParameterSize);
 			// Convert.ToByte rounds the parsed number to the nearest whole value and throws if it
 			// falls outside 0..255. The setter then clamps the value to 0..2.

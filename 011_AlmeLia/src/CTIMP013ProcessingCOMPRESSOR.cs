@@ -651,7 +651,7 @@ namespace AlmeLia
 
       // InitPayload runs outside the try, so the out parameter is assigned even when the body
       // fails. On failure the caller gets false and a partly filled payload.
-      C1Packet.InitPayload(out payload, ProcessingPayloadType.PROCESSING_COMPRESSOR_LIMITER_V21, 2);
+      C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013ProcessingCOMPRESSOR, 2);
 
       try
       {
@@ -781,15 +781,15 @@ namespace AlmeLia
       // Lines are appended, so configString keeps its earlier content. Values are formatted with
       // the current culture, and a Decimal keeps its scale: the default attack prints "10.000",
       // while one decoded from a packet prints "10".
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)ParamIndex.COMPRESSOR_ENABLE, COMPRESSOR_ENABLE));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)ParamIndex.COMPRESSOR_GROUP, COMPRESSOR_GROUP));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)ParamIndex.COMPRESSOR_POST_GAIN, COMPRESSOR_POST_GAIN));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)ParamIndex.COMPRESSOR_THRESHOLD, COMPRESSOR_THRESHOLD));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)ParamIndex.COMPRESSOR_ATTACK, COMPRESSOR_ATTACK));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)ParamIndex.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)ParamIndex.COMPRESSOR_RELEASE, COMPRESSOR_RELEASE));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)ParamIndex.COMPRESSOR_DELAY_ENABLE, COMPRESSOR_DELAY_ENABLE));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)ParamIndex.COMPRESSOR_DELAY, COMPRESSOR_DELAY));
+      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, COMPRESSOR_ENABLE));
+      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, COMPRESSOR_GROUP));
+      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, COMPRESSOR_POST_GAIN));
+      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, COMPRESSOR_THRESHOLD));
+      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, COMPRESSOR_ATTACK));
+      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)6, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO));
+      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)7, COMPRESSOR_RELEASE));
+      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)8, COMPRESSOR_DELAY_ENABLE));
+      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, COMPRESSOR_DELAY));
     }
 
     /// <summary>

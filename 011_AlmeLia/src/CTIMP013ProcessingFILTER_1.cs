@@ -27,7 +27,7 @@ namespace AlmeLia
             public byte FILTER_1_ENABLE;              /// "ENABLE"
             /// <summary>
             /// Limited to 3 characters by IsValidFILTER_1_ALL, and read as exactly 3 characters in
-            /// SetIXDEZOCommandPayload.
+            /// SetEPACommandPayload.
             /// </summary>
             public string FILTER_1_ALL;               /// "ALL"
             public UInt32 ID;
@@ -507,7 +507,7 @@ namespace AlmeLia
         {
             Boolean bRVal = true;
 
-            C1Packet.InitPayload(out payload, (UInt32)C1Packet.EPayloadTypes.PayloadType_TIMP013ProcessingBlockData, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013ProcessingFILTER_1, 2);
 
             try
             {
@@ -561,7 +561,7 @@ namespace AlmeLia
         {
             Boolean bRVal = true;
 
-            if (payload.Header.PayloadType == (UInt32)C1Packet.EPayloadTypes.PayloadType_TIMP013ProcessingBlockData)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013ProcessingFILTER_1)
             {
                 try
                 {
@@ -610,14 +610,14 @@ namespace AlmeLia
 
         // COMMAND METHODS
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is "4,<Id>,"; with Id 7 every line begins "4,7,".
             string macroString = String.Format("{0},{1},", (UInt16)4, Id);
-            GetIXDEZOConfigString(macroString, ref configString);
+            GetEPAConfigString(macroString, ref configString);
         }
         
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends one line per parameter: the prefix, sub-block 4, parameter number 1 to 5 and
             // the value, ended by CRLF. With Id 7 and defaults, the first two lines are
@@ -629,13 +629,13 @@ namespace AlmeLia
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)5, FILTER_1_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            // Replaces configString rather than appending to it, unlike GetIXDEZOConfigString.
+            // Replaces configString rather than appending to it, unlike GetEPAConfigString.
             configString = String.Format("{0},{1}", (UInt16)4, Id);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // Only sub-block 4 belongs to this class. Any other sub-block, or a parameter outside
             // 1 to 6, leaves macrostring unchanged.
@@ -673,7 +673,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum of the per-field widths is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label has no
             // width and is not part of the command payload.
@@ -688,7 +688,7 @@ namespace AlmeLia
             payloadLength = String.Format("{0}", payloadLengthValue);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Numbers are written in TYPE, FCY, GAIN, BW, ENABLE order, with the widths given by
             // the MaxParameterSize properties.
@@ -702,10 +702,10 @@ namespace AlmeLia
 
         /// <summary>
         /// Reads the fields at the same widths and in the same order used by
-        /// GetIXDEZOCommandPayload. Exceptions from the conversions are not caught here, and
+        /// GetEPACommandPayload. Exceptions from the conversions are not caught here, and
         /// fields set before the failing one stay changed.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int offset = 0;
 

@@ -501,12 +501,12 @@ namespace AlmeLia
         /// Gets the configuration string
         /// </summary>
         /// <param name="configString">Output refrence parameter for the string</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // This builds the prefix "13,ID,". With ID 5 and type 3, the first line becomes
             // "13,5,13,1,3\r\n".
             string configBeginning = string.Format("{0},{1},", (ushort)13, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ namespace AlmeLia
         /// before. Only parameters 1 to 7 are written, each on its own CRLF line. ID and RmrLabel
         /// are not emitted.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)13, FILTER_10_TYPE_ParameterNumber, FILTER_10_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)13, FILTER_10_FCY_ParameterNumber, FILTER_10_FCY);
@@ -525,13 +525,13 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)13, FILTER_10_ENABLE_ParameterNumber, FILTER_10_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string, this overwrites configString and has no trailing comma.
             // For example, ID 5 gives "13,5".
             configString = string.Format("{0},{1}", (ushort)13, ID);
         }
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber,ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber,ref string macrostring)
         {
             string parameterString = string.Format("{0},{1},{2},", prefix , subBlockNumber , parameterNumber );
             // macrostring is assigned only when subBlockNumber is 13 and parameterNumber is 1 to
@@ -570,11 +570,11 @@ namespace AlmeLia
         /// Gets the payload length for the command
         /// </summary>
         /// <param name="payloadLength">Output reference to the payload length string</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum is 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds nothing and RmrLabel is not
             // counted. The string widths here must stay equal to the fixed Substring widths in
-            // SetIXDEZOCommandPayload.
+            // SetEPACommandPayload.
             uint length = FILTER_10_TYPE_MaxParameterSize + FILTER_10_FCY_MaxParameterSize + FILTER_10_GAIN_MaxParameterSize + FILTER_10_SLOPE_MaxParameterSize + FILTER_10_SFT_MaxParameterSize + FILTER_10_BW_MaxParameterSize + FILTER_10_ENABLE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
@@ -582,9 +582,9 @@ namespace AlmeLia
         /// Gets the IXDEZO command payload
         /// </summary>
         /// <param name="payload">Output reference to the payload</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The field order here must match the read order in SetIXDEZOCommandPayload: type,
+            // The field order here must match the read order in SetEPACommandPayload: type,
             // FCY, GAIN, SLOPE, SFT, BW, ENABLE. The numeric fields are passed their
             // MaxParameterSize as the width. The string fields are appended as they are stored.
             payload += C1Packet.ConvertNumberToString(FILTER_10_TYPE, FILTER_10_TYPE_MaxParameterSize, FILTER_10_TYPE.ToString().Length);
@@ -599,7 +599,7 @@ namespace AlmeLia
         /// Sets the command payload
         /// </summary>
         /// <param name="payload">Input payload to set</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // C1Packet.ConvertStringToNumber moves index forward through its ref argument. The
             // string fields after it move index by hand with the same widths as their

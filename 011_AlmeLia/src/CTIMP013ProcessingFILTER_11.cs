@@ -1064,15 +1064,15 @@ namespace AlmeLia
 			return ret;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is 14 followed by the ID, so every line names the block and this
 			// instance.
 			string configBeginning = string.Format("{0},{1},", 14, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line is the beginning text, then sub-block 14, the parameter number and the
 			// value. With ID 5 and the default TYPE, the first line is "14,5,14,1,0\r\n".
@@ -1083,14 +1083,14 @@ namespace AlmeLia
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_ENABLE_ParameterNumber, FILTER_11_ENABLE);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This overwrites configString rather than appending to it, unlike the config line
 			// methods.
 			configString = string.Format("{0},{1}", 14, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string macroprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -1125,10 +1125,10 @@ namespace AlmeLia
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// This is the sum of the fixed widths: 3+10+7+7+6+3+0 = 36, the same total that
-			// SetIXDEZOCommandPayload consumes.
+			// SetEPACommandPayload consumes.
 			uint totalPayloadLength = 0;
 			totalPayloadLength += AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_TYPE_MaxParameterSize;
 			totalPayloadLength += AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_FCY_MaxParameterSize;
@@ -1140,9 +1140,9 @@ namespace AlmeLia
 			payloadLength = string.Format("{0}", totalPayloadLength);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The widths come from the MaxParameterSize constants. SetIXDEZOCommandPayload
+			// The widths come from the MaxParameterSize constants. SetEPACommandPayload
 			// depends on this exact order.
 			payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_11_TYPE, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
 			payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_11_FCY, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_FCY_MaxParameterSize, FILTER_11_FCY.ToString().Length);
@@ -1153,11 +1153,11 @@ namespace AlmeLia
 			payload += FILTER_11_ALL;
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int currentLocation = 0;
 			// Fields are read in the same order and at the same fixed widths that
-			// GetIXDEZOCommandPayload writes them: 3, 10, 7, 7 and 6 characters, then 3 for ALL.
+			// GetEPACommandPayload writes them: 3, 10, 7, 7 and 6 characters, then 3 for ALL.
 			FILTER_11_TYPE = Convert.ToByte(AlmeLia.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_TYPE_MaxParameterSize));
 			FILTER_11_FCY = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_FCY_MaxParameterSize);
 			FILTER_11_GAIN = AlmeLia.C1Packet.ConvertStringToNumber(payload, ref currentLocation, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_GAIN_MaxParameterSize);

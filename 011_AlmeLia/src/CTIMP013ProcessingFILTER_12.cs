@@ -722,7 +722,7 @@ namespace AlmeLia
 			bool status = true;		// return value
 
 			// It is always important to know what we are converting
-			C1Packet.InitPayload(out payload, (ushort)C1Packet.EPayloadType.TIMP013ProcessingFILTER_12_Type, 0x0002);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013ProcessingFILTER_12, 0x0002);
 
 			// Any exception while the payload is being built is swallowed and reported as false,
 			// and payload may then hold a partly filled buffer.
@@ -793,7 +793,7 @@ namespace AlmeLia
 			bool status = true;		// return value
 			
 			// Do a little checking to make sure we got what we thought we were getting
-			if ( payload.Header.PayloadType == (ushort)C1Packet.EPayloadType.TIMP013ProcessingFILTER_12_Type )
+			if ( payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013ProcessingFILTER_12 )
 			{
 				// Members are assigned one at a time through the setters. If a later read throws,
 				// for example because the buffer is shorter than the fields need, the members
@@ -910,19 +910,19 @@ namespace AlmeLia
 		virtual public void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// FILTER_12_TYPE
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)C1Packet.ESubBlocks.TIMP013ProcessingFILTER_12Block, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_TYPE, FILTER_12_TYPE);
+			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_TYPE, FILTER_12_TYPE);
 			
 			// FILTER_12_FCY
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)C1Packet.ESubBlocks.TIMP013ProcessingFILTER_12Block, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_FCY, FILTER_12_FCY);
+			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_FCY, FILTER_12_FCY);
 			
 			// FILTER_12_GAIN
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)C1Packet.ESubBlocks.TIMP013ProcessingFILTER_12Block, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_GAIN, FILTER_12_GAIN);
+			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_GAIN, FILTER_12_GAIN);
 			
 			// FILTER_12_BW
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)C1Packet.ESubBlocks.TIMP013ProcessingFILTER_12Block, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_BW, FILTER_12_BW);
+			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_BW, FILTER_12_BW);
 			
 			// FILTER_12_ENABLE
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)C1Packet.ESubBlocks.TIMP013ProcessingFILTER_12Block, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_ENABLE, FILTER_12_ENABLE);
+			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_ENABLE, FILTER_12_ENABLE);
 			
 		}
 		
@@ -937,7 +937,7 @@ namespace AlmeLia
 		{
 			// This assigns rather than appends, so the caller's string is replaced. The result is
 			// the sub-block number and the ID, for example "<block>,7" for an ID of 7.
-			configString = String.Format("{0},{1}", (ushort)C1Packet.ESubBlocks.TIMP013ProcessingFILTER_12Block, ID);
+			configString = String.Format("{0},{1}", (ushort)15, ID);
 		}
 
 		/// <summary>
@@ -953,7 +953,7 @@ namespace AlmeLia
 		{
 			string tempstring = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// Determine if the subBlock and parameterNumber is one of the settings when processing
-			if ( subBlockNumber == (uint)C1Packet.ESubBlocks.TIMP013ProcessingFILTER_12Block )
+			if ( subBlockNumber == (uint)15 )
 			{
 				// macrostring is set, as "prefix,value", only when both the sub-block and the
 				// parameter match. Otherwise it is left as passed in. ID and Label have no case

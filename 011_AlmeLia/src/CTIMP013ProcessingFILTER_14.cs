@@ -543,20 +543,20 @@ namespace AlmeLia
     /// Gets the configuration string for this group in IXDEZO configuration format
     /// </summary>
     /// <param name="configString">Configuration information</param>
-    public virtual void GetIXDEZOConfigString(ref String configString)
+    public virtual void GetEPAConfigString(ref String configString)
     {
       // The prefix is "17,<ID>,", and each line below then reads prefix,17,parameterNumber,value.
       // Example: ID 5 and FCY 1000.000 give "17,5,17,2,1000.000\r\n". Numbers use the current
       // culture's format.
       string temp = String.Format("{0},{1},", 17, ID);
-      GetIXDEZOConfigString(temp, ref configString);
+      GetEPAConfigString(temp, ref configString);
     }
     /// <summary>
     /// Gets the configuration string for this group in IXDEZO configuration format
     /// </summary>
     /// <param name="configBeginning">Config string start for each inserted configuration line.  For example, "<deviceType>,<deviceID>,966,"</param>
     /// <param name="configString">The concatenated configuration string with all values</param>
-    public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+    public virtual void GetEPAConfigString(String configBeginning, ref String configString)
     {
       // Only TYPE, FCY, GAIN, BW and ENABLE are written. ALL, ID and Label have no line. Decimals
       // print with their stored scale, so 1000.000M appears as "1000.000".
@@ -570,7 +570,7 @@ namespace AlmeLia
     /// Gets the group configuration string for this group in IXDEZO configuration format
     /// </summary>
     /// <param name="configString">The concatenated configuration string with all values</param>
-    public virtual void GetIXDEZOGroupConfigString(ref String configString)
+    public virtual void GetEPAGroupConfigString(ref String configString)
     {
       // This assigns rather than appends, replacing whatever configString held. Example: ID 5
       // gives "17,5".
@@ -583,7 +583,7 @@ namespace AlmeLia
     /// <param name="subBlockNumber">The subblockNumber for each parameter in the string</param>
     /// <param name="parameterNumber">The parameter number to generate the string for (0 = all parameters)</param>
     /// <param name="macrostring">The generated macro string</param>
-    public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+    public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
     {
       // Only sub-block 17 and parameter numbers 1 to 6 are handled. Any other pair leaves
       // macrostring as it was passed in.
@@ -616,7 +616,7 @@ namespace AlmeLia
     /// Gets the Payload length from the specified payload length SubBlock Parameter
     /// </summary>
     /// <param name="payloadLength">Payload Length (as string)</param>
-    public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+    public virtual void GetEPAPayloadLength(ref String payloadLength)
     {
       // The sum is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. ID adds 0 and Label is not counted.
       UInt32 tempPayloadLength = FILTER_14_TYPE_MaxParameterSize + FILTER_14_FCY_MaxParameterSize + FILTER_14_GAIN_MaxParameterSize + FILTER_14_BW_MaxParameterSize + FILTER_14_ENABLE_MaxParameterSize + FILTER_14_ALL_MaxParameterSize + ID_MaxParameterSize;
@@ -626,10 +626,10 @@ namespace AlmeLia
     /// Gets the command Payload string
     /// </summary>
     /// <param name="payload">Command payload string</param>
-    public virtual void GetIXDEZOCommandPayload(ref String payload)
+    public virtual void GetEPACommandPayload(ref String payload)
     {
       // Each number fills a fixed-width field of its MaxParameterSize. TYPE starts at 0, FCY at 3,
-      // GAIN at 13, BW at 20 and ENABLE at 27, with ALL at 33. SetIXDEZOCommandPayload reads
+      // GAIN at 13, BW at 20 and ENABLE at 27, with ALL at 33. SetEPACommandPayload reads
       // them back in this order and with these widths.
       payload += C1Packet.ConvertNumberToString(FILTER_14_TYPE, FILTER_14_TYPE_MaxParameterSize, FILTER_14_TYPE.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_14_FCY, FILTER_14_FCY_MaxParameterSize, FILTER_14_FCY.ToString().Length);
@@ -643,7 +643,7 @@ namespace AlmeLia
     /// Sets the Command Payload Data
     /// </summary>
     /// <param name="payload">The command payload data string</param>
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
       int offset = 0;
       // Convert.ToByte throws OverflowException for a number outside 0 to 255 before the setter

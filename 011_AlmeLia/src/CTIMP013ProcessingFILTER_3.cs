@@ -271,7 +271,7 @@ namespace AlmeLia
         
         /// <summary>
         /// MaxParameterSize is the fixed character width of this field in the command payload. The
-        /// sum of all widths is reported by GetIXDEZOPayloadLength.
+        /// sum of all widths is reported by GetEPAPayloadLength.
         /// </summary>
         public static uint FILTER_3_TYPE_MaxParameterSize
         {
@@ -882,14 +882,14 @@ namespace AlmeLia
             return bSuccess;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)6, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the begin text, block 6, the parameter number and the value. With ID 3
             // and FCY 1000, the FCY line is "6,3,6,2,1000" followed by CR LF. Parameter numbers
@@ -901,13 +901,13 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)6, 5, FILTER_3_ENABLE, "\r\n");
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Holds only the block number and the ID, with no parameter lines.
             configString = string.Format("{0},{1}", (ushort)6, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string qualifier = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only block 6 with parameters 1 to 6 assigns macrostring. Any other pair leaves it as
@@ -940,7 +940,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint iPayloadLength = 0;
             // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not counted.
@@ -948,10 +948,10 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", iPayloadLength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are fixed width, in this order: 3, 10, 7, 7 and 6 characters, then ALL as it
-            // stands. SetIXDEZOCommandPayload reads the same widths in the same order.
+            // stands. SetEPACommandPayload reads the same widths in the same order.
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_FCY, FILTER_3_FCY_MaxParameterSize, FILTER_3_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_GAIN, FILTER_3_GAIN_MaxParameterSize, FILTER_3_GAIN.ToString().Length);
@@ -960,7 +960,7 @@ namespace AlmeLia
             payload += FILTER_3_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int iPayloadIndex = 0;
             // Convert.ToByte throws for values outside 0 to 255 before the setter can clamp.
@@ -1051,7 +1051,7 @@ namespace AlmeLia
         {
             bool bIsValid = true;
             // Null, or longer than 3 characters, is refused. Empty is accepted. The limit 3
-            // matches FILTER_3_ALL_Max and the width read in SetIXDEZOCommandPayload.
+            // matches FILTER_3_ALL_Max and the width read in SetEPACommandPayload.
             if (filter_3_all == null || filter_3_all.Length < 0 || filter_3_all.Length > 3)
             {
                 bIsValid = false;

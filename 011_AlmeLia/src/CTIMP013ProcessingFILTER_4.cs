@@ -1022,10 +1022,10 @@ namespace AlmeLia
         /// <summary>
         /// The prefix is "block,ID," and is repeated on every line.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = String.Format("{0},{1},", (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.IXDEZOBlockNames.TIMP013_ProcessingBlock, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            string configBeginning = String.Format("{0},{1},", (UInt16)7, ID);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -1035,19 +1035,19 @@ namespace AlmeLia
         /// their scale, so the default FCY gives 1000.000. configString is appended to, not
         /// replaced.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.IXDEZOBlockNames.TIMP013_ProcessingBlock, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_TYPE, FILTER_4_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.IXDEZOBlockNames.TIMP013_ProcessingBlock, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_FCY, FILTER_4_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.IXDEZOBlockNames.TIMP013_ProcessingBlock, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_GAIN, FILTER_4_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.IXDEZOBlockNames.TIMP013_ProcessingBlock, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_BW, FILTER_4_BW);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.IXDEZOBlockNames.TIMP013_ProcessingBlock, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_ENABLE, FILTER_4_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_TYPE, FILTER_4_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_FCY, FILTER_4_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_GAIN, FILTER_4_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_BW, FILTER_4_BW);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_ENABLE, FILTER_4_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString, unlike the per-parameter method, which appends.
-            configString = String.Format("{0},{1}", (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.IXDEZOBlockNames.TIMP013_ProcessingBlock, ID);
+            configString = String.Format("{0},{1}", (UInt16)7, ID);
         }
 
         /// <summary>
@@ -1055,10 +1055,10 @@ namespace AlmeLia
         /// parameterNumber is one of the six parameters. Otherwise macrostring is left as passed
         /// in. The block and parameter numbers are not part of the result.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string psbp = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (UInt32)IXDEZOLibrary.IXDEZOTimpProtocol.IXDEZOBlockNames.TIMP013_ProcessingBlock)
+            if (subBlockNumber == (UInt32)7)
             {
                 switch (parameterNumber)
                 {
@@ -1084,7 +1084,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The widths sum to 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label has no term and ID
             // contributes 0.
@@ -1096,7 +1096,7 @@ namespace AlmeLia
         /// Appends TYPE, FCY, GAIN, BW and ENABLE in that order, each using its MaxParameterSize as
         /// the width. The ALL text follows as is.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_FCY, FILTER_4_FCY_MaxParameterSize, FILTER_4_FCY.ToString().Length);
@@ -1107,10 +1107,10 @@ namespace AlmeLia
         }
 
         /// <summary>
-        /// Reads the fields in the order GetIXDEZOCommandPayload writes them, each through its
+        /// Reads the fields in the order GetEPACommandPayload writes them, each through its
         /// setter, so the same clamping and validation apply.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             // Convert.ToByte rounds the decimal and throws OverflowException outside 0..255,

@@ -210,7 +210,7 @@ namespace AlmeLia
             get
             {
                 // This size, and the other _MaxParameterSize values, set the field widths for the
-                // command text and the 36 total in GetIXDEZOPayloadLength.
+                // command text and the 36 total in GetEPAPayloadLength.
                 return 3;
             }
         }
@@ -1638,18 +1638,18 @@ namespace AlmeLia
         /// Gets the IXDEZO configuration string
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix has the form "8,ID,", for example "8,3," for ID 3.
             string configBeginning = string.Format("{0},{1},", 8, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// Gets the IXDEZO configuration string
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the prefix, sub-block 8, the parameter number and the value, for
             // example "8,3,8,2,1000.000" followed by CRLF for Fcy 1000.000 on ID 3. Decimals keep
@@ -1667,7 +1667,7 @@ namespace AlmeLia
         /// Gets the IXDEZO group configuration string
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string methods, this one overwrites configString rather than
             // appending.
@@ -1681,7 +1681,7 @@ namespace AlmeLia
         /// <param name="subBlockNumber"></param>
         /// <param name="parameterNumber"></param>
         /// <param name="macrostring"></param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Only sub-block 8 is handled. The case numbers match the _ParameterNumber values.
             if (subBlockNumber == 8)
@@ -1732,7 +1732,7 @@ namespace AlmeLia
         /// Gets the IXDEZO payloadLength
         /// </summary>
         /// <param name="payloadLength"></param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not part of the command text and is not
             // counted.
@@ -1751,10 +1751,10 @@ namespace AlmeLia
         /// Gets the IXDEZO command payload
         /// </summary>
         /// <param name="payload"></param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Field sizes come from the _MaxParameterSize values, in the same order
-            // SetIXDEZOCommandPayload reads them back. The last argument is the length of the
+            // SetEPACommandPayload reads them back. The last argument is the length of the
             // value's text, for example 2 for a Type of 11.
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_5_TYPE, FILTER_5_TYPE_MaxParameterSize, FILTER_5_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_5_FCY, FILTER_5_FCY_MaxParameterSize, FILTER_5_FCY.ToString().Length);
@@ -1770,7 +1770,7 @@ namespace AlmeLia
         /// Sets the IXDEZO command payload
         /// </summary>
         /// <param name="payload"></param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadPosition = 0;
 

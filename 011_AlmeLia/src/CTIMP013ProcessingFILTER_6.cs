@@ -185,7 +185,7 @@ namespace AlmeLia
 
 
         /// <summary>
-        /// Fixed character width of this field in the command string. SetIXDEZOCommandPayload
+        /// Fixed character width of this field in the command string. SetEPACommandPayload
         /// advances by exactly this many characters.
         /// </summary>
         public static uint FILTER_6_TYPE_MaxParameterSize
@@ -1278,7 +1278,7 @@ namespace AlmeLia
             return bSuccessful;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Every line gets the prefix "<protocol>,<ID>,". A line then reads protocol, ID,
             // protocol, parameter number, value, so TYPE 0 on ID 5 gives
@@ -1286,10 +1286,10 @@ namespace AlmeLia
             string configBeginning = string.Format("{0},{1},",
                 (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, this.ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
             // Only the five numeric parameters are appended. ALL, ID and Label are not. No format
@@ -1311,12 +1311,12 @@ namespace AlmeLia
                 this.FILTER_6_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString, unlike the config methods, which append.
             configString = string.Format("{0},{1}", (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing,this.ID);
         }
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
 
             string macroBeginning = string.Format("{0},{1},{2},",
@@ -1342,14 +1342,14 @@ namespace AlmeLia
 
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sum of the field widths: 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not counted.
             uint totalPayloadLength = FILTER_6_TYPE_MaxParameterSize + FILTER_6_FCY_MaxParameterSize + FILTER_6_GAIN_MaxParameterSize + FILTER_6_BW_MaxParameterSize + FILTER_6_ENABLE_MaxParameterSize + FILTER_6_ALL_MaxParameterSize + ID_MaxParameterSize;
             payloadLength =  string.Format("{0}", totalPayloadLength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each number is given its MaxParameterSize as field width, in the order TYPE, FCY,
             // GAIN, BW, ENABLE. ALL is appended as it stands, and ID and Label are not written.
@@ -1361,10 +1361,10 @@ namespace AlmeLia
             payload += this.FILTER_6_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startIndex = 0;
-            // Fields are read in the order GetIXDEZOCommandPayload writes them, at widths 3, 10,
+            // Fields are read in the order GetEPACommandPayload writes them, at widths 3, 10,
             // 7, 7 and 6, then 3 for ALL. A parsed number above 255 makes Convert.ToByte throw
             // before the setter can clamp it.
             this.FILTER_6_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startIndex, FILTER_6_TYPE_MaxParameterSize));

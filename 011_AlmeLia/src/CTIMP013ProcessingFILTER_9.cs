@@ -501,7 +501,7 @@ namespace AlmeLia
         {
             // The prefix of each line is subblock,ID, so with ID 7 every line begins with the
             // filter subblock number followed by ,7,.
-            string configBeginning = string.Format("{0},{1},", ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ID);GetEPAConfigString(configBeginning, ref configString);}
+            string configBeginning = string.Format("{0},{1},", ((ushort)12).ToString(), ID);GetEPAConfigString(configBeginning, ref configString);}
 
         /// <summary>
         /// Gets an EPA configuration string for all parameters in this object
@@ -513,7 +513,7 @@ namespace AlmeLia
             // Five lines are appended, one each for TYPE, FCY, GAIN, BW and ENABLE. ALL, ID and
             // Label are not emitted. Each line is the beginning, then subblock,parameter,value,
             // ending in CRLF. Decimals keep their scale, so 1000.000m prints as 1000.000.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_TYPE).ToString(), FILTER_9_TYPE);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_FCY).ToString(), FILTER_9_FCY);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_GAIN).ToString(), FILTER_9_GAIN);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_BW).ToString(), FILTER_9_BW);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_ENABLE).ToString(), FILTER_9_ENABLE);}
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)1).ToString(), FILTER_9_TYPE);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_FCY).ToString(), FILTER_9_FCY);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_GAIN).ToString(), FILTER_9_GAIN);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_BW).ToString(), FILTER_9_BW);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_ENABLE).ToString(), FILTER_9_ENABLE);}
 
         /// <summary>
         /// Gets an EPA configuration string for all group parameters in this object
@@ -522,7 +522,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString, unlike GetEPAConfigString, which appends.
-            configString = string.Format("{0},{1}", ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ID);}
+            configString = string.Format("{0},{1}", ((ushort)12).ToString(), ID);}
 
         /// <summary>
         /// Gets an EPA configuration macro string for a specific parameter in this container
@@ -536,26 +536,26 @@ namespace AlmeLia
             // Nothing is written for another subblock or an unlisted parameter number, so the
             // caller's string is left unchanged. ALL can be fetched here although the config
             // string omits it.
-            if(subBlockNumber == (uint)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER)
+            if(subBlockNumber == (uint)12)
             {
                 switch((CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter)parameterNumber)
                 {
-                    case CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_TYPE:
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_TYPE);
                         break;
-                    case CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_FCY:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_FCY);
                         break;
-                    case CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_GAIN:
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_GAIN);
                         break;
-                    case CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_BW:
+                    case 4:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_BW);
                         break;
-                    case CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_ENABLE:
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_ENABLE);
                         break;
-                    case CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_ALL:
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_ALL);
                         break;
                 }

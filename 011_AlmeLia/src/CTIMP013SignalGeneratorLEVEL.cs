@@ -677,7 +677,7 @@ namespace AlmeLia
         {
             bool success = true;
 			
-			C1Packet.InitPayload(out payload, (UInt16)EPApp.IXDEZOPayloadTypes.TIMP013SignalGeneratorLEVEL, 2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013SignalGeneratorLEVEL, 2);
             try
             {
 				C1Packet.SPayload _LabelPayload;
@@ -726,7 +726,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool success = true;
-            if (payload.Header.PayloadType == (UInt16)EPApp.IXDEZOPayloadTypes.TIMP013SignalGeneratorLEVEL)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013SignalGeneratorLEVEL)
             {
                 try
                 {
@@ -775,35 +775,35 @@ namespace AlmeLia
             return (success);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // configBeginning ends with a comma, so each line below reads block type, ID,
             // sub-block, parameter number, value and ends in CRLF. For example, ID 3 with
             // frequency 1000 gives "<block type>,3,<sub-block>,<FCY number>,1000".
             string configBeginning = string.Format("{0},{1},", (UInt16)EPApp.IXDEZOBlockTypes.TIMP013SignalGeneratorLevel, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 			// Lines are appended, so the caller supplies the starting string. ID appears only in
 			// the prefix, and Label is not written.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)EPApp.IXDEZOLevelSignalGeneratorTIMP013ParameterNumbers.LEVEL_TYPE, LEVEL_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)EPApp.IXDEZOLevelSignalGeneratorTIMP013ParameterNumbers.LEVEL_FCY, LEVEL_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)EPApp.IXDEZOLevelSignalGeneratorTIMP013ParameterNumbers.LEVEL_ENABLE, LEVEL_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)1, LEVEL_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)2, LEVEL_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)3, LEVEL_ENABLE);
 			// A decimal keeps its scale, so the default gain prints with three decimals. A gain
 			// read back from a packet through Single prints without trailing zeros, for example
 			// -12.5.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)EPApp.IXDEZOLevelSignalGeneratorTIMP013ParameterNumbers.LEVEL_GAIN, TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)4, TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
 		}
 
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             //Group Number equals Block Number.
             configString = string.Format("{0},{1}", (UInt16)EPApp.IXDEZOBlockTypes.TIMP013SignalGeneratorLevel, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // Unlike the config methods, this overwrites macrostring. An unknown sub-block or
             // parameter number leaves it untouched.
@@ -811,16 +811,16 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case (UInt16)EPApp.IXDEZOLevelSignalGeneratorTIMP013ParameterNumbers.LEVEL_TYPE:
+                    case (UInt16)1:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_TYPE);
                         break;
-                    case (UInt16)EPApp.IXDEZOLevelSignalGeneratorTIMP013ParameterNumbers.LEVEL_FCY:
+                    case (UInt16)2:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_FCY);
                         break;
-                    case (UInt16)EPApp.IXDEZOLevelSignalGeneratorTIMP013ParameterNumbers.LEVEL_ENABLE:
+                    case (UInt16)3:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_ENABLE);
                         break;
-                    case (UInt16)EPApp.IXDEZOLevelSignalGeneratorTIMP013ParameterNumbers.LEVEL_GAIN:
+                    case (UInt16)4:
                         macrostring = string.Format("{0},{1}", prefix, TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
                         break;
                     default:
@@ -829,12 +829,12 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 returnVal;
 
             // The sum is 3 + 10 + 3 + 7 + 0 = 23, the total width of the four fields written by
-            // GetIXDEZOCommandPayload. ID has a width of 0 and is not sent.
+            // GetEPACommandPayload. ID has a width of 0 and is not sent.
             returnVal = LEVEL_TYPE_MaxParameterSize +
 				LEVEL_FCY_MaxParameterSize +
 				LEVEL_ENABLE_MaxParameterSize +
@@ -846,12 +846,12 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", returnVal);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             String retVal = "";
 
 			// Field widths come from the MaxParameterSize values, in the order type, frequency,
-			// enable, gain. SetIXDEZOCommandPayload reads with the same order and widths, and
+			// enable, gain. SetEPACommandPayload reads with the same order and widths, and
 			// the result here is appended to payload.
 			retVal += C1Packet.ConvertNumberToString(LEVEL_TYPE, LEVEL_TYPE_MaxParameterSize, LEVEL_TYPE.ToString().Length);
 			retVal += C1Packet.ConvertNumberToString(LEVEL_FCY, LEVEL_FCY_MaxParameterSize, LEVEL_FCY.ToString().Length);
@@ -861,7 +861,7 @@ namespace AlmeLia
             payload += retVal;
         }
 
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             Int32 position = 0;
 

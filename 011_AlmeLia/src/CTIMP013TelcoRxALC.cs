@@ -503,13 +503,13 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             // For example, ID 5 gives "<device number>,5,".
-            string configBeginning = String.Format("{0},{1},", ((UInt16)EPADevice.TIMP013TelcoRxALC), ID); /*End By Zones*/
+            string configBeginning = String.Format("{0},{1},", ((UInt16)8), ID); /*End By Zones*/
             GetEPAConfigString(configBeginning, ref configString);
         }
         
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-	                        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)EPADevice.TIMP013TelcoRxALC), (UInt16)TIMP013.ALC_ENABLE, ALC_ENABLE);
+	                        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)8), (UInt16)1, ALC_ENABLE);
 
             /*End Normal Parameters*/
         }
@@ -517,7 +517,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending, and adds no line ending.
-            configString = String.Format("{0},{1}", (UInt16)EPADevice.TIMP013TelcoRxALC, ID); /*Begin Device*/ /*End By Zones*/
+            configString = String.Format("{0},{1}", (UInt16)8, ID); /*Begin Device*/ /*End By Zones*/
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)

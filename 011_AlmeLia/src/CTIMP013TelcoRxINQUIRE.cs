@@ -413,30 +413,30 @@ namespace AlmeLia
 		}
 	
 		// Generate configuration strings
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{	
 			// With ID 42 this gives "9,42,". The base overload below leaves configString
 			// unchanged.
 			string szConfig = string.Format("{0},{1},", (ushort)9, ID);
-			GetIXDEZOConfigString(szConfig, ref configString);	
+			GetEPAConfigString(szConfig, ref configString);	
 		}
 		
 		// Overridden by classes that inherit from this class
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 		}
 	
 		// Generate Group Setup strings
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{	
 			// With ID 42 this gives "9,42", without the trailing comma used in
-			// GetIXDEZOConfigString.
+			// GetEPAConfigString.
 			configString = string.Format("{0},{1}", (ushort)9, ID);
 		}
 
 
 		// Generate strings for the IxdezoMacro
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// Sub-block 9 is the same number written at the start of the config strings. Any other
 			// sub-block or parameter number leaves macrostring as it was.
@@ -484,9 +484,9 @@ namespace AlmeLia
 		}
 		
 		// Generate Payload Length
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
-			// 128 + 256 + 3 + 10 + 3 + 0 = 400, the same span that SetIXDEZOCommandPayload
+			// 128 + 256 + 3 + 10 + 3 + 0 = 400, the same span that SetEPACommandPayload
 			// reads. Label is left out.
 			uint payloadSize = 
 				INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK_MaxParameterSize + 
@@ -500,7 +500,7 @@ namespace AlmeLia
 		}
 		
 		// Generate parameter payload array
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Appends to the existing text rather than replacing it. ID and Label are not part of
 			// the command text.
@@ -512,7 +512,7 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(INQUIRE_HOOK, INQUIRE_HOOK_MaxParameterSize, INQUIRE_HOOK.ToString().Length); 
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int BytesRead = 0;
 			// The text fields have fixed widths of 128 and 256, so the numbers start at offset

@@ -850,13 +850,13 @@ namespace AlmeLia
             return sucessfulFlag;
         }
         
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_MUTE_ParameterNumber, LEVEL_MUTE);
@@ -869,12 +869,12 @@ namespace AlmeLia
         /// <summary>
         /// This replaces configString instead of appending to it, unlike the other config method.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)1, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -903,7 +903,7 @@ namespace AlmeLia
             }
         }
         
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 7 + 3 + 6 + 6 + 0 = 22. ID adds nothing and the label is not counted.
             uint length = LEVEL_GAIN_MaxParameterSize + LEVEL_MUTE_MaxParameterSize + TIMP013TelcoTxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize 
@@ -911,21 +911,21 @@ namespace AlmeLia
             payloadLength = string.Format("{0}",length);
         }
         
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are written in the order gain, mute, max gain, min gain, each sized by its
-            // MaxParameterSize. SetIXDEZOCommandPayload reads them in the same order.
+            // MaxParameterSize. SetEPACommandPayload reads them in the same order.
             payload += C1Packet.ConvertNumberToString(LEVEL_GAIN, LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013TelcoTxLEVEL_LEVEL_MAX_GAIN, TIMP013TelcoTxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013TelcoTxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013TelcoTxLEVEL_LEVEL_MIN_GAIN, TIMP013TelcoTxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013TelcoTxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
         }
         
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadIndex = 0;
             // payloadIndex is moved along by each read, so the order must match
-            // GetIXDEZOCommandPayload. ID and Label are not in this payload.
+            // GetEPACommandPayload. ID and Label are not in this payload.
             LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref payloadIndex, LEVEL_GAIN_MaxParameterSize);
             // Convert.ToByte throws if the parsed number is outside 0..255. A value from 3 to 255
             // is clamped to 2 by the setter.

@@ -332,7 +332,7 @@ namespace AlmeLia
 			
 			// The payload header is set up before the try block, so it exists even when building
 			// the body fails and false is returned.
-			C1Packet.InitPayload(out payload, (ushort)IXDEZOPayloadTypes.knPayload_TIMP013USBTxLEVEL, 2); 
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013USBTxLEVEL, 2); 
 
 			try
 			{	
@@ -382,7 +382,7 @@ namespace AlmeLia
 			// Default return value
 			bool		ret = true;
 			// A payload of another type returns false and leaves every field untouched.
-			if(payload.Header.PayloadType == (ushort)IXDEZOPayloadTypes.knPayload_TIMP013USBTxLEVEL)
+			if(payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP013USBTxLEVEL)
 			{
 				try
 				{
@@ -440,28 +440,28 @@ namespace AlmeLia
 			return ret;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning;
 			// Example beginning: "<subBlock>,<ID>," with the sub-block constant and the current
 			// ID.
 			configBeginning = string.Format("{0},{1},", (ushort)IXDEZOConfigValues.knSubBlock_TIMP013USBTxLEVEL_Parameters, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)IXDEZOConfigValues.knIXDEZOParameter_TIMP013USBTxLEVEL_LEVEL_GAIN, LEVEL_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)IXDEZOConfigValues.knIXDEZOParameter_TIMP013USBTxLEVEL_LEVEL_MUTE, LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)IXDEZOConfigValues.knIXDEZOParameter_TIMP013USBTxLEVEL_TIMP013USBTxLEVEL_LEVEL_MAX_GAIN, TIMP013USBTxLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)IXDEZOConfigValues.knIXDEZOParameter_TIMP013USBTxLEVEL_TIMP013USBTxLEVEL_LEVEL_MIN_GAIN, TIMP013USBTxLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)1, LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)2, LEVEL_MUTE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)5, TIMP013USBTxLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)6, TIMP013USBTxLEVEL_LEVEL_MIN_GAIN);
 
 		}
 
 		/// <summary>
 		/// Writes only the sub-block constant and the ID, separated by a comma.
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string, this replaces the reference instead of appending to it.
 			configString = string.Format("{0},{1}", (ushort)IXDEZOConfigValues.knSubBlock_TIMP013USBTxLEVEL_Parameters, ID);
@@ -471,7 +471,7 @@ namespace AlmeLia
 		/// Sets macrostring to the prefix followed by the value of the one parameter that matches
 		/// the given sub-block and parameter number.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string commandbeginning;
 			commandbeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -502,7 +502,7 @@ namespace AlmeLia
 			}
 		}
 		
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint	payloadsize;
 			// Sum of the fixed text widths: 7 + 3 + 6 + 6 + 0 = 22. The label is not counted.
@@ -510,22 +510,22 @@ namespace AlmeLia
 			payloadLength = string.Format("{0}", payloadsize);
 		}
 		
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Fields are written at fixed widths of 7, 3, 6 and 6 characters, in this order.
-			// SetIXDEZOCommandPayload reads them in the same order.
+			// SetEPACommandPayload reads them in the same order.
 			payload += C1Packet.ConvertNumberToString(LEVEL_GAIN, LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013USBTxLEVEL_LEVEL_MAX_GAIN, TIMP013USBTxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013USBTxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013USBTxLEVEL_LEVEL_MIN_GAIN, TIMP013USBTxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013USBTxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int		index;
 			index = 0;
 			// The index advances through the string by each field's maximum width, so the order
-			// must match GetIXDEZOCommandPayload.
+			// must match GetEPACommandPayload.
 			LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, (uint)CTIMP013USBTxLEVEL.LEVEL_GAIN_MaxParameterSize);
 			// Convert.ToByte throws for numbers outside 0..255 and rounds fractions to the nearest
 			// integer. The setter then clamps the result to 0..2.

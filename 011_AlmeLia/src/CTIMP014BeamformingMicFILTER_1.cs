@@ -599,7 +599,7 @@ namespace AlmeLia {
 
             bool result = true;
 
-            C1Packet.InitPayload(out payload, (ushort)C1Packet.EPayloadTypes.Params, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014BeamformingMicFILTER_1, 2);
 
             try {
                 // Create payload for strings
@@ -668,7 +668,7 @@ namespace AlmeLia {
 
             bool result = true;
 
-            if (payload.Header.PayloadType == (ushort)C1Packet.EPayloadTypes.Params) {
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014BeamformingMicFILTER_1) {
 
                 try {
                     // With notifications off, the setters below stay silent. A single change named
@@ -719,36 +719,36 @@ namespace AlmeLia {
             return result;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString) {
+        public virtual void GetEPAConfigString(ref string configString) {
             // The prefix is "group,ID,". The overload below repeats the group number, so for ID 5
             // each line reads "<group>,5,<group>,<n>,<value>".
-            string configBeginning = String.Format("{0},{1},",(ushort)EParameterGroupList.TIMP014BeamformingMicFILTER_1,ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            string configBeginning = String.Format("{0},{1},",(ushort)10,ID);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) {
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
             // Writes parameters 1 to 5 only, one CRLF-terminated line each; ALL is not written.
             // Decimals follow the current culture and their stored scale, so a frequency set as
             // 1000.000m prints "1000.000" but one read from a packet prints "1000".
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)EParameterGroupList.TIMP014BeamformingMicFILTER_1,1,FILTER_1_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)EParameterGroupList.TIMP014BeamformingMicFILTER_1,2,TIMP014BeamformingMicFILTER_1_FILTER_1_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)EParameterGroupList.TIMP014BeamformingMicFILTER_1,3,TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)EParameterGroupList.TIMP014BeamformingMicFILTER_1,4,FILTER_1_BW);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)EParameterGroupList.TIMP014BeamformingMicFILTER_1,5,FILTER_1_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,1,FILTER_1_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,2,TIMP014BeamformingMicFILTER_1_FILTER_1_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,3,TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,4,FILTER_1_BW);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,5,FILTER_1_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+        public virtual void GetEPAGroupConfigString(ref string configString) {
             // Replaces configString instead of appending to it, unlike the config string methods
             // above.
-            configString = String.Format("{0},{1}",(ushort)EParameterGroupList.TIMP014BeamformingMicFILTER_1,ID);
+            configString = String.Format("{0},{1}",(ushort)10,ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix,uint subBlockNumber,uint parameterNumber,ref string macrostring) {
+        public virtual void GetEPAMacroString(string prefix,uint subBlockNumber,uint parameterNumber,ref string macrostring) {
             string localResult = string.Format("{0},{1},{2},",prefix,subBlockNumber,parameterNumber);
 
             // Only this group's number produces output. Any other group, or a parameter number
             // outside 1 to 6, leaves macrostring as it was.
-            if(subBlockNumber == (uint)EParameterGroupList.TIMP014BeamformingMicFILTER_1) {
+            if(subBlockNumber == (uint)10) {
                 switch(parameterNumber) {
                     case 1:
                         macrostring = String.Format("{0},{1}",prefix,FILTER_1_TYPE);
@@ -772,20 +772,20 @@ namespace AlmeLia {
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+        public virtual void GetEPAPayloadLength(ref string payloadLength) {
             uint localPayloadLength = 0;
 
-            // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not counted, and GetIXDEZOCommandPayload
+            // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not counted, and GetEPACommandPayload
             // does not write it either.
             localPayloadLength = FILTER_1_TYPE_MaxParameterSize + TIMP014BeamformingMicFILTER_1_FILTER_1_FCY_MaxParameterSize + TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN_MaxParameterSize + FILTER_1_BW_MaxParameterSize + FILTER_1_ENABLE_MaxParameterSize + FILTER_1_ALL_MaxParameterSize + ID_MaxParameterSize;
 
             payloadLength = String.Format("{0}",localPayloadLength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload) {
+        public virtual void GetEPACommandPayload(ref string payload) {
 
             // Each number is passed its MaxParameterSize (3, 10, 7, 7, 6) as its field size. The
-            // order must match SetIXDEZOCommandPayload.
+            // order must match SetEPACommandPayload.
             payload += C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize,FILTER_1_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014BeamformingMicFILTER_1_FILTER_1_FCY, TIMP014BeamformingMicFILTER_1_FILTER_1_FCY_MaxParameterSize,TIMP014BeamformingMicFILTER_1_FILTER_1_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN, TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN_MaxParameterSize,TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN.ToString().Length);
@@ -795,7 +795,7 @@ namespace AlmeLia {
             payload += FILTER_1_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload) {
+        public virtual void SetEPACommandPayload(string payload) {
 
             int index = 0;
             // Fields are read in the order they are written, each with its MaxParameterSize. The

@@ -297,7 +297,7 @@ namespace AlmeLia
 
         /// <summary>
         /// Max 3 is both the length limit enforced by IsValidFILTER_2_ALL and the width read by
-        /// SetIXDEZOCommandPayload.
+        /// SetEPACommandPayload.
         /// </summary>
         public static uint FILTER_2_ALL_Max { get { return Convert.ToUInt32("3"); } }
         public static uint FILTER_2_ALL_Min { get { return Convert.ToUInt32("0"); } }
@@ -530,13 +530,13 @@ namespace AlmeLia
         /// The prefix is sub-block 11 followed by ID; the overload then adds one CRLF-terminated
         /// line for each of parameters 1–5.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = String.Format("{0},{1},", Convert.ToUInt16("11"), ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
              // Each line is prefix, sub-block 11, parameter number and value. With ID 7 and type 3
              // the first line is "11,7,11,1,3". Values use String.Format's default formatting for
@@ -551,7 +551,7 @@ namespace AlmeLia
         /// <summary>
         /// Replaces configString instead of appending to it.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}", Convert.ToUInt16("11"), ID);
         }
@@ -561,7 +561,7 @@ namespace AlmeLia
         /// 1–6, macrostring is left unchanged. On a match it becomes the prefix, a comma and the
         /// value.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string header = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if (subBlockNumber != 11)
@@ -596,18 +596,18 @@ namespace AlmeLia
         /// Sum of the fixed text widths: 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label has no width and is
         /// not part of the command payload.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = FILTER_2_TYPE_MaxParameterSize + TIMP014BeamformingMicFILTER_2_FILTER_2_FCY_MaxParameterSize + TIMP014BeamformingMicFILTER_2_FILTER_2_GAIN_MaxParameterSize + FILTER_2_BW_MaxParameterSize + FILTER_2_ENABLE_MaxParameterSize + FILTER_2_ALL_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}", length);
         }
 
         /// <summary>
-        /// Field order and widths must match SetIXDEZOCommandPayload, which reads the same
+        /// Field order and widths must match SetEPACommandPayload, which reads the same
         /// MaxParameterSize widths in the same order. FILTER_2_ALL is appended as is, without
         /// padding.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014BeamformingMicFILTER_2_FILTER_2_FCY, TIMP014BeamformingMicFILTER_2_FILTER_2_FCY_MaxParameterSize, TIMP014BeamformingMicFILTER_2_FILTER_2_FCY.ToString().Length);
@@ -617,7 +617,7 @@ namespace AlmeLia
             payload += FILTER_2_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
            int index = 0;
            // Convert.ToByte throws OverflowException for a number outside 0–255, before the setter

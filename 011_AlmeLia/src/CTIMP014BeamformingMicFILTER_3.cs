@@ -1172,58 +1172,58 @@ namespace AlmeLia
             return result;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is the numeric FILTER_3 sub-block number followed by the ID. With ID 7
             // and sub-block number S, every line starts "S,7,".
-            string configBeginning = string.Format("{0},{1},", (ushort)CDefinitions.ESubBlockNumberTimp014BeamformingMic.FILTER_3, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)12, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // This appends to the caller's string rather than replacing it. Each line is prefix,
             // sub-block, property number and value, ended by CRLF. Decimals keep their scale, so
             // 1000.000m prints as "1000.000" in the current culture's format. Only five properties
             // are written; ALL, ID and Label are not.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CDefinitions.ESubBlockNumberTimp014BeamformingMic.FILTER_3, (ushort)CDefinitions.EProperty14BeamformingMicFILTER_3.FILTER_3_TYPE, FILTER_3_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CDefinitions.ESubBlockNumberTimp014BeamformingMic.FILTER_3, (ushort)CDefinitions.EProperty14BeamformingMicFILTER_3.TIMP014BeamformingMicFILTER_3_FILTER_3_FCY, TIMP014BeamformingMicFILTER_3_FILTER_3_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CDefinitions.ESubBlockNumberTimp014BeamformingMic.FILTER_3, (ushort)CDefinitions.EProperty14BeamformingMicFILTER_3.TIMP014BeamformingMicFILTER_3_FILTER_3_GAIN, TIMP014BeamformingMicFILTER_3_FILTER_3_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CDefinitions.ESubBlockNumberTimp014BeamformingMic.FILTER_3, (ushort)CDefinitions.EProperty14BeamformingMicFILTER_3.FILTER_3_BW, FILTER_3_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CDefinitions.ESubBlockNumberTimp014BeamformingMic.FILTER_3, (ushort)CDefinitions.EProperty14BeamformingMicFILTER_3.FILTER_3_ENABLE, FILTER_3_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)1, FILTER_3_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)2, TIMP014BeamformingMicFILTER_3_FILTER_3_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)3, TIMP014BeamformingMicFILTER_3_FILTER_3_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)4, FILTER_3_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)5, FILTER_3_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string, this replaces configString entirely.
-            configString = string.Format("{0},{1}", (ushort)CDefinitions.ESubBlockNumberTimp014BeamformingMic.FILTER_3, ID);
+            configString = string.Format("{0},{1}", (ushort)12, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // An unmatched sub-block or parameter number leaves macrostring as passed in. ID and
             // Label have no case.
-            if(subBlockNumber == (uint)CDefinitions.ESubBlockNumberTimp014BeamformingMic.FILTER_3)
+            if(subBlockNumber == (uint)12)
             {
                 switch((CDefinitions.EProperty14BeamformingMicFILTER_3)parameterNumber)
                 {
-                    case CDefinitions.EProperty14BeamformingMicFILTER_3.FILTER_3_TYPE:
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_TYPE);
                         break;
-                    case CDefinitions.EProperty14BeamformingMicFILTER_3.TIMP014BeamformingMicFILTER_3_FILTER_3_FCY:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicFILTER_3_FILTER_3_FCY);
                         break;
-                    case CDefinitions.EProperty14BeamformingMicFILTER_3.TIMP014BeamformingMicFILTER_3_FILTER_3_GAIN:
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicFILTER_3_FILTER_3_GAIN);
                         break;
-                    case CDefinitions.EProperty14BeamformingMicFILTER_3.FILTER_3_BW:
+                    case 4:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_BW);
                         break;
-                    case CDefinitions.EProperty14BeamformingMicFILTER_3.FILTER_3_ENABLE:
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_ENABLE);
                         break;
-                    case CDefinitions.EProperty14BeamformingMicFILTER_3.FILTER_3_ALL:
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_ALL);
                         break;
                     default:
@@ -1232,7 +1232,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint ixdezoPayloadLength = 0;
 
@@ -1248,7 +1248,7 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", ixdezoPayloadLength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are fixed width in ParameterNumber order: 3, 10, 7, 7 and 6 characters,
             // followed by ALL as it stands. The third argument is the length of the value's
@@ -1263,11 +1263,11 @@ namespace AlmeLia
             payload += FILTER_3_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int beginIndex = 0;
 
-            // The payload is read back in the same order and widths that GetIXDEZOCommandPayload
+            // The payload is read back in the same order and widths that GetEPACommandPayload
             // writes, and beginIndex advances past each field. Convert.ToByte throws
             // OverflowException for numbers outside 0 to 255 before the setter can clamp them, and
             // it rounds fractions to the nearest even value.

@@ -765,7 +765,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool bReturn = true;
-            C1Packet.InitPayload(out payload, (UInt16)C1Packet.EPayloadTypes.TIMP014BEAMFORMINGMICFILTER_4, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014BeamformingMicFILTER_4, 2);
 
             try
             {
@@ -815,7 +815,7 @@ namespace AlmeLia
         {
             bool bReturn = true;
 
-            if (payload.Header.PayloadType == (UInt16)C1Packet.EPayloadTypes.TIMP014BEAMFORMINGMICFILTER_4)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014BeamformingMicFILTER_4)
             {
                 try
                 {
@@ -874,11 +874,11 @@ namespace AlmeLia
         /// <summary>Get the EPA configuration string.</summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.FILTER_4_TYPE, FILTER_4_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.TIMP014BEAMFORMINGMICFILTER_4_FILTER_4_FCY, TIMP014BeamformingMicFILTER_4_FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.TIMP014BEAMFORMINGMICFILTER_4_FILTER_4_GAIN, TIMP014BeamformingMicFILTER_4_FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.FILTER_4_BW, FILTER_4_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.FILTER_4_ENABLE, FILTER_4_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)1, FILTER_4_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)2, TIMP014BeamformingMicFILTER_4_FILTER_4_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)3, TIMP014BeamformingMicFILTER_4_FILTER_4_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)4, FILTER_4_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)5, FILTER_4_ENABLE);
         }
         /// <summary>Get the EPA configuration string.</summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -897,22 +897,22 @@ namespace AlmeLia
                 {
                     default:
                         break;
-                    case (UInt32)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.FILTER_4_TYPE:
+                    case (UInt32)1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
                         break;
-                    case (UInt32)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.TIMP014BEAMFORMINGMICFILTER_4_FILTER_4_FCY:
+                    case (UInt32)2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicFILTER_4_FILTER_4_FCY);
                         break;
-                    case (UInt32)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.TIMP014BEAMFORMINGMICFILTER_4_FILTER_4_GAIN:
+                    case (UInt32)3:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicFILTER_4_FILTER_4_GAIN);
                         break;
-                    case (UInt32)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.FILTER_4_BW:
+                    case (UInt32)4:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
                         break;
-                    case (UInt32)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.FILTER_4_ENABLE:
+                    case (UInt32)5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);
                         break;
-                    case (UInt32)EPAParameters.TIMP014BEAMFORMINGMICFILTER_4_PARAMETER.FILTER_4_ALL:
+                    case (UInt32)6:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ALL);
                         break;
                 }

@@ -868,7 +868,7 @@ namespace AlmeLia
         {
             bool ret = true;
 
-            C1Packet.InitPayload(out payload, (uint)C1Packet.EPayloadType.ePayloadType_TIMP014BeamformingMicLEVEL, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014BeamformingMicLEVEL, 2);
 
             try
             {
@@ -922,7 +922,7 @@ namespace AlmeLia
         {
             bool ret = true;
 
-            if (payload.Header.PayloadType == (uint)C1Packet.EPayloadType.ePayloadType_TIMP014BeamformingMicLEVEL)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014BeamformingMicLEVEL)
             {
                 try
                 {
@@ -996,7 +996,7 @@ namespace AlmeLia
         {
             // The line prefix is the sub-block number and the ID, followed by a comma. Every
             // parameter line of this block then shares it.
-            string configBeginning = string.Format("{0},{1},", (ushort)SubBlockNumber.TIMP014BeamformingMicLEVEL, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -1006,10 +1006,10 @@ namespace AlmeLia
             // Each line has the form prefix, sub-block, parameter number, value, ending in CRLF.
             // Parameter numbers 1, 2, 5 and 6 match the ParameterNumber metadata. ID and label are
             // not written as lines.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockNumber.TIMP014BeamformingMicLEVEL, 1, TIMP014BeamformingMicLEVEL_LEVEL_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockNumber.TIMP014BeamformingMicLEVEL, 2, LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockNumber.TIMP014BeamformingMicLEVEL, 5, TIMP014BeamformingMicLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockNumber.TIMP014BeamformingMicLEVEL, 6, TIMP014BeamformingMicLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 1, TIMP014BeamformingMicLEVEL_LEVEL_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 2, LEVEL_MUTE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 5, TIMP014BeamformingMicLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 6, TIMP014BeamformingMicLEVEL_LEVEL_MIN_GAIN);
         }
 
         /// <summary>
@@ -1020,7 +1020,7 @@ namespace AlmeLia
         {
             // This replaces the whole string rather than appending to it, unlike
             // GetEPAConfigString.
-            configString = string.Format("{0},{1}", (ushort)SubBlockNumber.TIMP014BeamformingMicLEVEL, ID);
+            configString = string.Format("{0},{1}", (ushort)1, ID);
         }
 
         /// <summary>
@@ -1036,7 +1036,7 @@ namespace AlmeLia
 
             // A different sub block, or a parameter number other than 1, 2, 5 or 6, leaves
             // macrostring as it was.
-            if (subBlockNumber == (uint)SubBlockNumber.TIMP014BeamformingMicLEVEL)
+            if (subBlockNumber == (uint)1)
             {
                 switch (parameterNumber)
                 {

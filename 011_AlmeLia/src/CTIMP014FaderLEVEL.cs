@@ -729,7 +729,7 @@ namespace AlmeLia
       bool status = true;
       // Any exception while building the body returns false, and payload may be left partly
       // filled.
-      C1Packet.InitPayload(out payload, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_PROTOCOL_TYPES.TIMP014FaderLEVEL, 2);
+      C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014FaderLEVEL, 2);
 
       try
       {
@@ -778,7 +778,7 @@ namespace AlmeLia
     {
       bool status = true;
       // A payload of any other type returns false, and no field is changed.
-      if (payload.Header.PayloadType == (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_PROTOCOL_TYPES.TIMP014FaderLEVEL)
+      if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014FaderLEVEL)
       {
         try
         {
@@ -828,50 +828,50 @@ namespace AlmeLia
       return status;
     }
       /// <summary>
-      /// GetIXDEZOConfigString
+      /// GetEPAConfigString
       /// </summary>
       /// <param name="configString"></param>
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       // The block type and Id prefix is built once and shared by all four parameter lines.
       string configBeginning = string.Format("{0},{1},",
         (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_BLOCK_TYPES.TIMP014FaderLEVEL,
         Id);
-      GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
     }
       /// <summary>
-      /// GetIXDEZOConfigString
+      /// GetEPAConfigString
       /// </summary>
       /// <param name="configBeginning"></param>
       /// <param name="configString"></param>
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       // Each line has the form block type, Id, sub-block, parameter number, value, followed by
       // CRLF. The lines are appended to whatever configString already holds.
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)IXDEZOUdpProtocolClient.TIMP014FaderLEVEL_LEVEL.TIMP014FaderLEVEL_LEVEL_LEVEL_GAIN, LEVEL_GAIN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)IXDEZOUdpProtocolClient.TIMP014FaderLEVEL_LEVEL.TIMP014FaderLEVEL_LEVEL_LEVEL_MUTE, LEVEL_MUTE);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)IXDEZOUdpProtocolClient.TIMP014FaderLEVEL_LEVEL.TIMP014FaderLEVEL_LEVEL_TIMP014FaderLEVEL_LEVEL_MAX_GAIN, TIMP014FaderLEVEL_LEVEL_MAX_GAIN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)IXDEZOUdpProtocolClient.TIMP014FaderLEVEL_LEVEL.TIMP014FaderLEVEL_LEVEL_TIMP014FaderLEVEL_LEVEL_MIN_GAIN, TIMP014FaderLEVEL_LEVEL_MIN_GAIN);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)1, LEVEL_GAIN);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)2, LEVEL_MUTE);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)6, TIMP014FaderLEVEL_LEVEL_MAX_GAIN);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)7, TIMP014FaderLEVEL_LEVEL_MIN_GAIN);
     }
       /// <summary>
-      /// GetIXDEZOGroupConfigString
+      /// GetEPAGroupConfigString
       /// </summary>
       /// <param name="configString"></param>
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
-      // This replaces configString instead of appending to it, unlike GetIXDEZOConfigString.
+      // This replaces configString instead of appending to it, unlike GetEPAConfigString.
       configString = string.Format("{0},{1}",
         (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_BLOCK_TYPES.TIMP014FaderLEVEL,
         Id);
     }
       /// <summary>
-      /// GetIXDEZOMacroString
+      /// GetEPAMacroString
       /// </summary>
       /// <param name="prefix"></param>
       /// <param name="subBlockNumber"></param>
       /// <param name="parameterNumber"></param>
       /// <param name="macrostring"></param>
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
       /* For TIMP014FaderLEVEL_LEVEL */
         if (subBlockNumber == (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL)
@@ -897,10 +897,10 @@ namespace AlmeLia
       /* end TIMP014FaderLEVEL_LEVEL*/
     }
       /// <summary>
-      /// GetIXDEZOPayloadLength
+      /// GetEPAPayloadLength
       /// </summary>
       /// <param name="payloadLength"></param>
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       uint length = 0;
       /* TIMP014FaderLEVEL_LEVEL*/
@@ -912,13 +912,13 @@ namespace AlmeLia
       payloadLength = string.Format("{0}", length);
     }
       /// <summary>
-      /// GetIXDEZOCommandPayload
+      /// GetEPACommandPayload
       /// </summary>
       /// <param name="payload"></param>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
       // The fields are appended in the order gain, mute, max gain, min gain, each sized by its
-      // MaxParameterSize. SetIXDEZOCommandPayload reads them back in the same order and widths,
+      // MaxParameterSize. SetEPACommandPayload reads them back in the same order and widths,
       // so the two methods must change together. Id and Label are not part of this payload.
       payload += C1Packet.ConvertNumberToString(LEVEL_GAIN, 
         LEVEL_GAIN_MaxParameterSize, 
@@ -934,10 +934,10 @@ namespace AlmeLia
         TIMP014FaderLEVEL_LEVEL_MIN_GAIN.ToString().Length);
     }
       /// <summary>
-      /// SetIXDEZOCommandPayload
+      /// SetEPACommandPayload
       /// </summary>
       /// <param name="payload"></param>
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
       // Each ConvertStringToNumber call advances index past the field it read. Nothing is caught
       // here, so an exception partway leaves the fields read before it already assigned.

@@ -101,7 +101,7 @@ namespace AlmeLia
         public static String ID_Description { get { return ((String)""); } }
         public static UInt32 ID_ParameterNumber { get { return ((UInt32)0); } }
         public static UInt32 ID_MaxParameterSize { get { return ((UInt32)0); } }
-        public static UInt32 ID_PropertyID { get { return (UInt32)Common.EPropertyID.EPROPERTYID_TIMP014GPIO_DEVICEID; } }
+        public static UInt32 ID_PropertyID { get { return (UInt32)Constants.EProperties.ID; } }
         
         /// <summary>
         /// For Label, Min and Max bound the string length in characters, not a numeric value.
@@ -116,7 +116,7 @@ namespace AlmeLia
         public static String Label_Description { get { return ((String)""); } }
         public static UInt32 Label_ParameterNumber { get { return ((UInt32)0); } }
         public static UInt32 Label_MaxParameterSize { get { return ((UInt32)0); } }
-        public static UInt32 Label_PropertyID { get { return (UInt32)Common.EPropertyID.EPROPERTYID_TIMP014GPIO_DEVICELABEL; } }
+        public static UInt32 Label_PropertyID { get { return (UInt32)Constants.EOverriddenProperties.TIMP014GPIOLabel; } }
         #endregion CONSTANTS
 
         #region CONSTRUCTORS
@@ -199,7 +199,7 @@ namespace AlmeLia
         public virtual Boolean GetPayloadData(out C1Packet.SPayload payload)
         {
             Boolean returnValue = true;
-            C1Packet.InitPayload(out payload, Common.EPayloadType.EPAYLOADTYPE_TIMP014_GPIO, (Byte)2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014GPIO, (Byte)2);
             try
             {
                 C1Packet.SPayload label = C1Packet.CreateStringPayload(_TIMP014GPIO.Label, 0);
@@ -240,7 +240,7 @@ namespace AlmeLia
         public virtual Boolean SetPayloadData(C1Packet.SPayload payload, Boolean isCopy = false, Boolean sendNotifications = true)
         {
             Boolean returnValue = true;
-            if (payload.Header.PayloadType == (UInt16)Common.EPayloadType.EPAYLOADTYPE_TIMP014_GPIO)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014GPIO)
             {
                 try
                 {

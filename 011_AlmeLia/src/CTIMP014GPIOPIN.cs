@@ -134,7 +134,7 @@ namespace AlmeLia
         public static String PIN_MODE_Description { get { return ((String)"MODE"); } }
         public static UInt32 PIN_MODE_ParameterNumber { get { return ((UInt32)0x01); } }
         public static UInt32 PIN_MODE_MaxParameterSize { get { return ((UInt32)3); } }
-        public static UInt32 PIN_MODE_PropertyID { get { return (UInt32)Common.EPropertyID.EPROPERTYID_TIMP014GPIOPIN_MODE; } }
+        public static UInt32 PIN_MODE_PropertyID { get { return (UInt32)Constants.EProperties.PIN_MODE; } }
         
         public static UInt16 PIN_STATE_Max { get { return ((UInt16)0x0007); } }
         public static UInt16 PIN_STATE_Min { get { return ((UInt16)0x0000); } }
@@ -146,7 +146,7 @@ namespace AlmeLia
         public static String PIN_STATE_Description { get { return ((String)"STATE"); } }
         public static UInt32 PIN_STATE_ParameterNumber { get { return ((UInt32)0x02); } }
         public static UInt32 PIN_STATE_MaxParameterSize { get { return ((UInt32)7); } }
-        public static UInt32 PIN_STATE_PropertyID { get { return (UInt32)Common.EPropertyID.EPROPERTYID_TIMP014GPIOPIN_STATE; } }
+        public static UInt32 PIN_STATE_PropertyID { get { return (UInt32)Constants.EProperties.PIN_STATE; } }
         
         public static UInt32 ID_Max { get { return ((UInt32)0xFFFFFF00); } }
         public static UInt32 ID_Min { get { return ((UInt32)0x00000000); } }
@@ -158,7 +158,7 @@ namespace AlmeLia
         public static String ID_Description { get { return ((String)""); } }
         public static UInt32 ID_ParameterNumber { get { return ((UInt32)0); } }
         public static UInt32 ID_MaxParameterSize { get { return ((UInt32)0); } }
-        public static UInt32 ID_PropertyID { get { return (UInt32)Common.EPropertyID.EPROPERTYID_TIMP014GPIO_DEVICEID; } }
+        public static UInt32 ID_PropertyID { get { return (UInt32)Constants.EProperties.ID; } }
         
         /// <summary>
         /// For Label, Min and Max bound the string length in characters.
@@ -173,7 +173,7 @@ namespace AlmeLia
         public static String Label_Description { get { return ((String)""); } }
         public static UInt32 Label_ParameterNumber { get { return ((UInt32)0); } }
         public static UInt32 Label_MaxParameterSize { get { return ((UInt32)0); } }
-        public static UInt32 Label_PropertyID { get { return (UInt32)Common.EPropertyID.EPROPERTYID_TIMP014GPIO_DEVICELABEL; } }
+        public static UInt32 Label_PropertyID { get { return (UInt32)Constants.EOverriddenProperties.TIMP014GPIOPINLabel; } }
         #endregion CONSTANTS
 
         #region CONSTRUCTORS
@@ -256,7 +256,7 @@ namespace AlmeLia
         public virtual Boolean GetPayloadData(out C1Packet.SPayload payload)
         {
             Boolean returnValue = true;
-            C1Packet.InitPayload(out payload, Common.EPayloadType.EPAYLOADTYPE_TIMP014_GPIO_PIN, (Byte)2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014GPIOPIN, (Byte)2);
             try
             {
                 C1Packet.SPayload label = C1Packet.CreateStringPayload(_TIMP014GPIOPIN.Label, 0);
@@ -297,7 +297,7 @@ namespace AlmeLia
         public virtual Boolean SetPayloadData(C1Packet.SPayload payload, Boolean isCopy = false, Boolean sendNotifications = true)
         {
             Boolean returnValue = true;
-            if (payload.Header.PayloadType == (UInt16)Common.EPayloadType.EPAYLOADTYPE_TIMP014_GPIO_PIN)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014GPIOPIN)
             {
                 try
                 {

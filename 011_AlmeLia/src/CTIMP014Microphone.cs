@@ -482,33 +482,33 @@ namespace AlmeLia
         /// Each sub-block gets the prefix "1,&lt;ID&gt;,", for example "1,3," for ID 3, and appends
         /// its own entries to configString.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string config = string.Format("{0},{1},",
                 (UInt16)1,
                 ID);
             // This object's own entries go first, before those of the sub-blocks.
-            GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneLEVEL.GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneGARDENIA.GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneNC.GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneAGC.GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneAGC_ALC.GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneGATING.GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneFILTER_1.GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneFILTER_2.GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneFILTER_3.GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneFILTER_4.GetIXDEZOConfigString(config, ref configString);
-            _TIMP014MicrophoneEBUSS.GetIXDEZOConfigString(config, ref configString);
+            GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneLEVEL.GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneGARDENIA.GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneNC.GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneAGC.GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneAGC_ALC.GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneGATING.GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneFILTER_1.GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneFILTER_2.GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneFILTER_3.GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneFILTER_4.GetEPAConfigString(config, ref configString);
+            _TIMP014MicrophoneEBUSS.GetEPAConfigString(config, ref configString);
         }
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
         /// <summary>
         /// Replaces configString instead of appending to it, and has no trailing comma: ID 3 gives
         /// "1,3".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}",
                 (UInt16)1,
@@ -518,7 +518,7 @@ namespace AlmeLia
         /// Builds "prefix,subBlock,parameter," and hands it to the addressed sub-block: prefix "P",
         /// block 7 and parameter 2 give "P,7,2," for FILTER_1.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             string macro = string.Format("{0},{1},{2},",
                 prefix,
@@ -528,52 +528,52 @@ namespace AlmeLia
 			switch (subBlockNumber)
             {
                 case 1:
-                    _TIMP014MicrophoneLEVEL.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneLEVEL.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
                 case 2:
-                    _TIMP014MicrophoneGARDENIA.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneGARDENIA.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
                 case 3:
-                    _TIMP014MicrophoneNC.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneNC.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
                 case 4:
-                    _TIMP014MicrophoneAGC.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneAGC.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
                 case 5:
-                    _TIMP014MicrophoneAGC_ALC.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneAGC_ALC.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
                 case 6:
-                    _TIMP014MicrophoneGATING.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneGATING.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
                 case 7:
-                    _TIMP014MicrophoneFILTER_1.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneFILTER_1.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
                 case 8:
-                    _TIMP014MicrophoneFILTER_2.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneFILTER_2.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
                 case 9:
-                    _TIMP014MicrophoneFILTER_3.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneFILTER_3.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
                 case 10:
-                    _TIMP014MicrophoneFILTER_4.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneFILTER_4.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
                 case 11:
-                    _TIMP014MicrophoneEBUSS.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014MicrophoneEBUSS.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
 			}
         }
         /// <summary>
         /// ID_MaxParameterSize is 0, so this always yields "0".
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             UInt32 length = ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
         }
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
 
         }

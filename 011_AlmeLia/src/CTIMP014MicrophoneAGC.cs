@@ -518,7 +518,7 @@ namespace AlmeLia
         {
             string temp;
 
-            temp = string.Format("{0},{1},", (UInt16)epa_enumerations.SubBlockType.TimpMicrophone, ID);
+            temp = string.Format("{0},{1},", (UInt16)4, ID);
 
 			GetEPAConfigString(temp,  ref configString);
         }
@@ -548,7 +548,7 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
         {
-			configString = string.Format("{0},{1}", (UInt16)epa_enumerations.SubBlockType.TimpMicrophone, this.ID);
+			configString = string.Format("{0},{1}", (UInt16)4, this.ID);
             
         }
 		

@@ -492,18 +492,18 @@ namespace AlmeLia
         /**
          * Gets the config string for the current parameter set.
          */
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Lines start with block 5 and the ID. For example, ID 12 with mode 2 gives
             // "5,12,5,1,2\r\n".
             string configBeginning = System.String.Format("{0},{1},", (ushort)5, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         
         /**
          * Gets the config string for the current parameter set with the beginning characters provided.
          */
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends rather than replaces, so callers can collect several lines. The 1 matches
             // AGC_ALC_MODE_ParameterNumber.
@@ -513,7 +513,7 @@ namespace AlmeLia
         /**
          * Gets the config string for the current parameter set without any parameter information.
          */
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString. For example, ID 12 gives "5,12".
             configString = System.String.Format("{0},{1}", (ushort)5, this.ID);
@@ -522,7 +522,7 @@ namespace AlmeLia
         /**
          * Gets the macro string for the current parameter set with the specified values.
          */
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Format the macro string with the parameters provided.
             System.String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -539,7 +539,7 @@ namespace AlmeLia
         /**
          * Gets the Payload Length string for the current parameter set.
          */
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The payload size is the AGC_ALC_MODE_MaxParameterSize plus the ID_MaxParameterSize.
             uint supposedPayloadSize = CTIMP014MicrophoneAGC_ALC.AGC_ALC_MODE_MaxParameterSize + CTIMP014MicrophoneAGC_ALC.ID_MaxParameterSize;
@@ -550,7 +550,7 @@ namespace AlmeLia
         /**
          * Gets the Payload String for the Command for the current parameter set.
          */
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Field width and actual digit count are passed separately. For mode 2 they are 3 and
             // 1.
@@ -560,7 +560,7 @@ namespace AlmeLia
         /**
          * Sets the current object values to match the provided payload.
          */
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
     

@@ -494,18 +494,18 @@ namespace AlmeLia
         /**
          * Gets the config string for the current parameter set.
          */
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Lines start with block 11 and the ID. For example, ID 12 with channel 40 gives
             // "11,12,11,1,40\r\n".
             string configBeginning = System.String.Format("{0},{1},", (ushort)11, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         
         /**
          * Gets the config string for the current parameter set with the beginning characters provided.
          */
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends rather than replaces, so callers can collect several lines. The 1 matches
             // EBUSS_CHAN_ParameterNumber.
@@ -515,7 +515,7 @@ namespace AlmeLia
         /**
          * Gets the config string for the current parameter set without any parameter information.
          */
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString. For example, ID 12 gives "11,12".
             configString = System.String.Format("{0},{1}", (ushort)11, this.ID);
@@ -524,7 +524,7 @@ namespace AlmeLia
         /**
          * Gets the macro string for the current parameter set with the specified values.
          */
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Format the macro string with the parameters provided.
             System.String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -541,7 +541,7 @@ namespace AlmeLia
         /**
          * Gets the Payload Length string for the current parameter set.
          */
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The payload size is the EBUSS_CHAN_MaxParameterSize plus the ID_MaxParameterSize.
             uint supposedPayloadSize = CTIMP014MicrophoneEBUSS.EBUSS_CHAN_MaxParameterSize + CTIMP014MicrophoneEBUSS.ID_MaxParameterSize;
@@ -552,7 +552,7 @@ namespace AlmeLia
         /**
          * Gets the Payload String for the Command for the current parameter set.
          */
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Field width and actual digit count are passed separately. For channel 40 they are 5
             // and 2.
@@ -561,7 +561,7 @@ namespace AlmeLia
         /**
          * Sets the current object values to match the provided payload.
          */
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
     

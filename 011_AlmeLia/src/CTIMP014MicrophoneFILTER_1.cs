@@ -881,7 +881,7 @@ namespace AlmeLia
       {
          // The prefix is the block type and ID, each followed by a comma, so every line starts
          // with the block type, the ID and then the block type once more.
-         string configBeginning = string.Format("{0},{1},", (ushort)EBlockType.Receiver, ID);
+         string configBeginning = string.Format("{0},{1},", (ushort)7, ID);
          GetEPAConfigString(configBeginning, ref configString);
       }
 
@@ -891,11 +891,11 @@ namespace AlmeLia
          // default FCY is written as "1000.000". Each line is the prefix, the block type again,
          // the parameter number and the value, ended by CRLF. FILTER_1_ALL, ID and Label are not
          // written.
-         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EBlockType.Receiver, (ushort)EParameterType.Receiver_Microphone_FILTER_1_TYPE, FILTER_1_TYPE);
-         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EBlockType.Receiver, (ushort)EParameterType.Receiver_Microphone_FILTER_1_FCY, FILTER_1_FCY);
-         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EBlockType.Receiver, (ushort)EParameterType.Receiver_Microphone_FILTER_1_GAIN, FILTER_1_GAIN);
-         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EBlockType.Receiver, (ushort)EParameterType.Receiver_Microphone_FILTER_1_BW, FILTER_1_BW);
-         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EBlockType.Receiver, (ushort)EParameterType.Receiver_Microphone_FILTER_1_ENABLE, FILTER_1_ENABLE);
+         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1, FILTER_1_TYPE);
+         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, FILTER_1_FCY);
+         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, FILTER_1_GAIN);
+         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, FILTER_1_BW);
+         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)5, FILTER_1_ENABLE);
       }
 
       public virtual void GetEPAGroupConfigString(ref string configString)
@@ -911,26 +911,26 @@ namespace AlmeLia
       {
          // Only the Receiver block is handled. For any other block or an unknown parameter number,
          // macrostring is left unchanged.
-         if (subBlockNumber == (uint)EBlockType.Receiver)
+         if (subBlockNumber == (uint)7)
          {
             switch (parameterNumber)
             {
-               case (uint)EParameterType.Receiver_Microphone_FILTER_1_TYPE:
+               case (uint)1:
                   macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE);
                   break;
-               case (uint)EParameterType.Receiver_Microphone_FILTER_1_FCY:
+               case (uint)2:
                   macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY);
                   break;
-               case (uint)EParameterType.Receiver_Microphone_FILTER_1_GAIN:
+               case (uint)3:
                   macrostring = string.Format("{0},{1}", prefix, FILTER_1_GAIN);
                   break;
-               case (uint)EParameterType.Receiver_Microphone_FILTER_1_BW:
+               case (uint)4:
                   macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW);
                   break;
-               case (uint)EParameterType.Receiver_Microphone_FILTER_1_ENABLE:
+               case (uint)5:
                   macrostring = string.Format("{0},{1}", prefix, FILTER_1_ENABLE);
                   break;
-               case (uint)EParameterType.Receiver_Microphone_FILTER_1_ALL:
+               case (uint)6:
                   macrostring = string.Format("{0},{1}", prefix, FILTER_1_ALL);
                   break;
 

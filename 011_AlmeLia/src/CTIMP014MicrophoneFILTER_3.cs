@@ -272,19 +272,19 @@ namespace AlmeLia
         /// This method retrieves the IXDEZO command string that corresponds to this property.
         /// </summary>
         /// <param name="configString">String to append to</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The line prefix is "9,<ID>,". With ID 7, the TYPE line becomes "9,7,9,1,0\r\n".
             string hashString = string.Format("{0},{1},", (ushort)9, ID);
-            GetIXDEZOConfigString(hashString, ref configString);
-        } // End GetIXDEZOConfigString
+            GetEPAConfigString(hashString, ref configString);
+        } // End GetEPAConfigString
 
         /// <summary>
         /// This method retrieves the IXDEZO command string that corresponds to this property.
         /// </summary>
         /// <param name="configBeginning">Text placed at the start of each line.</param>
         /// <param name="configString">String to append to</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends one line for each of parameters 1 to 5; FILTER_3_ALL, parameter 6, is not
             // written. Numbers use string.Format with the current culture, and decimals keep their
@@ -294,24 +294,24 @@ namespace AlmeLia
             configString    +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)3, FILTER_3_GAIN);
             configString    +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)4, FILTER_3_BW);
             configString    +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)5, FILTER_3_ENABLE);
-        } // End GetIXDEZOConfigString
+        } // End GetEPAConfigString
 
         /// <summary>
         /// This method retrieves the IXDEZO command string for groups that corresponds to this property.
         /// </summary>
         /// <param name="configString">String to append to</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString rather than appending to it. With ID 7 it becomes "9,7".
             configString    =   string.Format("{0},{1}", (ushort)9, ID);
-        } // End GetIXDEZOGroupConfigString
+        } // End GetEPAGroupConfigString
 
         /// <summary>
         /// This method returns the IXDEZO Macro string that corresponds to this property.
         /// </summary>
         /// <param name="prefix">Macro Prefix for the required IXDEZO Macro</param>
         /// <param name="macrostring">Macro string for the property</param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string blockInstanceStr =   string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only sub-block 9 with parameters 1 to 6 sets macrostring; any other pair leaves it
@@ -346,13 +346,13 @@ namespace AlmeLia
                     break; // End FILTER_3 Case
                 }
             } // End Switch instance
-        } // End GetIXDEZOMacroString
+        } // End GetEPAMacroString
 
         /// <summary>
         /// This method returns the IXDEZO payload length string for the property.
         /// </summary>
         /// <param name="payloadLength"></param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {                                                               
             // The total is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36 characters. ID adds nothing and Label
             // is not counted.
@@ -364,7 +364,7 @@ namespace AlmeLia
         /// This method returns the IXDEZO command payload that represents the current values for the attributes to be used in an IXDEZO command.
         /// </summary>
         /// <param name="payload">IXDEZO command payload</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {                    
             // FILTER_3_TYPE
             payload =   payload + C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
@@ -385,7 +385,7 @@ namespace AlmeLia
         /// This method sets the current values of this data store object with an IXDEZO command payload
         /// </summary>
         /// <param name="payload">IXDEZO command payload</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // Fields are read in the writer's order. If each number takes its MaxParameterSize, a
             // 36-character payload maps as TYPE 0-2, FCY 3-12, GAIN 13-19, BW 20-26, ENABLE 27-32
@@ -409,7 +409,7 @@ namespace AlmeLia
             // FILTER_3_ALL
             FILTER_3_ALL = payload.Substring(offset, (int)FILTER_3_ALL_MaxParameterSize).Trim('\0');
             offset = offset + (int)FILTER_3_ALL_MaxParameterSize;
-        } // End SetIXDEZOCommandPayload
+        } // End SetEPACommandPayload
 
         #endregion // IXDEZO Methods
 

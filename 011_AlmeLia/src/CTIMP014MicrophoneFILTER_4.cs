@@ -985,7 +985,7 @@ namespace AlmeLia
         {
             // The prefix is the microphone sub-block number and this ID, each followed by a comma.
             // It begins every config line.
-            string configBeginning = string.Format("{0},{1},", (ushort)EProtocol_SubBlocks.Microphone, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)10, ID);
 
             // Appends to configString and never clears it, so the caller decides what comes
             // before.
@@ -1001,14 +1001,14 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Add in all the parameters
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EProtocol_SubBlocks.Microphone, (ushort)EParameter_Microphone.FILTER_4_TYPE, FILTER_4_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)1, FILTER_4_TYPE);
             // Decimals print with their current scale and the current culture's separator.
             // 1000.000M prints as 1000.000, but the same value read from a binary payload prints
             // as 1000. Only the five filter parameters are written. ALL, ID and Label are not.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EProtocol_SubBlocks.Microphone, (ushort)EParameter_Microphone.FILTER_4_FCY, FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EProtocol_SubBlocks.Microphone, (ushort)EParameter_Microphone.FILTER_4_GAIN, FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EProtocol_SubBlocks.Microphone, (ushort)EParameter_Microphone.FILTER_4_BW, FILTER_4_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EProtocol_SubBlocks.Microphone, (ushort)EParameter_Microphone.FILTER_4_ENABLE, FILTER_4_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)2, FILTER_4_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)3, FILTER_4_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)4, FILTER_4_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)5, FILTER_4_ENABLE);
         }
 
         /// <summary>
@@ -1018,7 +1018,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending to it.
-            configString = string.Format("{0},{1}", (ushort)EProtocol_SubBlocks.Microphone, ID);
+            configString = string.Format("{0},{1}", (ushort)10, ID);
         }
 
         /// <summary>
@@ -1032,36 +1032,36 @@ namespace AlmeLia
         {
             // When the sub-block does not match, or the parameter number has no case (ID, Label
             // and unknown numbers), macrostring is left exactly as passed in.
-            if (subBlockNumber == (ushort)EProtocol_SubBlocks.Microphone)
+            if (subBlockNumber == (ushort)10)
             {
                 switch(parameterNumber)
                 {
-                    case (ushort)EParameter_Microphone.FILTER_4_TYPE:
+                    case (ushort)1:
                     {
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
                         break;
                     }
-                    case (ushort)EParameter_Microphone.FILTER_4_FCY:
+                    case (ushort)2:
                     {
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
                         break;
                     }
-                    case (ushort)EParameter_Microphone.FILTER_4_GAIN:
+                    case (ushort)3:
                     {
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
                         break;
                     }
-                    case (ushort)EParameter_Microphone.FILTER_4_BW:
+                    case (ushort)4:
                     {
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
                         break;
                     }
-                    case (ushort)EParameter_Microphone.FILTER_4_ENABLE:
+                    case (ushort)5:
                     {
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);
                         break;
                     }
-                    case (ushort)EParameter_Microphone.FILTER_4_ALL:
+                    case (ushort)6:
                     {
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ALL);
                         break;

@@ -417,7 +417,7 @@ namespace AlmeLia
 			get
 			{
 				// Parameter numbers 1 to 11 are the second number of each config line and the case
-				// labels in GetIXDEZOMacroString.
+				// labels in GetEPAMacroString.
 				return 1;
 			}
 		}
@@ -426,7 +426,7 @@ namespace AlmeLia
 			get
 			{
 				// Byte fields use a width of 5 and decimal fields a width of 7 in the command
-				// text. GetIXDEZOPayloadLength adds these widths up.
+				// text. GetEPAPayloadLength adds these widths up.
 				return 5;
 			}
 		}
@@ -1725,7 +1725,7 @@ namespace AlmeLia
 		}
 
 		// This function gets the config string associated with the object instance.
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 
 			// Lines start with "6,ID,", followed by "6,parameter,value" and CRLF. With ID 12 and
@@ -1736,12 +1736,12 @@ namespace AlmeLia
 													ID);
 
 			// Get full config string.
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 
 		}
 
 		// This function gets the config string associated with the object instance.
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 
 			// Add the GATING_GROUP to the string
@@ -1813,7 +1813,7 @@ namespace AlmeLia
 		}
 
 		// This function gets the config string associated with the object instance.
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config prefix, this has no trailing comma. With ID 12 it gives "6,12",
 			// and it replaces configString instead of appending.
@@ -1824,7 +1824,7 @@ namespace AlmeLia
 		}
 
 		// This function gets the macro string associated with the object instance.
-		public virtual void GetIXDEZOMacroString(
+		public virtual void GetEPAMacroString(
 					string prefix,
 					uint subBlockNumber,
 					uint parameterNumber,
@@ -1915,11 +1915,11 @@ namespace AlmeLia
 			}
 		}
 		// This function gets the payload length associated with the object instance.
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 
 			// The total is 6 × 5 + 4 × 7 + 5 + 0 = 63. It must equal the sum of the widths used in
-			// GetIXDEZOCommandPayload.
+			// GetEPACommandPayload.
 			uint uiPayloadLength = 0;
 
 			// GATING_GROUP
@@ -1950,10 +1950,10 @@ namespace AlmeLia
 			payloadLength = string.Format("{0}", uiPayloadLength);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Fields are written in parameter-number order, each with its _MaxParameterSize width.
-			// SetIXDEZOCommandPayload reads them back in the same order with the same widths, so
+			// SetEPACommandPayload reads them back in the same order with the same widths, so
 			// the three places must change together.
 			payload += C1Packet.ConvertNumberToString(GATING_GROUP, GATING_GROUP_MaxParameterSize, GATING_GROUP.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(GATING_NONE, GATING_NONE_MaxParameterSize, GATING_NONE.ToString().Length);
@@ -1968,7 +1968,7 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(GATING_DECAY_RATE, GATING_DECAY_RATE_MaxParameterSize, GATING_DECAY_RATE.ToString().Length);
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int idx = 0;
 			// idx is advanced by the helper after each field. Convert.ToByte throws for results

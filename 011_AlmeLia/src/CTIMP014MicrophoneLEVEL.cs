@@ -1140,14 +1140,14 @@ namespace AlmeLia
 
 		#region IXDEZOMacroInterface
 		// IXDEZO Macro Interface functions/methods
-		public virtual void GetIXDEZOConfigString( ref string configString )
+		public virtual void GetEPAConfigString( ref string configString )
 		{
 			//SGUID and id are always paired together for ease of implementation
 			string configBeginning = System.String.Format( "{0},{1},", 1, ID );
-			GetIXDEZOConfigString( configBeginning, ref configString );	
+			GetEPAConfigString( configBeginning, ref configString );	
 		}
 	
-		public virtual void GetIXDEZOConfigString( string configBeginning, ref string configString )
+		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
 			configString += System.String.Format( "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_GAIN_FINE_ParameterNumber, LEVEL_GAIN_FINE );
 			configString += System.String.Format( "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_MUTE_ParameterNumber, LEVEL_MUTE );
@@ -1157,13 +1157,13 @@ namespace AlmeLia
 			configString += System.String.Format( "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_MIN_GAIN_ParameterNumber, LEVEL_MIN_GAIN );
 		}
 
-		public virtual void GetIXDEZOGroupConfigString( ref string configString )
+		public virtual void GetEPAGroupConfigString( ref string configString )
 		{
 			// The string is replaced rather than appended, unlike the config string.
 			configString = System.String.Format( "{0},{1}", 1, ID );
 		}
 
-		public virtual void GetIXDEZOMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )
+		public virtual void GetEPAMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )
 		{
 			// Only sub-block 1 exists. Parameter numbers 1, 2, 3, 4, 7 and 8 match the
 			// ParameterNumber properties. Any other number leaves macrostring unchanged.
@@ -1209,17 +1209,17 @@ namespace AlmeLia
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength( ref string payloadLength )
+		public virtual void GetEPAPayloadLength( ref string payloadLength )
 		{
 			// The sum is 8 + 3 + 6 + 6 + 6 + 6 + 0 = 35. It must equal the combined width written
-			// by GetIXDEZOCommandPayload.
+			// by GetEPACommandPayload.
 			uint uTotalMaxSize = CTIMP014MicrophoneLEVEL.LEVEL_GAIN_FINE_MaxParameterSize + CTIMP014MicrophoneLEVEL.LEVEL_MUTE_MaxParameterSize + CTIMP014MicrophoneLEVEL.LEVEL_PHAN_PWR_MaxParameterSize + CTIMP014MicrophoneLEVEL.LEVEL_GAIN_COARSE_MaxParameterSize + CTIMP014MicrophoneLEVEL.LEVEL_MAX_GAIN_MaxParameterSize + CTIMP014MicrophoneLEVEL.LEVEL_MIN_GAIN_MaxParameterSize + CTIMP014MicrophoneLEVEL.ID_MaxParameterSize;
 			payloadLength = System.String.Format( "{0}", uTotalMaxSize );
 		}
 
-		public virtual void GetIXDEZOCommandPayload( ref string payload )
+		public virtual void GetEPACommandPayload( ref string payload )
 		{
-			// Fields are appended in parameter order with fixed widths. SetIXDEZOCommandPayload
+			// Fields are appended in parameter order with fixed widths. SetEPACommandPayload
 			// reads them back in the same order with the same widths. ID and Label are not part of
 			// this payload.
 			payload += C1Packet.ConvertNumberToString( LEVEL_GAIN_FINE, CTIMP014MicrophoneLEVEL.LEVEL_GAIN_FINE_MaxParameterSize, LEVEL_GAIN_FINE.ToString().Length );
@@ -1230,10 +1230,10 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString( LEVEL_MIN_GAIN, CTIMP014MicrophoneLEVEL.LEVEL_MIN_GAIN_MaxParameterSize, LEVEL_MIN_GAIN.ToString().Length );
 		}
 
-		public virtual void SetIXDEZOCommandPayload( string payload )
+		public virtual void SetEPACommandPayload( string payload )
 		{
 			int iStartIndex = 0;
-			// The read order and widths must match GetIXDEZOCommandPayload exactly, or every
+			// The read order and widths must match GetEPACommandPayload exactly, or every
 			// later field is shifted.
 			LEVEL_GAIN_FINE = C1Packet.ConvertStringToNumber( payload, ref iStartIndex, CTIMP014MicrophoneLEVEL.LEVEL_GAIN_FINE_MaxParameterSize );
 			// Convert.ToByte throws for values outside 0 to 255 and rounds fractions. After that,

@@ -311,7 +311,7 @@ namespace AlmeLia
             bool bResult = true;
 
             // Initialize the payload.
-            C1Packet.InitPayload(out payload, (uint)OutputLineDELAYProtocol.OutputLineDELAYProtocolType.OUTPUTLINEDELAY, (uint)OutputLineDELAYProtocol.OutputLineDELAYProtocolVersion.Protocol_Version1);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014OutputLineDELAY, 2);
 
             try
             {
@@ -363,7 +363,7 @@ namespace AlmeLia
             bool bResult = true;
 
             // A payload of any other type is rejected without touching a value.
-            if (payload.Header.PayloadType == (uint)OutputLineDELAYProtocol.OutputLineDELAYProtocolType.OUTPUTLINEDELAY)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014OutputLineDELAY)
             {
                 try
                 {
@@ -423,7 +423,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is the sub-block type and this item's ID, each followed by a comma.
-            string configStart = String.Format("{0},{1},", (ushort)OutputLineDELAYProtocol.SubBlockTypes.OUTPUTLINEDELAY, ID);
+            string configStart = String.Format("{0},{1},", (ushort)8, ID);
 
             GetEPAConfigString(configStart, ref configString);
         }
@@ -433,14 +433,14 @@ namespace AlmeLia
         {
             // Appends and never resets. Each line is the prefix, the sub-block type, the parameter
             // number and the value, ended by CRLF: one line for ENABLE and one for DELAY.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)OutputLineDELAYProtocol.SubBlockTypes.OUTPUTLINEDELAY, (ushort)OutputLineDELAYProtocol.OutputLineDELAYParameters.ENABLE, DELAY_ENABLE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)OutputLineDELAYProtocol.SubBlockTypes.OUTPUTLINEDELAY, (ushort)OutputLineDELAYProtocol.OutputLineDELAYParameters.DELAY, DELAY_VALUE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)1, DELAY_ENABLE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, DELAY_VALUE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending.
-            configString = String.Format("{0},{1}", (ushort)OutputLineDELAYProtocol.SubBlockTypes.OUTPUTLINEDELAY, ID);
+            configString = String.Format("{0},{1}", (ushort)8, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -449,7 +449,7 @@ namespace AlmeLia
 
             // For any other sub-block or parameter, macrostring is left as passed in. A match
             // yields "prefix,value".
-            if (subBlockNumber == (uint)OutputLineDELAYProtocol.SubBlockTypes.OUTPUTLINEDELAY)
+            if (subBlockNumber == (uint)8)
             {
                 if (parameterNumber == (uint)OutputLineDELAYProtocol.OutputLineDELAYParameters.ENABLE)
                 {

@@ -248,7 +248,7 @@ namespace AlmeLia
             bool bResult = true;
 
             // Initialize the payload.
-            C1Packet.InitPayload(out payload, (uint)OutputLineEBUSSProtocol.OutputLineEBUSSProtocolType.OUTPUTLINEEBUSS, (uint)OutputLineEBUSSProtocol.OutputLineEBUSSProtocolVersion.Protocol_Version1);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014OutputLineEBUSS, 2);
 
             try
             {
@@ -292,7 +292,7 @@ namespace AlmeLia
             bool bResult = true;
 
             // Any other payload type returns false and leaves all values untouched.
-            if (payload.Header.PayloadType == (uint)OutputLineEBUSSProtocol.OutputLineEBUSSProtocolType.OUTPUTLINEEBUSS)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014OutputLineEBUSS)
             {
                 try
                 {
@@ -346,7 +346,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is the sub-block type and this item's ID, each followed by a comma.
-            string configStart = String.Format("{0},{1},", (ushort)OutputLineEBUSSProtocol.SubBlockTypes.OUTPUTLINEEBUSS, ID);
+            string configStart = String.Format("{0},{1},", (ushort)10, ID);
 
             GetEPAConfigString(configStart, ref configString);
         }
@@ -356,13 +356,13 @@ namespace AlmeLia
         {
             // Appends one CRLF-terminated line: prefix, sub-block type, REF_CHAN parameter number,
             // value.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)OutputLineEBUSSProtocol.SubBlockTypes.OUTPUTLINEEBUSS, (ushort)OutputLineEBUSSProtocol.OutputLineEBUSSParameters.REF_CHAN, EBUSS_REF_CHAN);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)2, EBUSS_REF_CHAN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString rather than appending.
-            configString = String.Format("{0},{1}", (ushort)OutputLineEBUSSProtocol.SubBlockTypes.OUTPUTLINEEBUSS, ID);
+            configString = String.Format("{0},{1}", (ushort)10, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -371,7 +371,7 @@ namespace AlmeLia
 
             // Only REF_CHAN of this sub-block matches and yields "prefix,value". Otherwise
             // macrostring is unchanged.
-            if (subBlockNumber == (uint)OutputLineEBUSSProtocol.SubBlockTypes.OUTPUTLINEEBUSS)
+            if (subBlockNumber == (uint)10)
             {
                 if (parameterNumber == (uint)OutputLineEBUSSProtocol.OutputLineEBUSSParameters.REF_CHAN)
                 {

@@ -1049,13 +1049,13 @@ namespace AlmeLia {
 			return success;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = string.Format("{0},{1},", 2, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line is the prefix, block number 2, the parameter number and the value, e.g.
 			// "2,5,2,1,0" for ID 5 and TYPE 0. Decimals are formatted with the current culture.
@@ -1067,13 +1067,13 @@ namespace AlmeLia {
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP014OutputLineFILTER_1.FILTER_1_ENABLE_ParameterNumber, FILTER_1_ENABLE);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This replaces configString instead of appending to it.
 			configString = string.Format("{0},{1}", 2, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string parameterBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -1107,7 +1107,7 @@ namespace AlmeLia {
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 3 + 10 + 7 + 7 + 6 + 3 + 0 gives 36; Label is not counted.
 			uint maxPayloadLength = FILTER_1_TYPE_MaxParameterSize +
@@ -1121,10 +1121,10 @@ namespace AlmeLia {
 			payloadLength = string.Format("{0}", maxPayloadLength);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Each number is written into a fixed-width field of its _MaxParameterSize; the order
-			// and widths must match SetIXDEZOCommandPayload.
+			// and widths must match SetEPACommandPayload.
 			payload += C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_1_FCY, FILTER_1_FCY_MaxParameterSize, FILTER_1_FCY.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014OutputLineFILTER_1_FILTER_1_GAIN, TIMP014OutputLineFILTER_1_FILTER_1_GAIN_MaxParameterSize, TIMP014OutputLineFILTER_1_FILTER_1_GAIN.ToString().Length);
@@ -1134,7 +1134,7 @@ namespace AlmeLia {
 			payload += FILTER_1_ALL;
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int payloadIndex = 0;
 

@@ -841,10 +841,10 @@ namespace AlmeLia
         /// The default prefix is "3,&lt;ID&gt;,". For example, with ID 7 and FCY 1000.000 the FCY
         /// line reads "3,7,3,2,1000.000".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)3, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -852,7 +852,7 @@ namespace AlmeLia
         /// number (1 to 5, matching the ParameterNumber descriptors), value. ALL and Label are not
         /// written. Values use the current culture's number format.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)1, FILTER_2_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)2, FILTER_2_FCY);
@@ -861,7 +861,7 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)5, FILTER_2_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString instead of appending to it, unlike the config string
             // methods.
@@ -872,7 +872,7 @@ namespace AlmeLia
         /// Only sub-block 3 with parameter 1 to 6 assigns macrostring. Any other combination leaves
         /// the caller's string as it was.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             switch (subBlockNumber)
             {
@@ -902,7 +902,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sum of the fixed widths: 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label has no width and is
             // not part of the command payload.
@@ -914,7 +914,7 @@ namespace AlmeLia
         /// Fields are appended in parameter order, each at its MaxParameterSize width. FILTER_2_ALL
         /// is appended as it is, with no padding.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_FCY, FILTER_2_FCY_MaxParameterSize, FILTER_2_FCY.ToString().Length);
@@ -925,11 +925,11 @@ namespace AlmeLia
         }
 
         /// <summary>
-        /// Reads the fields in the same order and widths GetIXDEZOCommandPayload writes them.
+        /// Reads the fields in the same order and widths GetEPACommandPayload writes them.
         /// After the numbers, the string must still hold at least 3 characters for ALL, or
         /// Substring throws. Fields set before a throw keep their new values.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             var index = (int)0;
             // Convert.ToByte rounds and throws OverflowException for values outside 0 to 255

@@ -436,7 +436,7 @@ namespace AlmeLia
 			{
 				// The MaxParameterSize values set the field widths of the text command payload.
 				// They total 3 + 10 + 7 + 7 + 6 + 3 = 36 characters, the total that
-				// GetIXDEZOPayloadLength reports.
+				// GetEPAPayloadLength reports.
 				return 3;
 			}
 		}
@@ -1038,7 +1038,7 @@ namespace AlmeLia
 			get
 			{
 				// This is used as a length limit in characters for the FILTER_4_ALL string, not as
-				// a numeric bound. SetIXDEZOCommandPayload also reads exactly 3 characters for
+				// a numeric bound. SetEPACommandPayload also reads exactly 3 characters for
 				// that string.
 				return 3;
 			}
@@ -1696,13 +1696,13 @@ namespace AlmeLia
 		/// Gets the IXDEZO Config String.
 		/// </summary>
 		/// <param name="configString">string</param>
-		public virtual void GetIXDEZOConfigString( ref string configString )
+		public virtual void GetEPAConfigString( ref string configString )
 		{
 			// The beginning ends with a comma so the overload can append the sub block and
 			// parameter directly. Example with ID 12 and type 0: the first line is "5,12,5,1,0".
 			string configBeginning = string.Format( "{0},{1},", (ushort)5, ID );
 
-			GetIXDEZOConfigString( configBeginning, ref configString );
+			GetEPAConfigString( configBeginning, ref configString );
 		}
 		
 		/// <summary>
@@ -1710,7 +1710,7 @@ namespace AlmeLia
 		/// </summary>
 		/// <param name="configBeginning">string</param>
 		/// <param name="configString">string</param>
-		public virtual void GetIXDEZOConfigString( string configBeginning, ref string configString )
+		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
 			// Appends to configString rather than replacing it, one line per numeric field for
 			// parameters 1 to 5. FILTER_4_ALL, ID and Label are not written here.
@@ -1725,10 +1725,10 @@ namespace AlmeLia
 		/// Get only the subelement portion of the ConfigString
 		/// </summary>
 		/// <param name="configString">string</param>
-		public virtual void GetIXDEZOGroupConfigString( ref string configString )
+		public virtual void GetEPAGroupConfigString( ref string configString )
 		{
 			// Replaces configString entirely. Unlike the beginning built in
-			// GetIXDEZOConfigString, it has no trailing comma.
+			// GetEPAConfigString, it has no trailing comma.
 			configString = string.Format( "{0},{1}", (ushort)5, ID );
 		}
 		
@@ -1739,7 +1739,7 @@ namespace AlmeLia
 		/// <param name="subBlockNumber">uint</param>
 		/// <param name="parameterNumber">uint</param>
 		/// <param name="macrostring">string</param>
-		public virtual void GetIXDEZOMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )
+		public virtual void GetEPAMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )
 		{
 			// Any other sub block or parameter number leaves macrostring unchanged. Parameter 6
 			// gives the FILTER_4_ALL text; ID and Label have no parameter number here.
@@ -1773,7 +1773,7 @@ namespace AlmeLia
 		/// Gets the IXDEZO Payload Length.
 		/// </summary>
 		/// <param name="payloadLength">string</param>
-		public virtual void GetIXDEZOPayloadLength( ref string payloadLength )
+		public virtual void GetEPAPayloadLength( ref string payloadLength )
 		{
 			// The sum is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not counted.
 			uint totalLength = FILTER_4_TYPE_MaxParameterSize +
@@ -1792,10 +1792,10 @@ namespace AlmeLia
 		/// Gets the IXDEZO command payload.
 		/// </summary>
 		/// <param name="payload">string</param>
-		public virtual void GetIXDEZOCommandPayload( ref string payload )
+		public virtual void GetEPACommandPayload( ref string payload )
 		{
 			// Fields follow in a fixed order, with the widths set by the MaxParameterSize values.
-			// SetIXDEZOCommandPayload reads them back with the same widths, so the two methods
+			// SetEPACommandPayload reads them back with the same widths, so the two methods
 			// must change together.
 			payload += C1Packet.ConvertNumberToString( FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length );
 			payload += C1Packet.ConvertNumberToString( FILTER_4_FCY, FILTER_4_FCY_MaxParameterSize, FILTER_4_FCY.ToString().Length );
@@ -1811,7 +1811,7 @@ namespace AlmeLia
 		/// Sets the IXDEZO command payload.
 		/// </summary>
 		/// <param name="payload">string</param>
-		public virtual void SetIXDEZOCommandPayload( string payload )
+		public virtual void SetEPACommandPayload( string payload )
 		{
 			// No exception is caught here. A short or malformed payload throws, and fields parsed
 			// before the failure keep their new values.

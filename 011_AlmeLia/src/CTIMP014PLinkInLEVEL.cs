@@ -525,7 +525,7 @@ namespace AlmeLia
             C1Packet.SPayload tempPayload;
             // Initialised before the try, so payload is always assigned, even when false is
             // returned.
-            C1Packet.InitPayload(out payload, (ushort)C1Packet.Packet_C1_MessageType.kC1PacketMessageType_TrueImageMonoPluginPreset_MPC_AllData, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014PLinkInLEVEL, 2);
             try
             {
                 uint payloadOffset = 0;
@@ -566,7 +566,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool retval = true;
-            if (payload.Header.PayloadType == (ushort)C1Packet.Packet_C1_MessageType.kC1PacketMessageType_TrueImageMonoPluginPreset_MPC_AllData)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014PLinkInLEVEL)
             {
                 try
                 {
@@ -632,10 +632,10 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)C1Packet.ParameterNumbers.LevelGain, TIMP014PLinkInLEVEL_LEVEL_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)C1Packet.ParameterNumbers.LevelMute, TIMP014PLinkInLEVEL_LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)C1Packet.ParameterNumbers.LevelMaxGain, TIMP014PLinkInLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)C1Packet.ParameterNumbers.LevelMinGain, TIMP014PLinkInLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)1, TIMP014PLinkInLEVEL_LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)2, TIMP014PLinkInLEVEL_LEVEL_MUTE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)5, TIMP014PLinkInLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)6, TIMP014PLinkInLEVEL_LEVEL_MIN_GAIN);
         } 
 
         public virtual void GetEPAGroupConfigString(ref string configString)

@@ -296,7 +296,7 @@ namespace AlmeLia
     {
       bool payloadDataObtained = true;
 
-      C1Packet.InitPayload(out payload, ePayloadType.ePayload_Test_PLinkRef, 2);
+      C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014PLinkReference, 2);
 
       try
       {
@@ -340,7 +340,7 @@ namespace AlmeLia
       bool payloadDataSet = true;
 
       // Payloads of any other type are rejected without touching ID or Label.
-      if(payload.Header.PayloadType == (byte)ePayloadType.ePayload_Test_PLinkRef)
+      if(payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014PLinkReference)
       {
         try
         {

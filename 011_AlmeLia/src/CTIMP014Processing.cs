@@ -739,7 +739,7 @@ namespace AlmeLia
             bool returnValue = true;
             // This runs before the try so the out parameter is always assigned, even when false is
             // returned.
-            C1Packet.InitPayload(out payload, C1Packet.DataType.TIMP014_PROCESSING, C1Packet.DataCategory.OBJECT_BLOCK);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014Processing, 2);
 
             try
             {
@@ -868,7 +868,7 @@ namespace AlmeLia
         {
             bool returnValue = true;
 
-            if (payload.Header.PayloadType == (byte)C1Packet.DataType.TIMP014_PROCESSING)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014Processing)
             {
                 try
                 {

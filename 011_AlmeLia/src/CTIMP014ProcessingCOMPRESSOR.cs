@@ -972,7 +972,7 @@ namespace AlmeLia
     public virtual bool GetPayloadData(out C1Packet.SPayload payload)
     {
       bool retVal = true;
-      C1Packet.InitPayload(out payload, (UInt16)C1Packet.TPacketType.DEVICE_MODULAR_EPA_TIMP014PROCESSINGCOMPRESSOR, 2);
+      C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014ProcessingCOMPRESSOR, 2);
 
       try
       {
@@ -1071,7 +1071,7 @@ namespace AlmeLia
     {
       bool retVal = true;
       // A payload of any other type is ignored: false is returned and no field changes.
-      if (payload.Header.PayloadType == (UInt16)C1Packet.TPacketType.DEVICE_MODULAR_EPA_TIMP014PROCESSINGCOMPRESSOR)
+      if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014ProcessingCOMPRESSOR)
       {
         try
         {

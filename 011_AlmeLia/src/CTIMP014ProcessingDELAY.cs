@@ -399,17 +399,17 @@ namespace AlmeLia
             return retVal;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = String.Format("{0},{1},", /* Sub Block ID */2, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// This appends one line per parameter, enable first and then value. For example, ID 7,
         /// enable 1 and value 12.5 give "2,7,2,1,1\r\n2,7,2,2,12.5\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             /****************************** DELAY_ENABLE ***********************************/
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, /* Sub Block ID */2, /* Parameter ID */1, DELAY_ENABLE);
@@ -421,12 +421,12 @@ namespace AlmeLia
         /// <summary>
         /// Unlike the config string methods, this replaces the string instead of appending to it.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}", /* Sub Block ID */2, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string sectionPrefix = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -445,22 +445,22 @@ namespace AlmeLia
                 }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The total is 3 + 7 + 0 = 10, the combined width of the command payload fields.
             uint length = DELAY_ENABLE_MaxParameterSize + TIMP014ProcessingDELAY_DELAY_VALUE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The fields are written at the fixed widths 3 and 7. SetIXDEZOCommandPayload reads
+            // The fields are written at the fixed widths 3 and 7. SetEPACommandPayload reads
             // them back in the same order and at the same widths.
             payload += C1Packet.ConvertNumberToString(DELAY_ENABLE, DELAY_ENABLE_MaxParameterSize, DELAY_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingDELAY_DELAY_VALUE, TIMP014ProcessingDELAY_DELAY_VALUE_MaxParameterSize, TIMP014ProcessingDELAY_DELAY_VALUE.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int value_position = 0;
             // Reading advances value_position through the string, so the enable field must be read

@@ -785,36 +785,36 @@ namespace AlmeLia
         /// Fills in the configstring for this protocol block object.
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = String.Format("{0},{1},", (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// Fills in the configstring for this protocol block object.
         /// </summary>
         /// <param name="configBeginning"></param>        /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // This appends five CRLF-terminated lines, one each for type, frequency, gain,
             // bandwidth and enable. ALL, ID and Label are not written. Decimals print with their
             // stored scale using current-culture formatting, so the default frequency appears as
             // 1000.000.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_TYPE, FILTER_11_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_FCY, FILTER_11_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_GAIN, FILTER_11_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_BW, FILTER_11_BW);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_ENABLE, FILTER_11_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)1, FILTER_11_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)2, FILTER_11_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)3, FILTER_11_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)4, FILTER_11_BW);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)5, FILTER_11_ENABLE);
         }
 
         /// <summary>
         /// Gets the block portion of the IXDEZOConfigString for this protocol block object.
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            // This assigns rather than appends, unlike GetIXDEZOConfigString, so any earlier
+            // This assigns rather than appends, unlike GetEPAConfigString, so any earlier
             // content of configString is lost.
             configString = String.Format("{0},{1}", (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, this.ID);
         }
@@ -825,7 +825,7 @@ namespace AlmeLia
         /// <param name="subBlockNumber"></param>
         /// <param name="parameterNumber"></param>
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // A block number other than BLOCK_14_PEQ_FILTERS, or a parameter number not listed
             // below, leaves macrostring unchanged.
@@ -833,22 +833,22 @@ namespace AlmeLia
             {
             switch((Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers)parameterNumber)
             {
-            case Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_TYPE:
+            case 1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_TYPE);
                 break;
-            case Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_FCY:
+            case 2:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_FCY);
                 break;
-            case Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_GAIN:
+            case 3:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_GAIN);
                 break;
-            case Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_BW:
+            case 4:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_BW);
                 break;
-            case Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_ENABLE:
+            case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_ENABLE);
                 break;
-            case Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers.FILTER_11_ALL:
+            case 6:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_ALL);
                 break;
                 }
@@ -859,7 +859,7 @@ namespace AlmeLia
         /// Fills in the IXDEZO Payload Length
         /// <param name="payloadLength"></param>
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint numbytes = 0;
 
@@ -881,7 +881,7 @@ namespace AlmeLia
         /// Fills in the IXDEZO Command Payload
         /// <param name="payload"></param>
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload (ref string payload)
+        public virtual void GetEPACommandPayload (ref string payload)
         {
             // Fields are appended in a fixed order, with widths taken from the MaxParameterSize
             // values: 3 for type, 10 for frequency, 7 for gain, 7 for bandwidth and 6 for enable.
@@ -891,7 +891,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_11_BW, CTIMP014ProcessingFILTER_11.FILTER_11_BW_MaxParameterSize, FILTER_11_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_11_ENABLE, CTIMP014ProcessingFILTER_11.FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
             // ALL is appended as it is, not padded to FILTER_11_ALL_MaxParameterSize. A shorter
-            // value makes the text shorter than the length GetIXDEZOPayloadLength reports.
+            // value makes the text shorter than the length GetEPAPayloadLength reports.
             payload += FILTER_11_ALL;
         }
 
@@ -899,10 +899,10 @@ namespace AlmeLia
         /// Fills in the object using the IXDEZO Command Payload string
         /// <param name="payload"></param>
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload (string payload)
+        public virtual void SetEPACommandPayload (string payload)
         {
             // Each ConvertStringToNumber call moves index past its field. Fields must therefore be
-            // read in the order GetIXDEZOCommandPayload writes them: type, frequency, gain,
+            // read in the order GetEPACommandPayload writes them: type, frequency, gain,
             // bandwidth, enable, then the 3-character ALL text.
             int index = 0;
             // Convert.ToByte rounds to nearest with ties to even, so 2.5 becomes 2. It throws

@@ -184,7 +184,7 @@ namespace AlmeLia
                 string newvalue = value;
                 // A null string or one longer than 3 characters is rejected and the stored value
                 // is kept. The limit of 3 matches FILTER_12_ALL_Max and the 3 characters read back
-                // in SetIXDEZOCommandPayload.
+                // in SetEPACommandPayload.
                 if( IsValidFILTER_12_ALL( newvalue ) ) {
                     _TIMP014ProcessingFILTER_12.FILTER_12_ALL = newvalue;
                     OnPropertyChanged( "FILTER_12_ALL" );
@@ -312,7 +312,7 @@ namespace AlmeLia
         public static uint FILTER_12_TYPE_MaxParameterSize
         {
             // This is the width of this field in the command payload and in the length sum of
-            // GetIXDEZOPayloadLength.
+            // GetEPAPayloadLength.
             get { return 3; }
         }  
 
@@ -755,7 +755,7 @@ namespace AlmeLia
         /// </summary>
         public static uint FILTER_12_ALL_MaxParameterSize
         {
-            // This width of 3 is also the number of characters SetIXDEZOCommandPayload reads for
+            // This width of 3 is also the number of characters SetEPACommandPayload reads for
             // this field.
             get { return 3; }
         }  
@@ -1196,12 +1196,12 @@ namespace AlmeLia
         /// specific TIMP014 record in ascending parameter order.
         /// </summary>
         /// <param name="configString">Contains the resulting config string.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is sub-block 15 followed by the record ID and a trailing comma, so the
             // overload can append the next field directly.
             string configBeginning = string.Format("{0},{1},", (UInt16)15, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -1209,7 +1209,7 @@ namespace AlmeLia
         /// specific TIMP014 record in ascending parameter order.
         /// </summary>
         /// <param name="configString">Contains the resulting config string.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the prefix, sub-block 15, the parameter number and the value. For
             // example, with ID 3 the FCY line is "15,3,15,2,1000.000". A decimal keeps its scale,
@@ -1227,7 +1227,7 @@ namespace AlmeLia
         /// Gets a string that contains the IXDEZO config string for making groups of records.
         /// </summary>
         /// <param name="configString">Contains the resulting config string.</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config prefix, this has no trailing comma, and it replaces the string
             // instead of appending to it.
@@ -1239,7 +1239,7 @@ namespace AlmeLia
         /// specific TIMP014 FILTER_12.
         /// </summary>
         /// <param name="macrostring">Contains the resulting macro string.</param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Requests for other sub-blocks and unknown parameter numbers leave macrostring
             // unchanged.
@@ -1262,7 +1262,7 @@ namespace AlmeLia
         /// Calculates the total payload length for the Command packet of IXDEZO.
         /// </summary>
         /// <param name="payloadLength">Contains the resulting payload length string.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint totalLength;
             // The total is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label has no entry here and is not
@@ -1281,10 +1281,10 @@ namespace AlmeLia
         /// Builds an IXDEZO Command Payload string with the current record.
         /// </summary>
         /// <param name="payload">Contains the resulting payload string.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The field order is TYPE, FCY, GAIN, BW, ENABLE, ALL. It must match
-            // SetIXDEZOCommandPayload and the ParameterNumber order.
+            // SetEPACommandPayload and the ParameterNumber order.
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_12_TYPE, FILTER_12_TYPE_MaxParameterSize, FILTER_12_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_12_FCY, FILTER_12_FCY_MaxParameterSize, FILTER_12_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_12_GAIN, FILTER_12_GAIN_MaxParameterSize, FILTER_12_GAIN.ToString().Length);
@@ -1298,10 +1298,10 @@ namespace AlmeLia
         /// Extracts the received info from an IXDEZO Command Payload string and loads the current record.
         /// </summary>
         /// <param name="payload">Contains the payload string.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int currentIndex = 0;
-            // The fields are read in the same order as GetIXDEZOCommandPayload writes them,
+            // The fields are read in the same order as GetEPACommandPayload writes them,
             // using the same MaxParameterSize widths, so order and sizes must stay in step.
             // Convert.ToByte throws for values outside 0..255 before the setter can clamp.
             FILTER_12_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref currentIndex, FILTER_12_TYPE_MaxParameterSize));

@@ -924,11 +924,11 @@ namespace AlmeLia
             // Writes one CRLF-terminated line per parameter: prefix, sub-block, parameter number,
             // value. FILTER_13_ALL is not written. Decimals print with their scale and the current
             // culture's format, so the default frequency shows as 1000.000 with a point separator.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)FILT13_Parameters.FILTER_13_TYPE, FILTER_13_TYPE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)FILT13_Parameters.FILTER_13_FCY, FILTER_13_FCY);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)FILT13_Parameters.FILTER_13_GAIN, FILTER_13_GAIN);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)FILT13_Parameters.FILTER_13_BW, FILTER_13_BW);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)FILT13_Parameters.FILTER_13_ENABLE, FILTER_13_ENABLE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)1, FILTER_13_TYPE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)2, FILTER_13_FCY);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)3, FILTER_13_GAIN);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)4, FILTER_13_BW);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)5, FILTER_13_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -947,22 +947,22 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case (uint)FILT13_Parameters.FILTER_13_TYPE:
+                    case (uint)1:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_13_TYPE);
                         break;
-                    case (uint)FILT13_Parameters.FILTER_13_FCY:
+                    case (uint)2:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_13_FCY);
                         break;
-                    case (uint)FILT13_Parameters.FILTER_13_GAIN:
+                    case (uint)3:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_13_GAIN);
                         break;
-                    case (uint)FILT13_Parameters.FILTER_13_BW:
+                    case (uint)4:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_13_BW);
                         break;
-                    case (uint)FILT13_Parameters.FILTER_13_ENABLE:
+                    case (uint)5:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_13_ENABLE);
                         break;
-                    case (uint)FILT13_Parameters.FILTER_13_ALL:
+                    case (uint)6:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_13_ALL);
                         break;
                 }

@@ -588,15 +588,15 @@ namespace AlmeLia
             return retVal;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is sub-block 18 followed by the ID. With ID 5 and type 0, the first line
             // reads "18,5,18,1,0".
             string strConfigObjectStart = String.Format("{0},{1},", (UInt16)18, ID);
-            GetIXDEZOConfigString(strConfigObjectStart, ref configString);
+            GetEPAConfigString(strConfigObjectStart, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // This writes one CRLF-terminated line per numeric parameter, numbered 1 to 5,
             // appended to whatever configString already holds. ALL and Label are not written.
@@ -607,14 +607,14 @@ namespace AlmeLia
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, (UInt16)5, FILTER_15_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString instead of appending to it, unlike the config string
             // methods.
             configString = String.Format("{0},{1}", (UInt16)18, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Only sub-block 18 with parameter numbers 1 to 6 produces output. Anything else
             // leaves macrostring unchanged.
@@ -644,7 +644,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The total is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36 characters. The ID contributes nothing
             // and Label is not counted.
@@ -653,21 +653,21 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", commandLength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each number is written into a field of its MaxParameterSize width, in the order
-            // SetIXDEZOCommandPayload reads them back.
+            // SetEPACommandPayload reads them back.
             payload = payload + C1Packet.ConvertNumberToString(FILTER_15_TYPE, FILTER_15_TYPE_MaxParameterSize, FILTER_15_TYPE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_15_FCY, FILTER_15_FCY_MaxParameterSize, FILTER_15_FCY.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_15_GAIN, FILTER_15_GAIN_MaxParameterSize, FILTER_15_GAIN.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_15_BW, FILTER_15_BW_MaxParameterSize, FILTER_15_BW.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_15_ENABLE, FILTER_15_ENABLE_MaxParameterSize, FILTER_15_ENABLE.ToString().Length);
-            // ALL is appended as-is without padding, while SetIXDEZOCommandPayload reads exactly
+            // ALL is appended as-is without padding, while SetEPACommandPayload reads exactly
             // 3 characters for it.
             payload = payload + FILTER_15_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int position = 0;
 

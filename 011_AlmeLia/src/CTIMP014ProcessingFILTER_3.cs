@@ -514,14 +514,14 @@ namespace AlmeLia
             return retVal;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString) // for regular additions to the Room-R config string
+        public virtual void GetEPAConfigString(ref string configString) // for regular additions to the Room-R config string
         {
             // 006 is an int literal and prints as 6, so with ID 12 the beginning is "6,12,".
             string ConfigBeginning = string.Format("{0},{1},", 006, ID);
-            GetIXDEZOConfigString(ConfigBeginning, ref configString);
+            GetEPAConfigString(ConfigBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)  // for custom additions to the Room-R config string such as a block ID or an array index
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)  // for custom additions to the Room-R config string such as a block ID or an array index
         {
             // Each line is the beginning, sub-block 6, the parameter number and the value, ending
             // in CRLF. For example, TYPE 0 with ID 12 gives 6,12,6,1,0. Only parameters 1 to 5 are
@@ -535,13 +535,13 @@ namespace AlmeLia
 
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString) // this is used to add objects or groups to the 
+        public virtual void GetEPAGroupConfigString(ref string configString) // this is used to add objects or groups to the 
         {    // configuration string based upon an object or group having common configuration properties or settings
             // This replaces configString instead of appending to it.
             configString = string.Format("{0},{1}", 006, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string TempBase = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only sub-block 6 with parameters 1 to 6 sets macrostring; any other pair leaves it
@@ -579,7 +579,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length;
             // The total is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label has no share, and the 33 fixed
@@ -594,10 +594,10 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are fixed width, in this order: TYPE 3, FCY 10, GAIN 7, BW 7 and ENABLE 6
-            // characters, followed by ALL as it stands. SetIXDEZOCommandPayload reads the same
+            // characters, followed by ALL as it stands. SetEPACommandPayload reads the same
             // widths in the same order.
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_FCY, FILTER_3_FCY_MaxParameterSize, FILTER_3_FCY.ToString().Length);
@@ -606,11 +606,11 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
             payload += FILTER_3_ALL;
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int pos = 0;
             // Parsing advances pos field by field, so the order must match
-            // GetIXDEZOCommandPayload. A parsed number outside 0..255 makes Convert.ToByte throw
+            // GetEPACommandPayload. A parsed number outside 0..255 makes Convert.ToByte throw
             // before the setter can clamp it.
             FILTER_3_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref pos, FILTER_3_TYPE_MaxParameterSize));
             FILTER_3_FCY = C1Packet.ConvertStringToNumber(payload, ref pos, FILTER_3_FCY_MaxParameterSize);

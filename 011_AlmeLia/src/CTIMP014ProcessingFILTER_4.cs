@@ -310,7 +310,7 @@ namespace AlmeLia
 		public static uint FILTER_4_TYPE_ParameterNumber { get { return 1; } } // ParameterNumber
 		/// <summary>
 		/// MaxParameterSize sets the fixed text width used by the command payload and counted in
-		/// GetIXDEZOPayloadLength.
+		/// GetEPAPayloadLength.
 		/// </summary>
 		public static uint FILTER_4_TYPE_MaxParameterSize { get { return 3; } } // MaxParameterSize
 		public static uint FILTER_4_TYPE_PropertyID { get { return 47; } } // PropertyID
@@ -379,7 +379,7 @@ namespace AlmeLia
 		public static uint FILTER_4_ALL_ParameterNumber { get { return 6; } } // ParameterNumber
 		/// <summary>
 		/// This equals the setter's 3-character limit and the width read back in
-		/// SetIXDEZOCommandPayload.
+		/// SetEPACommandPayload.
 		/// </summary>
 		public static uint FILTER_4_ALL_MaxParameterSize { get { return 3; } } // MaxParameterSize
 		public static uint FILTER_4_ALL_PropertyID { get { return 52; } } // PropertyID
@@ -607,14 +607,14 @@ namespace AlmeLia
 		}
 
 		// IXDEZOConfig: Gets the payload data in ASCII format for the microcontroller
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = (ushort)7 + "," + ID + ",";
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		// IXDEZOConfig: Gets the payload data in ASCII format for the microcontroller
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line is the prefix, then "7,paramNo,value" and CRLF. With ID 3 and the default
 			// frequency the line is "7,3,7,2,1000.000\r\n". Only parameters 1 to 5 are written;
@@ -627,7 +627,7 @@ configString += (configBeginning + (ushort)7 + "," + (ushort)5 + "," + FILTER_4_
 			}
 		
 		// IXDEZOConfig: Gets the payload data in ASCII format for the microcontroller
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This overwrites configString instead of appending to it. For ID 3 the result is
 			// "7,3".
@@ -635,7 +635,7 @@ configString += (configBeginning + (ushort)7 + "," + (ushort)5 + "," + FILTER_4_
 		}
 		
 		// IXDEZOConfig: Gets the payload data in ASCII format for the microcontroller
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string configBeginning = prefix + "," + subBlockNumber + "," + parameterNumber + ",";
 			// Only sub-block 7 with parameters 1 to 6 produces output, in the form "prefix,value".
@@ -674,7 +674,7 @@ configString += (configBeginning + (ushort)7 + "," + (ushort)5 + "," + FILTER_4_
 		}
 
 		// IXDEZOConfig: Gets the payload data in ASCII format for the microcontroller
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
             // Sum of the fixed text widths: 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. ID adds 0 and Label
             // is not counted.
@@ -689,11 +689,11 @@ configString += (configBeginning + (ushort)7 + "," + (ushort)5 + "," + FILTER_4_
 		}
 		
 		// IXDEZOConfig: Gets the payload data in ASCII format for the microcontroller
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			
 			// Fields are written in a fixed order with widths 3, 10, 7, 7 and 6 from the
-			// MaxParameterSize properties. SetIXDEZOCommandPayload reads them back in the same
+			// MaxParameterSize properties. SetEPACommandPayload reads them back in the same
 			// order with the same widths, so both lists must change together.
 			payload += C1Packet.ConvertNumberToString(FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
 		
@@ -709,7 +709,7 @@ configString += (configBeginning + (ushort)7 + "," + (ushort)5 + "," + FILTER_4_
 		}
 		
 		// IXDEZOConfig: Gets the payload data in ASCII format for the microcontroller
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int startIndex = 0;
 			

@@ -335,7 +335,7 @@ namespace AlmeLia
         {
             // For the string fields, Min and Max are length limits in characters. This 3 also
             // equals FILTER_5_ALL_MaxParameterSize, the width read back by
-            // SetIXDEZOCommandPayload.
+            // SetEPACommandPayload.
             get{ return 3; }
         }
         //Min value override
@@ -880,13 +880,13 @@ namespace AlmeLia
             return (rc);
         }
         //get IXDEZO CONFIG string
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (UInt16)8, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         //get IXDEZO CONFIG string
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 1, FILTER_5_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 2, FILTER_5_FCY);
@@ -895,14 +895,14 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 5, FILTER_5_ENABLE);
         }
         //get IXDEZO GROUP CONFIG string
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string methods, this replaces configString instead of appending to
             // it.
             configString = string.Format("{0},{1}", (UInt16)8, ID);
         }
         //get IXDEZO macro string
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only sub-block 8 with parameters 1 to 6 produces text. Any other combination leaves
@@ -949,14 +949,14 @@ namespace AlmeLia
             }
         }
         //get IXDEZO PAYLOADLENGTH string
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. ID adds nothing and Label is not counted.
             uint len = FILTER_5_TYPE_MaxParameterSize + FILTER_5_FCY_MaxParameterSize + FILTER_5_GAIN_MaxParameterSize + FILTER_5_BW_MaxParameterSize + FILTER_5_ENABLE_MaxParameterSize + FILTER_5_ALL_MaxParameterSize   + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", len);
         }
         //get IXDEZO COMMAND PAYLOAD string
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each number gets a field of its MaxParameterSize width (3, 10, 7, 7, 6). The third
             // argument is the length of its default text form.
@@ -969,10 +969,10 @@ namespace AlmeLia
             payload += FILTER_5_ALL;
         }
         //set IXDEZO COMMAND PAYLOAD string
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
-            // Fields must be read in the same order and widths that GetIXDEZOCommandPayload
+            // Fields must be read in the same order and widths that GetEPACommandPayload
             // writes them. Convert.ToByte rounds and throws OverflowException outside 0..255.
             // In-range values above the maximum are then clipped by the setter.
             FILTER_5_TYPE = Convert.ToByte(AlmeLia.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_5_TYPE_MaxParameterSize));

@@ -1117,13 +1117,13 @@ namespace AlmeLia
 		#endregion Payload Handling Methods (For Communication over a raw interface or saving to a file)
 
 		#region IXDEZO Interface Methods
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = string.Format("{0},{1},", 9, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 1, FILTER_6_TYPE.ToString());
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 2, FILTER_6_FCY.ToString());
@@ -1132,13 +1132,13 @@ namespace AlmeLia
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 5, FILTER_6_ENABLE.ToString());
 		}
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This assigns rather than appends, so it replaces whatever configString held.
 			configString = string.Format("{0},{1}", 9, ID);
 		}
 		
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			// Any other sub-block, or a parameter number outside 1 to 6, leaves macrostring
 			// unchanged. The numbers match the FILTER_6_*_ParameterNumber properties.
@@ -1168,7 +1168,7 @@ namespace AlmeLia
 			}
 		}
 		
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label takes no part in this length.
 			UInt32 payloadLengthBinary = (FILTER_6_TYPE_MaxParameterSize + FILTER_6_FCY_MaxParameterSize + 
@@ -1178,10 +1178,10 @@ namespace AlmeLia
 			payloadLength = String.Format("{0}", payloadLengthBinary);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Fields are concatenated in parameter order, with widths taken from the
-			// MaxParameterSize values. SetIXDEZOCommandPayload reads them back in the same order
+			// MaxParameterSize values. SetEPACommandPayload reads them back in the same order
 			// and widths, so both must change together.
 			payload += C1Packet.ConvertNumberToString(FILTER_6_TYPE, FILTER_6_TYPE_MaxParameterSize, FILTER_6_TYPE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_6_FCY, FILTER_6_FCY_MaxParameterSize, FILTER_6_FCY.ToString().Length);
@@ -1191,7 +1191,7 @@ namespace AlmeLia
 			payload += FILTER_6_ALL;
 		}
 		
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
 		{
 			int position = 0;
 			// Convert.ToByte rounds the number and throws OverflowException outside 0 to 255. A

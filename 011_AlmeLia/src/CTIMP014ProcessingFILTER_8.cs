@@ -459,17 +459,17 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
     /// Produces one line per parameter, such as "11,0,11,1,0\r\n" for TYPE with ID 0. It covers
     /// parameters 1 to 5 only; FILTER_8_ALL is not written.
     /// </summary>
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
         string configBeginning = string.Format("{0},{1},", 11, ID);
-        GetIXDEZOConfigString(configBeginning, ref configString);
+        GetEPAConfigString(configBeginning, ref configString);
     }
 
     /// <summary>
     /// Lines are appended to configString, so the caller decides whether to start from an empty
     /// string.
     /// </summary>
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 1, FILTER_8_TYPE);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 2, FILTER_8_FCY);
@@ -482,7 +482,7 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
     /// Create the group config string without subBlockNumber/ParameterNumber/Value
     /// </summary>
     /// <param name="configString"></param>
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
         // Unlike the config string, this overwrites configString.
         configString = string.Format("{0},{1}", 11, ID);
@@ -497,7 +497,7 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
     /// <param name="subBlockNumber"></param>
     /// <param name="parameterNumber"></param>
     /// <param name="macrostring"></param>
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
         // Only sub-block 11 and parameters 1 to 6 produce output. Any other combination leaves
         // macrostring unchanged.
@@ -515,7 +515,7 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
         }
      }
 
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
         // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. ID adds nothing and Label is not counted.
         uint payloadLengthValue = FILTER_8_TYPE_MaxParameterSize + FILTER_8_FCY_MaxParameterSize + FILTER_8_GAIN_MaxParameterSize + FILTER_8_BW_MaxParameterSize + FILTER_8_ENABLE_MaxParameterSize + FILTER_8_ALL_MaxParameterSize + ID_MaxParameterSize;
@@ -526,7 +526,7 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
     /// Parameters are appended in parameter-number order, each sized by its MaxParameterSize.
     /// FILTER_8_ALL is appended as it stands.
     /// </summary>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
         payload += C1Packet.ConvertNumberToString(FILTER_8_TYPE, FILTER_8_TYPE_MaxParameterSize, FILTER_8_TYPE.ToString().Length);
         payload += C1Packet.ConvertNumberToString(FILTER_8_FCY, FILTER_8_FCY_MaxParameterSize, FILTER_8_FCY.ToString().Length);
@@ -537,10 +537,10 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
     }
 
     /// <summary>
-    /// Must read fields in the same order and with the same sizes GetIXDEZOCommandPayload writes
+    /// Must read fields in the same order and with the same sizes GetEPACommandPayload writes
     /// them.
     /// </summary>
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
         int i = 0;
         // Convert.ToByte rounds the number and throws OverflowException outside 0 to 255. Nothing

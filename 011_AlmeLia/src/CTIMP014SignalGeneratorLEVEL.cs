@@ -710,13 +710,13 @@ namespace AlmeLia
         }
         
         
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (UInt16)1, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {            
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, LEVEL_FCY);
@@ -724,14 +724,14 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)4, TIMP014SignalGeneratorLEVEL_LEVEL_GAIN);
         }
         
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string methods, this replaces configString instead of appending to
             // it.
             configString = string.Format("{0},{1}", (UInt16)1, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {            
             // Only sub-block 1 with parameter numbers 1 to 4 produces output, and those numbers
             // match the *_ParameterNumber properties. Any other pair leaves macrostring unchanged.
@@ -755,14 +755,14 @@ namespace AlmeLia
         	}                        
         }
         
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // This is the sum of the field widths used by the command payload: 3 + 10 + 3 + 7 + 0
             // = 23. The label has no width and is not part of the command payload.
             uint payloadSize = (UInt32)(LEVEL_TYPE_MaxParameterSize + LEVEL_FCY_MaxParameterSize + LEVEL_ENABLE_MaxParameterSize + TIMP014SignalGeneratorLEVEL_LEVEL_GAIN_MaxParameterSize + ID_MaxParameterSize);
             payloadLength = string.Format("{0}", payloadSize);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {            
             // Fields are appended in parameter order 1 to 4, each using the width from its
             // *_MaxParameterSize property.
@@ -772,12 +772,12 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(TIMP014SignalGeneratorLEVEL_LEVEL_GAIN, TIMP014SignalGeneratorLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014SignalGeneratorLEVEL_LEVEL_GAIN.ToString().Length);
         }
         
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             
             // Fields are read in the same order and with the same widths that
-            // GetIXDEZOCommandPayload writes them. Changing one side breaks the other.
+            // GetEPACommandPayload writes them. Changing one side breaks the other.
             LEVEL_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, LEVEL_TYPE_MaxParameterSize));
             // Convert.ToUInt16 throws OverflowException before the setter can clamp. For example,
             // 70000 throws, while 30000 is clamped to 24000.

@@ -269,7 +269,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool result = true;
-            C1Packet.InitPayload(out payload, C1PayloadTypes.VideoInputInfo, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014USBTx, 2);
             try
             {
                 C1Packet.SPayload payloadLabel = C1Packet.CreateStringPayload(_TIMP014USBTx.Label, 0);    
@@ -310,7 +310,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool result = true;
-            if (payload.Header.PayloadType == C1PayloadTypes.VideoInputInfo)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014USBTx)
             {
                 try
                 {

@@ -420,7 +420,7 @@ namespace AlmeLia
 
         /// <summary>
         /// The ParameterNumber values 1 through 15 are the parameter numbers written into
-        /// GetIXDEZOConfigString lines and matched in GetIXDEZOMacroString. Renumbering one
+        /// GetEPAConfigString lines and matched in GetEPAMacroString. Renumbering one
         /// means changing all three places.
         /// </summary>
         public static uint KEY_KEY_CALL_ParameterNumber {
@@ -498,7 +498,7 @@ namespace AlmeLia
         /// <summary>
         /// The MaxParameterSize values are passed as the width argument to
         /// C1Packet.ConvertNumberToString and ConvertStringToNumber, and summed by
-        /// GetIXDEZOPayloadLength.
+        /// GetEPAPayloadLength.
         /// </summary>
         public static uint KEY_KEY_REJECT_MaxParameterSize {
             get {
@@ -1839,16 +1839,16 @@ namespace AlmeLia
         /// Appends one line per parameter, each starting with "1,&lt;ID&gt;,". For example, ID 7
         /// and KEY_KEY_REJECT 3 give the line "1,7,1,2,3\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString) {
+        public virtual void GetEPAConfigString(ref string configString) {
             string configBeginning = string.Format ("{0},{1},", (ushort)1, ID);
-            GetIXDEZOConfigString (configBeginning, ref configString);
+            GetEPAConfigString (configBeginning, ref configString);
         }
 
         /// <summary>
         /// Appends to configString and never clears it. ID and Label get no line of their own.
         /// String values are inserted verbatim between the commas.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) {
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
            // Line format: configBeginning, sub-block 1, then the ParameterNumber of the field,
            // then its value, ending in CRLF.
            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1,KEY_KEY_CALL);
@@ -1868,7 +1868,7 @@ namespace AlmeLia
            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)15,KEY_KEY_PLAY_RINGTONE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+        public virtual void GetEPAGroupConfigString(ref string configString) {
             // Overwrites configString instead of appending. For ID 7 the result is "1,7".
             configString = string.Format("{0},{1}", (ushort)1, ID);
         }
@@ -1878,7 +1878,7 @@ namespace AlmeLia
         /// "prefix,value". For example, prefix "P" with KEY_KEY_FORWARD 2 gives "P,2". Any other
         /// combination leaves macrostring as it was.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
 
             string configBeginning = string.Format ("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -1910,7 +1910,7 @@ namespace AlmeLia
         /// Sums the MaxParameterSize values of every field except Label. All of them are 0, so the
         /// result is currently "0".
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+        public virtual void GetEPAPayloadLength(ref string payloadLength) {
             uint length = KEY_KEY_CALL_MaxParameterSize 
                      + KEY_KEY_REJECT_MaxParameterSize 
                      + KEY_KEY_HOLD_MaxParameterSize 
@@ -1935,7 +1935,7 @@ namespace AlmeLia
         /// Appends the fields in ParameterNumber order with no separators. String fields are added
         /// verbatim, and numbers go through ConvertNumberToString.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload) {
+        public virtual void GetEPACommandPayload(ref string payload) {
             payload += KEY_KEY_CALL;
             // The last argument is the decimal digit count of the value itself, for example 1 for
             // 3.
@@ -1957,10 +1957,10 @@ namespace AlmeLia
 
         /// <summary>
         /// Reads only the six byte fields, in the order they appear among the numbers in
-        /// GetIXDEZOCommandPayload. The string fields are not read. Each ConvertStringToNumber
+        /// GetEPACommandPayload. The string fields are not read. Each ConvertStringToNumber
         /// call advances index.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload) {
+        public virtual void SetEPACommandPayload(string payload) {
             int index = 0;
             // Convert.ToByte throws OverflowException for a number outside 0..255. Nothing here
             // catches it, and fields assigned before the failure keep their new values. In-range

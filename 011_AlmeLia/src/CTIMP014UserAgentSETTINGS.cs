@@ -500,7 +500,7 @@ namespace AlmeLia
 		{
 			bool retVal = true;
 			
-			C1Packet.InitPayload(out payload, (ushort)PayloadType.PAYLOADTYPE_TIMP014UserAgentSETTINGS, 2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP014UserAgentSETTINGS, 2);
 
 			try
 			{
@@ -576,7 +576,7 @@ namespace AlmeLia
 		{
 			bool retVal = true;
 			// A payload of any other type returns false without touching any field.
-			if(payload.Header.PayloadType == (ushort)PayloadType.PAYLOADTYPE_TIMP014UserAgentSETTINGS)
+			if(payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP014UserAgentSETTINGS)
 			{
 				try
 				{
@@ -669,13 +669,13 @@ namespace AlmeLia
 			// Every line ends with CRLF and the value is written as the property returns it. The
 			// seven lines always follow parameter order 1 to 7, and ID and Label are not written
 			// as lines of their own.
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)EPAPropertyID.PID_UserAgentSettings_UA_ENABLE},{SETTINGS_UA_ENABLE}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)EPAPropertyID.PID_UserAgentSettings_USERNAME},{SETTINGS_USERNAME}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)EPAPropertyID.PID_UserAgentSettings_PASSWORD},{SETTINGS_PASSWORD}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)EPAPropertyID.PID_UserAgentSettings_SEC_USERNAME},{SETTINGS_SEC_USERNAME}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)EPAPropertyID.PID_UserAgentSettings_SEC_PASSWORD},{SETTINGS_SEC_PASSWORD}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)EPAPropertyID.PID_UserAgentSettings_DISPLAY_NAME},{SETTINGS_DISPLAY_NAME}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)EPAPropertyID.PID_UserAgentSettings_ACTIVE_RINGTONE},{SETTINGS_ACTIVE_RINGTONE}\r\n";
+			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)1},{SETTINGS_UA_ENABLE}\r\n";
+			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)2},{SETTINGS_USERNAME}\r\n";
+			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)3},{SETTINGS_PASSWORD}\r\n";
+			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)4},{SETTINGS_SEC_USERNAME}\r\n";
+			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)5},{SETTINGS_SEC_PASSWORD}\r\n";
+			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)6},{SETTINGS_DISPLAY_NAME}\r\n";
+			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)7},{SETTINGS_ACTIVE_RINGTONE}\r\n";
 		}
 
 		////////////////////////////////////////////////////////////////////////////

@@ -674,13 +674,13 @@ namespace AlmeLia
 			return result;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = String.Format("{0},{1},", 1, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line is the prefix, then sub-block 1, the parameter number and the value. With
 			// ID 7 and a gain of -3.5 the line is "1,7,1,1,-3.5\r\n". Values are formatted with
@@ -688,18 +688,18 @@ namespace AlmeLia
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
 			// Parameter numbers 1, 2, 5 and 6 match the _ParameterNumber properties and the cases
-			// in GetIXDEZOMacroString.
+			// in GetEPAMacroString.
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP014VoIPRxLEVEL_LEVEL_MAX_GAIN);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP014VoIPRxLEVEL_LEVEL_MIN_GAIN);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This overwrites configString, whereas the config string methods append to it.
 			configString = String.Format("{0},{1}", 1, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string commandParam = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			
@@ -727,20 +727,20 @@ namespace AlmeLia
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// The sum is 7 + 3 + 6 + 6 + 0 = 22, which matches the widths written by
-			// GetIXDEZOCommandPayload.
+			// GetEPACommandPayload.
 			UInt32 length = LEVEL_GAIN_MaxParameterSize + LEVEL_MUTE_MaxParameterSize + TIMP014VoIPRxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + TIMP014VoIPRxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = String.Format("{0}", length);
 		}
 		
 		/// <summary>
 		/// Fields are appended in the order gain, mute, max gain, min gain, using widths 7, 3, 6
-		/// and 6. SetIXDEZOCommandPayload reads them back in the same order, so the two methods
+		/// and 6. SetEPACommandPayload reads them back in the same order, so the two methods
 		/// must change together.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload = payload + C1Packet.ConvertNumberToString(LEVEL_GAIN, LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
@@ -748,7 +748,7 @@ namespace AlmeLia
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014VoIPRxLEVEL_LEVEL_MIN_GAIN, TIMP014VoIPRxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014VoIPRxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int startIndex = 0;
 			// startIndex advances through the string as each fixed-width field is read.

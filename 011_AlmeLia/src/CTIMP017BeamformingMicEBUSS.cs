@@ -353,16 +353,16 @@ namespace AlmeLia
       return ( returnValue ) ;
       }
     //========================================
-    public virtual void GetIXDEZOConfigString ( ref string configString )
+    public virtual void GetEPAConfigString ( ref string configString )
       {
       string configBeginning = string.Format ( "{0},{1}," , (ushort)15 , ID ) ;
 
-      GetIXDEZOConfigString ( configBeginning , ref configString ) ;
+      GetEPAConfigString ( configBeginning , ref configString ) ;
 
       return ;
       }
 
-    public virtual void GetIXDEZOConfigString ( string configBeginning , ref string configString )
+    public virtual void GetEPAConfigString ( string configBeginning , ref string configString )
       {
       // Appends rather than replaces, so a caller can build several lines in one string. Sub-block
       // 15 and parameter 1 match EBUSS_CHAN_ParameterNumber. With ID 7 and channel 12 the full
@@ -373,13 +373,13 @@ namespace AlmeLia
       }
 
     //========================================
-    public virtual void GetIXDEZOGroupConfigString ( ref string configString )
+    public virtual void GetEPAGroupConfigString ( ref string configString )
       {
       // Replaces configString instead of appending to it.
       configString = string.Format ( "{0},{1}" , (ushort)15 , ID ) ;
       }
     //========================================
-    public virtual void GetIXDEZOMacroString ( string prefix , uint subBlockNumber , uint parameterNumber , ref string macrostring )
+    public virtual void GetEPAMacroString ( string prefix , uint subBlockNumber , uint parameterNumber , ref string macrostring )
       {
       // Only sub-block 15, parameter 1 is handled. For any other pair macrostring is left
       // unchanged. With prefix "P" and channel 12 the result is "P,12".
@@ -393,7 +393,7 @@ namespace AlmeLia
       }
 
     //========================================
-    public virtual void GetIXDEZOPayloadLength ( ref string payloadLength )
+    public virtual void GetEPAPayloadLength ( ref string payloadLength )
       {
       // ID_MaxParameterSize is 0, so only the channel counts. The result is "5".
       uint length = ( EBUSS_CHAN_MaxParameterSize
@@ -405,7 +405,7 @@ namespace AlmeLia
       return ;
       }
     //========================================
-    public virtual void GetIXDEZOCommandPayload ( ref string payload )
+    public virtual void GetEPACommandPayload ( ref string payload )
       {
       // Written in a field of EBUSS_CHAN_MaxParameterSize (5) and passed the channel's digit
       // count, for example 2 for channel 12.
@@ -414,10 +414,10 @@ namespace AlmeLia
       return ;
       }
 
-    public virtual void SetIXDEZOCommandPayload ( string payload)
+    public virtual void SetEPACommandPayload ( string payload)
       {
       int startIndex=0;
-      // Read with the same field size of 5 that GetIXDEZOCommandPayload writes. Results above
+      // Read with the same field size of 5 that GetEPACommandPayload writes. Results above
       // 65535 make Convert.ToUInt16 throw. Smaller results are clamped to 999 by the setter.
       EBUSS_CHAN = Convert.ToUInt16 ( C1Packet.ConvertStringToNumber ( payload , ref startIndex , EBUSS_CHAN_MaxParameterSize )) ;
 

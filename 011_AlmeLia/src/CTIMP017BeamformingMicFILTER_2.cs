@@ -1001,18 +1001,18 @@ namespace AlmeLia
 			}
 			return result;
 		}
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// With ID 7 and type 3, the first line is "11,7,11,1,3\r\n": the sub-block 11, the ID,
 			// then the sub-block again, the parameter number and the value.
 			string configBeginning = string.Format("{0},{1},", 11, this.ID);
-			this.GetIXDEZOConfigString(configBeginning, ref configString);
+			this.GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
 		/// Appends only parameters 1 to 5; ALL, ID and Label are not written. The text is added to
 		/// whatever configString already holds.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
 			{
@@ -1053,7 +1053,7 @@ namespace AlmeLia
 		/// <summary>
 		/// Replaces configString rather than appending to it.
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", 11, this.ID);
 		}
@@ -1061,7 +1061,7 @@ namespace AlmeLia
 		/// Only sub-block 11 with parameters 1 to 6 sets macrostring, as the prefix, a comma and
 		/// the value. Any other combination leaves macrostring unchanged.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string text = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			if (subBlockNumber == 11u)
@@ -1089,17 +1089,17 @@ namespace AlmeLia
 				}
 			}
 		}
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36, which matches the field widths of the command
 			// payload.
 			uint num = CTIMP017BeamformingMicFILTER_2.FILTER_2_TYPE_MaxParameterSize + CTIMP017BeamformingMicFILTER_2.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY_MaxParameterSize + CTIMP017BeamformingMicFILTER_2.TIMP017BeamformingMicFILTER_2_FILTER_2_GAIN_MaxParameterSize + CTIMP017BeamformingMicFILTER_2.FILTER_2_BW_MaxParameterSize + CTIMP017BeamformingMicFILTER_2.FILTER_2_ENABLE_MaxParameterSize + CTIMP017BeamformingMicFILTER_2.FILTER_2_ALL_MaxParameterSize + CTIMP017BeamformingMicFILTER_2.ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", num);
 		}
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Each number fills a field whose width is its MaxParameterSize (3, 10, 7, 7, 6), and
-			// the ALL text follows. SetIXDEZOCommandPayload reads with the same widths and
+			// the ALL text follows. SetEPACommandPayload reads with the same widths and
 			// order, so changing either alters the format on both sides.
 			payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_2_TYPE, CTIMP017BeamformingMicFILTER_2.FILTER_2_TYPE_MaxParameterSize, this.FILTER_2_TYPE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY, CTIMP017BeamformingMicFILTER_2.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY_MaxParameterSize, this.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY.ToString().Length);
@@ -1108,10 +1108,10 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_2_ENABLE, CTIMP017BeamformingMicFILTER_2.FILTER_2_ENABLE_MaxParameterSize, this.FILTER_2_ENABLE.ToString().Length);
 			payload += this.FILTER_2_ALL;
 		}
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int num = 0;
-			// Fields are read in the order and widths that GetIXDEZOCommandPayload writes them.
+			// Fields are read in the order and widths that GetEPACommandPayload writes them.
 			// num carries the position from one read to the next.
 			this.FILTER_2_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref num, CTIMP017BeamformingMicFILTER_2.FILTER_2_TYPE_MaxParameterSize));
 			this.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY = C1Packet.ConvertStringToNumber(payload, ref num, CTIMP017BeamformingMicFILTER_2.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY_MaxParameterSize);

@@ -1029,7 +1029,7 @@ namespace AlmeLia
 			return(result);
 		}
 
-		public virtual void GetIXDEZOConfigString(
+		public virtual void GetEPAConfigString(
 			ref string configString)
 		{
 			// The default prefix is "13,<ID>,", so every config line for this block starts with
@@ -1037,10 +1037,10 @@ namespace AlmeLia
 			string configBeginning = string.Format("{0},{1},",
 				(ushort)13,
 				this.ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(
+		public virtual void GetEPAConfigString(
 			string configBeginning, 
 			ref string configString)
 		{
@@ -1071,7 +1071,7 @@ namespace AlmeLia
 				FILTER_4_ENABLE);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(
+		public virtual void GetEPAGroupConfigString(
 			ref string configString)
 		{
 			// This replaces configString, while the other config methods append to it.
@@ -1080,7 +1080,7 @@ namespace AlmeLia
 				this.ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(
+		public virtual void GetEPAMacroString(
 			string prefix,
 			UInt32  subBlockNumber, 
 			UInt32  parameterNumber, 
@@ -1116,7 +1116,7 @@ namespace AlmeLia
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(
+		public virtual void GetEPAPayloadLength(
 			ref string payloadLength)
 		{
 			// This adds up to 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36, so payloadLength becomes "36".
@@ -1134,10 +1134,10 @@ namespace AlmeLia
 				commandPayloadLength);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(
+		public virtual void GetEPACommandPayload(
 			ref string payload)
 		{
-			// Fields are appended in parameter-number order, and SetIXDEZOCommandPayload reads
+			// Fields are appended in parameter-number order, and SetEPACommandPayload reads
 			// them back in that same order.
 			payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017BeamformingMicFILTER_4_FILTER_4_FCY, TIMP017BeamformingMicFILTER_4_FILTER_4_FCY_MaxParameterSize, TIMP017BeamformingMicFILTER_4_FILTER_4_FCY.ToString().Length);
@@ -1145,11 +1145,11 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(FILTER_4_BW, FILTER_4_BW_MaxParameterSize, FILTER_4_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
 			// ALL is appended as is, without being sized to FILTER_4_ALL_MaxParameterSize, while
-			// SetIXDEZOCommandPayload reads exactly 3 characters for it.
+			// SetEPACommandPayload reads exactly 3 characters for it.
 			payload += FILTER_4_ALL;
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 			// Convert.ToByte throws OverflowException for a parsed value outside 0..255 before the

@@ -789,14 +789,14 @@ namespace AlmeLia
 			return success;
 		}
 		
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The default prefix is "14,<ID>,", so ID must be set before calling this.
 			string configBeginning = string.Format("{0},{1},", 14, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 	
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line is the prefix, then subblock 14, parameter number and value. For example,
 			// with ID 5 and the default group: "14,5,14,1,1\r\n". Parameter numbers here must
@@ -814,14 +814,14 @@ namespace AlmeLia
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 11, GATING_DECAY_RATE);
 		}
 		
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string method, this replaces configString instead of appending to
 			// it.
 			configString = string.Format("{0},{1}", 14, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -870,7 +870,7 @@ namespace AlmeLia
 		}
 		
 	
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Add up max payload sizes subblock 14.
 			UInt32 length = GATING_GROUP_MaxParameterSize + 
@@ -888,10 +888,10 @@ namespace AlmeLia
 			payloadLength = string.Format("{0}", length);
 		}
 		
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Fields go out in parameter-number order, each sized by its MaxParameterSize.
-			// SetIXDEZOCommandPayload reads them back in the same order with the same sizes, so
+			// SetEPACommandPayload reads them back in the same order with the same sizes, so
 			// both lists must change together.
 			payload = payload + C1Packet.ConvertNumberToString(GATING_GROUP, GATING_GROUP_MaxParameterSize, (GATING_GROUP.ToString()).Length);
 			payload = payload + C1Packet.ConvertNumberToString(GATING_NONE, GATING_NONE_MaxParameterSize, (GATING_NONE.ToString()).Length);
@@ -906,7 +906,7 @@ namespace AlmeLia
 			payload = payload + C1Packet.ConvertNumberToString(GATING_DECAY_RATE, GATING_DECAY_RATE_MaxParameterSize, (GATING_DECAY_RATE.ToString()).Length);
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int startPosition = 0;
 			

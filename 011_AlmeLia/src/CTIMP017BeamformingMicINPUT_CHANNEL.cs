@@ -617,34 +617,34 @@ namespace AlmeLia
 			return ret_val;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (ushort)EBlockType.IXDEZO_BT_GROUPS, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			string configBeginning = string.Format("{0},{1},", (ushort)8, ID);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the prefix, block type, parameter number and value, ended by CRLF. For
             // example, START 3 and COUNT 4 give lines ending in ",1,3" and ",2,4". The text is
             // appended, so the caller's earlier text is kept.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EBlockType.IXDEZO_BT_GROUPS, (ushort)1, INPUT_CHANNEL_START);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EBlockType.IXDEZO_BT_GROUPS, (ushort)2, INPUT_CHANNEL_COUNT);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)1, INPUT_CHANNEL_START);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, INPUT_CHANNEL_COUNT);
         }
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)EBlockType.IXDEZO_BT_GROUPS, ID);
+			configString = string.Format("{0},{1}", (ushort)8, ID);
 		}
 			
 		/// <summary>
 		/// macrostring is set only for the groups block with parameter 1 or 2. Otherwise it is left
 		/// unchanged.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string macroStart = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if((EBlockType)subBlockNumber == EBlockType.IXDEZO_BT_GROUPS)
+			if((EBlockType)subBlockNumber == 8)
 			{
 				switch(parameterNumber)
 				{
@@ -662,22 +662,22 @@ namespace AlmeLia
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
             // The sum is 6 + 6 + 0 = 12 characters. Label is not part of the command payload.
             uint payloadLengthTemp = INPUT_CHANNEL_START_MaxParameterSize + INPUT_CHANNEL_COUNT_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", payloadLengthTemp);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
-            // Fields are appended in START then COUNT order. SetIXDEZOCommandPayload reads them
+            // Fields are appended in START then COUNT order. SetEPACommandPayload reads them
             // back in the same order and at the same widths.
             payload = payload + C1Packet.ConvertNumberToString(INPUT_CHANNEL_START, INPUT_CHANNEL_START_MaxParameterSize, INPUT_CHANNEL_START.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(INPUT_CHANNEL_COUNT, INPUT_CHANNEL_COUNT_MaxParameterSize, INPUT_CHANNEL_COUNT.ToString().Length);		
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
             // The index advances by reference through both reads. A parsed value above 255 makes

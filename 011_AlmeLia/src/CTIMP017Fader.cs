@@ -252,27 +252,27 @@ namespace AlmeLia
             return status;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Both this fader and its level build on the prefix "10,<ID>,". For example, ID 5
             // gives "10,5,".
             string configBeginning = String.Format("{0},{1},", (ushort)10, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017FaderLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017FaderLEVEL.GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString rather than appending. For example, ID 5 gives "10,5".
             configString = String.Format("{0},{1}", (ushort)10, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // For example, prefix "P", sub-block 1 and parameter 3 give "P,1,3,".
             string macroBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -283,23 +283,23 @@ namespace AlmeLia
             {
                 if (subBlockNumber == 1)
                 {
-                    _TIMP017FaderLEVEL.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017FaderLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                 }
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID_MaxParameterSize is 0, so this always yields "0".
             UInt32 payloadLengthTemp = ID_MaxParameterSize;
             payloadLength = String.Format("{0}", payloadLengthTemp);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
 

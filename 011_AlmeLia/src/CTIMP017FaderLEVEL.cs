@@ -1091,13 +1091,13 @@ namespace AlmeLia
         /// IXDEZO Configuration string.
         /// </summary>
         /// <param name="configString">{out} The Configuration string.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The port index is always 1. With ID 5 and default values the lines are "1,5,1,1,0",
             // "1,5,1,2,0", "1,5,1,6,20" and "1,5,1,7,-65", each ending in CRLF.
             int portIndex = 1;
             string configBeginning = string.Format("{0},{1},", portIndex, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -1106,7 +1106,7 @@ namespace AlmeLia
         /// </summary>
         /// <param name="configBeginning">An identifier used for each config string.</param>
         /// <param name="configString">{out} The Configuration string.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Lines are appended, so any existing configString stays in front. Sub-block 1 and
             // parameter numbers 1, 2, 6 and 7 are literals that match the *_ParameterNumber
@@ -1121,7 +1121,7 @@ namespace AlmeLia
         /// This method retrieves the Port Index portions of IXDEZO Configuration String.
         /// </summary>
         /// <param name="configString">{out} The Configuration string.</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string methods, this overwrites configString rather than
             // appending. With ID 5 the result is "1,5".
@@ -1135,7 +1135,7 @@ namespace AlmeLia
         /// <param name="subBlockNumber">The subblock number components of the %Macro% column.</param>
         /// <param name="parameterNumber">The parameter number components of the %Macro% column.</param>
         /// <param name="macrostring">The Macro string.</param>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // Only sub-block 1 with parameter 1, 2, 6 or 7 produces output. Any other pair leaves
             // macrostring unchanged. With prefix "X" and a gain of -12.5 the result is "X,-12.5".
@@ -1163,7 +1163,7 @@ namespace AlmeLia
         /// This method retrieves the Payload Length parameter component of the IXDEZO Config string.
         /// </summary>
         /// <param name="payloadLength">{out} The Payload Length string.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sum of the per-field sizes: 7 + 3 + 6 + 6 + 0 = 22. ID contributes 0, and the label
             // is not counted.
@@ -1176,11 +1176,11 @@ namespace AlmeLia
         /// Command Payload parameter component of the IXDEZO Config string.
         /// </summary>
         /// <param name="payload">{out} The Command Payload.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends to payload. Fields go in the order gain, mute, max gain, min gain, each with
             // its MaxParameterSize (7, 3, 6, 6) and the length of its plain text form.
-            // SetIXDEZOCommandPayload reads them back in the same order with the same sizes.
+            // SetEPACommandPayload reads them back in the same order with the same sizes.
             payload += C1Packet.ConvertNumberToString(LEVEL_GAIN, LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017FaderLEVEL_LEVEL_MAX_GAIN, TIMP017FaderLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017FaderLEVEL_LEVEL_MAX_GAIN.ToString().Length);
@@ -1191,10 +1191,10 @@ namespace AlmeLia
         /// This method configures the properties from the Command Payload parameter component of the IXDEZO Config string.
         /// </summary>
         /// <param name="payload">The Command Payload.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // payloadIndex is passed by ref and advanced by each conversion, so the reads must
-            // keep the order and sizes used by GetIXDEZOCommandPayload. Values go through the
+            // keep the order and sizes used by GetEPACommandPayload. Values go through the
             // setters, so out-of-range numbers are clamped and off-step ones ignored.
             int payloadIndex = 0;
             LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref payloadIndex, LEVEL_GAIN_MaxParameterSize);

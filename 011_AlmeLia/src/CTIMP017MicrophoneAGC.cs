@@ -733,7 +733,7 @@ namespace AlmeLia
         public virtual Boolean GetPayloadData(out C1Packet.SPayload payload)
         {
             Boolean result = true;
-            C1Packet.InitPayload(out payload, (UInt32)EEpaPayloadType.TIMP017MicrophoneAGC, (UInt32)EEpaPayloadVersion.TIMP017MicrophoneAGC);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017MicrophoneAGC, 2);
 
             try
             {
@@ -778,7 +778,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             Boolean result = true;
-            if (payload.Header.PayloadType == (UInt32)EEpaPayloadType.TIMP017MicrophoneAGC)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017MicrophoneAGC)
             {
                 try
                 {
@@ -903,16 +903,16 @@ namespace AlmeLia
                 case (uint)ESubBlockNumber.TIMP017MicrophoneAGC:
                     switch (parameterNumber)
                     {
-                        case (uint)EParameters.AGC_GAIN:
+                        case (uint)1:
                             macrostring = string.Format("{0},{1}", prefix, AGC_GAIN);
                             break;
-                        case (uint)EParameters.AGC_TARGET_LEVEL:
+                        case (uint)2:
                             macrostring = string.Format("{0},{1}", prefix, AGC_TARGET_LEVEL);
                             break;
-                        case (uint)EParameters.AGC_RESPONSE_TIME:
+                        case (uint)3:
                             macrostring = string.Format("{0},{1}", prefix, AGC_RESPONSE_TIME);
                             break;
-                        case (uint)EParameters.AGC_THRESHOLD:
+                        case (uint)4:
                             macrostring = string.Format("{0},{1}", prefix, AGC_THRESHOLD);
                             break;
                     } break;

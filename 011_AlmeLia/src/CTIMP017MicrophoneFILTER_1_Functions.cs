@@ -134,14 +134,14 @@ namespace AlmeLia
 			}
 			return response;
 		}
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
-			// 7 is the sub-block number that GetIXDEZOMacroString accepts. Example: ID 12 gives
+			// 7 is the sub-block number that GetEPAMacroString accepts. Example: ID 12 gives
 			// the beginning "7,12,".
 			string tempConfigBeginning = string.Format("{0},{1},", (ushort)7, this.ID);
-			GetIXDEZOConfigString(tempConfigBeginning, ref configString);
+			GetEPAConfigString(tempConfigBeginning, ref configString);
 		}
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends one line per numeric field, parameters 1 to 5; ALL and Label are not
 			// written. Example: ID 12 and type 3 give "7,12,7,1,3\r\n".
@@ -153,12 +153,12 @@ namespace AlmeLia
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, 4, this.FILTER_1_BW);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, 5, this.FILTER_1_ENABLE);
 		}
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
 			// Replaces configString instead of appending to it.
 			configString = string.Format("{0},{1}", (ushort)7, this.ID);
         }
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
 			// Only sub-block 7 with parameters 1 to 6 sets macrostring. Any other pair leaves it
 			// unchanged.
@@ -191,16 +191,16 @@ namespace AlmeLia
 				break;
 			}
         }
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label adds no width.
             uint value = FILTER_1_TYPE_MaxParameterSize + FILTER_1_FCY_MaxParameterSize + FILTER_1_GAIN_MaxParameterSize + FILTER_1_BW_MaxParameterSize + FILTER_1_ENABLE_MaxParameterSize + FILTER_1_ALL_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", value);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fixed-width fields in this order: TYPE 3, FCY 10, GAIN 7, BW 7, ENABLE 6, then ALL
-            // as raw text. SetIXDEZOCommandPayload reads them back in the same order and widths.
+            // as raw text. SetEPACommandPayload reads them back in the same order and widths.
             payload += C1Packet.ConvertNumberToString(this.FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, this.FILTER_1_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_1_FCY, FILTER_1_FCY_MaxParameterSize, this.FILTER_1_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_1_GAIN, FILTER_1_GAIN_MaxParameterSize, this.FILTER_1_GAIN.ToString().Length);
@@ -213,7 +213,7 @@ namespace AlmeLia
         /// the string ends before the full 3-character ALL field. NUL padding is stripped from both
         /// ends of ALL.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadIndex = 0;
             this.FILTER_1_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadIndex, FILTER_1_TYPE_MaxParameterSize));

@@ -1052,7 +1052,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool ret = true;
-            C1Packet.InitPayload(out payload, PayloadType.MICROPHONE_FILTER_2, CommandType.SET_VALUE);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017MicrophoneFILTER_2, 2);
 
             try
             {
@@ -1110,7 +1110,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool ret = true;
-            if (payload.Header.PayloadType == PayloadType.MICROPHONE_FILTER_2)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017MicrophoneFILTER_2)
             {
                 // If the buffer is too short a read throws and false is returned. Fields assigned
                 // before the throw keep their new values.
@@ -1186,7 +1186,7 @@ namespace AlmeLia
             // The prefix is "<sub-block>,<ID>," and each line repeats the sub-block after it. For
             // example, with ID 7 and default values the FCY line reads
             // "<sub-block>,7,<sub-block>,2,1000.000".
-            string configBeginning = string.Format("{0},{1},", (ushort)SubBlocks.REMOTE_MICROPHONE_FILTER2, this.ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)8, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -1194,17 +1194,17 @@ namespace AlmeLia
         {
             // Only parameters 1 to 5 get a line. FILTER_2_ALL, ID and Label have no line of their
             // own; ID appears only in the prefix.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlocks.REMOTE_MICROPHONE_FILTER2, (ushort)1, FILTER_2_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlocks.REMOTE_MICROPHONE_FILTER2, (ushort)2, FILTER_2_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlocks.REMOTE_MICROPHONE_FILTER2, (ushort)3, FILTER_2_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlocks.REMOTE_MICROPHONE_FILTER2, (ushort)4, FILTER_2_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlocks.REMOTE_MICROPHONE_FILTER2, (ushort)5, FILTER_2_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)1, FILTER_2_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, FILTER_2_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)3, FILTER_2_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)4, FILTER_2_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)5, FILTER_2_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the prefix built in GetEPAConfigString, this form has no trailing comma.
-            configString = string.Format("{0},{1}", (uint)SubBlocks.REMOTE_MICROPHONE_FILTER2, this.ID);
+            configString = string.Format("{0},{1}", (uint)8, this.ID);
         }
 
         /// <summary>

@@ -1502,7 +1502,7 @@ namespace AlmeLia
             bool bResult = true;
             // The payload is initialized before the try, so the out parameter is set even when
             // building fails.
-            C1Packet.InitPayload(out payload, (UInt16)C1Packet.UDPPacketPayloadTypes.TIMP017MicrophoneLEVEL, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017MicrophoneLEVEL, 2);
             
             try
             {
@@ -1576,7 +1576,7 @@ namespace AlmeLia
             bool bResult = true;
 
             // A payload of any other type is refused without touching any field.
-            if (payload.Header.PayloadType == (UInt16)C1Packet.UDPPacketPayloadTypes.TIMP017MicrophoneLEVEL)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017MicrophoneLEVEL)
             {
                 // Fields are assigned one at a time through the public setters, so each is clamped
                 // and step-checked. If a read throws, fields already assigned keep their new
@@ -1649,7 +1649,7 @@ namespace AlmeLia
 		{
 		// The prefix is the SET command code and ID; ID appears only here, never as a parameter
 		// line.
-		string configBeginning = String.Format("{0},{1},",   (UInt16)C1Packet.EPAProtocolCommand.SET, ID);
+		string configBeginning = String.Format("{0},{1},",   (UInt16)1, ID);
 
 		GetEPAConfigString(configBeginning, ref configString);
 		}
@@ -1665,12 +1665,12 @@ namespace AlmeLia
 		// Appends one line per parameter in the form prefix, block type, parameter number, value,
 		// each ending in CR LF. ID and Label are not written as parameters. Decimal values use the
 		// current culture's number format.
-		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.EPAProtocolBlockType.TIMP017MicrophoneLEVEL, (UInt16)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_GAIN_FINE, LEVEL_GAIN_FINE);
-		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.EPAProtocolBlockType.TIMP017MicrophoneLEVEL, (UInt16)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_MUTE, LEVEL_MUTE);
-		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.EPAProtocolBlockType.TIMP017MicrophoneLEVEL, (UInt16)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_PHAN_PWR, LEVEL_PHAN_PWR);
-		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.EPAProtocolBlockType.TIMP017MicrophoneLEVEL, (UInt16)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_GAIN_COARSE, LEVEL_GAIN_COARSE);
-		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.EPAProtocolBlockType.TIMP017MicrophoneLEVEL, (UInt16)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_MAX_GAIN, LEVEL_MAX_GAIN);
-		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.EPAProtocolBlockType.TIMP017MicrophoneLEVEL, (UInt16)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_MIN_GAIN, LEVEL_MIN_GAIN);
+		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_GAIN_FINE);
+		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, LEVEL_MUTE);
+		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)3, LEVEL_PHAN_PWR);
+		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)4, LEVEL_GAIN_COARSE);
+		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, LEVEL_MAX_GAIN);
+		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)8, LEVEL_MIN_GAIN);
 		}
 
 		/// <summary>
@@ -1682,7 +1682,7 @@ namespace AlmeLia
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 		// Unlike GetEPAConfigString, this replaces configString instead of appending to it.
-		configString = String.Format("{0},{1}", (UInt16)C1Packet.EPAProtocolBlockType.TIMP017MicrophoneLEVEL, ID);
+		configString = String.Format("{0},{1}", (UInt16)1, ID);
 		}
 
 		/// <summary>
@@ -1698,28 +1698,28 @@ namespace AlmeLia
 		string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
 		// For any other sub block or parameter number, macrostring is left as passed in.
-		if (subBlockNumber == (uint)C1Packet.EPAProtocol017MicrophoneLEVELSubBlockDefinition.TIMP017MicrophoneLEVEL)
+		if (subBlockNumber == (uint)1)
 		{
 			switch (parameterNumber)
 			{
-			case (uint)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_GAIN_FINE:
+			case (uint)1:
 			// The result holds only the prefix and the value; sub block and parameter number are
 			// not included.
 			macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN_FINE);
 			break;
-			case (uint)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_MUTE:
+			case (uint)2:
 			macrostring = String.Format("{0},{1}", prefix, LEVEL_MUTE);
 			break;
-			case (uint)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_PHAN_PWR:
+			case (uint)3:
 			macrostring = String.Format("{0},{1}", prefix, LEVEL_PHAN_PWR);
 			break;
-			case (uint)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_GAIN_COARSE:
+			case (uint)4:
 			macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN_COARSE);
 			break;
-			case (uint)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_MAX_GAIN:
+			case (uint)7:
 			macrostring = String.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
 			break;
-			case (uint)C1Packet.EPAProtocol017MicrophoneLEVELParameterInstanceDefinition.LEVEL_MIN_GAIN:
+			case (uint)8:
 			macrostring = String.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
 			break;
 			default:

@@ -631,14 +631,14 @@ namespace AlmeLia
             return result;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is sub-block 9 followed by the ID; for example, ID 12 gives "9,12,".
             string configBeginning = string.Format("{0},{1},", (ushort)9, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the prefix, sub-block 9 again, the parameter number and the value, then
             // CR LF, for example "9,12,9,1,0". Only the nine settings are written; ID appears only
@@ -660,7 +660,7 @@ namespace AlmeLia
         /// This assigns rather than appends, replacing configString with "9,&lt;ID&gt;" with no
         /// trailing comma or line end.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)9, ID);
         }
@@ -669,7 +669,7 @@ namespace AlmeLia
         /// Only sub-block 9 with parameter numbers 1 to 9 sets macrostring, as "prefix,value". Any
         /// other pair leaves it unchanged. The case numbers are the *_ParameterNumber values.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if (subBlockNumber == 9)
@@ -709,9 +709,9 @@ namespace AlmeLia
 
         /// <summary>
         /// The field widths are 3+5+6+7+7+6+8+3+8, plus 0 for ID, which gives "53". These are the
-        /// same widths GetIXDEZOCommandPayload passes for each field.
+        /// same widths GetEPACommandPayload passes for each field.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_ENABLE_MaxParameterSize +
                           CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_GROUP_MaxParameterSize +
@@ -728,9 +728,9 @@ namespace AlmeLia
 
         /// <summary>
         /// Fields are appended in parameter order, each with its MaxParameterSize width. ID and
-        /// Label are not part of this payload. The order has to match SetIXDEZOCommandPayload.
+        /// Label are not part of this payload. The order has to match SetEPACommandPayload.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(COMPRESSOR_ENABLE, CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_ENABLE_MaxParameterSize, COMPRESSOR_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(COMPRESSOR_GROUP, CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_GROUP_MaxParameterSize, COMPRESSOR_GROUP.ToString().Length);
@@ -745,12 +745,12 @@ namespace AlmeLia
 
         /// <summary>
         /// Fields are read in the same order and with the same widths that
-        /// GetIXDEZOCommandPayload writes, and each read advances position. Convert.ToByte and
+        /// GetEPACommandPayload writes, and each read advances position. Convert.ToByte and
         /// Convert.ToUInt16 throw OverflowException for a number outside the target type before the
         /// setter can clamp it. Nothing here catches that exception, so the fields before the
         /// failing one are already changed.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int position = 0;
             COMPRESSOR_ENABLE  = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_ENABLE_MaxParameterSize));

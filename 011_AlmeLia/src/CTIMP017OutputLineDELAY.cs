@@ -234,7 +234,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool returnValue = true;
-            C1Packet.InitPayload(out payload, (UInt16)C1Packet.EPayloadTypeData.ePTIMP017OutputLineDELAY, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017OutputLineDELAY, 2);
             try
             {
                 C1Packet.SPayload subPayload;
@@ -330,7 +330,7 @@ namespace AlmeLia
         {
             // The default prefix is "<sub-block>,<ID>,", so each emitted line repeats the
             // sub-block. With sub-block S and ID 5, the enable line reads "S,5,S,1,<enable>\r\n".
-            String configBeginning = String.Format("{0},{1},", (UInt16)SApplicationTimingBlock.EApplicationTimingBlock.eLineOutputDELAYSubBlock, ID);
+            String configBeginning = String.Format("{0},{1},", (UInt16)8, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -338,14 +338,14 @@ namespace AlmeLia
         {
             // Appends one line per parameter (1 = enable, 2 = value), each ended by CR LF, after
             // the caller's existing text.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SApplicationTimingBlock.EApplicationTimingBlock.eLineOutputDELAYSubBlock, (UInt16)1, DELAY_ENABLE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SApplicationTimingBlock.EApplicationTimingBlock.eLineOutputDELAYSubBlock, (UInt16)2, DELAY_VALUE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)1, DELAY_ENABLE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)2, DELAY_VALUE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString instead of appending to it.
-            configString = String.Format("{0},{1}", (UInt16)SApplicationTimingBlock.EApplicationTimingBlock.eLineOutputDELAYSubBlock, ID);
+            configString = String.Format("{0},{1}", (UInt16)8, ID);
         }
 
         public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -354,12 +354,12 @@ namespace AlmeLia
                     
             // Only parameters 1 and 2 of this sub-block produce output, in the form
             // "<prefix>,<value>". For any other pair, macrostring is left as passed in.
-            if (subBlockNumber == (UInt16)SApplicationTimingBlock.EApplicationTimingBlock.eLineOutputDELAYSubBlock && parameterNumber == 1)
+            if (subBlockNumber == (UInt16)8 && parameterNumber == 1)
             {
                 macrostring = String.Format("{0},{1}", prefix, DELAY_ENABLE);
 
             }
-            else if (subBlockNumber == (UInt16)SApplicationTimingBlock.EApplicationTimingBlock.eLineOutputDELAYSubBlock && parameterNumber == 2)
+            else if (subBlockNumber == (UInt16)8 && parameterNumber == 2)
             {
                 macrostring = String.Format("{0},{1}", prefix, DELAY_VALUE);
             }

@@ -186,7 +186,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool returnValue = true;
-            C1Packet.InitPayload(out payload, (UInt16)C1Packet.EPayloadTypeData.ePTIMP017OutputLineEBUSS, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017OutputLineEBUSS, 2);
             try
             {
                 C1Packet.SPayload subPayload;
@@ -273,20 +273,20 @@ namespace AlmeLia
         {
             // With sub-block S and ID 5, the line reads "S,5,S,2,<channel>\r\n". The channel is
             // parameter 2; no parameter 1 line is written.
-            String configBeginning = String.Format("{0},{1},", (UInt16)SApplicationTimingBlock.EApplicationTimingBlock.eLineOutputEBUSSubBlock, ID);
+            String configBeginning = String.Format("{0},{1},", (UInt16)10, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
         public virtual void GetEPAConfigString(String configBeginning, ref string configString)
         {
             // Appends after the caller's existing text.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SApplicationTimingBlock.EApplicationTimingBlock.eLineOutputEBUSSubBlock, (UInt16)2, EBUSS_REF_CHAN);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)2, EBUSS_REF_CHAN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString instead of appending to it.
-            configString = String.Format("{0},{1}", (UInt16)SApplicationTimingBlock.EApplicationTimingBlock.eLineOutputEBUSSubBlock, ID);
+            configString = String.Format("{0},{1}", (UInt16)10, ID);
         }
 
         public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -295,7 +295,7 @@ namespace AlmeLia
 
             // Only parameter 2 of this sub-block produces "<prefix>,<channel>"; otherwise
             // macrostring is left unchanged.
-            if (subBlockNumber == (UInt16)SApplicationTimingBlock.EApplicationTimingBlock.eLineOutputEBUSSubBlock && parameterNumber == 2)
+            if (subBlockNumber == (UInt16)10 && parameterNumber == 2)
             {
                 macrostring = String.Format("{0},{1}", prefix, EBUSS_REF_CHAN);
 

@@ -350,7 +350,7 @@ namespace AlmeLia
 		}
 		/// <summary>
 		/// This is the field width in characters in the command text. It is used by
-		/// Get/SetIXDEZOCommandPayload and summed in GetIXDEZOPayloadLength.
+		/// Get/SetEPACommandPayload and summed in GetEPAPayloadLength.
 		/// </summary>
 		public static uint FILTER_1_TYPE_MaxParameterSize
 		{
@@ -1183,16 +1183,16 @@ namespace AlmeLia
 		
 
 		//IXDEZOConfig.dat
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			//get enclosure info as a string
 			string configBeginning = String.Format("{0},{1},",(UInt16)2,(UInt32)ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 
 		//IXDEZOConfig.dat
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			//get enclosure info as a string
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)1, FILTER_1_TYPE);
@@ -1207,7 +1207,7 @@ namespace AlmeLia
 
 
 		//returns only the base device/enclosure properties and not the individual parameter properties
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			//get payload info as a string
 			configString = String.Format("{0},{1}",(UInt16)2,(UInt32)ID);
@@ -1216,7 +1216,7 @@ namespace AlmeLia
 
 		//IXDEZOMacro.dat
 		//differs from the above method in that it has a different format
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string parameterString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -1258,7 +1258,7 @@ namespace AlmeLia
 
 
 		//get the max string length of the payload
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			//sum parameter property/column lengths
 			uint index = FILTER_1_TYPE_MaxParameterSize +
@@ -1277,7 +1277,7 @@ namespace AlmeLia
 		
 		
 		//Command device (ie: LevelCommandList.dat)
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			//build the command message text string
 			payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
@@ -1290,10 +1290,10 @@ namespace AlmeLia
 		
 		
 		//Command device (ie: LevelCommandList.dat)
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
-			// Fields are read in the same order and widths that GetIXDEZOCommandPayload writes.
+			// Fields are read in the same order and widths that GetEPACommandPayload writes.
 			// Convert.ToByte rounds to the nearest integer and throws OverflowException outside 0
 			// to 255, before the setter's clamp can apply.
 			FILTER_1_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, FILTER_1_TYPE_MaxParameterSize));

@@ -244,8 +244,8 @@ namespace AlmeLia
         public static uint FILTER_4_TYPE_ArrayCount { get { return 0; } }
         public static string FILTER_4_TYPE_Description { get { return "TYPE"; } }
         /// <summary>
-        /// Parameter numbers 1 to 5 are the ones written by GetIXDEZOConfigString and matched in
-        /// GetIXDEZOMacroString. Number 6 is used only by the macro string.
+        /// Parameter numbers 1 to 5 are the ones written by GetEPAConfigString and matched in
+        /// GetEPAMacroString. Number 6 is used only by the macro string.
         /// </summary>
         public static uint FILTER_4_TYPE_ParameterNumber { get { return 1; } }
         public static uint FILTER_4_TYPE_MaxParameterSize { get { return 3; } }
@@ -509,13 +509,13 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string instanceString = string.Format("{0},{1},", 5, this.ID);
-            GetIXDEZOConfigString(instanceString, ref configString);
+            GetEPAConfigString(instanceString, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line holds the prefix, block 5, the parameter number (matching the
             // _ParameterNumber values) and the value, ending in CRLF. With ID 7 and TYPE 3 the
@@ -527,14 +527,14 @@ namespace AlmeLia
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 5, this.FILTER_4_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString instead of appending to it, unlike
-            // GetIXDEZOConfigString.
+            // GetEPAConfigString.
             configString = string.Format("{0},{1}", 5, this.ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string parameterString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only sub-block 5 with parameters 1 to 6 is handled; any other combination leaves
@@ -582,7 +582,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint _PayloadLength = 0;
             // This sums the fixed widths: 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36 characters. Label is not
@@ -598,10 +598,10 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", _PayloadLength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are appended in the same order and fixed widths that
-            // SetIXDEZOCommandPayload reads them. FILTER_4_ALL goes last as raw text.
+            // SetEPACommandPayload reads them. FILTER_4_ALL goes last as raw text.
             payload = payload + C1Packet.ConvertNumberToString((decimal)this.FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, this.FILTER_4_TYPE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_4_FCY, FILTER_4_FCY_MaxParameterSize, this.FILTER_4_FCY.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, this.FILTER_4_GAIN.ToString().Length);
@@ -610,7 +610,7 @@ namespace AlmeLia
             payload = payload + this.FILTER_4_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startingIdx = 0;
             // Convert.ToByte throws OverflowException for a number outside 0 to 255 and rounds

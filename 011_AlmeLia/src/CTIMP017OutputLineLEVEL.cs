@@ -663,12 +663,12 @@ namespace AlmeLia
 			return Return1;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = string.Format("{0},{1},", 1, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
@@ -678,7 +678,7 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
         }
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
             // Unlike the config string method, this one replaces configString instead of appending
             // to it.
@@ -689,7 +689,7 @@ namespace AlmeLia
 		/// Only sub-block 1 with parameters 1, 2, 3, 4, 7 or 8 sets macrostring. Any other
 		/// combination leaves it unchanged.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			if (subBlockNumber == 1)
 			{
@@ -729,7 +729,7 @@ namespace AlmeLia
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// The total is 7+3+3+3+6+6+0 = 28. ID adds nothing because it is not part of the
 			// command payload.
@@ -746,9 +746,9 @@ namespace AlmeLia
 
 		/// <summary>
 		/// Fields are written in the order GAIN, MUTE, POLARITY, MICLINE, MAX_GAIN, MIN_GAIN, with
-		/// widths 7, 3, 3, 3, 6 and 6. SetIXDEZOCommandPayload reads them in this same order.
+		/// widths 7, 3, 3, 3, 6 and 6. SetEPACommandPayload reads them in this same order.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(LEVEL_GAIN, LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
@@ -760,10 +760,10 @@ namespace AlmeLia
 
 		/// <summary>
 		/// startingPosition moves forward with each read, so the reads must keep the widths and
-		/// order used by GetIXDEZOCommandPayload. Convert.ToByte throws for values outside
+		/// order used by GetEPACommandPayload. Convert.ToByte throws for values outside
 		/// 0..255, and that exception is not caught here.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int startingPosition = 0;
 

@@ -246,7 +246,7 @@ namespace AlmeLia
         }
 
         /// <summary>
-        /// Width of this value in the command payload string. GetIXDEZOPayloadLength sums these
+        /// Width of this value in the command payload string. GetEPAPayloadLength sums these
         /// widths: 3 + 6 + 0 = 9.
         /// </summary>
         public static UInt32 LIMITER_ENABLE_MaxParameterSize
@@ -581,7 +581,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool Multi = true;
-            C1Packet.InitPayload(out payload, (ushort)C1Packet.EPayloadType.UdWTIMP017OutputLineLIMITER, (ushort)C1Packet.EPacketType.Data);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017OutputLineLIMITER, 2);
             try
             {
                 C1Packet.SPayload LABEL_PAYLOAD = C1Packet.CreateStringPayload(_TIMP017OutputLineLIMITER.Label);
@@ -626,7 +626,7 @@ namespace AlmeLia
         {
             bool Multi = true;
             // A payload of any other type is refused with false, and no field changes.
-            if (payload.Header.PayloadType == (ushort)C1Packet.EPayloadType.UdWTIMP017OutputLineLIMITER)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017OutputLineLIMITER)
             {
                 try
                 {
@@ -685,16 +685,16 @@ namespace AlmeLia
         }
 
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is "<sub-block>,<ID>," and is repeated on every line the overload
             // appends.
             string configBeginning = string.Format("{0},{1},", (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.OutputLineLIMITER, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
 
-        virtual public void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        virtual public void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
             // Appends and never replaces. Each line is prefix, sub-block, parameter number, value
@@ -705,14 +705,14 @@ namespace AlmeLia
         }
 
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            // Unlike GetIXDEZOConfigString, this overwrites configString instead of appending.
+            // Unlike GetEPAConfigString, this overwrites configString instead of appending.
             configString = string.Format("{0},{1}", (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.OutputLineLIMITER, ID);
         }
 
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string localprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // macrostring is left unchanged for any other sub-block or an unknown parameter
@@ -736,7 +736,7 @@ namespace AlmeLia
         }
 
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 MaxLength =
                 LIMITER_ENABLE_MaxParameterSize + 
@@ -745,15 +745,15 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", MaxLength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Enable is written first, then threshold. SetIXDEZOCommandPayload reads them in
+            // Enable is written first, then threshold. SetEPACommandPayload reads them in
             // this order with the same widths, 3 and 6.
             payload += C1Packet.ConvertNumberToString(LIMITER_ENABLE, LIMITER_ENABLE_MaxParameterSize, LIMITER_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(LIMITER_THRESHOLD, LIMITER_THRESHOLD_MaxParameterSize, LIMITER_THRESHOLD.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             // Convert.ToByte throws for values outside 0..255, and nothing here catches it. Values

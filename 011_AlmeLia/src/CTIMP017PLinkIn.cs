@@ -339,7 +339,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool Multi = true;
-            C1Packet.InitPayload(out payload, (ushort)C1Packet.EPayloadType.UdWTIMP017PLinkIn, (ushort)C1Packet.EPacketType.Data);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017PLinkIn, 2);
             try
             {
                 C1Packet.SPayload LABEL_PAYLOAD = C1Packet.CreateStringPayload(_TIMP017PLinkIn.Label);
@@ -381,7 +381,7 @@ namespace AlmeLia
         {
             bool Multi = true;
             // A payload of any other type is refused with false, and no field changes.
-            if (payload.Header.PayloadType == (ushort)C1Packet.EPayloadType.UdWTIMP017PLinkIn)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017PLinkIn)
             {
                 try
                 {
@@ -435,29 +435,29 @@ namespace AlmeLia
         }
 
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is "<sub-block>,<ID>,". This block's overload appends nothing, so every
             // line comes from the nested block under this prefix.
             string configBeginning = string.Format("{0},{1},", (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.PLinkIn, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017PLinkInLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017PLinkInLEVEL.GetEPAConfigString(configBeginning, ref configString);
         }
 
 
-        virtual public void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        virtual public void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString instead of appending.
             configString = string.Format("{0},{1}", (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.PLinkIn, ID);
         }
 
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string localprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // PLinkIn itself yields no macro. PLinkInLEVEL is delegated with the prefix extended
@@ -467,13 +467,13 @@ namespace AlmeLia
                 case C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.PLinkIn:
                     break;
                 case C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.PLinkInLEVEL:
-                    _TIMP017PLinkInLEVEL.GetIXDEZOMacroString(localprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017PLinkInLEVEL.GetEPAMacroString(localprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }
         }
 
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID_MaxParameterSize is 0, so this always yields "0". The nested block is not
             // counted.
@@ -486,11 +486,11 @@ namespace AlmeLia
         /// <summary>
         /// This block has no command parameters of its own.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
 

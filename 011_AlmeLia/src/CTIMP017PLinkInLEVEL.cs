@@ -534,17 +534,17 @@ namespace AlmeLia
         /// <summary>
         /// This API fetches the values from a TIMP017PLinkInLEVEL and puts the into a string in IXDEZO format.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Every line starts with "1,<ID>,", so for ID 7 the prefix is "1,7,".
             string sConfigBeginning = string.Format("{0},{1},", (UInt16)1, ID);
-            GetIXDEZOConfigString(sConfigBeginning, ref configString);
+            GetEPAConfigString(sConfigBeginning, ref configString);
         }
 
         /// <summary>
         /// This API fetches the values from a TIMP017PLinkInLEVEL and puts the into a string in IXDEZO format.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends one CRLF-terminated line per parameter. The third number is the
             // ParameterNumber (1, 2, 5, 6). For example, with ID 7 and mute 1 the mute line is
@@ -559,15 +559,15 @@ namespace AlmeLia
         /// <summary>
         /// This API fetches the link name group configuration.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            // Replaces configString rather than appending to it, unlike GetIXDEZOConfigString.
+            // Replaces configString rather than appending to it, unlike GetEPAConfigString.
             configString = string.Format("{0},{1}", (UInt16)1, ID);
         }
         /// <summary>
         /// This API fetches the parameter name for the given sub block and parameter.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
 
             // Only sub-block 1 with parameter 1, 2, 5 or 6 sets macrostring. Any other pair leaves
@@ -601,7 +601,7 @@ namespace AlmeLia
                     break;
             };
         }
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sums the MaxParameterSize values: 8 + 8 + 6 + 6 + 0 = 28. The ID contributes nothing
             // because its size is 0.
@@ -616,9 +616,9 @@ namespace AlmeLia
 
        /// <summary>
        /// Appends to the existing string instead of replacing it. Field order and widths must match
-       /// SetIXDEZOCommandPayload.
+       /// SetEPACommandPayload.
        /// </summary>
-       public virtual void GetIXDEZOCommandPayload(ref string payload)
+       public virtual void GetEPACommandPayload(ref string payload)
         {
             //TIMP017PLinkInLEVEL_LEVEL_GAIN
             payload += C1Packet.ConvertNumberToString(TIMP017PLinkInLEVEL_LEVEL_GAIN, TIMP017PLinkInLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP017PLinkInLEVEL_LEVEL_GAIN.ToString().Length);
@@ -630,9 +630,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(TIMP017PLinkInLEVEL_LEVEL_MIN_GAIN, TIMP017PLinkInLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017PLinkInLEVEL_LEVEL_MIN_GAIN.ToString().Length);
         }
 
-       public virtual void SetIXDEZOCommandPayload(string payload)
+       public virtual void SetEPACommandPayload(string payload)
        {
-           // Fields are read in the same order GetIXDEZOCommandPayload writes them, all sharing
+           // Fields are read in the same order GetEPACommandPayload writes them, all sharing
            // one index. Each read advances the index by that field's MaxParameterSize, so the
            // order and the sizes must match the writer. The ID is not part of this payload.
            int index = 0;

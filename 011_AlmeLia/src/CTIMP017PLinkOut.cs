@@ -373,29 +373,29 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is the PANEL route type's numeric value, then the ID, then a trailing
             // comma. The same prefix is passed to this object's overload and then to the level, so
             // their text follows the same head.
             string configBeginning = string.Format("{0},{1}" + ",", (UInt16)AlmeLia.IXDEZOPanel.IXDEZOPanelData.eRouteType.PANEL, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017PLinkOutLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017PLinkOutLEVEL.GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         { 
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString rather than appending to it, and it has no trailing
             // comma.
             configString = string.Format("{0},{1}", (UInt16)AlmeLia.IXDEZOPanel.IXDEZOPanelData.eRouteType.PANEL, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // For example, prefix "M", sub-block 2 and parameter 7 give "M,2,7,".
             string configBeginning = string.Format("{0},{1},{2}" + ",", prefix, subBlockNumber, parameterNumber);
@@ -408,25 +408,25 @@ namespace AlmeLia
                     switch (parameterNumber)
                     {
                         default:
-                            _TIMP017PLinkOutLEVEL.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                            _TIMP017PLinkOutLEVEL.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                             break;
                     }
                     break;
             }    
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // This reports ID_MaxParameterSize, which is 0 for this class.
             UInt32 NumBytes = ID_MaxParameterSize;
             payloadLength = string.Format("{0}", NumBytes);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         { 
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         { 
         }
 

@@ -626,7 +626,7 @@ namespace AlmeLia
         {
             bool retVal = true;
             // The type set here is the one SetPayloadData requires before it reads anything.
-            C1Packet.InitPayload(out payload, (UInt32)C1Packet.PayloadType.C1P2_COMPRESSOR_PAYLOAD, (UInt32)C1Packet.PayloadFlags.C1P2_NO_FLAGS);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017ProcessingCOMPRESSOR, 2);
 
             try
             {
@@ -674,7 +674,7 @@ namespace AlmeLia
         {
             bool retVal = true;
             // A payload of any other type changes nothing and returns false.
-            if (payload.Header.PayloadType == (uint)C1Packet.PayloadType.C1P2_COMPRESSOR_PAYLOAD)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017ProcessingCOMPRESSOR)
             {
                 try
                 {
@@ -741,15 +741,15 @@ namespace AlmeLia
             return retVal;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is "config identifier,ID," with a trailing comma, so the sub-block number
             // follows directly.
             string ConfigBeginning = string.Format("{0},{1},", (UInt16)ParseCommandIdentifier.BlockNumber_ConfigIdentifier, ID);
-            GetIXDEZOConfigString(ConfigBeginning, ref configString);
+            GetEPAConfigString(ConfigBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line reads "prefix sub-block,parameter,value" and ends in CR LF. The lines are
             // appended to configString. ID and Label are not written as lines; ID only appears in
@@ -765,14 +765,14 @@ namespace AlmeLia
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ParseCommandIdentifier.COMPRESSOR_SubBlock, (UInt16)ParseCommandIdentifier.COMPRESSOR_DELAY_ParameterNumber, COMPRESSOR_DELAY);
             
         }
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString instead of appending to it, and it has no trailing comma
             // or line break.
             configString = string.Format("{0},{1}", (UInt16)ParseCommandIdentifier.BlockNumber_ConfigIdentifier, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string String = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // For another sub-block, or a parameter number not listed below, macrostring is left
@@ -814,10 +814,10 @@ namespace AlmeLia
             }
             
         }
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum is 3 + 5 + 6 + 7 + 7 + 6 + 8 + 3 + 8 + 0 = 53. ID adds 0, which matches the
-            // nine fields that GetIXDEZOCommandPayload writes.
+            // nine fields that GetEPACommandPayload writes.
             UInt32 TotalParameterSize = COMPRESSOR_ENABLE_MaxParameterSize
                 + COMPRESSOR_GROUP_MaxParameterSize
                 + COMPRESSOR_POST_GAIN_MaxParameterSize
@@ -830,9 +830,9 @@ namespace AlmeLia
                 + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", TotalParameterSize);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Each field takes a width of its MaxParameterSize. SetIXDEZOCommandPayload reads
+            // Each field takes a width of its MaxParameterSize. SetEPACommandPayload reads
             // the same nine widths in this exact order, so the order and the widths must match on
             // both sides.
             payload = payload + C1Packet.ConvertNumberToString(COMPRESSOR_ENABLE, COMPRESSOR_ENABLE_MaxParameterSize, COMPRESSOR_ENABLE.ToString().Length);
@@ -848,7 +848,7 @@ namespace AlmeLia
         /// <summary>
         /// The position moves forward by each field's width as the fields are read, starting at 0.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int curPayloadPosition = 0;
             // Convert.ToByte throws OverflowException if the parsed number does not fit 0..255.

@@ -948,22 +948,22 @@ namespace AlmeLia {
         // NOTE: Include specific member functions to get IXDEZOConfigPayloadString's
         //       or necessary, the IXDEZOGroupConfigPayloadString
 
-        public virtual void GetIXDEZOConfigString(ref string configString) {
+        public virtual void GetEPAConfigString(ref string configString) {
 
             // Calculate config beginning string
             string configBeginning = string.Format("{0},{1},",
 				(UInt16)C1Macro.BlockNames.CHANNEL_STRIP_GROUP_PROCESSING, ID );
             // Each line reads block, ID, sub-block, parameter and value, separated by commas and
             // ended by CR LF.
-            GetIXDEZOConfigString(configBeginning, ref configString);
-        } // GetIXDEZOConfigString
+            GetEPAConfigString(configBeginning, ref configString);
+        } // GetEPAConfigString
         
         
         /// <summary>
         /// Only the five numeric parameters are written. FILTER_1_ALL and Label produce no lines,
         /// and the text is appended to configString.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) {
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
             // FILTER_1_TYPE
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
 				(UInt16)C1Macro.CHANNEL_STRIP_GROUP_PROCESSING.Filter, (UInt16)C1Macro.Filter.Type,
@@ -989,20 +989,20 @@ namespace AlmeLia {
 				(UInt16)C1Macro.CHANNEL_STRIP_GROUP_PROCESSING.Filter, (UInt16)C1Macro.Filter.Enable,
                                           FILTER_1_ENABLE);
             
-        } // GetIXDEZOConfigString
+        } // GetEPAConfigString
         
         
-        public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+        public virtual void GetEPAGroupConfigString(ref string configString) {
             // This overwrites configString instead of appending, and adds no trailing comma or
             // line break.
             configString = string.Format("{0},{1}",
 				(UInt16)C1Macro.BlockNames.CHANNEL_STRIP_GROUP_PROCESSING, ID );
-        } // GetIXDEZOGroupConfigString
+        } // GetEPAGroupConfigString
         
 
 
         // We use the "prefix" in the event that we want to concatenate "SELECTED" to the beginning.
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber,
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber,
                                               ref string macrostring) {
 			// An unmatched sub-block or parameter number leaves macrostring unchanged.
 			if ( subBlockNumber == (UInt16)C1Macro.CHANNEL_STRIP_GROUP_PROCESSING.Filter ) {
@@ -1019,11 +1019,11 @@ namespace AlmeLia {
 				else if ( parameterNumber == (UInt16)C1Macro.Filter.All )
 					macrostring = string.Format("{0},{1}", prefix, FILTER_1_ALL);
 			}
-        } // GetIXDEZOMacroString
+        } // GetEPAMacroString
 
 
         // Used when I have a set of data with all parameters that I need to get the payload length for
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+        public virtual void GetEPAPayloadLength(ref string payloadLength) {
             // The sum is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label adds nothing, and ID contributes
             // 0.
             uint length = FILTER_1_TYPE_MaxParameterSize +
@@ -1036,11 +1036,11 @@ namespace AlmeLia {
 
             // With the current sizes this is the text "36".
             payloadLength = string.Format("{0}", length);
-        } // GetIXDEZOPayloadLength
+        } // GetEPAPayloadLength
 
 
         // Used in the IXDEZOCommand protocol.
-        public virtual void GetIXDEZOCommandPayload(ref string payload) {
+        public virtual void GetEPACommandPayload(ref string payload) {
             // Each number is written with its field width from MaxParameterSize and the character
             // count of its current text. For example, FCY 1000 gives "1000", which has 4
             // characters.
@@ -1062,13 +1062,13 @@ namespace AlmeLia {
             // FILTER_1_ALL is appended as raw text after the numeric fields, with no width applied
             // here.
             payload += FILTER_1_ALL;
-        } // GetIXDEZOCommandPayload
+        } // GetEPACommandPayload
 
 
-        public virtual void SetIXDEZOCommandPayload(string payload) {
+        public virtual void SetEPACommandPayload(string payload) {
             int substringStart = 0;
             // Fields are read in order at fixed widths, and substringStart advances after each
-            // one. The field order must match GetIXDEZOCommandPayload. Convert.ToByte throws
+            // one. The field order must match GetEPACommandPayload. Convert.ToByte throws
             // OverflowException outside 0 to 255, and any field assigned before a throw keeps its
             // new value.
             FILTER_1_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload,
@@ -1089,7 +1089,7 @@ namespace AlmeLia {
             // Substring needs 3 characters left after the numeric fields, or it throws
             // ArgumentOutOfRangeException. NUL padding is stripped.
             FILTER_1_ALL = payload.Substring(substringStart, (int) FILTER_1_ALL_MaxParameterSize).Trim('\0');
-		} // SetIXDEZOCommandPayload
+		} // SetEPACommandPayload
 
 
         //-------------------------------

@@ -389,7 +389,7 @@ namespace AlmeLia
 		{
 			bool result = true;
 
-			C1Packet.InitPayload(out payload, (ushort)C1Packet.PayloadType.CTIMP017ProcessingFILTER_10, 0x0002);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017ProcessingFILTER_10, 0x0002);
 
 			try
 			{
@@ -438,7 +438,7 @@ namespace AlmeLia
 		{
 			bool result = true;
 
-			if(payload.Header.PayloadType == (ushort)C1Packet.PayloadType.CTIMP017ProcessingFILTER_10)
+			if(payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017ProcessingFILTER_10)
 			{
 				try
 				{
@@ -500,31 +500,31 @@ namespace AlmeLia
 
 			return result;
 		}
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// With this beginning a line reads "sub-block,ID,sub-block,parameter,value".
 			String temp = string.Format("{0},{1},",(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,ID);
-			GetIXDEZOConfigString(temp, ref configString);
+			GetEPAConfigString(temp, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(String configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(String configBeginning, ref string configString)
 		{
 			// Each line reads beginning, sub-block, parameter number, value, then CRLF. Decimals
 			// keep their scale and use the current culture, so the default FCY prints as 1000.000
 			// where '.' is the separator. FILTER_10_ALL, ID and Label are not written.
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_TYPE,FILTER_10_TYPE);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_FCY,FILTER_10_FCY);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_GAIN,FILTER_10_GAIN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_BW,FILTER_10_BW);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_ENABLE,FILTER_10_ENABLE);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)1,FILTER_10_TYPE);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)2,FILTER_10_FCY);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)3,FILTER_10_GAIN);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)4,FILTER_10_BW);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)5,FILTER_10_ENABLE);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}",(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			String temp = string.Format("{0},{1},{2},",prefix,subBlockNumber,parameterNumber);
 
@@ -534,32 +534,32 @@ namespace AlmeLia
 			{
 				switch(parameterNumber)
 				{
-					case (uint)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_TYPE:
+					case (uint)1:
 					{
 						macrostring = string.Format("{0},{1}",prefix,FILTER_10_TYPE);
 						break;
 					}
-					case (uint)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_FCY:
+					case (uint)2:
 					{
 						macrostring = string.Format("{0},{1}",prefix,FILTER_10_FCY);
 						break;
 					}
-					case (uint)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_GAIN:
+					case (uint)3:
 					{
 						macrostring = string.Format("{0},{1}",prefix,FILTER_10_GAIN);
 						break;
 					}
-					case (uint)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_BW:
+					case (uint)4:
 					{
 						macrostring = string.Format("{0},{1}",prefix,FILTER_10_BW);
 						break;
 					}
-					case (uint)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_ENABLE:
+					case (uint)5:
 					{
 						macrostring = string.Format("{0},{1}",prefix,FILTER_10_ENABLE);
 						break;
 					}
-					case (uint)IXDEZOData.DRAVETRO017ProcessingParameters.FILTER_10_ALL:
+					case (uint)6:
 					{
 						macrostring = string.Format("{0},{1}",prefix,FILTER_10_ALL);
 						break;
@@ -567,7 +567,7 @@ namespace AlmeLia
 				} // switch
 			}
 		}
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not counted.
 			UInt32 payloadLengthTemp =  
@@ -582,9 +582,9 @@ namespace AlmeLia
 
 			payloadLength = string.Format("{0}",payloadLengthTemp);
 		}
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The widths must match those used by SetIXDEZOCommandPayload. FILTER_10_ALL is
+			// The widths must match those used by SetEPACommandPayload. FILTER_10_ALL is
 			// appended unpadded, so a value shorter than 3 characters makes the string shorter
 			// than 36.
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_10_TYPE, FILTER_10_TYPE_MaxParameterSize, FILTER_10_TYPE.ToString().Length);
@@ -594,7 +594,7 @@ namespace AlmeLia
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_10_ENABLE, FILTER_10_ENABLE_MaxParameterSize, FILTER_10_ENABLE.ToString().Length);
 			payload = payload + FILTER_10_ALL;
 		}
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int character = 0;
 			// Fields are fixed width and read in this order: 3, 10, 7, 7 and 6 characters, then 3

@@ -1067,16 +1067,16 @@ bufferIndex += payload_FILTER_11_ALL.Header.PayloadLength;
 			return returnValue;
 		}
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
 			// Every line starts with the sub-block number and the ID. For example, with ID 7 the
 			// TYPE line reads "14,7,14,1,0\r\n".
 			string parameterBeginning = String.Format( "{0},{1},", (ushort)14, ID);
 
-			GetIXDEZOConfigString(parameterBeginning, ref configString);
+			GetEPAConfigString(parameterBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // One line per parameter, numbered 1 to 5. ALL, ID and Label are not written to the
             // config text.
@@ -1087,14 +1087,14 @@ bufferIndex += payload_FILTER_11_ALL.Header.PayloadLength;
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, "5", FILTER_11_ENABLE);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the other config methods, this one replaces configString rather than
             // appending to it.
             configString = String.Format( "{0},{1}", (ushort)14, ID);
         }
 
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string parameterBeginning = String.Format( "{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -1129,7 +1129,7 @@ bufferIndex += payload_FILTER_11_ALL.Header.PayloadLength;
 		 
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{									
 			// 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not part of this total.
 			uint totalSize = 
@@ -1138,10 +1138,10 @@ bufferIndex += payload_FILTER_11_ALL.Header.PayloadLength;
             payloadLength = String.Format( "{0}", totalSize);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{		
       // Fixed-width fields of 3, 10, 7, 7 and 6 characters (33 in total) are followed by ALL as
-      // raw text. With a 3-character ALL the total is 36, which matches GetIXDEZOPayloadLength.
+      // raw text. With a 3-character ALL the total is 36, which matches GetEPAPayloadLength.
       payload += C1Packet.ConvertNumberToString(FILTER_11_TYPE, FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_11_FCY, FILTER_11_FCY_MaxParameterSize, FILTER_11_FCY.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_11_GAIN, FILTER_11_GAIN_MaxParameterSize, FILTER_11_GAIN.ToString().Length);
@@ -1152,11 +1152,11 @@ bufferIndex += payload_FILTER_11_ALL.Header.PayloadLength;
       payload += FILTER_11_ALL;
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int startIndex = 0;
 					
-			// Fields are read in the same order and fixed widths that GetIXDEZOCommandPayload
+			// Fields are read in the same order and fixed widths that GetEPACommandPayload
 			// writes. Convert.ToByte throws OverflowException for numbers outside 0..255, before
 			// the setter gets to clamp them.
 			FILTER_11_TYPE 	= Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startIndex, FILTER_11_TYPE_MaxParameterSize));

@@ -944,15 +944,15 @@ namespace AlmeLia
         #endregion
 
         #region IEPA Implementation
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Each line starts with "6,<ID>,", so ID 12 gives "6,12,".
             string configBeginning = string.Format("{0},{1},",
                 (ushort)6, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the prefix, sub-block 6, the parameter number and the value, e.g.
             // "6,12,6,1,0\r\n" for TYPE 0. Only the five numeric parameters are written; ALL and
@@ -974,14 +974,14 @@ namespace AlmeLia
                 , this.FILTER_3_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending to it, e.g. "6,12".
             configString = string.Format("{0},{1}", (ushort)6
                 , this.ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Only sub-block 6 is answered. Any other sub-block, or a parameter number outside 1
             // to 6, leaves macrostring as it was.
@@ -1011,7 +1011,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36 characters. The Label is not part of the text
             // payload.
@@ -1026,10 +1026,10 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are written in parameter order at their fixed widths, the same order and
-            // widths SetIXDEZOCommandPayload reads back.
+            // widths SetEPACommandPayload reads back.
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_3_TYPE, CTIMP017ProcessingFILTER_3.FILTER_3_TYPE_MaxParameterSize, this.FILTER_3_TYPE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_3_FCY, CTIMP017ProcessingFILTER_3.FILTER_3_FCY_MaxParameterSize, this.FILTER_3_FCY.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_3_GAIN, CTIMP017ProcessingFILTER_3.FILTER_3_GAIN_MaxParameterSize, this.FILTER_3_GAIN.ToString().Length);
@@ -1040,7 +1040,7 @@ namespace AlmeLia
             payload = payload + FILTER_3_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int stringLocation = 0;
             // Convert.ToByte rounds and throws OverflowException above 255 before the setter can

@@ -1223,7 +1223,7 @@ namespace AlmeLia
 		{
 			bool validPayload = true;
 			
-			C1Packet.InitPayload(out payload, (ushort)C1Packet.eEPATIMPMessageType.TIMP_MSG_DATA_PROCESSINGFILTER_4, (ushort)C1Packet.eEPATIMPMessageVersion.VERSION_2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017ProcessingFILTER_4, 2);
 			try
 			{
 
@@ -1263,7 +1263,7 @@ namespace AlmeLia
 		public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool validPayload = true;
-			if ((payload.Header.PayloadType == (UInt16)C1Packet.eEPATIMPMessageType.TIMP_MSG_DATA_PROCESSINGFILTER_4) 
+			if ((payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017ProcessingFILTER_4) 
 			    )
 			{
 				try
@@ -1315,10 +1315,10 @@ namespace AlmeLia
 		/// Gets the IXDEZO configuration command strings needed to download this configuration to the device function block.
 		/// </summary>
 		/// <param name="configString"></param>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = string.Format("{0},{1},",(ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, this.ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
 		/// <summary>
@@ -1326,20 +1326,20 @@ namespace AlmeLia
 		/// </summary>
 		/// <param name="configBeginning"></param>
 		/// <param name="configString"></param>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_TYPE, this.FILTER_4_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_FCY, this.FILTER_4_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_GAIN, this.FILTER_4_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_BW, this.FILTER_4_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_ENABLE, this.FILTER_4_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)1, this.FILTER_4_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)2, this.FILTER_4_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)3, this.FILTER_4_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)4, this.FILTER_4_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)5, this.FILTER_4_ENABLE);
 		}
 		
 		/// <summary>
 		/// Gets the IXDEZO group configuration command string.
 		/// </summary>
 		/// <param name="configString"></param>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, this.ID);
 		}
@@ -1349,7 +1349,7 @@ namespace AlmeLia
 		/// Gets the current value of the macrostring for the command type.
 		/// </summary>
 		/// <returns></returns>
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string tempString = string.Format("{0},{1},{2},"
 			                                  , prefix
@@ -1359,22 +1359,22 @@ namespace AlmeLia
 			{
 				switch((C1Packet.eIXDEZOProcessingFilter4Parameters)parameterNumber)
 				{
-						case C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_TYPE:
+						case 1:
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_TYPE);
 							break;
-						case C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_FCY:
+						case 2:
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_FCY);
 							break;
-						case C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_GAIN:
+						case 3:
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_GAIN);
 							break;
-						case C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_BW:
+						case 4:
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_BW);
 							break;
-						case C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_ENABLE:
+						case 5:
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_ENABLE);
 							break;
-						case C1Packet.eIXDEZOProcessingFilter4Parameters.FILTER_4_ALL:
+						case 6:
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_ALL);
 							break;
 				}
@@ -1386,7 +1386,7 @@ namespace AlmeLia
 			/// Gets the maximum command payload length for IXDEZO communications.
 			/// </summary>
 			/// <returns></returns>
-			public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+			public virtual void GetEPAPayloadLength(ref string payloadLength)
 			{
 				uint maximumCommandParameterLength = FILTER_4_TYPE_MaxParameterSize + 
 					FILTER_4_FCY_MaxParameterSize + 
@@ -1402,7 +1402,7 @@ namespace AlmeLia
 			/// Gets the command payload for IXDEZO communications.
 			/// </summary>
 			/// <returns></returns>
-			public virtual void GetIXDEZOCommandPayload(ref string payload)
+			public virtual void GetEPACommandPayload(ref string payload)
 			{
 				payload += C1Packet.ConvertNumberToString(FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
 				payload += C1Packet.ConvertNumberToString(FILTER_4_FCY, FILTER_4_FCY_MaxParameterSize, FILTER_4_FCY.ToString().Length);
@@ -1416,7 +1416,7 @@ namespace AlmeLia
 			/// Takes the specified IXDEZO command payload and reproduces the C1PortableClass payload.
 			/// </summary>
 			/// <param name="payload"></param>
-			public virtual void SetIXDEZOCommandPayload(string payload)
+			public virtual void SetEPACommandPayload(string payload)
 			{
 				int pos = 0;
 				FILTER_4_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref pos, FILTER_4_TYPE_MaxParameterSize));

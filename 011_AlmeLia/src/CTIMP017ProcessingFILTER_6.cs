@@ -1200,12 +1200,12 @@ namespace AlmeLia
         /// Gets the IXDEZOConfigString of the instance.
         /// </summary>
         /// <param name="configString">String to use for the config.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
-            // 9 is the same value that GetIXDEZOMacroString expects as subBlockNumber. For
+            // 9 is the same value that GetEPAMacroString expects as subBlockNumber. For
             // example, ID 3 gives the prefix "9,3,".
             string configBeginning=string.Format("{0},{1},", ((ushort)(9)), ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -1213,7 +1213,7 @@ namespace AlmeLia
         /// </summary>
         /// <param name="configBeginning">String that begins the config sctring.</param>
         /// <param name="configString">Value of the configString.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 			// This writes one line for each parameter number from 1 to 5. For example, FCY 1000
 			// with ID 3 gives "9,3,9,2,1000\r\n". FILTER_6_ALL, ID and Label are not written as
@@ -1229,7 +1229,7 @@ namespace AlmeLia
         /// Gets the IXDEZOGroupConfigString of the instance.
         /// </summary>
         /// <param name="configString">String to use for the config.</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
 			// This replaces configString instead of appending to it, unlike the config string
 			// getters above.
@@ -1243,7 +1243,7 @@ namespace AlmeLia
         /// <param name="subBlockNumber">Subblock number to use.</param>
         /// <param name="parameterNumber">Parameter number to use.</param>
         /// <param name="macrostring">Value of the macroString.</param>
-        public virtual void GetIXDEZOMacroString( string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring )
+        public virtual void GetEPAMacroString( string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring )
         {
             string fixedMacroString=string.Format( "{0},{1},{2}," , prefix, subBlockNumber, parameterNumber);
 
@@ -1279,7 +1279,7 @@ namespace AlmeLia
         /// Gets the IXDEZOPayloadLength of the instance.
         /// </summary>
         /// <param name="payloadLength">Value of the payloadLength.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // This sums the MaxParameterSize values: 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not
             // counted.
@@ -1299,10 +1299,10 @@ namespace AlmeLia
         /// Gets the IXDEZOCommandPayload.
         /// </summary>
         /// <param name="payload">Value of the payload.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
 			// Fields are written in parameter order, each with its MaxParameterSize.
-			// SetIXDEZOCommandPayload reads them back in the same order with the same sizes, so
+			// SetEPACommandPayload reads them back in the same order with the same sizes, so
 			// the two methods must change together.
 			payload += C1Packet.ConvertNumberToString(FILTER_6_TYPE, FILTER_6_TYPE_MaxParameterSize, FILTER_6_TYPE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_6_FCY, FILTER_6_FCY_MaxParameterSize, FILTER_6_FCY.ToString().Length);
@@ -1317,7 +1317,7 @@ namespace AlmeLia
         /// Sets the IXDEZOCommandPayload.
         /// </summary>
         /// <param name="payload">Value of the payload.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
 	        int index=0;
 			// Each parsed value passes through its setter, so it is clamped and checked like any

@@ -631,7 +631,7 @@ namespace AlmeLia
         {
             Boolean retVal = true;
 
-            C1Packet.InitPayload(out payload, (UInt16)C1PacketPayloadType.TIMP017_PROCESSING, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017ProcessingFILTER_9, 2);
 
             try
             {
@@ -680,7 +680,7 @@ namespace AlmeLia
             Boolean retVal = true;
 
             // A payload of another type is refused without touching any field.
-            if (payload.Header.PayloadType == (UInt32)C1PacketPayloadType.TIMP017_PROCESSING)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017ProcessingFILTER_9)
             {
                 try
                 {
@@ -745,11 +745,11 @@ namespace AlmeLia
             // Appends one CRLF-terminated line per numeric property; FILTER_9_ALL, ID and Label
             // are not written. Decimals print with their stored scale: the default FCY 1000.000m
             // prints "1000.000", while a value read from a binary packet prints "1000".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)C1Property.FILTER_9.TYPE, FILTER_9_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)C1Property.FILTER_9.FCY, FILTER_9_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)C1Property.FILTER_9.GAIN, FILTER_9_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)C1Property.FILTER_9.BW, FILTER_9_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)C1Property.FILTER_9.ENABLE, FILTER_9_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)1, FILTER_9_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)2, FILTER_9_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)3, FILTER_9_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)4, FILTER_9_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)5, FILTER_9_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref String configString)
@@ -767,22 +767,22 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case (UInt32)C1Property.FILTER_9.TYPE:
+                    case (UInt32)1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_TYPE);
                         break;
-                    case (UInt32)C1Property.FILTER_9.FCY:
+                    case (UInt32)2:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_FCY);
                         break;
-                    case (UInt32)C1Property.FILTER_9.GAIN:
+                    case (UInt32)3:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_GAIN);
                         break;
-                    case (UInt32)C1Property.FILTER_9.BW:
+                    case (UInt32)4:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_BW);
                         break;
-                    case (UInt32)C1Property.FILTER_9.ENABLE:
+                    case (UInt32)5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_ENABLE);
                         break;
-                    case (UInt32)C1Property.FILTER_9.ALL:
+                    case (UInt32)6:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_ALL);
                         break;
                 }

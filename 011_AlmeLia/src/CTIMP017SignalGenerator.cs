@@ -438,31 +438,31 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // sample command: <beq;22,1,SW2_OPERATION_MODE,NO_ACTION;<eq;
             string subBlockString = String.Format("{0},{1},", (UInt16)22, ID);
-            GetIXDEZOConfigString(subBlockString, ref configString);
+            GetEPAConfigString(subBlockString, ref configString);
 
-            _TIMP017SignalGeneratorLEVEL.GetIXDEZOConfigString(subBlockString, ref configString);
+            _TIMP017SignalGeneratorLEVEL.GetEPAConfigString(subBlockString, ref configString);
         }
 
         /// <summary>
         /// This does nothing here, so only the LEVEL block adds text unless a derived class
         /// overrides it.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // There is no trailing comma, unlike the config prefix. For example, ID 3 gives
             // "22,3".
             configString = String.Format("{0},{1}", (UInt16)22, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // sample configString: <sg;22,1,SW2_OPERATION_MODE;<dor;0,1;
             string configString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -472,25 +472,25 @@ namespace AlmeLia
                 case 22:
                     break;
                 case 1:
-                    _TIMP017SignalGeneratorLEVEL.GetIXDEZOMacroString(configString, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017SignalGeneratorLEVEL.GetEPAMacroString(configString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:
                     break;
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 numberOfBytesIXDEZOExpect = ID_MaxParameterSize;
             // ID_MaxParameterSize is 0, so this always yields "0".
             payloadLength = String.Format("{0}", numberOfBytesIXDEZOExpect);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
 

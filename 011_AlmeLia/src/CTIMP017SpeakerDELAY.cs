@@ -417,7 +417,7 @@ namespace AlmeLia
 		{
 			bool Ret = true;
 
-			C1Packet.InitPayload(out payload, C1Packet.C1PacketTIMPPayloadType.DELAYSAMSPKR, 2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017SpeakerDELAY, 2);
 
 			try
 			{
@@ -462,7 +462,7 @@ namespace AlmeLia
 		public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool Ret = true;
-			if (payload.Header.PayloadType == C1Packet.C1PacketTIMPPayloadType.DELAYSAMSPKR)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017SpeakerDELAY)
 			{
 				try
 				{

@@ -322,7 +322,7 @@ namespace AlmeLia
 		{
 			bool Ret = true;
 
-			C1Packet.InitPayload(out payload, C1Packet.C1PacketTIMPPayloadType.EBUSSPKR, 2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017SpeakerEBUSS, 2);
 
 			try
 			{
@@ -363,7 +363,7 @@ namespace AlmeLia
 		public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool Ret = true;
-			if (payload.Header.PayloadType == C1Packet.C1PacketTIMPPayloadType.EBUSSPKR)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017SpeakerEBUSS)
 			{
 				try
 				{

@@ -502,7 +502,7 @@ namespace AlmeLia
             bool returnVal = true;
             // Called before the try so the out parameter is always set. On failure the method
             // returns false and the payload may be only partly filled.
-            C1Packet.InitPayload(out payload, (uint)PayloadType.TIMP017SpeakerFILTER_1, PayloadDataFormatVersion.TIMP017SpeakerFILTER_1);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017SpeakerFILTER_1, 2);
         
             try
             {
@@ -559,7 +559,7 @@ namespace AlmeLia
             bool returnVal = true;
 
             // Check to see if the payload data is of the same type as what this was made for
-            if (payload.Header.PayloadType == (ushort)PayloadType.TIMP017SpeakerFILTER_1)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017SpeakerFILTER_1)
             {
                 try
                 {
@@ -633,7 +633,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             // Determine what the prefix should be
-            string configBeginning = string.Format("{0},{1},", (ushort)DeviceModelID.FUS008BElement, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)2, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -641,17 +641,17 @@ namespace AlmeLia
             // One line per numeric parameter 1 to 5; FILTER_1_ALL is not part of the config
             // string. With defaults the FCY line ends in ",2,1000.000\r\n", since the decimal
             // keeps its scale of three places.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BlockID.FUTIMP017SpeakerFILTER_1, 0x0001, FILTER_1_TYPE );
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BlockID.FUTIMP017SpeakerFILTER_1, 0x0002, FILTER_1_FCY );
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BlockID.FUTIMP017SpeakerFILTER_1, 0x0003, TIMP017SpeakerFILTER_1_FILTER_1_GAIN );
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BlockID.FUTIMP017SpeakerFILTER_1, 0x0004, FILTER_1_BW );
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BlockID.FUTIMP017SpeakerFILTER_1, 0x0005, FILTER_1_ENABLE );
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0001, FILTER_1_TYPE );
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0002, FILTER_1_FCY );
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0003, TIMP017SpeakerFILTER_1_FILTER_1_GAIN );
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0004, FILTER_1_BW );
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0005, FILTER_1_ENABLE );
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending to it.
-            configString = String.Format("{0},{1}", (ushort)BlockID.FUTIMP017SpeakerFILTER_1, ID);
+            configString = String.Format("{0},{1}", (ushort)2, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

@@ -1154,7 +1154,7 @@ namespace AlmeLia
 		}
 
 		// Get the set commands for settable items in the IXDEZO protocol
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// This builds the prefix "3,<ID>,". For example, with ID 5 the FCY line below becomes
 			// "3,5,3,2,1000.000\r\n".
@@ -1164,13 +1164,13 @@ namespace AlmeLia
 								ID						// id number
 								);
 
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 
 			return;
 		}
 
 		// Get the set commands for settable items in the IXDEZO protocol
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			//
 			//      byte FILTER_2_TYPE
@@ -1225,7 +1225,7 @@ namespace AlmeLia
 		}
 
 		// Get the groupblock instance name
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This overwrites configString rather than appending to it. For example, with ID 5 the
 			// result is "3,5".
@@ -1237,7 +1237,7 @@ namespace AlmeLia
 		}
 
 		// Get a macro
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// Only subblock 3 with parameters 1 to 6 produces a macro. Any other combination
 			// leaves macrostring as it was.
@@ -1289,7 +1289,7 @@ namespace AlmeLia
 		}
 
 		// Get the payload length
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint payloadCount = 0;
 
@@ -1308,10 +1308,10 @@ namespace AlmeLia
 		}
 
 		// Create the command payload
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Each number is written at its MaxParameterSize width, in parameter order 1 to 5,
-			// with FILTER_2_ALL last. SetIXDEZOCommandPayload reads the fields back with the
+			// with FILTER_2_ALL last. SetEPACommandPayload reads the fields back with the
 			// same widths and in the same order.
 			payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_2_FCY, FILTER_2_FCY_MaxParameterSize, FILTER_2_FCY.ToString().Length);
@@ -1322,7 +1322,7 @@ namespace AlmeLia
 		}
 
 		// Set the data using a byte stream payload
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int startIndex = 0;
 

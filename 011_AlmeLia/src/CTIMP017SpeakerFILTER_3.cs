@@ -690,15 +690,15 @@ namespace AlmeLia
         }
 
         // Configuration Strings
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Every line starts with "4,<ID>,". For ID 7 and the default frequency the line is
             // "4,7,4,2,1000.000", since the decimal prints with its stored scale.
             string configBeginning = String.Format("{0},{1},", 4, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Only the five numeric parameters are written, in parameter-number order;
             // FILTER_3_ALL, ID and Label get no line of their own. Lines are appended to whatever
@@ -715,14 +715,14 @@ namespace AlmeLia
 
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            // Unlike GetIXDEZOConfigString, this replaces configString instead of appending to
+            // Unlike GetEPAConfigString, this replaces configString instead of appending to
             // it.
             configString = String.Format("{0},{1}", 4, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string command = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -756,7 +756,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // This is the sum of the maximum text widths: 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label
             // is not counted.
@@ -764,10 +764,10 @@ namespace AlmeLia
             payloadLength = String.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The fields are written in the same order, with the same MaxParameterSize values,
-            // that SetIXDEZOCommandPayload uses to cut the string apart, so both methods must
+            // that SetEPACommandPayload uses to cut the string apart, so both methods must
             // change together.
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, CTIMP017SpeakerFILTER_3.FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
 
@@ -790,7 +790,7 @@ namespace AlmeLia
 
           \param payload The string version of the whole struct data.
         */
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             int offset = 0;
 

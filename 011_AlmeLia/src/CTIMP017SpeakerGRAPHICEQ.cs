@@ -131,7 +131,7 @@ namespace AlmeLia
 			var result = true;
 			// InitPayload runs outside the try block, so the out parameter is initialised even
 			// when a later step fails and false is returned.
-			C1Packet.InitPayload(out payload, (ushort)EPayloadType.PAYLOADTYPE_TIMP017SpeakerGRAPHICEQ, C1Packet.EPacketType.ePacketTypeC1Long);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017SpeakerGRAPHICEQ, 2);
 			try
 			{
 				// Convert Object Strings to Payloads for correct endianness
@@ -200,7 +200,7 @@ namespace AlmeLia
 		{
 			var result = true;
 			// A payload of any other type returns false before any field is touched.
-			if (payload.Header.PayloadType == (ushort)EPayloadType.PAYLOADTYPE_TIMP017SpeakerGRAPHICEQ)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017SpeakerGRAPHICEQ)
 			{
 				try
 				{
@@ -287,17 +287,17 @@ namespace AlmeLia
 			// This appends and never replaces, so one string can collect lines from many objects.
 			// Only ENABLE and the ten gains are emitted. ID appears only through configBeginning,
 			// and Label not at all.
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_ENABLE},{GRAPHICEQ_ENABLE}\r\n";
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_1},{GRAPHICEQ_GAIN_1}\r\n";
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_2},{GRAPHICEQ_GAIN_2}\r\n";
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_3},{GRAPHICEQ_GAIN_3}\r\n";
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_4},{GRAPHICEQ_GAIN_4}\r\n";
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_5},{GRAPHICEQ_GAIN_5}\r\n";
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_6},{GRAPHICEQ_GAIN_6}\r\n";
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_7},{GRAPHICEQ_GAIN_7}\r\n";
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_8},{GRAPHICEQ_GAIN_8}\r\n";
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_9},{GRAPHICEQ_GAIN_9}\r\n";
-			configString += $"{configBeginning}{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_10},{GRAPHICEQ_GAIN_10}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_ENABLE},{GRAPHICEQ_ENABLE}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_1},{GRAPHICEQ_GAIN_1}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_2},{GRAPHICEQ_GAIN_2}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_3},{GRAPHICEQ_GAIN_3}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_4},{GRAPHICEQ_GAIN_4}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_5},{GRAPHICEQ_GAIN_5}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_6},{GRAPHICEQ_GAIN_6}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_7},{GRAPHICEQ_GAIN_7}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_8},{GRAPHICEQ_GAIN_8}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_9},{GRAPHICEQ_GAIN_9}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_10},{GRAPHICEQ_GAIN_10}\r\n";
 		}
 
 		/// <summary>

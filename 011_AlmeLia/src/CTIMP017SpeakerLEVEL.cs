@@ -708,7 +708,7 @@ namespace AlmeLia
         {
             // This replaces configString instead of appending to it, and writes the block number
             // as UInt16.
-            configString = string.Format("{0},{1}", (UInt16) EPABlock.Speaker_LEVEL, ID );
+            configString = string.Format("{0},{1}", (UInt16) 1, ID );
         } 
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)

@@ -710,7 +710,7 @@ namespace AlmeLia
 		}
 
 		// get IXDEZO message (Group - ID, Block - All, Payload - ALL)
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning;
 
@@ -718,13 +718,13 @@ namespace AlmeLia
 			configBeginning = string.Format(@"{0},{1},", (ushort)7, ID);
 
 			// populate configuration string
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 
 			return;
 		}
 
 		// get configuration string
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends rather than replaces. With ID 3, enable 1 and threshold -12.5 it adds
 			// "7,3,7,1,1\r\n7,3,7,2,-12.5\r\n". The threshold is formatted with the current
@@ -735,7 +735,7 @@ namespace AlmeLia
 		}
 
 		// get IXDEZO message (Group - ID, Block - None, Payload - None)
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// format message
 			configString = string.Format(@"{0},{1}", (ushort)7, ID);
@@ -744,7 +744,7 @@ namespace AlmeLia
 		}
 
 		// get IXDEZO macrostring
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string beginning = string.Format(@"{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
         
@@ -767,7 +767,7 @@ namespace AlmeLia
 		}
 
 		// calculate payload length (Group - ID, Block - All, Payload - ALL)
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint lengthCounter;
 
@@ -778,20 +778,20 @@ namespace AlmeLia
 		}
 
 		// create command payload (Group - Value, Block - All, Payload - ALL)
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Order and field widths (3, then 6) must match SetIXDEZOCommandPayload.
+			// Order and field widths (3, then 6) must match SetEPACommandPayload.
 			payload += C1Packet.ConvertNumberToString(LIMITER_ENABLE, LIMITER_ENABLE_MaxParameterSize, LIMITER_ENABLE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(LIMITER_THRESHOLD, LIMITER_THRESHOLD_MaxParameterSize, LIMITER_THRESHOLD.ToString().Length);
 			return;
 		}
 
 		// set parameter value contained in payload (Group - Value, Block - All, Payload - ALL)
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int startPosition = 0;
 
-			// Reads fields in the same order and widths as GetIXDEZOCommandPayload.
+			// Reads fields in the same order and widths as GetEPACommandPayload.
 			// startPosition advances past each field.
 			LIMITER_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startPosition, LIMITER_ENABLE_MaxParameterSize));
 			LIMITER_THRESHOLD = C1Packet.ConvertStringToNumber(payload, ref startPosition, LIMITER_THRESHOLD_MaxParameterSize);

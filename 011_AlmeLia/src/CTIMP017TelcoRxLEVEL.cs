@@ -406,7 +406,7 @@ namespace AlmeLia
 
 		/// <summary>
 		/// This width sets the field's size in the command text payload and is summed in
-		/// GetIXDEZOPayloadLength. Changing it shifts every later field in that text.
+		/// GetEPAPayloadLength. Changing it shifts every later field in that text.
 		/// </summary>
 		public static uint LEVEL_GAIN_MaxParameterSize
 		{
@@ -1507,15 +1507,15 @@ namespace AlmeLia
 			return returnValue;
 		}
 
-		public virtual void GetIXDEZOConfigString (ref string configString)
+		public virtual void GetEPAConfigString (ref string configString)
 		{
 			// The prefix is the TableData index and this block's ID, each followed by a comma, so
 			// every line written carries the ID.
 			string configBeginning = String.Format ("{0},{1},", (UInt16) AlmeLia.IndexType.TableData, ID);
-			GetIXDEZOConfigString (configBeginning, ref configString);
+			GetEPAConfigString (configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString (string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString (string configBeginning, ref string configString)
 		{
 			// Appends one line per parameter: prefix, sub-block number, parameter number and
 			// value, separated by commas and ended by CR LF. ID and Label are not written. The
@@ -1540,14 +1540,14 @@ namespace AlmeLia
 				(UInt16) AlmeLia.TableDataSubBlockParamNumbers.TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString (ref string configString)
+		public virtual void GetEPAGroupConfigString (ref string configString)
 		{
 			// Replaces configString rather than appending, and adds no trailing comma or line
 			// break.
 			configString = String.Format ("{0},{1}", (UInt16) AlmeLia.IndexType.TableData, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString (string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString (string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string headerString = String.Format ("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -1558,39 +1558,39 @@ namespace AlmeLia
 			{
 				switch (parameterNumber)
 				{
-				case (UInt32) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_GAIN:
+				case (UInt32) 1:
 					macrostring = String.Format ("{0},{1}", prefix, LEVEL_GAIN);
 					break;
 
-				case (UInt32) AlmeLia.TableDataSubBlockParamNumbers.TIMP017TelcoRxLEVEL_LEVEL_MUTE:
+				case (UInt32) 2:
 					macrostring = String.Format ("{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MUTE);
 					break;
 
-				case (UInt32) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_DIAL_TONE_LEVEL:
+				case (UInt32) 3:
 					macrostring = String.Format ("{0},{1}", prefix, LEVEL_DIAL_TONE_LEVEL);
 					break;
 
-				case (UInt32) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_BOOST_LEVEL:
+				case (UInt32) 4:
 					macrostring = String.Format ("{0},{1}", prefix, LEVEL_BOOST_LEVEL);
 					break;
 
-				case (UInt32) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_DTMF_LEVEL:
+				case (UInt32) 5:
 					macrostring = String.Format ("{0},{1}", prefix, LEVEL_DTMF_LEVEL);
 					break;
 
-				case (UInt32) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_AUDIBLE_CONNECT_LEVEL:
+				case (UInt32) 6:
 					macrostring = String.Format ("{0},{1}", prefix, LEVEL_AUDIBLE_CONNECT_LEVEL);
 					break;
 
-				case (UInt32) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_REDUCTION_ENABLE:
+				case (UInt32) 7:
 					macrostring = String.Format ("{0},{1}", prefix, LEVEL_REDUCTION_ENABLE);
 					break;
 
-				case (UInt32) AlmeLia.TableDataSubBlockParamNumbers.TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN:
+				case (UInt32) 10:
 					macrostring = String.Format ("{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
 					break;
 
-				case (UInt32) AlmeLia.TableDataSubBlockParamNumbers.TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN:
+				case (UInt32) 11:
 					macrostring = String.Format ("{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
 					break;
 
@@ -1598,10 +1598,10 @@ namespace AlmeLia
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength (ref string payloadLength)
+		public virtual void GetEPAPayloadLength (ref string payloadLength)
 		{
 			// This is the sum of the text widths: 7+7+7+4+6+6+3+6+6+0 = 52, so the result is "52".
-			// The label is not counted and ID adds 0, which matches GetIXDEZOCommandPayload
+			// The label is not counted and ID adds 0, which matches GetEPACommandPayload
 			// writing neither.
 			uint length = CTIMP017TelcoRxLEVEL.LEVEL_GAIN_MaxParameterSize + CTIMP017TelcoRxLEVEL.TIMP017TelcoRxLEVEL_LEVEL_MUTE_MaxParameterSize + 
 				CTIMP017TelcoRxLEVEL.LEVEL_DIAL_TONE_LEVEL_MaxParameterSize + CTIMP017TelcoRxLEVEL.LEVEL_BOOST_LEVEL_MaxParameterSize + 
@@ -1613,10 +1613,10 @@ namespace AlmeLia
 			payloadLength = String.Format ("{0}", length);
 		}
 
-		public virtual void GetIXDEZOCommandPayload (ref string payload)
+		public virtual void GetEPACommandPayload (ref string payload)
 		{
 			// Fields are appended back to back at fixed widths taken from the MaxParameterSize
-			// values. SetIXDEZOCommandPayload reads them in this order with the same widths, so
+			// values. SetEPACommandPayload reads them in this order with the same widths, so
 			// order and widths must change together in both places.
 			payload += C1Packet.ConvertNumberToString (LEVEL_GAIN, CTIMP017TelcoRxLEVEL.LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString ().Length);
 			payload += C1Packet.ConvertNumberToString ((Decimal) TIMP017TelcoRxLEVEL_LEVEL_MUTE, CTIMP017TelcoRxLEVEL.TIMP017TelcoRxLEVEL_LEVEL_MUTE_MaxParameterSize, 
@@ -1636,7 +1636,7 @@ namespace AlmeLia
 				TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN.ToString ().Length);
 		}
 
-		public virtual void SetIXDEZOCommandPayload (string payload)
+		public virtual void SetEPACommandPayload (string payload)
 		{
 			// The index moves through the string as each field is read. Values pass through the
 			// setters, so they are clamped and grid-checked.

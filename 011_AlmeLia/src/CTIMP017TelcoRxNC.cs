@@ -532,12 +532,12 @@ this.TIMP017TelcoRxNC_NC_DEPTH = payload.Payload[position++] ;
         /// BlockNumber, GroupSize, GroupNumber, SubBlockNumber, SubBlockItemCount, Parameter Number, Parameter Value , ...
         /// </summary>
         /// <param name="configString">The command string to manipulate</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is block 5 followed by the ID, each with a trailing comma, so the
             // overload below can prepend it unchanged.
             string tString = string.Format("{0},{1},", (UInt16)5, ID);
-            GetIXDEZOConfigString(tString, ref configString);
+            GetEPAConfigString(tString, ref configString);
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ this.TIMP017TelcoRxNC_NC_DEPTH = payload.Payload[position++] ;
         /// </summary>
         /// <param name="configBeginning">A partial string to be inserted.</param>
         /// <param name="configString">The outgoing string of configs</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each parameter becomes one CRLF-terminated line of the form prefix, sub-block 5,
             // parameter number, value. For example, with ID 3, NC_ENABLE 1 and depth 7 the output
@@ -558,7 +558,7 @@ this.TIMP017TelcoRxNC_NC_DEPTH = payload.Payload[position++] ;
 
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This assigns rather than appends, so any earlier content of configString is
             // replaced.
@@ -573,7 +573,7 @@ this.TIMP017TelcoRxNC_NC_DEPTH = payload.Payload[position++] ;
         /// <param name="subBlockNumber">the subblock number</param>
         /// <param name="parameterNumber">the parameter number within the subblock</param>
         /// <param name="macrostring">the returned outgoing macro string</param>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string tempString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -602,7 +602,7 @@ this.TIMP017TelcoRxNC_NC_DEPTH = payload.Payload[position++] ;
         /// The length in characters of the Payload when it is converted to an IXDEZO ASCII String.
         /// </summary>
         /// <param name="payloadLength">the returned outgoing string length</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The total is 3 + 6 + 0 = 9. The label is not part of the ASCII payload and
             // contributes nothing.
@@ -618,10 +618,10 @@ ID_MaxParameterSize ;
         /// Sets the string to the ASCII string of the Payload  Non-Strings are also converted to Strings.
         /// </summary>
         /// <param name="payload">the outgoing payload data.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // NC_ENABLE is written with field size 3 and then depth with size 6.
-            // SetIXDEZOCommandPayload reads them in the same order with the same sizes, so both
+            // SetEPACommandPayload reads them in the same order with the same sizes, so both
             // methods must change together.
             payload += C1Packet.ConvertNumberToString(NC_ENABLE, NC_ENABLE_MaxParameterSize, NC_ENABLE.ToString().Length);
 
@@ -633,7 +633,7 @@ ID_MaxParameterSize ;
         /// Sets the Properties based on the Payload data in the input string.
         /// </summary>
         /// <param name="payload">the incoming payload string to parse.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // set a position variable to the start of the string
             int position = 0;

@@ -240,7 +240,7 @@ namespace AlmeLia
            bool retVal = true;
 
             // Any other payload type is rejected without changing any field.
-            if (payload.Header.PayloadType == (uint)EPAPayloadType.BufferedStrings)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017TelcoTx)
             {
                 try
                 {
@@ -327,11 +327,11 @@ namespace AlmeLia
 
             switch (subBlockNumber)
             {
-                case (uint)TIMP017TelcoTxSubBlocks.ID:
+                case (uint)0:
                     {
                     }
                     break;
-                case (uint)TIMP017TelcoTxSubBlocks.Label:
+                case (uint)0:
                     {
                     }
                     break;

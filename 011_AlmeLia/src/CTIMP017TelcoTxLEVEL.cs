@@ -332,7 +332,7 @@ namespace AlmeLia
 			uint index;
 			
 			// Initialize the output payload
-			C1Packet.InitPayload(out payload, (ushort)eTIMPObjectTypes.TIMP017TelcoTxLEVELType, (ushort)2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017TelcoTxLEVEL, (ushort)2);
 			
 			// Gains are stored as decimal but sent as 4-byte floats. Every 0.5 step between -65
 			// and 20 is exact in a float, so valid values survive the round trip unchanged.
@@ -383,7 +383,7 @@ namespace AlmeLia
 			bool result = true;
 			uint index;
 			
-			if (payload.Header.PayloadType == (ushort)eTIMPObjectTypes.TIMP017TelcoTxLEVELType)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017TelcoTxLEVEL)
 			{
 				try
 				{

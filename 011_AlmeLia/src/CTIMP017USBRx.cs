@@ -332,7 +332,7 @@ namespace AlmeLia
         {
             bool success = true;
             
-            C1Packet.InitPayload(out payload, C1Packet.PAYLOAD_TYPE_BASIC_V2, (ushort)C1Packet.BasicPayloadTypes.RESPONSE_VALUE_WRITE);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP017USBRx, 2);
             try
             {
                 C1Packet.SPayload STIMP017USBRxLABELPayload = C1Packet.CreateStringPayload(_TIMP017USBRx.Label, (ushort)0);
@@ -373,7 +373,7 @@ namespace AlmeLia
         {
             bool success = true;
             
-            if (payload.Header.PayloadType == C1Packet.PAYLOAD_TYPE_BASIC_V2)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP017USBRx)
             {
                 try
                 {

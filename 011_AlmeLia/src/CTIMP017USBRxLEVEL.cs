@@ -892,14 +892,14 @@ namespace AlmeLia
 			return ok;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is "1,<ID>,", so for ID 7 and gain -3.5 a line reads "1,7,1,1,-3.5".
 			string configBeginning = string.Format("{0},{1},", (UInt16)0x0001, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends to configString, one CRLF-terminated line per parameter. The third field is
             // the ParameterNumber (1, 2, 5, 6). ID and label are not written.
@@ -909,13 +909,13 @@ namespace AlmeLia
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0001, (UInt16)0x0006, TIMP017USBRxLEVEL_LEVEL_MIN_GAIN);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string, this replaces configString instead of appending to it.
 			configString = string.Format("{0},{1}", (UInt16)0x0001, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string paramName = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -952,17 +952,17 @@ namespace AlmeLia
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 7 + 3 + 6 + 6 + 0 = 22. ID adds nothing and the label is not counted.
 			uint ixdezoPayloadLengh = LEVEL_GAIN_MaxParameterSize + LEVEL_MUTE_MaxParameterSize + TIMP017USBRxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + TIMP017USBRxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", ixdezoPayloadLengh);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields go out as gain, mute, max gain, min gain, each sized by its MaxParameterSize.
-            // SetIXDEZOCommandPayload reads them back in that same order and with the same
+            // SetEPACommandPayload reads them back in that same order and with the same
             // sizes.
             payload = payload + C1Packet.ConvertNumberToString((decimal)LEVEL_GAIN, LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString((decimal)LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
@@ -970,11 +970,11 @@ namespace AlmeLia
             payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017USBRxLEVEL_LEVEL_MIN_GAIN, TIMP017USBRxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017USBRxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
         }
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int offset = 0;
                 // offset moves on past each field, so this order must match
-                // GetIXDEZOCommandPayload. ID and label are not carried in this payload.
+                // GetEPACommandPayload. ID and label are not carried in this payload.
                 LEVEL_GAIN = (decimal)C1Packet.ConvertStringToNumber(payload, ref offset, LEVEL_GAIN_MaxParameterSize);
                 LEVEL_MUTE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offset, LEVEL_MUTE_MaxParameterSize));
                 TIMP017USBRxLEVEL_LEVEL_MAX_GAIN = (decimal)C1Packet.ConvertStringToNumber(payload, ref offset, TIMP017USBRxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);

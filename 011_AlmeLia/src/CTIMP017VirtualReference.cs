@@ -265,27 +265,27 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             string configBegin = string.Format("{0},{1},",16,this.ID);
-            this.GetIXDEZOConfigString(configBegin, ref configString);
+            this.GetEPAConfigString(configBegin, ref configString);
             // Children append their lines using this object's prefix, not their own ID. With ID 7
             // and an EBUSS channel of 12, the EBUSS line is "16,7,3,2,12\r\n".
-            this._TIMP017VirtualReferenceMIRROR.GetIXDEZOConfigString(configBegin, ref configString);
-            this._TIMP017VirtualReferenceEBUSS.GetIXDEZOConfigString(configBegin, ref configString);
+            this._TIMP017VirtualReferenceMIRROR.GetEPAConfigString(configBegin, ref configString);
+            this._TIMP017VirtualReferenceEBUSS.GetEPAConfigString(configBegin, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString instead of appending to it.
             configString = string.Format("{0},{1}", 16, this.ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string prefault = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);    
 
@@ -293,27 +293,27 @@ namespace AlmeLia
             switch (subBlockNumber)
             {
                 case (2):
-                    this._TIMP017VirtualReferenceMIRROR.GetIXDEZOMacroString(prefault, subBlockNumber, parameterNumber, ref macrostring);
+                    this._TIMP017VirtualReferenceMIRROR.GetEPAMacroString(prefault, subBlockNumber, parameterNumber, ref macrostring);
                 break;
 
                 case (3):
-                    this._TIMP017VirtualReferenceEBUSS.GetIXDEZOMacroString(prefault, subBlockNumber, parameterNumber, ref macrostring);
+                    this._TIMP017VirtualReferenceEBUSS.GetEPAMacroString(prefault, subBlockNumber, parameterNumber, ref macrostring);
                 break;
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID_MaxParameterSize is 0, so this always yields "0".
             UInt32 pl = ID_MaxParameterSize;
             payloadLength = string.Format("{0}", pl);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
         protected bool IsValidID(UInt32 id)

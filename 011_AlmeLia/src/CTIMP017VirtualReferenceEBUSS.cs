@@ -269,14 +269,14 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             // This own prefix is used only when the object is rendered on its own.
             string configBegin = string.Format("{0},{1},",3,this.ID);
-            this.GetIXDEZOConfigString(configBegin, ref configString);
+            this.GetEPAConfigString(configBegin, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             // Appends one line per call. With prefix "3,5," and channel 12 it adds
             // "3,5,3,2,12\r\n". When called from the parent, the prefix is the parent's, not
@@ -284,13 +284,13 @@ namespace AlmeLia
             configString = configString + configBeginning + String.Format("{0},{1},{2}\r\n", 3, 2, this.EBUSS_REF_CHAN);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString rather than appending.
             configString = string.Format("{0},{1}", 3, this.ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string prefault = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);    
 
@@ -302,7 +302,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // EBUSS_REF_CHAN_MaxParameterSize 5 plus ID_MaxParameterSize 0 gives "5".
             UInt32 pl = EBUSS_REF_CHAN_MaxParameterSize;
@@ -310,14 +310,14 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", pl);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends to the caller's string, using EBUSS_REF_CHAN_MaxParameterSize as the field
             // size.
             payload = payload + C1Packet.ConvertNumberToString(this.EBUSS_REF_CHAN, EBUSS_REF_CHAN_MaxParameterSize, EBUSS_REF_CHAN.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int activeIndex = 0;
             // Parsing starts at index 0. Convert.ToUInt16 throws when the parsed number is outside

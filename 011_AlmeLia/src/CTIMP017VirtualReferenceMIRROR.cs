@@ -219,7 +219,7 @@ namespace AlmeLia
         {
             get
             {
-                // Parameter numbers 1 and 2 are the values matched in GetIXDEZOMacroString and
+                // Parameter numbers 1 and 2 are the values matched in GetEPAMacroString and
                 // written as the parameter field of each config line.
                 return 1;
             }
@@ -231,8 +231,8 @@ namespace AlmeLia
         {
             get
             {
-                // Width of this value in the command string buffer. Both GetIXDEZOCommandPayload
-                // and SetIXDEZOCommandPayload use it, and GetIXDEZOPayloadLength sums it, so 5
+                // Width of this value in the command string buffer. Both GetEPACommandPayload
+                // and SetEPACommandPayload use it, and GetEPAPayloadLength sums it, so 5
                 // + 5 + 0 gives a reported length of 10.
                 return 5;
             }
@@ -766,19 +766,19 @@ namespace AlmeLia
             return result;
         }
         /// <summary>
-        /// GetIXDEZOConfigString(string configString)
+        /// GetEPAConfigString(string configString)
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Every line starts with feature type 2 and this instance's ID. For example, ID 3 with
             // output 7 gives "2,3,2,1,7\r\n" as the first line.
             string configBeginning = String.Format("{0},{1},", 2, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
-        /// GetIXDEZOConfigString(string configBeginning, string configString)
+        /// GetEPAConfigString(string configBeginning, string configString)
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends to configString, so one string can collect lines for many features. Each
             // line is sub-block 2, then the parameter number, then the value.
@@ -786,17 +786,17 @@ namespace AlmeLia
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 2, MIRROR_SPEAKER);
         }
         /// <summary>
-        /// GetIXDEZOGroupConfigString(string configString)
+        /// GetEPAGroupConfigString(string configString)
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            // Replaces configString rather than appending, unlike GetIXDEZOConfigString.
+            // Replaces configString rather than appending, unlike GetEPAConfigString.
             configString = String.Format("{0},{1}", 2, ID);
         }
         /// <summary>
-        /// GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber)
+        /// GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber)
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring)
         {
             String temp = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only sub-block 2 with parameter 1 or 2 sets macrostring; any other combination
@@ -823,26 +823,26 @@ namespace AlmeLia
         /// <summary>
         /// Tells how long the data payload will be if you were to read ALL of the feature's values on Main Processor.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sum of the per-value widths: 5 + 5 + 0 = 10.
             uint iPayloadLength = MIRROR_OUTPUT_MaxParameterSize + MIRROR_SPEAKER_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}", iPayloadLength);
         }
         /// <summary>
-        /// GetIXDEZOCommandPayload(string payload) - reading all values out as one long string to fill a buffer
+        /// GetEPACommandPayload(string payload) - reading all values out as one long string to fill a buffer
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The order here must match SetIXDEZOCommandPayload, which reads the fields back by
+            // The order here must match SetEPACommandPayload, which reads the fields back by
             // position.
             payload += C1Packet.ConvertNumberToString(MIRROR_OUTPUT, MIRROR_OUTPUT_MaxParameterSize, MIRROR_OUTPUT.ToString().Length);
             payload += C1Packet.ConvertNumberToString(MIRROR_SPEAKER, MIRROR_SPEAKER_MaxParameterSize, MIRROR_SPEAKER.ToString().Length);
         }
         /// <summary>
-        /// SetIXDEZOCommandPayload(string payload) - when you read back a big buffer with many features values, you will parse using this function
+        /// SetEPACommandPayload(string payload) - when you read back a big buffer with many features values, you will parse using this function
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             int i = 0;
             // The shared index is passed by ref, so the two reads consume the buffer in order. The

@@ -115,12 +115,12 @@ namespace AlmeLia
         public static uint FILTER_4_TYPE_ArrayCount { get { return  0 ; } }
         public static string FILTER_4_TYPE_Description { get { return "TYPE"; } }
         /// <summary>
-        /// The ParameterNumber values 1–6 match the case labels in GetIXDEZOMacroString.
+        /// The ParameterNumber values 1–6 match the case labels in GetEPAMacroString.
         /// </summary>
         public static uint FILTER_4_TYPE_ParameterNumber { get { return  1 ; } }
         /// <summary>
         /// MaxParameterSize is this field's character width in the command payload and counts
-        /// toward GetIXDEZOPayloadLength.
+        /// toward GetEPAPayloadLength.
         /// </summary>
         public static uint FILTER_4_TYPE_MaxParameterSize { get { return  3 ; } }
         public static uint FILTER_4_TYPE_PropertyID { get { return 47 ; } }
@@ -521,7 +521,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool success = true;
-            C1Packet.InitPayload(out payload, (uint)C1Packet.EPayloadType.TIMP018BeamformingMicFILTER_4, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018BeamformingMicFILTER_4, 2);
 
             try
             {
@@ -587,7 +587,7 @@ namespace AlmeLia
         {
             bool success = true;
             // A payload of another type returns false and leaves every field untouched.
-            if (payload.Header.PayloadType == (uint)C1Packet.EPayloadType.TIMP018BeamformingMicFILTER_4)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018BeamformingMicFILTER_4)
             {
                 try
                 {
@@ -662,10 +662,10 @@ namespace AlmeLia
         /// parameter number and the value. For sub-block S, parameter p, ID 7 and type 3, the line
         /// is "S,7,S,p,3\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
-            string subBlockNumber = string.Format("{0},{1},", (ushort)IXDEZOConfigurationSubBlockNumbers.TIMP018BeamformingMicFILTER_4, ID);
-            GetIXDEZOConfigString(subBlockNumber, ref configString);
+            string subBlockNumber = string.Format("{0},{1},", (ushort)13, ID);
+            GetEPAConfigString(subBlockNumber, ref configString);
         }
 
         /// <summary>
@@ -673,21 +673,21 @@ namespace AlmeLia
         /// Values are formatted with the current culture, so the decimal separator follows the
         /// thread culture. Decimals keep their scale, so 1000.000m prints as "1000.000".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)IXDEZOConfigurationSubBlockNumbers.TIMP018BeamformingMicFILTER_4),  (ushort)IXDEZOFunctionBlock1048Configuration.FILTER_4_TYPE, FILTER_4_TYPE); // FILTER_4_TYPE
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)IXDEZOConfigurationSubBlockNumbers.TIMP018BeamformingMicFILTER_4),  (ushort)IXDEZOFunctionBlock1048Configuration.FILTER_4_FCY, TIMP018BeamformingMicFILTER_4_FILTER_4_FCY); // FILTER_4_FCY
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)IXDEZOConfigurationSubBlockNumbers.TIMP018BeamformingMicFILTER_4),  (ushort)IXDEZOFunctionBlock1048Configuration.FILTER_4_GAIN, TIMP018BeamformingMicFILTER_4_FILTER_4_GAIN); // FILTER_4_GAIN
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)IXDEZOConfigurationSubBlockNumbers.TIMP018BeamformingMicFILTER_4),  (ushort)IXDEZOFunctionBlock1048Configuration.FILTER_4_BW, FILTER_4_BW); // FILTER_4_BW
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)IXDEZOConfigurationSubBlockNumbers.TIMP018BeamformingMicFILTER_4),  (ushort)IXDEZOFunctionBlock1048Configuration.FILTER_4_ENABLE, FILTER_4_ENABLE); // FILTER_4_ENABLE
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)1, FILTER_4_TYPE); // FILTER_4_TYPE
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)2, TIMP018BeamformingMicFILTER_4_FILTER_4_FCY); // FILTER_4_FCY
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)3, TIMP018BeamformingMicFILTER_4_FILTER_4_GAIN); // FILTER_4_GAIN
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)4, FILTER_4_BW); // FILTER_4_BW
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)5, FILTER_4_ENABLE); // FILTER_4_ENABLE
         }
 
         /// <summary>
         /// Overwrites configString instead of appending to it.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)IXDEZOConfigurationSubBlockNumbers.TIMP018BeamformingMicFILTER_4, ID);
+            configString = string.Format("{0},{1}", (ushort)13, ID);
         }
 
         /// <summary>
@@ -695,10 +695,10 @@ namespace AlmeLia
         /// macrostring unchanged. The result is "prefix,value", without the sub-block or parameter
         /// number.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string temp = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)IXDEZOConfigurationSubBlockNumbers.TIMP018BeamformingMicFILTER_4)
+            if (subBlockNumber == (ushort)13)
             {
                 switch (parameterNumber)
                 {
@@ -729,7 +729,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sum of the fixed field widths: 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label has no width
             // and is not counted.
@@ -746,10 +746,10 @@ namespace AlmeLia
 
         /// <summary>
         /// Fields are written in parameter order, at the widths given by the *_MaxParameterSize
-        /// values. SetIXDEZOCommandPayload reads them back in the same order and widths, so both
+        /// values. SetEPACommandPayload reads them back in the same order and widths, so both
         /// lists must stay aligned.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Convert and add the next parameter     1/  3
             // FILTER_4_TYPE                          0/  1
@@ -777,12 +777,12 @@ namespace AlmeLia
         }
 
         /// <summary>
-        /// Reads fields in the order GetIXDEZOCommandPayload writes them. At least three
+        /// Reads fields in the order GetEPACommandPayload writes them. At least three
         /// characters must follow the numeric fields, or Substring throws. NUL padding is trimmed
         /// from those three characters. A type or enable number outside 0–255 makes Convert.ToByte
         /// throw before any clamping. Each setter raises its own notification here.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int i = 0;
 

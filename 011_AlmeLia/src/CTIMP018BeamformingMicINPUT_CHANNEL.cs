@@ -426,16 +426,16 @@ namespace AlmeLia
         }
 
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Lines start with "8,<ID>,". For ID 5 and START 3, the first line is "8,5,8,1,3\r\n".
             string configBeginning = string.Format("{0},{1},", (ushort)8, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends to configString, so callers can collect several objects into one string. The
             // parameter numbers 1 and 2 match the _ParameterNumber constants.
@@ -443,14 +443,14 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, INPUT_CHANNEL_COUNT);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString instead of appending.
             configString = string.Format("{0},{1}", (ushort)8, ID);
         }
 
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -472,7 +472,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 6 + 6 + 0 = 12. ID adds nothing and is not part of the command payload.
             uint length = INPUT_CHANNEL_START_MaxParameterSize +
@@ -481,16 +481,16 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // START is written before COUNT, each with a maximum size of 6.
-            // SetIXDEZOCommandPayload reads the same sizes in the same order, so both methods
+            // SetEPACommandPayload reads the same sizes in the same order, so both methods
             // must change together.
             payload = payload + C1Packet.ConvertNumberToString(INPUT_CHANNEL_START, AlmeLia.CTIMP018BeamformingMicINPUT_CHANNEL.INPUT_CHANNEL_START_MaxParameterSize, INPUT_CHANNEL_START.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(INPUT_CHANNEL_COUNT, AlmeLia.CTIMP018BeamformingMicINPUT_CHANNEL.INPUT_CHANNEL_COUNT_MaxParameterSize, INPUT_CHANNEL_COUNT.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadReadingIndex = 0;
             // Convert.ToByte throws OverflowException for numbers above 255. Values within byte

@@ -597,7 +597,7 @@ namespace AlmeLia
 		{
 			bool ok = true;
 
-			C1Packet.InitPayload(out payload, (uint)EPAPayloadTypes.TIMP018FaderLEVEL, (uint)EPAPayloadVersions.TIMP018FaderLEVEL);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018FaderLEVEL, 2);
 			try
 			{
 				C1Packet.SPayload LabelPayload = C1Packet.CreateStringPayload(_TIMP018FaderLEVEL.Label, 0);
@@ -637,7 +637,7 @@ namespace AlmeLia
 		public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool ok = true;
-			if (payload.Header.PayloadType == (uint)EPAPayloadTypes.TIMP018FaderLEVEL)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018FaderLEVEL)
 			{
 				try
 				{
@@ -701,10 +701,10 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)EPAParameterNumbers.LEVEL_GAIN, LEVEL_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)EPAParameterNumbers.LEVEL_MUTE, LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)EPAParameterNumbers.LEVEL_MAX_GAIN, TIMP018FaderLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)EPAParameterNumbers.LEVEL_MIN_GAIN, TIMP018FaderLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)1, LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)2, LEVEL_MUTE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)6, TIMP018FaderLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)7, TIMP018FaderLEVEL_LEVEL_MIN_GAIN);
 		}
 
 		/// <summary>

@@ -177,7 +177,7 @@ namespace AlmeLia
         /// </summary>
         public static UInt32 ID_MaxParameterSize
         {
-            // Width 0 means ID takes no space in the command buffer, so GetIXDEZOPayloadLength
+            // Width 0 means ID takes no space in the command buffer, so GetEPAPayloadLength
             // reports "0".
             get
             {
@@ -470,55 +470,55 @@ namespace AlmeLia
             return result;
         }
         /// <summary>
-        /// GetIXDEZOConfigString(string configString)
+        /// GetEPAConfigString(string configString)
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is feature type 17 and the ID, e.g. "17,5," for ID 5. The two-argument
             // overload appends nothing, so configString comes back unchanged.
             string configBeginning = String.Format("{0},{1},", 17, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
-        /// GetIXDEZOConfigString(string configBeginning, string configString)
+        /// GetEPAConfigString(string configBeginning, string configString)
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
         /// <summary>
-        /// GetIXDEZOGroupConfigString(string configString)
+        /// GetEPAGroupConfigString(string configString)
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending; ID 5 gives "17,5".
             configString = String.Format("{0},{1}", 17, ID);
         }
         /// <summary>
-        /// GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber)
+        /// GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber)
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring)
         {
             String temp = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
         }
         /// <summary>
         /// Tells how long the data payload will be if you were to read ALL of the feature's values on Main Processor.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Only the ID width counts, which is 0.
             uint iPayloadLength = ID_MaxParameterSize;
             payloadLength = String.Format("{0}", iPayloadLength);
         }
         /// <summary>
-        /// GetIXDEZOCommandPayload(string payload) - reading all values out as one long string to fill a buffer
+        /// GetEPACommandPayload(string payload) - reading all values out as one long string to fill a buffer
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
         /// <summary>
-        /// SetIXDEZOCommandPayload(string payload) - when you read back a big buffer with many features values, you will parse using this function
+        /// SetEPACommandPayload(string payload) - when you read back a big buffer with many features values, you will parse using this function
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
         }
         /// <summary>

@@ -340,7 +340,7 @@ namespace AlmeLia
 
             // InitPayload runs before the try, so payload is always assigned, even when building
             // fails and false is returned.
-            C1Packet.InitPayload(out payload, 267, (byte)PayloadNumber.TIMP018GPIO__TIMP018GPIO);
+            C1Packet.InitPayload(out payload, 267, 2);
             try
             {
                 // We've got a number of strings to process and those
@@ -440,28 +440,28 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string sBeginning = string.Format("{0},{1},", (ushort)TIMP.TIMP018GPIO, ID);
             // This block's own overload appends nothing, so only the pin lines reach configString.
-            GetIXDEZOConfigString(sBeginning, ref configString);
+            GetEPAConfigString(sBeginning, ref configString);
             // Pin lines reuse this block's prefix, so they carry the GPIO block's ID rather than
             // the pin's own ID. For ID 5, each line starts with the TIMP018GPIO number followed by
             // ",5,".
-            _TIMP018GPIOPIN.GetIXDEZOConfigString(sBeginning, ref configString);
+            _TIMP018GPIOPIN.GetEPAConfigString(sBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString rather than appending to it.
             configString = string.Format("{0},{1}", (ushort)TIMP.TIMP018GPIO, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string pre = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only the GPIOPin sub-block is forwarded. The block's own number, or any other value,
@@ -476,7 +476,7 @@ namespace AlmeLia
                     }
                 case ((uint)CommandBlock.GPIOPin):
                     {
-                        _TIMP018GPIOPIN.GetIXDEZOMacroString(pre, subBlockNumber, parameterNumber, ref macrostring);
+                        _TIMP018GPIOPIN.GetEPAMacroString(pre, subBlockNumber, parameterNumber, ref macrostring);
                         break;
                     }
                     
@@ -487,17 +487,17 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID_MaxParameterSize is 0, so this always reports "0".
             uint payLoadLen = ID_MaxParameterSize;
             payloadLength = string.Format("{0}", payLoadLen);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
         protected bool IsValidID(System.UInt32 id)

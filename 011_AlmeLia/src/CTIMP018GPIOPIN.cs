@@ -536,7 +536,7 @@ namespace AlmeLia
 
             // InitPayload runs before the try, so payload is always assigned, even when building
             // fails and false is returned.
-            C1Packet.InitPayload(out payload, 1607, (byte)PayloadNumber.TIMP018GPIOPIN__TIMP018GPIOPIN);
+            C1Packet.InitPayload(out payload, 1607, 2);
             try
             {
                 // We've got a number of strings to process and those
@@ -638,15 +638,15 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string sBeginning = string.Format("{0},{1},", (ushort)TIMP.TIMP018GPIOPIN, ID);
             // This prefix carries the pin's own block number and ID. A parent GPIO block calls the
             // overload below with its own prefix instead.
-            GetIXDEZOConfigString(sBeginning, ref configString);
+            GetEPAConfigString(sBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Create sub-string for the current subBlock.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CommandBlock.GPIOPin, (ushort)GPIOPin.MODE, PIN_MODE);
@@ -656,13 +656,13 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CommandBlock.GPIOPin, (ushort)GPIOPin.STATE, PIN_STATE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString rather than appending to it.
             configString = string.Format("{0},{1}", (ushort)TIMP.TIMP018GPIOPIN, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string pre = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
@@ -694,7 +694,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint payLoadLen = 0;
             // The sizes add up as 3 + 7 + 0, so this always reports "10".
@@ -704,15 +704,15 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", payLoadLen);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Mode comes first, then state, each converted with its MaxParameterSize (3 and 7).
-            // SetIXDEZOCommandPayload reads them back in the same order with the same sizes, so
+            // SetEPACommandPayload reads them back in the same order with the same sizes, so
             // both methods must change together.
             payload += C1Packet.ConvertNumberToString(PIN_MODE, CTIMP018GPIOPIN.PIN_MODE_MaxParameterSize, PIN_MODE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(PIN_STATE, CTIMP018GPIOPIN.PIN_STATE_MaxParameterSize, PIN_STATE.ToString().Length);
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int location = 0;
             // ConvertStringToNumber moves location past each field it reads. A parsed mode below 0

@@ -837,7 +837,7 @@ namespace AlmeLia
 		{
 			bool status = true;
 
-			C1Packet.InitPayload (out payload, (short)C1Packet.ePayloadType.TORLAREX_OUTPUT_LINE_FILTER_1, 2);
+			C1Packet.InitPayload (out payload, (UInt16)Constants.EDataType.TIMP018OutputLineFILTER_1, 2);
 
 			try
 			{
@@ -912,7 +912,7 @@ namespace AlmeLia
 		{
 			bool status = true;
 			
-			if(payload.Header.PayloadType == (short)C1Packet.ePayloadType.TORLAREX_OUTPUT_LINE_FILTER_1)
+			if(payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018OutputLineFILTER_1)
 			{
 				try
 				{
@@ -972,7 +972,7 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString (ref string configString)
 		{
 			// The block ID and instance ID form the prefix of every line.
-			string configBeginning = string.Format ("{0},{1},", (UInt16)C1Packet.eBlockIDType.OUTPUT_LINE_FILTER_1, ID);
+			string configBeginning = string.Format ("{0},{1},", (UInt16)2, ID);
 			GetEPAConfigString (configBeginning, ref configString);
 		}
 
@@ -982,17 +982,17 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAConfigString (string configBeginning, ref string configString)
 		{
-			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eSubBlockID.FILTER_1_TYPE_ID, (UInt16)C1Packet.eParameterID.FILTER_1_TYPE_PARAMETER_ID, FILTER_1_TYPE);
-			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eSubBlockID.FILTER_1_FCY_ID, (UInt16)C1Packet.eParameterID.FILTER_1_FCY_PARAMETER_ID, FILTER_1_FCY);
-			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eSubBlockID.FILTER_1_GAIN_ID, (UInt16)C1Packet.eParameterID.FILTER_1_GAIN_PARAMETER_ID, TIMP018OutputLineFILTER_1_FILTER_1_GAIN);
-			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eSubBlockID.FILTER_1_BW_ID, (UInt16)C1Packet.eParameterID.FILTER_1_BW_PARAMETER_ID, FILTER_1_BW);
-			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eSubBlockID.FILTER_1_ENABLE_ID, (UInt16)C1Packet.eParameterID.FILTER_1_ENABLE_PARAMETER_ID, FILTER_1_ENABLE);
+			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)1, FILTER_1_TYPE);
+			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)2, FILTER_1_FCY);
+			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)3, TIMP018OutputLineFILTER_1_FILTER_1_GAIN);
+			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)4, FILTER_1_BW);
+			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)5, FILTER_1_ENABLE);
         }
 
 		public virtual void GetEPAGroupConfigString (ref string configString)
 		{
 			// Overwrites configString rather than appending to it.
-			configString = string.Format ("{0},{1}", (UInt16)C1Packet.eBlockIDType.OUTPUT_LINE_FILTER_1, ID);
+			configString = string.Format ("{0},{1}", (UInt16)2, ID);
 		}
 		public virtual void GetEPAMacroString (string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
@@ -1000,30 +1000,30 @@ namespace AlmeLia
 			// other combination leaves macrostring unchanged.
 			switch (subBlockNumber)
 			{
-				case (uint)C1Packet.eSubBlockID.FILTER_1_TYPE_ID:
+				case (uint)0:
 				    switch (parameterNumber)
 				    {
-					    case (uint)C1Packet.eParameterID.FILTER_1_TYPE_PARAMETER_ID:
+					    case (uint)1:
 					    macrostring = string.Format ("{0},{1}", prefix, FILTER_1_TYPE);
 					    break;
 
-					    case (uint)C1Packet.eParameterID.FILTER_1_FCY_PARAMETER_ID:
+					    case (uint)2:
 					    macrostring = string.Format ("{0},{1}", prefix, FILTER_1_FCY);
 					    break;
 
-					    case (uint)C1Packet.eParameterID.FILTER_1_GAIN_PARAMETER_ID:
+					    case (uint)3:
 					    macrostring = string.Format ("{0},{1}", prefix, TIMP018OutputLineFILTER_1_FILTER_1_GAIN);
 					    break;
 
-					    case (uint)C1Packet.eParameterID.FILTER_1_BW_PARAMETER_ID:
+					    case (uint)4:
 					    macrostring = string.Format ("{0},{1}", prefix, FILTER_1_BW);
 					    break;
 
-					    case (uint)C1Packet.eParameterID.FILTER_1_ENABLE_PARAMETER_ID:
+					    case (uint)5:
 					    macrostring = string.Format ("{0},{1}", prefix, FILTER_1_ENABLE);
 					    break;
 
-					    case (uint)C1Packet.eParameterID.FILTER_1_ALL_PARAMETER_ID:
+					    case (uint)6:
 					    macrostring = string.Format ("{0},{1}", prefix, FILTER_1_ALL);
 					    break;
                     }    

@@ -940,12 +940,12 @@ namespace AlmeLia
         /// Prints all of the properties to the string in IXDEZO EZ Configuration.
         /// </summary>
         /// <param name="configString">The configuration string sent back from this function.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The ID is written between the leading 3 and the per-line fields. For ID 7, a line
             // reads "3,7,3,2,1000.000".
             string configBeginning = string.Format("{0},{1},", (ushort)3, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -953,7 +953,7 @@ namespace AlmeLia
         /// </summary>
         /// <param name="configBeginning">The beginning of the string (e.g.: "254,40,1234")</param>
         /// <param name="configString">The configuration string sent back from this function.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Only TYPE, FCY, GAIN, BW and ENABLE are written, one line each, ending in CRLF.
             // string.Format uses the current culture, so the decimal separator in FCY, GAIN and BW
@@ -974,7 +974,7 @@ namespace AlmeLia
         /// Gets the configuration string sent by the parent group to be saved into the file.
         /// </summary>
         /// <param name="configString">The configuration string sent back from this function.</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This assigns rather than appends, which discards any text already in configString,
             // unlike the other config methods.
@@ -989,7 +989,7 @@ namespace AlmeLia
         /// <param name="subBlockNumber">Sub-block number</param>
         /// <param name="parameterNumber">MACRO var for which property we want to change</param>
         /// <param name="macrostring">The string that will have the MACRO command in it.</param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Only sub-block 3 is handled. For any other sub-block, or a parameter number outside
             // 1 to 6, macrostring is left as it was.
@@ -1025,7 +1025,7 @@ namespace AlmeLia
         /// Gets the total payload length for SET command
         /// </summary>
         /// <param name="payloadLength">The total payload length sent back from this function</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label is not counted.
             uint totalLength = (FILTER_2_TYPE_MaxParameterSize + FILTER_2_FCY_MaxParameterSize + TIMP018OutputLineFILTER_2_FILTER_2_GAIN_MaxParameterSize + FILTER_2_BW_MaxParameterSize + FILTER_2_ENABLE_MaxParameterSize + FILTER_2_ALL_MaxParameterSize + ID_MaxParameterSize);
@@ -1036,10 +1036,10 @@ namespace AlmeLia
         /// Returns the command payload for sending macro out a digital port.
         /// </summary>
         /// <param name="payload">Command payload string.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are written in fixed widths of 3, 10, 7, 7 and 6 characters in this order.
-            // SetIXDEZOCommandPayload reads them back with the same widths and order.
+            // SetEPACommandPayload reads them back with the same widths and order.
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_FCY, FILTER_2_FCY_MaxParameterSize, FILTER_2_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP018OutputLineFILTER_2_FILTER_2_GAIN, TIMP018OutputLineFILTER_2_FILTER_2_GAIN_MaxParameterSize, TIMP018OutputLineFILTER_2_FILTER_2_GAIN.ToString().Length);
@@ -1053,7 +1053,7 @@ namespace AlmeLia
         /// Sets the properties from a command payload received from a digital port.
         /// </summary>
         /// <param name="payload">Command payload string.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             // Convert.ToByte throws OverflowException for numbers outside 0 to 255, so such a

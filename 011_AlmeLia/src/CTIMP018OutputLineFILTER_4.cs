@@ -878,63 +878,63 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // For ID 5 the prefix is "<block>,5,", so every line produced starts with the block
             // number, the ID, and then the block number again.
-            string configBeginning = string.Format("{0},{1},", (ushort)kADType.TIMP018OUTPUTLINEFILTER_4, (uint)ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            string configBeginning = string.Format("{0},{1},", (ushort)5, (uint)ID);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is "prefix,block,parameter,value" ending in CRLF. Only the five numeric
             // fields are written; FILTER_4_ALL, ID and Label are not. Numbers are formatted with
             // the current culture.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)kADType.TIMP018OUTPUTLINEFILTER_4, (ushort)kUPL.TIMP018OUTPUTLINEFILTER_4_FILTER_4_TYPE, (byte)FILTER_4_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)kADType.TIMP018OUTPUTLINEFILTER_4, (ushort)kUPL.TIMP018OUTPUTLINEFILTER_4_FILTER_4_FCY, (decimal)FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)kADType.TIMP018OUTPUTLINEFILTER_4, (ushort)kUPL.TIMP018OUTPUTLINEFILTER_4_FILTER_4_GAIN, (decimal)FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)kADType.TIMP018OUTPUTLINEFILTER_4, (ushort)kUPL.TIMP018OUTPUTLINEFILTER_4_TIMP018OUTPUTLINEFILTER_4_FILTER_4_BW, (decimal)TIMP018OutputLineFILTER_4_FILTER_4_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)kADType.TIMP018OUTPUTLINEFILTER_4, (ushort)kUPL.TIMP018OUTPUTLINEFILTER_4_FILTER_4_ENABLE, (byte)FILTER_4_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)1, (byte)FILTER_4_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)2, (decimal)FILTER_4_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)3, (decimal)FILTER_4_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)4, (decimal)TIMP018OutputLineFILTER_4_FILTER_4_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)5, (byte)FILTER_4_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString, unlike the config writers, which append to it.
-            configString = string.Format("{0},{1}", (ushort)kADType.TIMP018OUTPUTLINEFILTER_4, (uint)ID);
+            configString = string.Format("{0},{1}", (ushort)5, (uint)ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Nothing happens for another block. An unmatched parameter number leaves macrostring
             // as it was, and ID and Label have no case.
-            if (subBlockNumber == (uint)kADType.TIMP018OUTPUTLINEFILTER_4)
+            if (subBlockNumber == (uint)5)
             {
                 switch (parameterNumber)
                 {
-                    case (uint)kUPL.TIMP018OUTPUTLINEFILTER_4_FILTER_4_TYPE:
+                    case (uint)1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
                         break;
-                    case (uint)kUPL.TIMP018OUTPUTLINEFILTER_4_FILTER_4_FCY:
+                    case (uint)2:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
                         break;
-                    case (uint)kUPL.TIMP018OUTPUTLINEFILTER_4_FILTER_4_GAIN:
+                    case (uint)3:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
                         break;
-                    case (uint)kUPL.TIMP018OUTPUTLINEFILTER_4_TIMP018OUTPUTLINEFILTER_4_FILTER_4_BW:
+                    case (uint)4:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018OutputLineFILTER_4_FILTER_4_BW);
                         break;
-                    case (uint)kUPL.TIMP018OUTPUTLINEFILTER_4_FILTER_4_ENABLE:
+                    case (uint)5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);
                         break;
-                    case (uint)kUPL.TIMP018OUTPUTLINEFILTER_4_FILTER_4_ALL:
+                    case (uint)6:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ALL);
                         break;
                 }
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36 characters. Label has no width and is not part of
             // the command payload.
@@ -942,10 +942,10 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", temppayloadLength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are written in parameter-number order, each padded to its MaxParameterSize.
-            // SetIXDEZOCommandPayload reads them back in the same order and widths.
+            // SetEPACommandPayload reads them back in the same order and widths.
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_FCY, FILTER_4_FCY_MaxParameterSize, FILTER_4_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length);
@@ -956,10 +956,10 @@ namespace AlmeLia
             payload += FILTER_4_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int Index = 0;
-            // Order and widths must match GetIXDEZOCommandPayload: 3, 10, 7, 7 and 6, then 3 for
+            // Order and widths must match GetEPACommandPayload: 3, 10, 7, 7 and 6, then 3 for
             // the string.
             FILTER_4_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref Index, FILTER_4_TYPE_MaxParameterSize));
             FILTER_4_FCY = (decimal)C1Packet.ConvertStringToNumber(payload, ref Index, FILTER_4_FCY_MaxParameterSize);

@@ -471,7 +471,7 @@ namespace AlmeLia
     }
     /// <summary>
     /// Parameter numbers 1 to 11 must stay in step with the literal numbers used in
-    /// GetIXDEZOConfigString and GetIXDEZOMacroString.
+    /// GetEPAConfigString and GetEPAMacroString.
     /// </summary>
     public static uint GRAPHICEQ_ENABLE_ParameterNumber
     {
@@ -481,7 +481,7 @@ namespace AlmeLia
       }
     }
     /// <summary>
-    /// Width of this field in the fixed-width text command payload. GetIXDEZOPayloadLength sums
+    /// Width of this field in the fixed-width text command payload. GetEPAPayloadLength sums
     /// these widths.
     /// </summary>
     public static uint GRAPHICEQ_ENABLE_MaxParameterSize
@@ -1721,15 +1721,15 @@ namespace AlmeLia
     /// <summary>
     /// Each line starts with "6,&lt;ID&gt;,". With ID 3, GAIN_1 of -4.000 gives "6,3,6,2,-4.000".
     /// </summary>
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       string configBeginning = String.Format("{0},{1},",
         6,
         ID);
-      GetIXDEZOConfigString(configBeginning, ref configString);
-    } //GetIXDEZOConfigString
+      GetEPAConfigString(configBeginning, ref configString);
+    } //GetEPAConfigString
 
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       configString += String.Format("{0}{1},{2},{3}\r\n",
         configBeginning,
@@ -1786,12 +1786,12 @@ namespace AlmeLia
         6,
         11,
         GRAPHICEQ_GAIN_10);
-    } //GetIXDEZOConfigString
+    } //GetEPAConfigString
 
     /// <summary>
     /// This assigns configString instead of appending to it. Any earlier content is lost.
     /// </summary>
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
       configString = String.Format("{0},{1}",
         6,
@@ -1802,7 +1802,7 @@ namespace AlmeLia
     /// Only sub-block 6 with parameter numbers 1 to 11 produces output. For any other combination,
     /// macrostring is left unchanged.
     /// </summary>
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
       if (subBlockNumber == 6)
       {
@@ -1870,7 +1870,7 @@ namespace AlmeLia
     /// <summary>
     /// 3 for the enable value + 10 × 6 for the gains + 0 for ID = 63, returned as the string "63".
     /// </summary>
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       uint i = GRAPHICEQ_ENABLE_MaxParameterSize +
         GRAPHICEQ_GAIN_1_MaxParameterSize +
@@ -1889,9 +1889,9 @@ namespace AlmeLia
 
     /// <summary>
     /// Appends eleven fixed-width fields in parameter order. This order must match
-    /// SetIXDEZOCommandPayload.
+    /// SetEPACommandPayload.
     /// </summary>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
       // The width comes from MaxParameterSize, and the third argument is the length of the value's
       // own text form.
@@ -1910,10 +1910,10 @@ namespace AlmeLia
 
     /// <summary>
     /// Reads the fields with one shared cursor, so the order and widths must match
-    /// GetIXDEZOCommandPayload. Values pass through the setters and are clamped. Exceptions are
+    /// GetEPACommandPayload. Values pass through the setters and are clamped. Exceptions are
     /// not caught here.
     /// </summary>
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
       int i = 0;
       // Convert.ToByte rounds to the nearest whole number. It throws OverflowException outside

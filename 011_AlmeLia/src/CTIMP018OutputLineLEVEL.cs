@@ -310,7 +310,7 @@ namespace AlmeLia
             get
             {
                 // Text field widths for the command payload. The six gain and flag widths add up
-                // to the 28 reported by GetIXDEZOPayloadLength.
+                // to the 28 reported by GetEPAPayloadLength.
                 return 7;
             }
         }
@@ -1048,14 +1048,14 @@ namespace AlmeLia
             return retVal;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Every line starts with the LEVEL sub-block type number and this instance's ID.
-            string s = string.Format("{0},{1},", (ushort)ChildSubBlockTypeID.LEVEL, this.ID);
-            GetIXDEZOConfigString(s, ref configString);
+            string s = string.Format("{0},{1},", (ushort)1, this.ID);
+            GetEPAConfigString(s, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
             // One line per parameter: sub-block 1, the parameter number from the matching
@@ -1071,13 +1071,13 @@ namespace AlmeLia
 
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Assigns to configString instead of appending to it, and adds no line ending.
-            configString = string.Format("{0},{1}", (ushort)ChildSubBlockTypeID.LEVEL, this.ID);
+            configString = string.Format("{0},{1}", (ushort)1, this.ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string s = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only sub-block 1 with parameter 1, 2, 3, 4, 7 or 8 sets macrostring. Any other pair
@@ -1110,22 +1110,22 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint totalSize;
 
             // 7 + 3 + 3 + 3 + 6 + 6 + 0 = 28. The ID adds nothing, which matches the six fields
-            // GetIXDEZOCommandPayload writes.
+            // GetEPACommandPayload writes.
             totalSize = LEVEL_GAIN_MaxParameterSize + LEVEL_MUTE_MaxParameterSize + LEVEL_POLARITY_MaxParameterSize + LEVEL_MICLINE_MaxParameterSize +
                 LEVEL_MAX_GAIN_MaxParameterSize + LEVEL_MIN_GAIN_MaxParameterSize + ID_MaxParameterSize;
 
             payloadLength = string.Format("{0}", totalSize);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Field order and widths (the _MaxParameterSize values) must match
-            // SetIXDEZOCommandPayload, which reads the same six fields back in this order.
+            // SetEPACommandPayload, which reads the same six fields back in this order.
             payload += C1Packet.ConvertNumberToString(LEVEL_GAIN, LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(LEVEL_POLARITY, LEVEL_POLARITY_MaxParameterSize, LEVEL_POLARITY.ToString().Length);
@@ -1134,7 +1134,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(LEVEL_MIN_GAIN, LEVEL_MIN_GAIN_MaxParameterSize, LEVEL_MIN_GAIN.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // The string is read by position. offset carries from field to field across widths 7,
             // 3, 3, 3, 6 and 6.

@@ -745,7 +745,7 @@ namespace AlmeLia
         /// Converts a TIMP object to an IXDEZO Configuration string.
         /// </summary>
         /// <param name="configString">The string to put the config in.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning;
 
@@ -755,7 +755,7 @@ namespace AlmeLia
 
             // Lines are appended, and a null configString acts as empty under string
             // concatenation.
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -763,7 +763,7 @@ namespace AlmeLia
         /// </summary>
         /// <param name="configBeginning">The configBeginning to start with.</param>
         /// <param name="configString">The string to add the config to.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
 
@@ -779,7 +779,7 @@ namespace AlmeLia
         /// Converts a TIMP object to an IXDEZO Configuration string.
         /// </summary>
         /// <param name="configString">The string to put the config in.</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending to it.
             configString = string.Format("{0},{1}", (UInt16)7, ID);
@@ -792,7 +792,7 @@ namespace AlmeLia
         /// <param name="subBlockNumber">The subBlockNumber in which to find this parameter.</param>
         /// <param name="parameterNumber">The parameter number in the specified subBlockNumber.</param>
         /// <param name="macrostring">The return string containing the value for the specified subBlockNumber/parameterNumber.</param>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // write the beginning of the macro
             string macro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -820,7 +820,7 @@ namespace AlmeLia
         /// Gets the payload length of an IXDEZO command.
         /// </summary>
         /// <param name="payloadLength">The return string for the maximum payload length of the command.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 6 + 0 = 9.
             payloadLength = string.Format("{0}", LIMITER_ENABLE_MaxParameterSize + LIMITER_THRESHOLD_MaxParameterSize + ID_MaxParameterSize);
@@ -830,9 +830,9 @@ namespace AlmeLia
         /// Gets the payload of the current object.
         /// </summary>
         /// <param name="payload">The return string of the current payload.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Enable is written before threshold, and SetIXDEZOCommandPayload reads them back in
+            // Enable is written before threshold, and SetEPACommandPayload reads them back in
             // the same order.
             payload += C1Packet.ConvertNumberToString(LIMITER_ENABLE, LIMITER_ENABLE_MaxParameterSize, LIMITER_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(LIMITER_THRESHOLD, LIMITER_THRESHOLD_MaxParameterSize, LIMITER_THRESHOLD.ToString().Length);
@@ -841,7 +841,7 @@ namespace AlmeLia
         /// Sets the according class members if the payload is the right size.
         /// </summary>
         /// <param name="payload">The string to convert to member data.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
 

@@ -499,7 +499,7 @@ namespace AlmeLia
         /// Converts a TIMP object to an IXDEZO Configuration string.
         /// </summary>
         /// <param name="configString">The string to put the config in.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning;
 
@@ -508,9 +508,9 @@ namespace AlmeLia
             // this beginning.
             configBeginning = string.Format("{0},{1},", (UInt16)18, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
 
-            _TIMP018PLinkInLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
+            _TIMP018PLinkInLEVEL.GetEPAConfigString(configBeginning, ref configString);
 
         }
 
@@ -519,14 +519,14 @@ namespace AlmeLia
         /// </summary>
         /// <param name="configBeginning">The configBeginning to start with.</param>
         /// <param name="configString">The string to add the config to.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {}
 
         /// <summary>
         /// Converts a TIMP object to an IXDEZO Configuration string.
         /// </summary>
         /// <param name="configString">The string to put the config in.</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending to it.
             configString = string.Format("{0},{1}", (UInt16)18, ID);
@@ -539,7 +539,7 @@ namespace AlmeLia
         /// <param name="subBlockNumber">The subBlockNumber in which to find this parameter.</param>
         /// <param name="parameterNumber">The parameter number in the specified subBlockNumber.</param>
         /// <param name="macrostring">The return string containing the value for the specified subBlockNumber/parameterNumber.</param>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // write the beginning of the macro
             string macro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -549,7 +549,7 @@ namespace AlmeLia
             {
                 // The child receives "prefix,1,parameter," as its prefix. Other sub-blocks leave
                 // macrostring unchanged.
-                _TIMP018PLinkInLEVEL.GetIXDEZOMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
+                _TIMP018PLinkInLEVEL.GetEPAMacroString(macro, subBlockNumber, parameterNumber, ref macrostring);
             }
         }
 
@@ -557,7 +557,7 @@ namespace AlmeLia
         /// Gets the payload length of an IXDEZO command.
         /// </summary>
         /// <param name="payloadLength">The return string for the maximum payload length of the command.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID_MaxParameterSize is 0, so this reports 0, and the child's size is not added.
             payloadLength = string.Format("{0}", ID_MaxParameterSize);
@@ -568,13 +568,13 @@ namespace AlmeLia
         /// Gets the payload of the current object.
         /// </summary>
         /// <param name="payload">The return string of the current payload.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {}
         /// <summary>
         /// Sets the according class members if the payload is the right size.
         /// </summary>
         /// <param name="payload">The string to convert to member data.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {}
         #endregion
 

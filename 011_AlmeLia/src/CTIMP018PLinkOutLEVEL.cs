@@ -514,18 +514,18 @@ namespace AlmeLia
 		/// <summary>
         /// Populates string with IXDEZOConfig string of this object
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
 		{
 			// This prefix is "1," followed by the ID and a comma. Lines are appended, and a null
 			// configString acts as empty under concatenation.
 			string configBeginning = string.Format("{0},{1},", 1, ID);
-			this.GetIXDEZOConfigString(configBeginning, ref configString);
+			this.GetEPAConfigString(configBeginning, ref configString);
 		}
 
         /// <summary>
         /// Populates string with IXDEZOConfig string of this object
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line has the form prefix, sub-block 1, parameter number, value. For example, ID
 			// 7 with MUTE 1 gives "1,7,1,2,1\r\n". The parameter numbers 1, 2, 5 and 6 must match
@@ -539,7 +539,7 @@ namespace AlmeLia
         /// <summary>
         /// Populates string with IXDEZOGroupConfig string of this object
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This overload overwrites configString instead of appending to it.
 			configString = string.Format("{0},{1}", 1, ID);
@@ -548,7 +548,7 @@ namespace AlmeLia
         /// <summary>
         /// Populates string with IXDEZOMacro string of this object
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
             // Only sub-block 1 and parameters 1, 2, 5 and 6 are recognised. Anything else leaves
             // macrostring unchanged.
@@ -567,7 +567,7 @@ namespace AlmeLia
         /// <summary>
         /// Gets the command payload length.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// The total is 8 + 8 + 6 + 6 + 0 = 28, because ID has a MaxParameterSize of 0.
 			uint maxLength = CTIMP018PLinkOutLEVEL.TIMP018PLinkOutLEVEL_LEVEL_GAIN_MaxParameterSize
@@ -584,10 +584,10 @@ namespace AlmeLia
 		/// <summary>
         /// Gets the command payload.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Fields are written in the order GAIN, MUTE, MAX_GAIN, MIN_GAIN with widths 8, 8, 6
-			// and 6. SetIXDEZOCommandPayload reads them back in the same order and widths. ID
+			// and 6. SetEPACommandPayload reads them back in the same order and widths. ID
 			// and label are not part of the command payload.
 			payload += C1Packet.ConvertNumberToString(TIMP018PLinkOutLEVEL_LEVEL_GAIN, CTIMP018PLinkOutLEVEL.TIMP018PLinkOutLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP018PLinkOutLEVEL_LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018PLinkOutLEVEL_LEVEL_MUTE, CTIMP018PLinkOutLEVEL.TIMP018PLinkOutLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP018PLinkOutLEVEL_LEVEL_MUTE.ToString().Length);
@@ -598,7 +598,7 @@ namespace AlmeLia
 		/// <summary>
         /// Sets the values of this structure, given a EPASSL command payload.
         /// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int offset = 0;
 			TIMP018PLinkOutLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref offset, CTIMP018PLinkOutLEVEL.TIMP018PLinkOutLEVEL_LEVEL_GAIN_MaxParameterSize);

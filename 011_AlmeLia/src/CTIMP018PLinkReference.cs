@@ -368,46 +368,46 @@ namespace AlmeLia
             else { result = false; }
             return result;
         }
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning;
             // For example, ID 5 gives the prefix "23,5,".
             configBeginning = string.Format("{0},{1},", 23, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// This base version leaves configString unchanged. Only overrides append to it.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString completely. For example, ID 5 gives "23,5", with no trailing
             // comma.
             configString = string.Format("{0},{1}", 23, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string.Format("{0},{1},{2},",
                 prefix, subBlockNumber, parameterNumber);
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint payloadSize = ID_MaxParameterSize;
             // ID_MaxParameterSize is 0, so this always produces "0".
             payloadLength = string.Format("{0}", payloadSize);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
 

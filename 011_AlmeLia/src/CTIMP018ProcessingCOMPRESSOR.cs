@@ -1327,16 +1327,16 @@ namespace AlmeLia
 			return succeeded;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string strConfigString;
 			// The beginning "3,ID," is repeated in front of every line.
 			strConfigString = string.Format("{0},{1},", (UInt16)3, ID);
 
-			GetIXDEZOConfigString(strConfigString, ref configString);
+			GetEPAConfigString(strConfigString, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line is the beginning, sub-block 3, the parameter number and the value, ending
 			// in CR LF. With ID 7 and ENABLE 1 the first line is "3,7,3,1,1". The parameter
@@ -1355,13 +1355,13 @@ namespace AlmeLia
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 9, COMPRESSOR_DELAY);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Replaces configString instead of appending to it.
 			configString = string.Format("{0},{1}", (UInt16)3, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			String strMacroString;
 			strMacroString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -1404,7 +1404,7 @@ namespace AlmeLia
 
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint totalMaxParameterSize = 0;
 			// Sum of the fixed field widths: 3+5+6+7+7+6+8+3+8+0 = 53. Label has no width and is
@@ -1423,10 +1423,10 @@ namespace AlmeLia
 			payloadLength = string.Format("{0}", totalMaxParameterSize);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Each value is written in a field of its MaxParameterSize width. ID and Label are not
-			// sent. The order must match SetIXDEZOCommandPayload, which reads the same widths in
+			// sent. The order must match SetEPACommandPayload, which reads the same widths in
 			// the same sequence.
 			payload = payload + C1Packet.ConvertNumberToString(COMPRESSOR_ENABLE, COMPRESSOR_ENABLE_MaxParameterSize, COMPRESSOR_ENABLE.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(COMPRESSOR_GROUP, COMPRESSOR_GROUP_MaxParameterSize, COMPRESSOR_GROUP.ToString().Length);
@@ -1439,7 +1439,7 @@ namespace AlmeLia
 			payload = payload + C1Packet.ConvertNumberToString(COMPRESSOR_DELAY, COMPRESSOR_DELAY_MaxParameterSize, COMPRESSOR_DELAY.ToString().Length);
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			// i moves forward by one field width per read, so a field read out of order shifts
 			// every later value.

@@ -382,16 +382,16 @@ namespace AlmeLia
             return success;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The default prefix is "2,<ID>,". The overload taking configBeginning lets callers
             // supply a different prefix.
             string configBeginning = string.Format("{0},{1},", 2, this.ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the prefix, then sub-block 2, the parameter number and the value. With
             // ID 5 and enable 1, the default prefix gives "2,5,2,1,1\r\n".
@@ -401,12 +401,12 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 2, TIMP018ProcessingDELAY_DELAY_VALUE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", 2, this.ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string baseMacro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -428,7 +428,7 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 7 + 0 = 10. The ID contributes nothing because its MaxParameterSize is 0.
             uint length = CTIMP018ProcessingDELAY.DELAY_ENABLE_MaxParameterSize +
@@ -438,16 +438,16 @@ namespace AlmeLia
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are written in a fixed order, enable then delay, each sized by its
-            // MaxParameterSize. SetIXDEZOCommandPayload reads them back in the same order with
+            // MaxParameterSize. SetEPACommandPayload reads them back in the same order with
             // the same sizes.
             payload += C1Packet.ConvertNumberToString(DELAY_ENABLE, CTIMP018ProcessingDELAY.DELAY_ENABLE_MaxParameterSize, DELAY_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingDELAY_DELAY_VALUE, CTIMP018ProcessingDELAY.TIMP018ProcessingDELAY_DELAY_VALUE_MaxParameterSize, TIMP018ProcessingDELAY_DELAY_VALUE.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
 

@@ -864,20 +864,20 @@ namespace AlmeLia
             return retVal;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Every line then starts with "4,ID,". With ID 7 and FCY 1000.000 the FCY line reads
             // "4,7,4,2,1000.000\r\n".
             string configBeginning = string.Format ("{0},{1},", (ushort)4, ID);
 
-            GetIXDEZOConfigString (configBeginning, ref configString);
+            GetEPAConfigString (configBeginning, ref configString);
         }
 
         /// <summary>
         /// Lines are appended to configString, not replacing it. Only parameters 1 to 5 are
         /// written, so FILTER_1_ALL and Label are left out.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_TYPE_ParameterNumber, FILTER_1_TYPE);
             configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_FCY_ParameterNumber, FILTER_1_FCY);
@@ -886,13 +886,13 @@ namespace AlmeLia
             configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_ENABLE_ParameterNumber, FILTER_1_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string method, this replaces configString with "4,ID".
             configString = string.Format ("{0},{1}", (ushort)4, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Only sub-block 4 is handled, and only parameter numbers 1 to 6, which match the
             // ParameterNumber constants. For any other combination macrostring is left unchanged.
@@ -928,10 +928,10 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Adds up to 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36 characters. This equals the width of the
-            // command payload from GetIXDEZOCommandPayload. Label is not counted.
+            // command payload from GetEPACommandPayload. Label is not counted.
             uint length = FILTER_1_TYPE_MaxParameterSize +
                           FILTER_1_FCY_MaxParameterSize +
                           FILTER_1_GAIN_MaxParameterSize +
@@ -943,10 +943,10 @@ namespace AlmeLia
             payloadLength = string.Format ("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each number fills a fixed-width field of its MaxParameterSize, in the same order
-            // SetIXDEZOCommandPayload reads them: 3, 10, 7, 7, 6.
+            // SetEPACommandPayload reads them: 3, 10, 7, 7, 6.
             payload += C1Packet.ConvertNumberToString(FILTER_1_TYPE, CTIMP018ProcessingFILTER_1.FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_FCY, CTIMP018ProcessingFILTER_1.FILTER_1_FCY_MaxParameterSize, FILTER_1_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_GAIN, CTIMP018ProcessingFILTER_1.FILTER_1_GAIN_MaxParameterSize, FILTER_1_GAIN.ToString().Length);
@@ -958,9 +958,9 @@ namespace AlmeLia
 
         /// <summary>
         /// Reads fixed-width fields starting at index 0, in the order and widths written by
-        /// GetIXDEZOCommandPayload.
+        /// GetEPACommandPayload.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
 

@@ -334,7 +334,7 @@ namespace AlmeLia
         }
 
         /// <summary>
-        /// GetIXDEZOConfigString writes parameter numbers 1 to 5 as literals, so changing these
+        /// GetEPAConfigString writes parameter numbers 1 to 5 as literals, so changing these
         /// constants does not change its output; keep both in step.
         /// </summary>
         public static uint FILTER_11_TYPE_ParameterNumber
@@ -1069,7 +1069,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool bRtn = true;
-            C1Packet.InitPayload(out payload, (ushort)C1Packet.PayloadType.TIMP018ProcessingFILTER_11, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018ProcessingFILTER_11, 2);
 
             try
             {
@@ -1127,7 +1127,7 @@ namespace AlmeLia
         {
             bool bRtn = true;
 
-            if (payload.Header.PayloadType == (ushort)C1Packet.PayloadType.TIMP018ProcessingFILTER_11)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018ProcessingFILTER_11)
             {
                 try
                 {
@@ -1191,11 +1191,11 @@ namespace AlmeLia
 		/// The prefix is "&lt;Processing function&gt;,&lt;ID&gt;,". Lines are appended to
 		/// configString, so the caller must give it a starting value.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)IXDEZOConstants.Timp2Function.Processing, this.ID);
 
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -1203,7 +1203,7 @@ namespace AlmeLia
         /// parameters 1 to 5. ALL, ID and Label are not written. A decimal prints with its own
         /// scale, so the default FCY gives "1000.000".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOConstants.Timp2Processing.Processing, (ushort)1, this.FILTER_11_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOConstants.Timp2Processing.Processing, (ushort)2, this.FILTER_11_FCY);
@@ -1216,7 +1216,7 @@ namespace AlmeLia
         /// Unlike the config methods, this replaces configString and adds no trailing comma or line
         /// break.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)IXDEZOConstants.Timp2Function.Processing, this.ID);
         }
@@ -1225,7 +1225,7 @@ namespace AlmeLia
         /// Writes "prefix,value" for a matching Processing parameter. Any other sub-block or
         /// parameter number leaves macrostring as it was.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string subblock = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
@@ -1243,18 +1243,18 @@ namespace AlmeLia
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. This is the width of the text built by
-            // GetIXDEZOCommandPayload with a 3-character ALL; Label is not part of it.
+            // GetEPACommandPayload with a 3-character ALL; Label is not part of it.
             uint payloadLengthNumber = FILTER_11_TYPE_MaxParameterSize + FILTER_11_FCY_MaxParameterSize + FILTER_11_GAIN_MaxParameterSize + FILTER_11_BW_MaxParameterSize + FILTER_11_ENABLE_MaxParameterSize + FILTER_11_ALL_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", payloadLengthNumber);
         }
 		
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
 			// Fields are appended in parameter order, each passed its MaxParameterSize as width,
-			// followed by ALL as it stands. SetIXDEZOCommandPayload reads back with the same
+			// followed by ALL as it stands. SetEPACommandPayload reads back with the same
 			// sizes, so order and widths must match in both.
 			payload += C1Packet.ConvertNumberToString(FILTER_11_TYPE, FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_11_FCY, FILTER_11_FCY_MaxParameterSize, FILTER_11_FCY.ToString().Length);
@@ -1264,7 +1264,7 @@ namespace AlmeLia
 			payload += FILTER_11_ALL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
 

@@ -942,17 +942,17 @@ namespace AlmeLia
 
 
 
-        #region GetIXDEZOConfigString
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        #region GetEPAConfigString
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning;
             // The default line prefix is "16,<ID>,".
             configBeginning = string.Format("{0},{1},", (UInt16)16, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // One line is written per parameter 1 to 5; parameter 6 (ALL) is not included. With ID
             // 7 and TYPE 3 the first line is "16,7,16,1,3\r\n". The numbers use the current
@@ -964,15 +964,15 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)0x0005, FILTER_13_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString instead of appending to it.
             configString = string.Format("{0},{1}", (UInt16)16, ID);
         }
         #endregion
 
-        #region GetIXDEZOMacroString
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        #region GetEPAMacroString
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Only sub-block 16 is handled. Any other sub-block or parameter number leaves
             // macrostring as it was.
@@ -1005,8 +1005,8 @@ namespace AlmeLia
         }
         #endregion
 
-        #region GetIXDEZOPayloadLength
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        #region GetEPAPayloadLength
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36, the width of the command payload written
             // below.
@@ -1023,11 +1023,11 @@ namespace AlmeLia
         }
         #endregion
 
-        #region GetIXDEZOCommandPayload
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        #region GetEPACommandPayload
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The fields are written in fixed order, each at its MaxParameterSize width.
-            // SetIXDEZOCommandPayload reads them back in this same order and at these widths.
+            // SetEPACommandPayload reads them back in this same order and at these widths.
             payload += C1Packet.ConvertNumberToString(FILTER_13_TYPE, FILTER_13_TYPE_MaxParameterSize, (FILTER_13_TYPE.ToString()).Length);
             payload += C1Packet.ConvertNumberToString(FILTER_13_FCY, FILTER_13_FCY_MaxParameterSize, (FILTER_13_FCY.ToString()).Length);
             payload += C1Packet.ConvertNumberToString(FILTER_13_GAIN, FILTER_13_GAIN_MaxParameterSize, (FILTER_13_GAIN.ToString()).Length);
@@ -1038,10 +1038,10 @@ namespace AlmeLia
         }
 
         /// <summary>
-        /// Parses the fixed-width text written by GetIXDEZOCommandPayload. A payload that is too
+        /// Parses the fixed-width text written by GetEPACommandPayload. A payload that is too
         /// short or malformed throws from here.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadPosition = 0;
             // Convert.ToByte rounds to the nearest integer and throws OverflowException outside 0

@@ -896,7 +896,7 @@ namespace AlmeLia
 			bool success = true;
 
 			// initialize payload
-			C1Packet.InitPayload(out payload, (UInt16)EPA_TYPE.TIMP018ProcessingFILTER_14, (UInt16)SYSTEMID.TH_MASTERHEADPHONE);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018ProcessingFILTER_14, 2);
 
 			try
 			{
@@ -983,7 +983,7 @@ namespace AlmeLia
 			bool success = true;
 
 			// A payload of another type returns false without touching any field.
-			if (payload.Header.PayloadType == (int)EPA_TYPE.TIMP018ProcessingFILTER_14)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018ProcessingFILTER_14)
 			{
 				// If the buffer is too short, an index exception lands in the catch. Fields
 				// already assigned keep their new values and nothing is rolled back.
@@ -1092,11 +1092,11 @@ namespace AlmeLia
 			// "beginning,subblock,param,value". Decimals print with the current culture and their
 			// stored scale, so 1000.000M gives "1000.000" but the same frequency read from a
 			// payload gives "1000".
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_TYPE, FILTER_14_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_FCY, FILTER_14_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_GAIN, FILTER_14_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_BW, FILTER_14_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_ENABLE, FILTER_14_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)1, FILTER_14_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)2, FILTER_14_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)3, FILTER_14_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)4, FILTER_14_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)5, FILTER_14_ENABLE);
 		}
 
 		/// <summary>
@@ -1125,34 +1125,34 @@ namespace AlmeLia
 			{
 				switch(parameterNumber)
 				{
-					case (UInt32)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_TYPE:
+					case (UInt32)1:
 					{
 						// Only the prefix and the value are emitted; the subblock and parameter
 						// numbers are not part of the output.
 						macrostring = string.Format("{0},{1}", prefix, FILTER_14_TYPE);
 						break;
 					}
-					case (UInt32)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_FCY:
+					case (UInt32)2:
 					{
 						macrostring = string.Format("{0},{1}", prefix, FILTER_14_FCY);
 						break;
 					}
-					case (UInt32)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_GAIN:
+					case (UInt32)3:
 					{
 						macrostring = string.Format("{0},{1}", prefix, FILTER_14_GAIN);
 						break;
 					}
-					case (UInt32)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_BW:
+					case (UInt32)4:
 					{
 						macrostring = string.Format("{0},{1}", prefix, FILTER_14_BW);
 						break;
 					}
-					case (UInt32)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_ENABLE:
+					case (UInt32)5:
 					{
 						macrostring = string.Format("{0},{1}", prefix, FILTER_14_ENABLE);
 						break;
 					}
-					case (UInt32)PARAMID.TIMP018ProcessingFILTER_14_FILTER_14_ALL:
+					case (UInt32)6:
 					{
 						macrostring = string.Format("{0},{1}", prefix, FILTER_14_ALL);
 						break;

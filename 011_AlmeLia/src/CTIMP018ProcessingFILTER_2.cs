@@ -920,14 +920,14 @@ namespace AlmeLia {
             return returnCode;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString) {
+        public virtual void GetEPAConfigString(ref string configString) {
             // Each line has the form "5,ID,5,parameter,value" followed by CRLF. For example, ID 7
             // with TYPE 3 gives "5,7,5,1,3\r\n".
             string configBeginning = string.Format("{0},{1},", 5, this.ID);
-            this.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) {
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
             // Only parameters 1 to 5 are emitted; ALL, ID and Label are not. string.Format uses
             // the current culture, so the decimal separator in FCY, GAIN and BW follows the thread
             // culture, and the decimal scale shows, as in 1000.000.
@@ -943,12 +943,12 @@ namespace AlmeLia {
                         + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 5, this.FILTER_2_ENABLE));
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+        public virtual void GetEPAGroupConfigString(ref string configString) {
             // Replaces configString rather than appending to it.
             configString = string.Format("{0},{1}", 5, this.ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
             string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only sub-block 5 with parameters 1 to 6 sets macrostring. Any other combination
             // leaves it as passed in.
@@ -978,7 +978,7 @@ namespace AlmeLia {
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+        public virtual void GetEPAPayloadLength(ref string payloadLength) {
             // This is the sum of the fixed text widths: 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36.
             uint length = (((((((FILTER_2_TYPE_MaxParameterSize + FILTER_2_FCY_MaxParameterSize) 
                         + FILTER_2_GAIN_MaxParameterSize) 
@@ -993,7 +993,7 @@ namespace AlmeLia {
         /// Fields are appended in parameter order, each with its MaxParameterSize width.
         /// FILTER_2_ALL is appended as it stands, so it adds 0 to 3 characters.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload) {
+        public virtual void GetEPACommandPayload(ref string payload) {
             payload = (payload 
                         + C1Packet.ConvertNumberToString(this.FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, this.FILTER_2_TYPE.ToString().Length));
             payload = (payload 
@@ -1008,11 +1008,11 @@ namespace AlmeLia {
         }
 
         /// <summary>
-        /// Reads the fields in the order GetIXDEZOCommandPayload writes them, with index
+        /// Reads the fields in the order GetEPACommandPayload writes them, with index
         /// advancing past each one. Convert.ToByte throws OverflowException for TYPE or ENABLE
         /// outside 0..255; within that range the setters clamp.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload) {
+        public virtual void SetEPACommandPayload(string payload) {
             int index = 0;
             this.FILTER_2_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, FILTER_2_TYPE_MaxParameterSize));
             this.FILTER_2_FCY = C1Packet.ConvertStringToNumber(payload, ref index, FILTER_2_FCY_MaxParameterSize);

@@ -766,7 +766,7 @@ namespace AlmeLia
         {
             bool Success = true;
 
-            C1Packet.InitPayload(out payload, (uint)C1Packet.EPayloadType.TIMP018_PROCESSING_FILTER_4, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018ProcessingFILTER_4, 2);
 
             try
             {
@@ -816,7 +816,7 @@ namespace AlmeLia
             bool Success = true;
 
             // A payload of any other type is refused without touching any field.
-            if (payload.Header.PayloadType == (uint)C1Packet.EPayloadType.TIMP018_PROCESSING_FILTER_4)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018ProcessingFILTER_4)
             {
                 try
                 {
@@ -886,13 +886,13 @@ namespace AlmeLia
             // Appends to configString rather than replacing it. Each line is the beginning, then
             // the type id, parameter id and value, ending in CRLF. Only the five numeric fields
             // are written; ALL and Label are not.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_TYPE, FILTER_4_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)1, FILTER_4_TYPE);
             // Decimals print with their stored scale under the current culture, so 1000.000M
             // prints as 1000.000 where the separator is a point.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_FCY, FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_GAIN, FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_BW, FILTER_4_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_ENABLE, FILTER_4_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)2, FILTER_4_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)3, FILTER_4_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)4, FILTER_4_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)5, FILTER_4_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -908,22 +908,22 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case (uint)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_TYPE:
+                    case (uint)1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
                         break;
-                    case (uint)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_FCY:
+                    case (uint)2:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
                         break;
-                    case (uint)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_GAIN:
+                    case (uint)3:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
                         break;
-                    case (uint)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_BW:
+                    case (uint)4:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
                         break;
-                    case (uint)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_ENABLE:
+                    case (uint)5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);
                         break;
-                    case (uint)EPADEF.ETIMP018ProcessingFILTER_4.FILTER_4_ALL:
+                    case (uint)6:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ALL);
                         break;
                     default: break;

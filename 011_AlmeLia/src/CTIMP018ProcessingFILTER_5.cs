@@ -629,7 +629,7 @@ Label = (string)"";
             bool success = true;
             // This runs before the try, so the out parameter is set even when the method returns
             // false.
-            C1Packet.InitPayload(out payload, (ushort)IXDEZOMessageType.TIMP018_DATA_BLOCK, (ushort)MessageDataType.COMPLEX);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018ProcessingFILTER_5, 2);
             try
             {
                 // Both string services are built first, because their lengths are needed to size
@@ -686,7 +686,7 @@ index = index + LabelService.Header.PayloadLength;
         {
             bool success = true;
             // A payload of any other type returns false without changing any field.
-            if (payload.Header.PayloadType == (ushort)IXDEZOMessageType.TIMP018_DATA_BLOCK)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018ProcessingFILTER_5)
             {
                 // Any exception, such as a payload shorter than this layout, makes the method
                 // return false. Fields assigned before the failure keep their new values.
@@ -753,15 +753,15 @@ index = index + LabelService.Header.PayloadLength;
             }
             return success;
         }
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning;
             // The prefix is "block number,ID," and every line written by the overload below starts
             // with it.
             configBeginning = string.Format("{0},{1},", (UInt16)IXDEZOBlockNumber.TIMP018ProcessingFILTER_5, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each numeric parameter gets one line: block number, ID, 8, parameter number 1 to 5,
             // then value, ending in "\r\n". FILTER_5_ALL, ID and Label get no line of their own.
@@ -773,12 +773,12 @@ configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning
 configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)8, (UInt16)4, FILTER_5_BW);
 configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)8, (UInt16)5, FILTER_5_ENABLE);
         }
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString rather than appending to it.
             configString = string.Format("{0},{1}", (UInt16)IXDEZOBlockNumber.TIMP018ProcessingFILTER_5, ID);
         }
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string queryMacro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only the processing sub-block with a FILTER_5 parameter sets macrostring. For
@@ -788,37 +788,37 @@ configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning
             case (UInt32)IXDEZOSubBlockNumber.IXDEZOParameterProcessing:
                 switch ((IXDEZOParameterProcessingParameter)parameterNumber)
                 {
-                case IXDEZOParameterProcessingParameter.FILTER_5_TYPE:
+                case 1:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_TYPE);
                     break;
-                case IXDEZOParameterProcessingParameter.FILTER_5_FCY:
+                case 2:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_FCY);
                     break;
-                case IXDEZOParameterProcessingParameter.FILTER_5_GAIN:
+                case 3:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_GAIN);
                     break;
-                case IXDEZOParameterProcessingParameter.FILTER_5_BW:
+                case 4:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_BW);
                     break;
-                case IXDEZOParameterProcessingParameter.FILTER_5_ENABLE:
+                case 5:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_ENABLE);
                     break;
-                case IXDEZOParameterProcessingParameter.FILTER_5_ALL:
+                case 6:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_ALL);
                     break;
                 }
                 break;
             }
         }
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36 characters. Label is not counted.
             UInt32 length = FILTER_5_TYPE_MaxParameterSize + FILTER_5_FCY_MaxParameterSize + FILTER_5_GAIN_MaxParameterSize + FILTER_5_BW_MaxParameterSize + FILTER_5_ENABLE_MaxParameterSize + FILTER_5_ALL_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Fields are written in the order SetIXDEZOCommandPayload reads them. Their widths
+            // Fields are written in the order SetEPACommandPayload reads them. Their widths
             // 3, 10, 7, 7 and 6 come from the _MaxParameterSize values.
             payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_5_TYPE, FILTER_5_TYPE_MaxParameterSize, FILTER_5_TYPE.ToString().Length);
 payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_5_FCY, FILTER_5_FCY_MaxParameterSize, FILTER_5_FCY.ToString().Length);
@@ -828,7 +828,7 @@ payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_5_ENABLE, FIL
 // FILTER_5_ALL is appended as it stands, without padding to its 3-character width.
 payload = payload + FILTER_5_ALL;
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             // Convert.ToByte throws OverflowException for numbers outside 0 to 255. This happens

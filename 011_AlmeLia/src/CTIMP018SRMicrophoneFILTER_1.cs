@@ -462,7 +462,7 @@ namespace AlmeLia
 
 
             // initialize a structure to hold the data
-            C1Packet.InitPayload(out payload, (ushort)EParameterType.TIMP018SRMicrophoneFILTER_1, (ushort)ETORLAREXProtocolVersion.ETORLAREXProtocolVersionCurrent);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018SRMicrophoneFILTER_1, 2);
             try
             {
                 // Both string blocks are built first because their lengths set the total buffer
@@ -528,7 +528,7 @@ namespace AlmeLia
             bool err = true;
 
             // Only packets tagged with this block's parameter type are read.
-            if (payload.Header.PayloadType == (ushort)EParameterType.TIMP018SRMicrophoneFILTER_1)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018SRMicrophoneFILTER_1)
             {
                 try
                 {

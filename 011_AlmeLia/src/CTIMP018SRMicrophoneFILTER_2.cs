@@ -1151,13 +1151,13 @@ namespace AlmeLia
 		/// <summary>
 		/// Appends to configString, using sub-block 8 and this ID as the prefix of every line.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString( ref string configString )
+		public virtual void GetEPAConfigString( ref string configString )
 		{
 			string configBeginning = string.Format( "{0},{1},", 8, this.ID );
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString( string configBeginning, ref string configString  ) 
+		public virtual void GetEPAConfigString( string configBeginning, ref string configString  ) 
 		{
 			// Each line is configBeginning, then sub-block 8, the parameter number and the value.
 			// With ID 5 and TYPE 3 the first line is "8,5,8,1,3\r\n". The parameter numbers 1 to 5
@@ -1171,14 +1171,14 @@ namespace AlmeLia
 			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 8, 5, this.FILTER_2_ENABLE );
 		}
 
-		public virtual void GetIXDEZOGroupConfigString( ref string configString )
+		public virtual void GetEPAGroupConfigString( ref string configString )
 		{
-			// Unlike GetIXDEZOConfigString, this overwrites configString instead of appending to
+			// Unlike GetEPAConfigString, this overwrites configString instead of appending to
 			// it.
 			configString =  string.Format( "{0},{1}", 8, this.ID );
 		}
 
-		public virtual void GetIXDEZOMacroString( string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring   ) 
+		public virtual void GetEPAMacroString( string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring   ) 
 		{
 			string temp = string.Format( "{0},{1},{2},", prefix, subBlockNumber, parameterNumber );
 			// Only sub-block 8 with parameters 1 to 6 writes macrostring; any other combination
@@ -1212,7 +1212,7 @@ namespace AlmeLia
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength( ref string payloadLength )
+		public virtual void GetEPAPayloadLength( ref string payloadLength )
 		{
 			// This is the sum of the text field widths: 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36.
 			UInt32 temp = CTIMP018SRMicrophoneFILTER_2.FILTER_2_TYPE_MaxParameterSize +
@@ -1225,7 +1225,7 @@ namespace AlmeLia
 			payloadLength = string.Format( "{0}", temp );
 		}
 
-		public virtual void GetIXDEZOCommandPayload( ref string payload ) 
+		public virtual void GetEPACommandPayload( ref string payload ) 
 		{
 			// Each number is written into a field as wide as its MaxParameterSize, so every value
 			// sits at a fixed position in the text. The last argument is the length of the value's
@@ -1238,10 +1238,10 @@ namespace AlmeLia
 			payload += this.FILTER_2_ALL;
 		}
 
-		public virtual void SetIXDEZOCommandPayload( string payload ) 
+		public virtual void SetEPACommandPayload( string payload ) 
 		{
 			int offset = 0;
-			// Fields are read in the same order and widths that GetIXDEZOCommandPayload writes
+			// Fields are read in the same order and widths that GetEPACommandPayload writes
 			// them: 3, 10, 7, 7 and 6 characters. Convert.ToByte throws OverflowException for
 			// values outside 0..255.
 			this.FILTER_2_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offset, CTIMP018SRMicrophoneFILTER_2.FILTER_2_TYPE_MaxParameterSize ));

@@ -1063,7 +1063,7 @@ namespace AlmeLia
             bool bRet = true;
             // The type set here must match the one checked in SetPayloadData, or packets from this
             // class are refused there.
-            C1Packet.InitPayload(out payload, Convert.ToUInt16(C1Defs.PayloadType.Type1635), Convert.ToUInt16(C1Defs.PayloadForm.FormStructure));
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018SRMicrophoneFILTER_4, 2);
 
             try
             {
@@ -1130,7 +1130,7 @@ namespace AlmeLia
             bool bRet = true;
 
             // Is this the correct data type?
-            if (payload.Header.PayloadType == Convert.ToUInt16(C1Defs.PayloadType.Type1635))
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018SRMicrophoneFILTER_4)
             {
                 try
                 {
@@ -1211,13 +1211,13 @@ namespace AlmeLia
             return bRet;
         }
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = string.Format("{0},{1},", (ushort)10, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends one line per parameter: prefix, sub-block 10, parameter number, value, CRLF.
 			// With ID 5 and defaults the first line is "10,5,10,1,0". Values are formatted with
@@ -1229,13 +1229,13 @@ namespace AlmeLia
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)5, FILTER_4_ENABLE);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			// Replaces configString instead of appending to it, unlike GetIXDEZOConfigString.
+			// Replaces configString instead of appending to it, unlike GetEPAConfigString.
 			configString = string.Format("{0},{1}", (ushort)10, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string temp = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// Only sub-block 10 with parameters 1 to 6 sets macrostring. Any other number leaves
@@ -1268,7 +1268,7 @@ namespace AlmeLia
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sums the fixed text widths: 3+10+7+7+6+3+0 = 36. Label is not part of the text
 			// command payload.
@@ -1276,10 +1276,10 @@ namespace AlmeLia
 			payloadLength = string.Format("{0}", length);
 		}
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are written in parameter-number order, each padded to its MaxParameterSize,
-            // with FILTER_4_ALL appended raw. SetIXDEZOCommandPayload reads them in the same
+            // with FILTER_4_ALL appended raw. SetEPACommandPayload reads them in the same
             // order and widths, so the two must change together.
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_4_TYPE), FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_4_FCY), FILTER_4_FCY_MaxParameterSize, FILTER_4_FCY.ToString().Length);
@@ -1289,7 +1289,7 @@ namespace AlmeLia
             payload += FILTER_4_ALL;
         }
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int cur = 0;
 			// cur advances past each fixed-width field. Converted values go through the setters,

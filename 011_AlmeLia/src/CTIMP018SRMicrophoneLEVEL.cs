@@ -425,7 +425,7 @@ namespace AlmeLia
 		{
 			bool success = true;
 			
-			C1Packet.InitPayload(out payload, (UInt16)ePropertyType.TIMP018SRMicrophoneLEVEL, (UInt16)ePacketType.Prop);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018SRMicrophoneLEVEL, 2);
 
 			try
 			{		
@@ -483,7 +483,7 @@ namespace AlmeLia
 		{
 			bool success = true;
 
-			if (payload.Header.PayloadType == (UInt16)ePropertyType.TIMP018SRMicrophoneLEVEL)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018SRMicrophoneLEVEL)
 			{
 				try
 				{	
@@ -578,11 +578,11 @@ namespace AlmeLia
 			switch (subBlockNumber)
 			{
 				// Any other sub-block or parameter leaves macrostring unchanged.
-				case (uint)ProtocolConstants.TIMP018SRMicrophoneLEVEL.ID.TIMP018SRMicrophoneLEVEL_1_ID:
+				case (uint)0:
 					{
 						switch (parameterNumber)
 						{
-							case (uint)ProtocolConstants.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_1.TIMP018SRMicrophoneLEVEL_1_LEVEL_GAIN_FINE_PARAMETER_ID:
+							case (uint)0:
                             {
                                 // The result is just "prefix,value". Sub-block and parameter
                                 // numbers are not included.
@@ -590,31 +590,31 @@ namespace AlmeLia
                             }
                             break;
 								
-							case (uint)ProtocolConstants.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_1.TIMP018SRMicrophoneLEVEL_1_LEVEL_MUTE_PARAMETER_ID:
+							case (uint)2:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);	
                             }
                             break;
 								
-							case (uint)ProtocolConstants.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_1.TIMP018SRMicrophoneLEVEL_1_LEVEL_PHAN_PWR_PARAMETER_ID:
+							case (uint)3:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, LEVEL_PHAN_PWR);	
                             }
                             break;
 								
-							case (uint)ProtocolConstants.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_1.TIMP018SRMicrophoneLEVEL_1_LEVEL_GAIN_COARSE_PARAMETER_ID:
+							case (uint)4:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN_COARSE);	
                             }
                             break;
 								
-							case (uint)ProtocolConstants.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_1.TIMP018SRMicrophoneLEVEL_1_LEVEL_MAX_GAIN_PARAMETER_ID:
+							case (uint)7:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);	
                             }
                             break;
 								
-							case (uint)ProtocolConstants.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_1.TIMP018SRMicrophoneLEVEL_1_LEVEL_MIN_GAIN_PARAMETER_ID:
+							case (uint)8:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);	
                             }

@@ -331,7 +331,7 @@ namespace AlmeLia
             bool ret = true;
             // Field order written below (ID, label, level) must match the order SetPayloadData
             // reads them back.
-            C1Packet.InitPayload(out payload, (ushort)C1Packet.EPAPayloadType.TimpReceiverRegistrationProperties , 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018USBRx , 2);
 
             try
             {
@@ -386,7 +386,7 @@ namespace AlmeLia
         {
             bool success = true;
 
-            if (payload.Header.PayloadType == (ushort)C1Packet.EPAPayloadType.TimpReceiverRegistrationProperties)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018USBRx)
             {
                 try
                 {

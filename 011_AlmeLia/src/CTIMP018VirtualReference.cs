@@ -311,26 +311,26 @@ namespace AlmeLia
         
                             
         // Convert object instance to IXDEZO configuration string.
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
 			//BLOCK ID
 			String configBeginning = String.Format("{0},{1},", (UInt16)16, this.ID); 
             // Writes the prefix "16,<ID>," and lets the sub-blocks append their lines after it;
             // this block's own overload adds nothing. With ID 5 and EBUSS channel 7, the EBUSS
             // line is "16,5,3,2,7" plus CRLF.
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
 			// Write the SubBlocks
 
-            _TIMP018VirtualReferenceMIRROR.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP018VirtualReferenceEBUSS.GetIXDEZOConfigString(configBeginning, ref configString);
+            _TIMP018VirtualReferenceMIRROR.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP018VirtualReferenceEBUSS.GetEPAConfigString(configBeginning, ref configString);
         }
         
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Assigns rather than appends, replacing whatever the caller passed in.
             configString = String.Format("{0},{1}", (UInt16)16, this.ID);
@@ -338,7 +338,7 @@ namespace AlmeLia
 		
         // Convert object instance to IXDEZO string that will be processed
         //	by Macro so subblock and Block ID also need to be passed. 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             String configBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber,parameterNumber);
 			// Number 16 is this block itself and yields nothing. 2 routes to MIRROR, 3 to EBUSS,
@@ -349,11 +349,11 @@ namespace AlmeLia
         		switch (subBlockNumber)
                 {
                    case 2:
-                      _TIMP018VirtualReferenceMIRROR.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                      _TIMP018VirtualReferenceMIRROR.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                       break;
 
                    case 3:
-                      _TIMP018VirtualReferenceEBUSS.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                      _TIMP018VirtualReferenceEBUSS.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                       break;
 
                    default:
@@ -363,18 +363,18 @@ namespace AlmeLia
 			}
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Only this block's own size, which is 0; sub-block sizes are not added.
             UInt32 maxPayloadLength = ID_MaxParameterSize;
             payloadLength = String.Format("{0}", maxPayloadLength); ;
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
         }
 

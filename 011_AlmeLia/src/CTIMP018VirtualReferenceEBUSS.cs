@@ -290,16 +290,16 @@ namespace AlmeLia
         
                             
         // Convert object instance to IXDEZO configuration string.
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
 			//BLOCK ID
 			String configBeginning = String.Format("{0},{1},", (UInt16)3, this.ID); 
             // Used standalone, the prefix is this sub-block's own "3,<ID>,". The parent passes its
             // "16,<ID>," prefix instead. ID 1 with channel 42 gives "3,1,3,2,42" plus CRLF.
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends one line per call, "<prefix>3,2,<channel>", so the caller's string
             // accumulates lines.
@@ -307,14 +307,14 @@ namespace AlmeLia
                 	3, 2, this.EBUSS_REF_CHAN);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}", (UInt16)3, this.ID);
         }  
 		
         // Convert object instance to IXDEZO string that will be processed
         //	by Macro so subblock and Block ID also need to be passed. 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             String configBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber,parameterNumber);
 			// Only sub-block 3, parameter 2 matches; any other request leaves macrostring
@@ -327,20 +327,20 @@ namespace AlmeLia
                 macrostring = String.Format("{0},{1}", prefix, this.EBUSS_REF_CHAN);}
 			}
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 5 for the channel plus 0 for the ID, giving 5.
             UInt32 maxPayloadLength = EBUSS_REF_CHAN_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}", maxPayloadLength); ;
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Passes the 5-character maximum width and the value's digit count, e.g. 2 for 42.
             payload += C1Packet.ConvertNumberToString(EBUSS_REF_CHAN, EBUSS_REF_CHAN_MaxParameterSize, EBUSS_REF_CHAN.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             int index = 0;
             // Reads from index 0 with the 5-character width. A result outside UInt16 throws

@@ -425,7 +425,7 @@ namespace AlmeLia
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool bSuccess = true; // success  by default
-			C1Packet.InitPayload(out payload, (ushort)eMessageType.TIMP018VirtualReferenceMIRROR, 2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018VirtualReferenceMIRROR, 2);
 			
 			try
 			{
@@ -467,7 +467,7 @@ namespace AlmeLia
 		{
 			bool bSuccess = true;
 			
-			if(payload.Header.PayloadType == (ushort)eMessageType.TIMP018VirtualReferenceMIRROR)
+			if(payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018VirtualReferenceMIRROR)
 			{
 				try
 				{
@@ -514,7 +514,7 @@ namespace AlmeLia
 
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string strID = string.Format("{0},{1},", (ushort)eGeneralMessageType.TIMP018VirtualReferenceMIRROR, ID); // create the begining of the line
+			string strID = string.Format("{0},{1},", (ushort)2, ID); // create the begining of the line
 			
 			GetEPAConfigString(strID, ref configString);
 		}
@@ -527,15 +527,15 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)eGeneralMessageType.TIMP018VirtualReferenceMIRROR, (ushort)eTIMP018VirtualReferenceMIRRORParams.MIRROR_OUTPUT, MIRROR_OUTPUT); // one line for each parameter 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)eGeneralMessageType.TIMP018VirtualReferenceMIRROR, (ushort)eTIMP018VirtualReferenceMIRRORParams.MIRROR_SPEAKER, MIRROR_SPEAKER); // one line for each parameter 
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1, MIRROR_OUTPUT); // one line for each parameter 
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, MIRROR_SPEAKER); // one line for each parameter 
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Overwrites configString instead of appending, and has no trailing comma, unlike the
 			// prefix built in the first overload.
-			configString = string.Format("{0},{1}", (ushort)eGeneralMessageType.TIMP018VirtualReferenceMIRROR, ID);   // Just returns the beginning
+			configString = string.Format("{0},{1}", (ushort)2, ID);   // Just returns the beginning
 		}
 
 		/// <summary>

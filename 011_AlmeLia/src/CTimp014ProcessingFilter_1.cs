@@ -543,11 +543,11 @@ namespace AlmeLia
 		{
 			// Appends one CRLF-terminated line per parameter, in the form
 			// prefix,4,parameterPID,value. ALL, ID and Label get no line.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_TYPE_PID, FILTER_1_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_FCY_PID, FILTER_1_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_GAIN_PID, FILTER_1_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_BW_PID, FILTER_1_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_ENABLE_PID, FILTER_1_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, FILTER_1_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, FILTER_1_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, FILTER_1_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, FILTER_1_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)5, FILTER_1_ENABLE);
 		}
 		
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -566,32 +566,32 @@ namespace AlmeLia
 			{
 				switch (parameterNumber)
 				{
-					case (uint)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_TYPE_PID:
+					case (uint)1:
 					{
 						macrostring = string.Format("{0},{1}",prefix, FILTER_1_TYPE);
 						break;
 					}
-					case (uint)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_FCY_PID:
+					case (uint)2:
 					{
 						macrostring = string.Format("{0},{1}",prefix, FILTER_1_FCY);
 						break;
 					}
-					case (uint)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_GAIN_PID:
+					case (uint)3:
 					{
 						macrostring = string.Format("{0},{1}",prefix, FILTER_1_GAIN);
 						break;
 					}
-					case (uint)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_BW_PID:
+					case (uint)4:
 					{
 						macrostring = string.Format("{0},{1}",prefix, FILTER_1_BW);
 						break;
 					}
-					case (uint)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_ENABLE_PID:
+					case (uint)5:
 					{
 						macrostring = string.Format("{0},{1}",prefix, FILTER_1_ENABLE);
 						break;
 					}
-					case (uint)C1Packet.EGenericAudioProcessingParameterId.GAP_FILTER_1_ALL_PID:
+					case (uint)6:
 					{
 						macrostring = string.Format("{0},{1}",prefix, FILTER_1_ALL);
 						break;

@@ -935,25 +935,25 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort) BlocksTypeDef.BLOCK_UPLOAD, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort) 0, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) Upload_SubBlocks.Upload, (ushort) Upload_SubUpload.BXNL, UPLOAD_BXNL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) Upload_SubBlocks.Upload, (ushort) Upload_SubUpload.BXN,  UPLOAD_BXN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) Upload_SubBlocks.Upload, (ushort) Upload_SubUpload.FT, UPLOAD_FT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) Upload_SubBlocks.Upload, (ushort) Upload_SubUpload.PVL, UPLOAD_PVL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) Upload_SubBlocks.Upload, (ushort) Upload_SubUpload.PV,  UPLOAD_PV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) Upload_SubBlocks.Upload, (ushort) Upload_SubUpload.MSGL, UPLOAD_MSGL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) Upload_SubBlocks.Upload, (ushort) Upload_SubUpload.MSG,  UPLOAD_MSG);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 0, UPLOAD_BXNL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 1,  UPLOAD_BXN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 2, UPLOAD_FT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 3, UPLOAD_PVL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 4,  UPLOAD_PV);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 5, UPLOAD_MSGL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 6,  UPLOAD_MSG);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString instead of appending to it.
-            configString = string.Format("{0},{1}", (ushort) BlocksTypeDef.BLOCK_UPLOAD, ID);
+            configString = string.Format("{0},{1}", (ushort) 0, ID);
         }
 
         /// <summary>
@@ -969,25 +969,25 @@ namespace AlmeLia
                 case (ushort) Upload_SubBlocks.Upload:
                     switch (parameterNumber)
                     {
-                        case (ushort) Upload_SubUpload.BXNL :
+                        case (ushort) 0 :
                             macrostring = string.Format("{0},{1}", prefix, UPLOAD_BXNL);
                             break;
-                        case (ushort) Upload_SubUpload.BXN :
+                        case (ushort) 1 :
                             macrostring = string.Format("{0},{1}", prefix, UPLOAD_BXN);
                             break;
-                        case (ushort) Upload_SubUpload.FT :
+                        case (ushort) 2 :
                             macrostring = string.Format("{0},{1}", prefix, UPLOAD_FT);
                             break;
-                        case (ushort) Upload_SubUpload.PVL :
+                        case (ushort) 3 :
                             macrostring = string.Format("{0},{1}", prefix, UPLOAD_PVL);
                             break;
-                        case (ushort) Upload_SubUpload.PV :
+                        case (ushort) 4 :
                             macrostring = string.Format("{0},{1}", prefix, UPLOAD_PV);
                             break;
-                        case (ushort) Upload_SubUpload.MSGL :
+                        case (ushort) 5 :
                             macrostring = string.Format("{0},{1}", prefix, UPLOAD_MSGL);
                             break;
-                        case (ushort) Upload_SubUpload.MSG :
+                        case (ushort) 6 :
                             macrostring = string.Format("{0},{1}", prefix, UPLOAD_MSG);
                             break;
                     }

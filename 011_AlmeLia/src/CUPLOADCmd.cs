@@ -176,7 +176,7 @@ namespace AlmeLia
         /// Metoden indstiller et streng med toast-timpprotokol kommandoens type/ident. Det er id-nummeret på den givne kommando.
         /// </summary>
         /// <param name="commandType">Type/ident på den pågældende toast-timp kommando.</param>
-        public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+        public virtual void GetEPACommandTypeString(ref string commandType)
         {
             // The type string 14 matches the payload type used in the packet methods.
             commandType = 14.ToString();
@@ -187,30 +187,30 @@ namespace AlmeLia
         /// Metoden indstiller længden på den pågældende kommando til et henvist argument. Den pågældende kommandos længde angiver antal datafelter i kommandoen.
         /// </summary>
         /// <param name="payloadLength">Antal datafelter i kommandoen.</param>
-        public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+        public virtual void GetEPACommandPayloadLength(ref string payloadLength)
         {
-            UPLOAD.GetIXDEZOPayloadLength(ref payloadLength);
+            UPLOAD.GetEPAPayloadLength(ref payloadLength);
         }
 
         /// <summary>
         /// Metoden returnere en kommandos datafelter i en streng ud fra en given kommando. Kommandoen er en instans af modtagerens egne datafelter.
         /// </summary>
         /// <param name="payload">Streng hvori kommandoens datafelter indsættes i</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The string is emptied first, so any text passed in is dropped before CUPLOAD writes
             // to it.
             payload = string.Empty;
-            UPLOAD.GetIXDEZOCommandPayload(ref payload);
+            UPLOAD.GetEPACommandPayload(ref payload);
         }
 
         /// <summary>
         /// Metoden indstiller datafelterne på en henvist kommando ud fra en streng med kommandoens datafelter.
         /// </summary>
         /// <param name="payload">Streng med givne kommandos datafelter</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
-            UPLOAD.SetIXDEZOCommandPayload(payload);
+            UPLOAD.SetEPACommandPayload(payload);
         }
 
         /// <summary>

@@ -109,7 +109,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket cmdData;
-            // 39 is this command's packet type. SetPacketData and GetIXDEZOCommandTypeString
+            // 39 is this command's packet type. SetPacketData and GetEPACommandTypeString
             // repeat it and must be changed together.
             C1Packet.InitPacket(out cmdData, 39, 2);               // VOIPUPDATE
             C1Packet.SPayload payload;
@@ -165,7 +165,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         ///     Sets the packet type passed in with the command packet type for this cmd.
         /// </summary>
         /// <param name="commandType">Will be set to the packet type.</param>
-        public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+        public virtual void GetEPACommandTypeString(ref string commandType)
         {
             // This must match the type used in GetPacketData and SetPacketData.
             commandType                             = 39.ToString();
@@ -175,30 +175,30 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         ///     Sets the payload length passed in with the length of the command packet payload for this cmd.
         /// </summary>
         /// <param name="payloadLength">Will be set to the command packet payload string length.</param>
-        public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+        public virtual void GetEPACommandPayloadLength(ref string payloadLength)
         {
-            VOIPUPDATE.GetIXDEZOPayloadLength(ref payloadLength);
+            VOIPUPDATE.GetEPAPayloadLength(ref payloadLength);
         }
         
         /// <summary>
         ///     Sets the command payload string passed in with the command packet payload string for this cmd.
         /// </summary>
         /// <param name="payload">Will be set to the command packet payload string.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The string is cleared first so the group's output is not added to whatever the
             // caller passed in.
             payload                                 = string.Empty;
-            VOIPUPDATE.GetIXDEZOCommandPayload(ref payload);
+            VOIPUPDATE.GetEPACommandPayload(ref payload);
         }
         
         /// <summary>
         ///     Sets the command using the command packet payload string passed in.
         /// </summary>
         /// <param name="payload">Command packet payload string.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
-            VOIPUPDATE.SetIXDEZOCommandPayload(payload);
+            VOIPUPDATE.SetEPACommandPayload(payload);
         }
 
         /// <summary>

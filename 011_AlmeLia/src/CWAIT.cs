@@ -429,7 +429,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         public static uint WAIT_DLY_MaxParameterSize
         {
             // This width is passed to ConvertNumberToString and ConvertStringToNumber for
-            // WAIT_DLY, and GetIXDEZOPayloadLength adds it to the total.
+            // WAIT_DLY, and GetEPAPayloadLength adds it to the total.
             get
             {
                 return 8;
@@ -552,7 +552,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         public static uint WAIT_MSGL_MaxParameterSize
         {
             // This width is used for WAIT_MSGL in the text payload in both directions, and
-            // GetIXDEZOPayloadLength adds it to the total.
+            // GetEPAPayloadLength adds it to the total.
             get
             {
                 return 4;
@@ -1126,12 +1126,12 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         ///     Sets the config string passed in with strings used to configure an IXDEZO device for this message.
         /// </summary>
         /// <param name="configString">Will be set to config string with all members.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             uint subBlockNumber = 0;
             // Every line starts with "0,<ID>,", for example "0,5," for ID 5.
             string configBeginning = subBlockNumber.ToString() + "," + ID.ToString() + ",";
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         
         /// <summary>
@@ -1139,7 +1139,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         /// </summary>
         /// <param name="configBeginning">Config string start (contains parameter array index and sequence number)</param>
         /// <param name="configString">Will be set to config string with all members.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // This method appends and never clears, adding three lines of the form
             // "<beginning>0,<param>,<value>\r\n". With ID 5 and the default WAIT_DLY the first
@@ -1157,7 +1157,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         ///     Sets the group config string passed in with strings used to configure an IXDEZO device for this message group.
         /// </summary>
         /// <param name="configString">Will be set to config string with all members.</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             uint subBlockNumber = 0;
             // This overwrites the string instead of appending, and adds no trailing comma or line
@@ -1172,7 +1172,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         /// <param name="subBlockNumber">Sub-block number (array index).</param>
         /// <param name="parameterNumber">Parameter number (sequence number).</param>
         /// <param name="macrostring">Will be set to the config string.</param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Only sub-block 0 is handled. Any other sub-block, or a parameter number outside the
             // switch, leaves macrostring as it was.
@@ -1199,7 +1199,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         ///     Sets the packet type passed in with the packet type used to communicate with an IXDEZO device for this message.
         /// </summary>
         /// <param name="payloadLength">Will be set to the packet type.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The total is 8 + 4 + 0 + 0 = 12; the message and the ID add nothing because their
             // MaxParameterSize is 0.
@@ -1211,7 +1211,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         ///     Sets the command payload string passed in with strings used to communicate with an IXDEZO device for this message.
         /// </summary>
         /// <param name="payload">Will be set to the command payload string with all members.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Output is appended to the caller's string in this order: WAIT_DLY (width 8),
             // WAIT_MSGL (width 4), then the message text with no fixed width. ID and Label are not
@@ -1225,9 +1225,9 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         ///     Sets the message using the command payload string passed in.
         /// </summary>
         /// <param name="payload">Command payload string.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
-            // Fields are read in the same order and widths that GetIXDEZOCommandPayload writes,
+            // Fields are read in the same order and widths that GetEPACommandPayload writes,
             // and ConvertStringToNumber moves offSet past each one.
             int offSet = 0;
             WAIT_DLY = C1Packet.ConvertStringToNumber(payload, ref offSet, WAIT_DLY_MaxParameterSize);

@@ -109,7 +109,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket cmdData;
-            // 11 is the WAIT command packet type. SetPacketData and GetIXDEZOCommandTypeString
+            // 11 is the WAIT command packet type. SetPacketData and GetEPACommandTypeString
             // repeat it and must stay in step.
             C1Packet.InitPacket(out cmdData, 11, 2);               // WAIT
             C1Packet.SPayload payload;
@@ -166,7 +166,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         ///     Sets the packet type passed in with the command packet type for this cmd.
         /// </summary>
         /// <param name="commandType">Will be set to the packet type.</param>
-        public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+        public virtual void GetEPACommandTypeString(ref string commandType)
         {
             commandType                             = 11.ToString();
         }
@@ -175,30 +175,30 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
         ///     Sets the payload length passed in with the length of the command packet payload for this cmd.
         /// </summary>
         /// <param name="payloadLength">Will be set to the command packet payload string length.</param>
-        public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+        public virtual void GetEPACommandPayloadLength(ref string payloadLength)
         {
-            WAIT.GetIXDEZOPayloadLength(ref payloadLength);
+            WAIT.GetEPAPayloadLength(ref payloadLength);
         }
         
         /// <summary>
         ///     Sets the command payload string passed in with the command packet payload string for this cmd.
         /// </summary>
         /// <param name="payload">Will be set to the command packet payload string.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // CWAIT appends to the string, so it is cleared first and whatever the caller passed
             // in is discarded.
             payload                                 = string.Empty;
-            WAIT.GetIXDEZOCommandPayload(ref payload);
+            WAIT.GetEPACommandPayload(ref payload);
         }
         
         /// <summary>
         ///     Sets the command using the command packet payload string passed in.
         /// </summary>
         /// <param name="payload">Command packet payload string.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
-            WAIT.SetIXDEZOCommandPayload(payload);
+            WAIT.SetEPACommandPayload(payload);
         }
         
         /// <summary>

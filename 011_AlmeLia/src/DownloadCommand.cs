@@ -82,7 +82,7 @@ namespace AlmeLia
         {
             SPacket packet;
 
-            InitPacket(out packet, (ushort)EPacketPayload.Command, (ushort)EPacketVersion.Version2);
+            InitPacket(out packet, (UInt16)Constants.EPayloadType.DNLOADCmd, 2);
 
             SPayload dnloadpayload;
 
@@ -102,7 +102,7 @@ namespace AlmeLia
 
             bool returnValue = true;
             // A packet of any other type returns false without touching DNLOAD.
-            if (packet.Payload.Header.PayloadType == (ushort)EPacketPayload.Command)
+            if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.DNLOADCmd)
             {
                 try
                 {

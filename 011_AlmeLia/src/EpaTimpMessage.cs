@@ -1255,7 +1255,7 @@ namespace AlmeLia
 
             // This call sits outside the try, so a failure here propagates instead of returning
             // false.
-            C1Packet.InitPayload(out payload, EPA_TIMP_COMMANDS.kMFG, (byte)EPA_TIMP_COMMAND_DIRECTIONS.eCommandResponse);
+            C1Packet.InitPayload(out payload, EPA_TIMP_COMMANDS.kMFG, 2);
             try
             {
                 /* Create the payloads and calculate the total message length. */

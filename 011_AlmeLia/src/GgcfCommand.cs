@@ -82,7 +82,7 @@ namespace AlmeLia
 		{
 			SPacket packet;
 
-			InitPacket(out packet, (ushort)PT.PT_GGCF, 2);
+			InitPacket(out packet, (UInt16)Constants.EPayloadType.GGCFCmd, 2);
 
 			SPayload payload;
 			_GGCF.GetPayloadData(out payload);
@@ -117,7 +117,7 @@ namespace AlmeLia
 			// in turn.
 			bool result = true;
 
-            if (packet.Payload.Header.PayloadType == (ushort)PT.PT_GGCF)
+            if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.GGCFCmd)
 			{
 
 				try
@@ -144,7 +144,7 @@ namespace AlmeLia
         /// Gets the PT value used when sending out packet information.
         /// </summary>
         /// <param name="commandType">String containing the PT value.</param>
-        public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+        public virtual void GetEPACommandTypeString(ref string commandType)
         {
             commandType = ((UInt16)PT.PT_GGCF).ToString();
         }
@@ -153,30 +153,30 @@ namespace AlmeLia
         /// Gets the Payload Length value used when sending out packet information.
         /// </summary>
         /// <param name="payloadLength">String containing the Payload Length.</param>
-        public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+        public virtual void GetEPACommandPayloadLength(ref string payloadLength)
 		{
-			_GGCF.GetIXDEZOPayloadLength(ref payloadLength);
+			_GGCF.GetEPAPayloadLength(ref payloadLength);
 		}
 
         /// <summary>
         /// Gets the Payload value used when sending out packet information.
         /// </summary>
         /// <param name="payload">String containing the Payload value.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Cleared first because GgcfSettings appends with +=. Without it, the caller's text
 			// would come before the payload.
 			payload = string.Empty;
-			_GGCF.GetIXDEZOCommandPayload(ref payload);
+			_GGCF.GetEPACommandPayload(ref payload);
 		}
 
         /// <summary>
         /// Sets the current GgcfSettings from the provided payload data.
         /// </summary>
         /// <param name="payload">String containing the Payload value.</param>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
-			_GGCF.SetIXDEZOCommandPayload(payload);
+			_GGCF.SetEPACommandPayload(payload);
 		}
 
         /// <summary>

@@ -728,15 +728,15 @@ namespace AlmeLia
         /// Generates the GGCF configure string.
         /// </summary>
         /// <param name="configString">String containing the GGCF configuration</param>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is "0,{ID},", so with ID 1 every line starts "0,1,".
 			string configBeginning = string.Format("{0},{1},", 0, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
         /// <exclude/>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends rather than replaces. Each line holds the prefix, sub block 0, a parameter
 			// number 0 to 3 matching the *_ParameterNumber values, then the value. For ID 1 and
@@ -751,7 +751,7 @@ namespace AlmeLia
         /// Generates the GGCF group configure string.
         /// </summary>
         /// <param name="configString">String containing the GGCF group configuration</param>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Assigns, unlike the config string, which appends.
 			configString = string.Format("{0},{1}", 0, ID);
@@ -764,7 +764,7 @@ namespace AlmeLia
         /// <param name="subBlockNumber">Sub block number associated with the parameter (0).</param>
         /// <param name="parameterNumber">Parameter index number.</param>
         /// <param name="macrostring">Parameter value as string.</param>
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			// Only sub block 0 with parameters 0 to 3 produces output. Anything else leaves
 			// macrostring unchanged.
@@ -804,7 +804,7 @@ namespace AlmeLia
         /// Generates the GGCF payload length as a string based on the max parameter size within each data member.
         /// </summary>
         /// <param name="payloadLength">String containing the max payload length.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 4 + 0 + 4 + 0 + 0 = 8. The strings have size 0 and Label is not counted.
 			UInt32 payload = GGCF_FNL_MaxParameterSize + GGCF_FN_MaxParameterSize + GGCF_MSGL_MaxParameterSize + GGCF_MSG_MaxParameterSize + ID_MaxParameterSize;
@@ -815,7 +815,7 @@ namespace AlmeLia
         /// Generates the GGCF payload as a string.
         /// </summary>
         /// <param name="payload">String containing the payload associated with this unique GGCF.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Create string for FILENAME LENGTH - GGCF_FNL
 			payload += ConvertNumberToString(_GGCF.GGCF_FNL, GGCF_FNL_MaxParameterSize, _GGCF.GGCF_FNL.ToString().Length);
@@ -832,7 +832,7 @@ namespace AlmeLia
         /// Sets the GGCF payload with the provided string.
         /// </summary>
         /// <param name="payload">String containing the payload for this unique GGCF</param>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 

@@ -2125,7 +2125,7 @@ namespace AlmeLia
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool retval = true;
-			C1Packet.InitPayload (out payload, (UInt32)ePayloadType.MTX, (UInt32)ePayloadVersion.MTX);
+			C1Packet.InitPayload (out payload, (UInt16)Constants.EDataType.MTX, 2);
 
 			try
 			{
@@ -2268,7 +2268,7 @@ namespace AlmeLia
 		public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy=false, bool sendNotifications=true)
 		{
 			bool retval = true;
-			if (payload.Header.PayloadType == (UInt32)ePayloadType.MTX)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.MTX)
 			{
 				try
 				{
@@ -2364,29 +2364,29 @@ namespace AlmeLia
 			string configBeginning;
 			// The enum is cast to UInt16 so its number is printed, not its name. The beginning
 			// becomes "<group>,<ID>,", so every line carries this record's ID.
-			configBeginning = String.Format("{0},{1},", (UInt16)EPAParameterGroups.mtx, ID);
+			configBeginning = String.Format("{0},{1},", (UInt16)0, ID);
 			// configString is appended to, not replaced.
 			GetEPAConfigString( configBeginning, ref configString);
 		}
 
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_EPTI, MTX_EPTI );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_EPNI, EndPointNumberInput );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_IGL, InputGroupLength );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_IG, InputGroup );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_EPTO, MTX_EPTO );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_EPNO, EndPointNumberOutput );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_OGL, OutputGroupLength );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_OG, OutputGroup );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_CPEL, MTX_CPEL );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_CPE, CrossPointEnable );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_CPATL, MTX_CPATL );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_CPAT, MTX_CPAT );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_CPAVL, CrossPointAttenuationValueLength );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_CPAV, MTX_CPAV );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_MSGL, MessageLength );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPASubBlocks.MTX, (UInt16)EPAMTXParameters.MTX_MSG, MTX_MSG );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_EPTI, MTX_EPTI );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_EPNI, EndPointNumberInput );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_IGL, InputGroupLength );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_IG, InputGroup );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_EPTO, MTX_EPTO );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_EPNO, EndPointNumberOutput );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_OGL, OutputGroupLength );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_OG, OutputGroup );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPEL, MTX_CPEL );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPE, CrossPointEnable );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPATL, MTX_CPATL );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPAT, MTX_CPAT );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPAVL, CrossPointAttenuationValueLength );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPAV, MTX_CPAV );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_MSGL, MessageLength );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_MSG, MTX_MSG );
 		}
 
 		/// <summary>
@@ -2394,7 +2394,7 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = String.Format("{0},{1}", (UInt16)EPAParameterGroups.mtx, ID);
+			configString = String.Format("{0},{1}", (UInt16)0, ID);
 		}
 
 		/// <summary>
@@ -2405,7 +2405,7 @@ namespace AlmeLia
 		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string macroBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (UInt16)EPASubBlocks.MTX)
+			if (subBlockNumber == (UInt16)0)
 			{
 				switch (parameterNumber)
 				{

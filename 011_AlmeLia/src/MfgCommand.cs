@@ -77,7 +77,7 @@ namespace AlmeLia
       {
          C1Packet.SPacket packet;
          C1Packet.SPayload payload;
-         C1Packet.InitPacket(out packet, (uint)C1Packet.SERIALIZEMSG_IDS.eSerializeMFGCmd, 2);
+         C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.MFGCmd, 2);
 
          _MFG.GetPayloadData(out payload);
          uint pos = 0;
@@ -94,7 +94,7 @@ namespace AlmeLia
          bool retValue = true;   // Set to true to ensure correct processing
 
          // A packet of any other type is rejected without touching Parameters.
-         if (packet.Payload.Header.PayloadType == (uint)C1Packet.SERIALIZEMSG_IDS.eSerializeMFGCmd)
+         if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.MFGCmd)
          {
             try
             {

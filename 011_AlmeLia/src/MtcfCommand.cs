@@ -76,7 +76,7 @@ namespace AlmeLia
       {
          C1Packet.SPacket packet;
          C1Packet.SPayload payload;
-         C1Packet.InitPacket(out packet, (uint)C1Packet.SERIALIZEMSG_IDS.eSerializeMTCFCmd, 2);
+         C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.MTCFCmd, 2);
 
          _MTCF.GetPayloadData(out payload);
          uint pos = 0;
@@ -93,7 +93,7 @@ namespace AlmeLia
          bool retValue = true;   // Set to true to ensure correct processing
 
          // A packet of any other type is rejected without touching Parameters.
-         if (packet.Payload.Header.PayloadType == (uint)C1Packet.SERIALIZEMSG_IDS.eSerializeMTCFCmd)
+         if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.MTCFCmd)
          {
             try
             {

@@ -352,7 +352,7 @@ namespace AlmeLia
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool retValue = true;
-			C1Packet.InitPayload(out payload, (uint)C1Packet.SERIALIZEMSG_IDS.eSerializeMTCF, 2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.MTCF, 2);
 
 			try
 			{
@@ -394,7 +394,7 @@ namespace AlmeLia
 		{
 			bool retValue = true;   // Set to true to ensure correct processing
 
-			if (payload.Header.PayloadType == (uint)C1Packet.SERIALIZEMSG_IDS.eSerializeMTCF)
+			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.MTCF)
 			{
 				try
 				{

@@ -1350,7 +1350,7 @@ namespace AlmeLia
             bool isOk = true;
             // Initialised before the try so the out parameter is assigned even when a later step
             // throws.
-            C1Packet.InitPayload(out payload, (uint)ObjectTypes.OT_SWD_TYPE_ID, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.SWD, 2);
             try
             {
                 C1Packet.SPayload SWD_SNPayload = C1Packet.CreateStringPayload(this._SWD.SerialNumber);
@@ -1417,7 +1417,7 @@ namespace AlmeLia
         {
             bool isOk = true;
             // A payload of any other type is refused before any property is touched.
-            if (payload.Header.PayloadType == (uint)ObjectTypes.OT_SWD_TYPE_ID)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.SWD)
             {
                 try
                 {
@@ -1496,7 +1496,7 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)DeviceTypes.DT_SWD, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)0, ID);
             this.GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -1507,21 +1507,21 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DeviceTypes.DT_SWD, (byte)SWDPN.SWD_SNLPN, this.SerialNumberLength);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DeviceTypes.DT_SWD, (byte)SWDPN.SWD_SNPN, this.SerialNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DeviceTypes.DT_SWD, (byte)SWDPN.SWD_BNPN, this.BlockNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DeviceTypes.DT_SWD, (byte)SWDPN.SWD_PNPN, this.ParameterNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DeviceTypes.DT_SWD, (byte)SWDPN.SWD_PVLPN, this.ParameterValueLength);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DeviceTypes.DT_SWD, (byte)SWDPN.SWD_PVPN, this.ParameterValue);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DeviceTypes.DT_SWD, (byte)SWDPN.SWD_MSGLPN, this.MessageLength);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DeviceTypes.DT_SWD, (byte)SWDPN.SWD_MSGPN, this.SWD_MSG);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_SNLPN, this.SerialNumberLength);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_SNPN, this.SerialNumber);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_BNPN, this.BlockNumber);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_PNPN, this.ParameterNumber);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_PVLPN, this.ParameterValueLength);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_PVPN, this.ParameterValue);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_MSGLPN, this.MessageLength);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_MSGPN, this.SWD_MSG);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString instead of appending, and adds no trailing comma or line
             // break.
-            configString = string.Format("{0},{1}", (ushort)DeviceTypes.DT_SWD, ID);
+            configString = string.Format("{0},{1}", (ushort)0, ID);
         }
 
         /// <summary>

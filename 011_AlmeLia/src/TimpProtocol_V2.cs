@@ -257,26 +257,26 @@ public class CStackDevRSVD4 : INotifyPropertyChanged
 			return rtn;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Block number 4 followed by the ID. For ID 7 this gives "4,7,".
 			string configBeginning = string.Format( "{0},{1},", (ushort)4, ID );
-			GetIXDEZOConfigString( configBeginning, ref configString);
+			GetEPAConfigString( configBeginning, ref configString);
 		}
 		
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// nothing to do			
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Replaces configString instead of appending. For ID 7 it becomes "4,7".
 			configString = string.Format( "{0},{1}", (ushort)4, ID );
 		}
 
 
-		public virtual void GetIXDEZOMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string.Format( "{0},{1},{2},", prefix, subBlockNumber, parameterNumber );
 			// Only block 4, parameter 1 is answered. For any other pair macrostring is left
@@ -285,7 +285,7 @@ public class CStackDevRSVD4 : INotifyPropertyChanged
 				macrostring = string.Format( "{0},{1}", prefix, RSVD4_RESERVED );
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Both sizes are 0, so the reported length is "0".
 			uint maxPayloadLength = RSVD4_RESERVED_MaxParameterSize + 
@@ -294,12 +294,12 @@ public class CStackDevRSVD4 : INotifyPropertyChanged
 			payloadLength = string.Format( "{0}", maxPayloadLength );
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += RSVD4_RESERVED;
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			// nothing to do
 		}
@@ -664,14 +664,14 @@ public class CStackDevSMTP : INotifyPropertyChanged
 			return rtn;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Block number 8 followed by the ID. For ID 5 this gives "8,5,".
 			string configBeginning = string.Format( "{0},{1},", (ushort)8, ID );
-			GetIXDEZOConfigString( configBeginning, ref configString);
+			GetEPAConfigString( configBeginning, ref configString);
 		}
 		
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Writes one CRLF-terminated line per parameter, numbered 1–3 to match the
 			// ParameterNumber constants. With ID 5 and group "ops" the first line is
@@ -681,14 +681,14 @@ public class CStackDevSMTP : INotifyPropertyChanged
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)3, SMTP_ENABLE );
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Replaces configString instead of appending. For ID 5 it becomes "8,5".
 			configString = string.Format( "{0},{1}", (ushort)8, ID );
 		}
 
 
-		public virtual void GetIXDEZOMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string.Format( "{0},{1},{2},", prefix, subBlockNumber, parameterNumber );
 			// Only block 8, parameters 1–3, produce output; anything else leaves macrostring
@@ -713,7 +713,7 @@ public class CStackDevSMTP : INotifyPropertyChanged
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// This is the sum of the per-parameter maximum sizes: 128 + 128 + 4 + 0 = 260.
 			uint maxPayloadLength = SMTP_EMAIL_GROUP_MaxParameterSize + 
@@ -723,7 +723,7 @@ public class CStackDevSMTP : INotifyPropertyChanged
 			payloadLength = string.Format( "{0}", maxPayloadLength );
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += SMTP_EMAIL_GROUP;
 			payload += SMTP_EMAIL_ROUTING;
@@ -736,7 +736,7 @@ public class CStackDevSMTP : INotifyPropertyChanged
 		/// Expects fixed-width fields: 128 characters of group, 128 of routing, then the enable
 		/// number starting at offset 256.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 			// Substring throws ArgumentOutOfRangeException if the payload is shorter than the

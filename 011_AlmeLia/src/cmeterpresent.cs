@@ -506,7 +506,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             // Every config line starts with the block type and this block's ID.
-            string configBeginning = string.Format("{0},{1},", (object)(ushort)EPABlockID.eMETERPRESENT, (object)this.ID);
+            string configBeginning = string.Format("{0},{1},", (object)(ushort)0, (object)this.ID);
             this.GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -521,7 +521,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Use block ID for group config string
-            configString = string.Format("{0},{1}", (object)(ushort)EPABlockID.eMETERPRESENT, (object)this.ID);
+            configString = string.Format("{0},{1}", (object)(ushort)0, (object)this.ID);
         }
 
         public virtual void GetEPAMacroString(
