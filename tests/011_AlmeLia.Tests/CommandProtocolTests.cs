@@ -1,0 +1,75 @@
+using AlmeLia;
+using Xunit;
+
+namespace AlmeLia.Tests
+{
+    /// <summary>
+    /// A command goes to the device's text protocol and to a binary packet, and comes back the same.
+    /// </summary>
+    public class CommandProtocolTests
+    {
+        private static CEPCmd NewEndPointCommand()
+        {
+            CEPCmd cmd = new CEPCmd();
+            cmd.EP.EP_EPT = 3;
+            cmd.EP.EP_EPN = 12;
+            cmd.EP.EP_GN = "Mics";
+            cmd.EP.EP_GNL = 4;
+            cmd.EP.EP_BN = 1;
+            cmd.EP.EP_PN = 7;
+            cmd.EP.EP_PV = "-12.5";
+            cmd.EP.EP_PVL = 5;
+            cmd.EP.EP_MSG = "";
+            cmd.EP.EP_MSGL = 0;
+            return cmd;
+        }
+
+        [Fact]
+        public void EndPointCommand_TextProtocolRoundTrip()
+        {
+            CEPCmd sent = NewEndPointCommand();
+            string type = null, text = null;
+            sent.GetEPACommandTypeString(ref type);
+            sent.GetEPACommandPayload(ref text);
+
+            CEPCmd received = new CEPCmd();
+            received.SetEPACommandPayload(text);
+
+            Assert.Equal("1", type);
+            Assert.Equal("Mics", received.EP.EP_GN);
+            Assert.Equal("-12.5", received.EP.EP_PV);
+            Assert.Equal(7m, received.EP.EP_PN);
+            Assert.Equal(sent, received);
+        }
+
+        [Fact]
+        public void ResetCommand_PacketBytesRoundTrip()
+        {
+            CRESETCmd sent = new CRESETCmd();
+            sent.RESET.RESET_BXN = "Box-7";
+            sent.RESET.RESET_BXNL = 5;
+            sent.RESET.RESET_MSG = "now";
+            sent.RESET.RESET_MSGL = 3;
+
+            byte[] bytes = C1Packet.PacketToByteArray(sent.GetPacketData());
+            uint index = 0;
+            C1Packet.SPacket packet = C1Packet.ByteArrayToPacket(bytes, ref index);
+
+            CRESETCmd received = new CRESETCmd();
+            Assert.True(received.SetPacketData(packet));
+            Assert.Equal((ushort)Constants.EPayloadType.RESETCmd, packet.Payload.Header.PayloadType);
+            Assert.Equal("Box-7", received.RESET.RESET_BXN);
+            Assert.Equal(sent, received);
+        }
+
+        [Fact]
+        public void Command_RefusesPacketOfAnotherType()
+        {
+            CRESETCmd received = new CRESETCmd();
+            received.RESET.RESET_BXN = "kept";
+
+            Assert.False(received.SetPacketData(NewEndPointCommand().GetPacketData()));
+            Assert.Equal("kept", received.RESET.RESET_BXN);
+        }
+    }
+}
