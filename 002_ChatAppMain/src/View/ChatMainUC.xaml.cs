@@ -60,6 +60,22 @@ namespace ChatAppMain.View
             }
             _hasBeenLoaded = true;
         }
+
+        /// <summary>
+        /// The sidebar buttons switch the mini-app's screen.
+        /// </summary>
+        private void SidebarRB_Checked(object sender, RoutedEventArgs e)
+        {
+            ChatMainVM vm = DataContext as ChatMainVM;
+            if (vm == null)
+                return;
+            if (sender == AdminRB)
+                vm.ActiveMiniApp = Enumerations.EActiveMiniApp.Admin;
+            else if (sender == PresetRB)
+                vm.ActiveMiniApp = Enumerations.EActiveMiniApp.Configuration;
+            else if (sender == FirmwareRB)
+                vm.ActiveMiniApp = Enumerations.EActiveMiniApp.Firmware;
+        }
     }
 
 }

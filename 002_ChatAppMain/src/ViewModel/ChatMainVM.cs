@@ -530,6 +530,11 @@ namespace ChatAppMain.ViewModel
             get { return _navigation.SidebarNavigationMap; }
         }
 
+        public ObservableCollection<AppNav.NavigationData> MenubarNavigationMap
+        {
+            get { return _navigation.MenubarNavigationMap; }
+        }
+
 
         public string Model
         {

@@ -1,5 +1,4 @@
 using System.Windows;
-using ChatFirmware.ViewModel.Logic;
 
 namespace ChatFirmware.View
 {
@@ -15,9 +14,6 @@ namespace ChatFirmware.View
         public UpdateFwDialog()
         {
             InitializeComponent();
-            // Binding the window to itself lets the WarningMessage binding in the XAML resolve to
-            // the dependency property below.
-            DataContext = this;
         }
 
         public string WarningMessage
@@ -28,7 +24,7 @@ namespace ChatFirmware.View
 
         public UpdateFwDialogVM ViewModel
         {
-            // This is null unless the DataContext is replaced with an UpdateFwDialogVM.
+            // The program hands the dialog its UpdateFwDialogVM as the DataContext.
             get { return DataContext as UpdateFwDialogVM; }
         }
 
