@@ -1549,7 +1549,7 @@ namespace RenneMex
                 C1Packet.SPayload _ChannelName = C1Packet.CreateStringPayload(_UsbTransmit.ChannelName);
                 C1Packet.SPayload _ChannelSecondaryName = C1Packet.CreateStringPayload(_UsbTransmit.ChannelSecondaryName);
                 C1Packet.SPayload _FutureData;
-                C1Packet.InitPayload(out _FutureData);
+                C1Packet.InitPayload(out _FutureData, (ushort)Constants.EDataType.BinaryBlob, 1);
                 // The raw FutureData bytes become the body of a nested payload, and its header
                 // length is calculated from them on the next line.
                 _FutureData.Payload = this._UsbTransmit.FutureData;
