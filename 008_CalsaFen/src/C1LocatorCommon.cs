@@ -36,17 +36,38 @@ namespace CalsaFen {
 
         /// <summary>
         /// Values are single bits so families can be combined. All sets all 16 bits, including
-        /// unnamed ones.
+        /// unnamed ones. The families that the selection screen tells apart follow from 0x40, each
+        /// within one byte because they travel as DiscoveryDeviceInfo.DeviceFamily; the types that
+        /// the discovery service client maps follow from 0x100.
         /// </summary>
         [Flags()]
         public enum EDeviceType : ushort {
             None = 0,
+            NONE = None,
+            Invalid = None,
             Converge = 1,
             Interact = 2,
             NetStream = 4,
             Timpanogos = 8,
             GreenRiver = 16,
             RoomrBased = 32,
+            Dante = 0x40,
+            Amp = 0x41,
+            Zelas8U = 0x42,
+            GenFun1U = 0x43,
+            GenFun2U = 0x44,
+            GenFun3U = 0x45,
+            YashaInMd3 = 0x46,
+            YashaOutMd3 = 0x47,
+            ZelasInMd1 = 0x48,
+            ZelasOutMd1 = 0x49,
+            SCM4NX_MTRX203 = 0x4A,
+            Sundance = 0x4B,
+            HearnePCBox = 0x4C,
+            unknown = 0x100,
+            mic = 0x200,
+            fusion = 0x400,
+            uzsp16 = 0x800,
             All = 65535
         }
 
@@ -74,6 +95,22 @@ namespace CalsaFen {
         /// </summary>
         public const int TimpanogosUSBListenPort = 3602;
         public const int RoomrListenPort = 3605;
+
+        /// <summary>
+        /// Where the queries are broadcast: the appSettings key LocatorBroadcastAddress, else
+        /// 255.255.255.255.
+        /// </summary>
+        internal static IPAddress BroadcastAddress {
+            get { return IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["LocatorBroadcastAddress"] ?? "255.255.255.255"); }
+        }
+
+        /// <summary>
+        /// The network cards whose address matches this pattern are not used: the appSettings key
+        /// LocatorSkippedCards, else 127.0.0.1 alone.
+        /// </summary>
+        internal static string SkippedCards {
+            get { return System.Configuration.ConfigurationManager.AppSettings["LocatorSkippedCards"] ?? @"^127\.0\.0\.1$"; }
+        }
 
 
 
@@ -1269,7 +1306,7 @@ namespace CalsaFen {
                 try {
 
                     foreach (byte[] query in _DiscoveryQueries) {
-                        _Socket.SendTo(query, query.Length, SocketFlags.None, new IPEndPoint(IPAddress.Broadcast, this._ListenPort));
+                        _Socket.SendTo(query, query.Length, SocketFlags.None, new IPEndPoint(C1LocatorCommon.BroadcastAddress, this._ListenPort));
                     }
 
                 } catch (Exception ex) {
@@ -1306,6 +1343,20 @@ namespace CalsaFen {
                 Slf.LoggerService.GetLogger().Error("[Socketwatcher][StopLocating] Error {0} ", ex.ToString());
             }
 
+        }
+
+        /// <summary>
+        ///     Sends the queries from the bound socket to one address, so that the answer comes
+        ///     back where the receive thread reads. False while the watcher is not running.
+        /// </summary>
+        public bool SendDiscoveryQueries(IPEndPoint target) {
+            if (_Socket == null || _QuitThread) {
+                return false;
+            }
+            foreach (byte[] query in _DiscoveryQueries) {
+                _Socket.SendTo(query, query.Length, SocketFlags.None, target);
+            }
+            return true;
         }
 
         /// <summary>
@@ -1418,7 +1469,7 @@ namespace CalsaFen {
                             dataReceived = (QueueData)_RecCommandQueue.Dequeue();
                         }
                         //make sure it isn't a feedback of an outgoing packet
-                        if (dataReceived.address != _NetworkCardAddress) {
+                        if (!_NetworkCardAddress.Equals(dataReceived.address)) {
                             // The length passed on is the queued array's length, so it is always
                             // 2048; the received byte count is not kept in QueueData. GotData
                             // handlers run on the DataProcessThread, and any exception they throw

@@ -29,7 +29,7 @@ namespace CalsaFen
         /// Use this method to start the discover process locating devices.
         /// </summary>
         /// <param name="deviceMask">The list of devices of which to be notified.</param>
-        void StartLocating(Enumerations.EActiveProduct deviceMask);
+        void StartLocating(Common.Enumerations.EActiveProduct deviceMask);
         /// <summary>
         /// Use this method to stop the discovery process. The events might still have last-thread stragglers
         /// </summary>

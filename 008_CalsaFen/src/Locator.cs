@@ -224,7 +224,7 @@ namespace CalsaFen
         /// </summary>
         public void StartLocating(Common.Enumerations.EActiveProduct appMask)
         {
-            _DevicesToLocate = this.MapDeviceFamilyToDeviceType(appMask);
+            DevicesToLocate = this.MapDeviceFamilyToDeviceType(appMask);
             this.StartLocating();
         }
 
@@ -349,11 +349,10 @@ namespace CalsaFen
             uint to = 0;
             RenneMex.C1Packet.SPacket packet = RenneMex.C1Packet.ByteArrayToPacket(data, ref to);
             RenneMex.CDiscovery discovery = new RenneMex.CDiscovery();
-            // This reads the device type from a fresh CDiscovery before SetPacketData fills it, so
-            // the mapping does not depend on the received packet.
-            C1LocatorCommon.EDeviceType deviceType = MapRoomrDeviceTypeToDeviceFamily((RenneMex.Constants.EDataType)discovery.VTable.VTableDevice[0].DeviceType);
             if (discovery.SetPacketData(packet))
             {
+                // The family is read from the received packet's first device.
+                C1LocatorCommon.EDeviceType deviceType = MapRoomrDeviceTypeToDeviceFamily((RenneMex.Constants.EDataType)discovery.VTable.VTableDevice[0].DeviceType);
                 DiscoveryPackage dp = new DiscoveryPackage(deviceType, discovery, DateTime.Now.Ticks);
                 Common.DeviceIdentifier di = new Common.DeviceIdentifier((ushort)dp.DeviceType, dp.Discovery.VTable.VTableDevice[0].SerialNumber, ipAddress);
                 AddNewDevice(di, dp);

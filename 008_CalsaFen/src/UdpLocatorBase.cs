@@ -74,8 +74,8 @@ namespace CalsaFen
             // The client is bound to the broadcast address on an ephemeral port and is never
             // closed here. Send returns the bytes sent, so the result is false only for an empty
             // buffer.
-            UdpClient client = new UdpClient(new System.Net.IPEndPoint(IPAddress.Broadcast, 0));
-            if (client.Send(data, data.Length, new System.Net.IPEndPoint(IPAddress.Broadcast, _ListenPort)) == 0)
+            UdpClient client = new UdpClient(new System.Net.IPEndPoint(C1LocatorCommon.BroadcastAddress, 0));
+            if (client.Send(data, data.Length, new System.Net.IPEndPoint(C1LocatorCommon.BroadcastAddress, _ListenPort)) == 0)
             {
                 retVal = false;
             }
@@ -90,6 +90,12 @@ namespace CalsaFen
             Dictionary<IPAddress, int> dic = GetNetworkCards();
             foreach (KeyValuePair<IPAddress, int> pair in dic)
             {
+                // A running watcher of this card sends the queries itself, so that the answer
+                // reaches a socket that reads it; a temporary socket is closed before it comes.
+                if (_SocketWatchers.ContainsKey(pair.Key) && _SocketWatchers[pair.Key].SendDiscoveryQueries(new IPEndPoint(ia, this._ListenPort)))
+                {
+                    continue;
+                }
                 bool supposed = false;
                 Socket socket = null;
                 int socketCount = 0;
@@ -223,7 +229,7 @@ namespace CalsaFen
             bool retVal = true;
             if (retVal)
             {
-                if (add.ToString() == "127.0.0.1")
+                if (System.Text.RegularExpressions.Regex.IsMatch(add.ToString(), C1LocatorCommon.SkippedCards))
                 {
                     retVal = false;
                 }

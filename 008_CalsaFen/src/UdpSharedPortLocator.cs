@@ -20,13 +20,13 @@ namespace CalsaFen
             RenneMex.CDiscovery discovery = new RenneMex.CDiscovery();
             // The same discovery packet is offered in two formats, so devices answering either one
             // can be found.
-            if (QuaneTia.CommandConverter.ConvertToEPA(discovery.GetPacketData(), ref epaData, (byte)0))
+            if (QuaneTia.CommandConverter.ConvertToEPA(discovery.GetPacketData(), out epaData, (byte)0))
             {
                 AddDiscoveryQuery(epaData);
             }
-            // epaData is passed by ref again, so the first query's buffer variable is replaced by
+            // epaData is passed by out again, so the first query's buffer variable is replaced by
             // this conversion's result.
-            if (_Converter.ConvertToEPA(discovery.GetPacketData(), ref epaData))
+            if (_Converter.ConvertToEPA(discovery.GetPacketData(), out epaData))
             {
                 AddDiscoveryQuery(epaData);
             }
@@ -90,18 +90,27 @@ namespace CalsaFen
                 // through with no conversion.
                 if (deviceInfo.Item2 == 1)
                 {
-                    _Converter.ConvertFromEpa((RenneMex.CVTable)null, data, ref packet, ref handled);
+                    if (_Converter.ConvertFromEpa((RenneMex.CVTable)null, data, out packet, out handled))
+                    {
+                        SendDeviceArrival(address, RenneMex.C1Packet.PacketToByteArray(packet));
+                    }
                     return;
                 }
                 if (deviceInfo.Item2 == 2)
                 {
-                    _ConverterV2.ConvertFromEpa((RenneMex.CVTable)null, data, ref packet, ref handled);
+                    if (_ConverterV2.ConvertFromEpa((RenneMex.CVTable)null, data, out packet, out handled))
+                    {
+                        SendDeviceArrival(address, RenneMex.C1Packet.PacketToByteArray(packet));
+                    }
                     return;
                 }
             }
             else if ((DevicesToLocate & deviceInfo.Item1) == C1LocatorCommon.EDeviceType.GreenRiver)
             {
-                QuaneTia.CommandConverter.ConvertFromEpa((byte)0, (byte)0, data, ref packet);
+                if (QuaneTia.CommandConverter.ConvertFromEpa((byte)0, (byte)0, data, out packet))
+                {
+                    SendDeviceArrival(address, RenneMex.C1Packet.PacketToByteArray(packet));
+                }
             }
         }
     }

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Concurrent;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using CalsaFen;
+using Common;
+using DiscoveryDevice;
+using Xunit;
+
+namespace CalsaFen.Tests
+{
+    /// <summary>
+    /// Discovery over loopback only (App.config), answered by the DiscoveryDevice stand-in.
+    /// </summary>
+    public class LocatorTests
+    {
+        private static string NameOf(byte[] data)
+        {
+            uint index = 0;
+            RenneMex.CDiscovery discovery = new RenneMex.CDiscovery();
+            discovery.SetPacketData(RenneMex.C1Packet.ByteArrayToPacket(data, ref index));
+            return discovery.VTable.VTableDevice[0].Name;
+        }
+
+        private static bool WaitFor(Func<bool> condition, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition() && DateTime.Now < end)
+            {
+                Thread.Sleep(100);
+            }
+            return condition();
+        }
+
+        [Fact]
+        public void StartLocatingRaisesArrivalForEachDevice()
+        {
+            var found = new ConcurrentDictionary<string, string>();
+            using (new DeviceStandIn("S008A,Alpha,127.0.0.2", "S008B,Beta,127.0.0.3"))
+            using (Locator locator = new Locator())
+            {
+                locator.DeviceArrival += (type, id, data, ticks) => found[id.SerialNumber + "@" + id.IPAddress] = NameOf(data);
+                locator.StartLocating(Common.Enumerations.EActiveProduct.None);
+
+                Assert.True(WaitFor(() => found.ContainsKey("S008A@127.0.0.2") && found.ContainsKey("S008B@127.0.0.3"), 15));
+                Assert.Equal("Alpha", found["S008A@127.0.0.2"]);
+                Assert.Equal("Beta", found["S008B@127.0.0.3"]);
+                Assert.True(locator.Devices.ContainsKey(new DeviceIdentifier("S008A")));
+            }
+        }
+
+        [Fact]
+        public void DeviceThatStopsAnsweringIsRemoved()
+        {
+            bool arrived = false, removed = false;
+            DeviceStandIn device = new DeviceStandIn("S008R,Gone,127.0.0.4");
+            using (Locator locator = new Locator())
+            {
+                locator.DeviceArrival += (type, id, data, ticks) => arrived |= id.SerialNumber == "S008R";
+                locator.DeviceRemoval += id => removed |= id.SerialNumber == "S008R";
+                locator.StartLocating(Common.Enumerations.EActiveProduct.None);
+                Assert.True(WaitFor(() => arrived, 15));
+                device.Dispose();
+
+                // 60 s without an answer, found by a sweep that runs about every 10 s.
+                Assert.True(WaitFor(() => removed, 85));
+                Assert.False(locator.Devices.ContainsKey(new DeviceIdentifier("S008R")));
+            }
+        }
+
+        [Fact]
+        public void SendDiscoveryToSpecificIPFindsTheDevice()
+        {
+            int arrivals = 0;
+            using (new DeviceStandIn("S008D,Direct,127.0.0.5"))
+            using (Locator locator = new Locator())
+            {
+                locator.DeviceArrival += (type, id, data, ticks) => Interlocked.Increment(ref arrivals);
+                locator.StartLocating(Common.Enumerations.EActiveProduct.None);
+                Assert.True(WaitFor(() => arrivals > 0, 15));
+
+                // The next broadcast pass is 10 s away: an answer within 3 s comes from this query.
+                Thread.Sleep(500);
+                int before = arrivals;
+                Assert.True(locator.SendDiscoveryToSpecificIP("127.0.0.1"));
+                Assert.True(WaitFor(() => arrivals > before, 3));
+            }
+        }
+
+        [Fact]
+        public void AnswerThatIsNotADeviceIsIgnored()
+        {
+            bool asked = false, arrived = false;
+            IPAddress junkAddress = IPAddress.Parse("127.0.0.6");
+            using (UdpClient junk = new UdpClient())
+            using (Locator locator = new Locator())
+            {
+                junk.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                junk.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), 3605));
+                locator.DeviceArrival += (type, id, data, ticks) => arrived |= id.IPAddress.Equals(junkAddress);
+                locator.StartLocating(Common.Enumerations.EActiveProduct.None);
+
+                IPEndPoint sender = new IPEndPoint(IPAddress.Any, 0);
+                junk.Receive(ref sender);
+                asked = true;
+                using (UdpClient reply = new UdpClient(new IPEndPoint(junkAddress, 0)))
+                {
+                    byte[] text = System.Text.Encoding.ASCII.GetBytes("not a device");
+                    byte[] disconnect = RenneMex.C1Packet.PacketToByteArray(new RenneMex.CDisconnect().GetPacketData());
+                    reply.Send(text, text.Length, sender);
+                    reply.Send(disconnect, disconnect.Length, sender);
+                }
+                Thread.Sleep(2000);
+                Assert.True(asked);
+                Assert.False(arrived);
+            }
+        }
+    }
+}
