@@ -5,11 +5,11 @@ using System.ServiceProcess;
 using Common;
 using CalsaFen;
 using RenneMex;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 using C1Packet = RenneMex.C1Packet;
 using CVTableDevice = RenneMex.CVTableDevice;
 using EDeviceType = CalsaFen.C1LocatorCommon.EDeviceType;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common.Interfaces;
 using Common.Enumerations;
 using Slf;
@@ -27,7 +27,7 @@ namespace LocatorUtils
     /// <summary>
     /// Takes Discovery information from the discovery service and formats it to be given to the locator.
     /// </summary>
-    public class DiscoveryServiceClient : IDiscoveryMessage, IHaveLocatorState, IDeviceLocator, INotifyPropertyChanged
+    public class DiscoveryServiceClient : IDiscoveryMessage, IHaveLocatorState, IDeviceLocator, INotifyPropertyChanged, IDisposable
     {
        
         //private
@@ -363,12 +363,26 @@ namespace LocatorUtils
         /// </summary>
         private void CheckforLocationService(Object sender, ElapsedEventArgs e)
         {                   
+            bool installed;
+            bool running;
+            try
+            {
+                installed = WindowsService.ServiceIsInstalled(LOCATORSERVICENAME);
+                running = installed && WindowsService.IsServiceRunning(LOCATORSERVICENAME);
+            }
+            catch (NotImplementedException)
+            {
+                // No service manager here (Mono): the service counts as installed, and as running
+                // while its port takes a connection.
+                installed = true;
+                running = LocatorServicePortAnswers();
+            }
             //check if service is installed
-            if (WindowsService.ServiceIsInstalled(LOCATORSERVICENAME))
+            if (installed)
             {
                 _clientLogger.Info("[DiscoverySericeClient][CheckforLocationService] {0} is installed.",LOCATORSERVICENAME);
                 //check if service is running
-                if (WindowsService.IsServiceRunning(LOCATORSERVICENAME))
+                if (running)
                 {
                 	_clientLogger.Info("[DiscoverySericeClient][CheckforLocationService] {0} is running.",LOCATORSERVICENAME);
                     // Polling stops before Connect so the timer cannot open a second connection. A
@@ -394,6 +408,22 @@ namespace LocatorUtils
             }     
         }
         #endregion
+
+        private bool LocatorServicePortAnswers()
+        {
+            using (var probe = new System.Net.Sockets.TcpClient())
+            {
+                try
+                {
+                    probe.Connect(_ipAddress, _port);
+                    return true;
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                    return false;
+                }
+            }
+        }
 
         #region Callback for events
         private void DiscoveryServiceClient_DataRead(object sender, DataReadEventArgs e)
@@ -428,6 +458,10 @@ namespace LocatorUtils
             // message.
             IMessageFramer framer = new Rmrv4MessageFramingBuffer(data, (uint)data.Length, "", EDeviceType.unknown);
 
+            bool extract = true;
+            while (extract)
+            {
+            extract = false;
             foreach(var b in framer.ExtractMsgs())
             {
                 uint index = 0;
@@ -470,8 +504,8 @@ namespace LocatorUtils
             }
 
             // When a partial message is left over and another chunk is waiting, that chunk is
-            // appended to this framer. When nothing is waiting, the unframed remainder goes back
-            // on the queue so it can be joined with the next read.
+            // appended to this framer and framed again. When nothing is waiting, the unframed
+            // remainder goes back on the queue so it can be joined with the next read.
             if (framer.StillHasData() && (_receiveQ.Count > 0))
             {
                 byte[] dataSuffx = null;
@@ -487,12 +521,14 @@ namespace LocatorUtils
                 if (dataSuffx != null)
                 {
                     framer.AppendBuffer(dataSuffx, (uint)dataSuffx.Length);
+                    extract = true;
                 }
             }
             else if(framer.StillHasData() && (_receiveQ.Count < 1))
             {
                 lock (_receiveQLocker)
                     _receiveQ.Enqueue(framer.Data);
+            }
             }
         }
         /// <summary>

@@ -9,7 +9,8 @@ namespace LocatorUtils
 {
 	/// <summary>
 	/// Holds its own copy of received bytes and splits them into packets that begin with the
-	/// protocol signature. Extracting packets never shrinks or clears the held bytes.
+	/// protocol signature. Extracting packets keeps only the bytes that follow the last whole
+	/// packet, so a partial packet waits for the rest.
 	/// </summary>
 	public class Rmrv4MessageFramingBuffer : IMessageFramer
 	{
@@ -84,7 +85,7 @@ namespace LocatorUtils
 		public bool StillHasData()
 		{
 			bool hasData = true;
-			if (_data == null)
+			if (_data == null || _data.Length == 0)
 				hasData = false;
 
 			return hasData;
@@ -98,7 +99,7 @@ namespace LocatorUtils
 
 			RenneMex.C1Packet.SPacketHeader headerPacket = Rmrv4MessageFramingBuffer.ByteArrayToPacketHeader(data, ref index);
 
-			if (headerPacket.PacketSignature == 0xFF1182B00007B14D)
+			if (headerPacket.PacketSignature == RenneMex.C1Packet.PacketSignature)
 				isRm = true;
 
 			return isRm;
@@ -117,7 +118,7 @@ namespace LocatorUtils
 				// ArgumentException.
 				localUnpackStruct.Header.PacketSignature = BitConverter.ToUInt64(byteArray, (int)index); //Signature
 
-				if (localUnpackStruct.Header.PacketSignature == 0xFF1182B00007B14D)
+				if (localUnpackStruct.Header.PacketSignature == RenneMex.C1Packet.PacketSignature)
 				{
 					index += 8;
 					localUnpackStruct.Header.PacketLength = BitConverter.ToUInt32(byteArray, (int)index); // PacketLength
@@ -174,6 +175,8 @@ namespace LocatorUtils
 			int index = 0;
 			int cpLen = 0;
 			uint indexUint = 0;
+			// Where the bytes not yet taken start: a partial packet, or too few bytes for a header.
+			int keepFrom = _data.Length;
 
 			bool shouldContinue = true;
 
@@ -186,6 +189,7 @@ namespace LocatorUtils
 					// trailing bytes are not returned.
 					if (_data.Length < indexUint + this.BYTES_NEEDED_FOR_HEADER)
 					{
+						keepFrom = index;
 						index++;
 						shouldContinue = false;
 
@@ -196,7 +200,7 @@ namespace LocatorUtils
 					RenneMex.C1Packet.SPacketHeader settings = ByteArrayToPacketHeader(_data, ref indexUint);
 
 					//valid packet - this rebuilding trick could be done for legacy packets but at a much larger processing cost.  The 3rd party application should be upgraded to RMRv3 to handle packets and use this code.
-					if (settings.PacketSignature == 0xFF1182B00007B14D && settings.PacketLength > 0)
+					if (settings.PacketSignature == RenneMex.C1Packet.PacketSignature && settings.PacketLength > 0)
 					{
 						//buffer doesn't have enough data yet, so continue accumulating.  logically cannot be partial with the signature at the end of it.
 						if ((long)workingDataPacket.Length - index >= settings.PacketLength)
@@ -236,6 +240,7 @@ namespace LocatorUtils
 						}
 						else //dont' have enough data yet
 						{
+							keepFrom = index;
 							shouldContinue = false;
 						}
 					}
@@ -263,6 +268,10 @@ namespace LocatorUtils
 				}
 			}
 
+			byte[] rest = new byte[_data.Length - keepFrom];
+			Buffer.BlockCopy(_data, keepFrom, rest, 0, rest.Length);
+			_data = rest;
+			_dataLength = (uint)rest.Length;
 			return ret;
 		}
 	}
