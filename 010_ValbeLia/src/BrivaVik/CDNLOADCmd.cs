@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+using CDNLOAD = GardeLor.CDNLOAD;
+using C1Packet = GardeLor.C1Packet;
+
 namespace BrivaVik
 {
     #region 'CDNLOAD Command' class, AUTOMATICALLY generated from : 'commandImplement' 

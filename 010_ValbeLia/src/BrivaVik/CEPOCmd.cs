@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 
 // ------------------- Local namespaces here ---------------------
-using C1TimpProtocol; // Used to get Timp "C1Types.h" types and RoomR packet infrastructure/methods
+
+using CEPO = AlmeLia.CEPO;
+using C1Packet = AlmeLia.C1Packet;
 
 namespace BrivaVik
 {

@@ -1,5 +1,8 @@
 using System;
 
+using CLEVEL = AlmeLia.CLEVEL;
+using C1Packet = AlmeLia.C1Packet;
+
 namespace BrivaVik
 {
 	public class CLEVELCmd

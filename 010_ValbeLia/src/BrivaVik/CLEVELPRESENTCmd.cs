@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
-using C1Common;
+
+using CLEVELPRESENT = AlmeLia.CLEVELPRESENT;
+using C1Packet = AlmeLia.C1Packet;
 
 namespace BrivaVik
 {

@@ -1,5 +1,8 @@
 using System;
 
+using CLEVELTABLE = AlmeLia.CLEVELTABLE;
+using C1Packet = AlmeLia.C1Packet;
+
 namespace BrivaVik
 {
     /// <summary>

@@ -1,6 +1,8 @@
 using System;
 
-using C1CPacket;
+
+using CMETER = AlmeLia.CMETER;
+using C1Packet = AlmeLia.C1Packet;
 
 namespace BrivaVik
 {

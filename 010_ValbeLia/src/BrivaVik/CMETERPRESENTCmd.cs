@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 
+using CMETERPRESENT = AlmeLia.CMETERPRESENT;
+using C1Packet = AlmeLia.C1Packet;
+
 namespace BrivaVik
 {
         public class CMETERPRESENTCmd

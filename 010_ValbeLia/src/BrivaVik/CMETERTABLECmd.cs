@@ -3,6 +3,9 @@ using System.Collections.Generic;
 
 
 
+using CMETERTABLE = AlmeLia.CMETERTABLE;
+using C1Packet = AlmeLia.C1Packet;
+
 namespace BrivaVik
 {
     /// <summary>

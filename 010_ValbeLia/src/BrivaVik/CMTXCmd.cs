@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 
+using CMTX = GardeLor.CMTX;
+using C1Packet = GardeLor.C1Packet;
+
 namespace BrivaVik
 {
 	public class CMTXCmd

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using BrivaVik;
 
+using CNAME_CREATE = AlmeLia.CNAME_CREATE;
+using C1Packet = AlmeLia.C1Packet;
+
 namespace BrivaVik
 {
     public class CNAME_CREATECmd

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Level2.Language;
+
+using CSYSTEMCHECK = AlmeLia.CSYSTEMCHECK;
+using C1Packet = AlmeLia.C1Packet;
 
 namespace BrivaVik
 {

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+using CUPLOAD = AlmeLia.CUPLOAD;
+using C1Packet = AlmeLia.C1Packet;
+
 namespace BrivaVik
 {
 	/// <summary>

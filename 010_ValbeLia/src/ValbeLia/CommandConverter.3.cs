@@ -5,7 +5,6 @@ namespace ValbeLia
 
   using BrivaVik;
   using RenneMex;
-  using RmrSignalTypes_V1;
 
 
   internal partial class CommandConverter

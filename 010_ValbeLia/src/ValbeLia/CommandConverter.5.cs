@@ -36,7 +36,7 @@ namespace ValbeLia
                     // loop never runs, so epaPacket stays null while status is true.
                     foreach (CTimpDeviceProps device in Kernel.TimpDevicePropObjs)
                     {
-                        BrivaVik.CGPCmd epaCmd = new BrivaVik.CGPCmd();
+                        GardeLor.CGPCmd epaCmd = new GardeLor.CGPCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, device.Name);
                         epaCmd.GetEPACommandPayload(ref payload);
 
@@ -88,7 +88,7 @@ namespace ValbeLia
                 {
                     foreach (CTimpDeviceProps device in Kernel.TimpDevicePropObjs)
                     {
-                        BrivaVik.CDELFILECmd epaCmd = new BrivaVik.CDELFILECmd();
+                        AlmeLia.CDELFILECmd epaCmd = new AlmeLia.CDELFILECmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, device.Name);
                         epaCmd.GetEPACommandPayload(ref payload);
 
@@ -139,7 +139,7 @@ namespace ValbeLia
                 CDiscovery cmd = new CDiscovery();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CDISCCmd epaCmd = new BrivaVik.CDISCCmd();
+                AlmeLia.CDISCCmd epaCmd = new AlmeLia.CDISCCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
                 epaCmd.GetEPACommandPayload(ref payload);
 
@@ -175,7 +175,7 @@ namespace ValbeLia
                 // One divider change becomes two ROOM commands. CopyRoomRCmdToEPACmd must fill
                 // both slots, because each element is used below without a null check. An empty
                 // slot ends in the catch with status false.
-                BrivaVik.CROOMCmd[] epaCmd = new BrivaVik.CROOMCmd[2];
+                AlmeLia.CROOMCmd[] epaCmd = new AlmeLia.CROOMCmd[2];
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
 
                 // The two frames are joined in array order into one stream.
@@ -256,7 +256,7 @@ namespace ValbeLia
                 {
                     foreach (CTimpDeviceProps device in Kernel.TimpDevicePropObjs)
                     {
-                        BrivaVik.CLOADSTATCmd epaCmd = new BrivaVik.CLOADSTATCmd();
+                        AlmeLia.CLOADSTATCmd epaCmd = new AlmeLia.CLOADSTATCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, device.Name);
                         epaCmd.GetEPACommandPayload(ref payload);
 
@@ -299,7 +299,7 @@ namespace ValbeLia
                 CGatePresenceCmd cmd = new CGatePresenceCmd();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CGATECmd epaCmd = new BrivaVik.CGATECmd();
+                AlmeLia.CGATECmd epaCmd = new AlmeLia.CGATECmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, "*");
                 epaCmd.GetEPACommandPayload(ref payload);
 
@@ -490,7 +490,7 @@ namespace ValbeLia
                 CHeartBeat cmd = new CHeartBeat();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CHEARTBEATCmd epaCmd = new BrivaVik.CHEARTBEATCmd();
+                AlmeLia.CHEARTBEATCmd epaCmd = new AlmeLia.CHEARTBEATCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
                 epaCmd.GetEPACommandPayload(ref payload);
 
@@ -527,7 +527,7 @@ namespace ValbeLia
                 CIdentify cmd = new CIdentify();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CBOXCmd epaCmd = new BrivaVik.CBOXCmd();
+                AlmeLia.CBOXCmd epaCmd = new AlmeLia.CBOXCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref payload);
 
@@ -565,7 +565,7 @@ namespace ValbeLia
                 CHornFilterCmd cmd = new CHornFilterCmd();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CFILTERCmd epaCmd = new BrivaVik.CFILTERCmd();
+                AlmeLia.CFILTERCmd epaCmd = new AlmeLia.CFILTERCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref payload);
 
@@ -601,7 +601,7 @@ namespace ValbeLia
                 CMacroDelay cmd = new CMacroDelay();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CWAITCmd epaCmd = new BrivaVik.CWAITCmd();
+                AlmeLia.CWAITCmd epaCmd = new AlmeLia.CWAITCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
                 epaCmd.GetEPACommandPayload(ref payload);
 
@@ -672,7 +672,7 @@ namespace ValbeLia
                 //Change Input Ref to Mix Engine Ref Crosspoint
                 else if (cmd.OutputRefCpt.OutputRefCrosspointType == (byte)CMatrixCmd.OUTPUTREFCROSSPOINTTYPE.ME)
                 {
-                    BrivaVik.CEPCmd epaCmd = new BrivaVik.CEPCmd();
+                    AlmeLia.CEPCmd epaCmd = new AlmeLia.CEPCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, Kernel);
 
                     epaCmd.GetEPACommandPayload(ref payload);
@@ -747,7 +747,7 @@ namespace ValbeLia
                 CNotchFilterCmd cmd = new CNotchFilterCmd();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CFILTERCmd epaCmd = new BrivaVik.CFILTERCmd();
+                AlmeLia.CFILTERCmd epaCmd = new AlmeLia.CFILTERCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref payload);
 
@@ -780,7 +780,7 @@ namespace ValbeLia
                 CPartitionPresetChange cmd = new CPartitionPresetChange();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CROOMCmd epaCmd = new BrivaVik.CROOMCmd();
+                AlmeLia.CROOMCmd epaCmd = new AlmeLia.CROOMCmd();
                 epaCmd.GetEPACommandPayload(ref payload);
 
                 CommPacketStructure commPacket = new CommPacketStructure();
@@ -812,7 +812,7 @@ namespace ValbeLia
                 CPassFilterCmd cmd = new CPassFilterCmd();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CFILTERCmd epaCmd = new BrivaVik.CFILTERCmd();
+                AlmeLia.CFILTERCmd epaCmd = new AlmeLia.CFILTERCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref payload);
 
@@ -845,7 +845,7 @@ namespace ValbeLia
                 CPeqFilterCmd cmd = new CPeqFilterCmd();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CFILTERCmd epaCmd = new BrivaVik.CFILTERCmd();
+                AlmeLia.CFILTERCmd epaCmd = new AlmeLia.CFILTERCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref payload);
 
@@ -890,7 +890,7 @@ namespace ValbeLia
                     case 0:
                         {
                             CommPacketStructure commPacket = new CommPacketStructure();
-                            BrivaVik.CMCCFCmd epaCmd = new BrivaVik.CMCCFCmd();
+                            GardeLor.CMCCFCmd epaCmd = new GardeLor.CMCCFCmd();
                             E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
                             epaCmd.GetEPACommandPayload(ref payload);
 
@@ -906,7 +906,7 @@ namespace ValbeLia
                     case 1:
                         {
                             CommPacketStructure commPacket = new CommPacketStructure();
-                            BrivaVik.CROOMCmd epaCmd = new BrivaVik.CROOMCmd();
+                            AlmeLia.CROOMCmd epaCmd = new AlmeLia.CROOMCmd();
                             E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
                             epaCmd.GetEPACommandPayload(ref payload);
                             commPacket.CommandType = (uint)BrivaVik.Constants.EPayloadType.MessageROOM;
@@ -919,7 +919,7 @@ namespace ValbeLia
                     case 4:
                         {
                             CommPacketStructure commPacket = new CommPacketStructure();
-                            BrivaVik.CEBUSSATUCmd epaCmd = new BrivaVik.CEBUSSATUCmd();
+                            AlmeLia.CEBUSSATUCmd epaCmd = new AlmeLia.CEBUSSATUCmd();
                             E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
 
                             epaCmd.GetEPACommandPayload(ref payload);
@@ -935,7 +935,7 @@ namespace ValbeLia
                     case 2:
                         {
                             CommPacketStructure commPacket = new CommPacketStructure();
-                            BrivaVik.CMCCFCmd epaCmd = new BrivaVik.CMCCFCmd();
+                            GardeLor.CMCCFCmd epaCmd = new GardeLor.CMCCFCmd();
 
                             E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
                             // Order matters here. "_Run" is appended first, and MCCF_MSGL is then
@@ -1065,7 +1065,7 @@ namespace ValbeLia
                 CShelvingFilterCmd cmd = new CShelvingFilterCmd();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CFILTERCmd epaCmd = new BrivaVik.CFILTERCmd();
+                AlmeLia.CFILTERCmd epaCmd = new AlmeLia.CFILTERCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref payload);
 
@@ -1102,7 +1102,7 @@ namespace ValbeLia
                 CSignalGeneratorCmd cmd = new CSignalGeneratorCmd();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CEPCmd[] epaCmd;
+                AlmeLia.CEPCmd[] epaCmd;
                 // The copy helper allocates the array, so its length decides how many EP frames
                 // can be produced.
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, out epaCmd, Kernel);
@@ -1110,7 +1110,7 @@ namespace ValbeLia
 
                 // Null entries are skipped. If every entry is null, epaPacket stays null while
                 // status is still true.
-                foreach (BrivaVik.CEPCmd e in epaCmd)
+                foreach (AlmeLia.CEPCmd e in epaCmd)
                 {
                     if (e != null)
                     {
@@ -1148,7 +1148,7 @@ namespace ValbeLia
                 CStackDateTimeCmd cmd = new CStackDateTimeCmd();
                 cmd.SetPacketData(roomrPacket);
 
-                BrivaVik.CSTACKCmd epaCmd = new BrivaVik.CSTACKCmd();
+                AlmeLia.CSTACKCmd epaCmd = new AlmeLia.CSTACKCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
                 epaCmd.GetEPACommandPayload(ref payload);
 

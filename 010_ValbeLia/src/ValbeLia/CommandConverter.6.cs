@@ -1,10 +1,10 @@
-using EPAT2RoomR;
+using static ValbeLia.EPAT2RoomR;
 using System;
 using System.Reflection;
 using RenneMex;
 using BrivaVik;
 using static RenneMex.C1Packet;
-using static EPPT2RoomRCommon;
+using static ValbeLia.EPPT2RoomRCommon;
 
 namespace ValbeLia
 {

@@ -1,4 +1,4 @@
-using EPAT2RoomR;
+using static ValbeLia.EPAT2RoomR;
 using RenneMex;
 using System;
 
@@ -22,7 +22,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CGATEREPORTCmd epaPacket = new BrivaVik.CGATEREPORTCmd();
+                AlmeLia.CGATEREPORTCmd epaPacket = new AlmeLia.CGATEREPORTCmd();
                 // Parsing the payload is inside the try, so an exception from a malformed payload
                 // is reported the same way as a copy failure.
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
@@ -50,7 +50,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CGATECmd epaPacket = new BrivaVik.CGATECmd();
+                AlmeLia.CGATECmd epaPacket = new AlmeLia.CGATECmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 CGate rmrPacket = new CGate();
             }
@@ -67,7 +67,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CGPCmd epaPacket = new BrivaVik.CGPCmd();
+                GardeLor.CGPCmd epaPacket = new GardeLor.CGPCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 // A GP command maps to a Dante global port packet.
                 CDanteGlobalPortCmd rmrPacket = new CDanteGlobalPortCmd();
@@ -88,7 +88,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CGPIOATUCmd epaPacket = new BrivaVik.CGPIOATUCmd();
+                AlmeLia.CGPIOATUCmd epaPacket = new AlmeLia.CGPIOATUCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 // GPIOATU, MCCF and MTCF commands all become the same run-command packet.
                 CRunCommand rmrPacket = new CRunCommand();
@@ -109,7 +109,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CHEARTBEATCmd epaPacket = new BrivaVik.CHEARTBEATCmd();
+                AlmeLia.CHEARTBEATCmd epaPacket = new AlmeLia.CHEARTBEATCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 CHeartBeat rmrPacket = new CHeartBeat();
                 this.CopyEPACmdToRoomRCmd(epaPacket, ref rmrPacket);
@@ -196,7 +196,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CLOADSTATCmd epaPacket = new BrivaVik.CLOADSTATCmd();
+                AlmeLia.CLOADSTATCmd epaPacket = new AlmeLia.CLOADSTATCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 // A LOADSTAT command reports firmware upgrade status.
                 CFirmwareUpgradeStatus rmrPacket = new CFirmwareUpgradeStatus();
@@ -217,7 +217,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CMCCFCmd epaPacket = new BrivaVik.CMCCFCmd();
+                GardeLor.CMCCFCmd epaPacket = new GardeLor.CMCCFCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 CRunCommand rmrPacket = new CRunCommand();
                 this.CopyEPACmdToRoomRCmd(epaPacket, ref rmrPacket);
@@ -306,7 +306,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CMTCFCmd epaPacket = new BrivaVik.CMTCFCmd();
+                GardeLor.CMTCFCmd epaPacket = new GardeLor.CMTCFCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 CRunCommand rmrPacket = new CRunCommand();
                 this.CopyEPACmdToRoomRCmd(epaPacket, ref rmrPacket);
@@ -368,7 +368,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CEPCmd epaPacket = new BrivaVik.CEPCmd();
+                AlmeLia.CEPCmd epaPacket = new AlmeLia.CEPCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 CMatrixCmd rmrPacket = new CMatrixCmd();
                 // MatrixCmdType is set to 1 before the copy. GetSPacketForMTXCmd builds the same
@@ -400,7 +400,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CRESETCmd epaPacket = new BrivaVik.CRESETCmd();
+                AlmeLia.CRESETCmd epaPacket = new AlmeLia.CRESETCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 // A RESET command becomes a system reset packet.
                 CSystemReset rmrPacket = new CSystemReset();
@@ -421,7 +421,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CROOMCmd epaPacket = new BrivaVik.CROOMCmd();
+                AlmeLia.CROOMCmd epaPacket = new AlmeLia.CROOMCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 // ROOM_OPT values up to and including 2 become a divider state change. Any value
                 // above 2 becomes a partition preset change.
@@ -453,7 +453,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CSHUTDOWNCmd epaPacket = new BrivaVik.CSHUTDOWNCmd();
+                AlmeLia.CSHUTDOWNCmd epaPacket = new AlmeLia.CSHUTDOWNCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 // A SHUTDOWN command becomes a system shutdown packet.
                 CSystemShutdown rmrPacket = new CSystemShutdown();
@@ -476,7 +476,7 @@ namespace ValbeLia
             {
                 // The same CEPCmd payload type is used here and in GetSPacketForReference. The
                 // target packet type alone decides how it is translated.
-                BrivaVik.CEPCmd epaPacket = new BrivaVik.CEPCmd();
+                AlmeLia.CEPCmd epaPacket = new AlmeLia.CEPCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 CSignalGeneratorCmd rmrPacket = new CSignalGeneratorCmd();
                 rtnStatus = this.CopyEPACmdToRoomRCmd(epaPacket, ref rmrPacket, vtable);
@@ -523,7 +523,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CSYSTEMCHECKSTATSCmd epaPacket = new BrivaVik.CSYSTEMCHECKSTATSCmd();
+                AlmeLia.CSYSTEMCHECKSTATSCmd epaPacket = new AlmeLia.CSYSTEMCHECKSTATSCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 CSystemChecks rmrPacket = new CSystemChecks();
                 this.CopyEPACmdToRoomRCmd(epaPacket, ref rmrPacket, vtable);
@@ -543,7 +543,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CSTACKCmd epaPacket = new BrivaVik.CSTACKCmd();
+                AlmeLia.CSTACKCmd epaPacket = new AlmeLia.CSTACKCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 // STACK_BN and STACK_PN are compared as decimals, so each enum is cast before
                 // comparing. The checks run in order: DCM with STACK, then RMP with SETDATETIME,
@@ -657,7 +657,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                BrivaVik.CVERSIONCmd epaPacket = new BrivaVik.CVERSIONCmd();
+                AlmeLia.CVERSIONCmd epaPacket = new AlmeLia.CVERSIONCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 // The version packet is filled using the vtable.
                 CVersionCmd rmrPacket = new CVersionCmd();

@@ -1,5 +1,5 @@
 using RenneMex;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 using BrivaVik;
 
 namespace ValbeLia

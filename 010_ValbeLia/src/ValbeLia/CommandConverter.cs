@@ -227,7 +227,7 @@ namespace ValbeLia
                         // An EP command can carry several kinds of request, so the payload is
                         // decoded first to pick a handler. A command type outside the four cases
                         // leaves retVal true and roomrPacket empty.
-                        var EPCmd = new BrivaVik.CEPCmd();
+                        var EPCmd = new AlmeLia.CEPCmd();
                         EPCmd.SetEPACommandPayload(commPacket.PayloadData);
                         switch (GetCommandType(EPCmd))
                         {
@@ -404,7 +404,7 @@ namespace ValbeLia
         /// missing second token leaves Password unchanged. Text after a second space is dropped, so
         /// a password containing a space is cut at that space.
         /// </summary>
-        void CopyEPACmdToRoomRCmd(BrivaVik.CAUTHCmd eobj, ref CConnect robj)
+        void CopyEPACmdToRoomRCmd(AlmeLia.CAUTHCmd eobj, ref CConnect robj)
         {
             robj.Message = eobj.AUTH.AUTH_MSG;
             var usrPass = eobj.AUTH.AUTH_PV.Split(' ');
@@ -419,7 +419,7 @@ namespace ValbeLia
         /// be numeric and fit in a byte; for example "1" gives Enable = 1. Anything else makes
         /// Convert.ToByte throw.
         /// </summary>
-        bool CopyEPACmdToRoomRCmd(BrivaVik.CBOXCmd eobj, ref CIdentify robj, CVTable vtable)
+        bool CopyEPACmdToRoomRCmd(AlmeLia.CBOXCmd eobj, ref CIdentify robj, CVTable vtable)
         { //BOX 201 1 0
             robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, eobj.BOX.BOX_BXN, (UInt16)RenneMex.Constants.EDataType.Id, 0, eobj.BOX.BOX_BN, 0);
             if (robj.LocationID == null)
@@ -431,7 +431,7 @@ namespace ValbeLia
         /// Maps a BOX property write to a RoomR set-value request. The location must resolve first;
         /// the property ID then picks the value encoding through its property type.
         /// </summary>
-        bool CopyEPACmdToRoomRCmd(BrivaVik.CBOXCmd eobj, ref CSetValue robj, CVTable vtable)
+        bool CopyEPACmdToRoomRCmd(AlmeLia.CBOXCmd eobj, ref CSetValue robj, CVTable vtable)
         {
             robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, eobj.BOX.BOX_BXN, (UInt16)RenneMex.Constants.EDataType.Id, 0, eobj.BOX.BOX_BN, 0);
             if (robj.LocationID == null)
@@ -466,21 +466,21 @@ namespace ValbeLia
         /// BXCF is forwarded as a run command of type 0, with the whole parameter text used as the
         /// command name. Any arguments inside quotes stay part of that one string.
         /// </summary>
-        void CopyEPACmdToRoomRCmd(BrivaVik.CBXCFCmd eobj, ref CRunCommand robj)
+        void CopyEPACmdToRoomRCmd(GardeLor.CBXCFCmd eobj, ref CRunCommand robj)
         { //BOXCF 418 400.000     BOXCF 54 "AddTenValue 5"     BOXCF 54 GetTenValue
             robj.CommandName = eobj.BXCF.BXCF_PV;
             robj.CommandType = 0;
             robj.Message = eobj.BXCF.BXCF_MSG;
         }
-        void CopyEPACmdToRoomRCmd(BrivaVik.CCLRMATRIXCmd eobj, ref CClearMatrix robj)
+        void CopyEPACmdToRoomRCmd(AlmeLia.CCLRMATRIXCmd eobj, ref CClearMatrix robj)
         { //CLRMATRIX COMPOSITE_VIDEO
             robj.Message = eobj.CLRMATRIX.CLRMATRIX_MSG;
         }
-        void CopyEPACmdToRoomRCmd(BrivaVik.CFACTORYDEFAULTCmd eobj, ref CSystemDefault robj)
+        void CopyEPACmdToRoomRCmd(AlmeLia.CFACTORYDEFAULTCmd eobj, ref CSystemDefault robj)
         { //FACTORYDEFAULTCMD
             robj.Message = eobj.FACTORYDEFAULT.FACTORYDEFAULT_MSG;
         }
-        void CopyEPACmdToRoomRCmd(BrivaVik.CDELFILECmd eobj, ref CDeleteFiles robj)
+        void CopyEPACmdToRoomRCmd(AlmeLia.CDELFILECmd eobj, ref CDeleteFiles robj)
         { //DELFILE 0 roomr_forever.tp4 
             // DELFILE_FT must be a numeric file type that fits in a byte, or the conversion
             // throws.
@@ -488,7 +488,7 @@ namespace ValbeLia
             robj.FileName = eobj.DELFILE.DELFILE_PV;
             robj.Message = eobj.DELFILE.DELFILE_MSG;
         }
-        void CopyEPACmdToRoomRCmd(BrivaVik.CDISCCmd eobj, ref CDiscovery robj)
+        void CopyEPACmdToRoomRCmd(AlmeLia.CDISCCmd eobj, ref CDiscovery robj)
         { //DISC 0  Look Here!  1  TIMP-010,E0500001,000000000401,R4.1.70,Room32,10FA3456,00000001     DISC 1  E0500001,TIMP-010,000000000401,R4.1.70,Room32,10FA3456,1
           //DISC 3  E0500001,TIMP-010,000000000401,R4.1.70,Room32,10FA3456,Device #1  DISC 4  E0500001,TIMP-010,000000000401,R4.1.70,Room32,10FA3456,Device #1,NODE #3
           //DISC 2  E0500001,TIMP-010,000000000401,R4.1.70,Room32,10FA3456,10FA3456
@@ -615,7 +615,7 @@ namespace ValbeLia
         /// EBUSSATU carries no usable parameters. It is always sent as run command type 4, with
         /// only the message copied.
         /// </summary>
-        void CopyEPACmdToRoomRCmd(BrivaVik.CEBUSSATUCmd eobj, ref CRunCommand robj)
+        void CopyEPACmdToRoomRCmd(AlmeLia.CEBUSSATUCmd eobj, ref CRunCommand robj)
         { //EBUSSATU  1 3  EBUSSATU 1 5
             robj.CommandType = 4;
             robj.Message = eobj.EBUSSATU.EBUSSATU_MSG;
@@ -625,7 +625,7 @@ namespace ValbeLia
         /// numbering. That triple, plus the block number, then resolves the RoomR location; an
         /// unresolved location returns false.
         /// </summary>
-        bool CopyEPACmdToRoomRCmd(BrivaVik.CEPCmd eobj, ref CClearFilter robj, CVTable vtable)
+        bool CopyEPACmdToRoomRCmd(AlmeLia.CEPCmd eobj, ref CClearFilter robj, CVTable vtable)
         {  //EP 321 0 RM8-60 7 SILENCE 
             System.Tuple<byte, UInt16, UInt16> deviceInfo = E2RCommon.GetEPDataFromSystemNumbering(eobj.EP.EP_EPT, eobj.EP.EP_EPN);
             robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, deviceInfo.Item1, deviceInfo.Item2, deviceInfo.Item3, eobj.EP.EP_BN, 0);
@@ -635,7 +635,7 @@ namespace ValbeLia
             robj.Message = eobj.EP.EP_MSG;
             return true;
         }
-        bool CopyEPACmdToRoomRCmd(BrivaVik.CEPCmd eobj, ref CCrossoverFilterCmd robj, CVTable vtable)
+        bool CopyEPACmdToRoomRCmd(AlmeLia.CEPCmd eobj, ref CCrossoverFilterCmd robj, CVTable vtable)
         { //EP 10102 0 50 60 1 4 
             System.Tuple<byte, UInt16, UInt16> deviceInfo = E2RCommon.GetEPDataFromSystemNumbering(eobj.EP.EP_EPT, eobj.EP.EP_EPN);
             robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, deviceInfo.Item1, deviceInfo.Item2, deviceInfo.Item3, eobj.EP.EP_BN, 0);
@@ -658,7 +658,7 @@ namespace ValbeLia
             robj.FilterSubType = Convert.ToUInt16(retVal[j++]);
             return true;
         }
-        bool CopyEPACmdToRoomRCmd(BrivaVik.CEPCmd eobj, ref CHornFilterCmd robj, CVTable vtable)
+        bool CopyEPACmdToRoomRCmd(AlmeLia.CEPCmd eobj, ref CHornFilterCmd robj, CVTable vtable)
         { //EP 10104 0 1000
             System.Tuple<byte, UInt16, UInt16> deviceInfo = E2RCommon.GetEPDataFromSystemNumbering(eobj.EP.EP_EPT, eobj.EP.EP_EPN);
             robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, deviceInfo.Item1, deviceInfo.Item2, deviceInfo.Item3, eobj.EP.EP_BN, 0);
@@ -671,7 +671,7 @@ namespace ValbeLia
             robj.Frequency = Convert.ToDecimal(retVal[j++]);
             return true;
         }
-        bool CopyEPACmdToRoomRCmd(BrivaVik.CEPCmd eobj, ref CNotchFilterCmd robj, CVTable vtable)
+        bool CopyEPACmdToRoomRCmd(AlmeLia.CEPCmd eobj, ref CNotchFilterCmd robj, CVTable vtable)
         { //EP 10105 0 1000 0.5
             System.Tuple<byte, UInt16, UInt16> deviceInfo = E2RCommon.GetEPDataFromSystemNumbering(eobj.EP.EP_EPT, eobj.EP.EP_EPN);
             robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, deviceInfo.Item1, deviceInfo.Item2, deviceInfo.Item3, eobj.EP.EP_BN, 0);

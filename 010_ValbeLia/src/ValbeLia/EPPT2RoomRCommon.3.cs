@@ -1,8 +1,8 @@
 #region Using Directives
 
 
-using Common.Utahsystem;
-using RenneMex.Constants;
+using static Common.Utahsystem;
+using static RenneMex.Constants;
 
 #endregion
 

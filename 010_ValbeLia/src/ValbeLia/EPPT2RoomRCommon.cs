@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using RenneMex.Constants;
-using Common.Utahsystem;
+using static RenneMex.Constants;
+using static Common.Utahsystem;
 using BrivaVik;
 
 namespace ValbeLia

@@ -1,4 +1,3 @@
-using E2RCommon;
 using BrivaVik;
 using RenneMex;
 using System;
@@ -8,10 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using Common.Utahsystem;
-using SLF;
-using SLF.Logging;
-using SLF.Logging.Loggers;
+using static Common.Utahsystem;
 using ConfigurationU = Common.Configuration;
 using RoomDataU = RenneMex.RoomData;
 

@@ -5,12 +5,9 @@ namespace ValbeLia
 	/// fills eobj field by field and returns nothing; the Kernel must be set before any ID is
 	/// worked out.
 	/// </summary>
-	internal class RoomRConverter
+	internal partial class RoomRConverter
 	{
-		internal EPPT2RoomRCommon E2RCommon { get; }
-		internal RenneMex.CKernel Kernel { get; set; }
-
-		private void CopyRoomRToEPA(RenneMex.CBeamFormingMicrophone robj, ref BrivaVik.CTIMP013BeamformingMic eobj)
+		private void CopyRoomRToEPA(RenneMex.CBeamFormingMicrophone robj, ref AlmeLia.CTIMP013BeamformingMic eobj)
 		{
 			// The first location node identifies the device model, and the last one identifies the
 			// channel on it.
@@ -113,7 +110,7 @@ namespace ValbeLia
 		/// Crosspoints need the physical room because their input and output IDs are looked up
 		/// there, not read from robj.
 		/// </summary>
-		private void CopyRoomRToEPA(RenneMex.CCrosspoint robj, ref BrivaVik.CMTX eobj, RenneMex.CPhysicalRoom room)
+		private void CopyRoomRToEPA(RenneMex.CCrosspoint robj, ref GardeLor.CMTX eobj, RenneMex.CPhysicalRoom room)
 		{
 			// GetPhysicalIdsInput and GetPhysicalIdsOutput take obj by ref, so they work on this
 			// new object and not on the robj passed in.
@@ -151,7 +148,7 @@ namespace ValbeLia
 			eobj.MTX_MSGL = E2RCommon.AdjustStringLength(eobj.MTX_MSG.Length);
 		}
 
-		private void CopyRoomRToEPA(RenneMex.CDanteInput robj, ref BrivaVik.CTIMP013Dante eobj)
+		private void CopyRoomRToEPA(RenneMex.CDanteInput robj, ref AlmeLia.CTIMP013Dante eobj)
 		{
 			uint fw = E2RCommon.GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, Kernel);
 
@@ -165,7 +162,7 @@ namespace ValbeLia
 		/// <summary>
 		/// Outputs use the same kind code, 12, and the same target type as inputs.
 		/// </summary>
-		private void CopyRoomRToEPA(RenneMex.CDanteOutput robj, ref BrivaVik.CTIMP013Dante eobj)
+		private void CopyRoomRToEPA(RenneMex.CDanteOutput robj, ref AlmeLia.CTIMP013Dante eobj)
 		{
 			uint fw = E2RCommon.GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, Kernel);
 
@@ -174,7 +171,7 @@ namespace ValbeLia
 			eobj.TIMP013DanteLEVEL.LEVEL_CHANNEL = eobj.ID.ToString();
 
 		}
-		private void CopyRoomRToEPA(RenneMex.CFader robj, ref BrivaVik.CTIMP013Fader eobj)
+		private void CopyRoomRToEPA(RenneMex.CFader robj, ref AlmeLia.CTIMP013Fader eobj)
 		{
 			uint m = E2RCommon.GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, Kernel);
 
@@ -186,7 +183,7 @@ namespace ValbeLia
 			eobj.TIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_MIN_GAIN = robj.GainMin;
 		}
 
-		private void CopyRoomRToEPA(RenneMex.CMicrophone robj, ref BrivaVik.CTIMP013Microphone eobj)
+		private void CopyRoomRToEPA(RenneMex.CMicrophone robj, ref AlmeLia.CTIMP013Microphone eobj)
 		{
 			uint m = E2RCommon.GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, Kernel);
 
@@ -259,7 +256,7 @@ namespace ValbeLia
 			eobj.TIMP013MicrophoneFILTER_4.FILTER_4_TYPE = robj.Filter[3].FilterType;
 		}
 
-		private void CopyRoomRToEPA(RenneMex.COutput robj, ref BrivaVik.CTIMP013OutputLine eobj)
+		private void CopyRoomRToEPA(RenneMex.COutput robj, ref AlmeLia.CTIMP013OutputLine eobj)
 		{
 			uint m = E2RCommon.GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, Kernel);
 

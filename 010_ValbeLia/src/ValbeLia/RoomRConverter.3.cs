@@ -14,7 +14,7 @@ namespace ValbeLia
         /// needs at least 4 entries and GraphicEqualizer.EQBand at least 10. Any further entries
         /// are ignored.
         /// </summary>
-        private void CopyRoomRToEPA(COutputGR robj,ref BrivaVik.CTIMP013OutputLine eobj)
+        private void CopyRoomRToEPA(COutputGR robj,ref AlmeLia.CTIMP013OutputLine eobj)
         {
             // Kernel resolves the first LocationID node's ObjectID to fwdid, and the last node
             // picks the element. LocationID must hold at least one node, or indexing fails. With a
@@ -91,7 +91,7 @@ namespace ValbeLia
         /// filters and no graphic equaliser or limiter, so Filter needs at least 15 entries. The
         /// sections of eobj must already exist.
         /// </summary>
-        private void CopyRoomRToEPA(CProcBlock robj,ref BrivaVik.CTIMP013Processing eobj)
+        private void CopyRoomRToEPA(CProcBlock robj,ref AlmeLia.CTIMP013Processing eobj)
         {
             uint fwdid = E2RCommon.GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID,Kernel);
             // Uses the same numbering as output lines, with 9 as the constant. A last ObjectID of
@@ -213,7 +213,7 @@ namespace ValbeLia
         /// equaliser, limiter, delay, compressor) plus maximum and minimum gain. Filter needs at
         /// least 4 entries and EQBand at least 10, and the sections of eobj must already exist.
         /// </summary>
-        private void CopyRoomRToEPA(CSpeakerOutput robj,ref BrivaVik.CTIMP017Speaker eobj)
+        private void CopyRoomRToEPA(CSpeakerOutput robj,ref AlmeLia.CTIMP017Speaker eobj)
         {
             uint fwdid = E2RCommon.GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, Kernel);
             // Speakers use 8 as the constant. For a last ObjectID of 5, GetSystemNumbering
@@ -279,7 +279,7 @@ namespace ValbeLia
         /// empty on every call, so whatever eobj held there before is overwritten. The sections of
         /// eobj must already exist.
         /// </summary>
-        private void CopyRoomRToEPA(CStackSettings robj, ref BrivaVik.CStackDev eobj, string virtualId)
+        private void CopyRoomRToEPA(CStackSettings robj, ref AlmeLia.CStackDev eobj, string virtualId)
         {
             // Safety mute and both resync flags are set to 0, and the master name is set empty,
             // whatever the source holds.

@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using EPAJsonConverterLib;
 using BrivaVik;
 using RenneMex;
 using Slf;
-using RenneMex.C1Packet;
+using static RenneMex.C1Packet;
 
 namespace ValbeLia
 {
@@ -30,9 +29,9 @@ namespace ValbeLia
             // microphone.
             if (E2RCommon._Microphones.ContainsKey("live"))
             {
-                BrivaVik.CTIMP013Microphone[] micArray = E2RCommon._Microphones["live"].ToArray();
+                AlmeLia.CTIMP013Microphone[] micArray = E2RCommon._Microphones["live"].ToArray();
 
-                foreach (BrivaVik.CTIMP013Microphone mic in micArray)
+                foreach (AlmeLia.CTIMP013Microphone mic in micArray)
                 {
                     log.Debug("[EPATimp2RoomR] GetReferenceCommands: Mic {0} has EBUSS_CHAN = {1}",new object[]{mic.ID,mic.TIMP013MicrophoneEBUSS.EBUSS_CHAN});
 

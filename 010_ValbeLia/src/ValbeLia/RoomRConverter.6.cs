@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RenneMex;
-using EPAT2RoomR;
-using Common.FWResourceTableBuilder;
-using Common.Utahsystem;
+using static ValbeLia.EPAT2RoomR;
+using static Common.Utahsystem;
 using Slf;
 using BrivaVik;
-using Common.IPBase;
 
 namespace ValbeLia
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using EPAT2RoomR;
+using static ValbeLia.EPAT2RoomR;
 using BrivaVik;
 using RenneMex;
 

@@ -1,8 +1,5 @@
 using BrivaVik;
 using RenneMex;
-using RoomR.Kernel;
-using RoomR.Protocol.V7;
-using SLF;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -5,9 +5,8 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.IO;
 
-using SLF;
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RenneMex;
 using BrivaVik;
 

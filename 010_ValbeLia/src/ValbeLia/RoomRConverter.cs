@@ -5,7 +5,7 @@ using System.Linq;
 using Slf;
 using BrivaVik;
 using RenneMex;
-using EPAT2RoomR;
+using static ValbeLia.EPAT2RoomR;
 
 namespace ValbeLia
 {
@@ -258,7 +258,7 @@ namespace ValbeLia
         #region Members
         #region Members - Private
 
-        private BrivaVik.CStackDev _StackInfo;
+        private AlmeLia.CStackDev _StackInfo;
         private EPPT2RoomRCommon _Common;
         private CommandConverter _CommandConverter;
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Common;
-using RoomR;
 
 namespace ValbeLia
 {
