@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RenneMex;
+using CommPacketStructure = ValbeLia.CommPacketStructure;
 
 namespace QuaneTia
 {

@@ -6,6 +6,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using GardeLor;
 using RenneMex;
+using CommPacketStructure = ValbeLia.CommPacketStructure;
 using C1Packet = RenneMex.C1Packet;
 using CIDNode = RenneMex.CIDNode;
 using Constants = RenneMex.Constants;
