@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 
+using C1Packet = AlmeLia.C1Packet;
+
 namespace BrivaVik
 {
    public class CGGMICCmd

@@ -1,3 +1,5 @@
+using C1Packet = AlmeLia.C1Packet;
+
 namespace BrivaVik
 {
 	using System;
