@@ -426,7 +426,7 @@ namespace RenneMex
 		}
 		
 		/// <summary>
-		/// propertyid is read as a Constants.EDataTypes value. An unknown id or an unresolved path
+		/// propertyid is matched against the _PropertyID values above. An unknown id or an unresolved path
 		/// returns null.
 		/// </summary>
 		public virtual object GetValue(CLocationID locationid, uint propertyid)

@@ -26,7 +26,7 @@ namespace RenneMex {
                 C1Packet.InitPayload(out TimePayload, (ushort)Constants.EDataType.BinaryBlob, 1);
 
                 // The content of this piece is _GlobalSystem.FutureData as it stands at this
-                // moment, not the STATIC_SIZE buffer from InitPayload.
+                // moment.
                 TimePayload.Payload = _GlobalSystem.FutureData;
                 // Needed after the buffer swap. The size sum and the offset advance both read
                 // TimePayload.Header.PayloadLength, so the header must describe FutureData rather
@@ -1420,8 +1420,7 @@ namespace RenneMex {
                 dataIndex += LocationIDPayload.Header.PayloadLength;
 
                 // Runs only after the buffer is fully written, so the outer header describes the
-                // packed array and not the GS_PAYLOAD.SIZE given to InitPayload. If anything above
-                // throws, this line is skipped.
+                // packed array. If anything above throws, this line is skipped.
                 C1Packet.CalculatePayloadLength(ref payload);
 
             } catch {

@@ -1490,7 +1490,7 @@ namespace RenneMex
 
                 payload.Payload = new Byte[payloadSize];
 
-                // Gain is written as a 32-bit float, and the cursor advances by SizeOf.DECIMAL.
+                // Gain is written as a 32-bit float, and the cursor advances by 4.
                 // SetPayloadData reads with ToSingle and the same stride, so both sides must
                 // change together. Every 0.5 step in -65..20 is exact as a float, so grid values
                 // round-trip unchanged; for example, -64.5 comes back as -64.5.
