@@ -263,6 +263,10 @@ namespace RenneMex
                 LocationID.GetPayloadData(out locidpayload);
                 LocationID.TotalSize = locidpayload.Header.PayloadLength;
             }
+            foreach (CConvMatrixEvtCommand child in _ConvMatrixEvtCommands)
+            {
+                child.SetLocationNodes(newnodes);
+            }
         }
 
         /// <summary>
@@ -289,6 +293,10 @@ namespace RenneMex
                 {
                     retobj = this;
                 }
+                for (int i = 0; retobj == null && i < _ConvMatrixEvtCommands.Length; i++)
+                {
+                    retobj = _ConvMatrixEvtCommands[i].GetLocalObject(locationid);
+                }
             }
             return retobj;
         }
@@ -305,6 +313,10 @@ namespace RenneMex
                         SetValues((CConvergeMatrixEvent)obj);
                         retval = true;
                     }
+                }
+                for (int i = 0; !retval && i < _ConvMatrixEvtCommands.Length; i++)
+                {
+                    retval = _ConvMatrixEvtCommands[i].SetLocalObject(locationid, obj);
                 }
             }
             return retval;
@@ -338,6 +350,10 @@ namespace RenneMex
                         break;
                 }
             }
+            else if (localobject is CConvMatrixEvtCommand)
+            {
+                retobj = ((CConvMatrixEvtCommand)localobject).GetValue(locationid, propertyid);
+            }
             return retobj;
         }
 
@@ -369,6 +385,10 @@ namespace RenneMex
                         break;
                 }
                 retval = true;
+            }
+            else if (localobject is CConvMatrixEvtCommand)
+            {
+                retval = ((CConvMatrixEvtCommand)localobject).SetValue(locationid, propertyid, value);
             }
             return retval;
         }

@@ -60,6 +60,13 @@ namespace RenneMex
         }
         public static uint FutureDataLength_PropertyID { get { return 204u; } }
 
+        public uint ModelID
+        {
+            get { return _DanteInput.ModelID; }
+            set { _DanteInput.ModelID = value; OnPropertyChanged("ModelID"); }
+        }
+        public static uint ModelID_PropertyID { get { return 232u; } }
+
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -72,6 +79,7 @@ namespace RenneMex
             ChannelName = "";
             ChannelSecondaryName = "";
             FutureData = new byte[0];
+            ModelID = 0;
             FutureDataLength = 0;
             LocationID.SetDefaultValues();
         }
@@ -83,6 +91,7 @@ namespace RenneMex
             ChannelSecondaryName = danteinput.ChannelSecondaryName;
             FutureData = (byte[])danteinput.FutureData.Clone();
             FutureDataLength = danteinput.FutureDataLength;
+            ModelID = danteinput.ModelID;
             LocationID = new CLocationID(danteinput.LocationID);
         }
 
@@ -94,6 +103,7 @@ namespace RenneMex
                 _DanteInput.ChannelName == o._DanteInput.ChannelName &&
                 _DanteInput.ChannelSecondaryName == o._DanteInput.ChannelSecondaryName &&
                 _DanteInput.FutureDataLength == o._DanteInput.FutureDataLength &&
+                _DanteInput.ModelID == o._DanteInput.ModelID &&
                 _LocationID.Equals(o._LocationID);
         }
 
@@ -123,6 +133,7 @@ namespace RenneMex
                 C1Packet.CalculatePayloadLength(ref sub);
                 data.AddRange(C1Packet.PayloadToByteArray(sub));
                 data.AddRange(BitConverter.GetBytes(_DanteInput.FutureDataLength));
+                data.AddRange(BitConverter.GetBytes(_DanteInput.ModelID));
                 _LocationID.GetPayloadData(out sub);
                 data.AddRange(C1Packet.PayloadToByteArray(sub));
                 payload.Payload = data.ToArray();
@@ -163,6 +174,8 @@ namespace RenneMex
                     sub = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     FutureData = sub.Payload;
                     FutureDataLength = BitConverter.ToUInt32(payload.Payload, (int)index);
+                    index += 4;
+                    ModelID = BitConverter.ToUInt32(payload.Payload, (int)index);
                     index += 4;
                     sub = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     if (!isCopy)
@@ -279,6 +292,9 @@ namespace RenneMex
                     case 204:
                         retobj = FutureDataLength;
                         break;
+                    case 232:
+                        retobj = ModelID;
+                        break;
                 }
             }
             return retobj;
@@ -307,6 +323,9 @@ namespace RenneMex
                     case 204:
                         FutureDataLength = Convert.ToUInt32(value);
                         break;
+                    case 232:
+                        ModelID = Convert.ToUInt32(value);
+                        break;
                 }
                 retval = true;
             }
@@ -331,6 +350,7 @@ namespace RenneMex
             public string ChannelSecondaryName;
             public byte[] FutureData;
             public uint FutureDataLength;
+            public uint ModelID;
         }
     }
 }

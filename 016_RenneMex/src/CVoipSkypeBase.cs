@@ -341,6 +341,10 @@ namespace RenneMex
                 LocationID.GetPayloadData(out locidpayload);
                 LocationID.TotalSize = locidpayload.Header.PayloadLength;
             }
+            foreach (CVoipSkypePhone child in _VoipSkypePhone)
+            {
+                child.SetLocationNodes(newnodes);
+            }
         }
 
         /// <summary>
@@ -367,6 +371,10 @@ namespace RenneMex
                 {
                     retobj = this;
                 }
+                for (int i = 0; retobj == null && i < _VoipSkypePhone.Length; i++)
+                {
+                    retobj = _VoipSkypePhone[i].GetLocalObject(locationid);
+                }
             }
             return retobj;
         }
@@ -383,6 +391,10 @@ namespace RenneMex
                         SetValues((CVoipSkypeBase)obj);
                         retval = true;
                     }
+                }
+                for (int i = 0; !retval && i < _VoipSkypePhone.Length; i++)
+                {
+                    retval = _VoipSkypePhone[i].SetLocalObject(locationid, obj);
                 }
             }
             return retval;
@@ -434,6 +446,10 @@ namespace RenneMex
                         break;
                 }
             }
+            else if (localobject is CVoipSkypePhone)
+            {
+                retobj = ((CVoipSkypePhone)localobject).GetValue(locationid, propertyid);
+            }
             return retobj;
         }
 
@@ -483,6 +499,10 @@ namespace RenneMex
                         break;
                 }
                 retval = true;
+            }
+            else if (localobject is CVoipSkypePhone)
+            {
+                retval = ((CVoipSkypePhone)localobject).SetValue(locationid, propertyid, value);
             }
             return retval;
         }
