@@ -473,8 +473,7 @@ namespace RenneMex
         {
             bool ret = true;
 
-            // The outer payload carries the version number, CRC and length header options. The
-            // FutureData sub-payload below carries no header options.
+            // The outer payload is version 7, the FutureData sub-payload below version 1.
             C1Packet.InitPayload(out payload, 
                                  (ushort)Constants.EDataType.IDList,
                                  7);
