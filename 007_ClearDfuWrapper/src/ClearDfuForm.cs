@@ -149,6 +149,35 @@ namespace ClearDfuWrapper
 
 
 
+		// Notifications the native library sends to this window. The strings are zero-terminated
+		// UTF-16 that the library frees once the message is handled.
+		private const int WM_DFU_ARRIVAL = 0x8001;  // WPARAM port, LPARAM link info
+		private const int WM_DFU_REMOVAL = 0x8002;  // WPARAM port, LPARAM link info
+		private const int WM_DFU_CUSTOM = 0x8003;   // WPARAM code, LPARAM message
+		private const int WM_DFU_AUDIO = 0x8004;    // WPARAM level, LPARAM channel
+
+		protected override void WndProc(ref Message m)
+		{
+			switch (m.Msg)
+			{
+				case WM_DFU_ARRIVAL:
+					raise_DeviceArrival(Marshal.PtrToStringUni(m.WParam), Marshal.PtrToStringUni(m.LParam));
+					break;
+				case WM_DFU_REMOVAL:
+					raise_DeviceRemoval(Marshal.PtrToStringUni(m.WParam), Marshal.PtrToStringUni(m.LParam));
+					break;
+				case WM_DFU_CUSTOM:
+					raise_CustomEvent((uint)m.WParam.ToInt64(), Marshal.PtrToStringUni(m.LParam));
+					break;
+				case WM_DFU_AUDIO:
+					raise_AudioEvent((uint)m.WParam.ToInt64(), (uint)m.LParam.ToInt64());
+					break;
+				default:
+					base.WndProc(ref m);
+					break;
+			}
+		}
+
 		/// <summary>
 		/// num becomes true only once InitializeComponent returns. If it throws, the partly built
 		/// form is disposed before the exception escapes.
