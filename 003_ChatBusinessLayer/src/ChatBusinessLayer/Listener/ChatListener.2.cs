@@ -17,16 +17,5 @@ namespace ChatBusinessLayer.Listener
         CB_MSGBOX_HIDE = unchecked((long)0xFE120000),
         CB_STATUS = 0x00000000,
     }
-    public delegate void DeviceAttachedHandler(Chat chat);
-    public delegate void DeviceRemoveHandler();
-    public delegate void DeviceLogHandler(string message);
-    public delegate void AlertManualResetHandler();
-    public delegate void SystemSpeakerChangedDelegate(int level);
-    /// <summary>
-    /// Mute state is passed as an int rather than a bool.
-    /// </summary>
-    public delegate void SystemSpeakerMuteChangedDelegate(int isMute);
-    public delegate void SystemMicChangeDelegate(int level);
-    public delegate void SystemMicMuteDelegate(int isMute);
     
 }
