@@ -1,6 +1,5 @@
 #region Using Directives
 
-using ChatConfiguration.Enumerations;
 using ChatAppMain.Interfaces;
 
 #endregion

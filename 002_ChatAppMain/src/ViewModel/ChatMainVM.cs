@@ -7,9 +7,9 @@ using System.Windows.Controls;
 using ChatDevice.BusinessService;
 using ChatModel.Model;
 using ChatUC.Dialog;
+using Common.Dialogs;
 using AppNav = ChatAppMain.NavigationModel;
 using AppEnu = ChatAppMain.Enumerations;
-using AppNavX = ChatAppMain.NavigationModel.Extentions;
 using CommonEnums = Common.Enumerations;
 using Common.Interfaces;
 using ChatAdmin.ViewModel;
@@ -18,13 +18,9 @@ using ChatLog.ViewModel;
 using ChatLog.View;
 using ChatConfiguration.ViewModel;
 using ChatConfiguration.View;
-using ChatUC.Dialog.ViewModels;
-using ChatUC.Dialog.Views;
 using ChatBusinessLayer.Listener;
 
-using ChatBusinessLayer.Extensions;
 using ChatBusinessLayer.Repository;
-using ChatModel.Model.Enumerations;
 using ChatFirmware.View;
 using ChatFirmware.ViewModel;
 

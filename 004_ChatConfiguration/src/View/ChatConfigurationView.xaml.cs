@@ -100,7 +100,7 @@ namespace ChatConfiguration.View
         {
             // The view model passes the error as sender; any other sender shows no message.
             var error = sender as System.Exception;
-            if (error != null) ChatUC.Dialog.C1MessageBox.Show(Application.Current.MainWindow, error.Message, Properties.Resources.CHECK_FOR_UPDATES);
+            if (error != null) Common.Dialogs.C1MessageBox.Show(Application.Current.MainWindow, error.Message, Properties.Resources.CHECK_FOR_UPDATES);
         }
 
         private void ViewModel_C1ConfigChangeEvent(object sender, System.EventArgs e)

@@ -9,6 +9,7 @@ using ViewModelSupport;
 using Common;
 using System.Windows;
 using ChatUC.Dialog;
+using Common.Dialogs;
 using ChatConfiguration.Properties;
 
 namespace ChatConfiguration.ViewModel

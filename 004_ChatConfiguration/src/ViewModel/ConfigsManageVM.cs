@@ -11,6 +11,7 @@ using System.Net;
 using ViewModelSupport;
 using System.Windows;
 using ChatUC.Dialog;
+using Common.Dialogs;
 using System.Xml.Linq;
 using ChatConfiguration.Properties;
 using System.Xml.Serialization;

@@ -166,7 +166,7 @@ namespace ChatFirmware.View
 
             if (ex != null)
             {
-                ChatUC.Dialog.C1MessageBox.Show(Application.Current.MainWindow, ex.Message, Properties.Resources.CHECK_FOR_UPDATES);
+                Common.Dialogs.C1MessageBox.Show(Application.Current.MainWindow, ex.Message, Properties.Resources.CHECK_FOR_UPDATES);
             }
 
         }

@@ -8,6 +8,7 @@ using System.Windows.Interop;
 using ChatBusinessLayer.Repository;
 using ChatModel.Model;
 using ChatUC.Dialog;
+using Common.Dialogs;
 using ClearDfuWrapper;
 using Common;
 namespace ChatFirmware.View

@@ -6,6 +6,7 @@ using ChatFirmware.Properties;
 using ChatModel;
 using ChatModel.Model;
 using ChatUC.Dialog;
+using Common.Dialogs;
 using Common;
 using Microsoft.Win32;
 using ProductUpdate.LocalModel;
