@@ -112,8 +112,8 @@ namespace BeltaRex
         /// <param name="commandType">A string representation of the command type.</param>
 		public virtual void GetEPACommandTypeString(ref String commandType)
 		{
-			// The type is always the Timp command group number, whatever the payload holds.
-			commandType = ((int)COMMAND_TYPE.COMMAND_GROUP_TIMP).ToString();
+			// The type is always the FBE command number, whatever the payload holds.
+			commandType = ((int)Constants.EPayloadType.FBECmd).ToString();
 		}
 
 		/// <summary>

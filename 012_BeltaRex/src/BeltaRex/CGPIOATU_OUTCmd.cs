@@ -75,7 +75,7 @@ namespace BeltaRex
 
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((int)(TimpSnippet.TimpCommands.GPIOATU_OUT_CMD)).ToString();
+			commandType = ((int)Constants.EPayloadType.GPIOATU_OUTCmd).ToString();
 		}
 
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)

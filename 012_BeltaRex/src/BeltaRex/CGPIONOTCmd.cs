@@ -72,7 +72,7 @@ namespace BeltaRex
 
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((int)(TimpSnippet.TimpCommands.GPIONOT_CMD)).ToString();
+			commandType = ((int)Constants.EPayloadType.GPIONOTCmd).ToString();
 		}
 
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)

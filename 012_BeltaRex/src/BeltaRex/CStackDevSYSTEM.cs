@@ -3,10 +3,7 @@ using RenneMex;
   using System.ComponentModel;
   using System.Runtime.InteropServices;
 
-  using RoomR_DLL;
-  using RoomR_V7;
   using Common;
-  using SLF;
 
   namespace BeltaRex
   {

@@ -3,7 +3,6 @@ using System;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
 
 // Custom includes
 using System.Runtime.InteropServices;

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using C1Packet = Common.Device.CChaperonTcuI1Packet;
+using RenneMex;
 
 namespace BeltaRex
 {

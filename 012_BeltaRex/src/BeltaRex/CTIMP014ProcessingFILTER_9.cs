@@ -6,7 +6,6 @@ namespace BeltaRex
     using System.ComponentModel;
     using System.Runtime.InteropServices;
 
-    using Rmr.Core;
     #endregion
 
     

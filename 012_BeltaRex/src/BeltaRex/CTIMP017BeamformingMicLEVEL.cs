@@ -4,7 +4,6 @@ namespace BeltaRex
     using System;
     using System.ComponentModel;
     using System.Runtime.InteropServices;
-    using EPIC_LIB_V7;
     using System.Xml.XPath;
 
     /// <summary>

@@ -4,7 +4,6 @@ namespace BeltaRex {
 	using System.ComponentModel;
 	using System.Linq;
 	using System.Runtime.InteropServices;
-	using RmrLibrary;
 
 	///<summary>
 	///Encapsulates the FBE (Feedback Eliminator) functionality.

@@ -1,4 +1,5 @@
 using System;
+using RenneMex;
 
 namespace BeltaRex
 {
@@ -296,7 +297,7 @@ namespace BeltaRex
 		//GetIXDEZOCommandPayload
 		public virtual void GetIXDEZOCommandPayload(/*byref*/ ref string payload)
 		{
-			payload = payload + CEPAPacket.ConvertNumberToString(EC_ENABLE,	EC_ENABLE_MaxParameterSize, EC_ENABLE.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(EC_ENABLE,	EC_ENABLE_MaxParameterSize, EC_ENABLE.ToString().Length);
 		}
 
 		//SetIXDEZOCommandPayload
@@ -306,7 +307,7 @@ namespace BeltaRex
 
 			// Convert.ToByte throws OverflowException above 255. Values from 3 to 255 are clamped
 			// to 2 by the setter.
-			EC_ENABLE = Convert.ToByte(CEPAPacket.ConvertStringToNumber(payload, /*byref*/ ref index, EC_ENABLE_MaxParameterSize));
+			EC_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, /*byref*/ ref index, EC_ENABLE_MaxParameterSize));
 		}
 
 		protected bool IsValidEC_ENABLE(byte ec_enable)

@@ -1,4 +1,5 @@
 using System;
+using RenneMex;
 
 namespace BeltaRex
 {
@@ -532,9 +533,9 @@ namespace BeltaRex
 			// two strings are added exactly as they are stored.
 			payload = payload + INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK;
 			payload = payload + INQUIRE_CALLER_ID;
-			payload = payload + CEPAPacket.ConvertNumberToString(INQUIRE_DIRECTION,	INQUIRE_DIRECTION_MaxParameterSize, INQUIRE_DIRECTION.ToString().Length);
-			payload = payload + CEPAPacket.ConvertNumberToString(INQUIRE_OFF_HOOK_DURATION,	INQUIRE_OFF_HOOK_DURATION_MaxParameterSize, INQUIRE_OFF_HOOK_DURATION.ToString().Length);
-			payload = payload + CEPAPacket.ConvertNumberToString(INQUIRE_HOOK,	INQUIRE_HOOK_MaxParameterSize, INQUIRE_HOOK.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(INQUIRE_DIRECTION,	INQUIRE_DIRECTION_MaxParameterSize, INQUIRE_DIRECTION.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(INQUIRE_OFF_HOOK_DURATION,	INQUIRE_OFF_HOOK_DURATION_MaxParameterSize, INQUIRE_OFF_HOOK_DURATION.ToString().Length);
+			payload = payload + C1Packet.ConvertNumberToString(INQUIRE_HOOK,	INQUIRE_HOOK_MaxParameterSize, INQUIRE_HOOK.ToString().Length);
 		}
 
 		//SetIXDEZOCommandPayload
@@ -552,11 +553,11 @@ namespace BeltaRex
 			index = index + (int)(INQUIRE_CALLER_ID_MaxParameterSize);
 			// Convert.ToByte throws OverflowException above 255. Values from 2 to 255 are clamped
 			// to 1 by the setter.
-			INQUIRE_DIRECTION = Convert.ToByte(CEPAPacket.ConvertStringToNumber(payload, /*byref*/ ref index, INQUIRE_DIRECTION_MaxParameterSize));
+			INQUIRE_DIRECTION = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, /*byref*/ ref index, INQUIRE_DIRECTION_MaxParameterSize));
 			// Durations above 99999999 are clamped by the setter.
-			INQUIRE_OFF_HOOK_DURATION = Convert.ToUInt32(CEPAPacket.ConvertStringToNumber(payload, /*byref*/ ref index, INQUIRE_OFF_HOOK_DURATION_MaxParameterSize));
+			INQUIRE_OFF_HOOK_DURATION = Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, /*byref*/ ref index, INQUIRE_OFF_HOOK_DURATION_MaxParameterSize));
 			// Same rule as direction: values above 255 throw, and values from 2 to 255 become 1.
-			INQUIRE_HOOK = Convert.ToByte(CEPAPacket.ConvertStringToNumber(payload, /*byref*/ ref index, INQUIRE_HOOK_MaxParameterSize));
+			INQUIRE_HOOK = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, /*byref*/ ref index, INQUIRE_HOOK_MaxParameterSize));
 		}
 
 		protected bool IsValidINQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK(string inquire_digits_dialed_since_off_hook)

@@ -1,8 +1,6 @@
 using RenneMex;
 namespace BeltaRex
 {
-    using Common_V1;
-    using SLF_V24p1;
     using System;
     using System.ComponentModel;
     using System.Runtime.InteropServices;

@@ -5,8 +5,6 @@ namespace BeltaRex
     using System.ComponentModel;
     using System.Runtime.InteropServices;
 
-    using Common_V1;
-    using SLF_V24p1;
 
     /// <summary>
     /// Holds the start-up state of the feedback-suppression block, written out under sub-block

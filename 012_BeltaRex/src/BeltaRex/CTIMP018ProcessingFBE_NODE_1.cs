@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using RenneMex;
 
 namespace BeltaRex
 {
@@ -341,9 +342,9 @@ namespace BeltaRex
       /// </summary>
       public virtual void GetEPACommandPayload(ref string payload)
       {
-         payload += CTIMPPacket.ConvertNumberToString(FBE_NODE_1_FCY,FBE_NODE_1_FCY_MaxParameterSize, FBE_NODE_1_FCY.ToString().Length);
-         payload += CTIMPPacket.ConvertNumberToString(FBE_NODE_1_Q,FBE_NODE_1_Q_MaxParameterSize, FBE_NODE_1_Q.ToString().Length);
-         payload += CTIMPPacket.ConvertNumberToString(FBE_NODE_1_DEPTH,FBE_NODE_1_DEPTH_MaxParameterSize, FBE_NODE_1_DEPTH.ToString().Length);
+         payload += C1Packet.ConvertNumberToString(FBE_NODE_1_FCY,FBE_NODE_1_FCY_MaxParameterSize, FBE_NODE_1_FCY.ToString().Length);
+         payload += C1Packet.ConvertNumberToString(FBE_NODE_1_Q,FBE_NODE_1_Q_MaxParameterSize, FBE_NODE_1_Q.ToString().Length);
+         payload += C1Packet.ConvertNumberToString(FBE_NODE_1_DEPTH,FBE_NODE_1_DEPTH_MaxParameterSize, FBE_NODE_1_DEPTH.ToString().Length);
       }
 
       /// <summary>
@@ -353,11 +354,11 @@ namespace BeltaRex
       public virtual void SetEPACommandPayload(string payload)
       {
          int offset = 0;
-         FBE_NODE_1_FCY = CTIMPPacket.ConvertStringToNumber(payload, ref offset, FBE_NODE_1_FCY_MaxParameterSize);
+         FBE_NODE_1_FCY = C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_1_FCY_MaxParameterSize);
          // Convert.ToByte and Convert.ToInt16 throw OverflowException for numbers outside their
          // type, before any clamp is reached.
-         FBE_NODE_1_Q = Convert.ToByte(CTIMPPacket.ConvertStringToNumber(payload, ref offset, FBE_NODE_1_Q_MaxParameterSize));
-         FBE_NODE_1_DEPTH = Convert.ToInt16(CTIMPPacket.ConvertStringToNumber(payload, ref offset, FBE_NODE_1_DEPTH_MaxParameterSize));
+         FBE_NODE_1_Q = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_1_Q_MaxParameterSize));
+         FBE_NODE_1_DEPTH = Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_1_DEPTH_MaxParameterSize));
       }
 
       protected bool IsValidFBE_NODE_1_FCY(decimal fbe_node_1_fcy)

@@ -5,8 +5,6 @@ namespace BeltaRex
   using System.ComponentModel;
   using System.Runtime.InteropServices;
   
-  using RmrV7; 
-  using IXDEZOProtocol_V3;
   
   public class CTIMP018SRMicrophoneFILTER_3 : INotifyPropertyChanged
   {

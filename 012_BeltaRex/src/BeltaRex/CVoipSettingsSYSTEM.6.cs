@@ -133,11 +133,11 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            // The message type comes first, then the equipment ID. The enum is cast to UInt16 so
-            // its numeric value is written rather than its name. The trailing comma leaves the
+            // The message type comes first, then the equipment ID. The type is the VoIP settings
+            // block number 69, as CVoipSettings writes it. The trailing comma leaves the
             // prefix ready for further comma-separated fields. For example, a type value of 12 and
             // an ID of 3 give "12,3,".
-            string strEquipTypePart = string.Format("{0},{1},", (UInt16)SEquipTypeCode.CFG_VOIP_SETTINGS_SYSTEM, ID);
+            string strEquipTypePart = string.Format("{0},{1},", (UInt16)69, ID);
             GetEPAConfigString(strEquipTypePart, ref configString);
         }
     }

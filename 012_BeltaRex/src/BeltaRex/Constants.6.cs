@@ -1,5 +1,4 @@
 using Common;
-using System.Windows.Forms;
 
 // Definitions of TcpClient and TLS objects
 using System.Net.Sockets;

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Text;
 using BeltaRex;
 using RenneMex;
+using Constants = BeltaRex.Constants;
 
 namespace BrineLor
 {

@@ -5,6 +5,20 @@ using BeltaRex;
 using RenneMex;
 using Common;
 using static RenneMex.Constants;
+using CFILTERCmd = AlmeLia.CFILTERCmd;
+using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
+using CEPCmd = AlmeLia.CEPCmd;
+using CTIMP013VirtualReference = AlmeLia.CTIMP013VirtualReference;
+using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
+using CFACTORYDEFAULTCmd = AlmeLia.CFACTORYDEFAULTCmd;
+using CEPRCmd = AlmeLia.CEPRCmd;
+using CCLRMATRIXCmd = AlmeLia.CCLRMATRIXCmd;
+using CEBUSSATUCmd = AlmeLia.CEBUSSATUCmd;
+using CDELFILECmd = AlmeLia.CDELFILECmd;
+using CDISCCmd = AlmeLia.CDISCCmd;
+using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CEPCFCmd = GardeLor.CEPCFCmd;
+using CBXCFCmd = GardeLor.CBXCFCmd;
 
 
 namespace BrineLor
@@ -199,7 +213,7 @@ namespace BrineLor
                     string[] dats = eobj.DISC.DISC_PV.Split(new char[] { ',' });       //serial,type,mac,version,name,familyid,virtualdid
 
                     Dev.SerialNumber = dats[0];
-                    Dev.DeviceType = (ushort)GetRoomrBoxModelFromIXDEZO(dats[1]);
+                    Dev.DeviceType = (ushort)GetRoomrBoxModelFromEPA(dats[1]);
                     Dev.MacAddress = dats[2];
                     Dev.Version = dats[3];
                     Dev.Name = dats[4];
@@ -354,7 +368,7 @@ namespace BrineLor
             // for the group-name check below.
             if (tup != null)
             {
-                robj.LocationID = E2RCommon.GetRoomrLocationIdFromIXDEZO(vtable, Kernel, tup.Item1, tup.Item2, tup.Item3, eobj.EP.EP_BN,
+                robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, tup.Item1, tup.Item2, tup.Item3, eobj.EP.EP_BN,
                     (ushort)eobj.EP.EP_PN);
             }
 
@@ -372,7 +386,7 @@ namespace BrineLor
 
             // Both the property ID and its type ID are computed before the processed check. On
             // failure robj holds partial data even though false is returned.
-            robj.PropertyID = E2RCommon.GetRoomrPropertyIdFromIXDEZO(eobj.EP.EP_EPT, eobj.EP.EP_BN, eobj.EP.EP_PN, out bool processed);
+            robj.PropertyID = E2RCommon.GetRoomrPropertyIdFromEPA(eobj.EP.EP_EPT, eobj.EP.EP_BN, eobj.EP.EP_PN, out bool processed);
             robj.PropertyTypeID = E2RCommon.GetPropertyTypeIdFromPropertyId(robj.PropertyID);
 
             if (!processed)
@@ -488,8 +502,8 @@ namespace BrineLor
             // tup.Item2.
             Tuple<byte, ushort, ushort> tup = E2RCommon.GetEPDataFromSystemNumbering(eobj.EP.EP_EPT, eobj.EP.EP_EPN);
 
-            robj.OutputRefCpt.InputRoutableType = (short)E2RCommon.ConvertEObjectToRoutableType(E2RCommon.GetRoomrChannelTypeFromIXDEZO(tup.Item2), false);
-            robj.OutputRefCpt.InputChannelID = E2RCommon.GetRoomrLogicalChannelFromIXDEZO(tup.Item1, (uint)robj.OutputRefCpt.InputRoutableType, MyConvert.ToUInt32(tup.Item3), Kernel);
+            robj.OutputRefCpt.InputRoutableType = (short)E2RCommon.ConvertEObjectToRoutableType(E2RCommon.GetRoomrChannelTypeFromEPA(tup.Item2), false);
+            robj.OutputRefCpt.InputChannelID = E2RCommon.GetRoomrLogicalChannelFromEPA(tup.Item1, (uint)robj.OutputRefCpt.InputRoutableType, MyConvert.ToUInt32(tup.Item3), Kernel);
             // The crosspoint type is always ROUTE. Unrouting is expressed only through the Route
             // flag below.
             robj.OutputRefCpt.OutputRefCrosspointType = (ushort)ESourceAction.ACTION_ROUTE;     //we always create a route (since we do not control the virtual signals in CONVERGE 1/PRO2 mode)
@@ -515,7 +529,7 @@ namespace BrineLor
                             // 7 is the block type passed for output lines here, and 8 is used for
                             // speakers below.
                             Tuple<byte, ushort, ushort> tup2 = E2RCommon.GetEPDataFromSystemNumbering(7, op.ID);
-                            CLocationID opLocID = E2RCommon.GetRoomrLocationIdFromIXDEZO(vtable, Kernel, tup2.Item1, tup2.Item2, tup2.Item3, 0, 0);
+                            CLocationID opLocID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, tup2.Item1, tup2.Item2, tup2.Item3, 0, 0);
                             foreach (CPhysicalRoom prm in Kernel.PhysicalRooms)
                             {
                                 foreach (CSubroom srm in prm.Subrooms)
@@ -554,7 +568,7 @@ namespace BrineLor
                             if (chanref.ToString() == eobj.EP.EP_PV)
                             {
                                 Tuple<byte, ushort, ushort> tup2 = E2RCommon.GetEPDataFromSystemNumbering((byte)8, op.ID);
-                                CLocationID opLocID = E2RCommon.GetRoomrLocationIdFromIXDEZO(vtable, Kernel, tup2.Item1, tup2.Item2, tup2.Item3, 0, 0);
+                                CLocationID opLocID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, tup2.Item1, tup2.Item2, tup2.Item3, 0, 0);
                                 foreach (CPhysicalRoom prm in Kernel.PhysicalRooms)
                                 {
                                     foreach (CSubroom srm in prm.Subrooms)
@@ -659,14 +673,14 @@ namespace BrineLor
 
             // Only the block number is passed, and the parameter number is fixed to 0 for relative
             // values.
-            robj.LocationID = E2RCommon.GetRoomrLocationIdFromIXDEZO(vtable, Kernel, tup.Item1, tup.Item2, tup.Item3, eobj.EPR.EPR_BN, 0);
+            robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, tup.Item1, tup.Item2, tup.Item3, eobj.EPR.EPR_BN, 0);
             robj.GroupName = eobj.EPR.EPR_GN;
             // Returns false without setting commandNotSupported, so an unresolved location counts
             // as a plain failure.
             if (robj.LocationID is null)
                 return false;
 
-            robj.PropertyID = E2RCommon.GetRoomrPropertyIdFromIXDEZO(eobj.EPR.EPR_EPT, eobj.EPR.EPR_BN, eobj.EPR.EPR_PN, out var processed);
+            robj.PropertyID = E2RCommon.GetRoomrPropertyIdFromEPA(eobj.EPR.EPR_EPT, eobj.EPR.EPR_BN, eobj.EPR.EPR_PN, out var processed);
             robj.PropertyTypeID = E2RCommon.GetPropertyTypeIdFromPropertyId(robj.PropertyID);
             robj.GroupName = eobj.EPR.EPR_GN;
             if (!processed)
@@ -731,7 +745,7 @@ namespace BrineLor
             if (tup != null)
             {
                 // 37 is passed as the block number for every feedback command.
-                robj.LocationID = E2RCommon.GetRoomrLocationIdFromIXDEZO(vtable, Kernel, tup.Item1, tup.Item2, tup.Item3, 37,
+                robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, tup.Item1, tup.Item2, tup.Item3, 37,
                     0);
                 // An unresolved location becomes an empty one, so the null check below can only
                 // fail when the tuple itself was null.
@@ -807,7 +821,7 @@ namespace BrineLor
 
             if (tup != null)
             {
-                robj.LocationID = E2RCommon.GetRoomrLocationIdFromIXDEZO(vtable, Kernel, tup.Item1, tup.Item2, tup.Item3, 37,
+                robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, tup.Item1, tup.Item2, tup.Item3, 37,
                     0);
                 if (robj.LocationID is null)
                     robj.LocationID = new CLocationID();
@@ -967,7 +981,7 @@ namespace BrineLor
             ///whose position is uniquely defined by its block base number since we go through FILTER_EPT/FILTER_FN
             ///at this point, we have systematically converted group names to positions if it was defined that way.
             Tuple<byte, ushort, ushort> tup = E2RCommon.GetEPDataFromSystemNumbering(eobj.FILTER.FILTER_EPT, eobj.FILTER.FILTER_EPN);
-            robj.LocationID = E2RCommon.GetRoomrLocationIdFromIXDEZO(vtable, Kernel, tup.Item1, tup.Item2, tup.Item3,
+            robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, tup.Item1, tup.Item2, tup.Item3,
                 baseBlockNumber, 0);
 
             robj.GroupName = eobj.FILTER.FILTER_GN;

@@ -7,6 +7,23 @@ using Slf;
 using RenneMex;
 using BeltaRex;
 using System.Text.RegularExpressions;
+using CFILTERCmd = AlmeLia.CFILTERCmd;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CRESETCmd = AlmeLia.CRESETCmd;
+using CRAMPCmd = AlmeLia.CRAMPCmd;
+using CGATECmd = AlmeLia.CGATECmd;
+using CGGMICCmd = AlmeLia.CGGMICCmd;
+using CMETERTABLECmd = AlmeLia.CMETERTABLECmd;
+using CMETERPRESENTCmd = AlmeLia.CMETERPRESENTCmd;
+using CLOADSTATCmd = AlmeLia.CLOADSTATCmd;
+using CGATEREPORTCmd = AlmeLia.CGATEREPORTCmd;
+using CGPIOATUCmd = AlmeLia.CGPIOATUCmd;
+using CLEVELTABLECmd = AlmeLia.CLEVELTABLECmd;
+using CMTXCmd = GardeLor.CMTXCmd;
+using CMCCFCmd = GardeLor.CMCCFCmd;
+using CMTCFCmd = GardeLor.CMTCFCmd;
+using CGPCmd = GardeLor.CGPCmd;
+using CMETERCmd = GardeLor.CMETERCmd;
 
 namespace BrineLor
 {

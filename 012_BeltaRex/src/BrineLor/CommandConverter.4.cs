@@ -2,6 +2,23 @@ using System;
 using System.Text;
 using RenneMex;
 using BeltaRex;
+using Constants = RenneMex.Constants;
+using CFILTERCmd = AlmeLia.CFILTERCmd;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CUPLOADCmd = AlmeLia.CUPLOADCmd;
+using CSTACKCmd = AlmeLia.CSTACKCmd;
+using CCLRMATRIXCmd = AlmeLia.CCLRMATRIXCmd;
+using CGATECmd = AlmeLia.CGATECmd;
+using CSHUTDOWNCmd = AlmeLia.CSHUTDOWNCmd;
+using CSYSTEMCHECKCmd = AlmeLia.CSYSTEMCHECKCmd;
+using CMETERPRESENTCmd = AlmeLia.CMETERPRESENTCmd;
+using CAUTHCmd = AlmeLia.CAUTHCmd;
+using CDELFILECmd = AlmeLia.CDELFILECmd;
+using CDISCCmd = AlmeLia.CDISCCmd;
+using CLOADSTATCmd = AlmeLia.CLOADSTATCmd;
+using CSYSTEMCHECKSTATSCmd = AlmeLia.CSYSTEMCHECKSTATSCmd;
+using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CGPCmd = GardeLor.CGPCmd;
 
 namespace BrineLor
 {

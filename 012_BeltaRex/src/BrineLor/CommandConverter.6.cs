@@ -3,6 +3,22 @@ using static BrineLor.EPAT2RoomR;
 using BeltaRex;
 using RenneMex;
 using static RenneMex.C1Packet;
+using CFILTERCmd = AlmeLia.CFILTERCmd;
+using CBOXCmd = AlmeLia.CBOXCmd;
+using CEPCmd = AlmeLia.CEPCmd;
+using CFACTORYDEFAULTCmd = AlmeLia.CFACTORYDEFAULTCmd;
+using CEPRCmd = AlmeLia.CEPRCmd;
+using CCLRMATRIXCmd = AlmeLia.CCLRMATRIXCmd;
+using CGATECmd = AlmeLia.CGATECmd;
+using CGGMICCmd = AlmeLia.CGGMICCmd;
+using CEBUSSATUCmd = AlmeLia.CEBUSSATUCmd;
+using CDELFILECmd = AlmeLia.CDELFILECmd;
+using CDISCCmd = AlmeLia.CDISCCmd;
+using CGATEREPORTCmd = AlmeLia.CGATEREPORTCmd;
+using CGPIOATUCmd = AlmeLia.CGPIOATUCmd;
+using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CEPCFCmd = GardeLor.CEPCFCmd;
+using CGPCmd = GardeLor.CGPCmd;
 
 namespace BrineLor
 {

@@ -4,6 +4,23 @@ using static BrineLor.EPAT2RoomR;
 using RenneMex;
 using BeltaRex;
 using Slf;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CUPLOADCmd = AlmeLia.CUPLOADCmd;
+using CEPCmd = AlmeLia.CEPCmd;
+using CSTACKCmd = AlmeLia.CSTACKCmd;
+using CRESETCmd = AlmeLia.CRESETCmd;
+using CRAMPCmd = AlmeLia.CRAMPCmd;
+using CSHUTDOWNCmd = AlmeLia.CSHUTDOWNCmd;
+using CSYSTEMCHECKCmd = AlmeLia.CSYSTEMCHECKCmd;
+using CMETERTABLECmd = AlmeLia.CMETERTABLECmd;
+using CMETERPRESENTCmd = AlmeLia.CMETERPRESENTCmd;
+using CLOADSTATCmd = AlmeLia.CLOADSTATCmd;
+using CSYSTEMCHECKSTATSCmd = AlmeLia.CSYSTEMCHECKSTATSCmd;
+using CLEVELTABLECmd = AlmeLia.CLEVELTABLECmd;
+using CMTXCmd = GardeLor.CMTXCmd;
+using CMCCFCmd = GardeLor.CMCCFCmd;
+using CMTCFCmd = GardeLor.CMTCFCmd;
+using CMETERCmd = GardeLor.CMETERCmd;
 
 namespace BrineLor
 {

@@ -8,6 +8,11 @@ using BeltaRex;
 using static RenneMex.Constants;
 using Slf;
 using System.Linq.Expressions;
+using Constants = RenneMex.Constants;
+using CBOXCmd = AlmeLia.CBOXCmd;
+using CEPCmd = AlmeLia.CEPCmd;
+using CSTACKCmd = AlmeLia.CSTACKCmd;
+using CGGMICCmd = AlmeLia.CGGMICCmd;
 
 namespace BrineLor
 {

@@ -37,40 +37,40 @@ namespace BrineLor
             // that is not handled leaves it null.
             switch ((RenneMex.Constants.EPayloadType)roomrPacket.Payload.Header.PayloadType)
             {
-                case RenneMex.Constants.EPayloadType.eDiscovery:
+                case RenneMex.Constants.EPayloadType.Discovery:
                     bret = GetEPAForDiscovery(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eDisconnect:
+                case RenneMex.Constants.EPayloadType.Disconnect:
                     bret = GetEPAForDisconnect(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eConnect:
+                case RenneMex.Constants.EPayloadType.Connect:
                     bret = GetEPAForConnect(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.ePerformFirmwareUpdate:
+                case RenneMex.Constants.EPayloadType.FirmwareUpload:
                     bret = GetEPAForFirmwareUpdate(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eFirmwareUpgradeStatus:
+                case RenneMex.Constants.EPayloadType.FirmwareStatus:
                     bret = GetEPAForFirmwareUpgradeStatus(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eSystemReset:
+                case RenneMex.Constants.EPayloadType.SystemReset:
                     bret = GetEPAForSystemReset(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eMeterCmd:
+                case RenneMex.Constants.EPayloadType.Meter:
                     bret = GetEPAForMeterCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eGetValue:
+                case RenneMex.Constants.EPayloadType.GetValue:
                     bret = GetEPAForGetValue(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eSetValue:
+                case RenneMex.Constants.EPayloadType.SetValue:
                     bret = GetEPAForSetValue(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eGetLogs:
+                case RenneMex.Constants.EPayloadType.GetLog:
                     bret = GetEPAForGetLog(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eGetSystemFile:
+                case RenneMex.Constants.EPayloadType.GetSystemFile:
                     bret = GetEPAForGetSystemFileCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eSetSystemFile:
+                case RenneMex.Constants.EPayloadType.SetSystemFile:
                     bret = GetEPAForSetSystemFile(roomrPacket, out epaPacket);
                     break;
                 case RenneMex.Constants.EPayloadType.eRemoteCmd:
@@ -80,22 +80,22 @@ namespace BrineLor
                         ((RenneMex.Constants.EPayloadType)roomrPacket.Payload.Header.PayloadType).ToString()), LogLevel.Verbose);
                     bret = false;
                     break;
-                case RenneMex.Constants.EPayloadType.eSystemShutdown:
+                case RenneMex.Constants.EPayloadType.SystemShutdown:
                     bret = GetEPAForSystemShutdown(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eSystemDefault:
+                case RenneMex.Constants.EPayloadType.SystemDefault:
                     bret = GetEPAForSystemDefault(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eMatrixCmd:
+                case RenneMex.Constants.EPayloadType.MatrixCmd:
                     bret = GetEPAForMatrixCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eVersionCmd:
+                case RenneMex.Constants.EPayloadType.VersionCmd:
                     bret = GetEPAForVersionCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eMacroDelay:
+                case RenneMex.Constants.EPayloadType.MacroDelay:
                     bret = GetEPAForMacroDelay(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eGetLiveValues:
+                case RenneMex.Constants.EPayloadType.GetLiveValues:
                     bret = GetEPAForGetLiveValues(roomrPacket, out epaPacket);
                     break;
                 case RenneMex.Constants.EPayloadType.eGetAllOnlineDevices:
@@ -103,22 +103,22 @@ namespace BrineLor
                         ((RenneMex.Constants.EPayloadType)roomrPacket.Payload.Header.PayloadType).ToString()), LogLevel.Verbose);
                     bret = false;
                     break;
-                case RenneMex.Constants.EPayloadType.eRunCommand:
+                case RenneMex.Constants.EPayloadType.RunCommand:
                     bret = GetEPAForRunCommand(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eDanteGlobalPort:
+                case RenneMex.Constants.EPayloadType.DanteGlobalPortCmd:
                     bret = GetEPAForDanteGlobalPortCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eDeleteFiles:
+                case RenneMex.Constants.EPayloadType.DeleteFiles:
                     bret = GetEPAForDeleteFiles(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eClearMatrix:
+                case RenneMex.Constants.EPayloadType.ClearMatrix:
                     bret = GetEPAForClearMatrix(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eTransferFile:
+                case RenneMex.Constants.EPayloadType.TransferFile:
                     bret = GetEPAForTransferFile(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eHeartBeat:
+                case RenneMex.Constants.EPayloadType.HeartBeat:
                     bret = GetEPAForHeartBeat(roomrPacket, out epaPacket);
                     break;
                 case RenneMex.Constants.EPayloadType.eSystemCheckStats:
@@ -126,41 +126,41 @@ namespace BrineLor
                         ((RenneMex.Constants.EPayloadType)roomrPacket.Payload.Header.PayloadType).ToString()), LogLevel.Verbose);
                     bret = false;
                     break;
-                case RenneMex.Constants.EPayloadType.ePassFilterCmd:
+                case RenneMex.Constants.EPayloadType.PassFilterCmd:
                     bret = GetEPAForPassFilterCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eShelvingFilterCmd:
+                case RenneMex.Constants.EPayloadType.ShelvingFilterCmd:
                     bret = GetEPAForShelvingFilterCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.ePeqFilterCmd:
+                case RenneMex.Constants.EPayloadType.PeqFilterCmd:
                     bret = GetEPAForPeqFilterCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eHornFilterCmd:
+                case RenneMex.Constants.EPayloadType.HornFilterCmd:
                     bret = GetEPAForHornFilterCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eCrossoverFilterCmd:
+                case RenneMex.Constants.EPayloadType.CrossoverFilterCmd:
                     bret = GetEPAForCrossoverFilterCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eNotchFilterCmd:
+                case RenneMex.Constants.EPayloadType.NotchFilterCmd:
                     bret = GetEPAForNotchFilterCmd(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eClearFilter:
+                case RenneMex.Constants.EPayloadType.ClearFilter:
                     bret = GetEPAForClearFilter(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eStackStatus:
+                case RenneMex.Constants.EPayloadType.StackDateTime:
                     // A stack status request is answered with the stack date/time command.
                     bret = GetEPAForStackDateTime(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eAudioPresence:
+                case RenneMex.Constants.EPayloadType.AudioPresence:
                     bret = GetEPAForAudioPresence(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eGatePresence:
+                case RenneMex.Constants.EPayloadType.GatePresence:
                     bret = GetEPAForGatePresence(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eIdentify:
+                case RenneMex.Constants.EPayloadType.Identify:
                     bret = GetEPAForIdentify(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eSystemChecks:
+                case RenneMex.Constants.EPayloadType.SystemChecks:
                     bret = GetEPAForSystemChecks(roomrPacket, out epaPacket);
                     break;
                 case RenneMex.Constants.EPayloadType.eLogicCommands:
@@ -168,10 +168,10 @@ namespace BrineLor
                         ((RenneMex.Constants.EPayloadType)roomrPacket.Payload.Header.PayloadType).ToString()), LogLevel.Verbose);
                     bret = false;
                     break;
-                case RenneMex.Constants.EPayloadType.eInroomDividerStateChange:
+                case RenneMex.Constants.EPayloadType.DividerStateChange:
                     bret = GetEPAForDividerStateChange(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eInroomPartitionPresetChange:
+                case RenneMex.Constants.EPayloadType.PartitionPresetChange:
                     bret = GetEPAForPartitionPresetChange(roomrPacket, out epaPacket);
                     break;
                 case RenneMex.Constants.EPayloadType.eInroomRTSStatusChange:
@@ -179,16 +179,16 @@ namespace BrineLor
                         ((RenneMex.Constants.EPayloadType)roomrPacket.Payload.Header.PayloadType).ToString()), LogLevel.Verbose);
                     bret = false;
                     break;
-                case RenneMex.Constants.EPayloadType.eFeedbackControl:
+                case RenneMex.Constants.EPayloadType.FeedbackControl:
                     bret = GetEPAForFeedbackControl(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eIPAddressChanged:
+                case RenneMex.Constants.EPayloadType.IPAddressChanged:
                     bret = GetEPAForIPAddressChanged(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eSetRelativeValue:
+                case RenneMex.Constants.EPayloadType.SetRelativeValue:
                     bret = GetEPAForSetRelativeValue(roomrPacket, out epaPacket);
                     break;
-                case RenneMex.Constants.EPayloadType.eRamp:
+                case RenneMex.Constants.EPayloadType.Ramp:
                     bret = GetEPAForRamp(roomrPacket, out epaPacket);
                     break;
                 // Any payload type not listed is logged as an Error, which is different from the

@@ -45,7 +45,7 @@ namespace BrineLor
                         case Constants.EDataType.ACP_DATA_TYPE_CONTROL_COMMAND:// "Control-Command" 46                    0x2E                    /* A Control, not a query */
                             break;
                         /************************** Audio ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_BEAM_FORMING:// "BeamFormingMicrophone" 121                   0x79                    /* Beam Forming Microphone Element */
+                        case Constants.EDataType.BeamFormingMicrophone:// "BeamFormingMicrophone" 121                   0x79                    /* Beam Forming Microphone Element */
                             #region ACP_DATA_TYPE_BEAM_FORMING
                             foreach (CStandardMicrophone sbfm in ((CConfig)sr.AudioConfigurations[0]).StandardMicrophone)
                             {
@@ -60,17 +60,17 @@ namespace BrineLor
                                     {
                                         // The protocol fader on a microphone element maps to the
                                         // model's AGC object, not to a separate fader.
-                                        case Constants.EDataType.ACP_DATA_TYPE_FADER:// "Fader" 13                               0x0D                    /* An adjustable level, therefore many ACP messages can be directed to this object. */
+                                        case Constants.EDataType.Fader:// "Fader" 13                               0x0D                    /* An adjustable level, therefore many ACP messages can be directed to this object. */
                                             rLocId = sbfm.AGC.LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_PROC_BLOCK:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
+                                        case Constants.EDataType.ProcBlock:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
                                             // GetFilterIndexFromBlockNumber returns 0 for any
                                             // unknown ept or bn. An unmapped block therefore lands
                                             // on Filter[0] instead of failing.
                                             int filterIndex = GetFilterIndexFromBlockNumber(ept, bn);
                                             rLocId = sbfm.Filter[filterIndex].LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_GATE:// "Gate" 42                                 0x2A                    /* Mixer channel input gate */
+                                        case Constants.EDataType.Gate:// "Gate" 42                                 0x2A                    /* Mixer channel input gate */
                                             // Parameter 5 of the gate block is kept on the
                                             // microphone object itself. Every other gate parameter
                                             // maps to the Gate child.
@@ -83,7 +83,7 @@ namespace BrineLor
                                                 rLocId = sbfm.Gate.LocationID;
                                             }
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_SIGNAL_GEN:// "Signal generator" 27                       0x1B                    /* A source of audio signals for testing */
+                                        case Constants.EDataType.SignalGenerator:// "Signal generator" 27                       0x1B                    /* A source of audio signals for testing */
                                             rLocId = sbfm.SignalGenerator.LocationID;
                                             break;
                                         default:
@@ -99,7 +99,7 @@ namespace BrineLor
                             }
                             break;
                             #endregion //ACP_DATA_TYPE_BEAM_FORMING
-                        case Constants.EDataType.ACP_DATA_TYPE_GATING_GROUP:// "Gating Group" 81                  0x51                    /* Need to put this here to early trigger a change. */
+                        case Constants.EDataType.GatingGroup:// "Gating Group" 81                  0x51                    /* Need to put this here to early trigger a change. */
                             #region ACP_DATA_TYPE_GATING_GROUP
                             // epn 0 takes the first gating group in the first subroom that has
                             // one.
@@ -114,7 +114,7 @@ namespace BrineLor
                             }
                             break;
                             #endregion //ACP_DATA_TYPE_GATING_GROUP
-                        case Constants.EDataType.ACP_DATA_TYPE_DANTE_OUTPUT:// "Dante Output" 95                           0x5F                    /* NEW - Dante Output */
+                        case Constants.EDataType.DanteOutput:// "Dante Output" 95                           0x5F                    /* NEW - Dante Output */
                             #region ACP_DATA_TYPE_DANTE_OUTPUT
                             foreach (CDanteOutput dpo in ((CConfig)sr.AudioConfigurations[0]).DanteOutput)
                             {
@@ -127,7 +127,7 @@ namespace BrineLor
                             }
                             break;
                             #endregion //ACP_DATA_TYPE_DANTE_OUTPUT
-                        case Constants.EDataType.ACP_DATA_TYPE_OUTPUTREF_CUSTOMPROPS:// "ExtendedOutputRefCustomProps" 122    0x7A                    /* NEW - For configurable labeling of digital outputs on GARDENIA devices */
+                        case Constants.EDataType.OutputRefCustomProps:// "ExtendedOutputRefCustomProps" 122    0x7A                    /* NEW - For configurable labeling of digital outputs on GARDENIA devices */
                             #region ACP_DATA_TYPE_OUTPUTREF_CUSTOMPROPS
                             foreach (COutputRefCustomProps cpObj in ((CConfig)sr.AudioConfigurations[0]).OutputRefCustomPropsArray)
                             {
@@ -140,7 +140,7 @@ namespace BrineLor
                             }
                             break;
                         #endregion //ACP_DATA_TYPE_OUTPUTREF_CUSTOMPROPS
-                        case Constants.EDataType.ACP_DATA_TYPE_VOIP_BASE:// "Voip Base" 110                      0x6E                    /* NEW - IP Telephony Base  */
+                        case Constants.EDataType.VoipBase:// "Voip Base" 110                      0x6E                    /* NEW - IP Telephony Base  */
                             #region ACP_DATA_TYPE_VOIP_BASE
                             // VoIP base is a per-device object, so room and epn play no part. It
                             // matches in the first subroom reached.
@@ -171,7 +171,7 @@ namespace BrineLor
                             break;
 
                         /************************** Microphone ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_MICROPHONE:// "Microphone"                    /* An audio input */
+                        case Constants.EDataType.Microphone:// "Microphone"                    /* An audio input */
                             #region ACP_DATA_TYPE_MICROPHONE
                             foreach (CMicrophone m in ((CConfig)sr.AudioConfigurations[0]).Microphones)
                             {
@@ -179,7 +179,7 @@ namespace BrineLor
                                 {
                                     switch(obj.Item2)
                                     {
-                                        case Constants.EDataType.ACP_DATA_TYPE_GATE:// "Gate" 42                                 0x2A                    /* Mixer channel input gate */
+                                        case Constants.EDataType.Gate:// "Gate" 42                                 0x2A                    /* Mixer channel input gate */
                                             // The same pn 5 rule applies as for standard
                                             // microphones: parameter 5 belongs to the channel, not
                                             // to the gate.
@@ -192,17 +192,17 @@ namespace BrineLor
                                                 rLocId = m.Gate.LocationID;
                                             }
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_PROC_BLOCK:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
+                                        case Constants.EDataType.ProcBlock:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
                                             int filterIndex = GetFilterIndexFromBlockNumber(ept, bn);
                                             rLocId = m.Filter[filterIndex].LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_FADER:// "Fader" 13                               0x0D                    /* An adjustable level, therefore many ACP messages can be directed to this object. */
+                                        case Constants.EDataType.Fader:// "Fader" 13                               0x0D                    /* An adjustable level, therefore many ACP messages can be directed to this object. */
                                             rLocId = m.AGC.LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_NOISE_CANCEL:// "Noise Cancellation" 43                   0x2B                    /* Sound reinforcement audio */
+                                        case Constants.EDataType.NoiseCancellation:// "Noise Cancellation" 43                   0x2B                    /* Sound reinforcement audio */
                                             rLocId = m.NoiseCancellation.LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_SIGNAL_GEN:// "Signal generator" 27                       0x1B                    /* A source of audio signals for testing */
+                                        case Constants.EDataType.SignalGenerator:// "Signal generator" 27                       0x1B                    /* A source of audio signals for testing */
                                             rLocId = m.SignalGenerator.LocationID;
                                             break;
                                         default:
@@ -217,7 +217,7 @@ namespace BrineLor
                         #endregion //ACP_DATA_TYPE_MICROPHONE
 
                         /************************** Output ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_OUTPUT:// "Mixer Channel"                    /* An output path, or mix. *//* ACP_DATA_TYPE_OUTPUT replaces ACP_DATA_TYPE_MIXER*/
+                        case Constants.EDataType.Output:// "Mixer Channel"                    /* An output path, or mix. *//* ACP_DATA_TYPE_OUTPUT replaces ACP_DATA_TYPE_MIXER*/
                             #region ACP_DATA_TYPE_OUTPUT
                             foreach (COutput op in ((CConfig)sr.AudioConfigurations[0]).Outputs)
                             {
@@ -225,17 +225,17 @@ namespace BrineLor
                                 {
                                     switch(obj.Item2)
                                     {
-                                        case Constants.EDataType.ACP_DATA_TYPE_DELAY:// "Delay" 32                               0x20                    /* Used to change delays set in the Delay objects */
+                                        case Constants.EDataType.Delay:// "Delay" 32                               0x20                    /* Used to change delays set in the Delay objects */
                                             rLocId = op.Delay.LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_PROC_BLOCK:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
+                                        case Constants.EDataType.ProcBlock:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
                                             int filterIndex = GetFilterIndexFromBlockNumber(ept, bn);
                                             rLocId = op.Filter[filterIndex].LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_COMPRESSOR:// "Compressor" 21                          0x15                    /* Gain curve calculator  */
+                                        case Constants.EDataType.Compressor:// "Compressor" 21                          0x15                    /* Gain curve calculator  */
                                             rLocId = op.Compressor.LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_GRAPHIC_EQ:// "Graphic Equalizer" 33                      0x21                    /* Builds FIR filters that can be applied to channels */
+                                        case Constants.EDataType.GraphicEqualizer:// "Graphic Equalizer" 33                      0x21                    /* Builds FIR filters that can be applied to channels */
                                                 // Graphic EQ parameter 1 is the equalizer as a
                                                 // whole. Parameters 2 to 11 map to bands 0 to 9, so
                                                 // pn 4 selects EQBand[2]. Any other pn leaves rLocId
@@ -257,7 +257,7 @@ namespace BrineLor
                                                     case 11: rLocId = op.GraphicEqualizer.EQBand[9].LocationID; break;
                                                 }
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_LIMITER:// "Limiter" 35                               0x23                    /* Gain curve calculator  */
+                                        case Constants.EDataType.Limiter:// "Limiter" 35                               0x23                    /* Gain curve calculator  */
                                             rLocId = op.Limiter.LocationID;
                                             break;
                                         default:
@@ -273,7 +273,7 @@ namespace BrineLor
                         #endregion //ACP_DATA_TYPE_OUTPUT
 
                         /************************** SpeakerOutput ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_SPEAKER_OUTPUT://  "Speaker Output"                    /* For attached speakers */
+                        case Constants.EDataType.SpeakerOutput://  "Speaker Output"                    /* For attached speakers */
                             #region ACP_DATA_TYPE_SPEAKER_OUTPUT
                             foreach (CSpeakerOutput so in ((CConfig)sr.AudioConfigurations[0]).SpeakerOutput)
                             {
@@ -281,17 +281,17 @@ namespace BrineLor
                                 {
                                     switch(obj.Item2)
                                     {
-                                        case Constants.EDataType.ACP_DATA_TYPE_DELAY:// "Delay" 32                               0x20                    /* Used to change delays set in the Delay objects */
+                                        case Constants.EDataType.Delay:// "Delay" 32                               0x20                    /* Used to change delays set in the Delay objects */
                                             rLocId = so.Delay.LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_PROC_BLOCK:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
+                                        case Constants.EDataType.ProcBlock:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
                                             int filterIndex = GetFilterIndexFromBlockNumber(ept, bn);
                                             rLocId = so.Filter[filterIndex].LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_COMPRESSOR:// "Compressor" 21                          0x15                    /* Gain curve calculator  */
+                                        case Constants.EDataType.Compressor:// "Compressor" 21                          0x15                    /* Gain curve calculator  */
                                             rLocId = so.Compressor.LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_GRAPHIC_EQ:// "Graphic Equalizer" 33                      0x21                    /* Builds FIR filters that can be applied to channels */
+                                        case Constants.EDataType.GraphicEqualizer:// "Graphic Equalizer" 33                      0x21                    /* Builds FIR filters that can be applied to channels */
                                             // This uses the same pn-to-band table as outputs: pn 1
                                             // is the whole EQ and pn n is EQBand[n-2] for n from 2
                                             // to 11.
@@ -310,7 +310,7 @@ namespace BrineLor
                                                     case 11: rLocId = so.GraphicEqualizer.EQBand[9].LocationID; break;
                                                 }
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_LIMITER:// "Limiter" 35                               0x23                    /* Gain curve calculator  */
+                                        case Constants.EDataType.Limiter:// "Limiter" 35                               0x23                    /* Gain curve calculator  */
                                             rLocId = so.Limiter.LocationID;
                                             break;
                                         default:
@@ -326,7 +326,7 @@ namespace BrineLor
                         #endregion //ACP_DATA_TYPE_SPEAKER_OUTPUT
 
                         /************************** Telco Receive ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_TELCO_RECEIVE://   "Telco Receive"                    /* For Telco Receive channel */
+                        case Constants.EDataType.TelcoReceive://   "Telco Receive"                    /* For Telco Receive channel */
                         // Telco cascade shares the telco receive collection and lookup.
                         case Constants.EDataType.ACP_DATA_TYPE_TELCO_CASC:
                             #region ACP_DATA_TYPE_TELCO_RECEIVE
@@ -336,7 +336,7 @@ namespace BrineLor
                                 {
                                     switch (obj.Item2)
                                     {
-                                        case Constants.EDataType.ACP_DATA_TYPE_NOISE_CANCEL:// "Noise Cancellation" 43                   0x2B                    /* Sound reinforcement audio */
+                                        case Constants.EDataType.NoiseCancellation:// "Noise Cancellation" 43                   0x2B                    /* Sound reinforcement audio */
                                         // The common process-block state (129) goes to the same
                                         // noise cancellation object as noise cancellation itself.
                                         case Constants.EDataType.ACP_DATA_TYPE_NOISE_CANCEL_STATE://  ACP_DATA_TYPE_PROCESS_BLOCK_COMMON    129     0x81    Shared between noise cancellation and GARDENIA
@@ -354,7 +354,7 @@ namespace BrineLor
                         #endregion //ACP_DATA_TYPE_TELCO_RECEIVE
 
                         /************************** TelcoTransmit ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_TELCO_TRANSMIT://   "Telco Transmit"                    /* For Telco Transmit channel */
+                        case Constants.EDataType.TelcoTransmit://   "Telco Transmit"                    /* For Telco Transmit channel */
                             #region ACP_DATA_TYPE_TELCO_TRANSMIT
                             foreach (CTelcoTransmit tt in ((CConfig)sr.AudioConfigurations[0]).TelcoTransmits)
                             {
@@ -372,7 +372,7 @@ namespace BrineLor
                         #endregion //ACP_DATA_TYPE_TELCO_TRANSMIT
 
                         /************************** VoipTransmit ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_VOIP_TRANSMIT:// "VOIP Transmit"                    /* For Voip onChannel */
+                        case Constants.EDataType.VoipTransmit:// "VOIP Transmit"                    /* For Voip onChannel */
                             #region ACP_DATA_TYPE_VOIP_TRANSMIT
                             foreach (CVoipTransmit vt in ((CConfig)sr.AudioConfigurations[0]).VoipTransmits)
                             {
@@ -387,7 +387,7 @@ namespace BrineLor
                         #endregion //ACP_DATA_TYPE_VOIP_TRANSMIT
 
                         /************************** UsbTransmit ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_USB_TRANSMIT:// "USB Transmit"                    /* For Usb Transmit channel */
+                        case Constants.EDataType.UsbTransmit:// "USB Transmit"                    /* For Usb Transmit channel */
                             #region ACP_DATA_TYPE_USB_TRANSMIT
                             foreach (CUsbTransmit ut in ((CConfig)sr.AudioConfigurations[0]).UsbTransmits)
                             {
@@ -410,20 +410,20 @@ namespace BrineLor
                                 {
                                     switch (obj.Item2)
                                     {
-                                        case Constants.EDataType.ACP_DATA_TYPE_PROC_BLOCK:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
+                                        case Constants.EDataType.ProcBlock:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
                                             int filterIndex = GetFilterIndexFromBlockNumber(ept, bn);
                                             rLocId = p.Filter[filterIndex].LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_COMPRESSOR:// "Compressor" 21                          0x15                    /* Gain curve calculator  */
+                                        case Constants.EDataType.Compressor:// "Compressor" 21                          0x15                    /* Gain curve calculator  */
                                             // Process blocks expose CompressorObject and
                                             // DelayObject, not the Compressor and Delay names used
                                             // by outputs.
                                             rLocId = p.CompressorObject.LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_FEEDBACK_ELIMINATION:// "Feedback Elimination" 29          0x1D                    /* Cancellation or Suppression of Feedback */
+                                        case Constants.EDataType.FeedbackElimination:// "Feedback Elimination" 29          0x1D                    /* Cancellation or Suppression of Feedback */
                                             rLocId = p.FeedbackElimination.LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_DELAY:// "Delay" 32                               0x20                    /* Used to change delays set in the Delay objects */
+                                        case Constants.EDataType.Delay:// "Delay" 32                               0x20                    /* Used to change delays set in the Delay objects */
                                             rLocId = p.DelayObject.LocationID;
                                             break;
                                         default:
@@ -454,7 +454,7 @@ namespace BrineLor
                         #endregion //ACP_DATA_TYPE_FADER_GROUP
 
                         /************************** USB Receive ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_USB_RECEIVE://   "Usb Receive"
+                        case Constants.EDataType.UsbReceive://   "Usb Receive"
                             #region ACP_DATA_TYPE_USB_RECEIVE
                             foreach (CUsbReceive ur in ((CConfig)sr.AudioConfigurations[0]).UsbReceives)
                             {
@@ -468,7 +468,7 @@ namespace BrineLor
                             break;
                         #endregion //ACP_DATA_TYPE_USB_RECEIVE
                         /************************** VoIP Receive ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_VOIP_RECEIVE://   "Voip Receive"                    /* For Voip offChannel */
+                        case Constants.EDataType.VoipReceive://   "Voip Receive"                    /* For Voip offChannel */
                             #region ACP_DATA_TYPE_VOIP_RECEIVE
                             foreach (CVoipReceive vr in ((CConfig)sr.AudioConfigurations[0]).VoipReceives)
                             {
@@ -498,11 +498,11 @@ namespace BrineLor
                                 {
                                     switch(obj.Item2)
                                     {
-                                        case Constants.EDataType.ACP_DATA_TYPE_PROC_BLOCK:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
+                                        case Constants.EDataType.ProcBlock:// "Proc Block FIR/Filter" 20                    0x14                    /* A FIR filter used in audio processing */
                                             int filterIndex = GetFilterIndexFromBlockNumber(ept, bn);
                                             rLocId = bfm.Filter[filterIndex].LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_GATE:// "Gate" 42                                 0x2A                    /* Mixer channel input gate */
+                                        case Constants.EDataType.Gate:// "Gate" 42                                 0x2A                    /* Mixer channel input gate */
                                             // Gate parameter 5 stays on the beamforming microphone
                                             // itself, the same as for other microphones.
                                             if (pn == 5)
@@ -514,10 +514,10 @@ namespace BrineLor
                                                 rLocId = bfm.Gate.LocationID;
                                             }
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_NOISE_CANCEL:// "Noise Cancellation" 43                   0x2B                    /* Sound reinforcement audio */
+                                        case Constants.EDataType.NoiseCancellation:// "Noise Cancellation" 43                   0x2B                    /* Sound reinforcement audio */
                                             rLocId = bfm.NoiseCancellation.LocationID;
                                             break;
-                                        case Constants.EDataType.ACP_DATA_TYPE_BFV_ZONE:// "Beam Forming Microphone Zone" 128       0x80                    /*New - Beam Forming Microphone Zones 1-7 */
+                                        case Constants.EDataType.BFZone:// "Beam Forming Microphone Zone" 128       0x80                    /*New - Beam Forming Microphone Zones 1-7 */
                                             // Zone parameters start at pn 5: pn 5 to 10 map to
                                             // BFZone[0] to BFZone[5], so pn 7 is BFZone[2]. Other
                                             // values fall back to the microphone.
@@ -544,7 +544,7 @@ namespace BrineLor
                         #endregion //ACP_DATA_TYPE_BFV
 
                         /************************** Dante Input *************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_DANTE_INPUT://   "Dante Input"                    /* NEW - Dante Input */
+                        case Constants.EDataType.DanteInput://   "Dante Input"                    /* NEW - Dante Input */
                             #region ACP_DATA_TYPE_DANTE_INPUT
                             foreach (CDanteInput dpi in ((CConfig)sr.AudioConfigurations[0]).DanteInput)
                             {
@@ -559,17 +559,17 @@ namespace BrineLor
                         #endregion //ACP_DATA_TYPE_DANTE_INPUT
 
                         /************************** Signal Generator ***************************/
-                        case Constants.EDataType.ACP_DATA_TYPE_SIGNAL_GEN:// "Signal generator" 27                       0x1B                    /* A source of audio signals for testing */
+                        case Constants.EDataType.SignalGenerator:// "Signal generator" 27                       0x1B                    /* A source of audio signals for testing */
                             #region ACP_DATA_TYPE_SIGNAL_GEN
                             // Signal generators sit under microphones or standard beamforming
                             // elements, so this tries microphones first and then recurses with a
                             // beamforming type. match stays false in this frame, so the outer
                             // loops still run on and can overwrite a found result with null from
                             // later subrooms. The recursion itself searches all rooms each time.
-                            rLocId = GetRoomrLocationIdFromEPA(kernel, ept, epn, bn, pn, dev, new Tuple<Constants.EDataType, Constants.EDataType>(Constants.EDataType.ACP_DATA_TYPE_MICROPHONE, Constants.EDataType.ACP_DATA_TYPE_SIGNAL_GEN));
+                            rLocId = GetRoomrLocationIdFromEPA(kernel, ept, epn, bn, pn, dev, new Tuple<Constants.EDataType, Constants.EDataType>(Constants.EDataType.Microphone, Constants.EDataType.SignalGenerator));
                             if (rLocId == null)
                             {
-                                rLocId = GetRoomrLocationIdFromEPA(kernel, ept, epn, bn, pn, dev, new Tuple<Constants.EDataType, Constants.EDataType>(Constants.EDataType.ACP_DATA_TYPE_BEAM_FORMING, Constants.EDataType.ACP_DATA_TYPE_SIGNAL_GEN));
+                                rLocId = GetRoomrLocationIdFromEPA(kernel, ept, epn, bn, pn, dev, new Tuple<Constants.EDataType, Constants.EDataType>(Constants.EDataType.BeamFormingMicrophone, Constants.EDataType.SignalGenerator));
                             }
                             break;
                         #endregion //ACP_DATA_TYPE_SIGNAL_GEN

@@ -26,7 +26,7 @@ namespace BrineLor
             {
                 switch (eobject)
                 {
-                    case EDataType.OtRmrOutput:
+                    case EDataType.Output:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).Outputs)
                             {
@@ -39,7 +39,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrSpeakerOutput:
+                    case EDataType.SpeakerOutput:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).SpeakerOutput)
                             {
@@ -52,7 +52,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrMicrophone:
+                    case EDataType.Microphone:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).Microphones)
                             {
@@ -65,7 +65,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrStandardMicrophone:
+                    case EDataType.StandardMicrophone:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).StandardMicrophone)
                             {
@@ -78,7 +78,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrBasicMicrophone:
+                    case EDataType.BasicMicrophone:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).BasicMicrophones)
                             {
@@ -91,7 +91,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrBeamFormingMicrophone:
+                    case EDataType.BeamFormingMicrophone:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).BeamFormingMicrophones)
                             {
@@ -104,7 +104,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrFader:
+                    case EDataType.Fader:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).Faders)
                             {
@@ -117,7 +117,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrProcBlock:
+                    case EDataType.ProcBlock:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).ProcBlocks)
                             {
@@ -130,7 +130,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrTelcoReceive:
+                    case EDataType.TelcoReceive:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).TelcoReceives)
                             {
@@ -143,7 +143,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrTelcoTransmit:
+                    case EDataType.TelcoTransmit:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).TelcoTransmits)
                             {
@@ -156,7 +156,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrVoipReceive:
+                    case EDataType.VoipReceive:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).VoipReceives)
                             {
@@ -169,7 +169,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrVoipTransmit:
+                    case EDataType.VoipTransmit:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).VoipTransmits)
                             {
@@ -182,7 +182,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrUsbReceive:
+                    case EDataType.UsbReceive:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).UsbReceives)
                             {
@@ -195,7 +195,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrUsbTransmit:
+                    case EDataType.UsbTransmit:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).UsbTransmits)
                             {
@@ -208,7 +208,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrOutputRefCustomProps:
+                    case EDataType.OutputRefCustomProps:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).OutputRefCustomPropsArray)
                             {
@@ -223,7 +223,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrDanteInput:
+                    case EDataType.DanteInput:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).DanteInput)
                             {
@@ -236,7 +236,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case EDataType.OtRmrDanteOutput:
+                    case EDataType.DanteOutput:
                         {
                             foreach (var cObj in ((CConfig)subroom.AudioConfigurations[0]).DanteOutput)
                             {
@@ -349,7 +349,7 @@ namespace BrineLor
                 {
                     switch ((EDataType)locationId.IDNode[1].Type)
                     {
-                        case EDataType.OtRmrBasicMicrophone:
+                        case EDataType.BasicMicrophone:
                             foreach (var cObj in ((CConfig)ac).BasicMicrophones)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -359,7 +359,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrBeamFormingMicrophone:
+                        case EDataType.BeamFormingMicrophone:
                             foreach (var cObj in ((CConfig)ac).BeamFormingMicrophones)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -369,7 +369,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrDanteInput:
+                        case EDataType.DanteInput:
                             foreach (var cObj in ((CConfig)ac).DanteInput)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -379,7 +379,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrDanteOutput:
+                        case EDataType.DanteOutput:
                             foreach (var cObj in ((CConfig)ac).DanteOutput)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -389,7 +389,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrFader:
+                        case EDataType.Fader:
                             foreach (var cObj in ((CConfig)ac).Faders)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -399,7 +399,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrInput:
+                        case EDataType.Input:
                             foreach (var cObj in ((CConfig)ac).Inputs)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -409,7 +409,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrMicrophone:
+                        case EDataType.Microphone:
                             foreach (var cObj in ((CConfig)ac).Microphones)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -417,7 +417,7 @@ namespace BrineLor
                                     // A three-node ID whose third node is a signal generator
                                     // addresses the generator inside the matched microphone, not
                                     // the microphone itself.
-                                    if (locationId.Count == 3 && locationId.IDNode[2].Type == (ushort)EDataType.OtRmrSignalGenerator)
+                                    if (locationId.Count == 3 && locationId.IDNode[2].Type == (ushort)EDataType.SignalGenerator)
                                         obj = cObj.SignalGenerator;
                                     else
                                         obj = cObj;
@@ -425,7 +425,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrOutputRefCustomProps:
+                        case EDataType.OutputRefCustomProps:
                             foreach (var cObj in ((CConfig)ac).OutputRefCustomPropsArray)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -435,7 +435,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrOutputRefProps:
+                        case EDataType.OutputRefProps:
                             foreach (var cObj in ((CConfig)ac).OutputRefPropsArray)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -445,7 +445,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrOutput:
+                        case EDataType.Output:
                             foreach (var cObj in ((CConfig)ac).Outputs)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -455,7 +455,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrProcBlock:
+                        case EDataType.ProcBlock:
                             foreach (var cObj in ((CConfig)ac).ProcBlocks)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -465,7 +465,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrSpeakerOutput:
+                        case EDataType.SpeakerOutput:
                             foreach (var cObj in ((CConfig)ac).SpeakerOutput)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -475,14 +475,14 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrStandardMicrophone:
+                        case EDataType.StandardMicrophone:
                             foreach (var cObj in ((CConfig)ac).StandardMicrophone)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
                                 {   // EPA: SignalGeneratorO12102
                                     // Same rule as for microphones: a third signal-generator node
                                     // selects the embedded generator.
-                                    if (locationId.Count == 3 && locationId.IDNode[2].Type == (ushort)EDataType.OtRmrSignalGenerator)
+                                    if (locationId.Count == 3 && locationId.IDNode[2].Type == (ushort)EDataType.SignalGenerator)
                                         obj = cObj.SignalGenerator;
                                     else
                                         obj = cObj;
@@ -490,7 +490,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrTelcoReceive:
+                        case EDataType.TelcoReceive:
                             foreach (var cObj in ((CConfig)ac).TelcoReceives)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -500,7 +500,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrTelcoTransmit:
+                        case EDataType.TelcoTransmit:
                             foreach (var cObj in ((CConfig)ac).TelcoTransmits)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -510,7 +510,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrUsbReceive:
+                        case EDataType.UsbReceive:
                             foreach (var cObj in ((CConfig)ac).UsbReceives)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -520,7 +520,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrUsbTransmit:
+                        case EDataType.UsbTransmit:
                             foreach (var cObj in ((CConfig)ac).UsbTransmits)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -530,7 +530,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrVoipReceive:
+                        case EDataType.VoipReceive:
                             foreach (var cObj in ((CConfig)ac).VoipReceives)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -540,7 +540,7 @@ namespace BrineLor
                                 }
                             }
                             break;
-                        case EDataType.OtRmrVoipTransmit:
+                        case EDataType.VoipTransmit:
                             foreach (var cObj in ((CConfig)ac).VoipTransmits)
                             {
                                 if (LocationIDEqual(locationId, cObj.LocationID))
@@ -768,38 +768,38 @@ namespace BrineLor
             switch ((EDataType)propertyTypeId)
             {
                 case EDataType.DtEnum:
-                case EDataType.DtString:
+                case EDataType.UTF8_String:
                     // Embedded NUL padding is trimmed from both ends before encoding.
                     valueArray = System.Text.Encoding.UTF8.GetBytes(val.Trim('\0'));
                     break;
-                case EDataType.DtUInt8:
+                case EDataType.UInt_8:
                     // UInt8 is widened to Int16, so it produces two bytes. On little-endian
                     // machines the value is in the first byte, which is the byte
                     // GetValueFromValueArray reads back.
                     valueArray = BitConverter.GetBytes((Int16)MyConvert.ToByte(val));
                     break;
-                case EDataType.DtUInt16:
+                case EDataType.UInt_16:
                     valueArray = BitConverter.GetBytes(MyConvert.ToUInt16(val));
                     break;
-                case EDataType.DtUInt32:
+                case EDataType.UInt_32:
                     valueArray = BitConverter.GetBytes(MyConvert.ToUInt32(val));
                     break;
-                case EDataType.DtUInt64:
+                case EDataType.UInt_64:
                     valueArray = BitConverter.GetBytes(MyConvert.ToUInt64(val));
                     break;
-                case EDataType.DtInt16:
+                case EDataType.Int_16:
                     valueArray = BitConverter.GetBytes(MyConvert.ToInt16(val));
                     break;
-                case EDataType.DtInt32:
+                case EDataType.Int_32:
                     valueArray = BitConverter.GetBytes(MyConvert.ToInt32(val));
                     break;
-                case EDataType.DtInt64:
+                case EDataType.Int_64:
                     valueArray = BitConverter.GetBytes(MyConvert.ToInt64(val));
                     break;
-                case EDataType.DtFloat:
+                case EDataType.Decimal:
                     valueArray = BitConverter.GetBytes(MyConvert.ToSingle(val));
                     break;
-                case EDataType.DtBool:
+                case EDataType.Boolean:
                     // Any nonzero byte value becomes true, which is stored as a single byte.
                     valueArray = BitConverter.GetBytes(MyConvert.ToBoolean(MyConvert.ToByte(val)));
                     break;
@@ -821,36 +821,36 @@ namespace BrineLor
             switch ((EDataType)propertyTypeId)
             {
                 case EDataType.DtEnum:
-                case EDataType.DtString:
+                case EDataType.UTF8_String:
                     // Gives hyphen-separated hex bytes such as "41-42", not the decoded text. The
                     // result is therefore not the input that GetValueArrayFromString took.
                     val = BitConverter.ToString(valueArray, 0);
                     break;
-                case EDataType.DtUInt8:
+                case EDataType.UInt_8:
                     val = valueArray[0].ToString(new CultureInfo("en-US"));
                     break;
-                case EDataType.DtUInt16:
+                case EDataType.UInt_16:
                     val = BitConverter.ToUInt16(valueArray, 0).ToString(new CultureInfo("en-US"));
                     break;
-                case EDataType.DtUInt32:
+                case EDataType.UInt_32:
                     val = BitConverter.ToUInt32(valueArray, 0).ToString(new CultureInfo("en-US"));
                     break;
-                case EDataType.DtUInt64:
+                case EDataType.UInt_64:
                     val = BitConverter.ToUInt64(valueArray, 0).ToString(new CultureInfo("en-US"));
                     break;
-                case EDataType.DtInt16:
+                case EDataType.Int_16:
                     val = BitConverter.ToInt16(valueArray, 0).ToString(new CultureInfo("en-US"));
                     break;
-                case EDataType.DtInt32:
+                case EDataType.Int_32:
                     val = BitConverter.ToInt32(valueArray, 0).ToString(new CultureInfo("en-US"));
                     break;
-                case EDataType.DtInt64:
+                case EDataType.Int_64:
                     val = BitConverter.ToInt64(valueArray, 0).ToString(new CultureInfo("en-US"));
                     break;
-                case EDataType.DtFloat:
+                case EDataType.Decimal:
                     val = MyConvert.ToDecimal(BitConverter.ToSingle(valueArray, 0)).ToString(new CultureInfo("en-US"));
                     break;
-                case EDataType.DtBool:
+                case EDataType.Boolean:
                     // Produces "True" or "False".
                     val = BitConverter.ToBoolean(valueArray, 0).ToString(new CultureInfo("en-US"));
                     break;

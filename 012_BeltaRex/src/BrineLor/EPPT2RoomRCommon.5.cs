@@ -1,3 +1,18 @@
+using CFILTERCmd = AlmeLia.CFILTERCmd;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CBOXCmd = AlmeLia.CBOXCmd;
+using CUPLOADCmd = AlmeLia.CUPLOADCmd;
+using CEPCmd = AlmeLia.CEPCmd;
+using CSTACKCmd = AlmeLia.CSTACKCmd;
+using CCLRMATRIXCmd = AlmeLia.CCLRMATRIXCmd;
+using CGATECmd = AlmeLia.CGATECmd;
+using CMETERPRESENTCmd = AlmeLia.CMETERPRESENTCmd;
+using CAUTHCmd = AlmeLia.CAUTHCmd;
+using CDELFILECmd = AlmeLia.CDELFILECmd;
+using CDISCCmd = AlmeLia.CDISCCmd;
+using CLOADSTATCmd = AlmeLia.CLOADSTATCmd;
+using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CGPCmd = GardeLor.CGPCmd;
 namespace BrineLor
 {
    using System;
@@ -6,9 +21,7 @@ namespace BrineLor
 
    using RenneMex;
    using BeltaRex;
-   using VenueProject;
 
-   using SLF;
 
    public partial class EPPT2RoomRCommon
     {

@@ -3,6 +3,18 @@ using System.Globalization;
 
 using BeltaRex;
 using RenneMex;
+using CFILTERCmd = AlmeLia.CFILTERCmd;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CBOXCmd = AlmeLia.CBOXCmd;
+using CEPCmd = AlmeLia.CEPCmd;
+using CRAMPCmd = AlmeLia.CRAMPCmd;
+using CEPRCmd = AlmeLia.CEPRCmd;
+using CMETERTABLECmd = AlmeLia.CMETERTABLECmd;
+using CEBUSSATUCmd = AlmeLia.CEBUSSATUCmd;
+using CMTXCmd = GardeLor.CMTXCmd;
+using CMCCFCmd = GardeLor.CMCCFCmd;
+using CEPCFCmd = GardeLor.CEPCFCmd;
+using CMTCFCmd = GardeLor.CMTCFCmd;
 
 
 namespace BrineLor

@@ -7,6 +7,16 @@ using static RenneMex.Constants;
 using Slf;
 using EOverriddenProperties = RenneMex.Constants.EOverriddenProperties;
 using EProperties = RenneMex.Constants.EProperties;
+using CFILTERCmd = AlmeLia.CFILTERCmd;
+using CUPLOADCmd = AlmeLia.CUPLOADCmd;
+using CEPCmd = AlmeLia.CEPCmd;
+using CSTACKCmd = AlmeLia.CSTACKCmd;
+using CFACTORYDEFAULTCmd = AlmeLia.CFACTORYDEFAULTCmd;
+using CRESETCmd = AlmeLia.CRESETCmd;
+using CSHUTDOWNCmd = AlmeLia.CSHUTDOWNCmd;
+using CGGMICCmd = AlmeLia.CGGMICCmd;
+using CSYSTEMCHECKCmd = AlmeLia.CSYSTEMCHECKCmd;
+using CDNLOADCmd = GardeLor.CDNLOADCmd;
 
 namespace BrineLor
 {
@@ -375,28 +385,28 @@ namespace BrineLor
             switch (rsrType)
             {
                 // The switched AV and programmable types both map to 0.
-                case CrosspointType.eSwitchedAV:
-                case CrosspointType.eProgrammable:
+                case CrosspointType.None:
+                case CrosspointType.Clear:
                 {
                     epType = 0;
                     break;
                 }
-                case CrosspointType.eCM:
+                case CrosspointType.Crosspoint:
                 {
                     epType = 1;
                     break;
                 }
-                case CrosspointType.eMic:
+                case CrosspointType.Gated:
                 {
                     epType = 3;
                     break;
                 }
-                case CrosspointType.eSwitchedAudio:
+                case CrosspointType.NonGated:
                 {
                     epType = 4;
                     break;
                 }
-                case CrosspointType.eDSP:
+                case CrosspointType.PreGARDENIA:
                 {
                     epType = 5;
                     break;

@@ -6,6 +6,7 @@ using BeltaRex;
 #if NETSTANDARD
 #else
 using C = RenneMex.Constants;
+using CFILTERCmd = AlmeLia.CFILTERCmd;
 #endif
 
 namespace BrineLor

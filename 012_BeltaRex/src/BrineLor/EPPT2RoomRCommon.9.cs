@@ -28,7 +28,7 @@ namespace BrineLor
             {
                 switch (tp)
                 {
-                    case Constants.EDataType.EMicrophone:
+                    case Constants.EDataType.Microphone:
                         {
                             // Only the first audio configuration of each subroom is searched; a
                             // subroom with no configurations would fail on the index.
@@ -50,7 +50,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EStandardMicrophone:
+                    case Constants.EDataType.StandardMicrophone:
                         {
                             foreach (CStandardMicrophone mic in subroom.AudioConfigurations[0].StandardMicrophone)
                             {
@@ -65,7 +65,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EFader:
+                    case Constants.EDataType.Fader:
                         {
                             foreach (CFader fader in subroom.AudioConfigurations[0].Faders)
                             {
@@ -80,7 +80,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EProcBlock:
+                    case Constants.EDataType.ProcBlock:
                         {
                             foreach (CProcBlock procB in subroom.AudioConfigurations[0].ProcBlocks)
                             {
@@ -95,7 +95,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.ETelcoReceive:
+                    case Constants.EDataType.TelcoReceive:
                         {
                             foreach (CTelcoReceive telco in subroom.AudioConfigurations[0].TelcoReceives)
                             {
@@ -110,7 +110,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EVoipReceive:
+                    case Constants.EDataType.VoipReceive:
                         {
                             foreach (CVoipReceive voip in subroom.AudioConfigurations[0].VoipReceives)
                             {
@@ -125,7 +125,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EUsbReceive:
+                    case Constants.EDataType.UsbReceive:
                         {
                             foreach (CUsbReceive usbR in subroom.AudioConfigurations[0].UsbReceives)
                             {
@@ -140,7 +140,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EBeamFormingMicrophone:
+                    case Constants.EDataType.BeamFormingMicrophone:
                         {
                             foreach (CBeamFormingMicrophone beamFM in subroom.AudioConfigurations[0].BeamFormingMicrophones)
                             {
@@ -155,7 +155,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EDanteInput:
+                    case Constants.EDataType.DanteInput:
                         {
                             foreach (CDanteInput beamFM in subroom.AudioConfigurations[0].DanteInput)
                             {
@@ -213,7 +213,7 @@ namespace BrineLor
             {
                 switch (tp)
                 {
-                    case Constants.EDataType.EOutput:
+                    case Constants.EDataType.Output:
                         {
                             foreach (COutput output in subroom.AudioConfigurations[0].Outputs)
                             {
@@ -230,7 +230,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.ESpeakerOutput:
+                    case Constants.EDataType.SpeakerOutput:
                         {
                             foreach (CSpeakerOutput output in subroom.AudioConfigurations[0].SpeakerOutput)
                             {
@@ -245,7 +245,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EFader:
+                    case Constants.EDataType.Fader:
                         {
                             foreach (CFader fader in subroom.AudioConfigurations[0].Faders)
                             {
@@ -260,7 +260,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EProcBlock:
+                    case Constants.EDataType.ProcBlock:
                         {
                             foreach (CProcBlock procB in subroom.AudioConfigurations[0].ProcBlocks)
                             {
@@ -275,7 +275,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.ETelcoTransmit:
+                    case Constants.EDataType.TelcoTransmit:
                         {
                             foreach (CTelcoTransmit telco in subroom.AudioConfigurations[0].TelcoTransmits)
                             {
@@ -290,7 +290,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EVoipTransmit:
+                    case Constants.EDataType.VoipTransmit:
                         {
                             foreach (CVoipTransmit voip in subroom.AudioConfigurations[0].VoipTransmits)
                             {
@@ -305,7 +305,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EUsbTransmit:
+                    case Constants.EDataType.UsbTransmit:
                         {
                             foreach (CUsbTransmit usbT in subroom.AudioConfigurations[0].UsbTransmits)
                             {
@@ -320,7 +320,7 @@ namespace BrineLor
                             }
                             break;
                         }
-                    case Constants.EDataType.EDanteOutput:
+                    case Constants.EDataType.DanteOutput:
                         {
                             foreach (CDanteOutput usbT in subroom.AudioConfigurations[0].DanteOutput)
                             {
@@ -367,9 +367,9 @@ namespace BrineLor
         {
             byte propertyTypeId = 0;
 
-            if (Constants.PropertyTypeMapping.ContainsKey(propertyId))
+            if (BeltaRex.Constants.PropertyTypeMapping.ContainsKey(propertyId))
             {
-                return Constants.PropertyTypeMapping[propertyId];
+                return BeltaRex.Constants.PropertyTypeMapping[propertyId];
             }
             else
             {
@@ -378,13 +378,13 @@ namespace BrineLor
                 string propertyName = propertyId.ToString(new System.Globalization.CultureInfo("en-US"));
                 // The cast to int means ids above int.MaxValue wrap to negative values and match
                 // no enum member.
-                if (Enum.IsDefined(typeof(Constants.EProperties), (int)propertyId))
+                if (Enum.IsDefined(typeof(BeltaRex.Constants.EProperties), (int)propertyId))
                 {
-                    propertyName = ((Constants.EProperties)propertyId).ToString();
+                    propertyName = ((BeltaRex.Constants.EProperties)propertyId).ToString();
                 }
-                else if (Enum.IsDefined(typeof(Constants.EOverriddenProperties), (int)propertyId))
+                else if (Enum.IsDefined(typeof(BeltaRex.Constants.EOverriddenProperties), (int)propertyId))
                 {
-                    propertyName = ((Constants.EOverriddenProperties)propertyId).ToString();
+                    propertyName = ((BeltaRex.Constants.EOverriddenProperties)propertyId).ToString();
                 }
                 ThrowNotImplementedException("GetPropertyTypeIdFromPropertyId",
                     MyFormat("Property {0} not implemented.",

@@ -4,6 +4,13 @@ using RenneMex;
 using static RenneMex.Constants;
 using System;
 using System.Collections.Generic;
+using CTIMP013Microphone = AlmeLia.CTIMP013Microphone;
+using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
+using CTIMP013BeamformingMic = AlmeLia.CTIMP013BeamformingMic;
+using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
+using CTIMP013VirtualReference = AlmeLia.CTIMP013VirtualReference;
+using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
+using CTIMP013SignalGenerator = AlmeLia.CTIMP013SignalGenerator;
 
 namespace BrineLor
 {
@@ -81,7 +88,7 @@ namespace BrineLor
         {
             // This static setup in Constants runs on every construction, before this instance
             // fills its own tables.
-            Constants.InitPropertyTypeMapping();
+            BeltaRex.Constants.InitPropertyTypeMapping();
 
             InitEndpointMapping();
             InitLogicalToObjectMapping();

@@ -66,10 +66,79 @@ namespace BrineLor {
             Dante_Tx = 26,
 
             /// <summary>
+            /// Endpoint types that only the text mapping (InitTextMapping) names, numbered on from
+            /// Dante_Tx.
+            /// </summary>
+            SIMPLJ = 27,
+            CP = 28,
+            GMIC = 29,
+            GSPK = 30,
+            LVLR = 31,
+            PIN = 32,
+            PTOP_MIC = 33,
+            PTOP_SPK = 34,
+            TRI = 35,
+            PA_OUT = 36,
+            FILTER = 37,
+            LINE_OUT = 38,
+            MIC_IN = 39,
+            SCM_CPU = 40,
+            TEL = 41,
+            USB_SINK = 42,
+            USB_SOURCE = 43,
+            TTO = 44,
+            SIMPLESIP = 45,
+            LVLM = 46,
+            RAN = 47,
+            WEB = 48,
+
+            /// <summary>
             /// Box and Stack sit at 100 and 101, apart from the endpoint range 0..26.
             /// </summary>
             Box = 100,
             Stack = 101
+        }
+
+        /// <summary>
+        /// Endpoint kinds counted per device when the hardware and DSP port lists are built; each
+        /// is the EEPT endpoint type of that kind.
+        /// </summary>
+        internal enum EEndpointType : ushort {
+            EEndpointType_Mic = (ushort)EEPT.Microphone,
+            EEndpointType_TelcoReceive = (ushort)EEPT.Telco_Rx,
+            EEndpointType_TelcoTransmit = (ushort)EEPT.Telco_Tx,
+            EEndpointType_VoipReceive = (ushort)EEPT.VoIP_Rx,
+            EEndpointType_VoipTransmit = (ushort)EEPT.VoIP_Tx,
+            EEndpointType_Audio = (ushort)EEPT.Output_Line,
+            EEndpointType_Loudspeaker = (ushort)EEPT.Speaker,
+            EEndpointType_GARDENIAProcessing = (ushort)EEPT.Processing,
+            EEndpointType_Faderator = (ushort)EEPT.Fader,
+            EEndpointType_BeamMic = (ushort)EEPT.Beamforming_Mic,
+            EEndpointType_USBReceive = (ushort)EEPT.USB_Rx,
+            EEndpointType_USBTransmit = (ushort)EEPT.USB_Tx,
+            EEndpointType_VirtualReference = (ushort)EEPT.Virtual_Reference,
+            EEndpointType_GARDENIA_Reference = (ushort)EEPT.GARDENIA_Reference,
+            EEndpointType_PLinkReceive = (ushort)EEPT.PLink_In,
+            EEndpointType_PLinkTransmit = (ushort)EEPT.PLink_Out,
+            EEndpointType_VoipUserAgent = (ushort)EEPT.User_Agent,
+            EEndpointType_SignalGeneration = (ushort)EEPT.Signal_Generator,
+            EEndpointType_PLinkReference = (ushort)EEPT.PLink_Reference,
+            EEndpointType_ServiceRespetition = (ushort)EEPT.SR_Microphone,
+            EEndpointType_ARIP_ARIA_Device_Receive = (ushort)EEPT.Dante_Rx,
+            EEndpointType_ARIP_ARIA_Device_Send = (ushort)EEPT.Dante_Tx
+        }
+
+        /// <summary>
+        /// Endpoint types of the model lists that output references and crosspoints point into.
+        /// </summary>
+        internal enum ModelIndex : ushort {
+            BasicMicrophones = (ushort)EEPT.Microphone,
+            Processing = (ushort)EEPT.Processing,
+            Outputs = (ushort)EEPT.Output_Line,
+            Speakers = (ushort)EEPT.Speaker,
+            BeamFormingMics = (ushort)EEPT.Beamforming_Mic,
+            VirtualReferences = (ushort)EEPT.Virtual_Reference,
+            SignalGenMicrophones = (ushort)EEPT.SR_Microphone
         }
 
         internal enum EFilterTypes : byte {

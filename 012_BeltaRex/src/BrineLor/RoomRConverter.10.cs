@@ -7,6 +7,15 @@ using static BrineLor.EPAT2RoomR;
 using RenneMex;
 using Common;
 using System.Globalization;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
+using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
+using CTIMP013VirtualReference = AlmeLia.CTIMP013VirtualReference;
+using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
+using CTIMP013SignalGenerator = AlmeLia.CTIMP013SignalGenerator;
+using CTIMP013Processing = AlmeLia.CTIMP013Processing;
+using CTIMP014UserAgent = AlmeLia.CTIMP014UserAgent;
+using CTIMP013TelcoRx = AlmeLia.CTIMP013TelcoRx;
 
 namespace BrineLor
 {

@@ -4,6 +4,25 @@ using System.IO;
 using System.Linq;
 using BeltaRex;
 using RenneMex;
+using CTIMP013Microphone = AlmeLia.CTIMP013Microphone;
+using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
+using CTIMP013BeamformingMic = AlmeLia.CTIMP013BeamformingMic;
+using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
+using CTIMP013VirtualReference = AlmeLia.CTIMP013VirtualReference;
+using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
+using CTIMP013SignalGenerator = AlmeLia.CTIMP013SignalGenerator;
+using CTIMP013Processing = AlmeLia.CTIMP013Processing;
+using CTIMP013Fader = AlmeLia.CTIMP013Fader;
+using CTIMP014UserAgent = AlmeLia.CTIMP014UserAgent;
+using CTIMP013TelcoRx = AlmeLia.CTIMP013TelcoRx;
+using CTIMP014VoIPTx = AlmeLia.CTIMP014VoIPTx;
+using CTIMP013TelcoTx = AlmeLia.CTIMP013TelcoTx;
+using CTIMP013USBRx = AlmeLia.CTIMP013USBRx;
+using CTIMP013USBTx = AlmeLia.CTIMP013USBTx;
+using CTIMP013GARDENIAReference = AlmeLia.CTIMP013GARDENIAReference;
+using CTIMP013PLinkIn = AlmeLia.CTIMP013PLinkIn;
+using CTIMP013PLinkOut = AlmeLia.CTIMP013PLinkOut;
+using CTIMP013PLinkReference = AlmeLia.CTIMP013PLinkReference;
 
 namespace BrineLor
 {
@@ -479,7 +498,7 @@ namespace BrineLor
                 {
                     // A device type/endpoint pair missing from the mapping counts as zero, so that
                     // loop writes nothing for this device.
-                    UInt32 list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_Mic);
+                    UInt32 list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_Mic);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
@@ -488,150 +507,150 @@ namespace BrineLor
                         // Every endpoint type of the same device reuses the same numbers.
                         // Endpoints are told apart only by the type in the tuple.
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_Mic, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_Mic, endpointID));
                         (new CTIMP013Microphone() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_TelcoReceive);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_TelcoReceive);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_TelcoReceive, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_TelcoReceive, endpointID));
                         (new CTIMP013TelcoRx() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_TelcoTransmit);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_TelcoTransmit);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_TelcoTransmit, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_TelcoTransmit, endpointID));
                         (new CTIMP013TelcoTx() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_VoipReceive);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_VoipReceive);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_VoipReceive, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_VoipReceive, endpointID));
                         (new CTIMP014VoIPRx() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_VoipTransmit);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_VoipTransmit);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_VoipTransmit, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_VoipTransmit, endpointID));
                         (new CTIMP014VoIPTx() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_Audio);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_Audio);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_Audio, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_Audio, endpointID));
                         (new CTIMP013OutputLine() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_Loudspeaker);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_Loudspeaker);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_Loudspeaker, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_Loudspeaker, endpointID));
                         (new CTIMP017Speaker() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_GARDENIAProcessing);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_GARDENIAProcessing);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_GARDENIAProcessing, endpointID));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_GARDENIAProcessing, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_GARDENIAProcessing, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_GARDENIAProcessing, endpointID));
                         (new CTIMP013Processing() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_Faderator);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_Faderator);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_Faderator, endpointID));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_Faderator, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_Faderator, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_Faderator, endpointID));
                         (new CTIMP013Fader() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_BeamMic);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_BeamMic);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_BeamMic, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_BeamMic, endpointID));
                         (new CTIMP013BeamformingMic() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_USBReceive);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_USBReceive);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_USBReceive, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_USBReceive, endpointID));
                         (new CTIMP013USBRx() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_USBTransmit);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_USBTransmit);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_USBTransmit, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_USBTransmit, endpointID));
                         (new CTIMP013USBTx() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_VirtualReference);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_VirtualReference);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_VirtualReference, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_VirtualReference, endpointID));
                         (new CTIMP013VirtualReference() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_GARDENIA_Reference);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_GARDENIA_Reference);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_GARDENIA_Reference, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_GARDENIA_Reference, endpointID));
                         (new CTIMP013GARDENIAReference() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_PLinkReceive);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_PLinkReceive);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_PLinkReceive, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_PLinkReceive, endpointID));
                         (new CTIMP013PLinkIn() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_PLinkTransmit);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_PLinkTransmit);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_PLinkTransmit, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_PLinkTransmit, endpointID));
                         (new CTIMP013PLinkOut() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
                     // User agents and signal generators are written to the endpoint file but added
                     // to neither port list, so they never appear in the routing matrix.
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_VoipUserAgent);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_VoipUserAgent);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
@@ -639,7 +658,7 @@ namespace BrineLor
                         (new CTIMP014UserAgent() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_SignalGeneration);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_SignalGeneration);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
@@ -647,41 +666,41 @@ namespace BrineLor
                         (new CTIMP013SignalGenerator() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_PLinkReference);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_PLinkReference);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_PLinkReference, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_PLinkReference, endpointID));
                         (new CTIMP013PLinkReference() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_ServiceRespetition);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_ServiceRespetition);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_ServiceRespetition, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_ServiceRespetition, endpointID));
                         (new CTIMP018SRMicrophone() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Receive);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Receive);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Receive, endpointID));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Receive, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Receive, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Receive, endpointID));
                         (new CTIMP013DanteRx() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }
-                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)E2RCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Send);
+                    list_size = GetEndpointCount(dev.DeviceType, (UInt16)EPPT2RoomRCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Send);
                     for (UInt32 i = 0; i < list_size; i++)
                     {
                         outString = String.Empty;
                         endpointID = MyConvert.ToUInt16(E2RCommon.MyFormat("{0}{1,2:D2}", dev.DID, (i + 1)));
-                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Send, endpointID));
-                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)E2RCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Send, endpointID));
+                        HardwarePorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Send, endpointID));
+                        DSPPorts.Add(new Tuple<UInt16, UInt16>((ushort)EPPT2RoomRCommon.EEndpointType.EEndpointType_ARIP_ARIA_Device_Send, endpointID));
                         (new CTIMP013DanteTx() { ID = endpointID }).GetEPAConfigString(ref outString);
                         WriteToFile(fileStream, outString, false);
                     }

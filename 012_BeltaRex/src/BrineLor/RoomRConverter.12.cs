@@ -9,6 +9,21 @@ using RenneMex;
 using Tag = System.UInt32;
 using static Common.Utahsystem;
 using System.Xml.XPath;
+using CTIMP013Microphone = AlmeLia.CTIMP013Microphone;
+using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
+using CTIMP013BeamformingMic = AlmeLia.CTIMP013BeamformingMic;
+using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
+using CTIMP013VirtualReference = AlmeLia.CTIMP013VirtualReference;
+using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
+using CTIMP013SignalGenerator = AlmeLia.CTIMP013SignalGenerator;
+using CTIMP013Processing = AlmeLia.CTIMP013Processing;
+using CTIMP013Fader = AlmeLia.CTIMP013Fader;
+using CTIMP014UserAgent = AlmeLia.CTIMP014UserAgent;
+using CTIMP013TelcoRx = AlmeLia.CTIMP013TelcoRx;
+using CTIMP014VoIPTx = AlmeLia.CTIMP014VoIPTx;
+using CTIMP013TelcoTx = AlmeLia.CTIMP013TelcoTx;
+using CTIMP013USBRx = AlmeLia.CTIMP013USBRx;
+using CTIMP013USBTx = AlmeLia.CTIMP013USBTx;
 
 namespace BrineLor
 {

@@ -8,6 +8,22 @@ using BeltaRex;
 using RenneMex;
 
 using static BrineLor.EPAT2RoomR;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CTIMP013Microphone = AlmeLia.CTIMP013Microphone;
+using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
+using CTIMP013BeamformingMic = AlmeLia.CTIMP013BeamformingMic;
+using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
+using CTIMP013VirtualReference = AlmeLia.CTIMP013VirtualReference;
+using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
+using CTIMP013Processing = AlmeLia.CTIMP013Processing;
+using CTIMP013Fader = AlmeLia.CTIMP013Fader;
+using CTIMP014UserAgent = AlmeLia.CTIMP014UserAgent;
+using CTIMP013TelcoRx = AlmeLia.CTIMP013TelcoRx;
+using CTIMP014VoIPTx = AlmeLia.CTIMP014VoIPTx;
+using CTIMP013TelcoTx = AlmeLia.CTIMP013TelcoTx;
+using CTIMP013USBRx = AlmeLia.CTIMP013USBRx;
+using CTIMP013USBTx = AlmeLia.CTIMP013USBTx;
+using CTIMP013GARDENIAReference = AlmeLia.CTIMP013GARDENIAReference;
 
 namespace BrineLor
 {
@@ -420,7 +436,7 @@ namespace BrineLor
 
             switch ((ScheduledEventType)evt.EventType)
             {
-                case ScheduledEventType.kOneScheduledTime:
+                case ScheduledEventType.OneTime:
                     // DayOfWeek is cast to an int, so Sunday is 0 through Saturday 6.
                     strOut = E2RCommon.MyFormat("{0},{1},{2},{3},{4},{5},{6},{7}",
                                                 dStartTime.Minute,
@@ -433,7 +449,7 @@ namespace BrineLor
                                                 evt.Name);
                     break;
 
-                case ScheduledEventType.kDailyScheduleEvent:
+                case ScheduledEventType.Daily:
                     // An empty end date means the event repeats without limit, so day, month and
                     // year become asterisks. With an end date, those fields are limited to the
                     // range between the start and end dates.
@@ -467,7 +483,7 @@ namespace BrineLor
                     }
                     break;
 
-                case ScheduledEventType.kWeeklyScheduleEvent:
+                case ScheduledEventType.Weekly:
                     dayOfWeek = GetDaysOfWeek(evt.WeekdayRecurrence);
                     if (evt.EndDate == String.Empty)
                     {
@@ -499,7 +515,7 @@ namespace BrineLor
                     }
                     break;
 
-                case ScheduledEventType.kMonthlyScheduleEvent:
+                case ScheduledEventType.Monthly:
                     dayOfWeek = GetDaysOfWeek(evt.WeekdayRecurrence);
                     day = GetDaysRange(evt.MonthlyRecurrenceType, dStartTime.Day);
                     
@@ -549,7 +565,6 @@ namespace BrineLor
                         }
                     }
                     break;
-                case ScheduledEventType.kOneShotStartup:
                 default:
                     rc = false;
                     error = EErrorCodes.ConversionFailed;

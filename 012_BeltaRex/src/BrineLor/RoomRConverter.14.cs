@@ -101,7 +101,7 @@ namespace BrineLor
             {
                 switch (objType)
                 {
-                    case RmrProtocol.Constants.EDataType.BASICMICROPHONE:
+                    case RmrProtocol.Constants.EDataType.BasicMicrophone:
                         foreach (RmrProtocol.CBasicMicrophone obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).BasicMicrophones)
                         {
                             if (obj.ModelID == modelId)
@@ -115,7 +115,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case RmrProtocol.Constants.EDataType.MICROPHONE:
+                    case RmrProtocol.Constants.EDataType.Microphone:
                         foreach (RmrProtocol.CMicrophone obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).Microphones)
                         {
                             if (obj.ModelID == modelId)
@@ -127,7 +127,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case RmrProtocol.Constants.EDataType.STANDARDMICROPHONE:
+                    case RmrProtocol.Constants.EDataType.StandardMicrophone:
                         foreach (RmrProtocol.CStandardMicrophone obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).StandardMicrophone)
                         {
                             if (obj.ModelID == modelId)
@@ -139,7 +139,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case RmrProtocol.Constants.EDataType.BEAMFORMINGMICROPHONE:
+                    case RmrProtocol.Constants.EDataType.BeamFormingMicrophone:
                         foreach (RmrProtocol.CBeamFormingMicrophone obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).BeamFormingMicrophones)
                         {
                             if (obj.ModelID == modelId)
@@ -151,7 +151,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case RmrProtocol.Constants.EDataType.OUTPUTGR:
+                    case RmrProtocol.Constants.EDataType.OutputGR:
                         foreach (RmrProtocol.COutputGR obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).OutputGRs)
                         {
                             if (obj.ModelID == modelId)
@@ -163,7 +163,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case RmrProtocol.Constants.EDataType.OUTPUT:
+                    case RmrProtocol.Constants.EDataType.Output:
                         foreach(RmrProtocol.COutput obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).Outputs)
                         {
                             if (obj.ModelID == modelId)
@@ -175,7 +175,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case RmrProtocol.Constants.EDataType.SPEAKER:
+                    case RmrProtocol.Constants.EDataType.SpeakerOutput:
                         foreach(RmrProtocol.CSpeakerOutput obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).SpeakerOutput)
                         {
                             if (obj.ModelID == modelId)
@@ -187,7 +187,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case RmrProtocol.Constants.EDataType.PROCBLOCK:
+                    case RmrProtocol.Constants.EDataType.ProcBlock:
                         foreach(RmrProtocol.CProcBlock obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).ProcBlocks)
                         {
                             if (obj.ModelID == modelId)
@@ -199,7 +199,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case RmrProtocol.Constants.EDataType.FADER:
+                    case RmrProtocol.Constants.EDataType.Fader:
                         foreach(RmrProtocol.CFader obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).Faders)
                         {
                             if (obj.ModelID == modelId)
@@ -211,7 +211,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case RmrProtocol.Constants.EDataType.DANTEIN:
+                    case RmrProtocol.Constants.EDataType.DanteInput:
                     // The input and receive data types share one lookup over the Dante inputs.
                     case RmrProtocol.Constants.EDataType.DANTERX:
                         foreach (RmrProtocol.CDanteInput obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).DanteInput)
@@ -225,7 +225,7 @@ namespace BrineLor
                             }
                         }
                         break;
-                    case RmrProtocol.Constants.EDataType.DANTEOUT:
+                    case RmrProtocol.Constants.EDataType.DanteOutput:
                     // The output and transmit data types share one lookup over the Dante outputs.
                     case RmrProtocol.Constants.EDataType.DANTETX:
                         foreach (RmrProtocol.CDanteOutput obj in ((RmrProtocol.CConfig)sr.AudioConfigurations[0]).DanteOutput)
@@ -481,13 +481,13 @@ namespace BrineLor
                 case Common.Utahsystem.MonthlyRecurrenceType.Third:
                     days = "16-22";
                     break;
-                case Common.Utahsystem.MonthlyRecurrenceType.Forth:
+                case Common.Utahsystem.MonthlyRecurrenceType.Fourth:
                     days = "23-29";
                     break;
                 case Common.Utahsystem.MonthlyRecurrenceType.Last:
                     days = "23-31";
                     break;
-                case Common.Utahsystem.MonthlyRecurrenceType.Day:
+                case Common.Utahsystem.MonthlyRecurrenceType.Specific:
                     days = day.ToString(new CultureInfo("en-US"));
                     break;
             }

@@ -8,6 +8,7 @@ using Common;
 using BeltaRex;
 using RenneMex;
 using Slf;
+using CStackDev = AlmeLia.CStackDev;
 
 namespace BrineLor
 {

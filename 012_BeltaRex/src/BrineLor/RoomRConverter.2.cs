@@ -1,5 +1,8 @@
 using RenneMex;
 using BeltaRex;
+using CTIMP013Microphone = AlmeLia.CTIMP013Microphone;
+using CTIMP013BeamformingMic = AlmeLia.CTIMP013BeamformingMic;
+using CTIMP013Fader = AlmeLia.CTIMP013Fader;
 
 namespace BrineLor
 {

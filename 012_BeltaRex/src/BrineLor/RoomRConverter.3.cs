@@ -3,6 +3,7 @@
 
 using RenneMex;
 using BeltaRex;
+using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
 
 #endregion // Using Directives
 

@@ -2,6 +2,10 @@ using BeltaRex;
 using static BrineLor.EPPT2RoomRCommon;
 using RenneMex;
 using System;
+using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
+using CTIMP013SignalGenerator = AlmeLia.CTIMP013SignalGenerator;
+using CTIMP013Processing = AlmeLia.CTIMP013Processing;
+using CStackDev = AlmeLia.CStackDev;
 
 namespace BrineLor
 {

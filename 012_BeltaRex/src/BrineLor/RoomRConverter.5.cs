@@ -2,6 +2,13 @@ using System;
 using BeltaRex;
 using RenneMex;
 using System.Globalization;
+using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
+using CTIMP013VirtualReference = AlmeLia.CTIMP013VirtualReference;
+using CTIMP014UserAgent = AlmeLia.CTIMP014UserAgent;
+using CTIMP013TelcoRx = AlmeLia.CTIMP013TelcoRx;
+using CTIMP013TelcoTx = AlmeLia.CTIMP013TelcoTx;
+using CTIMP013USBRx = AlmeLia.CTIMP013USBRx;
+using CTIMP013USBTx = AlmeLia.CTIMP013USBTx;
 
 namespace BrineLor
 {

@@ -3,6 +3,21 @@ using Slf;
 using RenneMex;
 using static BrineLor.EPAT2RoomR;
 using BeltaRex;
+using CFILTERCmd = AlmeLia.CFILTERCmd;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CBOXCmd = AlmeLia.CBOXCmd;
+using CEPCmd = AlmeLia.CEPCmd;
+using CSTACKCmd = AlmeLia.CSTACKCmd;
+using CTIMP014VoIPTx = AlmeLia.CTIMP014VoIPTx;
+using CFACTORYDEFAULTCmd = AlmeLia.CFACTORYDEFAULTCmd;
+using CRESETCmd = AlmeLia.CRESETCmd;
+using CRAMPCmd = AlmeLia.CRAMPCmd;
+using CEPRCmd = AlmeLia.CEPRCmd;
+using CCLRMATRIXCmd = AlmeLia.CCLRMATRIXCmd;
+using CMTXCmd = GardeLor.CMTXCmd;
+using CMCCFCmd = GardeLor.CMCCFCmd;
+using CEPCFCmd = GardeLor.CEPCFCmd;
+using CMTCFCmd = GardeLor.CMTCFCmd;
 
 
 namespace BrineLor
@@ -46,77 +61,77 @@ namespace BrineLor
             RenneMex.Constants.EPayloadType payloadType = (RenneMex.Constants.EPayloadType)packet.Payload.Header.PayloadType;
             switch (payloadType)
             {
-                case RenneMex.Constants.EPayloadType.ELMT_CLEAR_FILTER_BANK:
+                case RenneMex.Constants.EPayloadType.ClearFilter:
                     {
                         CClearFilter obj = new CClearFilter();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.ELMT_CLEAR_MATRIX:
+                case RenneMex.Constants.EPayloadType.ClearMatrix:
                     {
                         CClearMatrix obj = new CClearMatrix();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.ELMT_CROSSOVER_FILTER_CMD:
+                case RenneMex.Constants.EPayloadType.CrossoverFilterCmd:
                     {
                         CCrossoverFilterCmd obj = new CCrossoverFilterCmd();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.MSG_GET_VALUE_CMD:
+                case RenneMex.Constants.EPayloadType.GetValue:
                     {
                         CGetValue obj = new CGetValue();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, packet, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.ELMT_HORN_FILTER_CMD:
+                case RenneMex.Constants.EPayloadType.HornFilterCmd:
                     {
                         CHornFilterCmd obj = new CHornFilterCmd();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.MSG_MACRO_DELAY:
+                case RenneMex.Constants.EPayloadType.MacroDelay:
                     {
                         CMacroDelay obj = new CMacroDelay();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.ELMT_MATRIX_CMD:
+                case RenneMex.Constants.EPayloadType.MatrixCmd:
                     {
                         CMatrixCmd obj = new CMatrixCmd();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.ELMT_NOTCH_FILTER_CMD:
+                case RenneMex.Constants.EPayloadType.NotchFilterCmd:
                     {
                         CNotchFilterCmd obj = new CNotchFilterCmd();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.ELMT_PASS_FILTER_CMD:
+                case RenneMex.Constants.EPayloadType.PassFilterCmd:
                     {
                         CPassFilterCmd obj = new CPassFilterCmd();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.ELMT_PEQ_FILTER_CMD:
+                case RenneMex.Constants.EPayloadType.PeqFilterCmd:
                     {
                         CPeqFilterCmd obj = new CPeqFilterCmd();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.MSG_RAMP_CMD:
+                case RenneMex.Constants.EPayloadType.Ramp:
                     {
                         CRamp obj = new CRamp();
                         obj.SetPacketData(packet);
@@ -125,56 +140,56 @@ namespace BrineLor
                         retval = GetMacroString(vtable, obj, packet, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.MSG_RUN_CMD:
+                case RenneMex.Constants.EPayloadType.RunCommand:
                     {
                         CRunCommand obj = new CRunCommand();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(vtable, obj, packet, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.MSG_SET_RELATIVE_VALUE_CMD:
+                case RenneMex.Constants.EPayloadType.SetRelativeValue:
                     {
                         CSetRelativeValue obj = new CSetRelativeValue();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, packet, ref macrostring, ref error, stripPrefix);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.MSG_SET_VALUE_CMD:
+                case RenneMex.Constants.EPayloadType.SetValue:
                     {
                         CSetValue obj = new CSetValue();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, packet, ref macrostring, ref error, stripPrefix);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.ELMT_SHELVING_FILTER_CMD:
+                case RenneMex.Constants.EPayloadType.ShelvingFilterCmd:
                     {
                         CShelvingFilterCmd obj = new CShelvingFilterCmd();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.MSG_SYSTEM_DEFAULT:
+                case RenneMex.Constants.EPayloadType.SystemDefault:
                     {
                         CSystemDefault obj = new CSystemDefault();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.MSG_SYSTEM_RESET:
+                case RenneMex.Constants.EPayloadType.SystemReset:
                     {
                         CSystemReset obj = new CSystemReset();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.ELMT_SYSTEM_SHUTDOWN:
+                case RenneMex.Constants.EPayloadType.SystemShutdown:
                     {
                         CSystemShutdown obj = new CSystemShutdown();
                         obj.SetPacketData(packet);
                         retval = GetMacroString(obj, ref macrostring, ref error);
                     }
                     break;
-                case RenneMex.Constants.EPayloadType.MSG_VERSION_CMD:
+                case RenneMex.Constants.EPayloadType.VersionCmd:
                     {
                         CVersionCmd obj = new CVersionCmd();
                         obj.SetPacketData(packet);

@@ -8,6 +8,9 @@ using Common;
 using static BrineLor.EPAT2RoomR;
 using BeltaRex;
 using System.Linq;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CBOXCmd = AlmeLia.CBOXCmd;
+using CSHUTDOWNCmd = AlmeLia.CSHUTDOWNCmd;
 
 namespace BrineLor
 {

@@ -5,6 +5,16 @@ using RenneMex;
 using BeltaRex;
 using BrineLor;
 using Slf;
+using Constants = RenneMex.Constants;
+using CTIMP013Microphone = AlmeLia.CTIMP013Microphone;
+using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
+using CEPCmd = AlmeLia.CEPCmd;
+using CTIMP013BeamformingMic = AlmeLia.CTIMP013BeamformingMic;
+using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
+using CTIMP013VirtualReference = AlmeLia.CTIMP013VirtualReference;
+using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
+using CSTACKCmd = AlmeLia.CSTACKCmd;
+using CMTXCmd = GardeLor.CMTXCmd;
 
 namespace BrineLor
 {

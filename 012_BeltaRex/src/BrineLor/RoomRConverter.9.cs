@@ -350,7 +350,7 @@ namespace BrineLor
                     // type, ID). A pair seen before keeps its first index, so the counter only
                     // moves on new pairs.
                     Tuple<U16, U32> linkData = new Tuple<U16, U32>(
-                        (U16)RenneMex.Constants.EDataType.DanteTransmit, dTx.ID);
+                        (U16)BeltaRex.Constants.EDataType.TIMP013DanteTx, dTx.ID);
                     if (!_GLinkAssignmentMapping.ContainsKey(linkData))
                         _GLinkAssignmentMapping.Add(linkData, _GLinkIndex++);
                     List<Object> eOutputs = new List<Object>();
@@ -414,7 +414,7 @@ namespace BrineLor
                             // device 2 gives local pin 2.
                             decimal systemNumber =
                             E2RCommon.GetSystemNumbering((U32)pin.DID,
-                                (decimal)RenneMex.Constants.EDataType.TIMP013GPIOPIN,
+                                (decimal)BeltaRex.Constants.EDataType.TIMP013GPIOPIN,
                                 pin.ID - ((pin.IDofDevice - 1) * 4));
                             sDivGPIOTable divMap = new sDivGPIOTable(roomNumber,
                                 divider.ID, MyConvert.ToUInt32(systemNumber));
@@ -477,8 +477,8 @@ namespace BrineLor
                 {
                     switch ((EventType)eventAct.EventType)
                     {
-                        case EventType.LogicInput:
-                        case EventType.LogicInputMomentary:
+                        case EventType.GPIOHigh:
+                        case EventType.GPIOLow:
                             if (_GpioLogicInput.ContainsKey(eventAct.EventID))
                                 gpioLogicInp.Add(eventAct);
                             if (_GpioOpenCollectorOutput.ContainsKey(eventAct.EventID))
@@ -488,10 +488,6 @@ namespace BrineLor
                             break;
                         case EventType.Timer:
                             timerActions.Add(eventAct);
-                            break;
-                        case EventType.Button:
-                            break;
-                        case EventType.ChasFan:
                             break;
                     }
                 }
@@ -536,7 +532,7 @@ namespace BrineLor
                     eFaders.Add(eFader);
 
                     Tuple<U16, U32> linkData = new Tuple<U16, U32>(
-                        (U16)RenneMex.Constants.EDataType.TIMP013Fader, eFader.ID);
+                        (U16)BeltaRex.Constants.EDataType.TIMP013Fader, eFader.ID);
                     if (!_GLinkAssignmentMapping.ContainsKey(linkData))
                         _GLinkAssignmentMapping.Add(linkData, _GLinkIndex++);
 
@@ -797,24 +793,24 @@ namespace BrineLor
                 BeltaRex.CTIMP013GPIO GPIO = new BeltaRex.CTIMP013GPIO();
                 decimal systemNumber =
                     E2RCommon.GetSystemNumbering((U32)pin.DID,
-                    (decimal)RenneMex.Constants.EDataType.TIMP013GPIOPIN,
+                    (decimal)BeltaRex.Constants.EDataType.TIMP013GPIOPIN,
                     pin.ID - ((pin.IDofDevice - 1) * 4));
 
                 switch ((GPIOPinType)pin.GPIOPinType)
                 {
-                    case GPIOPinType.LogicInput:
+                    case GPIOPinType.Logic_Input:
                         _GpioLogicInput.Add(pin.ID, pin);
                         GPIO.ID = MyConvert.ToUInt32(systemNumber);
                         GPIO.TIMP013GPIOPIN.PIN_MODE = 1;
                         GPIO.TIMP013GPIOPIN.PIN_STATE = 0;
                         break;
-                    case GPIOPinType.LogicOpenCollectorOutput:
+                    case GPIOPinType.Open_Collector_Output:
                         _GpioOpenCollectorOutput.Add(pin.ID, pin);
                         GPIO.ID = MyConvert.ToUInt32(systemNumber);
                         GPIO.TIMP013GPIOPIN.PIN_MODE = 3;
                         GPIO.TIMP013GPIOPIN.PIN_STATE = 0;
                         break;
-                    case GPIOPinType.LogicPoweredOutput:
+                    case GPIOPinType.Powered_Logic_Output:
                         _GpioPoweredLogicOutput.Add(pin.ID, pin);
                         GPIO.ID = MyConvert.ToUInt32(systemNumber);
                         GPIO.TIMP013GPIOPIN.PIN_MODE = 2;
