@@ -1489,9 +1489,12 @@ namespace QuaneTia
         /// any other box type returns an empty CLocationID. `epn` is 1-based in every typed branch,
         /// so it is decremented before indexing.
         /// </summary>
-        internal static RenneMex.CLocationID GetRoomrLocationIdFromEPA(decimal bxn, decimal ept, decimal epn,
-            decimal bn, byte boxType, bool isInput, bool isFilter, decimal pn)
+        internal static RenneMex.CLocationID GetRoomrLocationIdFromEPA(decimal did, decimal inputEndpointType, decimal inputEndpointNumber,
+            decimal inputBlockNumber, byte boxType, bool inputOutputChannel, bool isFilter, decimal filterNumber)
         {
+            // The callers name the arguments; the body reads them by the protocol's short names.
+            decimal bxn = did, ept = inputEndpointType, epn = inputEndpointNumber, bn = inputBlockNumber, pn = filterNumber;
+            bool isInput = inputOutputChannel;
             RenneMex.CLocationID lid = new RenneMex.CLocationID();
             int index = 0;
             if (boxType == 141)
