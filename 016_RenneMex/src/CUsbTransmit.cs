@@ -1542,14 +1542,14 @@ namespace RenneMex
             bool returnValue = true;
 
             //Make sure we can allocate payload
-            C1Packet.InitPayload(out payload, (uint)C1Packet.EPayloadTypesV7.PayloadUsbTransmit, 7);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.UsbTransmit, 7);
             try
             {
                 //Create payloads of internal strings, arrays, and contained objects.
                 C1Packet.SPayload _ChannelName = C1Packet.CreateStringPayload(_UsbTransmit.ChannelName);
                 C1Packet.SPayload _ChannelSecondaryName = C1Packet.CreateStringPayload(_UsbTransmit.ChannelSecondaryName);
                 C1Packet.SPayload _FutureData;
-                C1Packet.InitPayload(out _FutureData);
+                C1Packet.InitPayload(out _FutureData, (ushort)Constants.EDataType.BinaryBlob, 1);
                 // The raw FutureData bytes become the body of a nested payload, and its header
                 // length is calculated from them on the next line.
                 _FutureData.Payload = this._UsbTransmit.FutureData;
@@ -1625,7 +1625,7 @@ namespace RenneMex
             bool returnValue = true;
 
             //Make sure we are getting the correct object payload
-            if (payload.Header.PayloadType == (uint)C1Packet.EPayloadTypesV7.PayloadUsbTransmit)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.UsbTransmit)
             {
                 //Handle property changes
                 try
@@ -1746,7 +1746,7 @@ namespace RenneMex
                 // update the path until this method runs again.
                 objNode.ObjectID = this.ID;
                 // The node carries this class's payload type alongside the ID.
-                objNode.Type = (uint)C1Packet.EPayloadTypesV7.PayloadUsbTransmit;
+                objNode.Type = (ushort)Constants.EDataType.UsbTransmit;
                 // Parent nodes are copied in order and this object's node goes last. Example: a
                 // parent path of 2 nodes gives 3 nodes and Count 3.
                 CIDNode[] tmpNodes = new CIDNode[nodes.Length + 1];
