@@ -1,6 +1,6 @@
 using System.Windows;
 
-using Utahsystem;
+using static Common.Utahsystem;
 using Common;
 using Slf;
 using Common.Interfaces;

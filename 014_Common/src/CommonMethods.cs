@@ -1,5 +1,5 @@
 using System;
-using Utahsystem;
+using static Common.Utahsystem;
 using System.Collections.Generic;
 using System.IO;
 using Common.Dialogs;

@@ -135,7 +135,7 @@ namespace Common
         /// throws, each property keeps an empty string rather than null, and the registry key and
         /// XML path are built with those empty parts.
         /// </summary>
-        private static class ApplicationAttributes
+        internal static class ApplicationAttributes
         {
             private static readonly Assembly _Assembly;
             private static readonly AssemblyTitleAttribute _Title;

@@ -1,7 +1,7 @@
 using System;
 using Common.Interfaces;
 using RenneMex;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 
 namespace Common
 {

@@ -1,7 +1,7 @@
 using System.Linq;
 using RenneMex;
 using DeviceInfo = Common.Devices.DeviceInfo;
-using Utahsystem;
+using static Common.Utahsystem;
 using DeviceCardInfo = RenneMex.ExpansionProperties.DeviceCardInfo;
 
 namespace Common.Devices
