@@ -98,6 +98,7 @@ namespace CalsaFen.Tests
             {
                 junk.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                 junk.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), 3605));
+                junk.Client.ReceiveTimeout = 15000;
                 locator.DeviceArrival += (type, id, data, ticks) => arrived |= id.IPAddress.Equals(junkAddress);
                 locator.StartLocating(Common.Enumerations.EActiveProduct.None);
 

@@ -1,4 +1,4 @@
-using Common.FileMRU;
+using static Common.FileMRU;
 using Selection.ViewModel;
 using System;
 using System.Windows.Controls;

@@ -27,10 +27,13 @@ namespace Selection.ViewModel
 
         #region Properties
 
+        /// <summary>
+        /// Set by the dialog's text box binding as the user types.
+        /// </summary>
         public string IPAddress
         {
             get;
-            private set;
+            set;
         }
 
         public bool OkClicked

@@ -10,7 +10,7 @@ using System.Windows.Controls;
 using Selection.Helpers;
 using System.Windows;
 using CalsaFen;
-using VTable = RenneMex.VTable;
+using ViewModelSupport;
 
 
 // This namespace is responsible for keeping track of the discovered
@@ -62,7 +62,7 @@ namespace Selection.ViewModel
                 DeviceFamily family = null;
 
                 // Get family
-                if (Helpers.Helpers.LocatorDeviceTypeToDeviceFamily(deviceInfo.DeviceFamily) == EActiveProduct.Generic)
+                if (Helpers.Helpers.LocatorDeviceTypeToDeviceFamily((C1LocatorCommon.EDeviceType)deviceInfo.DeviceFamily) == EActiveProduct.Generic)
                 {
                     // A VirtualDID of "0", null or empty is treated as no virtual ID, so all such
                     // Generic devices share one family keyed by the empty string.

@@ -5,6 +5,7 @@ using System.Windows;
 using Selection.Helpers;
 using Common.Enumerations;
 using System.Windows.Controls;
+using ViewModelSupport;
 
 namespace Selection.ViewModel
 {
