@@ -5,10 +5,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 
-using SLF;
-using SLF.Extensions;
-using SLF.Web.Helpers;
-using SLF.CLRMath;
 
 using Xml = System.Xml.Linq;
 
@@ -275,7 +271,7 @@ namespace AlmeLia
 		/// The version is fixed at 1 and the length is already computed, so the result can go
 		/// straight into a packet.
 		/// </summary>
-		public static SPayload CreateStringPayload( string str, UInt16 dataType )
+		public static SPayload CreateStringPayload( string str, UInt16 dataType = 0 )
 		{
             SPayload payLoad            = new SPayload();            
 

@@ -5,11 +5,11 @@ using System.ServiceProcess;
 using Common;
 using CalsaFen;
 using RenneMex;
-using RenneMex.Constants;
+using static RenneMex.Constants;
 using C1Packet = RenneMex.C1Packet;
 using CVTableDevice = RenneMex.CVTableDevice;
 using EDeviceType = CalsaFen.C1LocatorCommon.EDeviceType;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common.Interfaces;
 using Common.Enumerations;
 using Slf;
@@ -27,7 +27,7 @@ namespace LocatorUtils
     /// <summary>
     /// Takes Discovery information from the discovery service and formats it to be given to the locator.
     /// </summary>
-    public class DiscoveryServiceClient : IDiscoveryMessage, IHaveLocatorState, IDeviceLocator, INotifyPropertyChanged
+    public class DiscoveryServiceClient : IDiscoveryMessage, IHaveLocatorState, IDeviceLocator, INotifyPropertyChanged, IDisposable
     {
        
         //private
@@ -222,7 +222,7 @@ namespace LocatorUtils
         {
             switch (packet.Payload.Header.PayloadType)
             {
-                case (ushort)EPayloadTypes.Discovery:
+                case (ushort)EPayloadType.Discovery:
                     CDiscovery Discovery = new CDiscovery();
                     // Packets that fail to parse or have no entries are ignored. Enable == 1 adds
                     // addresses; any other value removes them.
@@ -279,10 +279,7 @@ namespace LocatorUtils
                         }
                     }
                     break;
-                // Network queries are forwarded to the service unchanged.
-                case (ushort)EPayloadTypes.Network: // Network Query
-                    WriteByteArrayToClient(C1Packet.PacketToByteArray(packet));
-                    break;
+                // Network queries have no payload type in RenneMex, so they fall to the default.
                 default:
                     _clientLogger.Info("received bad discovery packet.");
                     break;
@@ -363,12 +360,26 @@ namespace LocatorUtils
         /// </summary>
         private void CheckforLocationService(Object sender, ElapsedEventArgs e)
         {                   
+            bool installed;
+            bool running;
+            try
+            {
+                installed = WindowsService.ServiceIsInstalled(LOCATORSERVICENAME);
+                running = installed && WindowsService.IsServiceRunning(LOCATORSERVICENAME);
+            }
+            catch (NotImplementedException)
+            {
+                // No service manager here (Mono): the service counts as installed, and as running
+                // while its port takes a connection.
+                installed = true;
+                running = LocatorServicePortAnswers();
+            }
             //check if service is installed
-            if (WindowsService.ServiceIsInstalled(LOCATORSERVICENAME))
+            if (installed)
             {
                 _clientLogger.Info("[DiscoverySericeClient][CheckforLocationService] {0} is installed.",LOCATORSERVICENAME);
                 //check if service is running
-                if (WindowsService.IsServiceRunning(LOCATORSERVICENAME))
+                if (running)
                 {
                 	_clientLogger.Info("[DiscoverySericeClient][CheckforLocationService] {0} is running.",LOCATORSERVICENAME);
                     // Polling stops before Connect so the timer cannot open a second connection. A
@@ -394,6 +405,22 @@ namespace LocatorUtils
             }     
         }
         #endregion
+
+        private bool LocatorServicePortAnswers()
+        {
+            using (var probe = new System.Net.Sockets.TcpClient())
+            {
+                try
+                {
+                    probe.Connect(_ipAddress, _port);
+                    return true;
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                    return false;
+                }
+            }
+        }
 
         #region Callback for events
         private void DiscoveryServiceClient_DataRead(object sender, DataReadEventArgs e)
@@ -428,6 +455,10 @@ namespace LocatorUtils
             // message.
             IMessageFramer framer = new Rmrv4MessageFramingBuffer(data, (uint)data.Length, "", EDeviceType.unknown);
 
+            bool extract = true;
+            while (extract)
+            {
+            extract = false;
             foreach(var b in framer.ExtractMsgs())
             {
                 uint index = 0;
@@ -470,8 +501,8 @@ namespace LocatorUtils
             }
 
             // When a partial message is left over and another chunk is waiting, that chunk is
-            // appended to this framer. When nothing is waiting, the unframed remainder goes back
-            // on the queue so it can be joined with the next read.
+            // appended to this framer and framed again. When nothing is waiting, the unframed
+            // remainder goes back on the queue so it can be joined with the next read.
             if (framer.StillHasData() && (_receiveQ.Count > 0))
             {
                 byte[] dataSuffx = null;
@@ -487,12 +518,14 @@ namespace LocatorUtils
                 if (dataSuffx != null)
                 {
                     framer.AppendBuffer(dataSuffx, (uint)dataSuffx.Length);
+                    extract = true;
                 }
             }
             else if(framer.StillHasData() && (_receiveQ.Count < 1))
             {
                 lock (_receiveQLocker)
                     _receiveQ.Enqueue(framer.Data);
+            }
             }
         }
         /// <summary>
@@ -648,27 +681,11 @@ namespace LocatorUtils
         private EDeviceType MapRoomrDeviceTypeToDeviceFamily(EDataType deviceType)
         {
             EDeviceType newDeviceType = EDeviceType.unknown;
+            // The Roomr device codes of these families (MSC/MIN serial numbers, the MIN, MXH, MXL,
+            // USB, SET, IOBox, MUP and MHP product types) have no value in RenneMex's EDataType, so
+            // their cases are left out.
             switch (deviceType)
             {
-                case EDataType.MSCOperateSerialNumber:
-                    newDeviceType = EDeviceType.uzsp16;
-                    break;
-                case EDataType.MINOperateSerialNumber:
-                    newDeviceType = EDeviceType.mic;
-                    break;
-
-                case EDataType.MINProductTypeHEX:
-                case EDataType.MXHProductTypeHEXV7:
-                case EDataType.MXLProductTypeHEXV7:
-                case EDataType.USBProductTypeHEXV7:
-                case EDataType.SETProductTypeHEXV7:
-                case EDataType.IOBoxProductTypeHEXV7:
-                case EDataType.MUPProductTypeHEXV7:
-                case EDataType.MHPProductTypeHEXV7:
-                case EDataType.MHPProductTypeHEX:
-                case EDataType.USBProductTypeHEX:
-                    newDeviceType = EDeviceType.fusion;
-                    break;
                 default:
                     newDeviceType = EDeviceType.unknown;
                     break;
@@ -738,9 +755,9 @@ namespace LocatorUtils
 
             DiscoveryInfo.DeviceType = (ushort)_devicesToLocate;
             DiscoveryInfo.Enable = Convert.ToByte(enable);
-            DiscoveryInfo.DiscoveryLevel = (byte)LocateLevel.Level1;
-            // Requests both strategies at once as combined flags.
-            DiscoveryInfo.DiscoveryStrategies = (byte)(DiscoveryStrategy.Multicast | DiscoveryStrategy.Unicast);
+            // The locate level and the multicast strategy have no value in RenneMex; the level
+            // stays at its default and only the unicast flag is set.
+            DiscoveryInfo.DiscoveryStrategies = (byte)(EDiscoveryStrategy.Unicast);
 
             C1Packet.SPacket message = DiscoveryInfo.GetPacketData();
 
@@ -759,10 +776,9 @@ namespace LocatorUtils
 
                 DiscoveryInfo.DeviceType = (ushort)_devicesToLocate;
                 DiscoveryInfo.Enable = Convert.ToByte(enable);
-                DiscoveryInfo.DiscoveryLevel = (byte)LocateLevel.Level1;
                 // Fixed-address requests use unicast only and are marked as directed.
                 DiscoveryInfo.DirectedIP = true;
-                DiscoveryInfo.DiscoveryStrategies = (byte)DiscoveryStrategy.Unicast;
+                DiscoveryInfo.DiscoveryStrategies = (byte)EDiscoveryStrategy.Unicast;
 
                 // The query is deferred, so each ToArray runs it again and builds new
                 // CVTableDevice objects. The count is taken from rvTD.

@@ -4,9 +4,12 @@ using System.Linq;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
-using Common.Physicals.Types.Endpoints;
 using GardeLor;
 using RenneMex;
+using CommPacketStructure = ValbeLia.CommPacketStructure;
+using C1Packet = RenneMex.C1Packet;
+using CIDNode = RenneMex.CIDNode;
+using Constants = RenneMex.Constants;
 
 namespace QuaneTia
 {
