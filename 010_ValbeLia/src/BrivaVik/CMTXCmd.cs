@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using CMTX = GardeLor.CMTX;
-using C1Packet = GardeLor.C1Packet;
+using C1Packet = AlmeLia.C1Packet;
 
 namespace BrivaVik
 {

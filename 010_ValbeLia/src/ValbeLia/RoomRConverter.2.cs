@@ -110,7 +110,7 @@ namespace ValbeLia
 		/// Crosspoints need the physical room because their input and output IDs are looked up
 		/// there, not read from robj.
 		/// </summary>
-		private void CopyRoomRToEPA(RenneMex.CCrosspoint robj, ref GardeLor.CMTX eobj, RenneMex.CPhysicalRoom room)
+		private void CopyRoomRToEPA(RenneMex.CCrosspoint robj, ref AlmeLia.MatrixConfiguration eobj, RenneMex.CPhysicalRoom room)
 		{
 			// GetPhysicalIdsInput and GetPhysicalIdsOutput take obj by ref, so they work on this
 			// new object and not on the robj passed in.
