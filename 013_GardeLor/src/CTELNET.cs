@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using QuaneTia;
 using System.Collections.Generic;
 namespace GardeLor
 {

@@ -1,5 +1,4 @@
 using System;
-using QuaneTia;
 namespace GardeLor
 {
 	/// <summary>
