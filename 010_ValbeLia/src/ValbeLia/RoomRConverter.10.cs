@@ -8,8 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using static Common.Utahsystem;
-using ConfigurationU = Common.Configuration;
-using RoomDataU = RenneMex.RoomData;
 
 using utahSys = Common.Utahsystem;
 
