@@ -22,12 +22,21 @@ namespace Common
             GreenRiver = 0x01,   // CONVERGE Matrix
             TimpanogosNR = 0x02, // CONVERGE Pro 2
             Sundance = 0x04,
+            Merge = 0x08,
+            Sound = 0x10,
+            Roomready7x = 0x20,
             /// <summary>
-            /// All is 0xFF, which is more than the defined apps combined: GreenRiver | TimpanogosNR
+            /// All is 0xFF, which is more than the first apps combined: GreenRiver | TimpanogosNR
             /// | Sundance is 0x07. A test for equality with All is therefore not met by a value
             /// holding just the three defined apps.
             /// </summary>
-            All = 0xFF
+            All = 0xFF,
+            // The apps that the locator service finds; each has the bit of the locator device
+            // type it maps to (CalsaFen.C1LocatorCommon.EDeviceType unknown, mic, fusion, uzsp16).
+            Unknown = 0x100,
+            LorneDex = 0x200,
+            Fusion = 0x400,
+            MinUZ16 = 0x800
         }
 
         /// <summary>
