@@ -1042,6 +1042,25 @@ namespace Common
             DialogMicrophone = 0x10000,
             SkypeRx = 0x20000, 
             SkypeTx = 0x40000,
+            // The logical components of the RoomR converters. No table numbers them and the free
+            // bits do not reach, so they count on from 0x80000: compare them by equality only.
+            RNDIS_TX = 0x80000,
+            USB_TX,
+            USB_RX,
+            DANTE_TX,
+            BFM,
+            SPK,
+            MIC,
+            FARSIDE_RX,
+            FARSIDE_TX,
+            VLRX,
+            VLTX,
+            DANTE_RX,
+            DANTE_RATE,
+            SPK1,
+            SPK2,
+            SGEN,
+            GPIO,
         }
 
         public const string GPIOControlTypeName = "Control";
@@ -1108,7 +1127,29 @@ namespace Common
             GatingGroup,
             DialogMicrophone,
             SkypeRx, 
-            SkypeTx
+            SkypeTx,
+            // The routables of the RoomR converters; no table numbers them, so they count on.
+            RNDIS_GAIN,
+            USB_TX_GAIN,
+            USB_RX_GAIN,
+            DANTE_RX_GAIN,
+            PLINK_INPUT_GAIN,
+            BFM_SP_LEVEL,
+            D_SPEAKER_GAIN,
+            D_MIC_GAIN,
+            TELCO_RX_GAIN,
+            PLINK_OUTPUT_GAIN,
+            VIRTUAL_REF1_GAIN,
+            VIRTUAL_REF2_GAIN,
+            TELCO_TX_GAIN,
+            VOIP_RX_GAIN,
+            VOIP_TX_GAIN,
+            DANTE_TX_GAIN,
+            DANTE_RX_VOLUME,
+            GARDENIA_REF1_GAIN,
+            GARDENIA_REF2_GAIN,
+            SGEN_GAIN,
+            eTypePhysRoom
         }
 
         /// <summary>
