@@ -95,7 +95,7 @@ namespace RenneMex
         }
         public static uint SecondaryLinkStatus_PropertyID { get { return 65872u; } }
 
-        public uint ChannelCount
+        public ushort ChannelCount
         {
             get { return _DanteCardInfo.ChannelCount; }
             set { _DanteCardInfo.ChannelCount = value; OnPropertyChanged("ChannelCount"); }
@@ -240,8 +240,8 @@ namespace RenneMex
                     SecondaryIPAddress = Encoding.UTF8.GetString(sub.Payload);
                     SecondaryLinkStatus = BitConverter.ToUInt32(payload.Payload, (int)index);
                     index += 4;
-                    ChannelCount = BitConverter.ToUInt32(payload.Payload, (int)index);
-                    index += 4;
+                    ChannelCount = BitConverter.ToUInt16(payload.Payload, (int)index);
+                    index += 2;
                     sub = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     if (!isCopy)
                     {
@@ -419,7 +419,7 @@ namespace RenneMex
                         SecondaryLinkStatus = Convert.ToUInt32(value);
                         break;
                     case 189:
-                        ChannelCount = Convert.ToUInt32(value);
+                        ChannelCount = Convert.ToUInt16(value);
                         break;
                 }
                 retval = true;
@@ -450,7 +450,7 @@ namespace RenneMex
             public string SecondaryMacAddress;
             public string SecondaryIPAddress;
             public uint SecondaryLinkStatus;
-            public uint ChannelCount;
+            public ushort ChannelCount;
         }
     }
 }

@@ -75,7 +75,7 @@ namespace RenneMex.Tests
             Assert.True(received.SetPacketData(packet));
             Assert.Equal(sent, received);
             Assert.Equal(new[] { "A100", "B200" }, new[] { received.VTable.VTableDevice[0].SerialNumber, received.VTable.VTableDevice[1].SerialNumber });
-            Assert.Equal(16u, received.VTable.VTableDevice[1].DanteCardInfo[0].ChannelCount);
+            Assert.Equal((ushort)16, received.VTable.VTableDevice[1].DanteCardInfo[0].ChannelCount);
         }
 
         [Fact]
