@@ -18,10 +18,10 @@ namespace AlmeLia
         [StructLayout(LayoutKind.Sequential, Pack=1, CharSet=CharSet.Auto)]
         private struct BlockFields 
         {
-            public decimal ParameterValueLength;
-            public string ParameterValue;
-            public decimal MessageLength;
-            public string Message;
+            public decimal BXCF_PVL;
+            public string BXCF_PV;
+            public decimal BXCF_MSGL;
+            public string BXCF_MSG;
             public UInt32 ID;
             public string Label;
         }
@@ -40,8 +40,8 @@ namespace AlmeLia
         {
             // Keeps the strings non-null even if an override of the virtual SetDefaultValues does
             // not assign them.
-            _fields.ParameterValue = String.Empty;
-            _fields.Message = String.Empty;
+            _fields.BXCF_PV = String.Empty;
+            _fields.BXCF_MSG = String.Empty;
             _fields.Label = String.Empty;
             SetDefaultValues();
         }
@@ -60,9 +60,9 @@ namespace AlmeLia
         #endregion constructors
 
         #region properties
-        public decimal ParameterValueLength
+        public decimal BXCF_PVL
         {
-            get { return _fields.ParameterValueLength; }
+            get { return _fields.BXCF_PVL; }
             set {
                 // Clamps first and validates second. For example, 12345 becomes 9999.000 and is
                 // stored. 1.005 stays inside the range but fails the 0.01 step check, so the old
@@ -75,27 +75,27 @@ namespace AlmeLia
                     value_ = ParameterValueLengthMin;
                 }
                 if (IsValidParameterValueLength(value_)) {
-                    _fields.ParameterValueLength = value_;
-                    OnPropertyChanged("ParameterValueLength");
+                    _fields.BXCF_PVL = value_;
+                    OnPropertyChanged("BXCF_PVL");
                 }
             }
         }
-        public string ParameterValue
+        public string BXCF_PV
         {
-            get { return _fields.ParameterValue; }
+            get { return _fields.BXCF_PV; }
             set {
                 string value_ = value;
                 // A null string or one longer than 8192 characters is silently ignored. The limit
                 // counts UTF-16 characters, not encoded bytes.
                 if (IsValidParameterValue(value_)) {
-                    _fields.ParameterValue = value_;
-                    OnPropertyChanged("ParameterValue");
+                    _fields.BXCF_PV = value_;
+                    OnPropertyChanged("BXCF_PV");
                 }
             }
         }
-        public decimal MessageLength
+        public decimal BXCF_MSGL
         {
-            get { return _fields.MessageLength; }
+            get { return _fields.BXCF_MSGL; }
             set {
                 decimal value_ = value;
                 if (value_ > MessageLengthMax) {
@@ -105,19 +105,19 @@ namespace AlmeLia
                     value_ = MessageLengthMin;
                 }
                 if (IsValidMessageLength(value_)) {
-                    _fields.MessageLength = value_;
-                    OnPropertyChanged("MessageLength");
+                    _fields.BXCF_MSGL = value_;
+                    OnPropertyChanged("BXCF_MSGL");
                 }
             }
         }
-        public string Message
+        public string BXCF_MSG
         {
-            get { return _fields.Message; }
+            get { return _fields.BXCF_MSG; }
             set {
                 string value_ = value;
                 if (IsValidMessage(value_)) {
-                    _fields.Message = value_;
-                    OnPropertyChanged("Message");
+                    _fields.BXCF_MSG = value_;
+                    OnPropertyChanged("BXCF_MSG");
                 }
             }
         }
@@ -429,29 +429,29 @@ namespace AlmeLia
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            ParameterValueLength = 0.000m;
-            ParameterValue = "";
-            MessageLength = 0.000m;
-            Message = "";
+            BXCF_PVL = 0.000m;
+            BXCF_PV = "";
+            BXCF_MSGL = 0.000m;
+            BXCF_MSG = "";
             ID = (UInt32)0;
             Label = "";
         }
         public void SetValues(ParameterMessageBlock block)
         {
-            ParameterValueLength = block.ParameterValueLength;
-            ParameterValue = block.ParameterValue;
-            MessageLength = block.MessageLength;
-            Message = block.Message;
+            BXCF_PVL = block.BXCF_PVL;
+            BXCF_PV = block.BXCF_PV;
+            BXCF_MSGL = block.BXCF_MSGL;
+            BXCF_MSG = block.BXCF_MSG;
             ID = block.ID;
             Label = block.Label;
         }
         public override bool Equals(object other)
         {
             return other is ParameterMessageBlock && 
-                 _fields.ParameterValueLength == ((ParameterMessageBlock)other)._fields.ParameterValueLength && 
-                 _fields.ParameterValue == ((ParameterMessageBlock)other)._fields.ParameterValue && 
-                 _fields.MessageLength == ((ParameterMessageBlock)other)._fields.MessageLength && 
-                 _fields.Message == ((ParameterMessageBlock)other)._fields.Message && 
+                 _fields.BXCF_PVL == ((ParameterMessageBlock)other)._fields.BXCF_PVL && 
+                 _fields.BXCF_PV == ((ParameterMessageBlock)other)._fields.BXCF_PV && 
+                 _fields.BXCF_MSGL == ((ParameterMessageBlock)other)._fields.BXCF_MSGL && 
+                 _fields.BXCF_MSG == ((ParameterMessageBlock)other)._fields.BXCF_MSG && 
                  _fields.ID == ((ParameterMessageBlock)other)._fields.ID && 
                  _fields.Label == ((ParameterMessageBlock)other)._fields.Label;
         }
@@ -461,10 +461,10 @@ namespace AlmeLia
         }
         public virtual bool IsValid()
         {
-            return IsValidParameterValueLength(_fields.ParameterValueLength) || 
-                IsValidParameterValue(_fields.ParameterValue) || 
-                IsValidMessageLength(_fields.MessageLength) || 
-                IsValidMessage(_fields.Message) || 
+            return IsValidParameterValueLength(_fields.BXCF_PVL) || 
+                IsValidParameterValue(_fields.BXCF_PV) || 
+                IsValidMessageLength(_fields.BXCF_MSGL) || 
+                IsValidMessage(_fields.BXCF_MSG) || 
                 IsValidID(_fields.ID) || 
                 IsValidLabel(_fields.Label);
         }
@@ -481,8 +481,8 @@ namespace AlmeLia
             try
             {
                 UInt32 payloadIndex = 0;
-                C1Packet.SPayload param0 = C1Packet.CreateStringPayload(_fields.ParameterValue,0);
-                C1Packet.SPayload param2 = C1Packet.CreateStringPayload(_fields.Message,0);
+                C1Packet.SPayload param0 = C1Packet.CreateStringPayload(_fields.BXCF_PV,0);
+                C1Packet.SPayload param2 = C1Packet.CreateStringPayload(_fields.BXCF_MSG,0);
                 C1Packet.SPayload param3 = C1Packet.CreateStringPayload(_fields.Label,0);
                 // A new byte array starts zeroed, so the 12 bytes after each 4-byte float stay
                 // zero.
@@ -494,13 +494,13 @@ namespace AlmeLia
                                              +Convert.ToUInt32(param3.Header.PayloadLength)];
                 // The decimal is narrowed to a 32-bit float in machine byte order, so only about 7
                 // significant digits survive.
-                BitConverter.GetBytes((Single)_fields.ParameterValueLength).CopyTo(payload.Payload, payloadIndex);
+                BitConverter.GetBytes((Single)_fields.BXCF_PVL).CopyTo(payload.Payload, payloadIndex);
                 // Advances by the full 16-byte slot, not the 4 bytes just written. SetPayloadData
                 // must skip the same amount.
                 payloadIndex += 16;
                 C1Packet.PayloadToByteArray(param0).CopyTo(payload.Payload, payloadIndex);
                 payloadIndex += param0.Header.PayloadLength;
-                BitConverter.GetBytes((Single)_fields.MessageLength).CopyTo(payload.Payload, payloadIndex);
+                BitConverter.GetBytes((Single)_fields.BXCF_MSGL).CopyTo(payload.Payload, payloadIndex);
                 payloadIndex += 16;
                 C1Packet.PayloadToByteArray(param2).CopyTo(payload.Payload, payloadIndex);
                 payloadIndex += param2.Header.PayloadLength;
@@ -540,14 +540,14 @@ namespace AlmeLia
                     // The float is widened back to decimal, so a value written as 12.34 may not
                     // come back as exactly 12.34m. The length setter then validates it against the
                     // 0.01 step.
-                    ParameterValueLength = (decimal)(BitConverter.ToSingle(payload.Payload, Convert.ToInt32(payloadIndex)));
+                    BXCF_PVL = (decimal)(BitConverter.ToSingle(payload.Payload, Convert.ToInt32(payloadIndex)));
                     payloadIndex += 16;
                     C1Packet.SPayload param0 = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadIndex);
-                    ParameterValue = System.Text.Encoding.UTF8.GetString(param0.Payload);
-                    MessageLength = (decimal)(BitConverter.ToSingle(payload.Payload, Convert.ToInt32(payloadIndex)));
+                    BXCF_PV = System.Text.Encoding.UTF8.GetString(param0.Payload);
+                    BXCF_MSGL = (decimal)(BitConverter.ToSingle(payload.Payload, Convert.ToInt32(payloadIndex)));
                     payloadIndex += 16;
                     C1Packet.SPayload param2 = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadIndex);
-                    Message = System.Text.Encoding.UTF8.GetString(param2.Payload);
+                    BXCF_MSG = System.Text.Encoding.UTF8.GetString(param2.Payload);
                     // When isCopy is true, the receiver keeps its own ID. The index still advances
                     // past the 4 ID bytes so that the label is read from the right place.
                     if (!isCopy)
@@ -590,10 +590,10 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.SBP.BXCF,ParameterValueLength);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.BXCF.BXCF_PV,ParameterValue);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.BXCF.BXCF_MSGL,MessageLength);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.BXCF.BXCF_MSG,Message);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.SBP.BXCF,BXCF_PVL);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.BXCF.BXCF_PV,BXCF_PV);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.BXCF.BXCF_MSGL,BXCF_MSGL);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.BXCF.BXCF_MSG,BXCF_MSG);
         }
         /// <summary>
         /// Overwrites configString instead of appending to it, unlike GetEPAConfigString.
@@ -616,22 +616,22 @@ namespace AlmeLia
                     {
                         case 0:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, ParameterValueLength);
+                            macrostring = String.Format("{0},{1}", prefix, BXCF_PVL);
                             break;
                         }
                         case 1:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, ParameterValue);
+                            macrostring = String.Format("{0},{1}", prefix, BXCF_PV);
                             break;
                         }
                         case 2:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, MessageLength);
+                            macrostring = String.Format("{0},{1}", prefix, BXCF_MSGL);
                             break;
                         }
                         case 3:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, Message);
+                            macrostring = String.Format("{0},{1}", prefix, BXCF_MSG);
                             break;
                         }
                     }
@@ -660,10 +660,10 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
-            payload += C1Packet.ConvertNumberToString(ParameterValueLength, ParameterValueLengthMaxParameterSize, ParameterValueLength.ToString().Length);
-            payload += ParameterValue;
-            payload += C1Packet.ConvertNumberToString(MessageLength, MessageLengthMaxParameterSize, MessageLength.ToString().Length);
-            payload += Message;
+            payload += C1Packet.ConvertNumberToString(BXCF_PVL, ParameterValueLengthMaxParameterSize, BXCF_PVL.ToString().Length);
+            payload += BXCF_PV;
+            payload += C1Packet.ConvertNumberToString(BXCF_MSGL, MessageLengthMaxParameterSize, BXCF_MSGL.ToString().Length);
+            payload += BXCF_MSG;
         }
         /// <summary>
         /// Parses sequentially. packetIndex is advanced by ConvertStringToNumber and by each
@@ -672,20 +672,20 @@ namespace AlmeLia
         public virtual void SetEPACommandPayload(String payload)
         {
             Int32 packetIndex = 0;
-            ParameterValueLength = C1Packet.ConvertStringToNumber(payload, ref packetIndex, ParameterMessageBlock.ParameterValueLengthMaxParameterSize);
+            BXCF_PVL = C1Packet.ConvertStringToNumber(payload, ref packetIndex, ParameterMessageBlock.ParameterValueLengthMaxParameterSize);
             Int32 Payloadlength = 0;
             // Uses the length as the setter stored it. If the setter clamped or rejected the
             // parsed value, this is the clamped or previous value. Convert.ToInt32 rounds halves
             // to even, so 2.5 gives 2.
-            Payloadlength = Convert.ToInt32(ParameterValueLength);
+            Payloadlength = Convert.ToInt32(BXCF_PVL);
             // Substring throws if the length is negative or runs past the end of the payload, and
             // nothing here catches that. Trim removes NUL padding from both ends.
-            ParameterValue = payload.Substring(packetIndex, Payloadlength).Trim('\0');
+            BXCF_PV = payload.Substring(packetIndex, Payloadlength).Trim('\0');
             packetIndex += Payloadlength;
-            MessageLength = C1Packet.ConvertStringToNumber(payload, ref packetIndex, ParameterMessageBlock.MessageLengthMaxParameterSize);
+            BXCF_MSGL = C1Packet.ConvertStringToNumber(payload, ref packetIndex, ParameterMessageBlock.MessageLengthMaxParameterSize);
             Payloadlength = 0;
-            Payloadlength = Convert.ToInt32(MessageLength);
-            Message = payload.Substring(packetIndex, Payloadlength).Trim('\0');
+            Payloadlength = Convert.ToInt32(BXCF_MSGL);
+            BXCF_MSG = payload.Substring(packetIndex, Payloadlength).Trim('\0');
             packetIndex += Payloadlength;
         }
         #endregion methods
@@ -825,7 +825,7 @@ namespace AlmeLia
         #endregion constructors
 
         #region properties
-        public ParameterMessageBlock Block
+        public ParameterMessageBlock BXCF
         {
             get { return _block; }
             set { _block = value; }
@@ -835,15 +835,15 @@ namespace AlmeLia
         #region methods 
         public virtual void SetDefaultValues()
         {
-            Block.SetDefaultValues();
+            BXCF.SetDefaultValues();
             // A command's default ID is 1, while a bare block's default ID is 0.
-            Block.ID = (UInt32)1;
+            BXCF.ID = (UInt32)1;
         }
         public void SetValues(ParameterMessageBlockCommand command)
         {
             // Replaces the block instance instead of copying values into it. Handlers attached to
             // the old Block's PropertyChanged no longer see changes.
-            Block = new ParameterMessageBlock(command.Block);
+            BXCF = new ParameterMessageBlock(command.BXCF);
         }
         public override bool Equals(object other)
         {
@@ -889,7 +889,7 @@ namespace AlmeLia
                     C1Packet.SPayload param0 =  C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref payloadIndex);
                     // Uses the default arguments, so the ID is overwritten and every changed field
                     // raises its own event.
-                    Block.SetPayloadData(param0);
+                    BXCF.SetPayloadData(param0);
                 }
                 catch
                 {

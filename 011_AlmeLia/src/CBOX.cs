@@ -17,7 +17,7 @@ namespace AlmeLia
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
         private struct SBOX
         {
-            public decimal BoxNameLength;
+            public decimal BOX_BXNL;
             public string BOX_BXN;
             public decimal BOX_BN;
             public decimal BOX_PN;
@@ -70,9 +70,9 @@ namespace AlmeLia
         #endregion
 
         #region  Public Interface
-        public decimal BoxNameLength
+        public decimal BOX_BXNL
         {
-            get { return _BOX.BoxNameLength; }
+            get { return _BOX.BOX_BXNL; }
             // Out-of-range input is clamped, never rejected. After clamping only the 0.01 step
             // check can fail, and then the old value is kept and no event is raised. Example:
             // 10000 stores 9999; 12.345 is dropped.
@@ -91,8 +91,8 @@ namespace AlmeLia
 
                 if (IsValidBOX_BXNL(boxbxnl) == true)
                 {
-                    _BOX.BoxNameLength = boxbxnl;
-                    OnPropertyChanged("BoxNameLength");
+                    _BOX.BOX_BXNL = boxbxnl;
+                    OnPropertyChanged("BOX_BXNL");
                 }
 
             }
@@ -119,7 +119,7 @@ namespace AlmeLia
         public decimal BOX_BN
         {
             get { return _BOX.BOX_BN; }
-            // Same clamp-then-step rule as BoxNameLength.
+            // Same clamp-then-step rule as BOX_BXNL.
             set
             {
                 decimal boxbn = value;
@@ -145,7 +145,7 @@ namespace AlmeLia
         public decimal BOX_PN
         {
             get { return _BOX.BOX_PN; }
-            // Same clamp-then-step rule as BoxNameLength, within -9 to 99.
+            // Same clamp-then-step rule as BOX_BXNL, within -9 to 99.
             set
             {
                 decimal boxpn = value;
@@ -171,7 +171,7 @@ namespace AlmeLia
         public decimal BOX_PVL
         {
             get { return _BOX.BOX_PVL; }
-            // Same clamp-then-step rule as BoxNameLength.
+            // Same clamp-then-step rule as BOX_BXNL.
             set
             {
                 decimal boxpvl = value;
@@ -215,7 +215,7 @@ namespace AlmeLia
         public decimal BOX_MSGL
         {
             get { return _BOX.BOX_MSGL; }
-            // Same clamp-then-step rule as BoxNameLength.
+            // Same clamp-then-step rule as BOX_BXNL.
             set
             {
                 decimal boxmsgl = value;
@@ -870,7 +870,7 @@ namespace AlmeLia
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            BoxNameLength = 0.000m;
+            BOX_BXNL = 0.000m;
             BOX_BXN = "";
             BOX_BN = 0.000m;
             BOX_PN = 0.000m;
@@ -889,7 +889,7 @@ namespace AlmeLia
         /// </summary>
         public void SetValues(CBOX box)
         {
-            BoxNameLength = box.BoxNameLength;
+            BOX_BXNL = box.BOX_BXNL;
             BOX_BXN = box.BOX_BXN;
             BOX_BN = box.BOX_BN;
             BOX_PN = box.BOX_PN;
@@ -907,7 +907,7 @@ namespace AlmeLia
         public override bool Equals(Object other)
 	{
 	    return (other is CBOX) 
-	        && _BOX.BoxNameLength == ((CBOX)other)._BOX.BoxNameLength
+	        && _BOX.BOX_BXNL == ((CBOX)other)._BOX.BOX_BXNL
         && _BOX.BOX_BXN == ((CBOX)other)._BOX.BOX_BXN
         && _BOX.BOX_BN == ((CBOX)other)._BOX.BOX_BN
         && _BOX.BOX_PN == ((CBOX)other)._BOX.BOX_PN
@@ -927,7 +927,7 @@ namespace AlmeLia
 
         public virtual Boolean IsValid()
         {
-            return IsValidBOX_BXNL(_BOX.BoxNameLength) ||
+            return IsValidBOX_BXNL(_BOX.BOX_BXNL) ||
 IsValidBOX_BXN(_BOX.BOX_BXN) ||
 IsValidBOX_BN(_BOX.BOX_BN) ||
 IsValidBOX_PN(_BOX.BOX_PN) ||
@@ -960,7 +960,7 @@ IsValidLabel(_BOX.Label);
                 // bytes, plus 4 for ID, plus the four string payloads. The write order below and
                 // the read order in SetPayloadData must follow this same sequence.
                 UInt32 payloadLength = 
-                                        PAYLOAD_PROPERTY_HEADER_SIZE + //BoxNameLength
+                                        PAYLOAD_PROPERTY_HEADER_SIZE + //BOX_BXNL
                                         boxbxnPayload.Header.PayloadLength + //BOX_BXN
                                         PAYLOAD_PROPERTY_HEADER_SIZE + //BOX_BN
                                         PAYLOAD_PROPERTY_HEADER_SIZE + //BOX_PN
@@ -978,7 +978,7 @@ IsValidLabel(_BOX.Label);
                 // Only the first 4 bytes of the 16-byte slot hold the Single. The other 12 stay
                 // zero from the new array. The cast to Single keeps about seven significant
                 // digits, and BitConverter writes in the machine's byte order.
-                BitConverter.GetBytes((Single)_BOX.BoxNameLength).CopyTo(payload.Payload, (Int32)bufferCnt);
+                BitConverter.GetBytes((Single)_BOX.BOX_BXNL).CopyTo(payload.Payload, (Int32)bufferCnt);
                 bufferCnt += PAYLOAD_PROPERTY_HEADER_SIZE;
 
                 
@@ -1053,7 +1053,7 @@ IsValidLabel(_BOX.Label);
                     // Offsets must follow the write order in GetPayloadData exactly. Each value
                     // passes through its setter, so it is clamped and step-checked again. A value
                     // rejected there leaves the old one in place.
-                    BoxNameLength = (decimal)BitConverter.ToSingle(payload.Payload, (Int32)bufferCnt);
+                    BOX_BXNL = (decimal)BitConverter.ToSingle(payload.Payload, (Int32)bufferCnt);
                     bufferCnt += PAYLOAD_PROPERTY_HEADER_SIZE;
 
                     {
@@ -1139,7 +1139,7 @@ IsValidLabel(_BOX.Label);
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)0,BoxNameLength);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)0,BOX_BXNL);
             
             configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)1,BOX_BXN);
             
@@ -1176,7 +1176,7 @@ IsValidLabel(_BOX.Label);
                 {
                     
                     case 0:
-                        macrostring = String.Format("{0},{1}", prefix, BoxNameLength);
+                        macrostring = String.Format("{0},{1}", prefix, BOX_BXNL);
                         break;
                     
                     case 1:
@@ -1232,9 +1232,9 @@ IsValidLabel(_BOX.Label);
         {
             // Numbers are written at their MaxParameterSize width and strings are written raw,
             // with no separator. SetEPACommandPayload cuts each string by the length field before
-            // it. So BoxNameLength, BOX_PVL and BOX_MSGL must equal the lengths of BOX_BXN, BOX_PV
+            // it. So BOX_BXNL, BOX_PVL and BOX_MSGL must equal the lengths of BOX_BXN, BOX_PV
             // and BOX_MSG for the text to read back. ID and Label are not included.
-            payload += C1Packet.ConvertNumberToString(_BOX.BoxNameLength,BOX_BXNL_MaxParameterSize,_BOX.BoxNameLength.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(_BOX.BOX_BXNL,BOX_BXNL_MaxParameterSize,_BOX.BOX_BXNL.ToString().Length);
             payload += _BOX.BOX_BXN;
             payload += C1Packet.ConvertNumberToString(_BOX.BOX_BN,BOX_BN_MaxParameterSize,_BOX.BOX_BN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(_BOX.BOX_PN,BOX_PN_MaxParameterSize,_BOX.BOX_PN.ToString().Length);
@@ -1253,12 +1253,12 @@ IsValidLabel(_BOX.Label);
             int payloadIndex = 0;
             int fieldLength = 0;
 
-            BoxNameLength = C1Packet.ConvertStringToNumber(payload,ref payloadIndex,BOX_BXNL_MaxParameterSize);
+            BOX_BXNL = C1Packet.ConvertStringToNumber(payload,ref payloadIndex,BOX_BXNL_MaxParameterSize);
             // The length is read back from the property, so it is the clamped value, or the
             // previous one if the setter rejected the parsed number. Substring throws when the
             // length is negative or runs past the end of payload. Nothing catches that here, and
             // fields set before that point keep their new values.
-            fieldLength = Convert.ToInt32(BoxNameLength);
+            fieldLength = Convert.ToInt32(BOX_BXNL);
             // Trim removes NUL padding at both ends before the setter's length check.
             BOX_BXN = payload.Substring(payloadIndex,fieldLength).Trim('\0');
             payloadIndex += fieldLength;

@@ -72,7 +72,7 @@ namespace AlmeLia {
 			C1Packet.SPacket packet;
 			// Only the single DELFILE payload goes into this packet. Its buffer size is that
 			// payload's PayloadLength, copied at offset 0.
-			C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.DELFILECmd, 2);
+			C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.DELFILECmd, 2);
 
 			C1Packet.SPayload payload;
 			_DELFILE.GetPayloadData(out payload);
@@ -94,7 +94,7 @@ namespace AlmeLia {
 		public virtual bool SetPacketData(C1Packet.SPacket packet) {
 			bool success = true;
 			//DELFILE
-			if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.DELFILECmd) {
+			if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.DELFILECmd) {
 				try {
 					uint offset = 0;
 					// The packet's buffer must hold one serialized payload starting at offset 0.

@@ -667,8 +667,8 @@ namespace AlmeLia
       bool result = true;
 
       C1Packet.InitPayload(out payload,
-                           (UInt16)C1Packet.EPayloadType.eptDISC,
-                           (UInt16)C1Packet.EDataType.edtBinary);
+                           (UInt16)Constants.EDataType.DISC,
+                           2);
       try
       {
         C1Packet.SPayload payload0 = C1Packet.CreateStringPayload(_DISC.DISC_ST);

@@ -47,8 +47,8 @@ namespace AlmeLia
       C1Packet.SPacket packet;
 
       C1Packet.InitPacket(out packet,
-                          (UInt16)C1Packet.EPacketType.eptDISC,
-                          (UInt16)C1Packet.EDataType.edtBinary);
+                          (UInt16)Constants.EPayloadType.DISCCmd,
+                          2);
 
       C1Packet.SPayload payload;
 
@@ -97,7 +97,7 @@ namespace AlmeLia
     #region EPA Protocol Methods
     public virtual void GetEPACommandTypeString(ref string commandType)
     {
-      commandType = ((int)C1Packet.EPacketType.eptDISC).ToString();
+      commandType = ((int)Constants.EPayloadType.DISCCmd).ToString();
     }
     public virtual void GetEPACommandPayloadLength(ref string payloadLength)
     {

@@ -125,7 +125,7 @@ namespace AlmeLia
         }
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((ushort)EPacketPayload.SSATUCommand).ToString();
+            commandType = ((ushort)Constants.EPayloadType.EBUSSATUCmd).ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)

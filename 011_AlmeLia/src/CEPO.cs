@@ -1207,7 +1207,7 @@ namespace AlmeLia
         {
             // The prefix holds the IProperties number and this Identifier. Each line then adds 0,
             // the field offset and the value.
-            string configBeginning = string.Format("{0},{1},", (ushort)C1EPAInterfaces.IProperties,
+            string configBeginning = string.Format("{0},{1},", (ushort)0,
                                                                this.Identifier);
             this.GetEPAConfigString(configBeginning, ref configString);
         }
@@ -1233,7 +1233,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Assigns rather than appends, unlike GetEPAConfigString.
-            configString = string.Format("{0},{1}", (ushort)C1EPAInterfaces.IProperties, this.Identifier);
+            configString = string.Format("{0},{1}", (ushort)0, this.Identifier);
         }
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {

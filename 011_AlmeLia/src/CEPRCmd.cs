@@ -156,7 +156,7 @@ namespace AlmeLia
 
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((uint)PacketTypes.EPR).ToString();
+			commandType = ((uint)Constants.EPayloadType.EPRCmd).ToString();
 		}
 		
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)

@@ -154,7 +154,7 @@ namespace AlmeLia
 
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((uint)PacketTypes.FACTORYDEFAULT).ToString();
+			commandType = ((uint)Constants.EPayloadType.FACTORYDEFAULTCmd).ToString();
 		}
 		
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)

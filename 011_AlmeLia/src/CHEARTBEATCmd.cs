@@ -120,7 +120,7 @@ namespace AlmeLia
 
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((ushort)AFE_CommandType.HEARTBEATCommand).ToString();
+            commandType = ((ushort)Constants.EPayloadType.HEARTBEATCmd).ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)

@@ -54,7 +54,7 @@ namespace AlmeLia
             LEVELTABLE.SetDefaultValues();            
             // The id is set after the table's defaults so that those defaults cannot overwrite it;
             // it marks this table as the level type.
-            LEVELTABLE.ID = (UInt32)AlmeLia.Constants.TABLETYPE_ID.TABLETYPE_IDlevel;
+            LEVELTABLE.ID = 1;
         }
         #endregion //Virtual SetDefaultValues() Method
         #region SetValues() Method
@@ -141,7 +141,7 @@ namespace AlmeLia
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
             // The command type is written as the payload type's decimal number.
-            commandType = ((UInt32)AlmeLia.Constants.PAYLOADTYPE.PAYLOADTYPELEVELTABLE).ToString(); ;
+            commandType = ((UInt32)Constants.EPayloadType.LEVELTABLECmd).ToString(); ;
         }
         #endregion //Virtual GetEPACommandTypeString()
         #region Virtual GetEPACommandPayloadLength()

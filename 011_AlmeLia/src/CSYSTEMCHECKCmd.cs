@@ -162,7 +162,7 @@ namespace AlmeLia
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
 			// Gives the numeric value of the enum in decimal, not its name.
-			commandType = ((int)CommandInfo.eCommandTypes.SYSTEMCHECK).ToString();
+			commandType = ((int)Constants.EPayloadType.SYSTEMCHECKCmd).ToString();
 		}
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)
 		{

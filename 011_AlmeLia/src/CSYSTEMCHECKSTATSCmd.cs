@@ -76,7 +76,7 @@ namespace AlmeLia
 		public virtual C1Packet.SPacket GetPacketData()
 		{
 			C1Packet.SPacket packet;
-			C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.SYSTEMCHECKSTATSCmd, (byte)C1Packet.PacketVersion.V2);
+			C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.SYSTEMCHECKSTATSCmd, 2);
 
 			C1Packet.SPayload payload;
 			_SYSTEMCHECKSTATS.GetPayloadData(out payload);
@@ -122,7 +122,7 @@ namespace AlmeLia
 
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((int)AlmeLia.DravetroPythonProtocol.EPA_DRAVETRO_PACKETTYPE.EPA_DRAVETRO_PACKETTYPE_SYSTEMCHECKSTATSCMD).ToString();
+			commandType = ((int)Constants.EPayloadType.SYSTEMCHECKSTATSCmd).ToString();
 		}
 
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)

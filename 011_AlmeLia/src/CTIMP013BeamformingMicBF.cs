@@ -74,11 +74,11 @@ public CTIMP013BeamformingMicBF(CTIMP013BeamformingMicBF timp013beamformingmicbf
 
 #endregion
 #region Class Properties:
-public byte BeamformingLed
+public byte BF_BF_LED
 {
 	// Out-of-range input is clamped to the nearest bound before validation, so no value is
 	// rejected; for example, 5 is stored as 2. The event fires on every set, even when the value
-	// is unchanged. It carries the property name "BeamformingLed", not the field name.
+	// is unchanged. It carries the property name "BF_BF_LED", not the field name.
 	set
 	{
 		byte v = value;
@@ -93,7 +93,7 @@ public byte BeamformingLed
 		if (IsValidBF_BF_LED(v))
 		{
 		       _TIMP013BeamformingMicBF.BF_BF_LED = v;
-			OnPropertyChanged("BeamformingLed");
+			OnPropertyChanged("BF_BF_LED");
 		}
 	}
 	get
@@ -1648,7 +1648,7 @@ public static uint Label_PropertyID
 /// </summary>
 public virtual void SetDefaultValues()
 {
-	BeamformingLed = CTIMP013BeamformingMicBF.BF_BF_LED_Default;
+	BF_BF_LED = CTIMP013BeamformingMicBF.BF_BF_LED_Default;
 	BF_DIR = CTIMP013BeamformingMicBF.BF_DIR_Default;
 	BF_DIR_ENABLE = CTIMP013BeamformingMicBF.BF_DIR_ENABLE_Default;
 	BF_BF_MODE = CTIMP013BeamformingMicBF.BF_BF_MODE_Default;
@@ -1670,7 +1670,7 @@ public virtual void SetDefaultValues()
 /// </summary>
 public void SetValues(CTIMP013BeamformingMicBF timp013beamformingmicbf)
 {
-	BeamformingLed = timp013beamformingmicbf.BeamformingLed;
+	BF_BF_LED = timp013beamformingmicbf.BF_BF_LED;
 	BF_DIR = timp013beamformingmicbf.BF_DIR;
 	BF_DIR_ENABLE = timp013beamformingmicbf.BF_DIR_ENABLE;
 	BF_BF_MODE = timp013beamformingmicbf.BF_BF_MODE;
@@ -1797,7 +1797,7 @@ public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = fals
 		// Each byte goes through its property setter, so a byte outside its range is clamped
 		// rather than rejected. For example, a BF_BF_MODE byte of 0 becomes 1 and a BF_DIR byte of
 		// 9 becomes 7.
-		BeamformingLed = payload.Payload[index++];
+		BF_BF_LED = payload.Payload[index++];
 		BF_DIR = payload.Payload[index++];
 		BF_DIR_ENABLE = payload.Payload[index++];
 		BF_BF_MODE = payload.Payload[index++];
@@ -1856,7 +1856,7 @@ public virtual void GetEPAConfigString(ref string configString)
 /// </summary>
 public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 {
-	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 1, BeamformingLed);
+	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 1, BF_BF_LED);
 	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 2, BF_DIR);
 	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 3, BF_DIR_ENABLE);
 	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 4, BF_BF_MODE);
@@ -1891,7 +1891,7 @@ public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint p
 		switch (parameterNumber)
 		{
 	case 1 :
-			macrostring = string.Format("{0},{1}", prefix, BeamformingLed);
+			macrostring = string.Format("{0},{1}", prefix, BF_BF_LED);
 			break;
 	case 2 :
 			macrostring = string.Format("{0},{1}", prefix, BF_DIR);
@@ -1962,7 +1962,7 @@ public virtual void GetEPAPayloadLength(ref string payloadLength)
 /// </summary>
 public virtual void GetEPACommandPayload(ref string payload)
 {
-	payload +=C1Packet.ConvertNumberToString(BeamformingLed, BF_BF_LED_MaxParameterSize, BeamformingLed.ToString().Length);
+	payload +=C1Packet.ConvertNumberToString(BF_BF_LED, BF_BF_LED_MaxParameterSize, BF_BF_LED.ToString().Length);
 	payload +=C1Packet.ConvertNumberToString(BF_DIR, BF_DIR_MaxParameterSize, BF_DIR.ToString().Length);
 	payload +=C1Packet.ConvertNumberToString(BF_DIR_ENABLE, BF_DIR_ENABLE_MaxParameterSize, BF_DIR_ENABLE.ToString().Length);
 	payload +=C1Packet.ConvertNumberToString(BF_BF_MODE, BF_BF_MODE_MaxParameterSize, BF_BF_MODE.ToString().Length);
@@ -1986,7 +1986,7 @@ public virtual void SetEPACommandPayload(string payload)
         int startIndex = 0;
 	// ConvertStringToNumber advances startIndex through the ref argument, so these calls must stay
 	// in this order. A parsed number above 255 makes Convert.ToByte throw an OverflowException.
-	BeamformingLed = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startIndex, CTIMP013BeamformingMicBF.BF_BF_LED_MaxParameterSize));
+	BF_BF_LED = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startIndex, CTIMP013BeamformingMicBF.BF_BF_LED_MaxParameterSize));
 	BF_DIR = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startIndex, CTIMP013BeamformingMicBF.BF_DIR_MaxParameterSize));
 	BF_DIR_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startIndex, CTIMP013BeamformingMicBF.BF_DIR_ENABLE_MaxParameterSize));
 	BF_BF_MODE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startIndex, CTIMP013BeamformingMicBF.BF_BF_MODE_MaxParameterSize));

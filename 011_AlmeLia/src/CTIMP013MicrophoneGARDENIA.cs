@@ -120,7 +120,7 @@ namespace AlmeLia
             }
         }
         
-        public byte GardeniaNlp
+        public byte GARDENIA_NLP
         {
             get
             {
@@ -140,12 +140,12 @@ namespace AlmeLia
                 if(IsValidGARDENIA_NLP(temp))
                 {
                     _TIMP013MicrophoneGARDENIA.GARDENIA_NLP = temp;
-                    OnPropertyChanged("GardeniaNlp");
+                    OnPropertyChanged("GARDENIA_NLP");
                 }
             }
         }
         
-        public byte GardeniaPtt
+        public byte GARDENIA_PTT
         {
             get
             {
@@ -165,12 +165,12 @@ namespace AlmeLia
                 if(IsValidGARDENIA_PTT(temp))
                 {
                     _TIMP013MicrophoneGARDENIA.GARDENIA_PTT = temp;
-                    OnPropertyChanged("GardeniaPtt");
+                    OnPropertyChanged("GARDENIA_PTT");
                 }
             }
         }
         
-        public decimal GardeniaPttThreshold
+        public decimal GARDENIA_PTT_THR
         {
             get
             {
@@ -193,7 +193,7 @@ namespace AlmeLia
                 if(IsValidGARDENIA_PTT_THR(temp))
                 {
                     _TIMP013MicrophoneGARDENIA.GARDENIA_PTT_THR = temp;
-                    OnPropertyChanged("GardeniaPttThreshold");
+                    OnPropertyChanged("GARDENIA_PTT_THR");
                 }
             }
         }
@@ -717,9 +717,9 @@ namespace AlmeLia
         public virtual void SetDefaultValues()
         {
             GARDENIA_ENABLE = (byte)0;
-            GardeniaNlp = (byte)0;
-            GardeniaPtt = (byte)0;
-            GardeniaPttThreshold = -50.000m;
+            GARDENIA_NLP = (byte)0;
+            GARDENIA_PTT = (byte)0;
+            GARDENIA_PTT_THR = -50.000m;
             DeviceId = (uint)0;
             Label = "";
         }
@@ -731,9 +731,9 @@ namespace AlmeLia
         public void SetValues(CTIMP013MicrophoneGARDENIA timp013microphoneaec)
         {
             GARDENIA_ENABLE = timp013microphoneaec.GARDENIA_ENABLE;
-            GardeniaNlp = timp013microphoneaec.GardeniaNlp;
-            GardeniaPtt = timp013microphoneaec.GardeniaPtt;
-            GardeniaPttThreshold = timp013microphoneaec.GardeniaPttThreshold;
+            GARDENIA_NLP = timp013microphoneaec.GARDENIA_NLP;
+            GARDENIA_PTT = timp013microphoneaec.GARDENIA_PTT;
+            GARDENIA_PTT_THR = timp013microphoneaec.GARDENIA_PTT_THR;
             DeviceId = timp013microphoneaec.DeviceId;
             Label = timp013microphoneaec.Label;
         }
@@ -826,12 +826,12 @@ namespace AlmeLia
                     }
                     uint payloadIndex = 0;
                     GARDENIA_ENABLE = payload.Payload[payloadIndex++];
-                    GardeniaNlp = payload.Payload[payloadIndex++];
-                    GardeniaPtt = payload.Payload[payloadIndex++];
+                    GARDENIA_NLP = payload.Payload[payloadIndex++];
+                    GARDENIA_PTT = payload.Payload[payloadIndex++];
                     // This must mirror GetPayloadData: read a float at offset 3, then skip 16
                     // bytes to reach the ID. The float is widened to decimal and then clamped and
                     // validated by the setter.
-                    GardeniaPttThreshold = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadIndex);
+                    GARDENIA_PTT_THR = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadIndex);
                     payloadIndex += sizeof(decimal);
                     // With isCopy the stored DeviceId is kept, but the index still advances past
                     // the 4 ID bytes so the label is found at the right offset.
@@ -878,10 +878,10 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_ENABLE, GARDENIA_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_NLP, GardeniaNlp);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_PTT, GardeniaPtt);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_NLP, GARDENIA_NLP);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_PTT, GARDENIA_PTT);
             // The decimal keeps its scale when formatted, so the default prints as "-50.000".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_PTT_THR, GardeniaPttThreshold);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_PTT_THR, GARDENIA_PTT_THR);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -903,13 +903,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, GARDENIA_ENABLE);
                         break;
                     case EPA_PARAMETER_GARDENIA_NLP:
-                        macrostring = string.Format("{0},{1}", prefix, GardeniaNlp);
+                        macrostring = string.Format("{0},{1}", prefix, GARDENIA_NLP);
                         break;
                     case EPA_PARAMETER_GARDENIA_PTT:
-                        macrostring = string.Format("{0},{1}", prefix, GardeniaPtt);
+                        macrostring = string.Format("{0},{1}", prefix, GARDENIA_PTT);
                         break;
                     case EPA_PARAMETER_GARDENIA_PTT_THR:
-                        macrostring = string.Format("{0},{1}", prefix, GardeniaPttThreshold);
+                        macrostring = string.Format("{0},{1}", prefix, GARDENIA_PTT_THR);
                         break;
                 }
             }
@@ -934,11 +934,11 @@ namespace AlmeLia
             // MaxParameterSize values. SetEPACommandPayload reads back in the same order with the
             // same widths.
             payload += C1Packet.ConvertNumberToString(GARDENIA_ENABLE, GARDENIA_ENABLE_MaxParameterSize, GARDENIA_ENABLE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(GardeniaNlp, GARDENIA_NLP_MaxParameterSize, GardeniaNlp.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(GardeniaPtt, GARDENIA_PTT_MaxParameterSize, GardeniaPtt.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(GARDENIA_NLP, GARDENIA_NLP_MaxParameterSize, GARDENIA_NLP.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(GARDENIA_PTT, GARDENIA_PTT_MaxParameterSize, GARDENIA_PTT.ToString().Length);
             // The width argument is the digit count of the current text. For example, "-50.000"
             // gives 7.
-            payload += C1Packet.ConvertNumberToString((decimal)GardeniaPttThreshold, GARDENIA_PTT_THR_MaxParameterSize, GardeniaPttThreshold.ToString().Length);
+            payload += C1Packet.ConvertNumberToString((decimal)GARDENIA_PTT_THR, GARDENIA_PTT_THR_MaxParameterSize, GARDENIA_PTT_THR.ToString().Length);
         }
         
         public virtual void SetEPACommandPayload(string payload)
@@ -947,11 +947,11 @@ namespace AlmeLia
             // GetEPACommandPayload writes them.
             int PayloadIndex = 0;
             GARDENIA_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref PayloadIndex, GARDENIA_ENABLE_MaxParameterSize));
-            GardeniaNlp = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref PayloadIndex, GARDENIA_NLP_MaxParameterSize));
-            GardeniaPtt = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref PayloadIndex, GARDENIA_PTT_MaxParameterSize));
+            GARDENIA_NLP = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref PayloadIndex, GARDENIA_NLP_MaxParameterSize));
+            GARDENIA_PTT = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref PayloadIndex, GARDENIA_PTT_MaxParameterSize));
             // Byte conversion throws if the parsed number falls outside 0 to 255. The threshold is
             // clamped and validated by its setter.
-            GardeniaPttThreshold = System.Convert.ToDecimal(C1Packet.ConvertStringToNumber(payload, ref PayloadIndex, GARDENIA_PTT_THR_MaxParameterSize));
+            GARDENIA_PTT_THR = System.Convert.ToDecimal(C1Packet.ConvertStringToNumber(payload, ref PayloadIndex, GARDENIA_PTT_THR_MaxParameterSize));
         }
 
         protected bool IsValidGARDENIA_ENABLE(byte gardenia_enable)

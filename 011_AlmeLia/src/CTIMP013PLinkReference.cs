@@ -150,7 +150,7 @@ namespace AlmeLia
         public virtual Boolean GetPayloadData(out C1Packet.SPayload payload)
         {
             Boolean rc = true;
-            C1Packet.InitPayload(out payload, ((UInt32)C1Packet.EnumPayloadType.TimpMessageLinkReference), 2);
+            C1Packet.InitPayload(out payload, ((UInt32)Constants.EDataType.TIMP013PLinkReference), 2);
             try
             {
                 // Message Link Reference.
@@ -182,7 +182,7 @@ namespace AlmeLia
         {
             Boolean rc = true;
             // Payloads of any other type are refused without touching the current values.
-            if (payload.Header.PayloadType == ((UInt32)C1Packet.EnumPayloadType.TimpMessageLinkReference))
+            if (payload.Header.PayloadType == ((UInt32)Constants.EDataType.TIMP013PLinkReference))
             {
                 try
                 {
@@ -225,7 +225,7 @@ namespace AlmeLia
         {
             // The prefix is "type,ID," with a trailing comma. The base overload below leaves
             // configString unchanged.
-            string DataString = string.Format("{0},{1},", (UInt16)RoomrPayloadTypes.MessageLinkReference, ID);
+            string DataString = string.Format("{0},{1},", (UInt16)23, ID);
             GetEPAConfigString(DataString, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -234,7 +234,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config prefix, this string has no trailing comma.
-            configString = string.Format("{0},{1}", (UInt16)RoomrPayloadTypes.MessageLinkReference, ID);
+            configString = string.Format("{0},{1}", (UInt16)23, ID);
         }
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {

@@ -50,7 +50,7 @@ namespace AlmeLia {
         }
         /// <summary>
         /// Copies through the public setters, so every value is validated and clamped again, and
-        /// the Identifier is copied too. Passing null throws.
+        /// the ID is copied too. Passing null throws.
         /// </summary>
         public CTIMP013TelcoRxKEY(CTIMP013TelcoRxKEY timp013telcorxkey) :
                 this() {
@@ -544,11 +544,11 @@ namespace AlmeLia {
                 return ((UInt32)(83));
             }
         }
-        public UInt32 Identifier {
+        public UInt32 ID {
             get {
                 return this._TIMP013TelcoRxKEY.ID;
             }
-            // Clamped to ID_Max, so setting 4294967295 stores 4294967040. Raises "Identifier", not
+            // Clamped to ID_Max, so setting 4294967295 stores 4294967040. Raises "ID", not
             // "ID".
             set {
                 UInt32 tempValue = value;
@@ -560,7 +560,7 @@ namespace AlmeLia {
                 }
                 if (this.IsValidID(tempValue) == true) {
                     this._TIMP013TelcoRxKEY.ID = tempValue;
-                    this.OnPropertyChanged("Identifier");
+                    this.OnPropertyChanged("ID");
                 }
             }
         }
@@ -700,7 +700,7 @@ namespace AlmeLia {
             this.KEY_KEY_HOOK = ((Byte)(0));
             this.KEY_KEY_DIGIT_PRESSED = "";
             this.KEY_KEY_DIGIT_RELEASED = "";
-            this.Identifier = ((UInt32)(0));
+            this.ID = ((UInt32)(0));
             this.Label = "";
         }
         /// <summary>
@@ -714,11 +714,11 @@ namespace AlmeLia {
             this.KEY_KEY_HOOK = timp013telcorxkey.KEY_KEY_HOOK;
             this.KEY_KEY_DIGIT_PRESSED = timp013telcorxkey.KEY_KEY_DIGIT_PRESSED;
             this.KEY_KEY_DIGIT_RELEASED = timp013telcorxkey.KEY_KEY_DIGIT_RELEASED;
-            this.Identifier = timp013telcorxkey.Identifier;
+            this.ID = timp013telcorxkey.ID;
             this.Label = timp013telcorxkey.Label;
         }
         /// <summary>
-        /// Compares all nine stored fields, Identifier and Label included, and uses ordinal
+        /// Compares all nine stored fields, ID and Label included, and uses ordinal
         /// comparison for strings. Returns false for null or for any other type.
         /// </summary>
         public override bool Equals(object other) {
@@ -821,10 +821,10 @@ namespace AlmeLia {
                     this.KEY_KEY_DIGIT_PRESSED = System.Text.Encoding.UTF8.GetString(payloadKEY_KEY_DIGIT_PRESSED.Payload);
                     C1Packet.SPayload payloadKEY_KEY_DIGIT_RELEASED = C1Packet.ByteArrayToPayload(payload.Payload, ref offset);
                     this.KEY_KEY_DIGIT_RELEASED = System.Text.Encoding.UTF8.GetString(payloadKEY_KEY_DIGIT_RELEASED.Payload);
-                    // When isCopy is true the stored Identifier is kept. The offset still moves
+                    // When isCopy is true the stored ID is kept. The offset still moves
                     // past the four ID bytes, so Label is read from the right position either way.
                     if (isCopy == false) {
-                        this.Identifier = BitConverter.ToUInt32(payload.Payload, (Int32)offset);
+                        this.ID = BitConverter.ToUInt32(payload.Payload, (Int32)offset);
                     }
                     offset += sizeof(UInt32);
                     C1Packet.SPayload payloadLabel = C1Packet.ByteArrayToPayload(payload.Payload, ref offset);
@@ -844,17 +844,17 @@ namespace AlmeLia {
             return (success);
         }
         /// <summary>
-        /// The line prefix is "3,&lt;Identifier&gt;,". Each line then adds the sub-block 3 again,
-        /// the parameter number and the value. For example, with Identifier 12 and KEY_KEY_HOOK 1,
+        /// The line prefix is "3,&lt;ID&gt;,". Each line then adds the sub-block 3 again,
+        /// the parameter number and the value. For example, with ID 12 and KEY_KEY_HOOK 1,
         /// the hook line is "3,12,3,5,1\r\n".
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString) {
-            string configBeginning = String.Format("{0},{1},", (UInt16)3, this.Identifier);
+            string configBeginning = String.Format("{0},{1},", (UInt16)3, this.ID);
             this.GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends seven CRLF-terminated lines to configString, one per key parameter 1 through 7.
-        /// Identifier and Label are not written as lines.
+        /// ID and Label are not written as lines.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, this.KEY_KEY_CALL);
@@ -869,7 +869,7 @@ namespace AlmeLia {
         /// Replaces configString rather than appending to it, unlike GetEPAConfigString.
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString) {
-            configString = String.Format("{0},{1}", (UInt16)3, this.Identifier);
+            configString = String.Format("{0},{1}", (UInt16)3, this.ID);
         }
         /// <summary>
         /// Sets macrostring to "prefix,value" only for sub-block 3 and parameter numbers 1 through

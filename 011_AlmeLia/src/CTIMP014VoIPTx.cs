@@ -34,7 +34,7 @@ namespace AlmeLia
 		
 		#endregion
 
-		public uint Id
+		public uint ID
 		{
 			get
 			{
@@ -53,7 +53,7 @@ namespace AlmeLia
 				if (IsValidID(id))
 				{
 					this._TIMP014VoIPTx.ID = id;
-					OnPropertyChanged("Id");
+					OnPropertyChanged("ID");
 				}
 			}
 		}
@@ -152,7 +152,7 @@ namespace AlmeLia
 
 		public virtual void SetDefaultValues()
 		{
-			Id = CTIMP014VoIPTx.ID_Default;
+			ID = CTIMP014VoIPTx.ID_Default;
 			Label = "";
 			
 			TIMP014VoIPTxLEVEL.SetDefaultValues();
@@ -166,7 +166,7 @@ namespace AlmeLia
 
 		public void SetValues(CTIMP014VoIPTx timp014voiptx)
 		{
-			Id = timp014voiptx.Id;
+			ID = timp014voiptx.ID;
 			Label = timp014voiptx.Label;
 			
 			// A new level object is built from the source's level, so the copy and the source
@@ -264,7 +264,7 @@ namespace AlmeLia
 					// the offsets of the label and level stay aligned.
 					if (!isCopy)
 					{
-					    this.Id = BitConverter.ToUInt32(payload.Payload, (int)byteCount);
+					    this.ID = BitConverter.ToUInt32(payload.Payload, (int)byteCount);
 					}
 					byteCount += 4; // ID   4 bytes;
 				    
@@ -300,11 +300,11 @@ namespace AlmeLia
 		
 		public virtual void GetEPAConfigString(ref String configString)
 		{
-		    // The prefix is "6,<Id>,", for example "6,3," when Id is 3. It is passed to the level
+		    // The prefix is "6,<ID>,", for example "6,3," when ID is 3. It is passed to the level
 		    // so its entries carry this channel's ID.
 		    String configBeginning = String.Format("{0},{1},",
                 new ushort[]{6}[0],
-                Id
+                ID
             );
 		    
 		    GetEPAConfigString(configBeginning, ref configString);
@@ -318,10 +318,10 @@ namespace AlmeLia
 		
 		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
-		    // This overwrites configString with "6,<Id>", which has no trailing comma.
+		    // This overwrites configString with "6,<ID>", which has no trailing comma.
 		    configString = string.Format("{0},{1}",
                 new ushort[]{6}[0],
-                Id
+                ID
             );
 		}
 

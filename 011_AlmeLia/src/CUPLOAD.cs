@@ -966,7 +966,7 @@ namespace AlmeLia
 
             switch (subBlockNumber)
             {
-                case (ushort) Upload_SubBlocks.Upload:
+                case (ushort) 0:
                     switch (parameterNumber)
                     {
                         case (ushort) 0 :

@@ -71,7 +71,7 @@ namespace AlmeLia
 
         #region "Public Properties"
         // Start Non-Array Properties
-        public decimal ParameterValueLength
+        public decimal EPCF_PVL
         {
             get
             {
@@ -97,11 +97,11 @@ namespace AlmeLia
                 if (IsValidEPCF_PVL(tempEPCF_PVL) == true)
                 {
                     _EPCF.EPCF_PVL = tempEPCF_PVL;
-                    OnPropertyChanged("ParameterValueLength");
+                    OnPropertyChanged("EPCF_PVL");
                 }
             }
         }
-        public string ParameterValue
+        public string EPCF_PV
         {
             get
             {
@@ -116,11 +116,11 @@ namespace AlmeLia
                 if (this.IsValidEPCF_PV(tempEPCF_PV) == true)
                 {
                     _EPCF.EPCF_PV = tempEPCF_PV;
-                    OnPropertyChanged("ParameterValue");
+                    OnPropertyChanged("EPCF_PV");
                 }
             }
         }
-        public decimal MessageLength
+        public decimal EPCF_MSGL
         {
             get
             {
@@ -128,7 +128,7 @@ namespace AlmeLia
             }
             set
             {
-                // Follows the same clamp-then-validate rule as ParameterValueLength, with the same
+                // Follows the same clamp-then-validate rule as EPCF_PVL, with the same
                 // range and 0.01 step.
                 decimal tempEPCF_MSGL = value;
 
@@ -145,7 +145,7 @@ namespace AlmeLia
                 if (IsValidEPCF_MSGL(tempEPCF_MSGL) == true)
                 {
                     _EPCF.EPCF_MSGL = tempEPCF_MSGL;
-                    OnPropertyChanged("MessageLength");
+                    OnPropertyChanged("EPCF_MSGL");
                 }
             }
         }
@@ -693,9 +693,9 @@ namespace AlmeLia
         {
             // The constructor calls this before any handler can attach. Later calls raise one
             // notification per property.
-            ParameterValueLength = EPCF_PVL_Default;
-            ParameterValue = String.Empty;
-            MessageLength = EPCF_MSGL_Default;
+            EPCF_PVL = EPCF_PVL_Default;
+            EPCF_PV = String.Empty;
+            EPCF_MSGL = EPCF_MSGL_Default;
             EPCF_MSG = String.Empty;
             ID = ID_Default;
             Label = String.Empty;
@@ -706,9 +706,9 @@ namespace AlmeLia
         /// </summary>
         public void SetValues(ControlFunction epcf)
         {
-            this.ParameterValueLength = epcf.ParameterValueLength;
-            this.ParameterValue = epcf.ParameterValue;
-            this.MessageLength = epcf.MessageLength;
+            this.EPCF_PVL = epcf.EPCF_PVL;
+            this.EPCF_PV = epcf.EPCF_PV;
+            this.EPCF_MSGL = epcf.EPCF_MSGL;
             this.EPCF_MSG = epcf.EPCF_MSG;
             this.ID = epcf.ID;
             this.Label = epcf.Label;
@@ -812,15 +812,15 @@ namespace AlmeLia
 
                     // Reads only the first 4 of the 16 bytes, as a float. The value then passes
                     // through the setter, so it is clamped and can be rejected for its 0.01 step.
-                    ParameterValueLength = (decimal)BitConverter.ToSingle(payload.Payload, (int)index);
+                    EPCF_PVL = (decimal)BitConverter.ToSingle(payload.Payload, (int)index);
                     index += 16;
 
                     // ByteArrayToPayload advances index past the sub-payload it reads, so the next
                     // fixed field is read from right after it.
                     C1Packet.SPayload payloadEPCF_PV = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
-                    ParameterValue = System.Text.Encoding.UTF8.GetString(payloadEPCF_PV.Payload);
+                    EPCF_PV = System.Text.Encoding.UTF8.GetString(payloadEPCF_PV.Payload);
 
-                    MessageLength = (decimal)BitConverter.ToSingle(payload.Payload, (int)index);
+                    EPCF_MSGL = (decimal)BitConverter.ToSingle(payload.Payload, (int)index);
                     index += 16;
 
                     C1Packet.SPayload payloadEPCF_MSG = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
@@ -862,7 +862,7 @@ namespace AlmeLia
         }
         public virtual void GetEPAConfigString(ref string configString)
         {
-            // The prefix is "0,<ID>,". With ID 5 and ParameterValueLength 12.5, the first line
+            // The prefix is "0,<ID>,". With ID 5 and EPCF_PVL 12.5, the first line
             // reads "0,5,0,0,12.5".
             string configBeginning = String.Format("{0},{1},", 0, ID);
             GetEPAConfigString(configBeginning, ref configString);
@@ -872,9 +872,9 @@ namespace AlmeLia
             // Appends rather than replaces, so the caller clears configString between objects.
             // Only parameters 0 to 3 are written. ID appears only in the prefix, and Label not at
             // all.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, ParameterValueLength);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, ParameterValue);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, MessageLength);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, EPCF_PVL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, EPCF_PV);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, EPCF_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, EPCF_MSG);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -885,19 +885,19 @@ namespace AlmeLia
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // Only sub-block 0 with parameter numbers 0 to 3 matches; any other pair leaves
-            // macrostring unchanged. With prefix "P" and ParameterValueLength 2.5, the result is
+            // macrostring unchanged. With prefix "P" and EPCF_PVL 2.5, the result is
             // "P,2.5".
             if (ControlFunction.EPCF_PVL_ParameterNumber == parameterNumber && 0 == subBlockNumber)
             {
-                macrostring = String.Format("{0},{1}", prefix, ParameterValueLength.ToString());
+                macrostring = String.Format("{0},{1}", prefix, EPCF_PVL.ToString());
             }
             else if (ControlFunction.EPCF_PV_ParameterNumber == parameterNumber && 0 == subBlockNumber)
             {
-                macrostring = String.Format("{0},{1}", prefix, ParameterValue.ToString());
+                macrostring = String.Format("{0},{1}", prefix, EPCF_PV.ToString());
             }
             else if (ControlFunction.EPCF_MSGL_ParameterNumber == parameterNumber && 0 == subBlockNumber)
             {
-                macrostring = String.Format("{0},{1}", prefix, MessageLength.ToString());
+                macrostring = String.Format("{0},{1}", prefix, EPCF_MSGL.ToString());
             }
             else if (ControlFunction.EPCF_MSG_ParameterNumber == parameterNumber && 0 == subBlockNumber)
             {
@@ -913,19 +913,19 @@ namespace AlmeLia
         }
         /// <summary>
         /// Fields are appended with no separators. SetEPACommandPayload splits the strings using
-        /// ParameterValueLength and MessageLength, so those values must equal the string lengths
+        /// EPCF_PVL and EPCF_MSGL, so those values must equal the string lengths
         /// for a round trip.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // PVL
-            payload += C1Packet.ConvertNumberToString(ParameterValueLength, EPCF_PVL_MaxParameterSize, ParameterValueLength.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(EPCF_PVL, EPCF_PVL_MaxParameterSize, EPCF_PVL.ToString().Length);
 
             // PV
-            payload += ParameterValue;
+            payload += EPCF_PV;
 
             // MSGL
-            payload += C1Packet.ConvertNumberToString(MessageLength, EPCF_MSGL_MaxParameterSize, MessageLength.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(EPCF_MSGL, EPCF_MSGL_MaxParameterSize, EPCF_MSGL.ToString().Length);
 
             // MSG
             payload += EPCF_MSG;
@@ -934,24 +934,24 @@ namespace AlmeLia
         {
             int index = 0;
             // PVL
-            ParameterValueLength = C1Packet.ConvertStringToNumber(payload, ref index, EPCF_PVL_MaxParameterSize);
+            EPCF_PVL = C1Packet.ConvertStringToNumber(payload, ref index, EPCF_PVL_MaxParameterSize);
 
             int tempIndex = 0;
             // Convert.ToInt32 rounds to the nearest integer, with ties going to even, so 12.5
             // gives 12. That many characters are cut for the parameter value, and NUL padding is
             // trimmed from both ends. A negative length, or one running past the end of payload,
             // makes Substring throw.
-            tempIndex = Convert.ToInt32(ParameterValueLength);
+            tempIndex = Convert.ToInt32(EPCF_PVL);
 
             // PV
-            ParameterValue = payload.Substring(index, tempIndex).Trim((char)0x00);
+            EPCF_PV = payload.Substring(index, tempIndex).Trim((char)0x00);
             index += tempIndex;
 
             // MSGL
-            MessageLength = C1Packet.ConvertStringToNumber(payload, ref index, EPCF_MSGL_MaxParameterSize);
+            EPCF_MSGL = C1Packet.ConvertStringToNumber(payload, ref index, EPCF_MSGL_MaxParameterSize);
 
             // The same rounding, cutting and bounds rules apply to the message length.
-            tempIndex = Convert.ToInt32(MessageLength);
+            tempIndex = Convert.ToInt32(EPCF_MSGL);
             // MSG
             EPCF_MSG = payload.Substring(index, tempIndex).Trim((char)0x00);
             index += tempIndex;

@@ -33,7 +33,7 @@ namespace AlmeLia
 
         #region "Public Properties"
         // Start Non-Array Properties
-        public ControlFunction Function
+        public ControlFunction EPCF
         {
             get
             {
@@ -51,16 +51,16 @@ namespace AlmeLia
         #region "Public Methods"
         public virtual void SetDefaultValues()
         {
-            Function.SetDefaultValues();
+            EPCF.SetDefaultValues();
             // A new command's function gets ID 1, not ID_Default (0).
-            Function.ID = 1;
+            EPCF.ID = 1;
         }
 
         public void SetValues(ControlFunctionCommand epcfcmd)
         {
             // Copies into a new ControlFunction, so two commands never share one. Handlers
             // attached to the previous Function are not carried over.
-            this.Function = new ControlFunction(epcfcmd.Function);
+            this.EPCF = new ControlFunction(epcfcmd.EPCF);
         }
 
         public override bool Equals(object other)
@@ -114,7 +114,7 @@ namespace AlmeLia
                     C1Packet.SPayload payloadEPCF = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
                     // The packet carries a single nested payload. It is applied with notifications
                     // on and with the ID read from the data.
-                    Function.SetPayloadData(payloadEPCF);
+                    EPCF.SetPayloadData(payloadEPCF);
 
                 }
                 catch

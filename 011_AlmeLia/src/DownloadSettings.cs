@@ -54,7 +54,7 @@ this._DNLOAD.Label = string.Empty;
 		/// <summary>
 		/// 	Length of the box name.
 		/// </summary>
-		public decimal BoxNameLength
+		public decimal DNLOAD_BXNL
 		{
 			get
 			{
@@ -74,7 +74,7 @@ this._DNLOAD.Label = string.Empty;
 				if(IsValidDNLOAD_BXNL(temp_value))
 				{
 					this._DNLOAD.DNLOAD_BXNL = temp_value;
-					this.OnPropertyChanged("BoxNameLength");
+					this.OnPropertyChanged("DNLOAD_BXNL");
 				}
 			}
 		}
@@ -82,7 +82,7 @@ this._DNLOAD.Label = string.Empty;
 		/// <summary>
 		/// 	Box name.
 		/// </summary>
-		public string BoxName
+		public string DNLOAD_BXN
 		{
 			get
 			{
@@ -96,7 +96,7 @@ this._DNLOAD.Label = string.Empty;
 				if(IsValidDNLOAD_BXN(temp_value))
 				{
 					this._DNLOAD.DNLOAD_BXN = temp_value;
-					this.OnPropertyChanged("BoxName");
+					this.OnPropertyChanged("DNLOAD_BXN");
 				}
 			}
 		}
@@ -1086,8 +1086,8 @@ this._DNLOAD.Label = string.Empty;
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			this.BoxNameLength = DNLOAD_BXNL_Default;
-			this.BoxName = "";
+			this.DNLOAD_BXNL = DNLOAD_BXNL_Default;
+			this.DNLOAD_BXN = "";
 			this.DNLOAD_FT = DNLOAD_FT_Default;
 			this.DNLOAD_PVL = DNLOAD_PVL_Default;
 			this.DNLOAD_PV = "";
@@ -1105,8 +1105,8 @@ this._DNLOAD.Label = string.Empty;
 		/// </summary>
 		public void SetValues(DownloadSettings dnload)
 		{
-			this.BoxNameLength = dnload.BoxNameLength;
-			this.BoxName = dnload.BoxName;
+			this.DNLOAD_BXNL = dnload.DNLOAD_BXNL;
+			this.DNLOAD_BXN = dnload.DNLOAD_BXN;
 			this.DNLOAD_FT = dnload.DNLOAD_FT;
 			this.DNLOAD_PVL = dnload.DNLOAD_PVL;
 			this.DNLOAD_PV = dnload.DNLOAD_PV;
@@ -1271,10 +1271,10 @@ this._DNLOAD.Label = string.Empty;
 					// writes, because each string's start depends on the index left by the field
 					// before it. The float-to-decimal cast keeps at most 7 significant digits, and
 					// the setter then clamps the value and may drop it.
-					this.BoxNameLength = (decimal)BitConverter.ToSingle(payload.Payload, (int)index);
+					this.DNLOAD_BXNL = (decimal)BitConverter.ToSingle(payload.Payload, (int)index);
 					index += 16;
 					C1Packet.SPayload DNLOAD_BXN_payload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
-					BoxName = Encoding.UTF8.GetString(DNLOAD_BXN_payload.Payload);
+					DNLOAD_BXN = Encoding.UTF8.GetString(DNLOAD_BXN_payload.Payload);
 					this.DNLOAD_FT = (decimal)BitConverter.ToSingle(payload.Payload, (int)index);
 					index += 16;
 					this.DNLOAD_PVL = (decimal)BitConverter.ToSingle(payload.Payload, (int)index);
@@ -1330,14 +1330,14 @@ this._DNLOAD.Label = string.Empty;
 				configBeginning,
 				0,
 				0,
-				BoxNameLength);
+				DNLOAD_BXNL);
 			
 			configString = configString + 
 			string.Format("{0}{1},{2},{3}\r\n", 
 				configBeginning,
 				0,
 				1,
-				BoxName);
+				DNLOAD_BXN);
 			
 			configString = configString + 
 			string.Format("{0}{1},{2},{3}\r\n", 
@@ -1399,14 +1399,14 @@ this._DNLOAD.Label = string.Empty;
 				{
 					macrostring = string.Format("{0},{1}", 
 						prefix,
-						BoxNameLength);
+						DNLOAD_BXNL);
 					break;
 				}
 				case 1:
 				{
 					macrostring = string.Format("{0},{1}", 
 						prefix,
-						BoxName);
+						DNLOAD_BXN);
 					break;
 				}
 				case 2:
@@ -1470,14 +1470,14 @@ this._DNLOAD.Label = string.Empty;
 			// Text is appended to whatever the caller passes in, so the caller must start with an
 			// empty string or with a prefix it wants kept.
 			payload = payload + 
-			C1Packet.ConvertNumberToString(BoxNameLength, 
+			C1Packet.ConvertNumberToString(DNLOAD_BXNL, 
 				DNLOAD_BXNL_MaxParameterSize, 
-				BoxNameLength.ToString().Length);
+				DNLOAD_BXNL.ToString().Length);
 			
 			// Strings are appended with no separator or terminator. A reader can only split them
 			// again by using the preceding length fields, as SetEPACommandPayload does.
 			payload = payload + 
-			BoxName;
+			DNLOAD_BXN;
 			
 			payload = payload + 
 			C1Packet.ConvertNumberToString(DNLOAD_FT, 
@@ -1511,14 +1511,14 @@ this._DNLOAD.Label = string.Empty;
 			// that many characters from the current position. The length is taken from the
 			// property after the setter has clamped it, and Convert.ToInt32 rounds a fractional
 			// length to the nearest whole number.
-			BoxNameLength = C1Packet.ConvertStringToNumber(payload, ref position, 
+			DNLOAD_BXNL = C1Packet.ConvertStringToNumber(payload, ref position, 
 				DNLOAD_BXNL_MaxParameterSize);
 			
-			length = Convert.ToInt32(BoxNameLength);
+			length = Convert.ToInt32(DNLOAD_BXNL);
 			
 			// Trim('\0') removes null padding from the fixed-length slice. The result then goes
-			// through the BoxName setter, so text over 8192 characters is ignored.
-			BoxName = payload.Substring(position, length).Trim('\0');
+			// through the DNLOAD_BXN setter, so text over 8192 characters is ignored.
+			DNLOAD_BXN = payload.Substring(position, length).Trim('\0');
 			position += length;
 			
 			DNLOAD_FT = C1Packet.ConvertStringToNumber(payload, ref position, 

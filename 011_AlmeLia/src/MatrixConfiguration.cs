@@ -85,10 +85,10 @@ namespace AlmeLia
 	
 		/// <summary>
 		/// Clamped to -999..9999, then step-checked. The event is raised as "MTX_EPNI", not
-		/// "EndPointNumberInput". InputGroupLength, EndPointNumberOutput, OutputGroupLength,
-		/// CrossPointAttenuationValueLength and MessageLength also raise their MTX_ field names.
+		/// "MTX_EPNI". MTX_IGL, MTX_EPNO, MTX_OGL,
+		/// MTX_CPAVL and MTX_MSGL also raise their MTX_ field names.
 		/// </summary>
-		public decimal EndPointNumberInput   
+		public decimal MTX_EPNI   
 		{
 			set
 			{
@@ -106,10 +106,10 @@ namespace AlmeLia
 		}
 	
 		/// <summary>
-		/// The stored value is used as the character count of InputGroup when a command payload is
+		/// The stored value is used as the character count of MTX_IG when a command payload is
 		/// parsed.
 		/// </summary>
-		public decimal InputGroupLength   
+		public decimal MTX_IGL   
 		{
 			set
 			{
@@ -130,7 +130,7 @@ namespace AlmeLia
 		/// Strings are not clamped. Null, or longer than 8192 characters, is rejected: the old
 		/// value stays and no event is raised.
 		/// </summary>
-		public string InputGroup   
+		public string MTX_IG   
 		{
 			set
 			{
@@ -162,7 +162,7 @@ namespace AlmeLia
 			get    { return _MTX.MTX_EPTO; }
 		}
 	
-		public decimal EndPointNumberOutput   
+		public decimal MTX_EPNO   
 		{
 			set
 			{
@@ -179,7 +179,7 @@ namespace AlmeLia
 			get    { return _MTX.MTX_EPNO; }
 		}
 	
-		public decimal OutputGroupLength   
+		public decimal MTX_OGL   
 		{
 			set
 			{
@@ -196,7 +196,7 @@ namespace AlmeLia
 			get    { return _MTX.MTX_OGL; }
 		}
 	
-		public string OutputGroup   
+		public string MTX_OG   
 		{
 			set
 			{
@@ -228,7 +228,7 @@ namespace AlmeLia
 			get    { return _MTX.MTX_CPEL; }
 		}
 	
-		public string CrossPointEnable   
+		public string MTX_CPE   
 		{
 			set
 			{
@@ -275,7 +275,7 @@ namespace AlmeLia
 			get    { return _MTX.MTX_CPAT; }
 		}
 	
-		public decimal CrossPointAttenuationValueLength   
+		public decimal MTX_CPAVL   
 		{
 			set
 			{
@@ -307,7 +307,7 @@ namespace AlmeLia
 			get    { return _MTX.MTX_CPAV; }
 		}
 	
-		public decimal MessageLength   
+		public decimal MTX_MSGL   
 		{
 			set
 			{
@@ -2017,20 +2017,20 @@ namespace AlmeLia
 		public virtual void SetDefaultValues()
 		{
 			MTX_EPTI = MTX_EPTI_Default;
-			EndPointNumberInput = MTX_EPNI_Default;
-			InputGroupLength = MTX_IGL_Default;
-			InputGroup = "";
+			MTX_EPNI = MTX_EPNI_Default;
+			MTX_IGL = MTX_IGL_Default;
+			MTX_IG = "";
 			MTX_EPTO = MTX_EPTO_Default;
-			EndPointNumberOutput = MTX_EPNO_Default;
-			OutputGroupLength = MTX_OGL_Default;
-			OutputGroup = "";
+			MTX_EPNO = MTX_EPNO_Default;
+			MTX_OGL = MTX_OGL_Default;
+			MTX_OG = "";
 			MTX_CPEL = MTX_CPEL_Default;
-			CrossPointEnable = "";
+			MTX_CPE = "";
 			MTX_CPATL = MTX_CPATL_Default;
 			MTX_CPAT = "";
-			CrossPointAttenuationValueLength = MTX_CPAVL_Default;
+			MTX_CPAVL = MTX_CPAVL_Default;
 			MTX_CPAV = "";
-			MessageLength = MTX_MSGL_Default;
+			MTX_MSGL = MTX_MSGL_Default;
 			MTX_MSG = "";
 			ID = ID_Default;
 			Label = "";
@@ -2043,20 +2043,20 @@ namespace AlmeLia
 		public void SetValues(MatrixConfiguration mtx)
 		{
 			MTX_EPTI = mtx.MTX_EPTI;
-			EndPointNumberInput = mtx.EndPointNumberInput;
-			InputGroupLength = mtx.InputGroupLength;
-			InputGroup = mtx.InputGroup;
+			MTX_EPNI = mtx.MTX_EPNI;
+			MTX_IGL = mtx.MTX_IGL;
+			MTX_IG = mtx.MTX_IG;
 			MTX_EPTO = mtx.MTX_EPTO;
-			EndPointNumberOutput = mtx.EndPointNumberOutput;
-			OutputGroupLength = mtx.OutputGroupLength;
-			OutputGroup = mtx.OutputGroup;
+			MTX_EPNO = mtx.MTX_EPNO;
+			MTX_OGL = mtx.MTX_OGL;
+			MTX_OG = mtx.MTX_OG;
 			MTX_CPEL = mtx.MTX_CPEL;
-			CrossPointEnable = mtx.CrossPointEnable;
+			MTX_CPE = mtx.MTX_CPE;
 			MTX_CPATL = mtx.MTX_CPATL;
 			MTX_CPAT = mtx.MTX_CPAT;
-			CrossPointAttenuationValueLength = mtx.CrossPointAttenuationValueLength;
+			MTX_CPAVL = mtx.MTX_CPAVL;
 			MTX_CPAV = mtx.MTX_CPAV;
-			MessageLength = mtx.MessageLength;
+			MTX_MSGL = mtx.MTX_MSGL;
 			MTX_MSG = mtx.MTX_MSG;
 			ID = mtx.ID;
 			Label = mtx.Label;
@@ -2282,35 +2282,35 @@ namespace AlmeLia
 					MTX_EPTI = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
 					index += payloadNumberSize;
 
-					EndPointNumberInput = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
+					MTX_EPNI = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
 					index += payloadNumberSize;
 
-					InputGroupLength = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
+					MTX_IGL = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
 					index += payloadNumberSize;
 
 					// ByteArrayToPayload advances index itself by ref, so no explicit step follows
 					// a string field.
 					C1Packet.SPayload payloadMTX_IG = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 					// Decoded as UTF-8. The setter's length limit counts characters, not bytes.
-					InputGroup = System.Text.Encoding.UTF8.GetString(payloadMTX_IG.Payload);
+					MTX_IG = System.Text.Encoding.UTF8.GetString(payloadMTX_IG.Payload);
 
 					MTX_EPTO = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
 					index += payloadNumberSize;
 
-					EndPointNumberOutput = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
+					MTX_EPNO = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
 					index += payloadNumberSize;
 
-					OutputGroupLength = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
+					MTX_OGL = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
 					index += payloadNumberSize;
 
 					C1Packet.SPayload payloadMTX_OG = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
-					OutputGroup = System.Text.Encoding.UTF8.GetString(payloadMTX_OG.Payload);
+					MTX_OG = System.Text.Encoding.UTF8.GetString(payloadMTX_OG.Payload);
 
 					MTX_CPEL = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
 					index += payloadNumberSize;
 
 					C1Packet.SPayload payloadMTX_CPE = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
-					CrossPointEnable = System.Text.Encoding.UTF8.GetString(payloadMTX_CPE.Payload);
+					MTX_CPE = System.Text.Encoding.UTF8.GetString(payloadMTX_CPE.Payload);
 
 					MTX_CPATL = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
 					index += payloadNumberSize;
@@ -2318,13 +2318,13 @@ namespace AlmeLia
 					C1Packet.SPayload payloadMTX_CPAT = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 					MTX_CPAT = System.Text.Encoding.UTF8.GetString(payloadMTX_CPAT.Payload);
 
-					CrossPointAttenuationValueLength = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
+					MTX_CPAVL = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
 					index += payloadNumberSize;
 
 					C1Packet.SPayload payloadMTX_CPAV = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 					MTX_CPAV = System.Text.Encoding.UTF8.GetString(payloadMTX_CPAV.Payload);
 
-					MessageLength = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
+					MTX_MSGL = Convert.ToDecimal(BitConverter.ToSingle(payload.Payload, (Int32)index));
 					index += payloadNumberSize;
 
 					C1Packet.SPayload payloadMTX_MSG = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
@@ -2371,22 +2371,22 @@ namespace AlmeLia
 
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_EPTI, MTX_EPTI );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_EPNI, EndPointNumberInput );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_IGL, InputGroupLength );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_IG, InputGroup );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_EPTO, MTX_EPTO );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_EPNO, EndPointNumberOutput );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_OGL, OutputGroupLength );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_OG, OutputGroup );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPEL, MTX_CPEL );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPE, CrossPointEnable );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPATL, MTX_CPATL );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPAT, MTX_CPAT );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPAVL, CrossPointAttenuationValueLength );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_CPAV, MTX_CPAV );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_MSGL, MessageLength );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)EPAMTXParameters.MTX_MSG, MTX_MSG );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, MTX_EPTI );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, MTX_EPNI );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, MTX_IGL );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, MTX_IG );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, MTX_EPTO );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, MTX_EPNO );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, MTX_OGL );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, MTX_OG );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, MTX_CPEL );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)9, MTX_CPE );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)10, MTX_CPATL );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)11, MTX_CPAT );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)12, MTX_CPAVL );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)13, MTX_CPAV );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)14, MTX_MSGL );
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)15, MTX_MSG );
 		}
 
 		/// <summary>
@@ -2409,52 +2409,52 @@ namespace AlmeLia
 			{
 				switch (parameterNumber)
 				{
-					case (UInt32)EPAMTXParameters.MTX_EPTI:
+					case (UInt32)0:
 						macrostring = String.Format("{0},{1}", prefix, MTX_EPTI);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_EPNI:
-						macrostring = String.Format("{0},{1}", prefix, EndPointNumberInput);
+					case (UInt32)1:
+						macrostring = String.Format("{0},{1}", prefix, MTX_EPNI);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_IGL:
-						macrostring = String.Format("{0},{1}", prefix, InputGroupLength);
+					case (UInt32)2:
+						macrostring = String.Format("{0},{1}", prefix, MTX_IGL);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_IG:
-						macrostring = String.Format("{0},{1}", prefix, InputGroup);
+					case (UInt32)3:
+						macrostring = String.Format("{0},{1}", prefix, MTX_IG);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_EPTO:
+					case (UInt32)4:
 						macrostring = String.Format("{0},{1}", prefix, MTX_EPTO);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_EPNO:
-						macrostring = String.Format("{0},{1}", prefix, EndPointNumberOutput);
+					case (UInt32)5:
+						macrostring = String.Format("{0},{1}", prefix, MTX_EPNO);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_OGL:
-						macrostring = String.Format("{0},{1}", prefix, OutputGroupLength);
+					case (UInt32)6:
+						macrostring = String.Format("{0},{1}", prefix, MTX_OGL);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_OG:
-						macrostring = String.Format("{0},{1}", prefix, OutputGroup);
+					case (UInt32)7:
+						macrostring = String.Format("{0},{1}", prefix, MTX_OG);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_CPEL:
+					case (UInt32)8:
 						macrostring = String.Format("{0},{1}", prefix, MTX_CPEL);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_CPE:
-						macrostring = String.Format("{0},{1}", prefix, CrossPointEnable);
+					case (UInt32)9:
+						macrostring = String.Format("{0},{1}", prefix, MTX_CPE);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_CPATL:
+					case (UInt32)10:
 						macrostring = String.Format("{0},{1}", prefix, MTX_CPATL);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_CPAT:
+					case (UInt32)11:
 						macrostring = String.Format("{0},{1}", prefix, MTX_CPAT);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_CPAVL:
-						macrostring = String.Format("{0},{1}", prefix, CrossPointAttenuationValueLength);
+					case (UInt32)12:
+						macrostring = String.Format("{0},{1}", prefix, MTX_CPAVL);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_CPAV:
+					case (UInt32)13:
 						macrostring = String.Format("{0},{1}", prefix, MTX_CPAV);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_MSGL:
-						macrostring = String.Format("{0},{1}", prefix, MessageLength);
+					case (UInt32)14:
+						macrostring = String.Format("{0},{1}", prefix, MTX_MSGL);
 						break;
-					case (UInt32)EPAMTXParameters.MTX_MSG:
+					case (UInt32)15:
 						macrostring = String.Format("{0},{1}", prefix, MTX_MSG);
 						break;
 					default:
@@ -2470,7 +2470,7 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAMatrixString(ref string configString)
 		{
-			configString += String.Format("{0},{1},{2},{3},{4},{5},{6}\r\n", MTX_EPTI, EndPointNumberInput, MTX_EPTO, EndPointNumberOutput, CrossPointEnable, MTX_CPAT, MTX_CPAV);
+			configString += String.Format("{0},{1},{2},{3},{4},{5},{6}\r\n", MTX_EPTI, MTX_EPNI, MTX_EPTO, MTX_EPNO, MTX_CPE, MTX_CPAT, MTX_CPAV);
 		}
 
 		/// <summary>
@@ -2502,8 +2502,8 @@ namespace AlmeLia
 		/// <summary>
 		/// Builds the text form in the order SetEPACommandPayload reads it. Strings are appended
 		/// raw, with no delimiter. The six length fields are written as stored and are not derived
-		/// from the strings. InputGroupLength, OutputGroupLength, MTX_CPEL, MTX_CPATL,
-		/// CrossPointAttenuationValueLength and MessageLength must already equal the lengths of the
+		/// from the strings. MTX_IGL, MTX_OGL, MTX_CPEL, MTX_CPATL,
+		/// MTX_CPAVL and MTX_MSGL must already equal the lengths of the
 		/// strings that follow them, or the result will not parse back. ID and Label are not
 		/// included. The text is appended to payload, so the caller clears it first.
 		/// </summary>
@@ -2513,20 +2513,20 @@ namespace AlmeLia
 			// "0.000" (length 5). The same value after a float round trip through SetPayloadData
 			// formats as "0" (length 1).
 			payload += C1Packet.ConvertNumberToString(MTX_EPTI, MTX_EPTI_MaxParameterSize, MTX_EPTI.ToString().Length);
-			payload += C1Packet.ConvertNumberToString(EndPointNumberInput, MTX_EPNI_MaxParameterSize, EndPointNumberInput.ToString().Length);
-			payload += C1Packet.ConvertNumberToString(InputGroupLength, MTX_IGL_MaxParameterSize, InputGroupLength.ToString().Length);
-			payload += InputGroup;
+			payload += C1Packet.ConvertNumberToString(MTX_EPNI, MTX_EPNI_MaxParameterSize, MTX_EPNI.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(MTX_IGL, MTX_IGL_MaxParameterSize, MTX_IGL.ToString().Length);
+			payload += MTX_IG;
 			payload += C1Packet.ConvertNumberToString(MTX_EPTO, MTX_EPTO_MaxParameterSize, MTX_EPTO.ToString().Length);
-			payload += C1Packet.ConvertNumberToString(EndPointNumberOutput, MTX_EPNO_MaxParameterSize, EndPointNumberOutput.ToString().Length);
-			payload += C1Packet.ConvertNumberToString(OutputGroupLength, MTX_OGL_MaxParameterSize, OutputGroupLength.ToString().Length);
-			payload += OutputGroup;
+			payload += C1Packet.ConvertNumberToString(MTX_EPNO, MTX_EPNO_MaxParameterSize, MTX_EPNO.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(MTX_OGL, MTX_OGL_MaxParameterSize, MTX_OGL.ToString().Length);
+			payload += MTX_OG;
 			payload += C1Packet.ConvertNumberToString(MTX_CPEL, MTX_CPEL_MaxParameterSize, MTX_CPEL.ToString().Length);
-			payload += CrossPointEnable;
+			payload += MTX_CPE;
 			payload += C1Packet.ConvertNumberToString(MTX_CPATL, MTX_CPATL_MaxParameterSize, MTX_CPATL.ToString().Length);
 			payload += MTX_CPAT;
-			payload += C1Packet.ConvertNumberToString(CrossPointAttenuationValueLength, MTX_CPAVL_MaxParameterSize, CrossPointAttenuationValueLength.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(MTX_CPAVL, MTX_CPAVL_MaxParameterSize, MTX_CPAVL.ToString().Length);
 			payload += MTX_CPAV;
-			payload += C1Packet.ConvertNumberToString(MessageLength, MTX_MSGL_MaxParameterSize, MessageLength.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(MTX_MSGL, MTX_MSGL_MaxParameterSize, MTX_MSGL.ToString().Length);
 			payload += MTX_MSG;
 		}
 
@@ -2542,41 +2542,41 @@ namespace AlmeLia
 		{
 			int parameterIndex = 0;
 			MTX_EPTI = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_EPTI_MaxParameterSize);
-			EndPointNumberInput = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_EPNI_MaxParameterSize);
-			InputGroupLength = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_IGL_MaxParameterSize);
+			MTX_EPNI = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_EPNI_MaxParameterSize);
+			MTX_IGL = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_IGL_MaxParameterSize);
 			int stringLength = 0;
 			// The length is read back from the property rather than from the parsed number, so it
 			// is the clamped and validated value. A parsed 12000 is clamped to 9999, and 9999
 			// characters are taken. A value off the 0.01 step is rejected, and the previously
 			// stored length is used instead. Convert.ToInt32 rounds a fractional length to the
 			// nearest integer, ties to even (2.5 gives 2).
-			stringLength = Convert.ToInt32(InputGroupLength);
+			stringLength = Convert.ToInt32(MTX_IGL);
 			// NUL characters are trimmed from both ends after the cut. Padding inside the counted
 			// length is consumed from the payload but not kept in the stored string.
-			InputGroup = payload.Substring(parameterIndex, stringLength).Trim((Char)0);
+			MTX_IG = payload.Substring(parameterIndex, stringLength).Trim((Char)0);
 			parameterIndex += stringLength;
 			MTX_EPTO = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_EPTO_MaxParameterSize);
-			EndPointNumberOutput = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_EPNO_MaxParameterSize);
-			OutputGroupLength = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_OGL_MaxParameterSize);
-			stringLength = Convert.ToInt32(OutputGroupLength);
-			OutputGroup = payload.Substring(parameterIndex, stringLength).Trim((Char)0);
+			MTX_EPNO = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_EPNO_MaxParameterSize);
+			MTX_OGL = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_OGL_MaxParameterSize);
+			stringLength = Convert.ToInt32(MTX_OGL);
+			MTX_OG = payload.Substring(parameterIndex, stringLength).Trim((Char)0);
 			parameterIndex += stringLength;
 			MTX_CPEL = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_CPEL_MaxParameterSize);
 			// The same pattern as the two groups: each of the remaining four strings takes its
 			// length from the number parsed just before it.
 			stringLength = Convert.ToInt32(MTX_CPEL);
-			CrossPointEnable = payload.Substring(parameterIndex, stringLength).Trim((Char)0);
+			MTX_CPE = payload.Substring(parameterIndex, stringLength).Trim((Char)0);
 			parameterIndex += stringLength;
 			MTX_CPATL = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_CPATL_MaxParameterSize);
 			stringLength = Convert.ToInt32(MTX_CPATL);
 			MTX_CPAT = payload.Substring(parameterIndex, stringLength).Trim((Char)0);
 			parameterIndex += stringLength;
-			CrossPointAttenuationValueLength = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_CPAVL_MaxParameterSize);
-			stringLength = Convert.ToInt32(CrossPointAttenuationValueLength);
+			MTX_CPAVL = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_CPAVL_MaxParameterSize);
+			stringLength = Convert.ToInt32(MTX_CPAVL);
 			MTX_CPAV = payload.Substring(parameterIndex, stringLength).Trim((Char)0);
 			parameterIndex += stringLength;
-			MessageLength = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_MSGL_MaxParameterSize);
-			stringLength = Convert.ToInt32(MessageLength);
+			MTX_MSGL = C1Packet.ConvertStringToNumber(payload, ref parameterIndex, MTX_MSGL_MaxParameterSize);
+			stringLength = Convert.ToInt32(MTX_MSGL);
 			MTX_MSG = payload.Substring(parameterIndex, stringLength).Trim((Char)0);
 			parameterIndex += stringLength;
 		}

@@ -11,7 +11,7 @@ namespace AlmeLia
 
       #region Set/Get Functions
 
-      public MtcfParameters Parameters
+      public MtcfParameters MTCF
       {
          get { return _MTCF; }
          set { _MTCF = value; }
@@ -43,15 +43,15 @@ namespace AlmeLia
 
       public virtual void SetDefaultValues()
       {
-         Parameters.SetDefaultValues();
+         MTCF.SetDefaultValues();
          // The ID is set to 1 after the block defaults, which set it to 0.
-         Parameters.ID = 1;
+         MTCF.ID = 1;
       }
       public void SetValues(MtcfCommand mtcfcmd)
       {
          // This assigns a new instance, so PropertyChanged subscribers on the old Parameters stop
          // receiving notices.
-         Parameters = new MtcfParameters(mtcfcmd.Parameters);
+         MTCF = new MtcfParameters(mtcfcmd.MTCF);
       }
       public override bool Equals(Object other)
       {
@@ -92,7 +92,7 @@ namespace AlmeLia
       {
          bool retValue = true;   // Set to true to ensure correct processing
 
-         // A packet of any other type is rejected without touching Parameters.
+         // A packet of any other type is rejected without touching MTCF.
          if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.MTCFCmd)
          {
             try
@@ -101,7 +101,7 @@ namespace AlmeLia
                C1Packet.SPayload payload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref pos);
                // Default arguments apply here: the ID is taken from the packet, and a single
                // "MTCF" notice follows the field updates.
-               Parameters.SetPayloadData(payload);
+               MTCF.SetPayloadData(payload);
             }
             catch
             {

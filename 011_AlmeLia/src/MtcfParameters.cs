@@ -24,25 +24,25 @@ namespace AlmeLia
 			/// Dynamic Variable
 			/// Parameter Value Length
 			/// </summary>
-			public decimal ParameterValueLength;
+			public decimal MTCF_PVL;
 
 			/// <summary>
 			/// Dynamic Variable
 			/// Parameter Value
 			/// </summary>
-			public string ParameterValue;
+			public string MTCF_PV;
 
 			/// <summary>
 			/// Dynamic Variable
 			/// Message Length
 			/// </summary>
-			public decimal MessageLength;
+			public decimal MTCF_MSGL;
 
 			/// <summary>
 			/// Dynamic Variable
 			/// Message
 			/// </summary>
-			public string Message;
+			public string MTCF_MSG;
 
 			/// <summary>
 			/// Block serial number
@@ -73,9 +73,9 @@ namespace AlmeLia
       /// Dynamic Variable
       /// Parameter Value Length
       /// </summary>
-      public decimal ParameterValueLength
+      public decimal MTCF_PVL
 		{
-			get { return _MTCF.ParameterValueLength; }
+			get { return _MTCF.MTCF_PVL; }
 			set
 			{
 				decimal newValue = value;
@@ -89,8 +89,8 @@ namespace AlmeLia
 
 				if (IsValidMTCF_PVL(newValue))
 				{
-					_MTCF.ParameterValueLength = newValue;
-					OnPropertyChanged("ParameterValueLength");
+					_MTCF.MTCF_PVL = newValue;
+					OnPropertyChanged("MTCF_PVL");
 				}
 			}
 		}
@@ -99,9 +99,9 @@ namespace AlmeLia
       /// Dynamic Variable
       /// Parameter Value
       /// </summary>
-      public string ParameterValue
+      public string MTCF_PV
 		{
-			get { return _MTCF.ParameterValue; }
+			get { return _MTCF.MTCF_PV; }
 			set
 			{
 				string newValue = value;
@@ -109,8 +109,8 @@ namespace AlmeLia
 				// stays and no notice is raised.
 				if (IsValidMTCF_PV(newValue))
 				{
-					_MTCF.ParameterValue = newValue;
-					OnPropertyChanged("ParameterValue");
+					_MTCF.MTCF_PV = newValue;
+					OnPropertyChanged("MTCF_PV");
 				}
 			}
 		}
@@ -119,9 +119,9 @@ namespace AlmeLia
       /// Dynamic Variable
       /// Message Length
       /// </summary>
-      public decimal MessageLength
+      public decimal MTCF_MSGL
 		{
-			get { return _MTCF.MessageLength; }
+			get { return _MTCF.MTCF_MSGL; }
 			set
 			{
 				decimal newValue = value;
@@ -132,8 +132,8 @@ namespace AlmeLia
 
 				if (IsValidMTCF_MSGL(newValue))
 				{
-					_MTCF.MessageLength = newValue;
-					OnPropertyChanged("MessageLength");
+					_MTCF.MTCF_MSGL = newValue;
+					OnPropertyChanged("MTCF_MSGL");
 				}
 			}
 		}
@@ -142,16 +142,16 @@ namespace AlmeLia
       /// Dynamic Variable
       /// Message
       /// </summary>
-      public string Message
+      public string MTCF_MSG
 		{
-			get { return _MTCF.Message; }
+			get { return _MTCF.MTCF_MSG; }
 			set
 			{
 				string newValue = value;
 				if (IsValidMTCF_MSG(newValue))
 				{
-					_MTCF.Message = newValue;
-					OnPropertyChanged("Message");
+					_MTCF.MTCF_MSG = newValue;
+					OnPropertyChanged("MTCF_MSG");
 				}
 			}
 		}
@@ -283,8 +283,8 @@ namespace AlmeLia
 		/// </summary>
 		public MtcfParameters()
 		{
-			_MTCF.ParameterValue = string.Empty;
-			_MTCF.Message = string.Empty;
+			_MTCF.MTCF_PV = string.Empty;
+			_MTCF.MTCF_MSG = string.Empty;
 			_MTCF.Label = string.Empty;
 
 			SetDefaultValues();
@@ -304,29 +304,29 @@ namespace AlmeLia
 		public virtual void SetDefaultValues()
 		{
 			// Defaults go through the setters, so subscribers get one notice per property.
-			ParameterValueLength = 0.000m;
-			ParameterValue = "";
-			MessageLength = 0.000m;
-			Message = "";
+			MTCF_PVL = 0.000m;
+			MTCF_PV = "";
+			MTCF_MSGL = 0.000m;
+			MTCF_MSG = "";
 			ID = 0;
 			Label = "";
 		}
 		public void SetValues(MtcfParameters mtcf)
 		{
-			ParameterValueLength = mtcf.ParameterValueLength;
-			ParameterValue = mtcf.ParameterValue;
-			MessageLength = mtcf.MessageLength;
-			Message = mtcf.Message;
+			MTCF_PVL = mtcf.MTCF_PVL;
+			MTCF_PV = mtcf.MTCF_PV;
+			MTCF_MSGL = mtcf.MTCF_MSGL;
+			MTCF_MSG = mtcf.MTCF_MSG;
 			ID = mtcf.ID;
 			Label = mtcf.Label;
 		}
 		public override bool Equals(Object other)
 		{
 			return other is MtcfParameters && 
-			_MTCF.ParameterValueLength == ((MtcfParameters)other)._MTCF.ParameterValueLength && 
-			_MTCF.ParameterValue == ((MtcfParameters)other)._MTCF.ParameterValue && 
-			_MTCF.MessageLength == ((MtcfParameters)other)._MTCF.MessageLength && 
-			_MTCF.Message == ((MtcfParameters)other)._MTCF.Message && 
+			_MTCF.MTCF_PVL == ((MtcfParameters)other)._MTCF.MTCF_PVL && 
+			_MTCF.MTCF_PV == ((MtcfParameters)other)._MTCF.MTCF_PV && 
+			_MTCF.MTCF_MSGL == ((MtcfParameters)other)._MTCF.MTCF_MSGL && 
+			_MTCF.MTCF_MSG == ((MtcfParameters)other)._MTCF.MTCF_MSG && 
 			_MTCF.ID == ((MtcfParameters)other)._MTCF.ID && 
 			_MTCF.Label == ((MtcfParameters)other)._MTCF.Label;
 		}
@@ -336,10 +336,10 @@ namespace AlmeLia
 		}
 		public virtual bool IsValid()
 		{
-			bool retValue = IsValidMTCF_PVL(_MTCF.ParameterValueLength) ||
-				IsValidMTCF_PV(_MTCF.ParameterValue) ||
-				IsValidMTCF_MSGL(_MTCF.MessageLength) ||
-				IsValidMTCF_MSG(_MTCF.Message) ||
+			bool retValue = IsValidMTCF_PVL(_MTCF.MTCF_PVL) ||
+				IsValidMTCF_PV(_MTCF.MTCF_PV) ||
+				IsValidMTCF_MSGL(_MTCF.MTCF_MSGL) ||
+				IsValidMTCF_MSG(_MTCF.MTCF_MSG) ||
 				IsValidID(_MTCF.ID) ||
 				IsValidLabel(_MTCF.Label);
 			return retValue;
@@ -356,8 +356,8 @@ namespace AlmeLia
 
 			try
 			{
-				C1Packet.SPayload MTCF_PVPayload = C1Packet.CreateStringPayload(_MTCF.ParameterValue, 0);
-				C1Packet.SPayload MTCF_MSGPayload = C1Packet.CreateStringPayload(_MTCF.Message, 0);
+				C1Packet.SPayload MTCF_PVPayload = C1Packet.CreateStringPayload(_MTCF.MTCF_PV, 0);
+				C1Packet.SPayload MTCF_MSGPayload = C1Packet.CreateStringPayload(_MTCF.MTCF_MSG, 0);
 				C1Packet.SPayload LabelPayload = C1Packet.CreateStringPayload(_MTCF.Label, 0);
 
 				uint pos = 0;
@@ -368,11 +368,11 @@ namespace AlmeLia
 				payload.Payload = new byte[payloadLength];
 				// Only the first 4 bytes of the 16-byte slot are written, as a single-precision
 				// float, so about 7 significant digits survive the round trip.
-				System.BitConverter.GetBytes((Single)((decimal)_MTCF.ParameterValueLength)).CopyTo(payload.Payload, pos);
+				System.BitConverter.GetBytes((Single)((decimal)_MTCF.MTCF_PVL)).CopyTo(payload.Payload, pos);
 				pos += sizeof(decimal);
 				C1Packet.PayloadToByteArray(MTCF_PVPayload).CopyTo(payload.Payload,  pos);
 				pos += MTCF_PVPayload.Header.PayloadLength;
-				System.BitConverter.GetBytes((Single)((decimal)_MTCF.MessageLength)).CopyTo(payload.Payload, pos);
+				System.BitConverter.GetBytes((Single)((decimal)_MTCF.MTCF_MSGL)).CopyTo(payload.Payload, pos);
 				pos += sizeof(decimal);
 				C1Packet.PayloadToByteArray(MTCF_MSGPayload).CopyTo(payload.Payload,  pos);
 				pos += MTCF_MSGPayload.Header.PayloadLength;
@@ -403,14 +403,14 @@ namespace AlmeLia
 					uint pos = 0;
 					// Fields are read in the exact order GetPayloadData wrote them, advancing 16
 					// bytes per decimal slot.
-					ParameterValueLength = (decimal)(BitConverter.ToSingle(payload.Payload, (int)pos));
+					MTCF_PVL = (decimal)(BitConverter.ToSingle(payload.Payload, (int)pos));
 					pos += sizeof(decimal);
 					C1Packet.SPayload MTCF_PVPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref pos);
-					ParameterValue = System.Text.Encoding.UTF8.GetString(MTCF_PVPayload.Payload, 0, MTCF_PVPayload.Payload.Length);
-					MessageLength = (decimal)(BitConverter.ToSingle(payload.Payload, (int)pos));
+					MTCF_PV = System.Text.Encoding.UTF8.GetString(MTCF_PVPayload.Payload, 0, MTCF_PVPayload.Payload.Length);
+					MTCF_MSGL = (decimal)(BitConverter.ToSingle(payload.Payload, (int)pos));
 					pos += sizeof(decimal);
 					C1Packet.SPayload MTCF_MSGPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref pos);
-					Message = System.Text.Encoding.UTF8.GetString(MTCF_MSGPayload.Payload, 0, MTCF_MSGPayload.Payload.Length);
+					MTCF_MSG = System.Text.Encoding.UTF8.GetString(MTCF_MSGPayload.Payload, 0, MTCF_MSGPayload.Payload.Length);
 					// A copy keeps its own ID, but pos still skips the 4 ID bytes so the label is
 					// read from the right offset.
 					if (!isCopy)
@@ -444,10 +444,10 @@ namespace AlmeLia
 		{
 			// This appends rather than assigns, so the caller must clear configString for a fresh
 			// result. Decimals are formatted with the current culture.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_PVL_ParameterNumber, ParameterValueLength);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_PV_ParameterNumber, ParameterValue);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_MSGL_ParameterNumber, MessageLength);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_MSG_ParameterNumber, Message);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_PVL_ParameterNumber, MTCF_PVL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_PV_ParameterNumber, MTCF_PV);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_MSGL_ParameterNumber, MTCF_MSGL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_MSG_ParameterNumber, MTCF_MSG);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
@@ -462,17 +462,17 @@ namespace AlmeLia
 			{
 				switch (parameterNumber)
 				{
-					case 0:	// ParameterValueLength
-						macrostring = string.Format("{0},{1}", prefix, ParameterValueLength);
+					case 0:	// MTCF_PVL
+						macrostring = string.Format("{0},{1}", prefix, MTCF_PVL);
 						break;
-					case 1:	// ParameterValue
-						macrostring = string.Format("{0},{1}", prefix, ParameterValue);
+					case 1:	// MTCF_PV
+						macrostring = string.Format("{0},{1}", prefix, MTCF_PV);
 						break;
-					case 2:	// MessageLength
-						macrostring = string.Format("{0},{1}", prefix, MessageLength);
+					case 2:	// MTCF_MSGL
+						macrostring = string.Format("{0},{1}", prefix, MTCF_MSGL);
 						break;
-					case 3:	// Message
-						macrostring = string.Format("{0},{1}", prefix, Message);
+					case 3:	// MTCF_MSG
+						macrostring = string.Format("{0},{1}", prefix, MTCF_MSG);
 						break;
 				}
 			}
@@ -488,28 +488,28 @@ namespace AlmeLia
 		{
 			// Each length goes into a 4-character field, with the string text following directly.
 			// SetEPACommandPayload reads this same layout back.
-			payload += C1Packet.ConvertNumberToString(ParameterValueLength, MtcfParameters.MTCF_PVL_MaxParameterSize, ParameterValueLength.ToString().Length);
-			payload += ParameterValue;
-			payload += C1Packet.ConvertNumberToString(MessageLength, MtcfParameters.MTCF_MSGL_MaxParameterSize, MessageLength.ToString().Length);
-			payload += Message;
+			payload += C1Packet.ConvertNumberToString(MTCF_PVL, MtcfParameters.MTCF_PVL_MaxParameterSize, MTCF_PVL.ToString().Length);
+			payload += MTCF_PV;
+			payload += C1Packet.ConvertNumberToString(MTCF_MSGL, MtcfParameters.MTCF_MSGL_MaxParameterSize, MTCF_MSGL.ToString().Length);
+			payload += MTCF_MSG;
 		}
 		public virtual void SetEPACommandPayload(string payload)
 		{
 			int pos = 0;
 
 			// The length read here sets how many characters are taken next. For a length of 5, the
-			// following 5 characters become ParameterValue.
-			ParameterValueLength = C1Packet.ConvertStringToNumber(payload, ref pos, MtcfParameters.MTCF_PVL_MaxParameterSize);
+			// following 5 characters become MTCF_PV.
+			MTCF_PVL = C1Packet.ConvertStringToNumber(payload, ref pos, MtcfParameters.MTCF_PVL_MaxParameterSize);
 			int strLength = 0;
-			strLength = Convert.ToInt32(ParameterValueLength);
+			strLength = Convert.ToInt32(MTCF_PVL);
 			// Substring throws if the payload is shorter than the stated length or the length is
 			// negative, and nothing here catches it. Trailing and leading NUL padding is removed.
-			ParameterValue = payload.Substring(pos, strLength).Trim('\x00');
+			MTCF_PV = payload.Substring(pos, strLength).Trim('\x00');
 			pos += strLength;
 
-			MessageLength = C1Packet.ConvertStringToNumber(payload, ref pos, MtcfParameters.MTCF_MSGL_MaxParameterSize);
-			strLength = Convert.ToInt32(MessageLength);
-			Message = payload.Substring(pos, strLength).Trim('\x00');
+			MTCF_MSGL = C1Packet.ConvertStringToNumber(payload, ref pos, MtcfParameters.MTCF_MSGL_MaxParameterSize);
+			strLength = Convert.ToInt32(MTCF_MSGL);
+			MTCF_MSG = payload.Substring(pos, strLength).Trim('\x00');
 			pos += strLength;
 		}
 

@@ -39,7 +39,7 @@ namespace AlmeLia
         //Public Class members
         #region PublicMembers
         //GP_BXNL - Box Name Length (Sub-Block #0/#0)
-        public decimal BoxNameLength
+        public decimal GP_BXNL
         {
             get { return _GP.GP_BXNL; }
             set
@@ -52,7 +52,7 @@ namespace AlmeLia
                 if (IsValidGP_BXNL(newValue))
                 {
                     _GP.GP_BXNL = newValue;
-                    OnPropertyChanged("BoxNameLength");
+                    OnPropertyChanged("GP_BXNL");
                 }
             }
         }
@@ -77,7 +77,7 @@ namespace AlmeLia
         public static uint GP_BXNL_PropertyID { get { return (1377); } }
 
         //GP_BXN - Box Name (Sub-Block #0/#1)
-        public string BoxName
+        public string GP_BXN
         {
             get { return _GP.GP_BXN; }
             set
@@ -88,7 +88,7 @@ namespace AlmeLia
                 if (IsValidGP_BXN(newValue))
                 {
                     _GP.GP_BXN = newValue;
-                    OnPropertyChanged("BoxName");
+                    OnPropertyChanged("GP_BXN");
                 }
             }
         }
@@ -108,7 +108,7 @@ namespace AlmeLia
         public static uint GP_BXN_PropertyID { get { return (1378); } }
 
         //GP_PVL - Parameter Value Length (Sub-Block #0/#2)
-        public decimal ParameterValueLength
+        public decimal GP_PVL
         {
             get { return _GP.GP_PVL; }
             set
@@ -119,7 +119,7 @@ namespace AlmeLia
                 if (IsValidGP_PVL(newValue))
                 {
                     _GP.GP_PVL = newValue;
-                    OnPropertyChanged("ParameterValueLength");
+                    OnPropertyChanged("GP_PVL");
                 }
             }
         }
@@ -136,7 +136,7 @@ namespace AlmeLia
         public static uint GP_PVL_PropertyID { get { return (1379); } }
 
         //GP_PV - Parameter Value (Sub-Block #0/#3)
-        public string ParameterValue
+        public string GP_PV
         {
             get { return _GP.GP_PV; }
             set
@@ -145,7 +145,7 @@ namespace AlmeLia
                 if (IsValidGP_PV(newValue))
                 {
                     _GP.GP_PV = newValue;
-                    OnPropertyChanged("ParameterValue");
+                    OnPropertyChanged("GP_PV");
                 }
             }
         }
@@ -162,7 +162,7 @@ namespace AlmeLia
         public static uint GP_PV_PropertyID { get { return (1380); } }
 
         //GP_MSGL - Message Length (Sub-Block #0/#4)
-        public decimal MessageLength
+        public decimal GP_MSGL
         {
             get { return _GP.GP_MSGL; }
             set
@@ -173,7 +173,7 @@ namespace AlmeLia
                 if (IsValidGP_MSGL(newValue))
                 {
                     _GP.GP_MSGL = newValue;
-                    OnPropertyChanged("MessageLength");
+                    OnPropertyChanged("GP_MSGL");
                 }
             }
         }
@@ -308,11 +308,11 @@ namespace AlmeLia
         public virtual void SetDefaultValues()
         {
             // Strings default to "" here; the numeric GP_BXN_Default is not used for them.
-            BoxNameLength = (GP_BXNL_Default);
-            BoxName = ("");
-            ParameterValueLength = (GP_PVL_Default);
-            ParameterValue = ("");
-            MessageLength = (GP_MSGL_Default);
+            GP_BXNL = (GP_BXNL_Default);
+            GP_BXN = ("");
+            GP_PVL = (GP_PVL_Default);
+            GP_PV = ("");
+            GP_MSGL = (GP_MSGL_Default);
             GP_MSG = ("");
             ID = (ID_Default);
             Label = ("");
@@ -323,11 +323,11 @@ namespace AlmeLia
         {
             // Copying goes through the setters, so every value is checked again, and the ID is
             // copied as well.
-            BoxNameLength = gp.BoxNameLength;
-            BoxName = gp.BoxName;
-            ParameterValueLength = gp.ParameterValueLength;
-            ParameterValue = gp.ParameterValue;
-            MessageLength = gp.MessageLength;
+            GP_BXNL = gp.GP_BXNL;
+            GP_BXN = gp.GP_BXN;
+            GP_PVL = gp.GP_PVL;
+            GP_PV = gp.GP_PV;
+            GP_MSGL = gp.GP_MSGL;
             GP_MSG = gp.GP_MSG;
             ID = gp.ID;
             Label = gp.Label;
@@ -470,17 +470,17 @@ namespace AlmeLia
                     // The float becomes a decimal of at most 7 significant digits before the
                     // setter clamps and checks it. For example 12.34f arrives as 12.34 and passes
                     // the 0.01 step.
-                    BoxNameLength = (decimal)BitConverter.ToSingle(payload.Payload, (int)startIndex);
+                    GP_BXNL = (decimal)BitConverter.ToSingle(payload.Payload, (int)startIndex);
                     startIndex += 16;
                     // startIndex is moved past the nested text payload by ref, ready for the next
                     // slot.
                     C1Packet.SPayload GP_BXNPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref startIndex);
-                    BoxName = Encoding.UTF8.GetString(GP_BXNPayload.Payload);
-                    ParameterValueLength = (decimal)BitConverter.ToSingle(payload.Payload, (int)startIndex);
+                    GP_BXN = Encoding.UTF8.GetString(GP_BXNPayload.Payload);
+                    GP_PVL = (decimal)BitConverter.ToSingle(payload.Payload, (int)startIndex);
                     startIndex += 16;
                     C1Packet.SPayload GP_PVPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref startIndex);
-                    ParameterValue = Encoding.UTF8.GetString(GP_PVPayload.Payload);
-                    MessageLength = (decimal)BitConverter.ToSingle(payload.Payload, (int)startIndex);
+                    GP_PV = Encoding.UTF8.GetString(GP_PVPayload.Payload);
+                    GP_MSGL = (decimal)BitConverter.ToSingle(payload.Payload, (int)startIndex);
                     startIndex += 16;
                     C1Packet.SPayload GP_MSGPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref startIndex);
                     GP_MSG = Encoding.UTF8.GetString(GP_MSGPayload.Payload);
@@ -532,19 +532,19 @@ namespace AlmeLia
             // Lines are appended to configString, each ending in "\r\n", and text values are
             // written as they stand. ID and Label get no line of their own.
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param0, BoxNameLength);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param0, GP_BXNL);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param1, BoxName);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param1, GP_BXN);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param2, ParameterValueLength);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param2, GP_PVL);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param3, ParameterValue);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param3, GP_PV);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param4, MessageLength);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param4, GP_MSGL);
 
             configString = configString +
                 String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param5, GP_MSG);
@@ -571,19 +571,19 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case (uint)EPABoilerPlateParameterNumber.Param0:
-                        macrostring = String.Format("{0},{1}", prefix, BoxNameLength);
+                        macrostring = String.Format("{0},{1}", prefix, GP_BXNL);
                         break;
                     case (uint)EPABoilerPlateParameterNumber.Param1:
-                        macrostring = String.Format("{0},{1}", prefix, BoxName);
+                        macrostring = String.Format("{0},{1}", prefix, GP_BXN);
                         break;
                     case (uint)EPABoilerPlateParameterNumber.Param2:
-                        macrostring = String.Format("{0},{1}", prefix, ParameterValueLength);
+                        macrostring = String.Format("{0},{1}", prefix, GP_PVL);
                         break;
                     case (uint)EPABoilerPlateParameterNumber.Param3:
-                        macrostring = String.Format("{0},{1}", prefix, ParameterValue);
+                        macrostring = String.Format("{0},{1}", prefix, GP_PV);
                         break;
                     case (uint)EPABoilerPlateParameterNumber.Param4:
-                        macrostring = String.Format("{0},{1}", prefix, MessageLength);
+                        macrostring = String.Format("{0},{1}", prefix, GP_MSGL);
                         break;
                     case (uint)EPABoilerPlateParameterNumber.Param5:
                         macrostring = String.Format("{0},{1}", prefix, GP_MSG);
@@ -611,11 +611,11 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString(BoxNameLength, GP_BXNL_MaxParameterSize, (BoxNameLength.ToString()).Length);
-            payload += BoxName;
-            payload += C1Packet.ConvertNumberToString(ParameterValueLength, GP_PVL_MaxParameterSize, (ParameterValueLength.ToString()).Length);
-            payload += ParameterValue;
-            payload += C1Packet.ConvertNumberToString(MessageLength, GP_MSGL_MaxParameterSize, (MessageLength.ToString()).Length);
+            payload += C1Packet.ConvertNumberToString(GP_BXNL, GP_BXNL_MaxParameterSize, (GP_BXNL.ToString()).Length);
+            payload += GP_BXN;
+            payload += C1Packet.ConvertNumberToString(GP_PVL, GP_PVL_MaxParameterSize, (GP_PVL.ToString()).Length);
+            payload += GP_PV;
+            payload += C1Packet.ConvertNumberToString(GP_MSGL, GP_MSGL_MaxParameterSize, (GP_MSGL.ToString()).Length);
             payload += GP_MSG;
         }
 
@@ -626,24 +626,24 @@ namespace AlmeLia
             // Each text is cut using the length read just before it. Trailing and leading '\0' are
             // trimmed, and a length running past the end throws after the earlier fields are
             // already set.
-            BoxNameLength = C1Packet.ConvertStringToNumber(payload, ref offset, GP_BXNL_MaxParameterSize);
+            GP_BXNL = C1Packet.ConvertStringToNumber(payload, ref offset, GP_BXNL_MaxParameterSize);
 
             int length = 0;
             // Convert.ToInt32 rounds to the nearest even integer on a half, so 3.5 gives 4 and 2.5
             // gives 2.
-            length = Convert.ToInt32(BoxNameLength);
-            BoxName = payload.Substring(offset, length).Trim('\0');
+            length = Convert.ToInt32(GP_BXNL);
+            GP_BXN = payload.Substring(offset, length).Trim('\0');
             offset += length;
 
-            ParameterValueLength = C1Packet.ConvertStringToNumber(payload, ref offset, GP_PVL_MaxParameterSize);
+            GP_PVL = C1Packet.ConvertStringToNumber(payload, ref offset, GP_PVL_MaxParameterSize);
 
-            length = Convert.ToInt32(ParameterValueLength);
-            ParameterValue = payload.Substring(offset, length).Trim('\0');
+            length = Convert.ToInt32(GP_PVL);
+            GP_PV = payload.Substring(offset, length).Trim('\0');
             offset += length;
 
-            MessageLength = C1Packet.ConvertStringToNumber(payload, ref offset, GP_MSGL_MaxParameterSize);
+            GP_MSGL = C1Packet.ConvertStringToNumber(payload, ref offset, GP_MSGL_MaxParameterSize);
 
-            length = Convert.ToInt32(MessageLength);
+            length = Convert.ToInt32(GP_MSGL);
             GP_MSG = payload.Substring(offset, length).Trim('\0');
             offset += length;
 

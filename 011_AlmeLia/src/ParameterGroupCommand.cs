@@ -8,7 +8,7 @@ namespace AlmeLia
     {
         //Public members 
         private ParameterGroup _GP = new ParameterGroup();
-        public ParameterGroup Group 
+        public ParameterGroup GP 
         {
             get { return _GP; }
             set { _GP = value;}
@@ -32,8 +32,8 @@ namespace AlmeLia
         }
         public virtual void SetDefaultValues()
         {
-            Group.SetDefaultValues();
-            Group.ID = 1;
+            GP.SetDefaultValues();
+            GP.ID = 1;
         }
 
         //sets values equal to given state's values
@@ -41,7 +41,7 @@ namespace AlmeLia
         {
             // A new group is assigned rather than filled in place, so handlers attached to the old
             // group's PropertyChanged stop hearing this command.
-            Group = new ParameterGroup(gpcmd.Group);
+            GP = new ParameterGroup(gpcmd.GP);
         }
 
         //equals operator
@@ -104,7 +104,7 @@ namespace AlmeLia
                     C1Packet.SPayload gp = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref startIndex);
                     // isCopy false applies the ID from the packet, and sendNotifications true
                     // raises a notice for each changed property.
-                    Group.SetPayloadData(gp, false, true);
+                    GP.SetPayloadData(gp, false, true);
                 }
                 catch
                 {

@@ -22,7 +22,7 @@ namespace AlmeLia {
 		~ParameterMessageCommand() {
 		}
 
-		public ParameterMessageSettings Parameters {
+		public ParameterMessageSettings MCCF {
 			get {
 				return _MCCF;
 			}
@@ -33,15 +33,15 @@ namespace AlmeLia {
 		}
 
 		public virtual void SetDefaultValues() {
-			Parameters.SetDefaultValues();
+			MCCF.SetDefaultValues();
 			// A new command starts with ID 1, not the settings default of 0.
-			Parameters.ID = 1;
+			MCCF.ID = 1;
 		}
 
 		public void SetValues(ParameterMessageCommand mccfcmd) {
 			// This replaces the instance. Handlers attached to the previous Parameters no longer
 			// see changes made through this command.
-			Parameters = new ParameterMessageSettings(mccfcmd.Parameters);
+			MCCF = new ParameterMessageSettings(mccfcmd.MCCF);
 		}
 
 		public override bool Equals(object other) {
@@ -94,7 +94,7 @@ namespace AlmeLia {
 					uint payloadIter = 0;
 
 					C1Packet.SPayload tempMCCF = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref payloadIter);
-					Parameters.SetPayloadData(tempMCCF);
+					MCCF.SetPayloadData(tempMCCF);
 				} catch {
 					ret = false;
 				}

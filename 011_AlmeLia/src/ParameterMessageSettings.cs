@@ -17,7 +17,7 @@ namespace AlmeLia {
 		/// SetDefaultValues skips them.
 		/// </summary>
 		public ParameterMessageSettings() {
-			_MCCF.ParameterValue = string.Empty;
+			_MCCF.MCCF_PV = string.Empty;
 			_MCCF.MCCF_MSG = string.Empty;
 			_MCCF.Label = string.Empty;
 			SetDefaultValues();
@@ -33,9 +33,9 @@ namespace AlmeLia {
 		~ParameterMessageSettings() {
 		}
 
-		public decimal ParameterValueLength {
+		public decimal MCCF_PVL {
 			get {
-				return _MCCF.ParameterValueLength;
+				return _MCCF.MCCF_PVL;
 			}
 
 			set {
@@ -52,15 +52,15 @@ namespace AlmeLia {
 				// Even after clamping, the value must lie on the 0.01 grid. For example, 1.255
 				// gives 1255 % 10 = 5, so it is ignored.
 				if (IsValidMCCF_PVL(mccfPVL)) {
-					_MCCF.ParameterValueLength = (decimal)mccfPVL;
-					OnPropertyChanged("ParameterValueLength");
+					_MCCF.MCCF_PVL = (decimal)mccfPVL;
+					OnPropertyChanged("MCCF_PVL");
 				}
 			}
 		}
 
-		public string ParameterValue {
+		public string MCCF_PV {
 			get {
-				return _MCCF.ParameterValue;
+				return _MCCF.MCCF_PV;
 			}
 
 			set {
@@ -69,15 +69,15 @@ namespace AlmeLia {
 				// A null value or one longer than 8192 characters is ignored, and the previous
 				// text is kept.
 				if (IsValidMCCF_PV(mccfPV)) {
-					_MCCF.ParameterValue = (string)mccfPV;
-					OnPropertyChanged("ParameterValue");
+					_MCCF.MCCF_PV = (string)mccfPV;
+					OnPropertyChanged("MCCF_PV");
 				}
 			}
 		}
 
-		public decimal MessageLength {
+		public decimal MCCF_MSGL {
 			get {
-				return _MCCF.MessageLength;
+				return _MCCF.MCCF_MSGL;
 			}
 
 			set {
@@ -92,8 +92,8 @@ namespace AlmeLia {
 				}
 
 				if (IsValidMCCF_MSGL(mccfMSGL)) {
-					_MCCF.MessageLength = (decimal)mccfMSGL;
-					OnPropertyChanged("MessageLength");
+					_MCCF.MCCF_MSGL = (decimal)mccfMSGL;
+					OnPropertyChanged("MCCF_MSGL");
 				}
 			}
 		}
@@ -566,9 +566,9 @@ namespace AlmeLia {
 		/// listening.
 		/// </summary>
 		public virtual void SetDefaultValues() {
-			ParameterValueLength = 0 / (decimal)(1000);
-			ParameterValue = "";
-			MessageLength = 0 / (decimal)(1000);
+			MCCF_PVL = 0 / (decimal)(1000);
+			MCCF_PV = "";
+			MCCF_MSGL = 0 / (decimal)(1000);
 			MCCF_MSG = "";
 			ID = (uint)0;
 			Label = "";
@@ -578,9 +578,9 @@ namespace AlmeLia {
 		/// mccf must not be null. Values pass through the setters and are validated again.
 		/// </summary>
 		public void SetValues(ParameterMessageSettings mccf) {
-			ParameterValueLength = mccf.ParameterValueLength;
-			ParameterValue = mccf.ParameterValue;
-			MessageLength = mccf.MessageLength;
+			MCCF_PVL = mccf.MCCF_PVL;
+			MCCF_PV = mccf.MCCF_PV;
+			MCCF_MSGL = mccf.MCCF_MSGL;
 			MCCF_MSG = mccf.MCCF_MSG;
 			ID = mccf.ID;
 			Label = mccf.Label;
@@ -591,9 +591,9 @@ namespace AlmeLia {
 		/// </summary>
 		public override bool Equals(object other) {
 			if (!(other is ParameterMessageSettings) ||
-				_MCCF.ParameterValueLength != ((ParameterMessageSettings)other)._MCCF.ParameterValueLength ||
-				_MCCF.ParameterValue != ((ParameterMessageSettings)other)._MCCF.ParameterValue ||
-				_MCCF.MessageLength != ((ParameterMessageSettings)other)._MCCF.MessageLength ||
+				_MCCF.MCCF_PVL != ((ParameterMessageSettings)other)._MCCF.MCCF_PVL ||
+				_MCCF.MCCF_PV != ((ParameterMessageSettings)other)._MCCF.MCCF_PV ||
+				_MCCF.MCCF_MSGL != ((ParameterMessageSettings)other)._MCCF.MCCF_MSGL ||
 				_MCCF.MCCF_MSG != ((ParameterMessageSettings)other)._MCCF.MCCF_MSG ||
 				_MCCF.ID != ((ParameterMessageSettings)other)._MCCF.ID ||
 				_MCCF.Label != ((ParameterMessageSettings)other)._MCCF.Label) {
@@ -607,9 +607,9 @@ namespace AlmeLia {
 		}
 
 		public virtual bool IsValid() {
-			return (IsValidMCCF_PVL(_MCCF.ParameterValueLength) ||
-				IsValidMCCF_PV(_MCCF.ParameterValue) ||
-				IsValidMCCF_MSGL(_MCCF.MessageLength) ||
+			return (IsValidMCCF_PVL(_MCCF.MCCF_PVL) ||
+				IsValidMCCF_PV(_MCCF.MCCF_PV) ||
+				IsValidMCCF_MSGL(_MCCF.MCCF_MSGL) ||
 				IsValidMCCF_MSG(_MCCF.MCCF_MSG) ||
 				IsValidID(_MCCF.ID) ||
 				IsValidLabel(_MCCF.Label));
@@ -632,7 +632,7 @@ namespace AlmeLia {
 				C1Packet.SPayload tempMCCF_MSG = new C1Packet.SPayload();
 				C1Packet.SPayload tempLabel = new C1Packet.SPayload();
 
-				tempMCCF_PV = C1Packet.CreateStringPayload(_MCCF.ParameterValue);
+				tempMCCF_PV = C1Packet.CreateStringPayload(_MCCF.MCCF_PV);
 				tempMCCF_MSG = C1Packet.CreateStringPayload(_MCCF.MCCF_MSG);
 				tempLabel = C1Packet.CreateStringPayload(_MCCF.Label);
 
@@ -651,11 +651,11 @@ namespace AlmeLia {
 
 				// Only 4 float bytes go into the 16-byte slot. The remaining 12 stay zero from the
 				// new array. A float carries about 7 significant digits.
-				BitConverter.GetBytes((float)_MCCF.ParameterValueLength).CopyTo(payload.Payload, (int)payloadIter);
+				BitConverter.GetBytes((float)_MCCF.MCCF_PVL).CopyTo(payload.Payload, (int)payloadIter);
 				payloadIter += 16;
 				C1Packet.PayloadToByteArray(tempMCCF_PV).CopyTo(payload.Payload, (int)payloadIter);
 				payloadIter += tempMCCF_PV.Header.PayloadLength;
-				BitConverter.GetBytes((float)_MCCF.MessageLength).CopyTo(payload.Payload, (int)payloadIter);
+				BitConverter.GetBytes((float)_MCCF.MCCF_MSGL).CopyTo(payload.Payload, (int)payloadIter);
 				payloadIter += 16;
 				C1Packet.PayloadToByteArray(tempMCCF_MSG).CopyTo(payload.Payload, (int)payloadIter);
 				payloadIter += tempMCCF_MSG.Header.PayloadLength;
@@ -691,13 +691,13 @@ namespace AlmeLia {
 
 					uint payloadIter = 0;
 
-					ParameterValueLength = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadIter);
+					MCCF_PVL = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadIter);
 					payloadIter += 16;
 					// The iterator is passed by ref so it moves past the nested payload, ready for
 					// the next field.
 					C1Packet.SPayload tempMCCF_PV = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadIter);
-					ParameterValue = Encoding.UTF8.GetString(tempMCCF_PV.Payload);
-					MessageLength = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadIter);
+					MCCF_PV = Encoding.UTF8.GetString(tempMCCF_PV.Payload);
+					MCCF_MSGL = (decimal)BitConverter.ToSingle(payload.Payload, (int)payloadIter);
 					payloadIter += 16;
 					C1Packet.SPayload tempMCCF_MSG = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadIter);
 					MCCF_MSG = Encoding.UTF8.GetString(tempMCCF_MSG.Payload);
@@ -744,13 +744,13 @@ namespace AlmeLia {
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
 			configString += string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, ParameterValueLength);
+				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, MCCF_PVL);
 
 			configString += string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, ParameterValue);
+				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, MCCF_PV);
 
 			configString += string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, MessageLength);
+				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, MCCF_MSGL);
 
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, MCCF_MSG);
@@ -771,13 +771,13 @@ namespace AlmeLia {
 			if (subBlockNumber == 0) {
 				switch (parameterNumber) {
 					case 0:
-						macrostring = string.Format("{0},{1}", prefix, ParameterValueLength);
+						macrostring = string.Format("{0},{1}", prefix, MCCF_PVL);
 						break;
 					case 1:
-						macrostring = string.Format("{0},{1}", prefix, ParameterValue);
+						macrostring = string.Format("{0},{1}", prefix, MCCF_PV);
 						break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, MessageLength);
+						macrostring = string.Format("{0},{1}", prefix, MCCF_MSGL);
 						break;
 					case 3:
 						macrostring = string.Format("{0},{1}", prefix, MCCF_MSG);
@@ -798,9 +798,9 @@ namespace AlmeLia {
 		/// length must equal its string's character count.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload) {
-			payload += C1Packet.ConvertNumberToString(ParameterValueLength, MCCF_PVL_MaxParameterSize, ParameterValueLength.ToString().Length);
-			payload += ParameterValue;
-			payload += C1Packet.ConvertNumberToString(MessageLength, MCCF_MSGL_MaxParameterSize, MessageLength.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(MCCF_PVL, MCCF_PVL_MaxParameterSize, MCCF_PVL.ToString().Length);
+			payload += MCCF_PV;
+			payload += C1Packet.ConvertNumberToString(MCCF_MSGL, MCCF_MSGL_MaxParameterSize, MCCF_MSGL.ToString().Length);
 			payload += MCCF_MSG;
 		}
 
@@ -810,17 +810,17 @@ namespace AlmeLia {
 		public virtual void SetEPACommandPayload(string payload) {
 			int payloadIter = 0;
 
-			ParameterValueLength = C1Packet.ConvertStringToNumber(payload, ref payloadIter, MCCF_PVL_MaxParameterSize);
+			MCCF_PVL = C1Packet.ConvertStringToNumber(payload, ref payloadIter, MCCF_PVL_MaxParameterSize);
 			int len = 0;
 			// The length comes from the stored property, after clamping and validation, not from
 			// the parsed number. Convert.ToInt32 rounds halves to even, so 2.5 becomes 2.
-			len = Convert.ToInt32(ParameterValueLength);
+			len = Convert.ToInt32(MCCF_PVL);
 			// Substring throws if len is negative or runs past the end. NUL padding is trimmed
 			// from both ends.
-			ParameterValue = payload.Substring(payloadIter, len).Trim('\0'); ;
+			MCCF_PV = payload.Substring(payloadIter, len).Trim('\0'); ;
 			payloadIter += len;
-			MessageLength = C1Packet.ConvertStringToNumber(payload, ref payloadIter, MCCF_MSGL_MaxParameterSize);
-			len = Convert.ToInt32(MessageLength);
+			MCCF_MSGL = C1Packet.ConvertStringToNumber(payload, ref payloadIter, MCCF_MSGL_MaxParameterSize);
+			len = Convert.ToInt32(MCCF_MSGL);
 			MCCF_MSG = payload.Substring(payloadIter, len).Trim('\0'); ;
 			payloadIter += len;
 		}
@@ -828,9 +828,9 @@ namespace AlmeLia {
 		/*** Structures ********************************************/
 		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
 		private struct ParameterMessageData {
-			public decimal ParameterValueLength;
-			public string ParameterValue;
-			public decimal MessageLength;
+			public decimal MCCF_PVL;
+			public string MCCF_PV;
+			public decimal MCCF_MSGL;
 			public string MCCF_MSG;
 			public uint ID;
 			public string Label;

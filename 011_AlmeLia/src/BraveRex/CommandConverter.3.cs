@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using RenneMex;
 using AlmeLia;
-using CEPCFCmd = GardeLor.CEPCFCmd;
+using CEPCFCmd = AlmeLia.ControlFunctionCommand;
 
 namespace BraveRex
 {

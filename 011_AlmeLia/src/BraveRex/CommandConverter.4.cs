@@ -5,11 +5,10 @@ using System.Globalization;
 using System.Text;
 using RenneMex;
 using Rproto = RenneMex;
-using CGPCmd = GardeLor.CGPCmd;
-using CMCCFCmd = GardeLor.CMCCFCmd;
+using CGPCmd = AlmeLia.ParameterGroupCommand;
+using CMCCFCmd = AlmeLia.ParameterMessageCommand;
 using CMETERCmd = GardeLor.CMETERCmd;
-using CMTCFCmd = GardeLor.CMTCFCmd;
-using CMTXCmd = GardeLor.CMTXCmd;
+using CMTCFCmd = AlmeLia.MtcfCommand;
 
 namespace BraveRex
 {

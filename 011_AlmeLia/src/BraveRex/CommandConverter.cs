@@ -4,8 +4,8 @@ using AlmeLia;
 using RenneMex;
 using static RenneMex.C1Packet;
 using EPayloadType = AlmeLia.Constants.EPayloadType;
-using CBXCFCmd = GardeLor.CBXCFCmd;
-using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CBXCFCmd = AlmeLia.ParameterMessageBlockCommand;
+using CDNLOADCmd = AlmeLia.DownloadCommand;
 
 
 namespace BraveRex

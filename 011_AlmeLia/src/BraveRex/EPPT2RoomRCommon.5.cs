@@ -2,9 +2,8 @@ using System;
 using System.Xml.XPath;
 using RenneMex;
 using AlmeLia;
-using CDNLOADCmd = GardeLor.CDNLOADCmd;
-using CGPCmd = GardeLor.CGPCmd;
-using CMTXCmd = GardeLor.CMTXCmd;
+using CDNLOADCmd = AlmeLia.DownloadCommand;
+using CGPCmd = AlmeLia.ParameterGroupCommand;
 
 namespace BraveRex
 {

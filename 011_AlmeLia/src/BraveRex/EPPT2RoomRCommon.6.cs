@@ -298,7 +298,7 @@ namespace BraveRex
             eobj.EBUSSATU.EBUSSATU_MSG = robj.Message;
             eobj.EBUSSATU.EBUSSATU_MSGL = AdjustStringLength((decimal)eobj.EBUSSATU.EBUSSATU_MSG.Length);
         }
-        internal void CopyRoomRCmdToEPACmd(CRunCommand robj, ref GardeLor.CEPCFCmd eobj)
+        internal void CopyRoomRCmdToEPACmd(CRunCommand robj, ref AlmeLia.ControlFunctionCommand eobj)
         {
             eobj.EPCF.EPCF_MSG = robj.Message;
             eobj.EPCF.EPCF_MSGL = AdjustStringLength((decimal)eobj.EPCF.EPCF_MSG.Length);
@@ -306,7 +306,7 @@ namespace BraveRex
             eobj.EPCF.EPCF_PV = robj.CommandName;
             eobj.EPCF.EPCF_PVL = AdjustStringLength((decimal)eobj.EPCF.EPCF_PV.Length);
         }
-        internal void CopyRoomRCmdToEPACmd(CRunCommand robj, ref GardeLor.CMCCFCmd eobj)
+        internal void CopyRoomRCmdToEPACmd(CRunCommand robj, ref AlmeLia.ParameterMessageCommand eobj)
         {
             eobj.MCCF.MCCF_MSG = robj.Message;
             eobj.MCCF.MCCF_MSGL = AdjustStringLength((decimal)eobj.MCCF.MCCF_MSG.Length);
@@ -314,7 +314,7 @@ namespace BraveRex
             eobj.MCCF.MCCF_PV = robj.CommandName;
             eobj.MCCF.MCCF_PVL = AdjustStringLength((decimal)eobj.MCCF.MCCF_PV.Length);
         }
-        internal void CopyRoomRCmdToEPACmd(CRunCommand robj, ref GardeLor.CMTCFCmd eobj)
+        internal void CopyRoomRCmdToEPACmd(CRunCommand robj, ref AlmeLia.MtcfCommand eobj)
         {
             eobj.MTCF.MTCF_MSG = robj.Message;
             eobj.MTCF.MTCF_MSGL = AdjustStringLength((decimal)eobj.MTCF.MTCF_MSG.Length);

@@ -5,7 +5,7 @@ using RenneMex;
 using static RenneMex.Constants;
 using System.Globalization;
 using static Common.Utahsystem;
-using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CDNLOADCmd = AlmeLia.DownloadCommand;
 
 namespace BraveRex
 {

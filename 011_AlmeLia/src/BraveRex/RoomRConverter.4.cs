@@ -10,7 +10,6 @@ using static BraveRex.EPAT2RoomR;
 using AlmeLia;
 using C1Packet = RenneMex.C1Packet;
 using CMTX = AlmeLia.MatrixConfiguration;
-using CMTXCmd = GardeLor.CMTXCmd;
 
 namespace BraveRex
 {
