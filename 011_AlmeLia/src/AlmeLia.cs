@@ -937,7 +937,7 @@ namespace AlmeLia
 		// Command
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((ushort)PacketType.RoomRGPIOATU).ToString();
+			commandType = ((ushort)Constants.EPayloadType.GPIOATUCmd).ToString();
 		}
 
 		// Command

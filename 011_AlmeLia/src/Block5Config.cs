@@ -428,7 +428,7 @@ namespace AlmeLia
 				// does nothing here and is virtual for derived types.
 				string configBeginning = string.Format(
 					"{0},{1},",
-					(UInt16)ESubBlockDataStructureTypes2_0.eRSVD5_SUBBLOCKTYPE,
+					(UInt16)12,
 					this.ID);
 				
 				GetEPAConfigString(configBeginning, ref configString);
@@ -442,7 +442,7 @@ namespace AlmeLia
 			{
 				configString = String.Format(
 					"{0},{1}",
-					(UInt16)ESubBlockDataStructureTypes2_0.eRSVD5_SUBBLOCKTYPE,
+					(UInt16)12,
 					this.ID);
 			}
 			
@@ -457,7 +457,7 @@ namespace AlmeLia
 				
 				// Only parameter 1 of this sub-block type sets the output. Any other input leaves
 				// macrostring unchanged.
-				if ((int)subBlockNumber == (UInt16)ESubBlockDataStructureTypes2_0.eRSVD5_SUBBLOCKTYPE)
+				if ((int)subBlockNumber == (UInt16)12)
 				{
 					switch (parameterNumber)
 					{

@@ -278,7 +278,7 @@ namespace AlmeLia
             {
                                 // Leaves macrostring untouched unless both the sub-block and the
                                 // parameter number match.
-                                if((subBlockNumber == (uint)TorlaRex2.EPABOXDevice.AVAHI) && (parameterNumber == CBoxDevAVAHI.AVAHI_ENABLE_ParameterNumber)) {  macrostring = String.Format("{0},{1}", prefix,AVAHI_ENABLE); }
+                                if((subBlockNumber == (uint)13) && (parameterNumber == CBoxDevAVAHI.AVAHI_ENABLE_ParameterNumber)) {  macrostring = String.Format("{0},{1}", prefix,AVAHI_ENABLE); }
                                 }
 
                                 public virtual void GetEPAPayloadLength(ref string payloadLength)

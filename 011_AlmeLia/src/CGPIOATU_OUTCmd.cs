@@ -124,7 +124,7 @@ namespace AlmeLia
 
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((ushort)AFE_CommandType.GPIOATU_OUTCommand).ToString();
+            commandType = ((ushort)Constants.EPayloadType.GPIOATU_OUTCmd).ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)

@@ -675,8 +675,8 @@ namespace AlmeLia
                 case (ushort)0:
                     switch (parameterNumber)
                     {
-                        case (ushort)HEARTBEAT_Sub_Block.SBID_HEARTBEAT_MSGL: macrostring = string.Format("{0},{1}", prefix, HEARTBEAT_MSGL); break;
-                        case (ushort)HEARTBEAT_Sub_Block.SBID_HEARTBEAT_MSG: macrostring = string.Format("{0},{1}", prefix, HEARTBEAT_MSG); break;
+                        case (ushort)0: macrostring = string.Format("{0},{1}", prefix, HEARTBEAT_MSGL); break;
+                        case (ushort)1: macrostring = string.Format("{0},{1}", prefix, HEARTBEAT_MSG); break;
                     }
                     break;
             }

@@ -538,12 +538,12 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(C1Packet.EPAMeterParameterTypes.METER_TOV), _METER.METER_TOV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(C1Packet.EPAMeterParameterTypes.METER_EPT), _METER.METER_EPT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(C1Packet.EPAMeterParameterTypes.METER_EPN), _METER.METER_EPN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(C1Packet.EPAMeterParameterTypes.METER_MT), _METER.METER_MT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(C1Packet.EPAMeterParameterTypes.METER_MSGL), _METER.METER_MSGL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(C1Packet.EPAMeterParameterTypes.METER_MSG), _METER.METER_MSG);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(0), _METER.METER_TOV);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(1), _METER.METER_EPT);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(2), _METER.METER_EPN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(3), _METER.METER_MT);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(4), _METER.METER_MSGL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(5), _METER.METER_MSG);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -563,27 +563,27 @@ namespace AlmeLia
             {
                 switch ((C1Packet.EPAMeterParameterTypes)(parameterNumber))
                 {
-                    case C1Packet.EPAMeterParameterTypes.METER_TOV:
+                    case 0:
                         macrostring = String.Format("{0},{1}", prefix, _METER.METER_TOV);
                         break;
 
-                    case C1Packet.EPAMeterParameterTypes.METER_EPT:
+                    case 1:
                         macrostring = String.Format("{0},{1}", prefix, _METER.METER_EPT);
                         break;
 
-                    case C1Packet.EPAMeterParameterTypes.METER_EPN:
+                    case 2:
                         macrostring = String.Format("{0},{1}", prefix, _METER.METER_EPN);
                         break;
 
-                    case C1Packet.EPAMeterParameterTypes.METER_MT:
+                    case 3:
                         macrostring = String.Format("{0},{1}", prefix, _METER.METER_MT);
                         break;
 
-                    case C1Packet.EPAMeterParameterTypes.METER_MSGL:
+                    case 4:
                         macrostring = String.Format("{0},{1}", prefix, _METER.METER_MSGL);
                         break;
 
-                    case C1Packet.EPAMeterParameterTypes.METER_MSG:
+                    case 5:
                         macrostring = String.Format("{0},{1}", prefix, _METER.METER_MSG);
                         break;
 

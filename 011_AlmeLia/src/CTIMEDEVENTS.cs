@@ -776,7 +776,7 @@ namespace AlmeLia
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool result = true;
-			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMEDEVENTS, (byte)C1Packet.PacketVersion.V2);
+			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMEDEVENTS, 2);
 
 			try
 			{

@@ -298,7 +298,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
            // Example: with ID 5 and value 1 the line is "<block>,5,<block>,1,1" followed by CRLF.
-           string wConfigBeginning = String.Format("{0},{1},", (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicALC, ID);
+           string wConfigBeginning = String.Format("{0},{1},", (UInt16)3, ID);
            GetEPAConfigString(wConfigBeginning, ref configString);
         }
 
@@ -306,20 +306,20 @@ namespace AlmeLia
         {
             // Appends to configString so several blocks can share one text. The literal 1 equals
             // TIMP013BeamformingMicALC_ALC_ENABLE_ParameterNumber.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicALC, (UInt16)1, this.TIMP013BeamformingMicALC_ALC_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, this.TIMP013BeamformingMicALC_ALC_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString, with no trailing comma or line break.
-            configString = String.Format("{0},{1}", (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicALC, ID);
+            configString = String.Format("{0},{1}", (UInt16)3, ID);
         }
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string wConfigBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only the enable parameter of this block is produced. Otherwise macrostring keeps its
             // incoming value.
-            if (subBlockNumber == (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicALC && parameterNumber == (UInt16)CTIMP013BeamformingMicALC.TIMP013BeamformingMicALC_ALC_ENABLE_ParameterNumber)
+            if (subBlockNumber == (UInt16)3 && parameterNumber == (UInt16)CTIMP013BeamformingMicALC.TIMP013BeamformingMicALC_ALC_ENABLE_ParameterNumber)
             {
                 macrostring = String.Format("{0},{1}", prefix, this.TIMP013BeamformingMicALC_ALC_ENABLE);
             }

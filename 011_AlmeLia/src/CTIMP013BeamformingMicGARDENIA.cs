@@ -299,7 +299,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
            // Example: with ID 5 and enable 1 the line is "<block>,5,<block>,1,1" followed by CRLF.
-           string wConfigBeginning = String.Format("{0},{1},", (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicGARDENIA, ID);
+           string wConfigBeginning = String.Format("{0},{1},", (UInt16)5, ID);
            GetEPAConfigString(wConfigBeginning, ref configString);
         }
 
@@ -307,19 +307,19 @@ namespace AlmeLia
         {
             // Appends, so several blocks can build one config text. The literal 1 matches
             // GARDENIA_ENABLE_ParameterNumber.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicGARDENIA, (UInt16)1, this.GARDENIA_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)1, this.GARDENIA_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites rather than appends, and has no trailing comma or line break.
-            configString = String.Format("{0},{1}", (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicGARDENIA, ID);
+            configString = String.Format("{0},{1}", (UInt16)5, ID);
         }
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string wConfigBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // For any other sub-block or parameter, macrostring is left as passed in.
-            if (subBlockNumber == (UInt16)IXDEZOBlockNumber.TIMP013BeamformingMicGARDENIA && parameterNumber == (UInt16)CTIMP013BeamformingMicGARDENIA.GARDENIA_ENABLE_ParameterNumber)
+            if (subBlockNumber == (UInt16)5 && parameterNumber == (UInt16)CTIMP013BeamformingMicGARDENIA.GARDENIA_ENABLE_ParameterNumber)
             {
                 macrostring = String.Format("{0},{1}", prefix, this.GARDENIA_ENABLE);
             }

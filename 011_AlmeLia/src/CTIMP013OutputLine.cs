@@ -327,27 +327,27 @@ namespace AlmeLia
                 // BitConverter as well, so both sides must run with the same endianness.
                 BitConverter.GetBytes(_TIMP013OutputLine.ID).CopyTo(payload.Payload, index);
                 index += 4;
-                ((C1Packet.PayloadToByteArray(label_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(label_payload)).CopyTo(payload.Payload, index);
                 index += label_payload.Header.PayloadLength;
-                ((C1Packet.PayloadToByteArray(timp013outputlinelevel_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(timp013outputlinelevel_payload)).CopyTo(payload.Payload, index);
                 index += timp013outputlinelevel_payload.Header.PayloadLength;
-                ((C1Packet.PayloadToByteArray(timp013outputlinefilter_1_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(timp013outputlinefilter_1_payload)).CopyTo(payload.Payload, index);
                 index += timp013outputlinefilter_1_payload.Header.PayloadLength;
-                ((C1Packet.PayloadToByteArray(timp013outputlinefilter_2_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(timp013outputlinefilter_2_payload)).CopyTo(payload.Payload, index);
                 index += timp013outputlinefilter_2_payload.Header.PayloadLength;
-                ((C1Packet.PayloadToByteArray(timp013outputlinefilter_3_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(timp013outputlinefilter_3_payload)).CopyTo(payload.Payload, index);
                 index += timp013outputlinefilter_3_payload.Header.PayloadLength;
-                ((C1Packet.PayloadToByteArray(timp013outputlinefilter_4_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(timp013outputlinefilter_4_payload)).CopyTo(payload.Payload, index);
                 index += timp013outputlinefilter_4_payload.Header.PayloadLength;
-                ((C1Packet.PayloadToByteArray(timp013outputlinegraphiceq_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(timp013outputlinegraphiceq_payload)).CopyTo(payload.Payload, index);
                 index += timp013outputlinegraphiceq_payload.Header.PayloadLength;
-                ((C1Packet.PayloadToByteArray(timp013outputlinelimiter_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(timp013outputlinelimiter_payload)).CopyTo(payload.Payload, index);
                 index += timp013outputlinelimiter_payload.Header.PayloadLength;
-                ((C1Packet.PayloadToByteArray(timp013outputlinedelay_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(timp013outputlinedelay_payload)).CopyTo(payload.Payload, index);
                 index += timp013outputlinedelay_payload.Header.PayloadLength;
-                ((C1Packet.PayloadToByteArray(timp013outputlinecompressor_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(timp013outputlinecompressor_payload)).CopyTo(payload.Payload, index);
                 index += timp013outputlinecompressor_payload.Header.PayloadLength;
-                ((C1Packet.PayloadToByteArray(timp013outputlineebuss_payload)).CopyTo(payload.Payload, index));
+                (C1Packet.PayloadToByteArray(timp013outputlineebuss_payload)).CopyTo(payload.Payload, index);
                 index += timp013outputlineebuss_payload.Header.PayloadLength;
 
 				// The header length is computed only after the whole buffer has been written.
@@ -444,7 +444,7 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = String.Format("{0},{1},", (ushort)IXDEZOGroupType.TIMP013, ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)7, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         
@@ -471,7 +471,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending, and leaves no trailing comma.
-            configString = String.Format("{0},{1}", (ushort)IXDEZOGroupType.TIMP013, ID);
+            configString = String.Format("{0},{1}", (ushort)7, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

@@ -401,7 +401,7 @@ namespace AlmeLia
 		{
 			// Unlike GetEPAConfigString, this replaces the string instead of appending to it.
 			configString = string.Format("{0},{1}",
-				(Int32)C1Packet.TIMP013OutputLineSBNs.DELAY,
+				(Int32)8,
 				ID);
 		}
 		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)

@@ -328,7 +328,7 @@ namespace AlmeLia
 		{
 			// Replaces the string, while GetEPAConfigString appends to it.
 			configString = string.Format("{0},{1}",
-				(Int32)C1Packet.TIMP013OutputLineSBNs.EBUSS,
+				(Int32)10,
 				ID);
 		}
 		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)

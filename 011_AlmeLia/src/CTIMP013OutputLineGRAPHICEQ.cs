@@ -2249,7 +2249,7 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case FieldDefinitions.PARAMETER_NUMBER_1_OUTPUTLINGEQ:
+                    case 1:
                         // The output is only "prefix,value". subBlockNumber and parameterNumber
                         // choose which value is written but do not appear in the result.
                         macrostring = string.Format("{0},{1}",

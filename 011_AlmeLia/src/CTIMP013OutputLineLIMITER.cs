@@ -323,27 +323,27 @@ namespace AlmeLia
         {
             bool retVal = true;
             // This type code is checked in SetPayloadData, which returns false for any other type.
-            CPacketUtility.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013OutputLineLIMITER, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013OutputLineLIMITER, 2);
             try
             {
-                SPayload labelPayload = CPacketUtility.CreateStringPayload(_TIMP013OutputLineLIMITER.Label, (byte)EDataType.FILTER_LABEL);
+                SPayload labelPayload = C1Packet.CreateStringPayload(_TIMP013OutputLineLIMITER.Label, 0);
                 uint index = 0;
                 // Payload size is the enable byte, the float threshold, the dword ID and the
                 // label's payload length. It must match the write order below and the read order
                 // in SetPayloadData.
-                uint len = (byte)EDataType.BYTE_SIZE + (uint)EDataType.FLOAT_SIZE + (uint)EDataType.DWORD_SIZE + labelPayload.Header.PayloadLength;
+                uint len = sizeof(byte) + sizeof(float) + sizeof(UInt32) + labelPayload.Header.PayloadLength;
                 payload.Payload = new byte[len];
                 payload.Payload[index++] = _TIMP013OutputLineLIMITER.LIMITER_ENABLE;
                 // The threshold is held as a decimal but sent as a 4-byte float. Every value the
                 // setter accepts is a multiple of 0.5 between -65 and 20, which a float holds
                 // exactly.
                 BitConverter.GetBytes((float)_TIMP013OutputLineLIMITER.LIMITER_THRESHOLD).CopyTo(payload.Payload, index);
-                index += (uint)EDataType.FLOAT_SIZE;
+                index += sizeof(float);
                 BitConverter.GetBytes(_TIMP013OutputLineLIMITER.ID).CopyTo(payload.Payload, index);
-                index += (uint)EDataType.DWORD_SIZE;
-                CPacketUtility.PayloadToByteArray(labelPayload).CopyTo(payload.Payload, index);
+                index += sizeof(UInt32);
+                C1Packet.PayloadToByteArray(labelPayload).CopyTo(payload.Payload, index);
                 index += labelPayload.Header.PayloadLength;
-                CPacketUtility.CalculatePayloadLength(ref payload);
+                C1Packet.CalculatePayloadLength(ref payload);
             }
             catch
             {
@@ -382,7 +382,7 @@ namespace AlmeLia
                     // For example, enable 5 becomes 2 and threshold 30.0 becomes 20.0.
                     LIMITER_ENABLE = payload.Payload[index++];
                     LIMITER_THRESHOLD = (decimal)BitConverter.ToSingle(payload.Payload, (int)index);
-                    index += (uint)EDataType.FLOAT_SIZE;
+                    index += sizeof(float);
                     // With isCopy set, the ID in the payload is skipped and this object keeps its
                     // own. The index still moves past the dword so the label is read from the
                     // right offset.
@@ -390,8 +390,8 @@ namespace AlmeLia
                     {
                         ID = BitConverter.ToUInt32(payload.Payload, (int)index);
                     }
-                    index += (uint)EDataType.DWORD_SIZE;
-                    SPayload labelPayload = CPacketUtility.ByteArrayToPayload(payload.Payload, ref index);
+                    index += sizeof(UInt32);
+                    SPayload labelPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     // The label is decoded as UTF-8. A result longer than 255 characters fails
                     // IsValidLabel, and the previous label is kept.
                     Label = System.Text.Encoding.UTF8.GetString(labelPayload.Payload);
@@ -499,8 +499,8 @@ namespace AlmeLia
         {
             // Fields are written enable then threshold, sized by 3 and 6. SetEPACommandPayload
             // reads them back in the same order.
-            payload += CPacketUtility.ConvertNumberToString(LIMITER_ENABLE, LIMITER_ENABLE_MaxParameterSize, LIMITER_ENABLE.ToString().Length);
-            payload += CPacketUtility.ConvertNumberToString(LIMITER_THRESHOLD, LIMITER_THRESHOLD_MaxParameterSize, LIMITER_THRESHOLD.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(LIMITER_ENABLE, LIMITER_ENABLE_MaxParameterSize, LIMITER_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(LIMITER_THRESHOLD, LIMITER_THRESHOLD_MaxParameterSize, LIMITER_THRESHOLD.ToString().Length);
         }
 
         /// <summary>
@@ -512,8 +512,8 @@ namespace AlmeLia
             int index = 0;
             // Convert.ToByte throws when the parsed number is outside 0–255. Otherwise the setter
             // then clamps it to 0–2.
-            LIMITER_ENABLE = Convert.ToByte(CPacketUtility.ConvertStringToNumber(payload, ref index, LIMITER_ENABLE_MaxParameterSize));
-            LIMITER_THRESHOLD = (CPacketUtility.ConvertStringToNumber(payload, ref index, LIMITER_THRESHOLD_MaxParameterSize));
+            LIMITER_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, LIMITER_ENABLE_MaxParameterSize));
+            LIMITER_THRESHOLD = (C1Packet.ConvertStringToNumber(payload, ref index, LIMITER_THRESHOLD_MaxParameterSize));
         }
 
         protected bool IsValidLIMITER_ENABLE(byte limiter_enable)

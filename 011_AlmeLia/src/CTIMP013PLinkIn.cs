@@ -227,24 +227,24 @@ namespace AlmeLia
             bool retVal = true;
             // This type code must match the check in SetPayloadData, or reading the payload back
             // returns false.
-            CPacketUtility.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013PLinkIn, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP013PLinkIn, 2);
             try
             {
-                SPayload labelPayload = CPacketUtility.CreateStringPayload(_TIMP013PLinkIn.Label, (byte)EDataType.FILTER_LABEL);
+                SPayload labelPayload = C1Packet.CreateStringPayload(_TIMP013PLinkIn.Label, 0);
                 SPayload TIMP013PLinkInLEVELPayload;
                 _TIMP013PLinkInLEVEL.GetPayloadData(out TIMP013PLinkInLEVELPayload);
                 uint index = 0;
                 // Payload size is the dword ID plus the label payload length plus the level
                 // payload length. Order is ID, label, level, matching SetPayloadData.
-                uint len = (uint)EDataType.DWORD_SIZE + labelPayload.Header.PayloadLength + TIMP013PLinkInLEVELPayload.Header.PayloadLength;
+                uint len = sizeof(UInt32) + labelPayload.Header.PayloadLength + TIMP013PLinkInLEVELPayload.Header.PayloadLength;
                 payload.Payload = new byte[len];
                 BitConverter.GetBytes(_TIMP013PLinkIn.ID).CopyTo(payload.Payload, index);
-                index += (uint)EDataType.DWORD_SIZE;
-                CPacketUtility.PayloadToByteArray(labelPayload).CopyTo(payload.Payload, index);
+                index += sizeof(UInt32);
+                C1Packet.PayloadToByteArray(labelPayload).CopyTo(payload.Payload, index);
                 index += labelPayload.Header.PayloadLength;
-                CPacketUtility.PayloadToByteArray(TIMP013PLinkInLEVELPayload).CopyTo(payload.Payload, index);
+                C1Packet.PayloadToByteArray(TIMP013PLinkInLEVELPayload).CopyTo(payload.Payload, index);
                 index += TIMP013PLinkInLEVELPayload.Header.PayloadLength;
-                CPacketUtility.CalculatePayloadLength(ref payload);
+                C1Packet.CalculatePayloadLength(ref payload);
             }
             catch
             {
@@ -285,12 +285,12 @@ namespace AlmeLia
                     {
                         ID = BitConverter.ToUInt32(payload.Payload, (int)index);
                     }
-                    index += (uint)EDataType.DWORD_SIZE;
-                    SPayload labelPayload = CPacketUtility.ByteArrayToPayload(payload.Payload, ref index);
+                    index += sizeof(UInt32);
+                    SPayload labelPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     Label = System.Text.Encoding.UTF8.GetString(labelPayload.Payload);
                     // The level payload begins where the label payload ended, because
                     // ByteArrayToPayload advances index.
-                    SPayload TIMP013PLinkInLEVELPayload = CPacketUtility.ByteArrayToPayload(payload.Payload, ref index);
+                    SPayload TIMP013PLinkInLEVELPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     // Forwarding sendNotifications lets the child batch its notifications the same
                     // way.
                     TIMP013PLinkInLEVEL.SetPayloadData(TIMP013PLinkInLEVELPayload, isCopy, sendNotifications);

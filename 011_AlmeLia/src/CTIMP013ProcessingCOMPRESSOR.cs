@@ -700,7 +700,7 @@ namespace AlmeLia
       bool bRes = true;
 
       // A payload of any other type returns false without touching any field.
-      if (ProcessingPayloadType.PROCESSING_COMPRESSOR_LIMITER_V21 == payload.Header.PayloadType)
+      if ((UInt16)Constants.EDataType.TIMP013ProcessingCOMPRESSOR == payload.Header.PayloadType)
       {
         try
         {

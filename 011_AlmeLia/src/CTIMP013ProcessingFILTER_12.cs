@@ -910,19 +910,19 @@ namespace AlmeLia
 		virtual public void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// FILTER_12_TYPE
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_TYPE, FILTER_12_TYPE);
+			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)1, FILTER_12_TYPE);
 			
 			// FILTER_12_FCY
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_FCY, FILTER_12_FCY);
+			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)2, FILTER_12_FCY);
 			
 			// FILTER_12_GAIN
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_GAIN, FILTER_12_GAIN);
+			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)3, FILTER_12_GAIN);
 			
 			// FILTER_12_BW
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_BW, FILTER_12_BW);
+			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)4, FILTER_12_BW);
 			
 			// FILTER_12_ENABLE
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_ENABLE, FILTER_12_ENABLE);
+			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)5, FILTER_12_ENABLE);
 			
 		}
 		
@@ -960,32 +960,32 @@ namespace AlmeLia
 				// here.
 				switch ( parameterNumber )
 				{
-					case (uint)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_TYPE:
+					case (uint)1:
 						// FILTER_12_TYPE
 						macrostring = String.Format("{0},{1}", prefix, FILTER_12_TYPE);
 						break;
 				
-					case (uint)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_FCY:
+					case (uint)2:
 						// FILTER_12_FCY
 						macrostring = String.Format("{0},{1}", prefix, FILTER_12_FCY);
 						break;
 				
-					case (uint)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_GAIN:
+					case (uint)3:
 						// FILTER_12_GAIN
 						macrostring = String.Format("{0},{1}", prefix, FILTER_12_GAIN);
 						break;
 				
-					case (uint)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_BW:
+					case (uint)4:
 						// FILTER_12_BW
 						macrostring = String.Format("{0},{1}", prefix, FILTER_12_BW);
 						break;
 				
-					case (uint)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_ENABLE:
+					case (uint)5:
 						// FILTER_12_ENABLE
 						macrostring = String.Format("{0},{1}", prefix, FILTER_12_ENABLE);
 						break;
 				
-					case (uint)C1Packet.EParameters.TIMP013ProcessingFILTER_12_FILTER_12_ALL:
+					case (uint)6:
 						// FILTER_12_ALL
 						macrostring = String.Format("{0},{1}", prefix, FILTER_12_ALL);
 						break;

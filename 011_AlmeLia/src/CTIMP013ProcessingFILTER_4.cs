@@ -1037,11 +1037,11 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_TYPE, FILTER_4_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_FCY, FILTER_4_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_GAIN, FILTER_4_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_BW, FILTER_4_BW);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_ENABLE, FILTER_4_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)1, FILTER_4_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)2, FILTER_4_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)3, FILTER_4_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)4, FILTER_4_BW);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)5, FILTER_4_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -1062,22 +1062,22 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case (uint)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_TYPE:
+                    case (uint)1:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_4_TYPE);
                         break;
-                    case (uint)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_FCY:
+                    case (uint)2:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_4_FCY);
                         break;
-                    case (uint)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_GAIN:
+                    case (uint)3:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_4_GAIN);
                         break;
-                    case (uint)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_BW:
+                    case (uint)4:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_4_BW);
                         break;
-                    case (uint)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_ENABLE:
+                    case (uint)5:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_4_ENABLE);
                         break;
-                    case (uint)IXDEZOLibrary.IXDEZOTimpProtocol.TIMP013_ProcessingBlock.FILTER_4_ALL:
+                    case (uint)6:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_4_ALL);
                         break;
                 }

@@ -1314,7 +1314,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString, unlike the config methods, which append.
-            configString = string.Format("{0},{1}", (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing,this.ID);
+            configString = string.Format("{0},{1}", (ushort)9,this.ID);
         }
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
@@ -1324,7 +1324,7 @@ namespace AlmeLia
 
             // The result is "prefix,value", set only when the sub-block matches and the parameter
             // is one of the six listed. Otherwise macrostring is left as it was.
-            if (subBlockNumber == (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing)
+            if (subBlockNumber == (ushort)9)
             {
                 if (parameterNumber == (ushort)IXDEZOParameterNumber.FILTER_6_TYPE)
                     macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_TYPE);

@@ -780,34 +780,34 @@ namespace AlmeLia
             // configBeginning ends with a comma, so each line below reads block type, ID,
             // sub-block, parameter number, value and ends in CRLF. For example, ID 3 with
             // frequency 1000 gives "<block type>,3,<sub-block>,<FCY number>,1000".
-            string configBeginning = string.Format("{0},{1},", (UInt16)EPApp.IXDEZOBlockTypes.TIMP013SignalGeneratorLevel, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)1, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 			// Lines are appended, so the caller supplies the starting string. ID appears only in
 			// the prefix, and Label is not written.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)1, LEVEL_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)2, LEVEL_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)3, LEVEL_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, LEVEL_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)3, LEVEL_ENABLE);
 			// A decimal keeps its scale, so the default gain prints with three decimals. A gain
 			// read back from a packet through Single prints without trailing zeros, for example
 			// -12.5.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level, (UInt16)4, TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)4, TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
 		}
 
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             //Group Number equals Block Number.
-            configString = string.Format("{0},{1}", (UInt16)EPApp.IXDEZOBlockTypes.TIMP013SignalGeneratorLevel, ID);
+            configString = string.Format("{0},{1}", (UInt16)1, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // Unlike the config methods, this overwrites macrostring. An unknown sub-block or
             // parameter number leaves it untouched.
-            if (subBlockNumber == (UInt16)EPApp.IXDEZOSignalGeneratorLevelTIMP013BlockSubNumbers.Level)
+            if (subBlockNumber == (UInt16)1)
             {
                 switch (parameterNumber)
                 {

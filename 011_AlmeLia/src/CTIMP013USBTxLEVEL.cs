@@ -445,7 +445,7 @@ namespace AlmeLia
 			string configBeginning;
 			// Example beginning: "<subBlock>,<ID>," with the sub-block constant and the current
 			// ID.
-			configBeginning = string.Format("{0},{1},", (ushort)IXDEZOConfigValues.knSubBlock_TIMP013USBTxLEVEL_Parameters, ID);
+			configBeginning = string.Format("{0},{1},", (ushort)1, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
@@ -464,7 +464,7 @@ namespace AlmeLia
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string, this replaces the reference instead of appending to it.
-			configString = string.Format("{0},{1}", (ushort)IXDEZOConfigValues.knSubBlock_TIMP013USBTxLEVEL_Parameters, ID);
+			configString = string.Format("{0},{1}", (ushort)1, ID);
 		}
 		
 		/// <summary>
@@ -477,7 +477,7 @@ namespace AlmeLia
 			commandbeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// When the sub-block or parameter number does not match, macrostring is left
 			// unchanged.
-			if(subBlockNumber == (ushort)IXDEZOConfigValues.knSubBlock_TIMP013USBTxLEVEL_Parameters)
+			if(subBlockNumber == (ushort)1)
 			{
 				if(parameterNumber == (ushort)IXDEZOConfigValues.knIXDEZOParameter_TIMP013USBTxLEVEL_LEVEL_GAIN)
 				{

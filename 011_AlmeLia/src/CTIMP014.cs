@@ -81,7 +81,7 @@ namespace AlmeLia
             if (index < 2)
             {
                 value = new CTIMP014VoIPTx();
-                (value as CTIMP014VoIPTx).Id = index;
+                (value as CTIMP014VoIPTx).ID = index;
                 SetLocationID(ref value);
             }
 

@@ -848,10 +848,10 @@ namespace AlmeLia
     {
       // Each line has the form block type, Id, sub-block, parameter number, value, followed by
       // CRLF. The lines are appended to whatever configString already holds.
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)1, LEVEL_GAIN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)2, LEVEL_MUTE);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)6, TIMP014FaderLEVEL_LEVEL_MAX_GAIN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL, (ushort)7, TIMP014FaderLEVEL_LEVEL_MIN_GAIN);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, LEVEL_MUTE);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP014FaderLEVEL_LEVEL_MAX_GAIN);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP014FaderLEVEL_LEVEL_MIN_GAIN);
     }
       /// <summary>
       /// GetEPAGroupConfigString
@@ -874,7 +874,7 @@ namespace AlmeLia
     public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
       /* For TIMP014FaderLEVEL_LEVEL */
-        if (subBlockNumber == (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_SUB_BLOCKS.TIMP014FaderLEVEL_LEVEL)
+        if (subBlockNumber == (ushort)1)
         {
           // Parameter numbers not listed here leave macrostring unchanged. Any other sub-block
           // number is ignored in the same way.

@@ -322,7 +322,7 @@ namespace AlmeLia
             {
                 case Common.EPropertyID.EPROPERTYID_TIMP014GPIO:
                     break;
-                case Common.EPropertyID.EPROPERTYID_TIMP014GPIOPIN:
+                case 1:
                     _TIMP014GPIOPIN.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }

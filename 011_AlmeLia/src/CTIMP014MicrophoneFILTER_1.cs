@@ -903,7 +903,7 @@ namespace AlmeLia
          // Unlike the other config methods, this overwrites configString instead of appending to
          // it.
          configString = string.Format("{0},{1}",
-                                                (ushort)EBlockType.Receiver,
+                                                (ushort)7,
                                                 ID);
       }
 

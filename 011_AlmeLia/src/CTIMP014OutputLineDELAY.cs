@@ -451,11 +451,11 @@ namespace AlmeLia
             // yields "prefix,value".
             if (subBlockNumber == (uint)8)
             {
-                if (parameterNumber == (uint)OutputLineDELAYProtocol.OutputLineDELAYParameters.ENABLE)
+                if (parameterNumber == 1)
                 {
                     macrostring = String.Format("{0},{1}", prefix, DELAY_ENABLE);
                 }
-                else if (parameterNumber == (uint)OutputLineDELAYProtocol.OutputLineDELAYParameters.DELAY)
+                else if (parameterNumber == 2)
                 {
                     macrostring = String.Format("{0},{1}", prefix, DELAY_VALUE);
                 }

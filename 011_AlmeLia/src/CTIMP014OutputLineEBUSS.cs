@@ -373,7 +373,7 @@ namespace AlmeLia
             // macrostring is unchanged.
             if (subBlockNumber == (uint)10)
             {
-                if (parameterNumber == (uint)OutputLineEBUSSProtocol.OutputLineEBUSSParameters.REF_CHAN)
+                if (parameterNumber == 2)
                 {
                     macrostring = String.Format("{0},{1}", prefix, EBUSS_REF_CHAN);
                 }

@@ -626,28 +626,28 @@ namespace AlmeLia
         {
             // The prefix is "<sub-block>,<ID>,", so with ID 3 each line starts with the sub-block
             // number, then 3, then the sub-block number again.
-            string configBeginning = string.Format("{0},{1},", (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)1, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)1, TIMP014PLinkInLEVEL_LEVEL_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)2, TIMP014PLinkInLEVEL_LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)5, TIMP014PLinkInLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, (UInt16)6, TIMP014PLinkInLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP014PLinkInLEVEL_LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, TIMP014PLinkInLEVEL_LEVEL_MUTE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, TIMP014PLinkInLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP014PLinkInLEVEL_LEVEL_MIN_GAIN);
         } 
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
 			// Unlike the config methods, this replaces configString instead of appending to it.
-			configString = string.Format("{0},{1}", (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel, ID);
+			configString = string.Format("{0},{1}", (UInt16)1, ID);
         }
 
 		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string formatstr = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (UInt16)C1Packet.SubBlockNumbers.PlinkInLevel)
+			if (subBlockNumber == (UInt16)1)
 			{
 				// macrostring becomes "<prefix>,<value>" only for these four parameters of this
 				// sub-block. For anything else it is left as passed in.

@@ -374,7 +374,7 @@ namespace AlmeLia
 			// For ID 5 the prefix is "<group offset>,5,"; the level block's entries are appended
 			// with the same prefix.
 			string configStringBeginning = String.Format("{0},{1},", 
-				(UInt16)EPAGroupOffset._TIMP014PLinkOut, ID);
+				(UInt16)19, ID);
             
 			GetEPAConfigString(configStringBeginning, ref configString);
 			
@@ -389,7 +389,7 @@ namespace AlmeLia
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = String.Format("{0},{1}",
-				(UInt16)EPAGroupOffset._TIMP014PLinkOut, ID);
+				(UInt16)19, ID);
 		}
 
 
@@ -402,10 +402,10 @@ namespace AlmeLia
 
 			// Only the level sub-block produces macro text; this block's own number and unknown
 			// numbers leave macrostring unchanged.
-			if (subBlockNumber == (UInt16)EPAGroupOffset._TIMP014PLinkOut)
+			if (subBlockNumber == (UInt16)19)
 			{
 			}
-			else if (subBlockNumber == (UInt16)EPAGroupOffset._TIMP014PLinkOutLEVEL)
+			else if (subBlockNumber == (UInt16)19)
 			{
 				_TIMP014PLinkOutLEVEL.GetEPAMacroString(prefixString, 
 					subBlockNumber, parameterNumber, ref macrostring);

@@ -389,7 +389,7 @@ namespace AlmeLia
     public virtual void GetEPAConfigString(ref string configString)
     {
       // Target's RFU + Block Number + Sub Block Number + Context ID + Sub Context ID
-      string configBeginning = String.Format("{0},{1},", ((ushort)eEPACommunicationsPacket.config_PL_TIMP_Set_Link), ID);
+      string configBeginning = String.Format("{0},{1},", ((ushort)23), ID);
 
       // This overload is empty here, so configString stays unchanged unless a derived class fills
       // it. The beginning reads "<command>,<ID>," with a trailing comma.
@@ -406,7 +406,7 @@ namespace AlmeLia
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
       // Target's RFU + Block Number + Sub Block Number + Context ID + Sub Context ID
-      configString = String.Format("{0},{1}", ((ushort)eEPACommunicationsPacket.config_PL_TIMP_Set_Link), ID);
+      configString = String.Format("{0},{1}", ((ushort)23), ID);
     }
 
     /// <summary>

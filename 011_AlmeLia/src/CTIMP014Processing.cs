@@ -1044,13 +1044,13 @@ namespace AlmeLia
                 // Sub-block 0 adds nothing to macrostring.
                 case 0:
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingLEVEL:
+                case (UInt32)1:
                     TIMP014ProcessingLEVEL.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingDELAY:
+                case (UInt32)2:
                     TIMP014ProcessingDELAY.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingCOMPRESSOR:
+                case (UInt32)3:
                     TIMP014ProcessingCOMPRESSOR.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_1:

@@ -1162,7 +1162,7 @@ namespace AlmeLia
     {
       // The prefix already carries the record type and the ID, so each line reads
       // "recordType,ID,recordType,parameter,value".
-      string beginningOfString = string.Format("{0},{1},", (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, ID);
+      string beginningOfString = string.Format("{0},{1},", (UInt16)3, ID);
       GetEPAConfigString(beginningOfString, ref configString);
     }
 
@@ -1172,21 +1172,21 @@ namespace AlmeLia
       // line of their own. Decimals are formatted with the current culture and keep their scale,
       // so the default attack prints as 10.000, while the same value read from a packet prints as
       // 10.
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, (UInt16)TCompressors.TCOMPRESSOR01_ENABLE, COMPRESSOR_ENABLE);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, (UInt16)TCompressors.TCOMPRESSOR02_GROUP, COMPRESSOR_GROUP);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, (UInt16)TCompressors.TCOMPRESSOR03_POST_GAIN, COMPRESSOR_POST_GAIN);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, (UInt16)TCompressors.TCOMPRESSOR04_THRESHOLD, COMPRESSOR_THRESHOLD);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, (UInt16)TCompressors.TCOMPRESSOR05_ATTACK, COMPRESSOR_ATTACK);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, (UInt16)TCompressors.TCOMPRESSOR06_COMPRESSOR_RATIO, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, (UInt16)TCompressors.TCOMPRESSOR07_RELEASE, COMPRESSOR_RELEASE);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, (UInt16)TCompressors.TCOMPRESSOR08_DELAY_ENABLE, COMPRESSOR_DELAY_ENABLE);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, (UInt16)TCompressors.TCOMPRESSOR09_DELAY, COMPRESSOR_DELAY);
+      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, COMPRESSOR_ENABLE);
+      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, COMPRESSOR_GROUP);
+      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, COMPRESSOR_POST_GAIN);
+      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, COMPRESSOR_THRESHOLD);
+      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, COMPRESSOR_ATTACK);
+      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)6, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
+      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)7, COMPRESSOR_RELEASE);
+      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)8, COMPRESSOR_DELAY_ENABLE);
+      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, COMPRESSOR_DELAY);
     }
 
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
       // This replaces configString instead of appending to it, unlike GetEPAConfigString.
-      configString = string.Format("{0},{1}", (UInt16)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA, ID);
+      configString = string.Format("{0},{1}", (UInt16)3, ID);
     }
 
     /// <summary>
@@ -1195,51 +1195,51 @@ namespace AlmeLia
     public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
     {
       // Set the macro output string which needs a prefix
-      if (subBlockNumber == (UInt32)C1PacketHelperEPA.TRecordType.TPROCESSING_COMPRESSOR_EPA)
+      if (subBlockNumber == (UInt32)3)
       {
         switch(parameterNumber)
         {
-          case (UInt32)TCompressors.TCOMPRESSOR01_ENABLE:
+          case (UInt32)1:
             // COMPRESSOR_ENABLE
             macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_ENABLE);
             break;
 
-          case (UInt32)TCompressors.TCOMPRESSOR02_GROUP:
+          case (UInt32)2:
             // COMPRESSOR_GROUP
             macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_GROUP);
             break;
 
-          case (UInt32)TCompressors.TCOMPRESSOR03_POST_GAIN:
+          case (UInt32)3:
             // COMPRESSOR_POST_GAIN
             macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN);
             break;
 
-          case (UInt32)TCompressors.TCOMPRESSOR04_THRESHOLD:
+          case (UInt32)4:
             // COMPRESSOR_THRESHOLD
             macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD);
             break;
 
-          case (UInt32)TCompressors.TCOMPRESSOR05_ATTACK:
+          case (UInt32)5:
             // COMPRESSOR_ATTACK
             macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_ATTACK);
             break;
 
-          case (UInt32)TCompressors.TCOMPRESSOR06_COMPRESSOR_RATIO:
+          case (UInt32)6:
             // TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO
             macrostring = String.Format("{0},{1}", prefix, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
             break;
 
-          case (UInt32)TCompressors.TCOMPRESSOR07_RELEASE:
+          case (UInt32)7:
             // COMPRESSOR_RELEASE
             macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_RELEASE);
             break;
 
-          case (UInt32)TCompressors.TCOMPRESSOR08_DELAY_ENABLE:
+          case (UInt32)8:
             // COMPRESSOR_DELAY_ENABLE
             macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_DELAY_ENABLE);
             break;
 
-          case (UInt32)TCompressors.TCOMPRESSOR09_DELAY:
+          case (UInt32)9:
             // COMPRESSOR_DELAY
             macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_DELAY);
             break;

@@ -787,7 +787,7 @@ namespace AlmeLia
         /// <param name="configString"></param>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = String.Format("{0},{1},", (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, this.ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)14, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -801,11 +801,11 @@ namespace AlmeLia
             // bandwidth and enable. ALL, ID and Label are not written. Decimals print with their
             // stored scale using current-culture formatting, so the default frequency appears as
             // 1000.000.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)1, FILTER_11_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)2, FILTER_11_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)3, FILTER_11_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)4, FILTER_11_BW);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, (ushort)5, FILTER_11_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)1, FILTER_11_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)2, FILTER_11_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)3, FILTER_11_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)4, FILTER_11_BW);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)5, FILTER_11_ENABLE);
         }
 
         /// <summary>
@@ -816,7 +816,7 @@ namespace AlmeLia
         {
             // This assigns rather than appends, unlike GetEPAConfigString, so any earlier
             // content of configString is lost.
-            configString = String.Format("{0},{1}", (ushort)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS, this.ID);
+            configString = String.Format("{0},{1}", (ushort)14, this.ID);
         }
 
         /// <summary>
@@ -829,7 +829,7 @@ namespace AlmeLia
         {
             // A block number other than BLOCK_14_PEQ_FILTERS, or a parameter number not listed
             // below, leaves macrostring unchanged.
-            if(subBlockNumber == (uint)Types.IXDEZO_SimpleBlockNumbers.BLOCK_14_PEQ_FILTERS)
+            if(subBlockNumber == (uint)14)
             {
             switch((Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers)parameterNumber)
             {

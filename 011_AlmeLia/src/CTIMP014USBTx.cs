@@ -362,7 +362,7 @@ namespace AlmeLia
         {
             // Produces "<command>,<ID>," with the command as its numeric value. For example, ID 5
             // gives "<command>,5,".
-            string configBeginning = string.Format("{0},{1},", (UInt16)CEPAConstants.EPACmd.TimpVideoOutput, this.ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)15, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
             _TIMP014USBTxLEVEL.GetEPAConfigString(configBeginning, ref configString);
         }
@@ -377,7 +377,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString rather than appending, and it has no trailing comma.
-            configString = string.Format("{0},{1}", (UInt16)CEPAConstants.EPACmd.TimpVideoOutput, this.ID);
+            configString = string.Format("{0},{1}", (UInt16)15, this.ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)

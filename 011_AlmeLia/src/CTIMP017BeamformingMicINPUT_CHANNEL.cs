@@ -644,7 +644,7 @@ namespace AlmeLia
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string macroStart = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if((EBlockType)subBlockNumber == 8)
+			if(subBlockNumber == 8)
 			{
 				switch(parameterNumber)
 				{

@@ -1213,7 +1213,7 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
-            if (subBlockNumber == ((uint)SubBlocks.REMOTE_MICROPHONE_FILTER2))
+            if (subBlockNumber == ((uint)8))
             {
                 switch (parameterNumber)
                 {

@@ -1058,19 +1058,19 @@ namespace AlmeLia
             // Each line reads beginning, group, parameter ID, value; with the default beginning a
             // line has the form "group,ID,group,parameter,value" followed by CRLF, and the text is
             // appended to configString.
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_GROUP, this.GATING_GROUP);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_NONE, this.GATING_NONE);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_MODE, this.GATING_MODE);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_CHAIRMAN, this.GATING_CHAIRMAN);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_PA_ADAPT, this.GATING_PA_ADAPT);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_ADAPT_AMB, this.GATING_ADAPT_AMB);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)1, this.GATING_GROUP);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)2, this.GATING_NONE);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)3, this.GATING_MODE);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)4, this.GATING_CHAIRMAN);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)5, this.GATING_PA_ADAPT);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)6, this.GATING_ADAPT_AMB);
             // Decimals print with the scale they hold and with the current culture's decimal
             // separator, so -40.000m prints as -40.000 under a culture that uses a point.
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_AMB_LEVEL, this.GATING_AMB_LEVEL);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_OFF_ATTEN, this.GATING_OFF_ATTEN);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_GATE_RATIO, this.GATING_GATE_RATIO);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_HOLD_TIME, this.GATING_HOLD_TIME);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)EPAParameterIDs.GATING_DECAY_RATE, this.GATING_DECAY_RATE);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)7, this.GATING_AMB_LEVEL);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)8, this.GATING_OFF_ATTEN);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)9, this.GATING_GATE_RATIO);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)10, this.GATING_HOLD_TIME);
+            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)11, this.GATING_DECAY_RATE);
         }
         /// Method for Sets the command payload string for this group.
         /// conver all the the data in the local struct into a single command string

@@ -277,7 +277,7 @@ namespace AlmeLia
         {
             bool returnValue = true;
             // A payload of another type returns false without touching any field.
-            if (payload.Header.PayloadType == (UInt16)(C1Packet.EPayloadTypeData.ePTIMP017OutputLineDELAY))
+            if (payload.Header.PayloadType == (UInt16)(Constants.EDataType.TIMP017OutputLineDELAY))
             {
                 try
                 {

@@ -689,7 +689,7 @@ namespace AlmeLia
         {
             // The prefix is "<sub-block>,<ID>," and is repeated on every line the overload
             // appends.
-            string configBeginning = string.Format("{0},{1},", (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.OutputLineLIMITER, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)7, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -700,15 +700,15 @@ namespace AlmeLia
             // Appends and never replaces. Each line is prefix, sub-block, parameter number, value
             // and CRLF. For example, prefix "B," with enable 1 gives "B,<sub-block>,<enable
             // parameter>,1".
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.OutputLineLIMITER, (UInt16)C1Packet.EOutputLineLimiterParameterNumber.LIMITER_ENABLE, LIMITER_ENABLE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.OutputLineLIMITER, (UInt16)C1Packet.EOutputLineLimiterParameterNumber.LIMITER_THRESHOLD, LIMITER_THRESHOLD);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)1, LIMITER_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)2, LIMITER_THRESHOLD);
         }
 
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending.
-            configString = string.Format("{0},{1}", (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.OutputLineLIMITER, ID);
+            configString = string.Format("{0},{1}", (UInt16)7, ID);
         }
 
 
@@ -717,16 +717,16 @@ namespace AlmeLia
             string localprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // macrostring is left unchanged for any other sub-block or an unknown parameter
             // number.
-            if (subBlockNumber == (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.OutputLineLIMITER)
+            if (subBlockNumber == (UInt16)7)
             {
                 switch (parameterNumber)
                 {
-                    case (UInt32)C1Packet.EOutputLineLimiterParameterNumber.LIMITER_ENABLE:
+                    case (UInt32)1:
                         {
                             macrostring = string.Format("{0},{1}", prefix, LIMITER_ENABLE);
                             break;
                         }
-                    case (UInt32)C1Packet.EOutputLineLimiterParameterNumber.LIMITER_THRESHOLD:
+                    case (UInt32)2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, LIMITER_THRESHOLD);
                             break;

@@ -439,7 +439,7 @@ namespace AlmeLia
         {
             // The prefix is "<sub-block>,<ID>,". This block's overload appends nothing, so every
             // line comes from the nested block under this prefix.
-            string configBeginning = string.Format("{0},{1},", (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.PLinkIn, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)18, ID);
             GetEPAConfigString(configBeginning, ref configString);
             _TIMP017PLinkInLEVEL.GetEPAConfigString(configBeginning, ref configString);
         }
@@ -453,7 +453,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString instead of appending.
-            configString = string.Format("{0},{1}", (UInt16)C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.PLinkIn, ID);
+            configString = string.Format("{0},{1}", (UInt16)18, ID);
         }
 
 

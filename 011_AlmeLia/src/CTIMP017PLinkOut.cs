@@ -378,7 +378,7 @@ namespace AlmeLia
             // The prefix is the PANEL route type's numeric value, then the ID, then a trailing
             // comma. The same prefix is passed to this object's overload and then to the level, so
             // their text follows the same head.
-            string configBeginning = string.Format("{0},{1}" + ",", (UInt16)AlmeLia.IXDEZOPanel.IXDEZOPanelData.eRouteType.PANEL, ID);
+            string configBeginning = string.Format("{0},{1}" + ",", (UInt16)19, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
             _TIMP017PLinkOutLEVEL.GetEPAConfigString(configBeginning, ref configString);
@@ -392,7 +392,7 @@ namespace AlmeLia
         {
             // This overwrites configString rather than appending to it, and it has no trailing
             // comma.
-            configString = string.Format("{0},{1}", (UInt16)AlmeLia.IXDEZOPanel.IXDEZOPanelData.eRouteType.PANEL, ID);
+            configString = string.Format("{0},{1}", (UInt16)19, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)

@@ -745,7 +745,7 @@ namespace AlmeLia
         {
             // The prefix is "config identifier,ID," with a trailing comma, so the sub-block number
             // follows directly.
-            string ConfigBeginning = string.Format("{0},{1},", (UInt16)ParseCommandIdentifier.BlockNumber_ConfigIdentifier, ID);
+            string ConfigBeginning = string.Format("{0},{1},", (UInt16)3, ID);
             GetEPAConfigString(ConfigBeginning, ref configString);
         }
 
@@ -754,22 +754,22 @@ namespace AlmeLia
             // Each line reads "prefix sub-block,parameter,value" and ends in CR LF. The lines are
             // appended to configString. ID and Label are not written as lines; ID only appears in
             // the prefix.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ParseCommandIdentifier.COMPRESSOR_SubBlock, (UInt16)ParseCommandIdentifier.COMPRESSOR_ENABLE_ParameterNumber, COMPRESSOR_ENABLE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ParseCommandIdentifier.COMPRESSOR_SubBlock, (UInt16)ParseCommandIdentifier.COMPRESSOR_GROUP_ParameterNumber, COMPRESSOR_GROUP);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ParseCommandIdentifier.COMPRESSOR_SubBlock, (UInt16)ParseCommandIdentifier.COMPRESSOR_POST_GAIN_ParameterNumber, COMPRESSOR_POST_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ParseCommandIdentifier.COMPRESSOR_SubBlock, (UInt16)ParseCommandIdentifier.COMPRESSOR_THRESHOLD_ParameterNumber, COMPRESSOR_THRESHOLD);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ParseCommandIdentifier.COMPRESSOR_SubBlock, (UInt16)ParseCommandIdentifier.COMPRESSOR_ATTACK_ParameterNumber, COMPRESSOR_ATTACK);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ParseCommandIdentifier.COMPRESSOR_SubBlock, (UInt16)ParseCommandIdentifier.TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RATIO_ParameterNumber, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ParseCommandIdentifier.COMPRESSOR_SubBlock, (UInt16)ParseCommandIdentifier.COMPRESSOR_RELEASE_ParameterNumber, COMPRESSOR_RELEASE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ParseCommandIdentifier.COMPRESSOR_SubBlock, (UInt16)ParseCommandIdentifier.COMPRESSOR_DELAY_ENABLE_ParameterNumber, COMPRESSOR_DELAY_ENABLE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ParseCommandIdentifier.COMPRESSOR_SubBlock, (UInt16)ParseCommandIdentifier.COMPRESSOR_DELAY_ParameterNumber, COMPRESSOR_DELAY);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, COMPRESSOR_ENABLE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, COMPRESSOR_GROUP);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, COMPRESSOR_POST_GAIN);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, COMPRESSOR_THRESHOLD);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, COMPRESSOR_ATTACK);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)6, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)7, COMPRESSOR_RELEASE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)8, COMPRESSOR_DELAY_ENABLE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, COMPRESSOR_DELAY);
             
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString instead of appending to it, and it has no trailing comma
             // or line break.
-            configString = string.Format("{0},{1}", (UInt16)ParseCommandIdentifier.BlockNumber_ConfigIdentifier, ID);
+            configString = string.Format("{0},{1}", (UInt16)3, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -777,37 +777,37 @@ namespace AlmeLia
             string String = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // For another sub-block, or a parameter number not listed below, macrostring is left
             // as it was.
-            if (subBlockNumber == (UInt32)ParseCommandIdentifier.COMPRESSOR_SubBlock)
+            if (subBlockNumber == (UInt32)3)
             {
                 switch (parameterNumber)
                 {
-                    case (UInt32)ParseCommandIdentifier.COMPRESSOR_ENABLE_ParameterNumber:
+                    case (UInt32)1:
                         // The macro is "prefix,value", with no sub-block or parameter number in
                         // it.
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_ENABLE);
                         break;
-                    case (UInt32)ParseCommandIdentifier.COMPRESSOR_GROUP_ParameterNumber:
+                    case (UInt32)2:
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_GROUP);
                         break;
-                    case (UInt32)ParseCommandIdentifier.COMPRESSOR_POST_GAIN_ParameterNumber:
+                    case (UInt32)3:
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN);
                         break;
-                    case (UInt32)ParseCommandIdentifier.COMPRESSOR_THRESHOLD_ParameterNumber:
+                    case (UInt32)4:
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD);
                         break;
-                    case (UInt32)ParseCommandIdentifier.COMPRESSOR_ATTACK_ParameterNumber:
+                    case (UInt32)5:
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_ATTACK);
                         break;
-                    case (UInt32)ParseCommandIdentifier.TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RATIO_ParameterNumber:
+                    case (UInt32)6:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
                         break;
-                    case (UInt32)ParseCommandIdentifier.COMPRESSOR_RELEASE_ParameterNumber:
+                    case (UInt32)7:
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_RELEASE);
                         break;
-                    case (UInt32)ParseCommandIdentifier.COMPRESSOR_DELAY_ENABLE_ParameterNumber:
+                    case (UInt32)8:
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY_ENABLE);
                         break;
-                    case (UInt32)ParseCommandIdentifier.COMPRESSOR_DELAY_ParameterNumber:
+                    case (UInt32)9:
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY);
                         break;
                 }

@@ -1005,7 +1005,7 @@ namespace AlmeLia {
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber,
                                               ref string macrostring) {
 			// An unmatched sub-block or parameter number leaves macrostring unchanged.
-			if ( subBlockNumber == (UInt16)C1Macro.CHANNEL_STRIP_GROUP_PROCESSING.Filter ) {
+			if ( subBlockNumber == (UInt16)4 ) {
 				if ( parameterNumber == (UInt16)C1Macro.Filter.Type )
 					macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE);
 				else if ( parameterNumber == (UInt16)C1Macro.Filter.Fcy )

@@ -503,7 +503,7 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// With this beginning a line reads "sub-block,ID,sub-block,parameter,value".
-			String temp = string.Format("{0},{1},",(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,ID);
+			String temp = string.Format("{0},{1},",(ushort)13,ID);
 			GetEPAConfigString(temp, ref configString);
 		}
 
@@ -512,16 +512,16 @@ namespace AlmeLia
 			// Each line reads beginning, sub-block, parameter number, value, then CRLF. Decimals
 			// keep their scale and use the current culture, so the default FCY prints as 1000.000
 			// where '.' is the separator. FILTER_10_ALL, ID and Label are not written.
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)1,FILTER_10_TYPE);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)2,FILTER_10_FCY);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)3,FILTER_10_GAIN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)4,FILTER_10_BW);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,(ushort)5,FILTER_10_ENABLE);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)1,FILTER_10_TYPE);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)2,FILTER_10_FCY);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)3,FILTER_10_GAIN);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)4,FILTER_10_BW);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)5,FILTER_10_ENABLE);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}",(ushort)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing,ID);
+			configString = string.Format("{0},{1}",(ushort)13,ID);
 		}
 
 		public virtual void GetEPAMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -530,7 +530,7 @@ namespace AlmeLia
 
 			// If the sub-block or parameter number does not match, macrostring is left unchanged.
 			// ID and Label have no case.
-			if(subBlockNumber == (uint)IXDEZOData.IXDEZOSubBlock.DRAVETRO017Processing)
+			if(subBlockNumber == (uint)13)
 			{
 				switch(parameterNumber)
 				{

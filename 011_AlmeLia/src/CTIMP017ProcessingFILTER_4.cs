@@ -1317,7 +1317,7 @@ namespace AlmeLia
 		/// <param name="configString"></param>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},",(ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, this.ID);
+			string configBeginning = string.Format("{0},{1},",(ushort)7, this.ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
@@ -1328,11 +1328,11 @@ namespace AlmeLia
 		/// <param name="configString"></param>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)1, this.FILTER_4_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)2, this.FILTER_4_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)3, this.FILTER_4_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)4, this.FILTER_4_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, (ushort)5, this.FILTER_4_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1, this.FILTER_4_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, this.FILTER_4_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, this.FILTER_4_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, this.FILTER_4_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)5, this.FILTER_4_ENABLE);
 		}
 		
 		/// <summary>
@@ -1341,7 +1341,7 @@ namespace AlmeLia
 		/// <param name="configString"></param>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4, this.ID);
+			configString = string.Format("{0},{1}", (ushort)7, this.ID);
 		}
 		#endregion
 		#region Macro Methods
@@ -1355,7 +1355,7 @@ namespace AlmeLia
 			                                  , prefix
 			                                  , subBlockNumber
 			                                  , parameterNumber);
-			if(subBlockNumber == (uint)C1Packet.eLibraryID.LIBRARY_ID_PROCESSINGFILTER_4)
+			if(subBlockNumber == (uint)7)
 			{
 				switch((C1Packet.eIXDEZOProcessingFilter4Parameters)parameterNumber)
 				{

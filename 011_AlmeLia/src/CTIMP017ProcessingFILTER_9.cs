@@ -736,7 +736,7 @@ namespace AlmeLia
         {
             // The prefix is "sub-block,ID,", so each resulting line reads
             // "sub-block,ID,sub-block,property,value".
-            String configurationBeginning = string.Format("{0},{1},", (UInt16)C1SubBlock.Processing.FILTER_9, ID);
+            String configurationBeginning = string.Format("{0},{1},", (UInt16)12, ID);
             GetEPAConfigString(configurationBeginning, ref configString);
         }
 
@@ -745,17 +745,17 @@ namespace AlmeLia
             // Appends one CRLF-terminated line per numeric property; FILTER_9_ALL, ID and Label
             // are not written. Decimals print with their stored scale: the default FCY 1000.000m
             // prints "1000.000", while a value read from a binary packet prints "1000".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)1, FILTER_9_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)2, FILTER_9_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)3, FILTER_9_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)4, FILTER_9_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1SubBlock.Processing.FILTER_9, (UInt16)5, FILTER_9_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)1, FILTER_9_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)2, FILTER_9_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)3, FILTER_9_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)4, FILTER_9_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)5, FILTER_9_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref String configString)
         {
             // Overwrites configString, unlike the other builders, which append.
-            configString = string.Format("{0},{1}", (UInt16)C1SubBlock.Processing.FILTER_9, ID);
+            configString = string.Format("{0},{1}", (UInt16)12, ID);
         }
 
         public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
@@ -763,7 +763,7 @@ namespace AlmeLia
             String macro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Output is "prefix,value". A different sub-block or an unknown parameter number
             // leaves macrostring unchanged.
-            if (subBlockNumber == (UInt32)C1SubBlock.Processing.FILTER_9)
+            if (subBlockNumber == (UInt32)12)
             {
                 switch (parameterNumber)
                 {

@@ -866,7 +866,7 @@ namespace AlmeLia
         {
             // The beginning carries the command type and the ID and ends in a comma, so the
             // overload below can write the macro code straight after it.
-            string configBeginning = String.Format("{0},{1},", ((ushort)EPACommandTypeCode.parameterSet), ID);
+            string configBeginning = String.Format("{0},{1},", ((ushort)1), ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -882,10 +882,10 @@ namespace AlmeLia
             // the beginning, the macro code, the parameter number and the value, and ends in CRLF.
             // ID and Label produce no line. String.Format uses the current culture, so the decimal
             // separator in the gain follows that culture.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMacroCommandCode.definePropertyMember, (ushort)LEVEL_TYPE_ParameterNumber, this.LEVEL_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMacroCommandCode.definePropertyMember, (ushort)LEVEL_FCY_ParameterNumber, this.LEVEL_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMacroCommandCode.definePropertyMember, (ushort)LEVEL_ENABLE_ParameterNumber, this.LEVEL_ENABLE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMacroCommandCode.definePropertyMember, (ushort)TIMP017SignalGeneratorLEVEL_LEVEL_GAIN_ParameterNumber, this.TIMP017SignalGeneratorLEVEL_LEVEL_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_TYPE_ParameterNumber, this.LEVEL_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_FCY_ParameterNumber, this.LEVEL_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_ENABLE_ParameterNumber, this.LEVEL_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017SignalGeneratorLEVEL_LEVEL_GAIN_ParameterNumber, this.TIMP017SignalGeneratorLEVEL_LEVEL_GAIN);
         }
 
         /// <summary>
@@ -896,7 +896,7 @@ namespace AlmeLia
         {
             // Unlike GetEPAConfigString, this replaces configString rather than appending to it,
             // and it has no trailing comma.
-            configString = String.Format("{0},{1}", ((ushort)EPACommandTypeCode.parameterSet), this.ID);
+            configString = String.Format("{0},{1}", ((ushort)1), this.ID);
         }
 
                 /// <summary>
@@ -912,7 +912,7 @@ namespace AlmeLia
             // Only the operational sub-block is handled. For any other sub-block, or for a
             // parameter number outside 1 to 4, macrostring is left as passed in. Cases 1 to 4
             // match the *_ParameterNumber values.
-            if (subBlockNumber == (uint)EPASubBlockTypeCode.operational)
+            if (subBlockNumber == (uint)1)
             {
                 switch(parameterNumber)
                 {

@@ -287,17 +287,17 @@ namespace AlmeLia
 			// This appends and never replaces, so one string can collect lines from many objects.
 			// Only ENABLE and the ten gains are emitted. ID appears only through configBeginning,
 			// and Label not at all.
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_ENABLE},{GRAPHICEQ_ENABLE}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_1},{GRAPHICEQ_GAIN_1}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_2},{GRAPHICEQ_GAIN_2}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_3},{GRAPHICEQ_GAIN_3}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_4},{GRAPHICEQ_GAIN_4}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_5},{GRAPHICEQ_GAIN_5}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_6},{GRAPHICEQ_GAIN_6}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_7},{GRAPHICEQ_GAIN_7}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_8},{GRAPHICEQ_GAIN_8}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_9},{GRAPHICEQ_GAIN_9}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)EParameterEnum.GRAPHICEQ_GAIN_10},{GRAPHICEQ_GAIN_10}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)1},{GRAPHICEQ_ENABLE}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)2},{GRAPHICEQ_GAIN_1}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)3},{GRAPHICEQ_GAIN_2}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)4},{GRAPHICEQ_GAIN_3}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)5},{GRAPHICEQ_GAIN_4}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)6},{GRAPHICEQ_GAIN_5}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)7},{GRAPHICEQ_GAIN_6}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)8},{GRAPHICEQ_GAIN_7}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)9},{GRAPHICEQ_GAIN_8}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)10},{GRAPHICEQ_GAIN_9}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)11},{GRAPHICEQ_GAIN_10}\r\n";
 		}
 
 		/// <summary>
@@ -333,59 +333,59 @@ namespace AlmeLia
 					//Switch on parameter 
 					switch ((EParameterEnum)parameterNumber)
 					{
-						case EParameterEnum.GRAPHICEQ_ENABLE:
+						case 1:
 						{
                             // The result holds only the prefix and the value; the sub block and
                             // parameter numbers are not part of it.
                             macrostring = $"{prefix},{GRAPHICEQ_ENABLE}";
 							break;
 						}
-						case EParameterEnum.GRAPHICEQ_GAIN_1:
+						case 2:
 						{
 							macrostring = $"{prefix},{GRAPHICEQ_GAIN_1}";
 							break;
 						}
-						case EParameterEnum.GRAPHICEQ_GAIN_2:
+						case 3:
 						{
 							macrostring = $"{prefix},{GRAPHICEQ_GAIN_2}";
 							break;
 						}
-						case EParameterEnum.GRAPHICEQ_GAIN_3:
+						case 4:
 						{
 							macrostring = $"{prefix},{GRAPHICEQ_GAIN_3}";
 							break;
 						}
-						case EParameterEnum.GRAPHICEQ_GAIN_4:
+						case 5:
 						{
 							macrostring = $"{prefix},{GRAPHICEQ_GAIN_4}";
 							break;
 						}
-						case EParameterEnum.GRAPHICEQ_GAIN_5:
+						case 6:
 						{
 							macrostring = $"{prefix},{GRAPHICEQ_GAIN_5}";
 							break;
 						}
-						case EParameterEnum.GRAPHICEQ_GAIN_6:
+						case 7:
 						{
 							macrostring = $"{prefix},{GRAPHICEQ_GAIN_6}";
 							break;
 						}
-						case EParameterEnum.GRAPHICEQ_GAIN_7:
+						case 8:
 						{
 							macrostring = $"{prefix},{GRAPHICEQ_GAIN_7}";
 							break;
 						}
-						case EParameterEnum.GRAPHICEQ_GAIN_8:
+						case 9:
 						{
 							macrostring = $"{prefix},{GRAPHICEQ_GAIN_8}";
 							break;
 						}
-						case EParameterEnum.GRAPHICEQ_GAIN_9:
+						case 10:
 						{
 							macrostring = $"{prefix},{GRAPHICEQ_GAIN_9}";
 							break;
 						}
-						case EParameterEnum.GRAPHICEQ_GAIN_10:
+						case 11:
 						{
 							macrostring = $"{prefix},{GRAPHICEQ_GAIN_10}";
 							break;

@@ -688,7 +688,7 @@ namespace AlmeLia
         {
             // Each line written is "block,ID,1,param,value". With default values and ID 0, the
             // gain line ends in ",1,1,0.000". ID and label are not written as parameters.
-            UInt32 blockNumber = (UInt32)EPABlock.Speaker_LEVEL;
+            UInt32 blockNumber = (UInt32)1;
             string configBeginning = string.Format("{0},{1},", blockNumber, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }

@@ -426,7 +426,7 @@ namespace AlmeLia
         {
             // Builds a prefix of message type and ID, for example "<CONFIGURE>,5," for ID 5. Both
             // this block's overload and the level block append lines after this prefix.
-            String configBeginning = string.Format("{0},{1},",(UInt16)EPAProtocol_V2.EPABasicBlock_V2.e_MessageType.CONFIGURE, ID);
+            String configBeginning = string.Format("{0},{1},",(UInt16)14, ID);
             GetEPAConfigString(configBeginning, ref configString);
             _TIMP017USBRxLEVEL.GetEPAConfigString(configBeginning, ref configString);
             
@@ -438,7 +438,7 @@ namespace AlmeLia
         
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)EPAProtocol_V2.EPABasicBlock_V2.e_MessageType.CONFIGURE, ID);
+            configString = string.Format("{0},{1}", (UInt16)14, ID);
         }
         
         public virtual void GetEPAMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

@@ -521,7 +521,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool success = true;
-            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.TIMP018BeamformingMicFILTER_4, 2);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.TIMP018BeamformingMicFILTER_4, 2);
 
             try
             {
@@ -587,7 +587,7 @@ namespace AlmeLia
         {
             bool success = true;
             // A payload of another type returns false and leaves every field untouched.
-            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.TIMP018BeamformingMicFILTER_4)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.TIMP018BeamformingMicFILTER_4)
             {
                 try
                 {

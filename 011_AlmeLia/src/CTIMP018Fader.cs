@@ -257,7 +257,7 @@ namespace AlmeLia
 		{
 			// This prefix is "type,ID," (for ID 5, "<fader type>,5,"), and the level's config
 			// entries are built on it too.
-			string configBeginning = String.Format("{0},{1},", (ushort)(EConfigTableType.Fader), ID);
+			string configBeginning = String.Format("{0},{1},", (ushort)(10), ID);
 			GetEPAConfigString(configBeginning, ref configString);
 			
 			_TIMP018FaderLEVEL.GetEPAConfigString(configBeginning, ref configString);
@@ -269,7 +269,7 @@ namespace AlmeLia
 		
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = String.Format("{0},{1}", (ushort)(EConfigTableType.Fader), ID);
+			configString = String.Format("{0},{1}", (ushort)(10), ID);
 		}
 		
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

@@ -691,7 +691,7 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -701,10 +701,10 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)1, LEVEL_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)2, LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)6, TIMP018FaderLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, (ushort)7, TIMP018FaderLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, LEVEL_MUTE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP018FaderLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP018FaderLEVEL_LEVEL_MIN_GAIN);
 		}
 
 		/// <summary>
@@ -712,7 +712,7 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)EPASubBlockNumbers.TIMP018FaderLEVEL, ID);
+			configString = string.Format("{0},{1}", (ushort)1, ID);
 		}
 
 		/// <summary>

@@ -442,7 +442,7 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string sBeginning = string.Format("{0},{1},", (ushort)TIMP.TIMP018GPIO, ID);
+            string sBeginning = string.Format("{0},{1},", (ushort)21, ID);
             // This block's own overload appends nothing, so only the pin lines reach configString.
             GetEPAConfigString(sBeginning, ref configString);
             // Pin lines reuse this block's prefix, so they carry the GPIO block's ID rather than
@@ -458,7 +458,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString rather than appending to it.
-            configString = string.Format("{0},{1}", (ushort)TIMP.TIMP018GPIO, ID);
+            configString = string.Format("{0},{1}", (ushort)21, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

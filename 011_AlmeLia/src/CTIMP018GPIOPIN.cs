@@ -640,7 +640,7 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string sBeginning = string.Format("{0},{1},", (ushort)TIMP.TIMP018GPIOPIN, ID);
+            string sBeginning = string.Format("{0},{1},", (ushort)1, ID);
             // This prefix carries the pin's own block number and ID. A parent GPIO block calls the
             // overload below with its own prefix instead.
             GetEPAConfigString(sBeginning, ref configString);
@@ -649,17 +649,17 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Create sub-string for the current subBlock.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CommandBlock.GPIOPin, (ushort)GPIOPin.MODE, PIN_MODE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)GPIOPin.MODE, PIN_MODE);
             // Only mode and state are written, one CRLF-terminated line each and in that order. ID
             // and label are not part of the configuration text. Each line holds the prefix, the
             // GPIOPin block number, the parameter number and then the value.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CommandBlock.GPIOPin, (ushort)GPIOPin.STATE, PIN_STATE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)GPIOPin.STATE, PIN_STATE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString rather than appending to it.
-            configString = string.Format("{0},{1}", (ushort)TIMP.TIMP018GPIOPIN, ID);
+            configString = string.Format("{0},{1}", (ushort)1, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

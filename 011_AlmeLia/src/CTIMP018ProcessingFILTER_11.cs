@@ -1230,7 +1230,7 @@ namespace AlmeLia
             string subblock = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)IXDEZOConstants.SubBlockEnum.Processing: switch (parameterNumber)
+                case (uint)1: switch (parameterNumber)
 					{
                          case (uint)IXDEZOConstants.ProcessingParameterEnum.FILTER_11_TYPE: macrostring = string.Format("{0},{1}", prefix, FILTER_11_TYPE); break;
                          case (uint)IXDEZOConstants.ProcessingParameterEnum.FILTER_11_FCY: macrostring = string.Format("{0},{1}", prefix, FILTER_11_FCY); break;

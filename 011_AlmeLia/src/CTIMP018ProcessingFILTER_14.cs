@@ -1075,7 +1075,7 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// get full configBeginning
-			string configBeginning = string.Format("{0},{1},", (UInt16)BLOCKID.PROCESSING, ID);
+			string configBeginning = string.Format("{0},{1},", (UInt16)17, ID);
 			// The beginning ends in a comma, so the overload can append the subblock number
 			// directly.
 			GetEPAConfigString(configBeginning, ref configString);
@@ -1092,11 +1092,11 @@ namespace AlmeLia
 			// "beginning,subblock,param,value". Decimals print with the current culture and their
 			// stored scale, so 1000.000M gives "1000.000" but the same frequency read from a
 			// payload gives "1000".
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)1, FILTER_14_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)2, FILTER_14_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)3, FILTER_14_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)4, FILTER_14_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCKID.TIMP018ProcessingFILTER_14, (UInt16)5, FILTER_14_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)1, FILTER_14_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)2, FILTER_14_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)3, FILTER_14_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)4, FILTER_14_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)5, FILTER_14_ENABLE);
 		}
 
 		/// <summary>
@@ -1106,7 +1106,7 @@ namespace AlmeLia
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This overwrites configString, whereas GetEPAConfigString appends.
-			configString = string.Format("{0},{1}", (UInt16)BLOCKID.PROCESSING, ID);
+			configString = string.Format("{0},{1}", (UInt16)17, ID);
 		}
 
 		/// <summary>
@@ -1121,7 +1121,7 @@ namespace AlmeLia
 			string ID = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// For any other subblock or parameter number, macrostring is left exactly as the
 			// caller passed it. ID and Label have no case.
-			if(subBlockNumber == (UInt32)SUBBLOCKID.TIMP018ProcessingFILTER_14)
+			if(subBlockNumber == (UInt32)17)
 			{
 				switch(parameterNumber)
 				{

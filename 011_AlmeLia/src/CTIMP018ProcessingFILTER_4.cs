@@ -886,13 +886,13 @@ namespace AlmeLia
             // Appends to configString rather than replacing it. Each line is the beginning, then
             // the type id, parameter id and value, ending in CRLF. Only the five numeric fields
             // are written; ALL and Label are not.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)1, FILTER_4_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1, FILTER_4_TYPE);
             // Decimals print with their stored scale under the current culture, so 1000.000M
             // prints as 1000.000 where the separator is a point.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)2, FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)3, FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)4, FILTER_4_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, (ushort)5, FILTER_4_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, FILTER_4_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, FILTER_4_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, FILTER_4_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)5, FILTER_4_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -904,7 +904,7 @@ namespace AlmeLia
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Any other sub-block or parameter number leaves macrostring unchanged.
-            if (subBlockNumber == (uint)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4)
+            if (subBlockNumber == (uint)7)
             {
                 switch (parameterNumber)
                 {

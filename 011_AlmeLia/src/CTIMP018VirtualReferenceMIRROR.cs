@@ -548,7 +548,7 @@ namespace AlmeLia
 			
 			switch (subBlockNumber)
 			{
-				case (ushort)eGeneralMessageType.TIMP018VirtualReferenceMIRROR:
+				case (ushort)2:
 				{
 					switch (parameterNumber)
 					{

@@ -535,7 +535,7 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Each line begins with the block PID and this object's ID.
-			string configBeginning = string.Format("{0},{1},", C1Packet.SPayloadHeaderMsg.V2_GENERIC_AUDIO_PROCESSING_MACRO_PID, ID);
+			string configBeginning = string.Format("{0},{1},", 4, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
@@ -553,7 +553,7 @@ namespace AlmeLia
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike GetEPAConfigString, this replaces configString rather than appending to it.
-			configString = string.Format("{0},{1}", C1Packet.SPayloadHeaderMsg.V2_GENERIC_AUDIO_PROCESSING_MACRO_PID, ID);
+			configString = string.Format("{0},{1}", 4, ID);
 		}
 		
 		/// <summary>
@@ -562,7 +562,7 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
-			if (subBlockNumber == C1Packet.SPayloadHeaderMsg.V2_GENERIC_AUDIO_PROCESSING_MACRO_PID)
+			if (subBlockNumber == 4)
 			{
 				switch (parameterNumber)
 				{

@@ -127,7 +127,7 @@ namespace AlmeLia
         }
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((ushort)EPacketPayload.Command).ToString();
+            commandType = ((ushort)Constants.EPayloadType.DNLOADCmd).ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)

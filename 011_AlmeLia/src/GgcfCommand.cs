@@ -146,7 +146,7 @@ namespace AlmeLia
         /// <param name="commandType">String containing the PT value.</param>
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((UInt16)PT.PT_GGCF).ToString();
+            commandType = ((UInt16)Constants.EPayloadType.GGCFCmd).ToString();
         }
 
         /// <summary>

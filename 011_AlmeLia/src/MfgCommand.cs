@@ -114,7 +114,7 @@ namespace AlmeLia
       }
       public virtual void GetEPACommandTypeString(ref string commandType)
       {
-         commandType = ((uint)C1Packet.SERIALIZEMSG_IDS.eSerializeMFGCmd).ToString();
+         commandType = ((uint)Constants.EPayloadType.MFGCmd).ToString();
       }
       public virtual void GetEPACommandPayloadLength(ref string payloadLength)
       {

@@ -113,7 +113,7 @@ namespace AlmeLia
       }
       public virtual void GetEPACommandTypeString(ref string commandType)
       {
-         commandType = ((uint)C1Packet.SERIALIZEMSG_IDS.eSerializeMTCFCmd).ToString();
+         commandType = ((uint)Constants.EPayloadType.MTCFCmd).ToString();
       }
       public virtual void GetEPACommandPayloadLength(ref string payloadLength)
       {

@@ -532,22 +532,22 @@ namespace AlmeLia
             // Lines are appended to configString, each ending in "\r\n", and text values are
             // written as they stand. ID and Label get no line of their own.
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param0, GP_BXNL);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)0, GP_BXNL);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param1, GP_BXN);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)1, GP_BXN);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param2, GP_PVL);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)2, GP_PVL);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param3, GP_PV);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)3, GP_PV);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param4, GP_MSGL);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)4, GP_MSGL);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)EPABoilerPlateParameterNumber.Param5, GP_MSG);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)5, GP_MSG);
         }
 
         /// <summary>
@@ -570,22 +570,22 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case (uint)EPABoilerPlateParameterNumber.Param0:
+                    case (uint)0:
                         macrostring = String.Format("{0},{1}", prefix, GP_BXNL);
                         break;
-                    case (uint)EPABoilerPlateParameterNumber.Param1:
+                    case (uint)1:
                         macrostring = String.Format("{0},{1}", prefix, GP_BXN);
                         break;
-                    case (uint)EPABoilerPlateParameterNumber.Param2:
+                    case (uint)2:
                         macrostring = String.Format("{0},{1}", prefix, GP_PVL);
                         break;
-                    case (uint)EPABoilerPlateParameterNumber.Param3:
+                    case (uint)3:
                         macrostring = String.Format("{0},{1}", prefix, GP_PV);
                         break;
-                    case (uint)EPABoilerPlateParameterNumber.Param4:
+                    case (uint)4:
                         macrostring = String.Format("{0},{1}", prefix, GP_MSGL);
                         break;
-                    case (uint)EPABoilerPlateParameterNumber.Param5:
+                    case (uint)5:
                         macrostring = String.Format("{0},{1}", prefix, GP_MSG);
                         break;
                     default:

@@ -1507,14 +1507,14 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_SNLPN, this.SerialNumberLength);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_SNPN, this.SerialNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_BNPN, this.BlockNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_PNPN, this.ParameterNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_PVLPN, this.ParameterValueLength);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_PVPN, this.ParameterValue);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_MSGLPN, this.MessageLength);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)SWDPN.SWD_MSGPN, this.SWD_MSG);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)0, this.SerialNumberLength);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)1, this.SerialNumber);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)2, this.BlockNumber);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)3, this.ParameterNumber);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)4, this.ParameterValueLength);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)5, this.ParameterValue);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)6, this.MessageLength);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)7, this.SWD_MSG);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -1534,42 +1534,42 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case (uint)SWDPN.SWD_SNLPN:
+                    case (uint)0:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.SerialNumberLength);
                             break;
                         }
-                    case (uint)SWDPN.SWD_SNPN:
+                    case (uint)1:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.SerialNumber);
                             break;
                         }
-                    case (uint)SWDPN.SWD_BNPN:
+                    case (uint)2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.BlockNumber);
                             break;
                         }
-                    case (uint)SWDPN.SWD_PNPN:
+                    case (uint)3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.ParameterNumber);
                             break;
                         }
-                    case (uint)SWDPN.SWD_PVLPN:
+                    case (uint)4:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.ParameterValueLength);
                             break;
                         }
-                    case (uint)SWDPN.SWD_PVPN:
+                    case (uint)5:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.ParameterValue);
                             break;
                         }
-                    case (uint)SWDPN.SWD_MSGLPN:
+                    case (uint)6:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.MessageLength);
                             break;
                         }
-                    case (uint)SWDPN.SWD_MSGPN:
+                    case (uint)7:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.SWD_MSG);
                             break;

@@ -524,7 +524,7 @@ namespace BraveRex
                     output = RenneMex.Constants.EDataType.RoomR_TIMP_011;
                     break;
                 case "TIMP-012":
-                    output = RenneMex.Constants.EDataType.RoomR_TIMP_012;
+                    output = RenneMex.Constants.EDataType.Timp012;
                     break;
                 case "TIMP-013":
                     output = RenneMex.Constants.EDataType.RoomR_TIMP_013;

@@ -100,7 +100,7 @@ namespace BraveRex
                                 {
                                     switch (obj.Item2)
                                     {
-                                        case EDataType.kGate:
+                                        case EDataType.Gate:
                                             // Parameter 5 of a gate block addresses the microphone
                                             // itself, not its gate.
                                             if (pn == 5)
@@ -108,17 +108,17 @@ namespace BraveRex
                                             else
                                                 locationId = mic.Gate.LocationID;
                                             break;
-                                        case EDataType.kFilter:
+                                        case EDataType.Filter:
                                             // The filter index comes from the block number and the
                                             // endpoint type. An unmapped block number falls back
                                             // to index 0, the first filter.
                                             int index = GetFilterIndexFromBlockNumber(ept, bn);
                                             locationId = mic.Filter[index].LocationID;
                                             break;
-                                        case EDataType.kAGC:
+                                        case EDataType.AutomaticGainControl:
                                             locationId = mic.AGC.LocationID;
                                             break;
-                                        case EDataType.kNoiseCancellation:
+                                        case EDataType.NoiseCancellation:
                                             locationId = mic.NoiseCancellation.LocationID;
                                             break;
                                         default:
@@ -142,14 +142,14 @@ namespace BraveRex
 
                                     switch (obj.Item2)
                                     {
-                                        case EDataType.kAGC:
+                                        case EDataType.AutomaticGainControl:
                                             locationId = micph.AGC.LocationID;
                                             break;
-                                        case EDataType.kFilter:
+                                        case EDataType.Filter:
                                             int index = GetFilterIndexFromBlockNumber(ept, bn);
                                             locationId = micph.Filter[index].LocationID;
                                             break;
-                                        case EDataType.kGate:
+                                        case EDataType.Gate:
                                             // Same rule as for microphone inputs: parameter 5 of
                                             // the gate block maps to the microphone itself.
                                             if (pn == 5)
@@ -175,17 +175,17 @@ namespace BraveRex
                                 if (epn == 0 || ((lineoutput.ID == epn - 1) && dev.LocationID.IDNode[0].ObjectID == lineoutput.LocationID.IDNode[0].ObjectID))
                                 {
                                     switch (obj.Item2) {
-                                        case EDataType.kDelay:
+                                        case EDataType.Delay:
                                             locationId = lineoutput.Delay.LocationID;
                                             break;
-                                        case EDataType.kFilter:
+                                        case EDataType.Filter:
                                             int index = GetFilterIndexFromBlockNumber(ept, bn);
                                             locationId = lineoutput.Filter[index].LocationID;
                                             break;
-                                        case EDataType.kCompressor:
+                                        case EDataType.Compressor:
                                             locationId = lineoutput.Compressor.LocationID;
                                             break;
-                                        case EDataType.kGraphicEqualizer:
+                                        case EDataType.GraphicEqualizer:
                                             // Parameter 1 addresses the whole equalizer, and
                                             // parameters 2 to 11 address bands 0 to 9, so band
                                             // index = pn - 2. For example, pn 4 gives EQBand[2].
@@ -228,7 +228,7 @@ namespace BraveRex
                                                     break;
                                             }
                                             break;
-                                        case EDataType.kLimiter:
+                                        case EDataType.Limiter:
                                             locationId = lineoutput.Limiter.LocationID;
                                             break;
                                         default:
@@ -247,17 +247,17 @@ namespace BraveRex
                                 {
                                     switch (obj.Item2)
                                     {
-                                        case EDataType.kDelay:
+                                        case EDataType.Delay:
                                             locationId = speaker.Delay.LocationID;
                                             break;
-                                        case EDataType.kFilter:
+                                        case EDataType.Filter:
                                             int index = GetFilterIndexFromBlockNumber(ept, bn);
                                             locationId = speaker.Filter[index].LocationID;
                                             break;
-                                        case EDataType.kCompressor:
+                                        case EDataType.Compressor:
                                             locationId = speaker.Compressor.LocationID;
                                             break;
-                                        case EDataType.kGraphicEqualizer:
+                                        case EDataType.GraphicEqualizer:
                                             // Same equalizer mapping as for line outputs: pn 1 is
                                             // the equalizer, and pn 2 to 11 are bands 0 to 9. Any
                                             // other pn ends the search with null.
@@ -298,7 +298,7 @@ namespace BraveRex
                                                     break;
                                             }
                                             break;
-                                        case EDataType.kLimiter:
+                                        case EDataType.Limiter:
                                             locationId = speaker.Limiter.LocationID;
                                             break;
                                         default:
@@ -318,7 +318,7 @@ namespace BraveRex
                                 {
                                     // Sub-type value 129 is treated the same as noise
                                     // cancellation.
-                                    if (obj.Item2 == EDataType.kNoiseCancellation || ((int)obj.Item2 == 129))
+                                    if (obj.Item2 == EDataType.NoiseCancellation || ((int)obj.Item2 == 129))
                                         locationId = telcoInput.NoiseCancellation.LocationID;
                                     else
                                         locationId = telcoInput.LocationID;
@@ -370,17 +370,17 @@ namespace BraveRex
                                 {
                                     switch (obj.Item2)
                                     {
-                                        case EDataType.kFilter:
+                                        case EDataType.Filter:
                                             int index = GetFilterIndexFromBlockNumber(ept, bn);
                                             locationId = ProcAudio.Filter[index].LocationID;
                                             break;
-                                        case EDataType.kCompressor:
+                                        case EDataType.Compressor:
                                             locationId = ProcAudio.CompressorObject.LocationID;
                                             break;
                                         case EDataType.kFBEnable:
                                             locationId = ProcAudio.FeedbackElimination.LocationID;
                                             break;
-                                        case EDataType.kDelay:
+                                        case EDataType.Delay:
                                             locationId = ProcAudio.DelayObject.LocationID;
                                             break;
                                         default:
@@ -441,11 +441,11 @@ namespace BraveRex
                                 {
                                     switch (obj.Item2)
                                     {
-                                        case EDataType.kFilter:
+                                        case EDataType.Filter:
                                             int index = GetFilterIndexFromBlockNumber(ept, bn);
                                             locationId = bfMicArray.Filter[index].LocationID;
                                             break;
-                                        case EDataType.kGate:
+                                        case EDataType.Gate:
                                             // As for the other microphone kinds, parameter 5 of
                                             // the gate block addresses the array itself.
                                             if (pn == 5)
@@ -453,7 +453,7 @@ namespace BraveRex
                                             else
                                                 locationId = bfMicArray.Gate.LocationID;
                                             break;
-                                        case EDataType.kNoiseCancellation:
+                                        case EDataType.NoiseCancellation:
                                             locationId = bfMicArray.NoiseCancellation.LocationID;
                                             break;
                                         case EDataType.kBeamTrackingZone:

@@ -692,36 +692,36 @@ namespace BraveRex
       }
       switch ((Constants.EDataType)propertyTypeId)
       {
-        case Constants.EDataType.String:
+        case Constants.EDataType.UTF8_String:
           // Trailing and leading NUL characters are removed before encoding.
           ret = Encoding.UTF8.GetBytes(val.Trim('\0'));
           break;
-        case Constants.EDataType.UInt8:
+        case Constants.EDataType.UInt_8:
           valb = MyConvert.ToByte(val);
           // The byte is widened to a short, so a UInt8 value is written as two bytes.
           ret = BitConverter.GetBytes((short)valb);
           break;
-        case Constants.EDataType.UInt16:
+        case Constants.EDataType.UInt_16:
           valus = MyConvert.ToUInt16(val);
           ret = BitConverter.GetBytes(valus);
           break;
-        case Constants.EDataType.UInt32:
+        case Constants.EDataType.UInt_32:
           valui = MyConvert.ToUInt32(val);
           ret = BitConverter.GetBytes(valui);
           break;
-        case Constants.EDataType.UInt64:
+        case Constants.EDataType.UInt_64:
           valui64 = MyConvert.ToUInt64(val);
           ret = BitConverter.GetBytes(valui64);
           break;
-        case Constants.EDataType.Int16:
+        case Constants.EDataType.Int_16:
           vals = MyConvert.ToInt16(val);
           ret = BitConverter.GetBytes(vals);
           break;
-        case Constants.EDataType.Int32:
+        case Constants.EDataType.Int_32:
           valn = MyConvert.ToInt32(val);
           ret = BitConverter.GetBytes(valn);
           break;
-        case Constants.EDataType.Int64:
+        case Constants.EDataType.Int_64:
           valn64 = MyConvert.ToInt64(val);
           ret = BitConverter.GetBytes(valn64);
           break;
@@ -750,29 +750,29 @@ namespace BraveRex
       string ret = string.Empty;
       switch ((Constants.EDataType)propertyTypeId)
       {
-        case Constants.EDataType.String:
+        case Constants.EDataType.UTF8_String:
           // Strings come back as hyphen-separated hex bytes, not as decoded text.
           ret = BitConverter.ToString(valueArray);
           break;
-        case Constants.EDataType.UInt8:
+        case Constants.EDataType.UInt_8:
           ret = ((Int32)valueArray[0]).ToString();
           break;
-        case Constants.EDataType.UInt16:
+        case Constants.EDataType.UInt_16:
           ret = BitConverter.ToUInt16(valueArray, 0).ToString();
           break;
-        case Constants.EDataType.UInt32:
+        case Constants.EDataType.UInt_32:
           ret = BitConverter.ToUInt32(valueArray, 0).ToString();
           break;
-        case Constants.EDataType.UInt64:
+        case Constants.EDataType.UInt_64:
           ret = BitConverter.ToUInt64(valueArray, 0).ToString();
           break;
-        case Constants.EDataType.Int16:
+        case Constants.EDataType.Int_16:
           ret = BitConverter.ToInt16(valueArray, 0).ToString();
           break;
-        case Constants.EDataType.Int32:
+        case Constants.EDataType.Int_32:
           ret = BitConverter.ToInt32(valueArray, 0).ToString();
           break;
-        case Constants.EDataType.Int64:
+        case Constants.EDataType.Int_64:
           ret = BitConverter.ToInt64(valueArray, 0).ToString();
           break;
         case Constants.EDataType.Double:
