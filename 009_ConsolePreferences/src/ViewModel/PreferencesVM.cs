@@ -1,7 +1,6 @@
 namespace ConsolePreferences.ViewModel
 {
     using Common;
-    using Common.Converters;
     using Common.Enumerations;
     using ConsolePreferences.Properties;
     using System;
