@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using PrivaRix;
@@ -20,15 +19,12 @@ namespace Example
                 return 1;
             }
 
-            // WPF windows need a single-threaded apartment.
-            Thread thread = new Thread(ShowWindow);
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            return 0;
+            return ShowWindow();
         }
 
-        private static void ShowWindow()
+        // Apart from Run, so that Mono, which compiles a whole method at once, can run Run's check without WPF.
+        // Program.Main runs on a single-threaded apartment, as WPF windows need.
+        private static int ShowWindow()
         {
             StackPanel controls = new StackPanel { Margin = new Thickness(8) };
             controls.Children.Add(new HorizontalGain { Minimum = -20, Maximum = 10, Value = -3 });
@@ -44,7 +40,7 @@ namespace Example
             controls.Children.Add(meters);
 
             Window window = new Window { Title = "PrivaRix controls", Content = new ScrollViewer { Content = controls }, SizeToContent = SizeToContent.WidthAndHeight };
-            new Application().Run(window);
+            return new Application().Run(window);
         }
     }
 }
