@@ -356,7 +356,7 @@ namespace BeltaRex
 		{
 			// The prefix repeats the WAN group number before the ID, so each line carries the
 			// group twice.
-			string configBeginning = String.Format("{0},{1},", (UInt16) eIxdezoConfigGroups.WAN_GROUP, ID);
+			string configBeginning = String.Format("{0},{1},", (UInt16) 6, ID);
 			this.GetIXDEZOConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
@@ -367,20 +367,20 @@ namespace BeltaRex
 		/// </summary>
 		virtual public void GetIXDEZOConfigString(string configBeginning, ref string configString)
 		{
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) eIxdezoConfigGroups.WAN_GROUP, ETHERNET_PORT_DHCP_ENABLE_ParameterNumber, ETHERNET_PORT_DHCP_ENABLE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) eIxdezoConfigGroups.WAN_GROUP, ETHERNET_PORT_STATIC_IP_ParameterNumber, ETHERNET_PORT_STATIC_IP);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) eIxdezoConfigGroups.WAN_GROUP, ETHERNET_PORT_SUBNET_MASK_ParameterNumber, ETHERNET_PORT_SUBNET_MASK);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) eIxdezoConfigGroups.WAN_GROUP, ETHERNET_PORT_GATEWAY_IP_ParameterNumber, ETHERNET_PORT_GATEWAY_IP);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) eIxdezoConfigGroups.WAN_GROUP, ETHERNET_PORT_DNS_IP_ParameterNumber, ETHERNET_PORT_DNS_IP);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) eIxdezoConfigGroups.WAN_GROUP, ETHERNET_PORT_ALT_DNS_IP_ParameterNumber, ETHERNET_PORT_ALT_DNS_IP);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)eIxdezoConfigGroups.WAN_GROUP, ETHERNET_PORT_IP_ASSIGN_MODE_CHANGE_ParameterNumber, ETHERNET_PORT_IP_ASSIGN_MODE_CHANGE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 6, ETHERNET_PORT_DHCP_ENABLE_ParameterNumber, ETHERNET_PORT_DHCP_ENABLE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 6, ETHERNET_PORT_STATIC_IP_ParameterNumber, ETHERNET_PORT_STATIC_IP);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 6, ETHERNET_PORT_SUBNET_MASK_ParameterNumber, ETHERNET_PORT_SUBNET_MASK);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 6, ETHERNET_PORT_GATEWAY_IP_ParameterNumber, ETHERNET_PORT_GATEWAY_IP);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 6, ETHERNET_PORT_DNS_IP_ParameterNumber, ETHERNET_PORT_DNS_IP);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 6, ETHERNET_PORT_ALT_DNS_IP_ParameterNumber, ETHERNET_PORT_ALT_DNS_IP);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, ETHERNET_PORT_IP_ASSIGN_MODE_CHANGE_ParameterNumber, ETHERNET_PORT_IP_ASSIGN_MODE_CHANGE);
 		}
 		/// <summary>
 		/// Overwrites configString instead of appending to it.
 		/// </summary>
 		virtual public void GetIXDEZOGroupConfigString(ref string configString)
 		{
-			configString = String.Format("{0},{1}", (UInt16) eIxdezoConfigGroups.WAN_GROUP, ID);
+			configString = String.Format("{0},{1}", (UInt16) 6, ID);
 		}
 		/// <summary>
 		/// Writes "prefix,value" for one parameter. macrostring is left unchanged when
@@ -389,7 +389,7 @@ namespace BeltaRex
 		virtual public void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string pre_config = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (UInt32)eIxdezoConfigGroups.WAN_GROUP)
+            if (subBlockNumber == (UInt32)6)
             {
                 // The case labels must match the *_ParameterNumber values declared above.
                 switch (parameterNumber)

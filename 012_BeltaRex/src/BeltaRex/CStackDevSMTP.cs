@@ -227,7 +227,7 @@ using RenneMex;
       }
       public virtual void GetEPAConfigString(ref string configString)
       {
-        string configBeginning = String.Format("{0},{1},", (ushort)STACKBLOCKS.STACK_SMTP_BLOCK_STACK_FULL, ID);
+        string configBeginning = String.Format("{0},{1},", (ushort)8, ID);
         GetEPAConfigString(configBeginning, ref configString);
       }
       /// <summary>
@@ -236,16 +236,16 @@ using RenneMex;
       /// </summary>
       public virtual void GetEPAConfigString(string configBeginning, ref string configString)
       {
-        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)STACKBLOCKS.STACK_SMTP_BLOCK_STACK_FULL, (ushort)SMTP_EMAIL_GROUP_ParameterNumber, SMTP_EMAIL_GROUP);
-        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)STACKBLOCKS.STACK_SMTP_BLOCK_STACK_FULL, (ushort)SMTP_EMAIL_ROUTING_ParameterNumber, SMTP_EMAIL_ROUTING);
-        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)STACKBLOCKS.STACK_SMTP_BLOCK_STACK_FULL, (ushort)SMTP_ENABLE_ParameterNumber, SMTP_ENABLE);
+        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)SMTP_EMAIL_GROUP_ParameterNumber, SMTP_EMAIL_GROUP);
+        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)SMTP_EMAIL_ROUTING_ParameterNumber, SMTP_EMAIL_ROUTING);
+        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)SMTP_ENABLE_ParameterNumber, SMTP_ENABLE);
       }
       /// <summary>
       /// Overwrites configString rather than appending, leaving just "&lt;block&gt;,&lt;ID&gt;".
       /// </summary>
       public virtual void GetEPAGroupConfigString(ref string configString)
       {
-        configString = String.Format("{0},{1}", (ushort)STACKBLOCKS.STACK_SMTP_BLOCK_STACK_FULL, ID);
+        configString = String.Format("{0},{1}", (ushort)8, ID);
       }
       /// <summary>
       /// Leaves macrostring unchanged for another sub-block or a parameter number outside 1 to 3.
@@ -253,7 +253,7 @@ using RenneMex;
       /// </summary>
       public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
       {
-        if (subBlockNumber == (UInt32)STACKBLOCKS.STACK_SMTP_BLOCK_STACK_FULL)
+        if (subBlockNumber == (UInt32)8)
         {
           switch (parameterNumber)
           {

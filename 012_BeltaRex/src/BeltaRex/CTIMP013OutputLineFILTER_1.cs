@@ -456,7 +456,7 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", C1Packet.BlockNumber_OutputLine, this.ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)0x02, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -467,13 +467,13 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.Filter_1_SubblockNumber, FILTER_1_TYPE_ParameterNumber, FILTER_1_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.Filter_1_SubblockNumber, FILTER_1_FCY_ParameterNumber, FILTER_1_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.Filter_1_SubblockNumber, FILTER_1_GAIN_ParameterNumber, FILTER_1_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.Filter_1_SubblockNumber, FILTER_1_SLOPE_ParameterNumber, FILTER_1_SLOPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.Filter_1_SubblockNumber, FILTER_1_SFT_ParameterNumber, FILTER_1_SFT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.Filter_1_SubblockNumber, FILTER_1_BW_ParameterNumber, FILTER_1_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.Filter_1_SubblockNumber, FILTER_1_ENABLE_ParameterNumber, FILTER_1_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x02, FILTER_1_TYPE_ParameterNumber, FILTER_1_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x02, FILTER_1_FCY_ParameterNumber, FILTER_1_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x02, FILTER_1_GAIN_ParameterNumber, FILTER_1_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x02, FILTER_1_SLOPE_ParameterNumber, FILTER_1_SLOPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x02, FILTER_1_SFT_ParameterNumber, FILTER_1_SFT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x02, FILTER_1_BW_ParameterNumber, FILTER_1_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x02, FILTER_1_ENABLE_ParameterNumber, FILTER_1_ENABLE);
         }
 
         /// <summary>
@@ -481,7 +481,7 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", C1Packet.BlockNumber_OutputLine, this.ID);
+            configString = string.Format("{0},{1}", (UInt16)0x02, this.ID);
         }
 
         /// <summary>
@@ -490,7 +490,7 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
-            if (subBlockNumber == C1Packet.Filter_1_SubblockNumber)
+            if (subBlockNumber == (UInt16)0x02)
             {
                 switch (parameterNumber)
                 {

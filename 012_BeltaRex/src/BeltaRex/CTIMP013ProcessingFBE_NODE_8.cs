@@ -279,7 +279,7 @@ namespace BeltaRex
         public virtual void GetIXDEZOConfigString(ref String configString)
         {
             String configBeginningObjFBECasper = String.Format("{0},{1},",
-            (UInt16)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_8,
+            (UInt16)28,
             ID);
             // The prefix is "object number,ID," and starts each of the three lines.
             GetIXDEZOConfigString(configBeginningObjFBECasper, ref configString);
@@ -291,19 +291,19 @@ namespace BeltaRex
             // parameter, in parameter order 1, 2, 3.
             configString += String.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            (UInt16)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_8,
+            (UInt16)28,
             (UInt16)1,
             FBE_NODE_8_FCY);
 
             configString += String.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            (UInt16)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_8,
+            (UInt16)28,
             (UInt16)2,
             (UInt16)FBE_NODE_8_Q);
 
             configString += String.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            (UInt16)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_8,
+            (UInt16)28,
             (UInt16)3,
             (Int16)FBE_NODE_8_DEPTH);
         }
@@ -312,7 +312,7 @@ namespace BeltaRex
         {
             // Overwrites the caller's string rather than appending.
             configString = String.Format("{0},{1}",
-            (UInt16)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_8,
+            (UInt16)28,
             ID);
         }
 
@@ -327,7 +327,7 @@ namespace BeltaRex
             //Try to just update the parameter if it is part of this object.
             //If someone adds a sub object with overlapping parameter numbers,
             //make sure the sub object is handled first.
-            if (subBlockNumber == (uint)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_8)
+            if (subBlockNumber == (uint)28)
             {
                 // macrostring becomes "prefix,value" only for a matching sub-block and parameters
                 // 1 to 3. Otherwise it is left as passed in.

@@ -273,7 +273,7 @@ namespace BeltaRex
         public virtual void GetIXDEZOConfigString(ref String configString)
         {
             String configBeginningObjFBECasper = String.Format("{0},{1},",
-            (UInt16)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_9,
+            (UInt16)29,
             ID);
             // Every line written starts with "object number,ID,".
             GetIXDEZOConfigString(configBeginningObjFBECasper, ref configString);
@@ -284,13 +284,13 @@ namespace BeltaRex
             // Appends three CRLF-ended lines, one per parameter, in order 1, 2, 3.
             configString += String.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            (UInt16)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_9,
+            (UInt16)29,
             (UInt16)1,
             FBE_NODE_9_FCY);
 
             configString += String.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            (UInt16)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_9,
+            (UInt16)29,
             (UInt16)2,
             (UInt16)FBE_NODE_9_Q);
 
@@ -298,7 +298,7 @@ namespace BeltaRex
 
             configString += String.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            (UInt16)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_9,
+            (UInt16)29,
             (UInt16)3,
             (Int16)FBE_NODE_9_DEPTH);
 
@@ -308,7 +308,7 @@ namespace BeltaRex
         {
             // Replaces the caller's string; nothing is appended.
             configString = String.Format("{0},{1}",
-            (UInt16)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_9,
+            (UInt16)29,
             ID);
         }
 
@@ -323,7 +323,7 @@ namespace BeltaRex
             //Try to just update the parameter if it is part of this object.
             //If someone adds a sub object with overlapping parameter numbers,
             //make sure the sub object is handled first.
-            if (subBlockNumber == (uint)DeviceMessenger.ObjectEPAXMLConfig.OBJ_PARTICIPANT_FBE_NODE_9)
+            if (subBlockNumber == (uint)29)
             {
                 // Writes "prefix,value" only for this sub-block and parameters 1 to 3. Otherwise
                 // macrostring keeps its incoming value.

@@ -607,7 +607,7 @@ namespace BeltaRex
             // This builds the prefix "block,ID,". The two-argument overload then writes the block
             // number again after it, so each line starts with the block number, then the ID, then
             // the block number again.
-            lconfigBeginning = string.Format("{0},{1},", (ushort)SubBlock.PROCESSINGFILTER_14, ID);
+            lconfigBeginning = string.Format("{0},{1},", (ushort)17, ID);
 
             GetEPAConfigString(lconfigBeginning, ref configString);
         }
@@ -622,19 +622,19 @@ namespace BeltaRex
             // ID 5 and TYPE 3, the TYPE line is "block,5,block,1,3". Text is appended to
             // configString, so the caller must clear it first if a fresh string is wanted. Only
             // the seven filter parameters are written; ID and RmrLabel are not.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlock.PROCESSINGFILTER_14, (ushort)FILTER_14_TYPE_ParameterNumber, (FILTER_14_TYPE));
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)FILTER_14_TYPE_ParameterNumber, (FILTER_14_TYPE));
 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlock.PROCESSINGFILTER_14, (ushort)FILTER_14_FCY_ParameterNumber, (FILTER_14_FCY));
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)FILTER_14_FCY_ParameterNumber, (FILTER_14_FCY));
 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlock.PROCESSINGFILTER_14, (ushort)FILTER_14_GAIN_ParameterNumber, (FILTER_14_GAIN));
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)FILTER_14_GAIN_ParameterNumber, (FILTER_14_GAIN));
 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlock.PROCESSINGFILTER_14, (ushort)FILTER_14_SLOPE_ParameterNumber, (FILTER_14_SLOPE));
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)FILTER_14_SLOPE_ParameterNumber, (FILTER_14_SLOPE));
 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlock.PROCESSINGFILTER_14, (ushort)FILTER_14_SFT_ParameterNumber, (FILTER_14_SFT));
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)FILTER_14_SFT_ParameterNumber, (FILTER_14_SFT));
 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlock.PROCESSINGFILTER_14, (ushort)FILTER_14_BW_ParameterNumber, (FILTER_14_BW));
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)FILTER_14_BW_ParameterNumber, (FILTER_14_BW));
 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlock.PROCESSINGFILTER_14, (ushort)FILTER_14_ENABLE_ParameterNumber, (FILTER_14_ENABLE));
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)FILTER_14_ENABLE_ParameterNumber, (FILTER_14_ENABLE));
         }
         /// <summary>
         /// Get the configstring with PROCESSINGFILTER_14 group through the parameter vaible configString that should be sent over the remote
@@ -645,14 +645,14 @@ namespace BeltaRex
         {
             // This overwrites configString instead of appending to it. The result has no trailing
             // comma and no CRLF.
-            configString = string.Format("{0},{1}", (ushort)SubBlock.PROCESSINGFILTER_14, ID);
+            configString = string.Format("{0},{1}", (ushort)17, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // This method only acts when subBlockNumber is PROCESSINGFILTER_14. For any other
             // block, macrostring is left as the caller passed it.
-            if(subBlockNumber == (ushort)SubBlock.PROCESSINGFILTER_14)
+            if(subBlockNumber == (ushort)17)
             {
                 // The case labels 1 to 7 must stay equal to the *_ParameterNumber values. Config
                 // lines and macros are matched up by those numbers.

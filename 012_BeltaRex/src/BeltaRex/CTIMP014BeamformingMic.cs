@@ -279,7 +279,7 @@ namespace BeltaRex
         {
             // The third argument is the decimal digit count of the value. For example, channel 42
             // passes 2 against a field width of 5.
-            payload += RoomR_V7.C1Packet.ConvertNumberToString(EBUSS_CHAN, EBUSS_CHAN_MaxParameterSize, EBUSS_CHAN.ToString().Length);
+            payload += RenneMex.C1Packet.ConvertNumberToString(EBUSS_CHAN, EBUSS_CHAN_MaxParameterSize, EBUSS_CHAN.ToString().Length);
         }
     
         public virtual void SetEPACommandPayload(String payload)
@@ -287,7 +287,7 @@ namespace BeltaRex
             int position = 0;
             // Convert.ToUInt16 throws when the read number does not fit 0 to 65535. The setter
             // then clamps values from 1000 up to 999.
-            EBUSS_CHAN = Convert.ToUInt16(RoomR_V7.C1Packet.ConvertStringToNumber(payload, ref position, EBUSS_CHAN_MaxParameterSize));
+            EBUSS_CHAN = Convert.ToUInt16(RenneMex.C1Packet.ConvertStringToNumber(payload, ref position, EBUSS_CHAN_MaxParameterSize));
         }
 
         public virtual event PropertyChangedEventHandler PropertyChanged;
@@ -1003,7 +1003,7 @@ namespace BeltaRex
         {
             // Same digit-count rule as ENABLE below. For example, type 11 passes 2 against a width
             // of 3.
-            payload += RoomR_V7.C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
+            payload += RenneMex.C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
             // String fields are appended as stored, with no padding here. SetEPACommandPayload
             // reads fixed widths, so a value shorter than its width shifts every later field on
             // read-back.
@@ -1012,7 +1012,7 @@ namespace BeltaRex
             payload += FILTER_1_SLOPE;
             payload += FILTER_1_SFT;
             payload += FILTER_1_BW;
-            payload += RoomR_V7.C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
+            payload += RenneMex.C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
         }
     
         public virtual void SetEPACommandPayload(String payload)
@@ -1021,7 +1021,7 @@ namespace BeltaRex
             // position is passed by reference, so the string reads below start where this read
             // leaves it. Convert.ToByte throws when the value does not fit a byte. The setter then
             // clamps values from 12 to 255 down to 11.
-            FILTER_1_TYPE = Convert.ToByte(RoomR_V7.C1Packet.ConvertStringToNumber(payload, ref position, FILTER_1_TYPE_MaxParameterSize));
+            FILTER_1_TYPE = Convert.ToByte(RenneMex.C1Packet.ConvertStringToNumber(payload, ref position, FILTER_1_TYPE_MaxParameterSize));
             // Each string field is read at a fixed width equal to its MaxParameterSize (10, 7, 7,
             // 3, 7). Reading starts where the TYPE read leaves position, and trailing NUL padding
             // is stripped. A payload shorter than the running offset makes Substring throw
@@ -1037,7 +1037,7 @@ namespace BeltaRex
             FILTER_1_BW = payload.Substring(position, 7).Trim('\0');
             position += 7;
             // ENABLE is the last field read. The setter clamps any value above 2 to 2.
-            FILTER_1_ENABLE = Convert.ToByte(RoomR_V7.C1Packet.ConvertStringToNumber(payload, ref position, FILTER_1_ENABLE_MaxParameterSize));
+            FILTER_1_ENABLE = Convert.ToByte(RenneMex.C1Packet.ConvertStringToNumber(payload, ref position, FILTER_1_ENABLE_MaxParameterSize));
         }
 
         public virtual event PropertyChangedEventHandler PropertyChanged;

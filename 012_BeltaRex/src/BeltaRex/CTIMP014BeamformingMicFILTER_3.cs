@@ -453,25 +453,25 @@ namespace BeltaRex
         {
             // The line prefix is "<sub-block>,<ID>,", so every parameter line carries this
             // instance's ID.
-            string configStringSBInstanceBase = string.Format("{0},{1},", (ushort)EPAConfigurationMessage.SubBlockNumber.TIMP014BeamformingMicFILTER_3, ID);
+            string configStringSBInstanceBase = string.Format("{0},{1},", (ushort)12, ID);
             GetEPAConfigString(configStringSBInstanceBase, ref configString);
         }
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)EPAConfigurationMessage.SubBlockNumber.TIMP014BeamformingMicFILTER_3, (ushort)1, FILTER_3_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)EPAConfigurationMessage.SubBlockNumber.TIMP014BeamformingMicFILTER_3, (ushort)2, FILTER_3_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)EPAConfigurationMessage.SubBlockNumber.TIMP014BeamformingMicFILTER_3, (ushort)3, FILTER_3_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)EPAConfigurationMessage.SubBlockNumber.TIMP014BeamformingMicFILTER_3, (ushort)4, FILTER_3_SLOPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)EPAConfigurationMessage.SubBlockNumber.TIMP014BeamformingMicFILTER_3, (ushort)5, FILTER_3_SFT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)EPAConfigurationMessage.SubBlockNumber.TIMP014BeamformingMicFILTER_3, (ushort)6, FILTER_3_BW);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)EPAConfigurationMessage.SubBlockNumber.TIMP014BeamformingMicFILTER_3, (ushort)7, FILTER_3_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)12, (ushort)1, FILTER_3_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)12, (ushort)2, FILTER_3_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)12, (ushort)3, FILTER_3_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)12, (ushort)4, FILTER_3_SLOPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)12, (ushort)5, FILTER_3_SFT);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)12, (ushort)6, FILTER_3_BW);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,  (ushort)12, (ushort)7, FILTER_3_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString, unlike GetEPAConfigString, which appends.
-            configString = string.Format("{0},{1}", (ushort)EPAConfigurationMessage.SubBlockNumber.TIMP014BeamformingMicFILTER_3, ID);
+            configString = string.Format("{0},{1}", (ushort)12, ID);
         }
 
         /// <summary>
@@ -481,7 +481,7 @@ namespace BeltaRex
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string subBlockBeginInformation = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)EPAConfigurationMessage.SubBlockNumber.TIMP014BeamformingMicFILTER_3)
+            if (subBlockNumber == (ushort)12)
             {
                 switch (parameterNumber)
                 {

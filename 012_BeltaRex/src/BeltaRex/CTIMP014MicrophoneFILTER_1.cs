@@ -478,7 +478,7 @@ namespace BeltaRex
              
             // The beginning ends in a comma so the per-parameter fields follow directly.
             string configBeginning = String.Format("{0},{1},",
-                (UInt16)ProtocolType.MicrophoneFILTER_1,  ID);
+                (UInt16)7,  ID);
 
             // build the string to send
             GetEPAConfigString(configBeginning, ref configString);
@@ -497,13 +497,13 @@ namespace BeltaRex
             // value, ended with CR LF. Seven lines are appended to configString, never replacing
             // it. Through the first overload, with ID 5 and type 3, the first line is
             // sub-block,5,sub-block,1,3.
-            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)ProtocolType.MicrophoneFILTER_1), (UInt16)FILTER_1_TYPE_ParameterNumber, FILTER_1_TYPE);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)ProtocolType.MicrophoneFILTER_1), (UInt16)FILTER_1_FCY_ParameterNumber, FILTER_1_FCY);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)ProtocolType.MicrophoneFILTER_1), (UInt16)FILTER_1_GAIN_ParameterNumber, FILTER_1_GAIN);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)ProtocolType.MicrophoneFILTER_1), (UInt16)FILTER_1_SLOPE_ParameterNumber, FILTER_1_SLOPE);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)ProtocolType.MicrophoneFILTER_1), (UInt16)FILTER_1_SFT_ParameterNumber, FILTER_1_SFT);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)ProtocolType.MicrophoneFILTER_1), (UInt16)FILTER_1_BW_ParameterNumber, FILTER_1_BW);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)ProtocolType.MicrophoneFILTER_1), (UInt16)FILTER_1_ENABLE_ParameterNumber, FILTER_1_ENABLE);
+            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)7), (UInt16)FILTER_1_TYPE_ParameterNumber, FILTER_1_TYPE);
+            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)7), (UInt16)FILTER_1_FCY_ParameterNumber, FILTER_1_FCY);
+            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)7), (UInt16)FILTER_1_GAIN_ParameterNumber, FILTER_1_GAIN);
+            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)7), (UInt16)FILTER_1_SLOPE_ParameterNumber, FILTER_1_SLOPE);
+            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)7), (UInt16)FILTER_1_SFT_ParameterNumber, FILTER_1_SFT);
+            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)7), (UInt16)FILTER_1_BW_ParameterNumber, FILTER_1_BW);
+            configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)7), (UInt16)FILTER_1_ENABLE_ParameterNumber, FILTER_1_ENABLE);
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ namespace BeltaRex
         {
             // Unlike GetEPAConfigString, this replaces configString instead of appending to it. It
             // has no trailing comma or line end.
-            configString = string.Format("{0},{1}", ((UInt16)ProtocolType.MicrophoneFILTER_1), ID);
+            configString = string.Format("{0},{1}", ((UInt16)7), ID);
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace BeltaRex
                 "{0},{1},{2},", prefix , subBlockNumber, parameterNumber);
 
             //check if this parameter is part of this object
-            if (subBlockNumber == (UInt16)ProtocolType.MicrophoneFILTER_1)
+            if (subBlockNumber == (UInt16)7)
             {
                 // find the parameter number
                 switch (parameterNumber)

@@ -458,14 +458,14 @@ namespace BeltaRex
         {
             // Passes the maximum size and the current digit count to the converter, e.g. type 11
             // gives size 3 and length 2.
-            payload = payload + BeltaRex.C1Packet.ConvertNumberToString(this.FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
+            payload = payload + RenneMex.C1Packet.ConvertNumberToString(this.FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
             // The string fields are appended as they are stored.
             payload = payload + this.FILTER_2_FCY;
             payload = payload + this.FILTER_2_GAIN;
             payload = payload + this.FILTER_2_SLOPE;
             payload = payload + this.FILTER_2_SFT;
             payload = payload + this.FILTER_2_BW;
-            payload = payload + BeltaRex.C1Packet.ConvertNumberToString(this.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
+            payload = payload + RenneMex.C1Packet.ConvertNumberToString(this.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
         }
 
         /// <summary>
@@ -481,7 +481,7 @@ namespace BeltaRex
 
             // index is passed by ref, so the Substring calls after this read from wherever
             // ConvertStringToNumber leaves it.
-            this.FILTER_2_TYPE = System.Convert.ToByte(BeltaRex.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_2_TYPE_MaxParameterSize));
+            this.FILTER_2_TYPE = System.Convert.ToByte(RenneMex.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_2_TYPE_MaxParameterSize));
             // Trim('\0') removes NUL padding from both ends of the fixed-width slot. A slot that
             // is all NULs becomes an empty string, which the setter accepts.
             this.FILTER_2_FCY = payload.Substring(index, 10).Trim('\0');
@@ -496,7 +496,7 @@ namespace BeltaRex
             index += 7;
             // The enable flag is read last, from the index left after the five string slots
             // (10+7+7+3+7 = 34 characters past wherever the type field ended).
-            this.FILTER_2_ENABLE = System.Convert.ToByte(BeltaRex.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_2_ENABLE_MaxParameterSize));
+            this.FILTER_2_ENABLE = System.Convert.ToByte(RenneMex.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_2_ENABLE_MaxParameterSize));
         }
 
         /// <summary>

@@ -464,7 +464,7 @@ namespace BeltaRex
         {
             // This builds the "block type,ID," prefix, with the ID in decimal. For example, ID 26
             // gives "<block type>,26,".
-            string configBeginning = string.Format("{0},{1},", (UInt16)MLConstants.BlockType.MICROPHONE, this.ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)9, this.ID);
             // Each of the seven lines appended by the overload repeats the block type after this
             // prefix, then gives the parameter number (1 to 7), the value and CR LF.
             GetEPAConfigString(configBeginning, ref configString);
@@ -486,43 +486,43 @@ namespace BeltaRex
             // Specify filter type
             configString += string.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (UInt16)MLConstants.BlockType.MICROPHONE,
+                    (UInt16)9,
                     1,
                     this.FILTER_3_TYPE.ToString());
             // Specify cutoff frequency
             configString += string.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (UInt16)MLConstants.BlockType.MICROPHONE,
+                    (UInt16)9,
                     2,
                     this.FILTER_3_FCY.ToString());
             // Specify peak/notch depth
             configString += string.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (UInt16)MLConstants.BlockType.MICROPHONE,
+                    (UInt16)9,
                     3,
                     this.FILTER_3_GAIN.ToString());
             // Specify slope for low/high pass filters
             configString += string.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (UInt16)MLConstants.BlockType.MICROPHONE,
+                    (UInt16)9,
                     4,
                     this.FILTER_3_SLOPE.ToString());
             // Specify shape factor for low/high pass filters
             configString += string.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (UInt16)MLConstants.BlockType.MICROPHONE,
+                    (UInt16)9,
                     5,
                     this.FILTER_3_SFT.ToString());
             // Specify filter bandwidth 
             configString += string.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (UInt16)MLConstants.BlockType.MICROPHONE,
+                    (UInt16)9,
                     6,
                     this.FILTER_3_BW.ToString());
             // Specify filter status 
             configString += string.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (UInt16)MLConstants.BlockType.MICROPHONE,
+                    (UInt16)9,
                     7,
                     this.FILTER_3_ENABLE.ToString());
         }
@@ -544,7 +544,7 @@ namespace BeltaRex
         {
             // This assigns rather than appends, so any earlier content of configString is
             // discarded. With ID 5 the result is "<block type>,5", with no trailing comma.
-            configString = string.Format("{0},{1}", (UInt16)MLConstants.BlockType.MICROPHONE, this.ID);
+            configString = string.Format("{0},{1}", (UInt16)9, this.ID);
         }
 
         /// <summary>
@@ -564,7 +564,7 @@ namespace BeltaRex
             switch (subBlockNumber)
             {
                 // FILTER_3
-                case (uint)MLConstants.BlockType.MICROPHONE:
+                case (uint)9:
                     switch (parameterNumber)
                     {
                         // FILTER_3_TYPE
@@ -671,7 +671,7 @@ namespace BeltaRex
             int packetIndex = 0;
 
             // Extract parameters from the payload one at a time.
-            this.FILTER_3_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref packetIndex, (int)FILTER_3_TYPE_MaxParameterSize));
+            this.FILTER_3_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref packetIndex, FILTER_3_TYPE_MaxParameterSize));
             // Each string field is read as a fixed window of exactly its MaxParameterSize
             // characters, and NUL characters are trimmed from both ends. Spaces are kept. If the
             // payload is shorter than the next window, Substring throws
@@ -691,7 +691,7 @@ namespace BeltaRex
             // Convert.ToByte throws OverflowException for a value outside 0 to 255. An in-range
             // value above 2 is clamped to 2 by the setter. ID and RmrLabel are not carried in the
             // payload and keep their current values.
-            this.FILTER_3_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref packetIndex, (int)FILTER_3_ENABLE_MaxParameterSize));
+            this.FILTER_3_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref packetIndex, FILTER_3_ENABLE_MaxParameterSize));
         }
         #endregion
 

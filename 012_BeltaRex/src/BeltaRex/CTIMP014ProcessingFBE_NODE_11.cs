@@ -385,7 +385,7 @@ namespace BeltaRex
 		{
 			// The beginning is "page,ID,". Each line written below repeats the page and adds the
 			// parameter number and value.
-			string configBeginning = String.Format("{0},{1},",(ushort) PPA2Page.Timp014fbe_node_11,ID.ToString());
+			string configBeginning = String.Format("{0},{1},",(ushort) 31,ID.ToString());
 
 			GetEPAConfigString(configBeginning, ref configString);
 		}
@@ -399,9 +399,9 @@ namespace BeltaRex
 		{
 			// Appends to configString, so the caller must pass an initialised string. Only FCY, Q
 			// and DEPTH are written, one line each ending in CRLF.
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) PPA2Page.Timp014fbe_node_11,(ushort) PPA2Param.FBE_NODE_11_FCY,FBE_NODE_11_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) PPA2Page.Timp014fbe_node_11,(ushort) PPA2Param.FBE_NODE_11_Q,FBE_NODE_11_Q);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) PPA2Page.Timp014fbe_node_11,(ushort) PPA2Param.FBE_NODE_11_DEPTH,FBE_NODE_11_DEPTH);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 31,(ushort) 1,FBE_NODE_11_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 31,(ushort) 2,FBE_NODE_11_Q);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 31,(ushort) 3,FBE_NODE_11_DEPTH);
 		}
 
 		/// <summary>
@@ -411,7 +411,7 @@ namespace BeltaRex
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike GetEPAConfigString, this overwrites configString instead of appending.
-			configString = String.Format("{0},{1}",(ushort) PPA2Page.Timp014fbe_node_11,ID);
+			configString = String.Format("{0},{1}",(ushort) 31,ID);
 		}
 
 		/// <summary>
@@ -427,18 +427,18 @@ namespace BeltaRex
 			// macrostring is assigned only for this node's page and one of its three parameters;
 			// any other combination leaves it unchanged. The result is "prefix,value", without the
 			// subblock or parameter number.
-			if (subBlockNumber==(ushort) PPA2Page.Timp014fbe_node_11)
+			if (subBlockNumber==(ushort) 31)
 			{
 				switch (parameterNumber)
 				{
 
-					case (ushort) PPA2Param.FBE_NODE_11_FCY:
+					case (ushort) 1:
 						macrostring = String.Format("{0},{1}",prefix,FBE_NODE_11_FCY);
 						break;
-					case (ushort) PPA2Param.FBE_NODE_11_Q:
+					case (ushort) 2:
 						macrostring = String.Format("{0},{1}",prefix,FBE_NODE_11_Q);
 						break;
-					case (ushort) PPA2Param.FBE_NODE_11_DEPTH:
+					case (ushort) 3:
 						macrostring = String.Format("{0},{1}",prefix,FBE_NODE_11_DEPTH);
 						break;
 				}

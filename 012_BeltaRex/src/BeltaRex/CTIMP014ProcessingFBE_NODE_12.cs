@@ -383,7 +383,7 @@ namespace BeltaRex
 		{
 			// The beginning is "page,ID,". Each line below repeats the page and adds the parameter
 			// number and value.
-			string configBeginning = String.Format("{0},{1},",(ushort) PPA2Page.Timp014fbe_node_12,ID.ToString());
+			string configBeginning = String.Format("{0},{1},",(ushort) 32,ID.ToString());
 
 			GetEPAConfigString(configBeginning, ref configString);
 		}
@@ -397,9 +397,9 @@ namespace BeltaRex
 		{
 			// Appends to configString, so the caller must pass an initialised string. Only FCY, Q
 			// and DEPTH are written, one CRLF-terminated line each.
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) PPA2Page.Timp014fbe_node_12,(ushort) PPA2Param.FBE_NODE_12_FCY,FBE_NODE_12_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) PPA2Page.Timp014fbe_node_12,(ushort) PPA2Param.FBE_NODE_12_Q,FBE_NODE_12_Q);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) PPA2Page.Timp014fbe_node_12,(ushort) PPA2Param.FBE_NODE_12_DEPTH,FBE_NODE_12_DEPTH);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 32,(ushort) 1,FBE_NODE_12_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 32,(ushort) 2,FBE_NODE_12_Q);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 32,(ushort) 3,FBE_NODE_12_DEPTH);
 		}
 
 		/// <summary>
@@ -409,7 +409,7 @@ namespace BeltaRex
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This overwrites configString, unlike GetEPAConfigString, which appends.
-			configString = String.Format("{0},{1}",(ushort) PPA2Page.Timp014fbe_node_12,ID);
+			configString = String.Format("{0},{1}",(ushort) 32,ID);
 		}
 
 		/// <summary>
@@ -425,18 +425,18 @@ namespace BeltaRex
 			// macrostring is assigned only for this node's page and one of its three parameters;
 			// anything else leaves it unchanged. The result is "prefix,value", without the
 			// subblock or parameter number.
-			if (subBlockNumber==(ushort) PPA2Page.Timp014fbe_node_12)
+			if (subBlockNumber==(ushort) 32)
 			{
 				switch (parameterNumber)
 				{
 
-					case (ushort) PPA2Param.FBE_NODE_12_FCY:
+					case (ushort) 1:
 						macrostring = String.Format("{0},{1}",prefix,FBE_NODE_12_FCY);
 						break;
-					case (ushort) PPA2Param.FBE_NODE_12_Q:
+					case (ushort) 2:
 						macrostring = String.Format("{0},{1}",prefix,FBE_NODE_12_Q);
 						break;
-					case (ushort) PPA2Param.FBE_NODE_12_DEPTH:
+					case (ushort) 3:
 						macrostring = String.Format("{0},{1}",prefix,FBE_NODE_12_DEPTH);
 						break;
 				}

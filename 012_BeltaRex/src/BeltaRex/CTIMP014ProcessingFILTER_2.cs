@@ -635,7 +635,7 @@ namespace BeltaRex
 		public virtual void GetEPACommandPayload(ref String payload)
 		{
 			//0:	Filter 2 type
-			payload = payload + BeltaRex.C1Packet.ConvertNumberToString( this.FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, this.FILTER_2_TYPE.ToString().Length);
+			payload = payload + RenneMex.C1Packet.ConvertNumberToString( this.FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, this.FILTER_2_TYPE.ToString().Length);
 			//1:	Filter 2 cut off frequency
 			payload = payload + this.FILTER_2_FCY;
 			//2:	Filter 2 gain
@@ -647,7 +647,7 @@ namespace BeltaRex
 			//5:	Filter 2 bandwidth
 			payload = payload + this.FILTER_2_BW;
 			//6:	Secondary filter enabled
-			payload = payload + BeltaRex.C1Packet.ConvertNumberToString( this.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, this.FILTER_2_ENABLE.ToString().Length);
+			payload = payload + RenneMex.C1Packet.ConvertNumberToString( this.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, this.FILTER_2_ENABLE.ToString().Length);
 		}
 
 		/// <summary>
@@ -663,7 +663,7 @@ namespace BeltaRex
 			//Set values
 			Int32 index = 0;
 			//0:	Filter 2 type
-			FILTER_2_TYPE = Convert.ToByte(BeltaRex.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_2_TYPE_MaxParameterSize));
+			FILTER_2_TYPE = Convert.ToByte(RenneMex.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_2_TYPE_MaxParameterSize));
 			//1:	Filter 2 cut off frequency
 			FILTER_2_FCY = payload.Substring(index, (Int32)FILTER_2_FCY_MaxParameterSize).Trim('\0');
 			// The cut-off field starts at whatever index the type read left through its ref
@@ -685,7 +685,7 @@ namespace BeltaRex
 			// the end of the type field.
 			index += (Int32)FILTER_2_BW_MaxParameterSize;
 			//6:	Secondary filter enabled
-			FILTER_2_ENABLE = Convert.ToByte(BeltaRex.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_2_ENABLE_MaxParameterSize));
+			FILTER_2_ENABLE = Convert.ToByte(RenneMex.C1Packet.ConvertStringToNumber(payload, ref index, FILTER_2_ENABLE_MaxParameterSize));
 		}
 
 		//-----------------------------------------------------------------------

@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using CTIMP014USBRxLEVEL = AlmeLia.CTIMP014USBRxLEVEL;
 
 namespace BeltaRex
 {

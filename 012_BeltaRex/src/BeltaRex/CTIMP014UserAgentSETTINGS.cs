@@ -955,13 +955,13 @@ namespace BeltaRex
             // Numbers are passed with their field width of 3 and the count of their decimal
             // digits; for example, ringtone 4 gives "4".Length = 1. Strings are appended exactly
             // as held, with no padding added here.
-            payload += BeltaRex.C1Packet.ConvertNumberToString( SETTINGS_UA_ENABLE, SETTINGS_UA_ENABLE_MaxParameterSize, SETTINGS_UA_ENABLE.ToString().Length );
+            payload += RenneMex.C1Packet.ConvertNumberToString( SETTINGS_UA_ENABLE, SETTINGS_UA_ENABLE_MaxParameterSize, SETTINGS_UA_ENABLE.ToString().Length );
             payload += SETTINGS_USERNAME;
             payload += SETTINGS_PASSWORD;
             payload += SETTINGS_SEC_USERNAME;
             payload += SETTINGS_SEC_PASSWORD;
             payload += SETTINGS_DISPLAY_NAME;
-            payload += BeltaRex.C1Packet.ConvertNumberToString( SETTINGS_ACTIVE_RINGTONE, SETTINGS_ACTIVE_RINGTONE_MaxParameterSize, SETTINGS_ACTIVE_RINGTONE.ToString().Length );
+            payload += RenneMex.C1Packet.ConvertNumberToString( SETTINGS_ACTIVE_RINGTONE, SETTINGS_ACTIVE_RINGTONE_MaxParameterSize, SETTINGS_ACTIVE_RINGTONE.ToString().Length );
             payload += SETTINGS_LABEL;
         }
 
@@ -978,7 +978,7 @@ namespace BeltaRex
             int index = 0;
             // Convert.ToByte throws OverflowException if the number read does not fit in a byte.
             // Values from 2 to 255 reach the setter and are clamped to 1 there.
-            SETTINGS_UA_ENABLE = System.Convert.ToByte( BeltaRex.C1Packet.ConvertStringToNumber( payload, ref index, SETTINGS_UA_ENABLE_MaxParameterSize ) );
+            SETTINGS_UA_ENABLE = System.Convert.ToByte( RenneMex.C1Packet.ConvertStringToNumber( payload, ref index, SETTINGS_UA_ENABLE_MaxParameterSize ) );
             // Substring throws ArgumentOutOfRangeException when fewer than 180 characters remain
             // from index. A short payload therefore stops parsing part-way, and the fields before
             // it have already been assigned. Trim('\0') removes NUL padding from both ends, so a
@@ -997,7 +997,7 @@ namespace BeltaRex
             index += (int)180;
             // The ringtone number is read from wherever index stands after the five strings. That
             // is 3 + 5 × 180 = 903 if the first number used its full 3 characters.
-            SETTINGS_ACTIVE_RINGTONE = System.Convert.ToByte( BeltaRex.C1Packet.ConvertStringToNumber( payload, ref index, SETTINGS_ACTIVE_RINGTONE_MaxParameterSize ) );
+            SETTINGS_ACTIVE_RINGTONE = System.Convert.ToByte( RenneMex.C1Packet.ConvertStringToNumber( payload, ref index, SETTINGS_ACTIVE_RINGTONE_MaxParameterSize ) );
             // The label slice is 129 characters, matching SETTINGS_LABEL_MaxParameterSize. If both
             // number fields take their full 3 characters, the slices total 3 + 5 × 180 + 3 + 129 =
             // 1035, the same figure GetEPAPayloadLength reports.

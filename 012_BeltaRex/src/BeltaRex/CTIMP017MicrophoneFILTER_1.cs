@@ -330,7 +330,7 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string beginning = string.Format("{0},{1},", (((ushort)RmrFrameworkprotocol.TimpMainType.TIMP017Microphone))
+            string beginning = string.Format("{0},{1},", (((ushort)7))
                 , (ID));
             GetEPAConfigString(beginning, ref configString);
         }
@@ -343,26 +343,26 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)RmrFrameworkprotocol.subBlock17.FILTER_1)), 
-                        ((ushort)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_TYPE), FILTER_1_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)RmrFrameworkprotocol.subBlock17.FILTER_1)), 
-                        ((ushort)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_FCY), FILTER_1_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)RmrFrameworkprotocol.subBlock17.FILTER_1)), 
-                        ((ushort)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_GAIN), FILTER_1_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)RmrFrameworkprotocol.subBlock17.FILTER_1)), 
-                        ((ushort)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_SLOPE), FILTER_1_SLOPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)RmrFrameworkprotocol.subBlock17.FILTER_1)), 
-                        ((ushort)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_SFT), FILTER_1_SFT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)RmrFrameworkprotocol.subBlock17.FILTER_1)), 
-                        ((ushort)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_BW), FILTER_1_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)RmrFrameworkprotocol.subBlock17.FILTER_1)), 
-                        ((ushort)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_ENABLE), FILTER_1_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)7)), 
+                        ((ushort)1), FILTER_1_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)7)), 
+                        ((ushort)2), FILTER_1_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)7)), 
+                        ((ushort)3), FILTER_1_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)7)), 
+                        ((ushort)4), FILTER_1_SLOPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)7)), 
+                        ((ushort)5), FILTER_1_SFT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)7)), 
+                        ((ushort)6), FILTER_1_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (((ushort)7)), 
+                        ((ushort)7), FILTER_1_ENABLE);
         }
         
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString entirely, unlike GetEPAConfigString, which appends.
-            configString = string.Format("{0},{1}", (((ushort)RmrFrameworkprotocol.TimpMainType.TIMP017Microphone))
+            configString = string.Format("{0},{1}", (((ushort)7))
                                         , (ID));
         }
         
@@ -372,29 +372,29 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
-            if (subBlockNumber == (uint)RmrFrameworkprotocol.subBlock17.FILTER_1)
+            if (subBlockNumber == (uint)7)
             {
                 switch (parameterNumber)
                 {
-                    case ((int)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_TYPE):
+                    case ((int)1):
                         macrostring = string.Format("{0},{1}", (prefix), (FILTER_1_TYPE));
                         break;
-                    case ((int)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_FCY):
+                    case ((int)2):
                         macrostring = string.Format("{0},{1}", (prefix), (FILTER_1_FCY));
                         break;
-                    case ((int)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_GAIN):
+                    case ((int)3):
                         macrostring = string.Format("{0},{1}", (prefix), (FILTER_1_GAIN));
                         break;
-                    case ((int)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_SLOPE):
+                    case ((int)4):
                         macrostring = string.Format("{0},{1}", (prefix), (FILTER_1_SLOPE));
                         break;
-                    case ((int)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_SFT):
+                    case ((int)5):
                         macrostring = string.Format("{0},{1}", (prefix), (FILTER_1_SFT));
                         break;
-                    case ((int)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_BW):
+                    case ((int)6):
                         macrostring = string.Format("{0},{1}", (prefix), (FILTER_1_BW));
                         break;
-                    case ((int)RmrFrameworkprotocol.SubBlock17ParameterID.FILTER_1_ENABLE):
+                    case ((int)7):
                         macrostring = string.Format("{0},{1}", (prefix), (FILTER_1_ENABLE));
                         break;
                 }

@@ -623,7 +623,7 @@ namespace BeltaRex
             // The default prefix is the sub-block number followed by the ID, so each emitted line
             // carries the sub-block number twice: once from this prefix and once from the line
             // format.
-            string configBeginning = String.Format("{0},{1},", (UInt16)CTIMP017Microphone_Definitions.SBNUM_FILTER_3, ID);
+            string configBeginning = String.Format("{0},{1},", (UInt16)9, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -635,19 +635,19 @@ namespace BeltaRex
             // CR LF. With a prefix of "S,5," and TYPE 3, the first line is "S,5,S,P,3", where S
             // and P are the numeric values of the definitions. Only the seven filter parameters
             // are written. ID appears only through the prefix, and RmrLabel is never written.
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP017Microphone_Definitions.SBNUM_FILTER_3, (UInt16)CTIMP017Microphone_Definitions.PARAM_FILTER_3_TYPE, FILTER_3_TYPE );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)1, FILTER_3_TYPE );
 
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP017Microphone_Definitions.SBNUM_FILTER_3, (UInt16)CTIMP017Microphone_Definitions.PARAM_FILTER_3_FCY, FILTER_3_FCY );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)2, FILTER_3_FCY );
 
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP017Microphone_Definitions.SBNUM_FILTER_3, (UInt16)CTIMP017Microphone_Definitions.PARAM_FILTER_3_GAIN, FILTER_3_GAIN );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)3, FILTER_3_GAIN );
 
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP017Microphone_Definitions.SBNUM_FILTER_3, (UInt16)CTIMP017Microphone_Definitions.PARAM_FILTER_3_SLOPE, FILTER_3_SLOPE );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)4, FILTER_3_SLOPE );
 
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP017Microphone_Definitions.SBNUM_FILTER_3, (UInt16)CTIMP017Microphone_Definitions.PARAM_FILTER_3_SFT, FILTER_3_SFT );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)5, FILTER_3_SFT );
 
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP017Microphone_Definitions.SBNUM_FILTER_3, (UInt16)CTIMP017Microphone_Definitions.PARAM_FILTER_3_BW, FILTER_3_BW );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)6, FILTER_3_BW );
 
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP017Microphone_Definitions.SBNUM_FILTER_3, (UInt16)CTIMP017Microphone_Definitions.PARAM_FILTER_3_ENABLE, FILTER_3_ENABLE );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)7, FILTER_3_ENABLE );
         }
 
         // GetEPAGroupConfigString() method appends the attributes group parameters to an EPA Configuration String
@@ -655,7 +655,7 @@ namespace BeltaRex
         {
             // This assigns rather than appends, so whatever configString held before is replaced
             // by "sub-block,ID".
-            configString = String.Format( "{0},{1}", (UInt16)CTIMP017Microphone_Definitions.SBNUM_FILTER_3, ID );
+            configString = String.Format( "{0},{1}", (UInt16)9, ID );
         }
 
         // GetEPAMacroString() method returns a single parameter macrostring
@@ -665,31 +665,31 @@ namespace BeltaRex
 
             // If the sub-block number does not match, or the parameter number matches no case,
             // macrostring is left exactly as the caller passed it.
-            if ( subBlockNumber == (UInt32)CTIMP017Microphone_Definitions.SBNUM_FILTER_3 )
+            if ( subBlockNumber == (UInt32)9 )
             {
                 switch ( parameterNumber )
                 {
-                    case (UInt32)CTIMP017Microphone_Definitions.PARAM_FILTER_3_TYPE:
+                    case (UInt32)1:
                         // The result is only the prefix and the value. The sub-block and parameter
                         // numbers select the field but do not appear in macrostring.
                         macrostring = String.Format( "{0},{1}", prefix, FILTER_3_TYPE );
                         break;
-                    case (UInt32)CTIMP017Microphone_Definitions.PARAM_FILTER_3_FCY:
+                    case (UInt32)2:
                         macrostring = String.Format( "{0},{1}", prefix, FILTER_3_FCY );
                         break;
-                    case (UInt32)CTIMP017Microphone_Definitions.PARAM_FILTER_3_GAIN:
+                    case (UInt32)3:
                         macrostring = String.Format( "{0},{1}", prefix, FILTER_3_GAIN );
                         break;
-                    case (UInt32)CTIMP017Microphone_Definitions.PARAM_FILTER_3_SLOPE:
+                    case (UInt32)4:
                         macrostring = String.Format( "{0},{1}", prefix, FILTER_3_SLOPE );
                         break;
-                    case (UInt32)CTIMP017Microphone_Definitions.PARAM_FILTER_3_SFT:
+                    case (UInt32)5:
                         macrostring = String.Format( "{0},{1}", prefix, FILTER_3_SFT );
                         break;
-                    case (UInt32)CTIMP017Microphone_Definitions.PARAM_FILTER_3_BW:
+                    case (UInt32)6:
                         macrostring = String.Format( "{0},{1}", prefix, FILTER_3_BW );
                         break;
-                    case (UInt32)CTIMP017Microphone_Definitions.PARAM_FILTER_3_ENABLE:
+                    case (UInt32)7:
                         macrostring = String.Format( "{0},{1}", prefix, FILTER_3_ENABLE );
                         break;
                 }

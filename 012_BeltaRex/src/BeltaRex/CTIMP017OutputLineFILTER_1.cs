@@ -533,7 +533,7 @@ namespace BeltaRex
             // Each configuration line starts with the block number, then the ID, then the
             // separating commas. With ID 42, every line begins with the block number followed by
             // ",42,".
-            string configBeginning = string.Format("{0},{1},", (UInt16) C1Packet.EBlockIdGetTimp017DataRequestBlock.OutputLineFILTER_1, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16) 2, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -548,13 +548,13 @@ namespace BeltaRex
             // parameter index, value, ending in CRLF. ID and RmrLabel are not written as parameter
             // lines. The text is appended, so configString must not be null beforehand. The string
             // values appear as stored, and an empty value leaves the line ending in a comma.
-            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) C1Packet.EBlockIdGetTimp017DataRequestBlock.OutputLineFILTER_1, (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_TYPE, FILTER_1_TYPE);
-            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) C1Packet.EBlockIdGetTimp017DataRequestBlock.OutputLineFILTER_1, (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_FCY, FILTER_1_FCY);
-            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) C1Packet.EBlockIdGetTimp017DataRequestBlock.OutputLineFILTER_1, (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_GAIN, FILTER_1_GAIN);
-            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) C1Packet.EBlockIdGetTimp017DataRequestBlock.OutputLineFILTER_1, (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_SLOPE, FILTER_1_SLOPE);
-            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) C1Packet.EBlockIdGetTimp017DataRequestBlock.OutputLineFILTER_1, (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_SFT, FILTER_1_SFT);
-            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) C1Packet.EBlockIdGetTimp017DataRequestBlock.OutputLineFILTER_1, (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_BW, FILTER_1_BW);
-            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) C1Packet.EBlockIdGetTimp017DataRequestBlock.OutputLineFILTER_1, (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_ENABLE, FILTER_1_ENABLE);
+            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 2, (UInt16) 1, FILTER_1_TYPE);
+            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 2, (UInt16) 2, FILTER_1_FCY);
+            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 2, (UInt16) 3, FILTER_1_GAIN);
+            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 2, (UInt16) 4, FILTER_1_SLOPE);
+            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 2, (UInt16) 5, FILTER_1_SFT);
+            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 2, (UInt16) 6, FILTER_1_BW);
+            configString += string. Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 2, (UInt16) 7, FILTER_1_ENABLE);
         }
         /// <summary>
         /// GetEPAGroupConfigString - Outputs a string representation of the values in the object
@@ -565,7 +565,7 @@ namespace BeltaRex
         {
             // Unlike GetEPAConfigString, this replaces configString instead of appending to it.
             // The result has no trailing comma, for example the block number followed by ",42".
-            configString = string. Format("{0},{1}", (UInt16) C1Packet.EBlockIdGetTimp017DataRequestBlock.OutputLineFILTER_1, ID);
+            configString = string. Format("{0},{1}", (UInt16) 2, ID);
         }
         /// <summary>
         /// GetEPAMacroString - Outputs the value of a single parameter of this block as a macro string
@@ -580,7 +580,7 @@ namespace BeltaRex
             string configBeginning;
             configBeginning = string. Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // A call for any other block number returns and leaves macrostring unchanged.
-            if (subBlockNumber != (UInt16) C1Packet.EBlockIdGetTimp017DataRequestBlock.OutputLineFILTER_1)
+            if (subBlockNumber != (UInt16) 2)
             {
               return;
             }
@@ -589,37 +589,37 @@ namespace BeltaRex
             // numbers.
             switch (parameterNumber)
             {
-                case (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_TYPE:
+                case (UInt16) 1:
                     {
                         macrostring = string. Format("{0},{1}", prefix, FILTER_1_TYPE);
                         break;
                     }
-                case (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_FCY:
+                case (UInt16) 2:
                     {
                         macrostring = string. Format("{0},{1}", prefix, FILTER_1_FCY);
                         break;
                     }
-                case (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_GAIN:
+                case (UInt16) 3:
                     {
                         macrostring = string. Format("{0},{1}", prefix, FILTER_1_GAIN);
                         break;
                     }
-                case (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_SLOPE:
+                case (UInt16) 4:
                     {
                         macrostring = string. Format("{0},{1}", prefix, FILTER_1_SLOPE);
                         break;
                     }
-                case (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_SFT:
+                case (UInt16) 5:
                     {
                         macrostring = string. Format("{0},{1}", prefix, FILTER_1_SFT);
                         break;
                     }
-                case (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_BW:
+                case (UInt16) 6:
                     {
                         macrostring = string. Format("{0},{1}", prefix, FILTER_1_BW);
                         break;
                     }
-                case (UInt16) CTIMP017OutputLineFILTER_1_EBlockIndex.EBI_FILTER_1_ENABLE:
+                case (UInt16) 7:
                     {
                         macrostring = string. Format("{0},{1}", prefix, FILTER_1_ENABLE);
                         break;

@@ -244,18 +244,18 @@ IsValidFBE_NODE_10_FCY(this._TIMP017ProcessingFBE_NODE_10.FBE_NODE_10_FCY) ||   
 
   public virtual void GetEPAConfigString(ref string configString)
   {
-   string configBeginning = String.Format("{0},{1},",((int)EPADefinitions.ENTITIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10), ID);
+   string configBeginning = String.Format("{0},{1},",((int)30), ID);
    GetEPAConfigString(configBeginning, ref configString);
   }
   public virtual void GetEPAConfigString(String configBeginning, ref string configString)
   {
-   configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, ((int)EPADefinitions.ENTITIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10), ((int)EPADefinitions.TIMP_ENTITIES_PROPERTIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10_FBE_NODE_10_FCY), FBE_NODE_10_FCY);
-   configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, ((int)EPADefinitions.ENTITIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10), ((int)EPADefinitions.TIMP_ENTITIES_PROPERTIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10_FBE_NODE_10_Q), FBE_NODE_10_Q);
-   configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, ((int)EPADefinitions.ENTITIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10), ((int)EPADefinitions.TIMP_ENTITIES_PROPERTIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10_FBE_NODE_10_DEPTH), FBE_NODE_10_DEPTH);
+   configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, ((int)30), ((int)1), FBE_NODE_10_FCY);
+   configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, ((int)30), ((int)2), FBE_NODE_10_Q);
+   configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, ((int)30), ((int)3), FBE_NODE_10_DEPTH);
   }
   public virtual void GetEPAGroupConfigString(ref string configString)
   {
-   configString = String.Format("{0},{1}",((int)EPADefinitions.ENTITIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10), ID);
+   configString = String.Format("{0},{1}",((int)30), ID);
   }
   
   public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -266,21 +266,21 @@ IsValidFBE_NODE_10_FCY(this._TIMP017ProcessingFBE_NODE_10.FBE_NODE_10_FCY) ||   
    String returnedString = String.Format("{0},{1},{2},",prefix, subBlockNumber, parameterNumber);
    switch(subBlockNumber)
    {
-   case ((uint)EPADefinitions.ENTITIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10):
+   case ((uint)30):
      {
       switch (parameterNumber)
       {
-      case ((uint)EPADefinitions.TIMP_ENTITIES_PROPERTIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10_FBE_NODE_10_FCY):
+      case ((uint)1):
         {
          macrostring = String.Format("{0},{1}",prefix, FBE_NODE_10_FCY);      
          break;
         }
-      case ((uint)EPADefinitions.TIMP_ENTITIES_PROPERTIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10_FBE_NODE_10_Q):
+      case ((uint)2):
         {
          macrostring = String.Format("{0},{1}",prefix, FBE_NODE_10_Q);      
          break;
         }
-      case ((uint)EPADefinitions.TIMP_ENTITIES_PROPERTIES.ENT_PROCESSING_FORMULA_BLOCK_EVENT_NODE_10_FBE_NODE_10_DEPTH):
+      case ((uint)3):
         {
          macrostring = String.Format("{0},{1}",prefix, FBE_NODE_10_DEPTH);      
          break;

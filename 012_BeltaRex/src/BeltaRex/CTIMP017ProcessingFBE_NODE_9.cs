@@ -1,12 +1,7 @@
 using System;
-using RMR = RoomR_V7.Dbtac.RMR;
-using SLF = Common.SLF;
-using SingleLog = Common.SingleLog;
 using EventArgs = System.EventArgs;
-using ASTSIM3 = RoomR_V7.EPA.ASTSIM3;
-using C1Packet = SLF.Common.C1Packet;
+using RenneMex;
 
-using CRC16 = SLF.Common.CRC16;
 
 namespace BeltaRex
 {
@@ -557,7 +552,7 @@ namespace BeltaRex
         {
             // The prefix is "sub-block,ID," with a trailing comma. With ID 0 it is the numeric
             // value of ST2dot9 followed by ",0,".
-            string configBeginning = string.Format("{0},{1},", (ushort)CTimpProtocol.ST2dot9, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)29, ID);
 
 		    GetEPAConfigString(configBeginning, ref configString);
         }
@@ -578,11 +573,11 @@ namespace BeltaRex
             // The default corner frequency prints as 1000.000 because the decimal keeps its
             // three-digit scale. Values use the current culture, so the comma-separated layout
             // assumes a decimal separator other than a comma.
-            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)CTimpProtocol.ST2dot9, (ushort)CTimpProtocol.P1,FBE_NODE_9_FCY); 
+            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)29, (ushort)1,FBE_NODE_9_FCY); 
                   
-            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)CTimpProtocol.ST2dot9, (ushort)CTimpProtocol.P2,FBE_NODE_9_Q); 
+            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)29, (ushort)2,FBE_NODE_9_Q); 
                   
-            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)CTimpProtocol.ST2dot9, (ushort)CTimpProtocol.P3,FBE_NODE_9_DEPTH); 
+            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)29, (ushort)3,FBE_NODE_9_DEPTH); 
                   
  		}
 
@@ -596,7 +591,7 @@ namespace BeltaRex
         {
             // This replaces the caller's string, and unlike the prefix in GetEPAConfigString it
             // has no trailing comma.
-            configString = string.Format("{0},{1}",(ushort)CTimpProtocol.ST2dot9,ID); 
+            configString = string.Format("{0},{1}",(ushort)29,ID); 
         }
 
 		/// <summary>
@@ -621,19 +616,19 @@ namespace BeltaRex
             // If the sub-block or parameter number does not match, macrostring is left as the
             // caller passed it. A match gives "prefix,value", for example "prefix,10" for the
             // default Q.
-            if (subBlockNumber == (ushort)CTimpProtocol.ST2dot9)
+            if (subBlockNumber == (ushort)29)
             {
                 switch (parameterNumber)
                 {
-                    case (ushort)CTimpProtocol.P1: // "FBE_NODE_9_FCY"
+                    case (ushort)1: // "FBE_NODE_9_FCY"
                         macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_FCY);
                      break;
 
-                    case (ushort)CTimpProtocol.P2: // "FBE_NODE_9_Q"
+                    case (ushort)2: // "FBE_NODE_9_Q"
                         macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_Q);
                      break;
 
-                    case (ushort)CTimpProtocol.P3: // "FBE_NODE_9_DEPTH"
+                    case (ushort)3: // "FBE_NODE_9_DEPTH"
                         macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_DEPTH);
                      break;
 

@@ -4,9 +4,6 @@ namespace BeltaRex
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using GenRegA = RoomR_V7.GenericRegistry_ANSI;
-using GenRegW = RoomR_V7.GenericRegistry_Unicode;
-using SLF = RoomR_V7.SerialLink_Functions;
 using Common;
 
 /// <summary>
@@ -732,7 +729,7 @@ public class CTIMP017ProcessingFILTER_15 : INotifyPropertyChanged
         // in each line. A null configString is fine, because string concatenation treats null as
         // empty.
         string configBeginning = string.Format("{0},{1},", 
-                                                MessageDefintions.TIMP_17_PROCESSING,
+                                                18,
                                                 ID);
 
         GetEPAConfigString(configBeginning, ref configString);
@@ -749,44 +746,44 @@ public class CTIMP017ProcessingFILTER_15 : INotifyPropertyChanged
         configString +=
             string.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            MessageDefintions.TIMP_17_PROCESSING,
-            MessageDefintions.T17F15_FILTER_15_TYPE_PARAMETER_NUMBER,
+            18,
+            1,
             FILTER_15_TYPE);
         configString +=
             string.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            MessageDefintions.TIMP_17_PROCESSING,
-            MessageDefintions.T17F15_FILTER_15_FCY_PARAMETER_NUMBER,
+            18,
+            2,
             FILTER_15_FCY);
         configString +=
             string.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            MessageDefintions.TIMP_17_PROCESSING,
-            MessageDefintions.T17F15_FILTER_15_GAIN_PARAMETER_NUMBER,
+            18,
+            3,
             FILTER_15_GAIN);
         configString +=
             string.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            MessageDefintions.TIMP_17_PROCESSING,
-            MessageDefintions.T17F15_FILTER_15_SLOPE_PARAMETER_NUMBER,
+            18,
+            4,
             FILTER_15_SLOPE);
         configString +=
             string.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            MessageDefintions.TIMP_17_PROCESSING,
-            MessageDefintions.T17F15_FILTER_15_SFT_PARAMETER_NUMBER,
+            18,
+            5,
             FILTER_15_SFT);
         configString +=
             string.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            MessageDefintions.TIMP_17_PROCESSING,
-            MessageDefintions.T17F15_FILTER_15_BW_PARAMETER_NUMBER,
+            18,
+            6,
             FILTER_15_BW);
         configString +=
             string.Format("{0}{1},{2},{3}\r\n",
             configBeginning,
-            MessageDefintions.TIMP_17_PROCESSING,
-            MessageDefintions.T17F15_FILTER_15_ENABLE_PARAMETER_NUMBER,
+            18,
+            7,
             FILTER_15_ENABLE);
     }
 
@@ -795,7 +792,7 @@ public class CTIMP017ProcessingFILTER_15 : INotifyPropertyChanged
     {
         // Overwrites configString instead of appending, and adds no trailing comma or line break.
         configString = string.Format("{0},{1}",
-            MessageDefintions.TIMP_17_PROCESSING,
+            18,
             ID);
     }
 
@@ -816,43 +813,43 @@ public class CTIMP017ProcessingFILTER_15 : INotifyPropertyChanged
 
         // macrostring is left as the caller passed it when the sub-block number does not match or
         // the parameter number is not listed. The output is "prefix,value".
-        if (subBlockNumber == MessageDefintions.T17F15_SUB_BLOCK_NUMBER)
+        if (subBlockNumber == 18)
         {
             switch (parameterNumber)
             {
                 default:
                     break;
-                case MessageDefintions.T17F15_FILTER_15_TYPE_PARAMETER_NUMBER:
+                case 1:
                     macrostring = string.Format("{0},{1}", 
                         prefix, 
                         FILTER_15_TYPE);
                     break;
-                case MessageDefintions.T17F15_FILTER_15_FCY_PARAMETER_NUMBER:
+                case 2:
                     macrostring = string.Format("{0},{1}", 
                         prefix, 
                         FILTER_15_FCY);
                     break;
-                case MessageDefintions.T17F15_FILTER_15_GAIN_PARAMETER_NUMBER:
+                case 3:
                     macrostring = string.Format("{0},{1}", 
                         prefix, 
                         FILTER_15_GAIN);
                     break;
-                case MessageDefintions.T17F15_FILTER_15_SLOPE_PARAMETER_NUMBER:
+                case 4:
                     macrostring = string.Format("{0},{1}", 
                         prefix, 
                         FILTER_15_SLOPE);
                     break;
-                case MessageDefintions.T17F15_FILTER_15_SFT_PARAMETER_NUMBER:
+                case 5:
                     macrostring = string.Format("{0},{1}", 
                         prefix, 
                         FILTER_15_SFT);
                     break;
-                case MessageDefintions.T17F15_FILTER_15_BW_PARAMETER_NUMBER:
+                case 6:
                     macrostring = string.Format("{0},{1}", 
                         prefix, 
                         FILTER_15_BW);
                     break;
-                case MessageDefintions.T17F15_FILTER_15_ENABLE_PARAMETER_NUMBER:
+                case 7:
                     macrostring = string.Format("{0},{1}", 
                         prefix, 
                         FILTER_15_ENABLE);

@@ -589,9 +589,9 @@ namespace BeltaRex
 
     public virtual void GetEPAConfigString(ref string configString)
     {
-      // The prefix is "<sub-block id>,<ID>,", so every line names this instance.
+      // The prefix is "<sub-block number>,<ID>,", so every line names this instance.
       string ConfigBeginning = string.Format("{0},{1},",
-                                             (UInt16)EPAConfiguration.eSubBlock_ID.TIMP018OutputLineFILTER_1,
+                                             (UInt16)2,
 					                                   ID);
 
       GetEPAConfigString(ConfigBeginning, ref configString);
@@ -599,7 +599,7 @@ namespace BeltaRex
 
     /// <summary>
     /// Appends seven CRLF-terminated lines, one per filter parameter, in a fixed order. Each line
-    /// is the prefix, the common Value code, the parameter code and the current value,
+    /// is the prefix, the sub-block number, the parameter number and the current value,
     /// comma-separated. ID and RmrLabel get no line of their own; ID only appears through the
     /// prefix.
     /// </summary>
@@ -607,38 +607,38 @@ namespace BeltaRex
     {
       configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                                                    configBeginning,
-						                                       (UInt16)EPAConfiguration.eSubBlockParamCommon.Value,
-						                                       (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_TYPE,
+						                                       (UInt16)2,
+						                                       (UInt16)1,
 						                                       FILTER_1_TYPE);
       configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                                                    configBeginning,
-						                                       (UInt16)EPAConfiguration.eSubBlockParamCommon.Value,
-						                                       (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_FCY,
+						                                       (UInt16)2,
+						                                       (UInt16)2,
 						                                       FILTER_1_FCY);
       configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                                                    configBeginning,
-						                                       (UInt16)EPAConfiguration.eSubBlockParamCommon.Value,
-						                                       (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_GAIN,
+						                                       (UInt16)2,
+						                                       (UInt16)3,
 						                                       FILTER_1_GAIN);
       configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                                                    configBeginning,
-						                                       (UInt16)EPAConfiguration.eSubBlockParamCommon.Value,
-						                                       (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_SLOPE,
+						                                       (UInt16)2,
+						                                       (UInt16)4,
 						                                       FILTER_1_SLOPE);
       configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                                                    configBeginning,
-						                                       (UInt16)EPAConfiguration.eSubBlockParamCommon.Value,
-						                                       (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_SFT,
+						                                       (UInt16)2,
+						                                       (UInt16)5,
 						                                       FILTER_1_SFT);
       configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                                                    configBeginning,
-						                                       (UInt16)EPAConfiguration.eSubBlockParamCommon.Value,
-						                                       (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_BW,
+						                                       (UInt16)2,
+						                                       (UInt16)6,
 						                                       FILTER_1_BW);
       configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                                                    configBeginning,
-						                                       (UInt16)EPAConfiguration.eSubBlockParamCommon.Value,
-						                                       (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_ENABLE,
+						                                       (UInt16)2,
+						                                       (UInt16)7,
 						                                       FILTER_1_ENABLE);
     }
 
@@ -648,7 +648,7 @@ namespace BeltaRex
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
         configString = string.Format("{0},{1}",
-                                     (UInt16)EPAConfiguration.eSubBlock_ID.TIMP018OutputLineFILTER_1,
+                                     (UInt16)2,
 					                           ID);
     }
 
@@ -662,29 +662,29 @@ namespace BeltaRex
                                             prefix,
 					                                  subBlockNumber, parameterNumber);
 
-		if (subBlockNumber == (UInt16)EPAConfiguration.eSubBlock_ID.TIMP018OutputLineFILTER_1)
+		if (subBlockNumber == (UInt16)2)
 			switch (parameterNumber)
 			{
-        case (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_TYPE:
+        case (UInt16)1:
           // The macro value line is just "prefix,value", with no line ending.
           macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE);
            break;
-        case (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_FCY:
+        case (UInt16)2:
           macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY);
            break;
-        case (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_GAIN:
+        case (UInt16)3:
           macrostring = string.Format("{0},{1}", prefix, FILTER_1_GAIN);
            break;
-        case (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_SLOPE:
+        case (UInt16)4:
           macrostring = string.Format("{0},{1}", prefix, FILTER_1_SLOPE);
            break;
-        case (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_SFT:
+        case (UInt16)5:
           macrostring = string.Format("{0},{1}", prefix, FILTER_1_SFT);
            break;
-        case (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_BW:
+        case (UInt16)6:
           macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW);
            break;
-        case (UInt16)EPAConfiguration.eSubBlockTIMP018OutputLineFILTER_1.FILTER_1_ENABLE:
+        case (UInt16)7:
           macrostring = string.Format("{0},{1}", prefix, FILTER_1_ENABLE);
            break;
         }

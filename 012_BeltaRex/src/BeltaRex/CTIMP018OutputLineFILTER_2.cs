@@ -525,19 +525,19 @@ namespace BeltaRex
         /// </summary>
         virtual public void GetEPAConfigString(ref string configString)
         {
-            string s = string.Format("{0},{1},", (UInt16)EPAProtocol_V3.CEPAProtocol.ePacketType.USPTCONFIG, ID);
+            string s = string.Format("{0},{1},", (UInt16)3, ID);
             GetEPAConfigString(s, ref configString);
         }
 
         virtual public void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eC19Packet.OUTPUTLINE_FILTER_2, (UInt16)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_TYPE_P, FILTER_2_TYPE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eC19Packet.OUTPUTLINE_FILTER_2, (UInt16)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_FCY_P, FILTER_2_FCY);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eC19Packet.OUTPUTLINE_FILTER_2, (UInt16)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_GAIN_P, FILTER_2_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eC19Packet.OUTPUTLINE_FILTER_2, (UInt16)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_SLOPE_P, FILTER_2_SLOPE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eC19Packet.OUTPUTLINE_FILTER_2, (UInt16)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_SFT_P, FILTER_2_SFT);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eC19Packet.OUTPUTLINE_FILTER_2, (UInt16)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_BW_P, FILTER_2_BW);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.eC19Packet.OUTPUTLINE_FILTER_2, (UInt16)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_ENABLE_P, FILTER_2_ENABLE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, FILTER_2_TYPE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, FILTER_2_FCY);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, FILTER_2_GAIN);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, FILTER_2_SLOPE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, FILTER_2_SFT);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)6, FILTER_2_BW);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)7, FILTER_2_ENABLE);
              }
 
         /// <summary>
@@ -546,7 +546,7 @@ namespace BeltaRex
         /// </summary>
         virtual public void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)EPAProtocol_V3.CEPAProtocol.ePacketType.USPTCONFIG, ID);
+            configString = string.Format("{0},{1}", (UInt16)3, ID);
         }                               
         
         /// <summary>
@@ -559,29 +559,29 @@ namespace BeltaRex
             s = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             // For any other sub-block, macrostring is returned unchanged.
-            if ((subBlockNumber == (UInt32)C1Packet.eC19Packet.OUTPUTLINE_FILTER_2) )
+            if ((subBlockNumber == (UInt32)3) )
             {
             switch(parameterNumber)
             { 
-            case (UInt32)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_TYPE_P :
+            case (UInt32)1 :
                 macrostring = string.Format("{0},{1}", prefix, FILTER_2_TYPE);
                 break;
-            case (UInt32)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_FCY_P :
+            case (UInt32)2 :
                 macrostring = string.Format("{0},{1}", prefix, FILTER_2_FCY);
                 break;
-            case (UInt32)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_GAIN_P :
+            case (UInt32)3 :
                 macrostring = string.Format("{0},{1}", prefix, FILTER_2_GAIN);
                 break;
-            case (UInt32)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_SLOPE_P :
+            case (UInt32)4 :
                 macrostring = string.Format("{0},{1}", prefix, FILTER_2_SLOPE);
                 break;
-            case (UInt32)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_SFT_P :
+            case (UInt32)5 :
                 macrostring = string.Format("{0},{1}", prefix, FILTER_2_SFT);
                 break;
-            case (UInt32)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_BW_P :
+            case (UInt32)6 :
                 macrostring = string.Format("{0},{1}", prefix, FILTER_2_BW);
                 break;
-            case (UInt32)C1ParameterSet.eIdentifier.OUTPUTLINEFILTER_2_FILTER_2_ENABLE_P :
+            case (UInt32)7 :
                 macrostring = string.Format("{0},{1}", prefix, FILTER_2_ENABLE);
                 break;
             // An unknown parameter number also leaves macrostring unchanged.

@@ -428,7 +428,7 @@ namespace BeltaRex
         {
             // The prefix is the sub-block number and the ID followed by a comma, for example
             // "<sub>,0," for ID 0. The overload then adds one line per parameter after it.
-            string configBeginning = string.Format("{0},{1},", (UInt16)CTIMP018ProcessingFBE_NODE_8Result.SubBlockNumber, this.ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)28, this.ID);
             // Build the string, and return
             this.GetEPAConfigString(configBeginning, ref configString);
         }
@@ -441,13 +441,13 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Build the string, and return
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP018ProcessingFBE_NODE_8Result.SubBlockNumber, (UInt16)CTIMP018ProcessingFBE_NODE_8Result.FBE_NODE_8_FCY, FBE_NODE_8_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)1, FBE_NODE_8_FCY);
             // The text is appended with +=, so whatever the caller already holds is kept. The
             // result is three lines ending in CRLF, in FCY, Q, DEPTH order, with the sub-block
             // number repeated after the prefix. The decimal keeps its scale, so the default FCY is
             // written as 1000.000, using the current culture.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP018ProcessingFBE_NODE_8Result.SubBlockNumber, (UInt16)CTIMP018ProcessingFBE_NODE_8Result.FBE_NODE_8_Q, FBE_NODE_8_Q);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP018ProcessingFBE_NODE_8Result.SubBlockNumber, (UInt16)CTIMP018ProcessingFBE_NODE_8Result.FBE_NODE_8_DEPTH, FBE_NODE_8_DEPTH);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)2, FBE_NODE_8_Q);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)3, FBE_NODE_8_DEPTH);
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace BeltaRex
         {
             // concatenate strings that uniquely identify the group and
             // return
-            configString = string.Format("{0},{1}", (UInt16)CTIMP018ProcessingFBE_NODE_8Result.SubBlockNumber,this.ID);
+            configString = string.Format("{0},{1}", (UInt16)28,this.ID);
         }
 
         /// <summary>
@@ -477,23 +477,23 @@ namespace BeltaRex
                 // Output is produced only when the sub-block matches and the parameter number is
                 // one of the three handled. Any other pair leaves macrostring exactly as the
                 // caller passed it.
-                case (UInt16)CTIMP018ProcessingFBE_NODE_8Result.SubBlockNumber:
+                case (UInt16)28:
                 {
                     switch (parameterNumber)
                     {
-                        case (UInt16)CTIMP018ProcessingFBE_NODE_8Result.FBE_NODE_8_FCY:
+                        case (UInt16)1:
                         {
                             // The result is just "prefix,value". The sub-block and parameter
                             // numbers are not repeated in it.
                             macrostring = string.Format("{0},{1}",prefix, FBE_NODE_8_FCY);
                             break;
                         }
-                        case (UInt16)CTIMP018ProcessingFBE_NODE_8Result.FBE_NODE_8_Q:
+                        case (UInt16)2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, FBE_NODE_8_Q);
                             break;
                         }
-                        case (UInt16)CTIMP018ProcessingFBE_NODE_8Result.FBE_NODE_8_DEPTH:
+                        case (UInt16)3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, FBE_NODE_8_DEPTH);
                             break;

@@ -427,7 +427,7 @@ namespace BeltaRex
         {
             // The prefix is the sub-block number and the ID followed by a comma, for example
             // "<sub>,5," for ID 5. The overload appends one line per parameter after it.
-            string configBeginning = string.Format("{0},{1},", (UInt16)CTIMP018ProcessingFBE_NODE_9Result.SubBlockNumber, this.ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)29, this.ID);
             // Build the string, and return
             this.GetEPAConfigString(configBeginning, ref configString);
         }
@@ -440,13 +440,13 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Build the string, and return
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP018ProcessingFBE_NODE_9Result.SubBlockNumber, (UInt16)CTIMP018ProcessingFBE_NODE_9Result.FBE_NODE_9_FCY, FBE_NODE_9_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)29, (UInt16)1, FBE_NODE_9_FCY);
             // The output is appended with += to whatever the caller already holds. It is three
             // CRLF lines in FCY, Q, DEPTH order, each repeating the sub-block number after the
             // prefix. The decimal keeps its scale, so the default FCY prints as 1000.000,
             // formatted with the current culture.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP018ProcessingFBE_NODE_9Result.SubBlockNumber, (UInt16)CTIMP018ProcessingFBE_NODE_9Result.FBE_NODE_9_Q, FBE_NODE_9_Q);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CTIMP018ProcessingFBE_NODE_9Result.SubBlockNumber, (UInt16)CTIMP018ProcessingFBE_NODE_9Result.FBE_NODE_9_DEPTH, FBE_NODE_9_DEPTH);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)29, (UInt16)2, FBE_NODE_9_Q);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)29, (UInt16)3, FBE_NODE_9_DEPTH);
         }
 
         /// <summary>
@@ -457,7 +457,7 @@ namespace BeltaRex
         {
             // concatenate strings that uniquely identify the group and
             // return
-            configString = string.Format("{0},{1}", (UInt16)CTIMP018ProcessingFBE_NODE_9Result.SubBlockNumber,this.ID);
+            configString = string.Format("{0},{1}", (UInt16)29,this.ID);
         }
 
         /// <summary>
@@ -476,23 +476,23 @@ namespace BeltaRex
                 // Only a matching sub-block together with one of the three handled parameter
                 // numbers produces output. Any other pair leaves macrostring as the caller
                 // supplied it.
-                case (UInt16)CTIMP018ProcessingFBE_NODE_9Result.SubBlockNumber:
+                case (UInt16)29:
                 {
                     switch (parameterNumber)
                     {
-                        case (UInt16)CTIMP018ProcessingFBE_NODE_9Result.FBE_NODE_9_FCY:
+                        case (UInt16)1:
                         {
                             // The output is only "prefix,value". The sub-block and parameter
                             // numbers do not appear in it.
                             macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_FCY);
                             break;
                         }
-                        case (UInt16)CTIMP018ProcessingFBE_NODE_9Result.FBE_NODE_9_Q:
+                        case (UInt16)2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_Q);
                             break;
                         }
-                        case (UInt16)CTIMP018ProcessingFBE_NODE_9Result.FBE_NODE_9_DEPTH:
+                        case (UInt16)3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_DEPTH);
                             break;

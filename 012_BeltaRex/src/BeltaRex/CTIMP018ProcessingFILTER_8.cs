@@ -580,7 +580,7 @@ namespace BeltaRex
             epaconfigbeginning = string.Format
             (
             "{0},{1},",
-            (ushort)EPATIMPSubBlockID.TIMP018_PROCESSING_FILTER_8,
+            (ushort)11,
             ID
             );
 
@@ -601,7 +601,7 @@ namespace BeltaRex
             (
             "{0}{1},{2},{3}\r\n",
             configBeginning,
-            (ushort)EPATIMPSubBlockID.TIMP018_PROCESSING_FILTER_8,
+            (ushort)11,
             (ushort)CTIMP018ProcessingFILTER_8.FILTER_8_TYPE_ParameterNumber,
             FILTER_8_TYPE
             );
@@ -609,7 +609,7 @@ namespace BeltaRex
             (
             "{0}{1},{2},{3}\r\n",
             configBeginning,
-            (ushort)EPATIMPSubBlockID.TIMP018_PROCESSING_FILTER_8,
+            (ushort)11,
             (ushort)CTIMP018ProcessingFILTER_8.FILTER_8_FCY_ParameterNumber,
             FILTER_8_FCY
             );
@@ -617,7 +617,7 @@ namespace BeltaRex
             (
             "{0}{1},{2},{3}\r\n",
             configBeginning,
-            (ushort)EPATIMPSubBlockID.TIMP018_PROCESSING_FILTER_8,
+            (ushort)11,
             (ushort)CTIMP018ProcessingFILTER_8.FILTER_8_GAIN_ParameterNumber,
             FILTER_8_GAIN
             );
@@ -625,7 +625,7 @@ namespace BeltaRex
             (
             "{0}{1},{2},{3}\r\n",
             configBeginning,
-            (ushort)EPATIMPSubBlockID.TIMP018_PROCESSING_FILTER_8,
+            (ushort)11,
             (ushort)CTIMP018ProcessingFILTER_8.FILTER_8_SLOPE_ParameterNumber,
             FILTER_8_SLOPE
             );
@@ -633,7 +633,7 @@ namespace BeltaRex
             (
             "{0}{1},{2},{3}\r\n",
             configBeginning,
-            (ushort)EPATIMPSubBlockID.TIMP018_PROCESSING_FILTER_8,
+            (ushort)11,
             (ushort)CTIMP018ProcessingFILTER_8.FILTER_8_SFT_ParameterNumber,
             FILTER_8_SFT
             );
@@ -641,7 +641,7 @@ namespace BeltaRex
             (
             "{0}{1},{2},{3}\r\n",
             configBeginning,
-            (ushort)EPATIMPSubBlockID.TIMP018_PROCESSING_FILTER_8,
+            (ushort)11,
             (ushort)CTIMP018ProcessingFILTER_8.FILTER_8_BW_ParameterNumber,
             FILTER_8_BW
             );
@@ -649,7 +649,7 @@ namespace BeltaRex
             (
             "{0}{1},{2},{3}\r\n",
             configBeginning,
-            (ushort)EPATIMPSubBlockID.TIMP018_PROCESSING_FILTER_8,
+            (ushort)11,
             (ushort)CTIMP018ProcessingFILTER_8.FILTER_8_ENABLE_ParameterNumber,
             FILTER_8_ENABLE
             );
@@ -666,7 +666,7 @@ namespace BeltaRex
             configString = string.Format
             (
             "{0},{1}",
-            (ushort)EPATIMPSubBlockID.TIMP018_PROCESSING_FILTER_8,
+            (ushort)11,
             ID);
 			return;
         }
@@ -692,7 +692,7 @@ namespace BeltaRex
             parameterNumber
             );
             // Only requests for this filter's own sub-block are answered.
-            if ((subBlockNumber != (ushort)EPATIMPSubBlockID.TIMP018_PROCESSING_FILTER_8))
+            if ((subBlockNumber != (ushort)11))
             {
                 return;
             }

@@ -1,3 +1,4 @@
+using CTIMP018USBRxLEVEL = AlmeLia.CTIMP018USBRxLEVEL;
 namespace BeltaRex
 {
     using System;

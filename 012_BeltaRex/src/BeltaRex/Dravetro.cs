@@ -77,7 +77,7 @@ namespace BeltaRex
 
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((int)(CMessageProtocol.CommandType.CMD_HEARTBEAT)).ToString();
+            commandType = ((int)Constants.EPayloadType.HEARTBEATCmd).ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)
@@ -1263,7 +1263,7 @@ namespace BeltaRex
 
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((int)(CMessageProtocol.CommandType.CMD_SET_LEVELS)).ToString();
+            commandType = ((int)Constants.EPayloadType.LEVELCmd).ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)

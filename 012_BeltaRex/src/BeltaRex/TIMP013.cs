@@ -790,30 +790,30 @@ public string RmrLabel;
         /// Builds the "type,ID," prefix that starts every line the overload below writes.
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString) {
-            string configBeginning = string.Format("{0},{1},",		   (ushort)EAtomicID.CA_ID_TIMP013, ID); 
+            string configBeginning = string.Format("{0},{1},",		   (ushort)7, ID); 
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends one line for each of parameters 1 to 13. Each line holds configBeginning, the
         /// atomic type, the parameter number and the value, and ends with CRLF. With ID 5 and
         /// BF_BF_LED 1, the first line is "T,5,T,1,1\r\n", where T is
-        /// (ushort)EAtomicID.CA_ID_TIMP013. Parameters 14 to 18 (serial, PCB and versions) are not
+        /// (ushort)7. Parameters 14 to 18 (serial, PCB and versions) are not
         /// written.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)1, BF_BF_LED);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)2, BF_DIR);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)3, BF_DIR_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)4, BF_BF_MODE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)5, BF_ZONE_1);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)6, BF_ZONE_2);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)7, BF_ZONE_3);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)8, BF_ZONE_4);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)9, BF_ZONE_5);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)10, BF_ZONE_6);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)11, BF_NAME);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)12, BF_MUTE_ON);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EAtomicID.CA_ID_TIMP013, (ushort)13, BF_MUTE_OFF);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1, BF_BF_LED);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, BF_DIR);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, BF_DIR_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, BF_BF_MODE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)5, BF_ZONE_1);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)6, BF_ZONE_2);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)7, BF_ZONE_3);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)8, BF_ZONE_4);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)9, BF_ZONE_5);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)10, BF_ZONE_6);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)11, BF_NAME);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)12, BF_MUTE_ON);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)13, BF_MUTE_OFF);
         }
 
         /// <summary>
@@ -821,7 +821,7 @@ public string RmrLabel;
         /// it holds only the type and the ID.
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString) {
-            configString = string.Format("{0},{1}", (ushort)EAtomicID.CA_ID_TIMP013, ID);
+            configString = string.Format("{0},{1}", (ushort)7, ID);
         }
         /// <summary>
         /// Answers only for this atomic type. Any other subBlockNumber, or a parameterNumber
@@ -830,7 +830,7 @@ public string RmrLabel;
         /// </summary>
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
             string delimMacro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-             if (subBlockNumber == (ushort)EAtomicID.CA_ID_TIMP013) {
+             if (subBlockNumber == (ushort)7) {
                 // Case numbers are the ParameterNumber values declared above, so change both
                 // together.
                 switch(parameterNumber) {
