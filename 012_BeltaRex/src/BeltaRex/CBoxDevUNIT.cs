@@ -492,7 +492,7 @@ namespace BeltaRex
         {
             String configBeginning;
 
-            configBeginning = String.Format("{0},{1},", (UInt16)BlockType.Uncfg_UNIT, ID);
+            configBeginning = String.Format("{0},{1},", (UInt16)1, ID);
 
             this.GetEPAConfigString(configBeginning, ref configString);
         }
@@ -506,7 +506,7 @@ namespace BeltaRex
             // beginning of "B,5,", sub-block S and LED 1, this adds "B,5,S,7,1\r\n".
             configString += String.Format("{0}{1},{2},{3}\r\n",
                 configBeginning,
-                (UInt16)UNIT_SubBlockNumber.UNIT_LED_SubBlockNumber,
+                (UInt16)1,
                 (UInt16)UNIT_LED_ParameterNumber,
                 UNIT_LED);
         }
@@ -515,7 +515,7 @@ namespace BeltaRex
         {
             // Replaces configString rather than appending, and has no trailing comma, unlike the
             // beginning built in GetEPAConfigString.
-            configString = String.Format("{0},{1}", (UInt16)BlockType.Uncfg_UNIT, ID);
+            configString = String.Format("{0},{1}", (UInt16)1, ID);
         }
 
         public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
@@ -523,32 +523,32 @@ namespace BeltaRex
             String messagebeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             // likely to be used if the user has formatted the input so that no filtering is required.
-            if (subBlockNumber == (UInt16)UNIT_SubBlockNumber.UNIT_SubBlockNumber)
+            if (subBlockNumber == (UInt16)1)
             {
                 switch (parameterNumber)
                 {
-                    case (UInt32)BeltaRex.UNIT_UNCFG_ParameterNumber.UNIT_IP_ParameterNumber:
+                    case (UInt32)1:
                         macrostring = String.Format("{0},{1}", prefix, UNIT_IP);
                         break;
-                    case (UInt32)BeltaRex.UNIT_UNCFG_ParameterNumber.UNIT_MODEL_ParameterNumber:
+                    case (UInt32)2:
                         macrostring = String.Format("{0},{1}", prefix, UNIT_MODEL);
                         break;
-                    case (UInt32)BeltaRex.UNIT_UNCFG_ParameterNumber.UNIT_SN_ParameterNumber:
+                    case (UInt32)3:
                         macrostring = String.Format("{0},{1}", prefix, UNIT_SN);
                         break;
-                    case (UInt32)BeltaRex.UNIT_UNCFG_ParameterNumber.UNIT_MAC_ParameterNumber:
+                    case (UInt32)4:
                         macrostring = String.Format("{0},{1}", prefix, UNIT_MAC);
                         break;
-                    case (UInt32)BeltaRex.UNIT_UNCFG_ParameterNumber.UNIT_DID_ParameterNumber:
+                    case (UInt32)5:
                         macrostring = String.Format("{0},{1}", prefix, UNIT_DID);
                         break;
-                    case (UInt32)BeltaRex.UNIT_UNCFG_ParameterNumber.UNIT_NAME_ParameterNumber:
+                    case (UInt32)6:
                         macrostring = String.Format("{0},{1}", prefix, UNIT_NAME);
                         break;
-                    case (UInt32)BeltaRex.UNIT_UNCFG_ParameterNumber.UNIT_LED_ParameterNumber:
+                    case (UInt32)7:
                         macrostring = String.Format("{0},{1}", prefix, UNIT_LED);
                         break;
-                    case (UInt32)BeltaRex.UNIT_UNCFG_ParameterNumber.UNIT_UNCFG_DID_OFFSET_ParameterNumber:
+                    case (UInt32)8:
                         macrostring = String.Format("{0},{1}", prefix, UNIT_UNCFG_DID_OFFSET);
                         break;
                     default:

@@ -559,7 +559,7 @@ namespace BeltaRex
 		public virtual void GetEPAConfigString(ref String configString)
 		{
 			// The prefix is context, ID and a trailing comma. With ID 7 it reads "{context},7,".
-			String configBeginning = String.Format("{0},{1},", (ushort)EPA.eEntityIdentifier.Context, ID);
+			String configBeginning = String.Format("{0},{1},", (ushort)0, ID);
 			
 			GetEPAConfigString(configBeginning, ref configString);
 		}
@@ -576,38 +576,38 @@ namespace BeltaRex
 			// appears only in the prefix. Decimals are formatted with the current culture and keep
 			// their stored scale.
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)COMMAND.CMD_TIMP_XFER_LABEL, (ushort)PARAM.FAB_FBEO_P, FBE_FBEO));
+				configBeginning, (ushort)0, (ushort)0, FBE_FBEO));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)COMMAND.CMD_TIMP_XFER_LABEL, (ushort)PARAM.FAB_EPT_P, FBE_EPT));
+				configBeginning, (ushort)0, (ushort)1, FBE_EPT));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)COMMAND.CMD_TIMP_XFER_LABEL, (ushort)PARAM.FAB_EPN_P, FBE_EPN));
+				configBeginning, (ushort)0, (ushort)2, FBE_EPN));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)COMMAND.CMD_TIMP_XFER_LABEL, (ushort)PARAM.FAB_GNL_P, FBE_GNL));
+				configBeginning, (ushort)0, (ushort)3, FBE_GNL));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)COMMAND.CMD_TIMP_XFER_LABEL, (ushort)PARAM.FAB_GN_P, FBE_GN));
+				configBeginning, (ushort)0, (ushort)4, FBE_GN));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)COMMAND.CMD_TIMP_XFER_LABEL, (ushort)PARAM.FAB_PVL_P, FBE_PVL));
+				configBeginning, (ushort)0, (ushort)5, FBE_PVL));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)COMMAND.CMD_TIMP_XFER_LABEL, (ushort)PARAM.FAB_PV_P, FBE_PV));
+				configBeginning, (ushort)0, (ushort)6, FBE_PV));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)COMMAND.CMD_TIMP_XFER_LABEL, (ushort)PARAM.FAB_MSGL_P, FBE_MSGL));
+				configBeginning, (ushort)0, (ushort)7, FBE_MSGL));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)COMMAND.CMD_TIMP_XFER_LABEL, (ushort)PARAM.FAB_MSG_P, FBE_MSG));
+				configBeginning, (ushort)0, (ushort)8, FBE_MSG));
 		}
 
 		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
 			// Assigns rather than appends and has no trailing comma: "{context},7", where the
 			// config prefix is "{context},7,".
-			configString = String.Format("{0},{1}", (ushort)EPA.eEntityIdentifier.Context, ID);
+			configString = String.Format("{0},{1}", (ushort)0, ID);
 		}
 
         /// <summary>
@@ -621,35 +621,35 @@ namespace BeltaRex
             // matches no case, macrostring is left as passed in.
             if (subBlockNumber == 0)
             {
-                switch ((PARAM)parameterNumber)
+                switch (parameterNumber)
                 {
-                    case PARAM.FAB_FBEO_P:
+                    case 0:
                         // The result is the prefix and the value only; the sub-block and parameter
                         // number do not appear in it.
                         macrostring = String.Format("{0},{1}", prefix, FBE_FBEO);
                         break;
-                    case PARAM.FAB_EPT_P:
+                    case 1:
                         macrostring = String.Format("{0},{1}", prefix, FBE_EPT);
                         break;
-                    case PARAM.FAB_EPN_P:
+                    case 2:
                         macrostring = String.Format("{0},{1}", prefix, FBE_EPN);
                         break;
-                    case PARAM.FAB_GNL_P:
+                    case 3:
                         macrostring = String.Format("{0},{1}", prefix, FBE_GNL);
                         break;
-                    case PARAM.FAB_GN_P:
+                    case 4:
                         macrostring = String.Format("{0},{1}", prefix, FBE_GN);
                         break;
-                    case PARAM.FAB_PVL_P:
+                    case 5:
                         macrostring = String.Format("{0},{1}", prefix, FBE_PVL);
                         break;
-                    case PARAM.FAB_PV_P:
+                    case 6:
                         macrostring = String.Format("{0},{1}", prefix, FBE_PV);
                         break;
-                    case PARAM.FAB_MSGL_P:
+                    case 7:
                         macrostring = String.Format("{0},{1}", prefix, FBE_MSGL);
                         break;
-                    case PARAM.FAB_MSG_P:
+                    case 8:
                         macrostring = String.Format("{0},{1}", prefix, FBE_MSG);
                         break;
                 }

@@ -908,7 +908,7 @@ namespace BeltaRex
         {
             // The beginning is the sub-block number, a comma, ID and a trailing comma. For ID 7 it
             // ends in ",7,".
-            String configBeginning = String.Format("{0},{1},", (UInt16)SubBlockID.TIMP014UserAgentKEY,ID);
+            String configBeginning = String.Format("{0},{1},", (UInt16)1,ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 /// <summary>
@@ -923,21 +923,21 @@ namespace BeltaRex
             // as empty. Fifteen lines are appended; RmrLabel gets none, and ID appears only in the
             // beginning. String values are written as they stand, so a comma inside one would add
             // a field to its line.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_CALL,KEY_KEY_CALL);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_REJECT,KEY_KEY_REJECT);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_HOLD,KEY_KEY_HOLD);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_TRANSFER,KEY_KEY_TRANSFER);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_BLIND_TRANSFER,KEY_KEY_BLIND_TRANSFER);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_CONFERENCE,KEY_KEY_CONFERENCE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.TIMP014UserAgentKEY_KEY_KEY_DIGIT_PRESSED,TIMP014UserAgentKEY_KEY_KEY_DIGIT_PRESSED);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.TIMP014UserAgentKEY_KEY_KEY_DIGIT_RELEASED,TIMP014UserAgentKEY_KEY_KEY_DIGIT_RELEASED);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.TIMP014UserAgentKEY_KEY_KEY_REDIAL,TIMP014UserAgentKEY_KEY_KEY_REDIAL);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_PARTY,KEY_KEY_PARTY);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.TIMP014UserAgentKEY_KEY_KEY_HOOK,TIMP014UserAgentKEY_KEY_KEY_HOOK);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_MUTE,KEY_KEY_MUTE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_FORWARD,KEY_KEY_FORWARD);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_DO_NOT_DISTURB,KEY_KEY_DO_NOT_DISTURB);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)ParameterID.KEY_KEY_PLAY_RINGTONE,KEY_KEY_PLAY_RINGTONE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)1,KEY_KEY_CALL);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)2,KEY_KEY_REJECT);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)3,KEY_KEY_HOLD);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)4,KEY_KEY_TRANSFER);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)5,KEY_KEY_BLIND_TRANSFER);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)6,KEY_KEY_CONFERENCE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)7,TIMP014UserAgentKEY_KEY_KEY_DIGIT_PRESSED);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)8,TIMP014UserAgentKEY_KEY_KEY_DIGIT_RELEASED);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)9,TIMP014UserAgentKEY_KEY_KEY_REDIAL);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)10,KEY_KEY_PARTY);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)11,TIMP014UserAgentKEY_KEY_KEY_HOOK);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)12,KEY_KEY_MUTE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)13,KEY_KEY_FORWARD);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)14,KEY_KEY_DO_NOT_DISTURB);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)1,(UInt16)15,KEY_KEY_PLAY_RINGTONE);
         }
 /// <summary>
 ///  Method GetEPAGroupConfigString
@@ -947,7 +947,7 @@ namespace BeltaRex
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending. It
             // also has no trailing comma or line break.
-            configString = String.Format("{0},{1}",(UInt16)SubBlockID.TIMP014UserAgentKEY,ID);
+            configString = String.Format("{0},{1}",(UInt16)1,ID);
         }
 /// <summary>
 ///  Method GetEPAMacroString
@@ -958,55 +958,55 @@ namespace BeltaRex
             String commonString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // The if controls the whole switch. For any other sub-block, or for a parameter number
             // not listed, macrostring is left as the caller passed it.
-            if (subBlockNumber==(ushort)SubBlockID.TIMP014UserAgentKEY)
+            if (subBlockNumber==(ushort)1)
             switch (parameterNumber)
             {
-                case (ushort)ParameterID.KEY_KEY_CALL:
+                case (ushort)1:
                 // The result holds only the prefix and the value, so prefix "P" with value 3 gives
                 // "P,3". subBlockNumber and parameterNumber select the case but do not appear in
                 // the output.
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_CALL);
                 break;
-                case (ushort)ParameterID.KEY_KEY_REJECT:
+                case (ushort)2:
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_REJECT);
                 break;
-                case (ushort)ParameterID.KEY_KEY_HOLD:
+                case (ushort)3:
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_HOLD);
                 break;
-                case (ushort)ParameterID.KEY_KEY_TRANSFER:
+                case (ushort)4:
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_TRANSFER);
                 break;
-                case (ushort)ParameterID.KEY_KEY_BLIND_TRANSFER:
+                case (ushort)5:
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_BLIND_TRANSFER);
                 break;
-                case (ushort)ParameterID.KEY_KEY_CONFERENCE:
+                case (ushort)6:
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_CONFERENCE);
                 break;
-                case (ushort)ParameterID.TIMP014UserAgentKEY_KEY_KEY_DIGIT_PRESSED:
+                case (ushort)7:
                 macrostring = String.Format("{0},{1}",prefix,TIMP014UserAgentKEY_KEY_KEY_DIGIT_PRESSED);
                 break;
-                case (ushort)ParameterID.TIMP014UserAgentKEY_KEY_KEY_DIGIT_RELEASED:
+                case (ushort)8:
                 macrostring = String.Format("{0},{1}",prefix,TIMP014UserAgentKEY_KEY_KEY_DIGIT_RELEASED);
                 break;
-                case (ushort)ParameterID.TIMP014UserAgentKEY_KEY_KEY_REDIAL:
+                case (ushort)9:
                 macrostring = String.Format("{0},{1}",prefix,TIMP014UserAgentKEY_KEY_KEY_REDIAL);
                 break;
-                case (ushort)ParameterID.KEY_KEY_PARTY:
+                case (ushort)10:
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_PARTY);
                 break;
-                case (ushort)ParameterID.TIMP014UserAgentKEY_KEY_KEY_HOOK:
+                case (ushort)11:
                 macrostring = String.Format("{0},{1}",prefix,TIMP014UserAgentKEY_KEY_KEY_HOOK);
                 break;
-                case (ushort)ParameterID.KEY_KEY_MUTE:
+                case (ushort)12:
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_MUTE);
                 break;
-                case (ushort)ParameterID.KEY_KEY_FORWARD:
+                case (ushort)13:
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_FORWARD);
                 break;
-                case (ushort)ParameterID.KEY_KEY_DO_NOT_DISTURB:
+                case (ushort)14:
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_DO_NOT_DISTURB);
                 break;
-                case (ushort)ParameterID.KEY_KEY_PLAY_RINGTONE:
+                case (ushort)15:
                 macrostring = String.Format("{0},{1}",prefix,KEY_KEY_PLAY_RINGTONE);
                 break;
             }

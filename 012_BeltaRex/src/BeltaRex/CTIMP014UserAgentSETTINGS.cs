@@ -838,7 +838,7 @@ namespace BeltaRex
             // The prefix is "<destination>,<ID>," for the user agent settings destination, so a
             // record with ID 7 starts every line with "<destination>,7,". ID and RmrLabel are
             // never written as lines of their own.
-            string configBeginning = String.Format( "{0},{1},", (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS, ID );
+            string configBeginning = String.Format( "{0},{1},", (UInt16)6, ID );
             GetEPAConfigString( configBeginning, ref configString );
         }
 
@@ -849,14 +849,14 @@ namespace BeltaRex
         /// <param name="configString">The configuration string. - a reference parameter.</param>
         public virtual void GetEPAConfigString( string configBeginning, ref string configString )
         {
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS, (UInt16)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_UA_ENABLE, SETTINGS_UA_ENABLE );
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS, (UInt16)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_USERNAME, SETTINGS_USERNAME );
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS, (UInt16)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_PASSWORD, SETTINGS_PASSWORD );
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS, (UInt16)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_SEC_USERNAME, SETTINGS_SEC_USERNAME );
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS, (UInt16)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_SEC_PASSWORD, SETTINGS_SEC_PASSWORD );
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS, (UInt16)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_DISPLAY_NAME, SETTINGS_DISPLAY_NAME );
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS, (UInt16)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_ACTIVE_RINGTONE, SETTINGS_ACTIVE_RINGTONE );
-            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS, (UInt16)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_LABEL, SETTINGS_LABEL );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16)1, SETTINGS_UA_ENABLE );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16)2, SETTINGS_USERNAME );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16)3, SETTINGS_PASSWORD );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16)4, SETTINGS_SEC_USERNAME );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16)5, SETTINGS_SEC_PASSWORD );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16)6, SETTINGS_DISPLAY_NAME );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16)7, SETTINGS_ACTIVE_RINGTONE );
+            configString += String.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16)8, SETTINGS_LABEL );
         }
 
         /// <summary>
@@ -867,7 +867,7 @@ namespace BeltaRex
         {
             // Unlike GetEPAConfigString, this replaces configString instead of appending to it.
             // The result is only "<destination>,<ID>", with no line ending.
-            configString = String.Format( "{0},{1}", (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS, ID );
+            configString = String.Format( "{0},{1}", (UInt16)6, ID );
         }
 
         /// <summary>
@@ -883,41 +883,41 @@ namespace BeltaRex
 
             // Only a request for the user agent settings destination is answered. Any other
             // sub-block, or a parameter number not listed below, leaves macrostring unchanged.
-            if ( subBlockNumber == (int)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_USER_AGENT_SETTINGS )
+            if ( subBlockNumber == (int)6 )
             {
                 switch ( parameterNumber )
                 {
-                    case (int)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_UA_ENABLE:
+                    case (int)1:
                         // The result is "<prefix>,<value>"; the sub-block and parameter numbers
                         // are not repeated in it.
                         macrostring = String.Format( "{0},{1}", prefix, SETTINGS_UA_ENABLE );
                         break;
 
-                    case (int)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_USERNAME:
+                    case (int)2:
                         macrostring = String.Format( "{0},{1}", prefix, SETTINGS_USERNAME );
                         break;
 
-                    case (int)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_PASSWORD:
+                    case (int)3:
                         macrostring = String.Format( "{0},{1}", prefix, SETTINGS_PASSWORD );
                         break;
 
-                    case (int)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_SEC_USERNAME:
+                    case (int)4:
                         macrostring = String.Format( "{0},{1}", prefix, SETTINGS_SEC_USERNAME );
                         break;
 
-                    case (int)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_SEC_PASSWORD:
+                    case (int)5:
                         macrostring = String.Format( "{0},{1}", prefix, SETTINGS_SEC_PASSWORD );
                         break;
 
-                    case (int)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_DISPLAY_NAME:
+                    case (int)6:
                         macrostring = String.Format( "{0},{1}", prefix, SETTINGS_DISPLAY_NAME );
                         break;
 
-                    case (int)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_ACTIVE_RINGTONE:
+                    case (int)7:
                         macrostring = String.Format( "{0},{1}", prefix, SETTINGS_ACTIVE_RINGTONE );
                         break;
 
-                    case (int)GlobalDefinitions.ERtgEPAParameterNumber.EPAN_RTG_USER_AGENT_SETTINGS_LABEL:
+                    case (int)8:
                         macrostring = String.Format( "{0},{1}", prefix, SETTINGS_LABEL );
                         break;
 

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using CTIMP017SignalGeneratorLEVEL = AlmeLia.CTIMP017SignalGeneratorLEVEL;
 
 namespace BeltaRex
 {
