@@ -18,6 +18,7 @@ global using CGPIOATUCmd = AlmeLia.CGPIOATUCmd;
 global using CHEARTBEATCmd = AlmeLia.CHEARTBEATCmd;
 global using CLOADSTATCmd = AlmeLia.CLOADSTATCmd;
 global using CMTX = AlmeLia.MatrixConfiguration;
+global using CPLNCmd = AlmeLia.CPLNCmd;
 global using CRESETCmd = AlmeLia.CRESETCmd;
 global using CROOMCmd = AlmeLia.CROOMCmd;
 global using CSHUTDOWNCmd = AlmeLia.CSHUTDOWNCmd;

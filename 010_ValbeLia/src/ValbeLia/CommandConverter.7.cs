@@ -328,7 +328,7 @@ namespace ValbeLia
             {
                 // A PLN notification is turned into a stack-changed packet, the same packet type
                 // the STACK command builds for the DCM/STACK pair.
-                BrivaVik.CPLNCmd epaPacket = new BrivaVik.CPLNCmd();
+                AlmeLia.CPLNCmd epaPacket = new AlmeLia.CPLNCmd();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 CStackChanged rmrPacket = new CStackChanged();
                 this.CopyEPACmdToRoomRCmd(epaPacket, ref rmrPacket, vtable);
