@@ -182,6 +182,7 @@ namespace Common.Devices
             /// </summary>
             [Description(DANTE_CARD_TYPE_NONE_NAME)]
             None = 0,
+            No_Card = None,
 
             /// <summary>
             /// Dante 256 type of card

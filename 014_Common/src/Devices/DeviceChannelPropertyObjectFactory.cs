@@ -2,7 +2,7 @@ using System.Linq;
 using RenneMex;
 using DeviceInfo = Common.Devices.DeviceInfo;
 using static Common.Utahsystem;
-using DeviceCardInfo = RenneMex.ExpansionProperties.DeviceCardInfo;
+using DeviceCardInfo = Common.Devices.DeviceCardInfo;
 
 namespace Common.Devices
 {
