@@ -35,6 +35,29 @@ namespace Common.Tests
         }
     }
 
+    public class FileMRUTests
+    {
+        [Fact]
+        public void XmlListPutsNewestFirstDropsRepeatsCapsAndReadsBack()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "files.xml");
+            var mru = new FileMRU { MaxNumberOfFiles = 2 };
+            mru.UseXmlPersister(path);
+            mru.InsertFile(@"C:\a.PCCP2");
+            mru.InsertFile(@"C:\b.PCCP2");
+            mru.InsertFile(@"c:\A.pccp2");
+            mru.InsertFile(@"C:\c.PCCP2");
+
+            var reread = new FileMRU();
+            reread.UseXmlPersister(path);
+            reread.Refresh();
+            Assert.Equal(new[] { @"C:\c.PCCP2", @"c:\A.pccp2" }, reread.RecentFiles.Select(f => f.FilePath));
+
+            reread.RemoveFile(@"C:\C.PCCP2");
+            Assert.Equal(1, reread.RecentFiles.Single().Number);
+        }
+    }
+
     public class CommonMethodsTests
     {
         [Fact]
