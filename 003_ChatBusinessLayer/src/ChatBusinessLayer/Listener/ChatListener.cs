@@ -196,9 +196,18 @@ namespace ChatBusinessLayer.Listener
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("Unexpected error(s) happen, please try again");
+                    ShowUnexpectedError();
                 }
             }
+        }
+
+        /// <summary>
+        /// The WPF message box stands alone so that, where WPF is missing, arrivals are still
+        /// handled and only this call fails.
+        /// </summary>
+        private static void ShowUnexpectedError()
+        {
+            MessageBox.Show("Unexpected error(s) happen, please try again");
         }
 
         /// <summary>

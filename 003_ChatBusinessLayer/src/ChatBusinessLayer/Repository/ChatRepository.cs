@@ -14,7 +14,7 @@ namespace ChatBusinessLayer.Repository
     {
         private static readonly ChatRepository instance = new ChatRepository();
         private Chat _chat;
-        HwndSource source;
+        object source;
 
         public static ChatRepository Instance
         {
@@ -30,10 +30,19 @@ namespace ChatBusinessLayer.Repository
             {
                 // Needs the WPF main window to exist when the singleton is first touched; any
                 // failure is swallowed and leaves source null.
-                source = PresentationSource.FromVisual(Application.Current.MainWindow) as HwndSource;
+                source = MainWindowSource();
                 
             }
             catch { }
+        }
+
+        /// <summary>
+        /// The WPF lookup stands alone so that, where WPF is missing, only this call fails (into
+        /// the constructor's catch) and the repository still loads.
+        /// </summary>
+        private static object MainWindowSource()
+        {
+            return PresentationSource.FromVisual(Application.Current.MainWindow) as HwndSource;
         }
         private ClearDfuWrapper.ClearDfuW _clearDfu;
         public ClearDfuW ClearDfu
