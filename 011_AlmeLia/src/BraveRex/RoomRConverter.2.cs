@@ -2,6 +2,7 @@ namespace BraveRex
 {
    using AlmeLia;
    using RenneMex;
+   using CMTX = AlmeLia.MatrixConfiguration;
 
    partial class RoomRConverter
    {

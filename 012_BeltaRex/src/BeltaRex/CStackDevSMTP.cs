@@ -1,11 +1,9 @@
+using RenneMex;
   using System;
   using System.ComponentModel;
   using System.Runtime.InteropServices;
 
-  using RoomR_DLL;
-  using RoomR_V7;
   using Common;
-  using SLF;
 
   namespace BeltaRex
   {

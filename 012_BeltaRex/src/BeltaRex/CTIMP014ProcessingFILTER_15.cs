@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using SLF.Collections;
-using SLF.BinaryConverter;
-using Common.Device;
-using C1Packet = Common.Device.CChaperonTcuI1Packet;
+using RenneMex;
 
 namespace BeltaRex
 {

@@ -1,3 +1,4 @@
+using RenneMex;
 namespace BeltaRex
 {
     #region Using Directives
@@ -5,7 +6,6 @@ namespace BeltaRex
     using System.ComponentModel;
     using System.Runtime.InteropServices;
 
-    using Rmr.Core;
     #endregion
 
     

@@ -1,9 +1,9 @@
+using RenneMex;
 namespace BeltaRex
 {
     using System;
     using System.ComponentModel;
     using System.Runtime.InteropServices;
-    using EPIC_LIB_V7;
     using System.Xml.XPath;
 
     /// <summary>

@@ -1,9 +1,9 @@
+using RenneMex;
 namespace BeltaRex {
 	using System;
 	using System.ComponentModel;
 	using System.Linq;
 	using System.Runtime.InteropServices;
-	using RmrLibrary;
 
 	///<summary>
 	///Encapsulates the FBE (Feedback Eliminator) functionality.

@@ -1,11 +1,10 @@
+using RenneMex;
 namespace BeltaRex
 {
   using System;
   using System.ComponentModel;
   using System.Runtime.InteropServices;
   
-  using RmrV7; 
-  using IXDEZOProtocol_V3;
   
   public class CTIMP018SRMicrophoneFILTER_3 : INotifyPropertyChanged
   {

@@ -1,6 +1,4 @@
-using RoomRNet;
 using Common;
-using System.Windows.Forms;
 
 // Definitions of TcpClient and TLS objects
 using System.Net.Sockets;

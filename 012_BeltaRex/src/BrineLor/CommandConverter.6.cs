@@ -1,11 +1,24 @@
 using System;
-using EPAT2RoomR;
+using static BrineLor.EPAT2RoomR;
 using BeltaRex;
-using MyEnums;
 using RenneMex;
-using RenneMex.C1Packet;
-using RenneMex.Helpers;
-using RenneMex.CommandStructures;
+using static RenneMex.C1Packet;
+using CFILTERCmd = AlmeLia.CFILTERCmd;
+using CBOXCmd = AlmeLia.CBOXCmd;
+using CEPCmd = AlmeLia.CEPCmd;
+using CFACTORYDEFAULTCmd = AlmeLia.CFACTORYDEFAULTCmd;
+using CEPRCmd = AlmeLia.CEPRCmd;
+using CCLRMATRIXCmd = AlmeLia.CCLRMATRIXCmd;
+using CGATECmd = AlmeLia.CGATECmd;
+using CGGMICCmd = AlmeLia.CGGMICCmd;
+using CEBUSSATUCmd = AlmeLia.CEBUSSATUCmd;
+using CDELFILECmd = AlmeLia.CDELFILECmd;
+using CDISCCmd = AlmeLia.CDISCCmd;
+using CGATEREPORTCmd = AlmeLia.CGATEREPORTCmd;
+using CGPIOATUCmd = AlmeLia.CGPIOATUCmd;
+using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CEPCFCmd = GardeLor.CEPCFCmd;
+using CGPCmd = GardeLor.CGPCmd;
 
 namespace BrineLor
 {

@@ -8,7 +8,7 @@ using Common;
 using BeltaRex;
 using RenneMex;
 using Slf;
-using Util;
+using CStackDev = AlmeLia.CStackDev;
 
 namespace BrineLor
 {

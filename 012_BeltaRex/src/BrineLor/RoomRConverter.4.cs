@@ -1,10 +1,11 @@
 using BeltaRex;
-using EPPT2RoomRCommon;
+using static BrineLor.EPPT2RoomRCommon;
 using RenneMex;
 using System;
-using MyDll;
-using BitStreamLib;
-using MyEncode;
+using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
+using CTIMP013SignalGenerator = AlmeLia.CTIMP013SignalGenerator;
+using CTIMP013Processing = AlmeLia.CTIMP013Processing;
+using CStackDev = AlmeLia.CStackDev;
 
 namespace BrineLor
 {

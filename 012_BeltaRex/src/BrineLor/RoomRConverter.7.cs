@@ -5,9 +5,12 @@ using System.Collections.Generic;
 using RenneMex;
 using Slf;
 using Common;
-using EPAT2RoomR;
+using static BrineLor.EPAT2RoomR;
 using BeltaRex;
 using System.Linq;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CBOXCmd = AlmeLia.CBOXCmd;
+using CSHUTDOWNCmd = AlmeLia.CSHUTDOWNCmd;
 
 namespace BrineLor
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using SLFInterfaceDefinition.Common;
 using RenneMex;
+using CommPacketStructure = ValbeLia.CommPacketStructure;
 
 namespace QuaneTia
 {
