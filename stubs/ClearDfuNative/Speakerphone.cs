@@ -99,12 +99,13 @@ namespace ClearDfuNative
         /// <summary>
         /// Flashes a firmware file: progress 0-100 to the progress bar, status lines, then the
         /// device restarts (removal, arrival) with the file's model and version. An update checks
-        /// that the file is for this product id; a recovery takes any file.
+        /// that the file is for this product id; a recovery, or a device in its boot loader,
+        /// takes any firmware file.
         /// </summary>
         public static bool Update(string file, IntPtr progressBar, bool checkProduct)
         {
             var firmware = Firmware.Read(file);
-            if (!Connected || firmware == null || (checkProduct && firmware.Pid != Pid))
+            if (!Connected || firmware == null || (checkProduct && Model != "Unknown" && firmware.Pid != Pid))
             {
                 UpdateState = 3;
                 Custom(CB_DFU_MSG, "Firmware update failed: " + Path.GetFileName(file));
