@@ -98,6 +98,21 @@ namespace ChatBusinessLayer.Tests
         }
 
         [Fact]
+        public void DeviceButtonsReachChatBSScaled()
+        {
+            int speaker = -1, micMute = -1;
+            ChatBS.SystemSpeakerChangedEvent += level => speaker = level;
+            ChatBS.SystemMicMuteEvent += mute => micMute = mute;
+
+            Speakerphone.PressButton(3, 200);
+            Speakerphone.PressButton(6, 1);
+            DeviceFixture.WaitFor(() => speaker >= 0 && micMute >= 0);
+
+            Assert.Equal(60, speaker);
+            Assert.Equal(1, micMute);
+        }
+
+        [Fact]
         public void UserPresetIsSavedReloadedAndDeleted()
         {
             var repo = ConfigurationRepo.Instance;
