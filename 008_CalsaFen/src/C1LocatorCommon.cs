@@ -174,7 +174,7 @@ namespace CalsaFen {
                 }
             } else if (deviceFamily == C1LocatorCommon.EDeviceType.GreenRiver ) {
                 try {
-                    QuaneTia.CommPacketStructure tp = new QuaneTia.CommPacketStructure();
+                    ValbeLia.CommPacketStructure tp = new ValbeLia.CommPacketStructure();
                     tp.SetDataFromStream(data);
                     cOutput = tp.OutputTranslatedString(incoming, false);
                 } catch (Exception ex) {
@@ -232,18 +232,10 @@ namespace CalsaFen {
                         // Four ASCII decimal digits from commandTypeIndex are parsed and cast to
                         // the enum. The cast accepts any number, so unknown types fall through to
                         // false. Non-digit text throws here.
+                        // The meter data payload types (input, output, line, hybrid, main and the three
+                        // AES meters) have no value in BrivaVik's EPayloadType, so their cases are left
+                        // out and no packet counts as meter data.
                         switch ((BrivaVik.Constants.EPayloadType)Convert.ToUInt16(new string(Encoding.UTF8.GetChars(data, commandTypeIndex, 0x4)))) {
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Input:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Output:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Line:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Hybrid:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Main:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_AES1:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_AES2:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_AES3: {
-                                    cb = true;
-                                    break;
-                                }
                         }
                     }
                 }
