@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -116,6 +117,16 @@ namespace CalsaFen.Tests
                 Assert.True(asked);
                 Assert.False(arrived);
             }
+        }
+        [Fact]
+        public void IsDataEPAClassifiesByProductAndRevision()
+        {
+            Func<string, byte[]> epa = text => new byte[] { 1 }.Concat(System.Text.Encoding.ASCII.GetBytes(text)).ToArray();
+            Assert.Equal(Tuple.Create(C1LocatorCommon.EDeviceType.Timpanogos, (ushort)3), C1LocatorCommon.IsDataEPA(epa("01000003")));
+            Assert.Equal(Tuple.Create(C1LocatorCommon.EDeviceType.GreenRiver, (ushort)0), C1LocatorCommon.IsDataEPA(epa("00030000")));
+            Assert.Equal(C1LocatorCommon.EDeviceType.None, C1LocatorCommon.IsDataEPA(epa("00030001")).Item1);
+            Assert.Equal(C1LocatorCommon.EDeviceType.None, C1LocatorCommon.IsDataEPA(epa("01000005")).Item1);
+            Assert.Equal(C1LocatorCommon.EDeviceType.None, C1LocatorCommon.IsDataEPA(null).Item1);
         }
     }
 }

@@ -90,5 +90,24 @@ namespace LocatorUtils.Tests
             Assert.True(settings.CDTDumpMsgFraming);
             Assert.Equal(10, settings.CDTSplitQueueThreshold);
         }
+        [Fact]
+        public void SendToLocatorKeepsAndDropsTypedInAddresses()
+        {
+            Func<string, byte, RenneMex.C1Packet.SPacket> request = (address, enable) =>
+            {
+                RenneMex.CVTableDevice device = new RenneMex.CVTableDevice();
+                device.IPAddress = address;
+                RenneMex.CDiscovery discovery = new RenneMex.CDiscovery();
+                discovery.Enable = enable;
+                discovery.VTable.Count = 1;
+                discovery.VTable.VTableDevice = new[] { device };
+                return discovery.GetPacketData();
+            };
+            DiscoveryServiceClient client = new DiscoveryServiceClient(IPAddress.Loopback, 21339);
+            client.SendToLocator(request("127.000.000.010", 1));
+            Assert.Equal(new[] { IPAddress.Parse("127.0.0.10") }, client.StaticRequest.Keys.ToArray());
+            client.SendToLocator(request("127.0.0.10", 0));
+            Assert.Empty(client.StaticRequest);
+        }
     }
 }
