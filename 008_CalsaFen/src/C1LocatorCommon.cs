@@ -133,7 +133,9 @@ namespace CalsaFen {
 		/// <summary>
 		/// One instance is shared by every revision 3 decoder created in PrintEpaPacket.
 		/// </summary>
+#if CONVERTERS
 		private static BrineLor.EPPT2RoomRCommon _Common = new BrineLor.EPPT2RoomRCommon();
+#endif
 		
 		public C1LocatorCommon() {
           
@@ -149,6 +151,7 @@ namespace CalsaFen {
         public static string PrintEpaPacket(bool incoming, byte[] data, C1LocatorCommon.EDeviceType deviceFamily, ushort csvRevision, RenneMex.CKernel kernel) {
 
             string cOutput = string.Empty;
+#if CONVERTERS
 
             // This is exact equality, so a combined flag value such as Timpanogos | RoomrBased
             // matches neither branch.
@@ -181,6 +184,7 @@ namespace CalsaFen {
                     Slf.LoggerService.GetLogger().Error("[C1LocatorCommon][PrintEpaPacket] Error {0} ", ex.ToString());
                 }
             }
+#endif
             return cOutput;
         }
 
@@ -232,11 +236,13 @@ namespace CalsaFen {
                         // Four ASCII decimal digits from commandTypeIndex are parsed and cast to
                         // the enum. The cast accepts any number, so unknown types fall through to
                         // false. Non-digit text throws here.
+#if CONVERTERS
                         // The meter data payload types (input, output, line, hybrid, main and the three
                         // AES meters) have no value in BrivaVik's EPayloadType, so their cases are left
                         // out and no packet counts as meter data.
                         switch ((BrivaVik.Constants.EPayloadType)Convert.ToUInt16(new string(Encoding.UTF8.GetChars(data, commandTypeIndex, 0x4)))) {
                         }
+#endif
                     }
                 }
             }

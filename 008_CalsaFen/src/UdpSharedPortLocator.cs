@@ -14,6 +14,7 @@ namespace CalsaFen
         internal UdpSharedPortLocator()
             : base(3602, 0)
         {
+#if CONVERTERS
             _Converter = new ValbeLia.EPAT2RoomR();
             _ConverterV2 = new BraveRex.EPAT2RoomR();
             byte[] epaData = null;
@@ -30,10 +31,13 @@ namespace CalsaFen
             {
                 AddDiscoveryQuery(epaData);
             }
+#endif
         }
 
+#if CONVERTERS
         private ValbeLia.EPAT2RoomR _Converter;
         private BraveRex.EPAT2RoomR _ConverterV2;
+#endif
 
         ~UdpSharedPortLocator()
         {
@@ -79,6 +83,7 @@ namespace CalsaFen
 
         protected override void SocketWatcher_GotData(IPAddress address, byte[] data, int length)
         {
+#if CONVERTERS
             RenneMex.C1Packet.SPacket packet = default(RenneMex.C1Packet.SPacket);
             Tuple<C1LocatorCommon.EDeviceType, ushort> deviceInfo = C1LocatorCommon.IsDataEPA(data);
             // The mask is ANDed with the reported type, so a reply is handled only when its type
@@ -112,6 +117,7 @@ namespace CalsaFen
                     SendDeviceArrival(address, RenneMex.C1Packet.PacketToByteArray(packet));
                 }
             }
+#endif
         }
     }
 }
