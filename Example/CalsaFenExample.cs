@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using CalsaFen;
+
+namespace Example
+{
+    /// <summary>
+    /// Classifies and prints device packets with 008_CalsaFen's C1LocatorCommon (IsDataEPA,
+    /// PrintEpaPacket), a job no other part calls. The file named in args holds one packet a line
+    /// in hex, e.g. 013031303030303031 (0x01 "0100" "0001": Timpanogos revision 1); each is printed
+    /// with its family and revision, then the text its family's decoder gives.
+    /// </summary>
+    internal static class CalsaFenExample
+    {
+        public static int Run(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("CalsaFen: give a file with one packet a line, in hex.");
+                return 1;
+            }
+
+            foreach (string line in File.ReadAllLines(args[0]))
+            {
+                string hex = line.Trim();
+                if (hex.Length == 0)
+                    continue;
+                byte[] data = new byte[hex.Length / 2];
+                for (int i = 0; i < data.Length; i++)
+                {
+                    data[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+                }
+                Tuple<C1LocatorCommon.EDeviceType, ushort> kind = C1LocatorCommon.IsDataEPA(data);
+                Console.WriteLine("{0} revision {1}: {2}", kind.Item1, kind.Item2,
+                    C1LocatorCommon.PrintEpaPacket(true, data, kind.Item1, kind.Item2, new RenneMex.CKernel()));
+            }
+            return 0;
+        }
+    }
+}
