@@ -3,6 +3,24 @@ using System.Collections.Generic;
 
 using Slf;
 using RenneMex;
+using CFILTERCmd = AlmeLia.CFILTERCmd;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CBOXCmd = AlmeLia.CBOXCmd;
+using CUPLOADCmd = AlmeLia.CUPLOADCmd;
+using CEPCmd = AlmeLia.CEPCmd;
+using CFACTORYDEFAULTCmd = AlmeLia.CFACTORYDEFAULTCmd;
+using CRESETCmd = AlmeLia.CRESETCmd;
+using CRAMPCmd = AlmeLia.CRAMPCmd;
+using CEPRCmd = AlmeLia.CEPRCmd;
+using CSHUTDOWNCmd = AlmeLia.CSHUTDOWNCmd;
+using CSYSTEMCHECKCmd = AlmeLia.CSYSTEMCHECKCmd;
+using CMETERTABLECmd = AlmeLia.CMETERTABLECmd;
+using CEBUSSATUCmd = AlmeLia.CEBUSSATUCmd;
+using CAUTHCmd = AlmeLia.CAUTHCmd;
+using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CMTXCmd = GardeLor.CMTXCmd;
+using CMCCFCmd = GardeLor.CMCCFCmd;
+using CBXCFCmd = GardeLor.CBXCFCmd;
 
 namespace BrineLor
 {
@@ -28,7 +46,7 @@ namespace BrineLor
                 RenneMex.CIdentify roomrCmd = new RenneMex.CIdentify();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CBOXCmd epaCmd = new BeltaRex.CBOXCmd();
+                CBOXCmd epaCmd = new CBOXCmd();
                 // The identify request becomes a device BOX command sent as command type 12,
                 // packet type 1. The converter passes Kernel so the copy can draw on the known
                 // device properties.
@@ -69,12 +87,12 @@ namespace BrineLor
                 roomrCmd.SetPacketData(roomrPacket);
 
                 //Translate to EPA
-                List<BeltaRex.CBOXCmd> epaCmds = new List<BeltaRex.CBOXCmd>();
+                List<CBOXCmd> epaCmds = new List<CBOXCmd>();
                 // This overload fills a list rather than a single command, so the number of
                 // packets produced depends on what the copy adds.
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmds);
                 //Pack payload into EPA packet
-                foreach (BeltaRex.CBOXCmd epaCmd in epaCmds)
+                foreach (CBOXCmd epaCmd in epaCmds)
                 {
                     string payload = string.Empty;
                     epaCmd.GetEPACommandPayload(ref payload);
@@ -159,7 +177,7 @@ namespace BrineLor
                 if (roomrCmd.MatrixCmdType == 0)
                 {
 
-                    BeltaRex.CMTXCmd epaCmd = new BeltaRex.CMTXCmd();
+                    CMTXCmd epaCmd = new CMTXCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                     epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -174,7 +192,7 @@ namespace BrineLor
                 }
                 else if(roomrCmd.OutputRefCpt.OutputRefCrosspointType == 2)
                 {
-                    BeltaRex.CMTXCmd epaCmd = new BeltaRex.CMTXCmd();
+                    CMTXCmd epaCmd = new CMTXCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                     epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -187,7 +205,7 @@ namespace BrineLor
                 }
                 else if(roomrCmd.OutputRefCpt.OutputRefCrosspointType == 1)
                 {
-                    BeltaRex.CEPCmd epaCmd = new BeltaRex.CEPCmd();
+                    CEPCmd epaCmd = new CEPCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                     epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -229,7 +247,7 @@ namespace BrineLor
                 RenneMex.CMeterCmd roomrCmd = new RenneMex.CMeterCmd();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CMETERTABLECmd epaCmd = new BeltaRex.CMETERTABLECmd();
+                CMETERTABLECmd epaCmd = new CMETERTABLECmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -265,7 +283,7 @@ namespace BrineLor
                 RenneMex.CNotchFilterCmd roomrCmd = new RenneMex.CNotchFilterCmd();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CFILTERCmd epaCmd = new BeltaRex.CFILTERCmd();
+                CFILTERCmd epaCmd = new CFILTERCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -299,7 +317,7 @@ namespace BrineLor
                 RenneMex.CPartitionPresetChange roomrCmd = new RenneMex.CPartitionPresetChange();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CROOMCmd epaCmd = new BeltaRex.CROOMCmd();
+                CROOMCmd epaCmd = new CROOMCmd();
                 // The ROOM command is built without copying any fields from roomrCmd.
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -334,7 +352,7 @@ namespace BrineLor
                 RenneMex.CPassFilterCmd roomrCmd = new RenneMex.CPassFilterCmd();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CFILTERCmd epaCmd = new BeltaRex.CFILTERCmd();
+                CFILTERCmd epaCmd = new CFILTERCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -366,7 +384,7 @@ namespace BrineLor
                 RenneMex.CPeqFilterCmd roomrCmd = new RenneMex.CPeqFilterCmd();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CFILTERCmd epaCmd = new BeltaRex.CFILTERCmd();
+                CFILTERCmd epaCmd = new CFILTERCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -401,7 +419,7 @@ namespace BrineLor
                 RenneMex.CRamp roomrCmd = new RenneMex.CRamp();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CRAMPCmd epaCmd = new BeltaRex.CRAMPCmd();
+                CRAMPCmd epaCmd = new CRAMPCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -443,7 +461,7 @@ namespace BrineLor
                     case 0:
                         {
                             CommPacketStructure epaPacketStruct = new CommPacketStructure(_Common, Kernel);
-                            BeltaRex.CMCCFCmd epaCmd = new BeltaRex.CMCCFCmd();
+                            CMCCFCmd epaCmd = new CMCCFCmd();
                             E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd);
                             epaCmd.GetEPACommandPayload(ref cmd);
                             epaPacketStruct.CommandType = 10;
@@ -456,7 +474,7 @@ namespace BrineLor
                     case 1:
                         {
                             CommPacketStructure epaPacketStruct = new CommPacketStructure(_Common, Kernel);
-                            BeltaRex.CROOMCmd epaCmd = new BeltaRex.CROOMCmd();
+                            CROOMCmd epaCmd = new CROOMCmd();
                             E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd);
                             epaCmd.GetEPACommandPayload(ref cmd);
                             // PacketType is not set here or in cases 4 and 2, so these packets
@@ -469,7 +487,7 @@ namespace BrineLor
                     case 4:
                         {
                             CommPacketStructure epaPacketStruct = new CommPacketStructure(_Common, Kernel);
-                            BeltaRex.CEBUSSATUCmd epaCmd = new BeltaRex.CEBUSSATUCmd();
+                            CEBUSSATUCmd epaCmd = new CEBUSSATUCmd();
                             E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd);
                             epaCmd.GetEPACommandPayload(ref cmd);
                             epaPacketStruct.CommandType = 9;
@@ -480,7 +498,7 @@ namespace BrineLor
                     case 2:
                         {
                             CommPacketStructure epaPacketStruct = new CommPacketStructure(_Common, Kernel);
-                            BeltaRex.CMCCFCmd epaCmd = new BeltaRex.CMCCFCmd();
+                            CMCCFCmd epaCmd = new CMCCFCmd();
                             E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd);
                             // MCCF_MSGL is recalculated from the actual message length after the
                             // copy, so the length field matches the message text that is sent.
@@ -526,7 +544,7 @@ namespace BrineLor
                 RenneMex.CSetRelativeValue roomrCmd = new RenneMex.CSetRelativeValue();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CEPRCmd epaCmd = new BeltaRex.CEPRCmd();
+                CEPRCmd epaCmd = new CEPRCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -573,7 +591,7 @@ namespace BrineLor
                 RenneMex.CSetSystemFileCmd roomrCmd = new RenneMex.CSetSystemFileCmd();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CDNLOADCmd epaCmd = new BeltaRex.CDNLOADCmd();
+                CDNLOADCmd epaCmd = new CDNLOADCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd);
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -651,7 +669,7 @@ namespace BrineLor
                 RenneMex.CShelvingFilterCmd roomrCmd = new RenneMex.CShelvingFilterCmd();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CFILTERCmd epaCmd = new BeltaRex.CFILTERCmd();
+                CFILTERCmd epaCmd = new CFILTERCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -722,7 +740,7 @@ namespace BrineLor
                 RenneMex.CSystemChecks roomrCmd = new RenneMex.CSystemChecks();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CSYSTEMCHECKCmd epaCmd = new BeltaRex.CSYSTEMCHECKCmd();
+                CSYSTEMCHECKCmd epaCmd = new CSYSTEMCHECKCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel);
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -765,7 +783,7 @@ namespace BrineLor
                     // returns true with a null packet.
                     foreach (RenneMex.CTimpDeviceProps tdp in Kernel.TimpDevicePropObjs)
                     {
-                        BeltaRex.CFACTORYDEFAULTCmd epaCmd = new BeltaRex.CFACTORYDEFAULTCmd();
+                        CFACTORYDEFAULTCmd epaCmd = new CFACTORYDEFAULTCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, tdp.Name);
                         // cmd is overwritten on each pass, because GetEPACommandPayload fills it
                         // by ref for each device.
@@ -781,7 +799,7 @@ namespace BrineLor
                 }
                 else
                 {
-                    BeltaRex.CFACTORYDEFAULTCmd epaCmd = new BeltaRex.CFACTORYDEFAULTCmd();
+                    CFACTORYDEFAULTCmd epaCmd = new CFACTORYDEFAULTCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, "*");
                     epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -820,7 +838,7 @@ namespace BrineLor
 
                 if (Kernel != null)
                 {
-                    BeltaRex.CUPLOADCmd epaCmd = new BeltaRex.CUPLOADCmd();
+                    CUPLOADCmd epaCmd = new CUPLOADCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, Kernel.TimpDevicePropObjs[0].Name);
                     epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -833,7 +851,7 @@ namespace BrineLor
                 }
                 else
                 {
-                    BeltaRex.CUPLOADCmd epaCmd = new BeltaRex.CUPLOADCmd();
+                    CUPLOADCmd epaCmd = new CUPLOADCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, "*");
                     epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -869,7 +887,7 @@ namespace BrineLor
                 RenneMex.CSystemReset roomrCmd = new RenneMex.CSystemReset();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CRESETCmd epaCmd = new BeltaRex.CRESETCmd();
+                CRESETCmd epaCmd = new CRESETCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd);
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -904,7 +922,7 @@ namespace BrineLor
                 RenneMex.CSystemShutdown roomrCmd = new RenneMex.CSystemShutdown();
                 roomrCmd.SetPacketData(roomrPacket);
 
-                BeltaRex.CSHUTDOWNCmd epaCmd = new BeltaRex.CSHUTDOWNCmd();
+                CSHUTDOWNCmd epaCmd = new CSHUTDOWNCmd();
                 E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd, "*");
                 epaCmd.GetEPACommandPayload(ref cmd);
 
@@ -945,14 +963,14 @@ namespace BrineLor
 
                 if (roomrCmd.ToDevice == true)
                 {
-                    BeltaRex.CDNLOADCmd epaCmd = new BeltaRex.CDNLOADCmd();
+                    CDNLOADCmd epaCmd = new CDNLOADCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd);
                     epaCmd.GetEPACommandPayload(ref cmd);
                     epaPacketStruct.CommandType = 0x0F;
                 }
                 else //ToPc
                 {
-                    BeltaRex.CUPLOADCmd epaCmd = new BeltaRex.CUPLOADCmd();
+                    CUPLOADCmd epaCmd = new CUPLOADCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(roomrCmd, ref epaCmd);
                     epaCmd.GetEPACommandPayload(ref cmd);
                     epaPacketStruct.CommandType = 0x0E;
@@ -1024,7 +1042,7 @@ namespace BrineLor
 
             try
             {
-                BeltaRex.CAUTHCmd epaCmd = new BeltaRex.CAUTHCmd();
+                CAUTHCmd epaCmd = new CAUTHCmd();
                 epaCmd.SetEPACommandPayload(packet.PayloadData);
 
                 RenneMex.CConnect roomrCmd = new RenneMex.CConnect();
@@ -1063,7 +1081,7 @@ namespace BrineLor
 
             try
             {
-                BeltaRex.CBXCFCmd epaCmd = new BeltaRex.CBXCFCmd();
+                CBXCFCmd epaCmd = new CBXCFCmd();
                 epaCmd.SetEPACommandPayload(packet.PayloadData);
 
                 RenneMex.CRunCommand roomrCmd = new RenneMex.CRunCommand();

@@ -73,7 +73,7 @@ namespace BrineLor
                 {
                         // Types in this group go out as generic endpoint commands with header code
                         // 1, and the kernel supplies the lookup context.
-                        BeltaRex.CEPCmd eobj = new CEPCmd();
+                        CEPCmd eobj = new CEPCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, Kernel);
                         eobj.GetEPACommandPayload(ref payload);
                         commandType = 1;
@@ -115,7 +115,7 @@ namespace BrineLor
                 {
                         // Box commands need the name of the target device. It is found from the
                         // first location node, and the header code is 12.
-                        BeltaRex.CBOXCmd eobj = new CBOXCmd();
+                        CBOXCmd eobj = new CBOXCmd();
                         CTimpDeviceProps eobj_TimpDeviceProps = GetDeviceFromRoomR(robj.LocationID);
                         if (eobj_TimpDeviceProps != null)
                         {
@@ -133,7 +133,7 @@ namespace BrineLor
                 }
                 case EDataType.DTYPE_GSTACK:
                 {
-                        BeltaRex.CSTACKCmd eobj = new CSTACKCmd();
+                        CSTACKCmd eobj = new CSTACKCmd();
                         // Stack commands need no device or kernel context and use header code 24.
                         E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj);
                         eobj.GetEPACommandPayload(ref payload);
@@ -267,7 +267,7 @@ namespace BrineLor
                 case EDataType.DTYPE_UIDLINELOG:
                 case EDataType.DTYPE_DSALL:
                     {
-                        BeltaRex.CEPCmd eobj = new CEPCmd();
+                        CEPCmd eobj = new CEPCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, Kernel);
                         eobj.GetEPACommandPayload(ref payload);
                         commandType = 1;
@@ -282,7 +282,7 @@ namespace BrineLor
                 case EDataType.DTYPE_BSRF_END_TEXT:
                 case EDataType.DTYPE_BSRF_START_TEXT:
                     {
-                        BeltaRex.CBOXCmd eobj = new CBOXCmd();
+                        CBOXCmd eobj = new CBOXCmd();
                         // Here the first node's object id is used directly as an index into the
                         // device list, not looked up by matching id as in the get path. A missing
                         // index throws instead of being reported.
@@ -293,7 +293,7 @@ namespace BrineLor
                 }
                 case EDataType.DTYPE_GSTACK:
                 {
-                        BeltaRex.CSTACKCmd eobj = new CSTACKCmd();
+                        CSTACKCmd eobj = new CSTACKCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj);
                         eobj.GetEPACommandPayload(ref payload);
                         commandType = 24;
@@ -304,7 +304,7 @@ namespace BrineLor
                 {
                         // Mute-now and WYSIWYG mute use their own command kind with header code
                         // 51.
-                        BeltaRex.CGGMICCmd eobj = new CGGMICCmd();
+                        CGGMICCmd eobj = new CGGMICCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, Kernel);
                         eobj.GetEPACommandPayload(ref payload);
                         commandType = 51;
@@ -348,7 +348,7 @@ namespace BrineLor
         /// Decides between SetValue and Reference from the endpoint type and block number. This can
         /// change eobj when its endpoint is still zero.
         /// </summary>
-        private eCommandType GetCommandType(BeltaRex.CEPCmd eobj)
+        private eCommandType GetCommandType(CEPCmd eobj)
         {
             eCommandType cmdType = eCommandType.SetValue;
 

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using Slf;
 using RenneMex;
+using CBOXCmd = AlmeLia.CBOXCmd;
+using CEPCmd = AlmeLia.CEPCmd;
+using CAUTHCmd = AlmeLia.CAUTHCmd;
 
 namespace BrineLor
 {
@@ -238,7 +241,7 @@ namespace BrineLor
                         // conversion fails instead of producing a packet with no location.
                         if (Kernel != null)
                         {
-                            BeltaRex.CEPCmd obj = new BeltaRex.CEPCmd();
+                            CEPCmd obj = new CEPCmd();
                             obj.SetEPACommandPayload(commStruct.PayloadData);
                             // An EP command is either a value set or a reference. Any other
                             // classification falls through with bret still true from parsing and
@@ -549,7 +552,7 @@ namespace BrineLor
          * Copy information
          */
         #region EPA commands to roomr commands
-        private bool CopyEPACmdToRoomRCmd(BeltaRex.CAUTHCmd eobj, ref RenneMex.CConnect robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(CAUTHCmd eobj, ref RenneMex.CConnect robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
 
@@ -570,7 +573,7 @@ namespace BrineLor
         /// Builds an identify packet for the box addressed by BOX_BXN/BOX_BN, using BOX_PV as the
         /// enable flag.
         /// </summary>
-        private bool CopyEPACmdToRoomRCmd(BeltaRex.CBOXCmd eobj, ref RenneMex.CIdentify robj, RenneMex.CVTable vtable, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(CBOXCmd eobj, ref RenneMex.CIdentify robj, RenneMex.CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
 
@@ -592,7 +595,7 @@ namespace BrineLor
         /// Reports an address change for one box, with its name and DHCP state. It always returns
         /// true.
         /// </summary>
-        private bool CopyEPACmdToRoomRCmd(BeltaRex.CBOXCmd eobj, ref RenneMex.CIPAddressChanged robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(CBOXCmd eobj, ref RenneMex.CIPAddressChanged robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
 
@@ -612,7 +615,7 @@ namespace BrineLor
         /// Converts a box property report into a RoomR set-value packet. The location and property
         /// must both resolve, otherwise it returns false.
         /// </summary>
-        private bool CopyEPACmdToRoomRCmd(BeltaRex.CBOXCmd eobj, ref RenneMex.CSetValue robj, RenneMex.CVTable vtable, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(CBOXCmd eobj, ref RenneMex.CSetValue robj, RenneMex.CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
             bool isPidSupported;

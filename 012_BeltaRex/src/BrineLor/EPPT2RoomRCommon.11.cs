@@ -874,7 +874,7 @@ namespace BrineLor
         /// Only logs at the given level and never throws. Callers continue and return their default
         /// values, such as 0, null or an empty array.
         /// </summary>
-        internal void ThrowNotImplementedException(string method, string message, LogLevel level)
+        internal void ThrowNotImplementedException(string method, string message, LogLevel level = LogLevel.Debug)
         {
             var logger = LoggerService.GetLogger();
             var log = new LogItem();

@@ -512,67 +512,67 @@ namespace BrineLor
             switch (t.Name)
             {
                 case "CTIMP013Microphone":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.Microphone, ((CTIMP013Microphone)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Microphone, ((CTIMP013Microphone)eobj).ID);
                     ((CTIMP013Microphone)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013TelcoTx":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.TelcoTx, ((CTIMP013TelcoTx)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Telco_Tx, ((CTIMP013TelcoTx)eobj).ID);
                     ((CTIMP013TelcoTx)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP014VoIPRx":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.VoIpRx, ((CTIMP014VoIPRx)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.VoIP_Rx, ((CTIMP014VoIPRx)eobj).ID);
                     ((CTIMP014VoIPRx)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP014VoIPTx":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.VoIpTx, ((CTIMP014VoIPTx)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.VoIP_Tx, ((CTIMP014VoIPTx)eobj).ID);
                     ((CTIMP014VoIPTx)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013OutputLine":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.OutLine, ((CTIMP013OutputLine)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Output_Line, ((CTIMP013OutputLine)eobj).ID);
                     ((CTIMP013OutputLine)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP017Speaker":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.Speaker, ((CTIMP017Speaker)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Speaker, ((CTIMP017Speaker)eobj).ID);
                     ((CTIMP017Speaker)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013Processing":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.Processing, ((CTIMP013Processing)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Processing, ((CTIMP013Processing)eobj).ID);
                     ((CTIMP013Processing)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013Fader":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.Fader, ((CTIMP013Fader)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Fader, ((CTIMP013Fader)eobj).ID);
                     ((CTIMP013Fader)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013BeamformingMic":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.BeamformingMic, ((CTIMP013BeamformingMic)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Beamforming_Mic, ((CTIMP013BeamformingMic)eobj).ID);
                     ((CTIMP013BeamformingMic)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013USBRx":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.UsbAudioRx, ((CTIMP013USBRx)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.USB_Rx, ((CTIMP013USBRx)eobj).ID);
                     ((CTIMP013USBRx)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013USBTx":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.UsbAudioTx, ((CTIMP013USBTx)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.USB_Tx, ((CTIMP013USBTx)eobj).ID);
                     ((CTIMP013USBTx)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013VirtualReference":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.VirtualReference, ((CTIMP013VirtualReference)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Virtual_Reference, ((CTIMP013VirtualReference)eobj).ID);
                     ((CTIMP013VirtualReference)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013SignalGenerator":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.SignalGenerator, ((CTIMP013SignalGenerator)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Signal_Generator, ((CTIMP013SignalGenerator)eobj).ID);
                     ((CTIMP013SignalGenerator)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP018SRMicrophone":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.UCCxMic, ((CTIMP018SRMicrophone)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.SR_Microphone, ((CTIMP018SRMicrophone)eobj).ID);
                     ((CTIMP018SRMicrophone)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013DanteRx":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.DanteRx, ((CTIMP013DanteRx)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Dante_Rx, ((CTIMP013DanteRx)eobj).ID);
                     ((CTIMP013DanteRx)eobj).GetEPAConfigString(ref data);
                     break;
                 case "CTIMP013DanteTx":
-                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EndPointType.DanteTx, ((CTIMP013DanteTx)eobj).ID);
+                    infodata = E2RCommon.MyFormat("{0},{1}", (ushort)EPPT2RoomRCommon.EEPT.Dante_Tx, ((CTIMP013DanteTx)eobj).ID);
                     ((CTIMP013DanteTx)eobj).GetEPAConfigString(ref data);
                     break;
 
@@ -588,7 +588,7 @@ namespace BrineLor
         {
             // Prefix takes the form "type,id," and the settings writer puts it before each line it
             // emits.
-            string infoA = E2RCommon.MyFormat("{0},{1},", (ushort)EndPointType.UserAgent, eobj.ID);
+            string infoA = E2RCommon.MyFormat("{0},{1},", (ushort)EPPT2RoomRCommon.EEPT.User_Agent, eobj.ID);
             string dataA = string.Empty;
             eobj.TIMP014UserAgentSETTINGS.GetEPAConfigString(infoA, ref dataA);
             configstring += dataA;
@@ -596,7 +596,7 @@ namespace BrineLor
 
         private void WriteTelcoProperties(ref string configstring, CTIMP013TelcoRx eobj)
         {
-            string info = E2RCommon.MyFormat("{0},{1},", (ushort)EndPointType.TelcoRx, eobj.ID);
+            string info = E2RCommon.MyFormat("{0},{1},", (ushort)EPPT2RoomRCommon.EEPT.Telco_Rx, eobj.ID);
             string data = string.Empty;
             // The sub-blocks go out in a fixed order: level, settings, NC, EC, CE, ALC. The buffer
             // is cleared between them so each append adds only that block's text.

@@ -116,7 +116,7 @@ namespace BrineLor
                 {
                   if (iD == bMic.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioMic;
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.Microphone;
                     // IDNode[0] holds the model ID of the owning device, turned into its DID here.
                     // IDNode[1] holds the zero-based channel, so +1 makes it one-based; for
                     // example channel 0 is numbered as channel 1.
@@ -131,7 +131,7 @@ namespace BrineLor
                 {
                   if (iD == bMic.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioBfMic;
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.Beamforming_Mic;
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(bMic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (bMic.LocationID.IDNode[1].ObjectID + 1));
                     name = bMic.ChannelName;
@@ -143,7 +143,7 @@ namespace BrineLor
                 {
                   if (iD == bMic.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioDanteIn;
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.Dante_Rx;
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(bMic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (bMic.LocationID.IDNode[1].ObjectID + 1));
                     name = bMic.ChannelName;
@@ -155,7 +155,7 @@ namespace BrineLor
                 {
                   if (iD == fader.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioFader;
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.Fader;
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(fader.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (fader.LocationID.IDNode[1].ObjectID + 1));
                     name = fader.ChannelName;
@@ -167,7 +167,7 @@ namespace BrineLor
                 {
                   if (iD == input.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioLine;
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.Input_Line;
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(input.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (input.LocationID.IDNode[1].ObjectID + 1));
                     name = input.ChannelName;
@@ -179,7 +179,7 @@ namespace BrineLor
                 {
                   if (iD == mic.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioMic;
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.Microphone;
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(mic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (mic.LocationID.IDNode[1].ObjectID + 1));
                     name = mic.ChannelName;
@@ -191,7 +191,7 @@ namespace BrineLor
                 {
                   if (iD == mic.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioProcBlock;
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.Processing;
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(mic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (mic.LocationID.IDNode[1].ObjectID + 1));
                     name = mic.ChannelName;
@@ -203,7 +203,7 @@ namespace BrineLor
                 {
                   if (iD == mic.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioStndMic;
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.SR_Microphone;
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(mic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (mic.LocationID.IDNode[1].ObjectID + 1));
                     name = mic.ChannelName;
@@ -215,7 +215,7 @@ namespace BrineLor
                 {
                   if (iD == input.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioTelco;
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.Telco_Rx;
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(input.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (input.LocationID.IDNode[1].ObjectID + 1));
                     name = input.ChannelName;
@@ -227,7 +227,7 @@ namespace BrineLor
                 {
                   if (iD == input.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioUsb;
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.USB_Rx;
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(input.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (input.LocationID.IDNode[1].ObjectID + 1));
                     name = input.ChannelName;
@@ -239,7 +239,7 @@ namespace BrineLor
                 {
                   if (iD == input.ModelID)
                   {
-                    ushort typeRMR = (ushort)JRMR.AudioVoipIPT;       // AudioVoipIPR maps to IP tie, so use RoomCommand.AudioVoipIP
+                    ushort typeRMR = (ushort)EPPT2RoomRCommon.EEPT.VoIP_Rx;       // AudioVoipIPR maps to IP tie, so use RoomCommand.AudioVoipIP
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(input.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (input.LocationID.IDNode[1].ObjectID + 1));
                     name = input.ChannelName;

@@ -320,7 +320,7 @@ namespace BrineLor
                     l.GetEPACommandPayload(ref cmds);
                     var dataBytes = new CommPacketStructure(_Common, Kernel)
                     {
-                        CommandType = (uint)EPATimpEnums.ETIMPCommandTypes.MTX,
+                        CommandType = (uint)BeltaRex.Constants.EPayloadType.MTXCmd,
                         PacketType = 4, // input
                         Status = 1,
                         PayloadData = cmds
@@ -466,7 +466,7 @@ namespace BrineLor
             cmd.GetEPACommandPayload(ref payload);
             var dataBytes = new CommPacketStructure(_Common, Kernel)
             {
-                CommandType = (uint)EPATimpEnums.ETIMPCommandTypes.ROOM,
+                CommandType = (uint)BeltaRex.Constants.EPayloadType.ROOMCmd,
                 PacketType = 4, // input
                 Status = 1,
                 PayloadData = payload
@@ -509,7 +509,7 @@ namespace BrineLor
             cmd.GetEPACommandPayload(ref payload);
             var dataBytes = new CommPacketStructure(_Common, Kernel)
             {
-                CommandType = (uint)EPATimpEnums.ETIMPCommandTypes.ROOM,
+                CommandType = (uint)BeltaRex.Constants.EPayloadType.ROOMCmd,
                 PacketType = 4, // input
                 Status = 1,
                 PayloadData = payload
@@ -658,7 +658,7 @@ namespace BrineLor
             cmd.GetEPACommandPayload(ref payload);
             var dataBytes = new CommPacketStructure(_Common, Kernel)
             {
-                CommandType = (uint)EPATimpEnums.ETIMPCommandTypes.BOX,
+                CommandType = (uint)BeltaRex.Constants.EPayloadType.BOXCmd,
                 PacketType = 4, // input
                 Status = 1,
                 PayloadData = payload
@@ -693,12 +693,12 @@ namespace BrineLor
                 childAndToken = new Tuple<EDataType, EDataType>(EDataType.Rx, EDataType.Rx);
                 // Rx and Tx labels resolve through different device types; column 0 is the channel
                 // number and column 1 the label text.
-                cmd.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(Kernel, (ushort)EPATimpEnums.eDeviceTypes.DanteRx, (ushort)MyConvert.ToUInt16(vars[0]), 0, 0, device, childAndToken);
+                cmd.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(Kernel, (ushort)EPPT2RoomRCommon.EEPT.Dante_Rx, (ushort)MyConvert.ToUInt16(vars[0]), 0, 0, device, childAndToken);
             }
             else
             {
                 childAndToken = new Tuple<EDataType, EDataType>(EDataType.Tx, EDataType.Tx);
-                cmd.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(Kernel, (ushort)EPATimpEnums.eDeviceTypes.DanteTx, (ushort)MyConvert.ToUInt16(vars[0]), 0, 0, device, childAndToken);
+                cmd.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(Kernel, (ushort)EPPT2RoomRCommon.EEPT.Dante_Tx, (ushort)MyConvert.ToUInt16(vars[0]), 0, 0, device, childAndToken);
             }
             // Channels that cannot be located on the device are skipped and do not count as
             // failures.

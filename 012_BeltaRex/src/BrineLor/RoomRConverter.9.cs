@@ -6,6 +6,13 @@ using static Common.Utahsystem;
 using U16 = System.UInt16;
 using U32 = System.UInt32;
 using RenneMex;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CTIMP013Microphone = AlmeLia.CTIMP013Microphone;
+using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
+using CTIMP013BeamformingMic = AlmeLia.CTIMP013BeamformingMic;
+using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
+using CTIMP013SignalGenerator = AlmeLia.CTIMP013SignalGenerator;
+using CTIMP013Fader = AlmeLia.CTIMP013Fader;
 
 namespace BrineLor
 {
@@ -22,14 +29,14 @@ namespace BrineLor
             ref EPAT2RoomR.EErrorCodes error)
         {
             bool ret = true;
-            List<BeltaRex.CTIMP013Microphone> microphones =
-                new List<BeltaRex.CTIMP013Microphone>();
+            List<CTIMP013Microphone> microphones =
+                new List<CTIMP013Microphone>();
             foreach (RenneMex.CBasicMicrophone microphone in basicMicrophones)
             {
                 try
                 {
-                    BeltaRex.CTIMP013Microphone eMicrophone =
-                        new BeltaRex.CTIMP013Microphone();
+                    CTIMP013Microphone eMicrophone =
+                        new CTIMP013Microphone();
                     CopyRoomRToEPA(microphone, ref eMicrophone);
                     microphones.Add(eMicrophone);
                     List<Object> eMics = new List<object>();
@@ -65,14 +72,14 @@ namespace BrineLor
             ref EPAT2RoomR.EErrorCodes error)
         {
             bool ret = true;
-            List<BeltaRex.CTIMP013BeamformingMic> microphones =
-                new List<BeltaRex.CTIMP013BeamformingMic>();
+            List<CTIMP013BeamformingMic> microphones =
+                new List<CTIMP013BeamformingMic>();
             foreach (RenneMex.CBeamFormingMicrophone microphone in basicMicrophones)
             {
                 try
                 {
-                    BeltaRex.CTIMP013BeamformingMic eMicrophone =
-                        new BeltaRex.CTIMP013BeamformingMic();
+                    CTIMP013BeamformingMic eMicrophone =
+                        new CTIMP013BeamformingMic();
                     CopyRoomRToEPA(microphone, ref eMicrophone);
                     microphones.Add(eMicrophone);
                     List<Object> eMics = new List<Object>();
@@ -400,7 +407,7 @@ namespace BrineLor
             RenneMex.CDivider[] dividers, U32 roomNumber,
             string roomName, ref EPAT2RoomR.EErrorCodes error)
         {
-            List<BeltaRex.CROOMCmd> cmds = new List<BeltaRex.CROOMCmd>();
+            List<CROOMCmd> cmds = new List<CROOMCmd>();
             foreach (RenneMex.CDivider divider in dividers)
             {
                 if (!_DividerGPIOAssignment.ContainsKey(divider.ID))
@@ -420,7 +427,7 @@ namespace BrineLor
                                 divider.ID, MyConvert.ToUInt32(systemNumber));
                             _DividerGPIOAssignment.Add(divider.ID, divMap);
 
-                            BeltaRex.CROOMCmd cmd = new BeltaRex.CROOMCmd();
+                            CROOMCmd cmd = new CROOMCmd();
                             cmd.ROOM.ROOM_RN = roomNumber;
                             cmd.ROOM.ROOM_OPT = (decimal)RenneMex.Constants.EOptions.DividerSettings; // DividerSetting
                             // Left is divided by 100, then by 0.5, then 1 is subtracted. Example:
@@ -443,7 +450,7 @@ namespace BrineLor
                 // this twice does not duplicate dividers already in _DividerGPIOAssignment.
                 if (_RoomProperties.ContainsKey(roomName))
                 {
-                    foreach (BeltaRex.CROOMCmd cmd in cmds)
+                    foreach (CROOMCmd cmd in cmds)
                         _RoomProperties[roomName].Add(cmd);
                 }
                 else
@@ -519,15 +526,15 @@ namespace BrineLor
             ref EPAT2RoomR.EErrorCodes error)
         {
             bool ret = true;
-            List<BeltaRex.CTIMP013Fader> eFaders =
-                new List<BeltaRex.CTIMP013Fader>();
+            List<CTIMP013Fader> eFaders =
+                new List<CTIMP013Fader>();
 
             foreach (RenneMex.CFader fader in faders)
             {
                 try
                 {
-                    BeltaRex.CTIMP013Fader eFader =
-                        new BeltaRex.CTIMP013Fader();
+                    CTIMP013Fader eFader =
+                        new CTIMP013Fader();
                     CopyRoomRToEPA(fader, ref eFader);
                     eFaders.Add(eFader);
 
@@ -635,12 +642,12 @@ namespace BrineLor
                     subroomName, configName, gatingGroupProp.MicIDs, Kernel))
                 {
                     foreach (KeyValuePair<string,
-                        List<BeltaRex.CTIMP013Microphone>> kvp
+                        List<CTIMP013Microphone>> kvp
                         in E2RCommon._Microphones)
                     {
                         if (kvp.Key == configName)
                         {
-                            foreach (BeltaRex.CTIMP013Microphone mic in kvp.Value)
+                            foreach (CTIMP013Microphone mic in kvp.Value)
                             {
                                 if (mic.ID == sepn)
                                 {
@@ -654,12 +661,12 @@ namespace BrineLor
                     }
 
                     foreach (KeyValuePair<string,
-                        List<BeltaRex.CTIMP018SRMicrophone>> kvp
+                        List<CTIMP018SRMicrophone>> kvp
                         in E2RCommon._SRMicrophones)
                     {
                         if (kvp.Key == configName)
                         {
-                            foreach (BeltaRex.CTIMP018SRMicrophone mic in kvp.Value)
+                            foreach (CTIMP018SRMicrophone mic in kvp.Value)
                             {
                                 if (mic.ID == sepn)
                                 {
@@ -673,12 +680,12 @@ namespace BrineLor
                     }
 
                     foreach (KeyValuePair<string,
-                        List<BeltaRex.CTIMP013BeamformingMic>> kvp
+                        List<CTIMP013BeamformingMic>> kvp
                         in E2RCommon._BeamFormingMicrophones)
                     {
                         if (kvp.Key == configName)
                         {
-                            foreach (BeltaRex.CTIMP013BeamformingMic mic in kvp.Value)
+                            foreach (CTIMP013BeamformingMic mic in kvp.Value)
                             {
                                 if (mic.ID == sepn)
                                 {
@@ -922,21 +929,21 @@ namespace BrineLor
             ref EPAT2RoomR.EErrorCodes error)
         {
             bool ret = true;
-            List<BeltaRex.CTIMP013Microphone> eMicrophones =
-                new List<BeltaRex.CTIMP013Microphone>();
-            List<BeltaRex.CTIMP013SignalGenerator> sigGens =
-                new List<BeltaRex.CTIMP013SignalGenerator>();
+            List<CTIMP013Microphone> eMicrophones =
+                new List<CTIMP013Microphone>();
+            List<CTIMP013SignalGenerator> sigGens =
+                new List<CTIMP013SignalGenerator>();
 
             foreach (RenneMex.CMicrophone microphone in microphones)
             {
                 microphone.SignalGenerator.SetLocationNodes(microphone.LocationID.IDNode, true);
                 try
                 {
-                    BeltaRex.CTIMP013Microphone eMicrophone =
-                        new BeltaRex.CTIMP013Microphone();
+                    CTIMP013Microphone eMicrophone =
+                        new CTIMP013Microphone();
                     CopyRoomRToEPA(microphone, ref eMicrophone);
-                    BeltaRex.CTIMP013SignalGenerator sigGen =
-                        new BeltaRex.CTIMP013SignalGenerator();
+                    CTIMP013SignalGenerator sigGen =
+                        new CTIMP013SignalGenerator();
                     CopyRoomRToEPA(microphone.SignalGenerator, ref sigGen,
                         microphone.LocationID.IDNode[microphone.LocationID.Count - 1].ObjectID + 1);
                     eMicrophones.Add(eMicrophone);
@@ -967,7 +974,7 @@ namespace BrineLor
                     E2RCommon._SignalGenerators.Add(configName, sigGens);
                 else
                 {
-                    foreach (BeltaRex.CTIMP013SignalGenerator sigGen in sigGens)
+                    foreach (CTIMP013SignalGenerator sigGen in sigGens)
                         E2RCommon._SignalGenerators[configName].Add(sigGen);
                 }
             }
@@ -984,15 +991,15 @@ namespace BrineLor
             ref EPAT2RoomR.EErrorCodes error)
         {
             bool ret = true;
-            List<BeltaRex.CTIMP013OutputLine> lines =
-                new List<BeltaRex.CTIMP013OutputLine>();
+            List<CTIMP013OutputLine> lines =
+                new List<CTIMP013OutputLine>();
 
             foreach (RenneMex.COutputGR outputGR in outputGRs)
             {
                 try
                 {
-                    BeltaRex.CTIMP013OutputLine line =
-                        new BeltaRex.CTIMP013OutputLine();
+                    CTIMP013OutputLine line =
+                        new CTIMP013OutputLine();
                     CopyRoomRToEPA(outputGR, ref line);
                     lines.Add(line);
                     if (!_Groups.ContainsKey(outputGR.ChannelName))

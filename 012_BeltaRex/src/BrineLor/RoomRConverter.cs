@@ -4,6 +4,16 @@ using System.Linq;
 using RenneMex;
 using System.IO;
 using System.Text.RegularExpressions;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CTIMP013Processing = AlmeLia.CTIMP013Processing;
+using CTIMP013Fader = AlmeLia.CTIMP013Fader;
+using CTIMP014UserAgent = AlmeLia.CTIMP014UserAgent;
+using CTIMP013TelcoRx = AlmeLia.CTIMP013TelcoRx;
+using CTIMP014VoIPTx = AlmeLia.CTIMP014VoIPTx;
+using CTIMP013TelcoTx = AlmeLia.CTIMP013TelcoTx;
+using CTIMP013USBRx = AlmeLia.CTIMP013USBRx;
+using CTIMP013USBTx = AlmeLia.CTIMP013USBTx;
+using CStackDev = AlmeLia.CStackDev;
 
 namespace BrineLor
 {
@@ -63,6 +73,7 @@ namespace BrineLor
 
         #region File & Tables - EndPoint
         private const string _EndPointFileNameSuffix = "_EPCF";
+        private const string _FileSuffix = "";
 
         private const string _EndPointHeader = "END POINT CONFIGURATION FILE{0}{0}";
         private const string _EndPointTableStart = "END POINT CONFIGURATION TABLE - START{0}";
@@ -224,7 +235,7 @@ namespace BrineLor
         private const string _MasterFileFileNameSuffix = "";
 
         #region Private Member Data
-        private BeltaRex.CStackDev _StackInfo;
+        private CStackDev _StackInfo;
 
         private EPPT2RoomRCommon _Common;
         private CommandConverter _CommandConverter;
@@ -233,7 +244,7 @@ namespace BrineLor
         private Dictionary<uint, sDivGPIOTable> _DividerGPIOAssignment = new Dictionary<uint, sDivGPIOTable>();
         private Dictionary<string, sRoomDivStateTable> _RoomDividerState = new Dictionary<string, sRoomDivStateTable>();
 
-        private Dictionary<string, List<BeltaRex.CROOMCmd>> _RoomProperties = new Dictionary<string, List<BeltaRex.CROOMCmd>>();
+        private Dictionary<string, List<CROOMCmd>> _RoomProperties = new Dictionary<string, List<CROOMCmd>>();
 
         private Dictionary<uint, BeltaRex.CBoxDev> _Boxdevs = new Dictionary<uint, BeltaRex.CBoxDev>();
 
@@ -257,15 +268,15 @@ namespace BrineLor
         private Dictionary<string, List<CEventAction>> _GpioPoweredLogicActions = new Dictionary<string, List<CEventAction>>();
         private Dictionary<string, List<CEventAction>> _TimerActions = new Dictionary<string, List<CEventAction>>();
 
-        private Dictionary<string, List<BeltaRex.CTIMP013Fader>> _Faders = new Dictionary<string, List<BeltaRex.CTIMP013Fader>>();
-        private Dictionary<string, List<BeltaRex.CTIMP013Processing>> _ProcBlocks = new Dictionary<string, List<BeltaRex.CTIMP013Processing>>();
-        private Dictionary<string, List<BeltaRex.CTIMP013TelcoRx>> _TelcoRxs = new Dictionary<string, List<BeltaRex.CTIMP013TelcoRx>>();
-        private Dictionary<string, List<BeltaRex.CTIMP013TelcoTx>> _TelcoTxs = new Dictionary<string, List<BeltaRex.CTIMP013TelcoTx>>();
-        private Dictionary<string, List<BeltaRex.CTIMP013USBRx>> _UsbRxs = new Dictionary<string, List<BeltaRex.CTIMP013USBRx>>();
-        private Dictionary<string, List<BeltaRex.CTIMP013USBTx>> _UsbTxs = new Dictionary<string, List<BeltaRex.CTIMP013USBTx>>();
-        private Dictionary<string, List<BeltaRex.CTIMP014UserAgent>> _UserAgents = new Dictionary<string, List<BeltaRex.CTIMP014UserAgent>>();
+        private Dictionary<string, List<CTIMP013Fader>> _Faders = new Dictionary<string, List<CTIMP013Fader>>();
+        private Dictionary<string, List<CTIMP013Processing>> _ProcBlocks = new Dictionary<string, List<CTIMP013Processing>>();
+        private Dictionary<string, List<CTIMP013TelcoRx>> _TelcoRxs = new Dictionary<string, List<CTIMP013TelcoRx>>();
+        private Dictionary<string, List<CTIMP013TelcoTx>> _TelcoTxs = new Dictionary<string, List<CTIMP013TelcoTx>>();
+        private Dictionary<string, List<CTIMP013USBRx>> _UsbRxs = new Dictionary<string, List<CTIMP013USBRx>>();
+        private Dictionary<string, List<CTIMP013USBTx>> _UsbTxs = new Dictionary<string, List<CTIMP013USBTx>>();
+        private Dictionary<string, List<CTIMP014UserAgent>> _UserAgents = new Dictionary<string, List<CTIMP014UserAgent>>();
         private Dictionary<string, List<BeltaRex.CTIMP014VoIPRx>> _VoipRxs = new Dictionary<string, List<BeltaRex.CTIMP014VoIPRx>>();
-        private Dictionary<string, List<BeltaRex.CTIMP014VoIPTx>> _VoipTxs = new Dictionary<string, List<BeltaRex.CTIMP014VoIPTx>>();
+        private Dictionary<string, List<CTIMP014VoIPTx>> _VoipTxs = new Dictionary<string, List<CTIMP014VoIPTx>>();
         private Dictionary<string, List<BeltaRex.CTIMP013DanteRx>> _DanteRxs = new Dictionary<string, List<BeltaRex.CTIMP013DanteRx>>();
         private Dictionary<string, List<BeltaRex.CTIMP013DanteTx>> _DanteTxs = new Dictionary<string, List<BeltaRex.CTIMP013DanteTx>>();
 
