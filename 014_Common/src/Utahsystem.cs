@@ -22,12 +22,21 @@ namespace Common
             GreenRiver = 0x01,   // CONVERGE Matrix
             TimpanogosNR = 0x02, // CONVERGE Pro 2
             Sundance = 0x04,
+            Merge = 0x08,
+            Sound = 0x10,
+            Roomready7x = 0x20,
             /// <summary>
-            /// All is 0xFF, which is more than the defined apps combined: GreenRiver | TimpanogosNR
+            /// All is 0xFF, which is more than the first apps combined: GreenRiver | TimpanogosNR
             /// | Sundance is 0x07. A test for equality with All is therefore not met by a value
             /// holding just the three defined apps.
             /// </summary>
-            All = 0xFF
+            All = 0xFF,
+            // The apps that the locator service finds; each has the bit of the locator device
+            // type it maps to (CalsaFen.C1LocatorCommon.EDeviceType unknown, mic, fusion, uzsp16).
+            Unknown = 0x100,
+            LorneDex = 0x200,
+            Fusion = 0x400,
+            MinUZ16 = 0x800
         }
 
         /// <summary>
@@ -1033,6 +1042,25 @@ namespace Common
             DialogMicrophone = 0x10000,
             SkypeRx = 0x20000, 
             SkypeTx = 0x40000,
+            // The logical components of the RoomR converters. No table numbers them and the free
+            // bits do not reach, so they count on from 0x80000: compare them by equality only.
+            RNDIS_TX = 0x80000,
+            USB_TX,
+            USB_RX,
+            DANTE_TX,
+            BFM,
+            SPK,
+            MIC,
+            FARSIDE_RX,
+            FARSIDE_TX,
+            VLRX,
+            VLTX,
+            DANTE_RX,
+            DANTE_RATE,
+            SPK1,
+            SPK2,
+            SGEN,
+            GPIO,
         }
 
         public const string GPIOControlTypeName = "Control";
@@ -1099,7 +1127,29 @@ namespace Common
             GatingGroup,
             DialogMicrophone,
             SkypeRx, 
-            SkypeTx
+            SkypeTx,
+            // The routables of the RoomR converters; no table numbers them, so they count on.
+            RNDIS_GAIN,
+            USB_TX_GAIN,
+            USB_RX_GAIN,
+            DANTE_RX_GAIN,
+            PLINK_INPUT_GAIN,
+            BFM_SP_LEVEL,
+            D_SPEAKER_GAIN,
+            D_MIC_GAIN,
+            TELCO_RX_GAIN,
+            PLINK_OUTPUT_GAIN,
+            VIRTUAL_REF1_GAIN,
+            VIRTUAL_REF2_GAIN,
+            TELCO_TX_GAIN,
+            VOIP_RX_GAIN,
+            VOIP_TX_GAIN,
+            DANTE_TX_GAIN,
+            DANTE_RX_VOLUME,
+            GARDENIA_REF1_GAIN,
+            GARDENIA_REF2_GAIN,
+            SGEN_GAIN,
+            eTypePhysRoom
         }
 
         /// <summary>
