@@ -19,8 +19,10 @@ namespace Example
                     return RenneMexExample.Run(rest);
                 case "PrivaRix":
                     return PrivaRixExample.Run(rest);
+                case "CalsaFen":
+                    return CalsaFenExample.Run(rest);
                 default:
-                    Console.Error.WriteLine("Usage: Example RenneMex|PrivaRix FILE...");
+                    Console.Error.WriteLine("Usage: Example RenneMex|PrivaRix|CalsaFen FILE...");
                     return 1;
             }
         }
