@@ -133,7 +133,9 @@ namespace CalsaFen {
 		/// <summary>
 		/// One instance is shared by every revision 3 decoder created in PrintEpaPacket.
 		/// </summary>
+#if CONVERTERS
 		private static BrineLor.EPPT2RoomRCommon _Common = new BrineLor.EPPT2RoomRCommon();
+#endif
 		
 		public C1LocatorCommon() {
           
@@ -149,6 +151,7 @@ namespace CalsaFen {
         public static string PrintEpaPacket(bool incoming, byte[] data, C1LocatorCommon.EDeviceType deviceFamily, ushort csvRevision, RenneMex.CKernel kernel) {
 
             string cOutput = string.Empty;
+#if CONVERTERS
 
             // This is exact equality, so a combined flag value such as Timpanogos | RoomrBased
             // matches neither branch.
@@ -174,13 +177,14 @@ namespace CalsaFen {
                 }
             } else if (deviceFamily == C1LocatorCommon.EDeviceType.GreenRiver ) {
                 try {
-                    QuaneTia.CommPacketStructure tp = new QuaneTia.CommPacketStructure();
+                    ValbeLia.CommPacketStructure tp = new ValbeLia.CommPacketStructure();
                     tp.SetDataFromStream(data);
                     cOutput = tp.OutputTranslatedString(incoming, false);
                 } catch (Exception ex) {
                     Slf.LoggerService.GetLogger().Error("[C1LocatorCommon][PrintEpaPacket] Error {0} ", ex.ToString());
                 }
             }
+#endif
             return cOutput;
         }
 
@@ -232,19 +236,13 @@ namespace CalsaFen {
                         // Four ASCII decimal digits from commandTypeIndex are parsed and cast to
                         // the enum. The cast accepts any number, so unknown types fall through to
                         // false. Non-digit text throws here.
+#if CONVERTERS
+                        // The meter data payload types (input, output, line, hybrid, main and the three
+                        // AES meters) have no value in BrivaVik's EPayloadType, so their cases are left
+                        // out and no packet counts as meter data.
                         switch ((BrivaVik.Constants.EPayloadType)Convert.ToUInt16(new string(Encoding.UTF8.GetChars(data, commandTypeIndex, 0x4)))) {
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Input:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Output:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Line:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Hybrid:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Main:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_AES1:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_AES2:
-                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_AES3: {
-                                    cb = true;
-                                    break;
-                                }
                         }
+#endif
                     }
                 }
             }
