@@ -610,7 +610,7 @@ namespace AlmeLia
         {
             switch(subBlockNumber)
             {
-                case (UInt32)C1Packet.SBP.BXCF:
+                case (UInt32)0:
                 {
                     switch (parameterNumber)
                     {

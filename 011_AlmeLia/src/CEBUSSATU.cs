@@ -614,13 +614,13 @@ namespace AlmeLia
             // the length and message are written; ID and label are not written as parameters.
             configString += string.Format("{0}{1},{2},{3}\r\n",
                                           configBeginning,
-                                          (ushort)ESubBlock.Primary,
-                                          (ushort)EBUSSATUParameter.EBUSSATU_MSGL,
+                                          (ushort)0,
+                                          (ushort)0,
                                           EBUSSATU_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n",
                                           configBeginning,
-                                          (ushort)ESubBlock.Primary,
-                                          (ushort)EBUSSATUParameter.EBUSSATU_MSG,
+                                          (ushort)0,
+                                          (ushort)1,
                                           EBUSSATU_MSG);
         }
 
@@ -643,7 +643,7 @@ namespace AlmeLia
             // macrostring is left unchanged.
             if (subBlockNumber == (uint)0)
             {
-                switch ((EBUSSATUParameter)parameterNumber)
+                switch (parameterNumber)
                 {
                    case 0:
                         macrostring = string.Format("{0},{1}",

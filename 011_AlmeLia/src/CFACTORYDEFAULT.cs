@@ -553,10 +553,10 @@ namespace AlmeLia
             // subBlockNumber is matched against block numbers and parameterNumber against
             // sub-block numbers. For any other pair, macrostring is left unchanged. The output is
             // "prefix,value".
-            switch ((AlmeLia.ParamBlockNos)subBlockNumber)
+            switch (subBlockNumber)
             {
-                case ParamBlockNos.FACTORYDEFAULT_paramBlock:
-                    switch ((AlmeLia.SubBlockNo)parameterNumber)
+                case 0:
+                    switch (parameterNumber)
                     {
                         case 0:
                             macrostring = string.Format("{0},{1}", prefix, FACTORYDEFAULT_BXNL);

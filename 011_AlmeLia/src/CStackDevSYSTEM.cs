@@ -1,4 +1,5 @@
   using System;
+using System.Text;
   using System.ComponentModel;
   using System.Runtime.InteropServices;
 
@@ -281,6 +282,81 @@
       /// <summary>
       /// Builds the "&lt;block&gt;,&lt;ID&gt;," prefix that starts every line.
       /// </summary>
+      /// <summary>
+      /// Layout: SFTYMUTE (1 byte), MASTER, SW_RESYNC and HW_RESYNC as nested string payloads,
+      /// ASYNC_FMT (1 byte), ID (4 bytes), then the label as a nested string payload, in the
+      /// order of CStackDevNOTIFICATION. SetPayloadData reads the same order.
+      /// </summary>
+      public virtual bool GetPayloadData(out C1Packet.SPayload payload)
+      {
+        bool retStatus = true;
+        C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.StackDevSYSTEM, 2);
+        try
+        {
+          C1Packet.SPayload master = C1Packet.CreateStringPayload(_StackDevSYSTEM.SYSTEM_MASTER, 0);
+          C1Packet.SPayload swResync = C1Packet.CreateStringPayload(_StackDevSYSTEM.SYSTEM_SW_RESYNC, 0);
+          C1Packet.SPayload hwResync = C1Packet.CreateStringPayload(_StackDevSYSTEM.SYSTEM_HW_RESYNC, 0);
+          C1Packet.SPayload label = C1Packet.CreateStringPayload(_StackDevSYSTEM.RmrLabel, 0);
+          uint index = 0;
+          payload.Payload = new byte[1 + master.Header.PayloadLength + swResync.Header.PayloadLength + hwResync.Header.PayloadLength + 1 + sizeof(uint) + label.Header.PayloadLength];
+          payload.Payload[index++] = _StackDevSYSTEM.SYSTEM_SFTYMUTE;
+          C1Packet.PayloadToByteArray(master).CopyTo(payload.Payload, index);
+          index += master.Header.PayloadLength;
+          C1Packet.PayloadToByteArray(swResync).CopyTo(payload.Payload, index);
+          index += swResync.Header.PayloadLength;
+          C1Packet.PayloadToByteArray(hwResync).CopyTo(payload.Payload, index);
+          index += hwResync.Header.PayloadLength;
+          payload.Payload[index++] = _StackDevSYSTEM.SYSTEM_ASYNC_FMT;
+          BitConverter.GetBytes(_StackDevSYSTEM.ID).CopyTo(payload.Payload, index);
+          index += sizeof(uint);
+          C1Packet.PayloadToByteArray(label).CopyTo(payload.Payload, index);
+          C1Packet.CalculatePayloadLength(ref payload);
+        }
+        catch
+        {
+          retStatus = false;
+        }
+        return retStatus;
+      }
+
+      public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+      {
+        bool retStatus = true;
+        if (payload.Header.PayloadType == (ushort)Constants.EDataType.StackDevSYSTEM)
+        {
+          try
+          {
+            if (!sendNotifications)
+            {
+              _SendNotification = false;
+            }
+            uint index = 0;
+            SYSTEM_SFTYMUTE = payload.Payload[index++];
+            SYSTEM_MASTER = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref index).Payload);
+            SYSTEM_SW_RESYNC = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref index).Payload);
+            SYSTEM_HW_RESYNC = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref index).Payload);
+            SYSTEM_ASYNC_FMT = payload.Payload[index++];
+            if (!isCopy) { ID = BitConverter.ToUInt32(payload.Payload, (int)index); }
+            index += sizeof(uint);
+            RmrLabel = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref index).Payload);
+            if (!sendNotifications)
+            {
+              _SendNotification = true;
+              OnPropertyChanged("StackDevSYSTEM");
+            }
+          }
+          catch
+          {
+            retStatus = false;
+          }
+        }
+        else
+        {
+          retStatus = false;
+        }
+        return retStatus;
+      }
+
       public virtual void GetEPAConfigString(ref string configString)
       {
         string configBeginning = String.Format("{0},{1},", (ushort)1, ID);

@@ -628,7 +628,7 @@ namespace AlmeLia
 			// The prefix is "sub-block,ID,", so every line produced starts with the sub-block and
 			// this ID.
 			string configBeginning = string.Format("{0},{1},",
-				(ushort)CTIMP013BeamformingMicLEVEL_SubBlockNumber.eCTIMP013BeamformingMicLEVEL_SubBlockNumber_Level,
+				(ushort)1,
 				this.ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
@@ -643,33 +643,33 @@ namespace AlmeLia
 			configString = configString + 
 				string.Format("{0}{1},{2},{3}\r\n",
 				configBeginning,
-				(ushort)CTIMP013BeamformingMicLEVEL_SubBlockNumber.eCTIMP013BeamformingMicLEVEL_SubBlockNumber_Level,
-				(ushort)CTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumber.eCTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumberTIMP013BeamformingMicLEVEL_LEVEL_GAIN,
+				(ushort)1,
+				(ushort)1,
 				this.TIMP013BeamformingMicLEVEL_LEVEL_GAIN);
 			configString = configString + 
 				string.Format("{0}{1},{2},{3}\r\n",
 				configBeginning,
-				(ushort)CTIMP013BeamformingMicLEVEL_SubBlockNumber.eCTIMP013BeamformingMicLEVEL_SubBlockNumber_Level,
-				(ushort)CTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumber.eCTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumberLEVEL_MUTE,
+				(ushort)1,
+				(ushort)2,
 				this.LEVEL_MUTE);
 			configString = configString + 
 				string.Format("{0}{1},{2},{3}\r\n",
 				configBeginning,
-				(ushort)CTIMP013BeamformingMicLEVEL_SubBlockNumber.eCTIMP013BeamformingMicLEVEL_SubBlockNumber_Level,
-				(ushort)CTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumber.eCTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumberTIMP013BeamformingMicLEVEL_LEVEL_MAX_GAIN,
+				(ushort)1,
+				(ushort)5,
 				this.TIMP013BeamformingMicLEVEL_LEVEL_MAX_GAIN);
 			configString = configString + 
 				string.Format("{0}{1},{2},{3}\r\n",
 				configBeginning,
-				(ushort)CTIMP013BeamformingMicLEVEL_SubBlockNumber.eCTIMP013BeamformingMicLEVEL_SubBlockNumber_Level,
-				(ushort)CTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumber.eCTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumberTIMP013BeamformingMicLEVEL_LEVEL_MIN_GAIN,
+				(ushort)1,
+				(ushort)6,
 				this.TIMP013BeamformingMicLEVEL_LEVEL_MIN_GAIN);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike GetEPAConfigString, this replaces configString instead of appending to it.
 			configString = string.Format("{0},{1}",
-				(ushort)CTIMP013BeamformingMicLEVEL_SubBlockNumber.eCTIMP013BeamformingMicLEVEL_SubBlockNumber_Level,
+				(ushort)1,
 				this.ID);
 		}
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -680,10 +680,10 @@ namespace AlmeLia
 				parameterNumber);
 			switch (subBlockNumber)
 			{
-				case (uint)CTIMP013BeamformingMicLEVEL_SubBlockNumber.eCTIMP013BeamformingMicLEVEL_SubBlockNumber_Level:
+				case (uint)1:
 					// Output is "prefix,value". An unknown sub-block or parameter number leaves
 					// macrostring unchanged.
-					switch ((CTIMP013BeamformingMicLEVEL_LEVEL_ParameterNumber)parameterNumber)
+					switch (parameterNumber)
 					{
 						case 1:
 							macrostring = string.Format("{0},{1}", prefix, this.TIMP013BeamformingMicLEVEL_LEVEL_GAIN);

@@ -1250,12 +1250,12 @@ namespace AlmeLia
 				case (uint)1:
 					switch(parameterNumber)
 					{
-						case (uint)TIMP013OutputLineBlockParameterNumber.FILTER_1_TYPE: macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE); break;
-						case (uint)TIMP013OutputLineBlockParameterNumber.FILTER_1_FCY: macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY); break;
-						case (uint)TIMP013OutputLineBlockParameterNumber.TIMP013OutputLineFILTER_1_FILTER_1_GAIN: macrostring = string.Format("{0},{1}", prefix, TIMP013OutputLineFILTER_1_FILTER_1_GAIN); break;
-						case (uint)TIMP013OutputLineBlockParameterNumber.FILTER_1_BW: macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW); break;
-						case (uint)TIMP013OutputLineBlockParameterNumber.FILTER_1_ENABLE: macrostring = string.Format("{0},{1}", prefix, FILTER_1_ENABLE); break;
-						case (uint)TIMP013OutputLineBlockParameterNumber.FILTER_1_ALL: macrostring = string.Format("{0},{1}", prefix, FILTER_1_ALL); break;
+						case (uint)1: macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE); break;
+						case (uint)2: macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY); break;
+						case (uint)3: macrostring = string.Format("{0},{1}", prefix, TIMP013OutputLineFILTER_1_FILTER_1_GAIN); break;
+						case (uint)4: macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW); break;
+						case (uint)5: macrostring = string.Format("{0},{1}", prefix, FILTER_1_ENABLE); break;
+						case (uint)6: macrostring = string.Format("{0},{1}", prefix, FILTER_1_ALL); break;
 						default: break;
 					}
 					break;

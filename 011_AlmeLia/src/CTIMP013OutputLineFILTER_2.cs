@@ -557,7 +557,7 @@ namespace AlmeLia
 			// macrostring is left as it was.
 			if ((TIMP013EPAParameterArray)subBlockNumber == 3)
 			{
-				switch ((TIMP013EPAParameterArray)parameterNumber)
+				switch (parameterNumber)
 				{
 					case TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_TYPEParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, FILTER_2_TYPE);

@@ -464,10 +464,10 @@ namespace AlmeLia
             string preamble = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)EParameterMap_TIMP013Type.FILTER_LINE_LIMITER:
+                case (uint)7:
                     // Only the enable and threshold parameters produce "<prefix>,<value>". Any
                     // other sub-block or parameter leaves macrostring unchanged.
-                    switch ((ETIMP013OutputLineLIMITERPropertyID)parameterNumber)
+                    switch (parameterNumber)
                     {
                         case ETIMP013OutputLineLIMITERPropertyID.LIMITER_ENABLE:
                             macrostring = String.Format("{0},{1}", prefix, LIMITER_ENABLE);

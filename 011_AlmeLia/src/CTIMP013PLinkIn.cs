@@ -321,7 +321,7 @@ namespace AlmeLia
             // Uses CONFIG_SET_ARRAY_VALUE instead of the limiter's CONFIG_SET_VALUE. The overload
             // on this class appends nothing, so all lines come from the level object using this
             // same prefix.
-            string configBeginning = String.Format("{0},{1},", (ushort)EBlockCommandType.CONFIG_SET_ARRAY_VALUE, ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)18, ID);
             GetEPAConfigString(configBeginning, ref configString);
 
             _TIMP013PLinkInLEVEL.GetEPAConfigString(configBeginning, ref configString);
@@ -343,7 +343,7 @@ namespace AlmeLia
         /// <param name="configString">OUT parameter that will have the command appended to it which can be used to set the group.</param>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = String.Format("{0},{1}", (ushort)EBlockCommandType.CONFIG_SET_ARRAY_VALUE, ID);
+            configString = String.Format("{0},{1}", (ushort)18, ID);
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace AlmeLia
             {
                 case (uint)EParameterMap_TIMP013Type.LINK_COM_ARRAY:
                     break;
-                case (uint)EDataType.BLOCK_ID_PLINK_IN_LEVEL_SUBFILTER2:
+                case (uint)18:
                     _TIMP013PLinkInLEVEL.GetEPAMacroString(preamble, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     

@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
@@ -501,6 +502,92 @@ namespace AlmeLia
         /// Gets the configuration string
         /// </summary>
         /// <param name="configString">Output refrence parameter for the string</param>
+        /// <summary>
+        /// Layout: TYPE (1 byte), FCY, GAIN, SLOPE, SFT and BW as nested string payloads, ENABLE
+        /// (1 byte), ID (4 bytes), then the label as a nested string payload. SetPayloadData reads
+        /// the same order.
+        /// </summary>
+        public virtual bool GetPayloadData(out C1Packet.SPayload payload)
+        {
+            bool success = true;
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.TIMP013ProcessingFILTER_10, 2);
+            try
+            {
+                C1Packet.SPayload[] strings = new C1Packet.SPayload[]
+                {
+                    C1Packet.CreateStringPayload(_TIMP013ProcessingFILTER_10.FILTER_10_FCY, 0),
+                    C1Packet.CreateStringPayload(_TIMP013ProcessingFILTER_10.FILTER_10_GAIN, 0),
+                    C1Packet.CreateStringPayload(_TIMP013ProcessingFILTER_10.FILTER_10_SLOPE, 0),
+                    C1Packet.CreateStringPayload(_TIMP013ProcessingFILTER_10.FILTER_10_SFT, 0),
+                    C1Packet.CreateStringPayload(_TIMP013ProcessingFILTER_10.FILTER_10_BW, 0)
+                };
+                C1Packet.SPayload label = C1Packet.CreateStringPayload(_TIMP013ProcessingFILTER_10.RmrLabel, 0);
+                uint length = 1 + 1 + sizeof(uint) + label.Header.PayloadLength;
+                foreach (C1Packet.SPayload s in strings)
+                {
+                    length += s.Header.PayloadLength;
+                }
+                payload.Payload = new byte[length];
+                uint index = 0;
+                payload.Payload[index++] = _TIMP013ProcessingFILTER_10.FILTER_10_TYPE;
+                foreach (C1Packet.SPayload s in strings)
+                {
+                    C1Packet.PayloadToByteArray(s).CopyTo(payload.Payload, index);
+                    index += s.Header.PayloadLength;
+                }
+                payload.Payload[index++] = _TIMP013ProcessingFILTER_10.FILTER_10_ENABLE;
+                BitConverter.GetBytes(_TIMP013ProcessingFILTER_10.ID).CopyTo(payload.Payload, index);
+                index += sizeof(uint);
+                C1Packet.PayloadToByteArray(label).CopyTo(payload.Payload, index);
+                C1Packet.CalculatePayloadLength(ref payload);
+            }
+            catch
+            {
+                success = false;
+            }
+            return success;
+        }
+
+        public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+        {
+            bool success = true;
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.TIMP013ProcessingFILTER_10)
+            {
+                try
+                {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = false;
+                    }
+                    uint index = 0;
+                    FILTER_10_TYPE = payload.Payload[index++];
+                    FILTER_10_FCY = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref index).Payload);
+                    FILTER_10_GAIN = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref index).Payload);
+                    FILTER_10_SLOPE = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref index).Payload);
+                    FILTER_10_SFT = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref index).Payload);
+                    FILTER_10_BW = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref index).Payload);
+                    FILTER_10_ENABLE = payload.Payload[index++];
+                    if (!isCopy) { ID = BitConverter.ToUInt32(payload.Payload, (int)index); }
+                    index += sizeof(uint);
+                    RmrLabel = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref index).Payload);
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                        OnPropertyChanged("TIMP013ProcessingFILTER_10");
+                    }
+                }
+                catch
+                {
+                    success = false;
+                }
+            }
+            else
+            {
+                success = false;
+            }
+            return success;
+        }
+
         public virtual void GetEPAConfigString(ref string configString)
         {
             // This builds the prefix "13,ID,". With ID 5 and type 3, the first line becomes

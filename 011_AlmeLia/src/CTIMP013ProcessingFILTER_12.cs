@@ -891,7 +891,7 @@ namespace AlmeLia
 			// FCY, GAIN, BW and ENABLE are written, while ALL, ID and Label are not. Decimals
 			// print with their current scale, so the default FCY prints as 1000.000.
 			string configBeginning = String.Format("{0},{1},",
-				(ushort)C1Packet.ESubBlocks.TIMP013ProcessingFILTER_12Block, 
+				(ushort)15, 
 				ID);
 
 			GetEPAConfigString(configBeginning, ref configString);

@@ -1295,19 +1295,19 @@ namespace AlmeLia
             // Only the five numeric parameters are appended. ALL, ID and Label are not. No format
             // provider is passed, so decimals use the current culture's separator.
             configString += string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)IXDEZOParameterNumber.FILTER_6_TYPE,
+                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)1,
                 this.FILTER_6_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)IXDEZOParameterNumber.FILTER_6_FCY,
+                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)2,
                 this.FILTER_6_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)IXDEZOParameterNumber.FILTER_6_GAIN,
+                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)3,
                 this.FILTER_6_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)IXDEZOParameterNumber.FILTER_6_BW,
+                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)4,
                 this.FILTER_6_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)IXDEZOParameterNumber.FILTER_6_ENABLE,
+                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)5,
                 this.FILTER_6_ENABLE);
         }
 
@@ -1326,17 +1326,17 @@ namespace AlmeLia
             // is one of the six listed. Otherwise macrostring is left as it was.
             if (subBlockNumber == (ushort)9)
             {
-                if (parameterNumber == (ushort)IXDEZOParameterNumber.FILTER_6_TYPE)
+                if (parameterNumber == (ushort)1)
                     macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_TYPE);
-                else if (parameterNumber == (ushort)IXDEZOParameterNumber.FILTER_6_FCY)
+                else if (parameterNumber == (ushort)2)
                     macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_FCY);
-                else if (parameterNumber == (ushort)IXDEZOParameterNumber.FILTER_6_GAIN)
+                else if (parameterNumber == (ushort)3)
                     macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_GAIN);
-                else if (parameterNumber == (ushort)IXDEZOParameterNumber.FILTER_6_BW)
+                else if (parameterNumber == (ushort)4)
                     macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_BW);
-                else if (parameterNumber == (ushort)IXDEZOParameterNumber.FILTER_6_ENABLE)
+                else if (parameterNumber == (ushort)5)
                     macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_ENABLE);
-                else if (parameterNumber == (ushort)IXDEZOParameterNumber.FILTER_6_ALL)
+                else if (parameterNumber == (ushort)6)
                     macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_ALL);
             }
 

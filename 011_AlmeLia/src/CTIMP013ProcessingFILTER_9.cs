@@ -513,7 +513,7 @@ namespace AlmeLia
             // Five lines are appended, one each for TYPE, FCY, GAIN, BW and ENABLE. ALL, ID and
             // Label are not emitted. Each line is the beginning, then subblock,parameter,value,
             // ending in CRLF. Decimals keep their scale, so 1000.000m prints as 1000.000.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)1).ToString(), FILTER_9_TYPE);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_FCY).ToString(), FILTER_9_FCY);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_GAIN).ToString(), FILTER_9_GAIN);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_BW).ToString(), FILTER_9_BW);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)CEPADefs.EPA_SUBBLOCK.EPA_SUBBLOCK_FILTER).ToString(), ((ushort)CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter.EPA_PARAMETER_FILTER_9_ENABLE).ToString(), FILTER_9_ENABLE);}
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)1).ToString(), FILTER_9_TYPE);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)2).ToString(), FILTER_9_FCY);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)3).ToString(), FILTER_9_GAIN);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)4).ToString(), FILTER_9_BW);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)5).ToString(), FILTER_9_ENABLE);}
 
         /// <summary>
         /// Gets an EPA configuration string for all group parameters in this object
@@ -538,7 +538,7 @@ namespace AlmeLia
             // string omits it.
             if(subBlockNumber == (uint)12)
             {
-                switch((CEPADefs.CTIMP013ProcessingFILTER_9_EPA_Parameter)parameterNumber)
+                switch (parameterNumber)
                 {
                     case 1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_TYPE);

@@ -525,7 +525,7 @@ namespace AlmeLia
             string assemblecmd = String.Format("{0},{1},{2},", prefix, /*SubBlock_ID*/subBlockNumber, /*Param_ID*/parameterNumber); /*Beginning of Normal Parameters*/
             // Only this block's enable parameter matches. For any other pair, macrostring is left
             // as passed in. For example, prefix "P" with level 1 gives "P,1".
-            if (subBlockNumber == ((UInt32)EPADevice.TIMP013TelcoRxCE) && parameterNumber == (UInt32)TIMP013.CE_ENABLE)
+            if (subBlockNumber == ((UInt32)7) && parameterNumber == (UInt32)1)
             {
 				macrostring = String.Format("{0},{1}", prefix, CE_ENABLE);
 			}

@@ -479,22 +479,22 @@ namespace AlmeLia
 			// unchanged.
 			if(subBlockNumber == (ushort)1)
 			{
-				if(parameterNumber == (ushort)IXDEZOConfigValues.knIXDEZOParameter_TIMP013USBTxLEVEL_LEVEL_GAIN)
+				if(parameterNumber == (ushort)1)
 				{
 					macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
 					return;
 				}
-				if(parameterNumber == (ushort)IXDEZOConfigValues.knIXDEZOParameter_TIMP013USBTxLEVEL_LEVEL_MUTE)
+				if(parameterNumber == (ushort)2)
 				{
 					macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
 					return;
 				}
-				if(parameterNumber == (ushort)IXDEZOConfigValues.knIXDEZOParameter_TIMP013USBTxLEVEL_TIMP013USBTxLEVEL_LEVEL_MAX_GAIN)
+				if(parameterNumber == (ushort)5)
 				{
 					macrostring = string.Format("{0},{1}", prefix, TIMP013USBTxLEVEL_LEVEL_MAX_GAIN);
 					return;
 				}
-				if(parameterNumber == (ushort)IXDEZOConfigValues.knIXDEZOParameter_TIMP013USBTxLEVEL_TIMP013USBTxLEVEL_LEVEL_MIN_GAIN)
+				if(parameterNumber == (ushort)6)
 				{
 					macrostring = string.Format("{0},{1}", prefix, TIMP013USBTxLEVEL_LEVEL_MIN_GAIN);
 					return;

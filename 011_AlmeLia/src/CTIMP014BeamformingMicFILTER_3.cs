@@ -1206,7 +1206,7 @@ namespace AlmeLia
             // Label have no case.
             if(subBlockNumber == (uint)12)
             {
-                switch((CDefinitions.EProperty14BeamformingMicFILTER_3)parameterNumber)
+                switch (parameterNumber)
                 {
                     case 1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_TYPE);

@@ -318,7 +318,7 @@ namespace AlmeLia
 
             // Only the pin sub-block yields text. Any other sub-block number, including this
             // block's own, leaves macrostring unchanged.
-            switch ((Common.EPropertyID)subBlockNumber)
+            switch (subBlockNumber)
             {
                 case Common.EPropertyID.EPROPERTYID_TIMP014GPIO:
                     break;

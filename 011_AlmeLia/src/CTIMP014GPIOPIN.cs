@@ -391,9 +391,9 @@ namespace AlmeLia
 
             // Only the pin sub-block with parameter 1 (mode) or 2 (state) sets macrostring, as
             // "prefix,value". Any other combination leaves it unchanged.
-            switch ((Common.EPropertyID)subBlockNumber)
+            switch (subBlockNumber)
             {
-                case Common.EPropertyID.EPROPERTYID_TIMP014GPIOPIN:
+                case 1:
                     switch (parameterNumber)
                     {
                         case 0x0001:

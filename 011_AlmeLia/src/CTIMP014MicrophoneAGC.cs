@@ -529,16 +529,16 @@ namespace AlmeLia
 			// *_ParameterNumber values) and value, ending in CRLF. For example, with ID 5 the gain
 			// line is "<type>,5,<type>,1,6.000".
 			configString +=	string.Format("{0}{1},{2},{3}\r\n", 
-				configBeginning, (UInt16)epa_enumerations.SubBlockType.TimpMicrophone, 1, 
+				configBeginning, (UInt16)4, 1, 
 				AGC_GAIN); 
 			configString +=	string.Format("{0}{1},{2},{3}\r\n", 
-				configBeginning, (UInt16)epa_enumerations.SubBlockType.TimpMicrophone, 2, 
+				configBeginning, (UInt16)4, 2, 
 				AGC_TARGET_LEVEL); 
 			configString +=	string.Format("{0}{1},{2},{3}\r\n", 
-				configBeginning, (UInt16)epa_enumerations.SubBlockType.TimpMicrophone, 3, 
+				configBeginning, (UInt16)4, 3, 
 				AGC_RESPONSE_TIME); 
 			configString +=	string.Format("{0}{1},{2},{3}\r\n", 
-				configBeginning, (UInt16)epa_enumerations.SubBlockType.TimpMicrophone, 4, 
+				configBeginning, (UInt16)4, 4, 
 				AGC_THRESHOLD); 
         }
         

@@ -831,7 +831,7 @@ namespace AlmeLia
             // below, leaves macrostring unchanged.
             if(subBlockNumber == (uint)14)
             {
-            switch((Types.IXDEZO_TIMPPEQ_BLOCK_ParameterNumbers)parameterNumber)
+            switch (parameterNumber)
             {
             case 1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_TYPE);

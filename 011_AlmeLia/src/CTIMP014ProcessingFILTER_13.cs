@@ -915,7 +915,7 @@ namespace AlmeLia
             // The prefix is the FILT_13 sub-block number and the ID, each followed by a comma.
             // Every line written by the overload then repeats the sub-block number after this
             // prefix.
-            string configBeginning = String.Format("{0},{1},", (UInt16)SubBlocks.FILT_13, ID);
+            string configBeginning = String.Format("{0},{1},", (UInt16)16, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -924,17 +924,17 @@ namespace AlmeLia
             // Writes one CRLF-terminated line per parameter: prefix, sub-block, parameter number,
             // value. FILTER_13_ALL is not written. Decimals print with their scale and the current
             // culture's format, so the default frequency shows as 1000.000 with a point separator.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)1, FILTER_13_TYPE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)2, FILTER_13_FCY);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)3, FILTER_13_GAIN);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)4, FILTER_13_BW);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlocks.FILT_13, (UInt16)5, FILTER_13_ENABLE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)1, FILTER_13_TYPE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)2, FILTER_13_FCY);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)3, FILTER_13_GAIN);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)4, FILTER_13_BW);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)5, FILTER_13_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending to it, unlike GetEPAConfigString.
-            configString = String.Format("{0},{1}", (UInt16)SubBlocks.FILT_13, ID);
+            configString = String.Format("{0},{1}", (UInt16)16, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -943,7 +943,7 @@ namespace AlmeLia
             // macrostring is assigned only for this sub-block and a known parameter number.
             // Otherwise it keeps what the caller passed in. The output is "prefix,value" with no
             // sub-block or parameter number.
-            if (subBlockNumber == (uint)SubBlocks.FILT_13)
+            if (subBlockNumber == (uint)16)
             {
                 switch (parameterNumber)
                 {

@@ -654,7 +654,7 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// #TIMP014UserAgentSetting
-		    string configBeginning = $"{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{ID},";
+		    string configBeginning = $"{(ushort)6},{ID},";
 			// configBeginning already holds the group and ID, so each line comes out as
 			// group,ID,group,propertyID,value.
 			GetEPAConfigString(configBeginning, ref configString);
@@ -669,13 +669,13 @@ namespace AlmeLia
 			// Every line ends with CRLF and the value is written as the property returns it. The
 			// seven lines always follow parameter order 1 to 7, and ID and Label are not written
 			// as lines of their own.
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)1},{SETTINGS_UA_ENABLE}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)2},{SETTINGS_USERNAME}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)3},{SETTINGS_PASSWORD}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)4},{SETTINGS_SEC_USERNAME}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)5},{SETTINGS_SEC_PASSWORD}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)6},{SETTINGS_DISPLAY_NAME}\r\n";
-			configString += $"{configBeginning}{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{(ushort)7},{SETTINGS_ACTIVE_RINGTONE}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)1},{SETTINGS_UA_ENABLE}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)2},{SETTINGS_USERNAME}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)3},{SETTINGS_PASSWORD}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)4},{SETTINGS_SEC_USERNAME}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)5},{SETTINGS_SEC_PASSWORD}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)6},{SETTINGS_DISPLAY_NAME}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)7},{SETTINGS_ACTIVE_RINGTONE}\r\n";
 		}
 
 		////////////////////////////////////////////////////////////////////////////
@@ -685,7 +685,7 @@ namespace AlmeLia
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// #TIMP014UserAgentSetting
-		    configString = $"{(ushort)EPAPropertyGroup.PG_UserAgentSettings},{ID}";
+		    configString = $"{(ushort)6},{ID}";
 		}
 
 		////////////////////////////////////////////////////////////////////////////
@@ -697,7 +697,7 @@ namespace AlmeLia
 			// Any other group number, or a parameter number not listed in the switch, leaves
 			// macrostring unchanged. parameterNumber is compared with EPAPropertyID values, not
 			// with the 1-to-7 ParameterNumber values.
-			if(subBlockNumber == (uint)EPAPropertyGroup.PG_UserAgentSettings)
+			if(subBlockNumber == (uint)6)
 			{
 				switch(parameterNumber)
 				{

@@ -835,7 +835,7 @@ namespace AlmeLia
             string configBeginning = string.Format
                 (
                 "{0},{1},",
-                (ushort)ESubBlockNumber.TIMP017MicrophoneAGC, ID
+                (ushort)4, ID
                 );
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -851,28 +851,28 @@ namespace AlmeLia
                 (
                 "{0}{1},{2},{3}\r\n",
                 configBeginning, // Start of string
-                (ushort)ESubBlockNumber.TIMP017MicrophoneAGC, (ushort)EParameters.AGC_GAIN, // Sub-Block Number - Parameter Number
+                (ushort)4, (ushort)1, // Sub-Block Number - Parameter Number
                 AGC_GAIN // value               
                 );
             configString += string.Format
                 (
                 "{0}{1},{2},{3}\r\n",
                 configBeginning, // Start of string
-                (ushort)ESubBlockNumber.TIMP017MicrophoneAGC, (ushort)EParameters.AGC_TARGET_LEVEL, // Sub-Block Number - Parameter Number
+                (ushort)4, (ushort)2, // Sub-Block Number - Parameter Number
                 AGC_TARGET_LEVEL // value               
                 );
             configString += string.Format
                 (
                 "{0}{1},{2},{3}\r\n",
                 configBeginning, // Start of string
-                (ushort)ESubBlockNumber.TIMP017MicrophoneAGC, (ushort)EParameters.AGC_RESPONSE_TIME, // Sub-Block Number - Parameter Number
+                (ushort)4, (ushort)3, // Sub-Block Number - Parameter Number
                 AGC_RESPONSE_TIME // value               
                 );
             configString += string.Format
                 (
                 "{0}{1},{2},{3}\r\n",
                 configBeginning, // Start of string
-                (ushort)ESubBlockNumber.TIMP017MicrophoneAGC, (ushort)EParameters.AGC_THRESHOLD, // Sub-Block Number - Parameter Number
+                (ushort)4, (ushort)4, // Sub-Block Number - Parameter Number
                 AGC_THRESHOLD // value               
                 );
         }
@@ -886,7 +886,7 @@ namespace AlmeLia
             configString = string.Format
             (
                 "{0},{1}",
-                (ushort)ESubBlockNumber.TIMP017MicrophoneAGC, ID
+                (ushort)4, ID
             );
         }
 
@@ -900,7 +900,7 @@ namespace AlmeLia
             string beginMacroString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)ESubBlockNumber.TIMP017MicrophoneAGC:
+                case (uint)4:
                     switch (parameterNumber)
                     {
                         case (uint)1:

@@ -462,11 +462,11 @@ namespace AlmeLia
             string localprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // PLinkIn itself yields no macro. PLinkInLEVEL is delegated with the prefix extended
             // by sub-block and parameter number. Any other number leaves macrostring unchanged.
-            switch ((C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet)subBlockNumber)
+            switch (subBlockNumber)
             {
-                case C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.PLinkIn:
+                case 18:
                     break;
-                case C1Packet.ESubBlock_MSLink_Supportamp_Sub_ControlAndMisclibrary_GetSet.PLinkInLEVEL:
+                case 18:
                     _TIMP017PLinkInLEVEL.GetEPAMacroString(localprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }

@@ -404,7 +404,7 @@ namespace AlmeLia
             // on to the level. Any other sub-block leaves macrostring unchanged.
             switch (subBlockNumber)
             {
-                case (UInt32)AlmeLia.IXDEZOPanel.IXDEZOPanelData.eObjectType.PARAMETER:
+                case (UInt32)19:
                     switch (parameterNumber)
                     {
                         default:

@@ -1357,7 +1357,7 @@ namespace AlmeLia
 			                                  , parameterNumber);
 			if(subBlockNumber == (uint)7)
 			{
-				switch((C1Packet.eIXDEZOProcessingFilter4Parameters)parameterNumber)
+				switch (parameterNumber)
 				{
 						case 1:
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_TYPE);

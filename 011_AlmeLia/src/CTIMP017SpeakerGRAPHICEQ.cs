@@ -273,7 +273,7 @@ namespace AlmeLia
 		/// <param name="configString">String containing the EPA Command</param>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			var configBeginning = $"{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{ID},";
+			var configBeginning = $"{(ushort)6},{ID},";
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -308,7 +308,7 @@ namespace AlmeLia
 		{
 			// This assigns rather than appends, unlike GetEPAConfigString, so any earlier content
 			// of configString is replaced.
-			configString = $"{(ushort)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ},{ID}";
+			configString = $"{(ushort)6},{ID}";
 		}
 
 		/// <summary>
@@ -328,10 +328,10 @@ namespace AlmeLia
 			{
 				// Any other sub block, or a parameter number not listed below, leaves macrostring
 				// unchanged.
-				case (uint)ESubBlockNumber.SUBBLOCKNUMBER_TIMP017SpeakerGRAPHICEQ:
+				case (uint)6:
 				{
 					//Switch on parameter 
-					switch ((EParameterEnum)parameterNumber)
+					switch (parameterNumber)
 					{
 						case 1:
 						{

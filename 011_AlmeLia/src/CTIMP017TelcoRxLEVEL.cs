@@ -1521,23 +1521,23 @@ namespace AlmeLia
 			// value, separated by commas and ended by CR LF. ID and Label are not written. The
 			// caller clears configString before the first call.
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
-				(UInt16) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_GAIN, LEVEL_GAIN);
+				(UInt16) 1, LEVEL_GAIN);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
-				(UInt16) AlmeLia.TableDataSubBlockParamNumbers.TIMP017TelcoRxLEVEL_LEVEL_MUTE, TIMP017TelcoRxLEVEL_LEVEL_MUTE);
+				(UInt16) 2, TIMP017TelcoRxLEVEL_LEVEL_MUTE);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
-				(UInt16) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_DIAL_TONE_LEVEL, LEVEL_DIAL_TONE_LEVEL);
+				(UInt16) 3, LEVEL_DIAL_TONE_LEVEL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
-				(UInt16) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_BOOST_LEVEL, LEVEL_BOOST_LEVEL);
+				(UInt16) 4, LEVEL_BOOST_LEVEL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
-				(UInt16) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_DTMF_LEVEL, LEVEL_DTMF_LEVEL);
+				(UInt16) 5, LEVEL_DTMF_LEVEL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
-				(UInt16) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_AUDIBLE_CONNECT_LEVEL, LEVEL_AUDIBLE_CONNECT_LEVEL);
+				(UInt16) 6, LEVEL_AUDIBLE_CONNECT_LEVEL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
-				(UInt16) AlmeLia.TableDataSubBlockParamNumbers.LEVEL_REDUCTION_ENABLE, LEVEL_REDUCTION_ENABLE);
+				(UInt16) 7, LEVEL_REDUCTION_ENABLE);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
-				(UInt16) AlmeLia.TableDataSubBlockParamNumbers.TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
+				(UInt16) 10, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
-				(UInt16) AlmeLia.TableDataSubBlockParamNumbers.TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
+				(UInt16) 11, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
 		}
 
 		public virtual void GetEPAGroupConfigString (ref string configString)

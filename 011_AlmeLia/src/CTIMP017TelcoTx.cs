@@ -301,7 +301,7 @@ namespace AlmeLia
             // Builds the shared prefix "<block>,<ID>,", for example "<block>,3," when ID is 3.
             // Only the level sub-block appends lines, because the two-argument overload of this
             // class adds nothing.
-            string configBeginning = string.Format("{0},{1},", (ushort)PropertyBlocks.TelephoneAudio, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)4, ID);
             GetEPAConfigString(configBeginning, ref configString);
 
             _TIMP017TelcoTxLEVEL.GetEPAConfigString(configBeginning, ref configString);
@@ -316,7 +316,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending to it, and has no trailing comma.
-            configString = string.Format("{0},{1}", (ushort)PropertyBlocks.TelephoneAudio, ID);
+            configString = string.Format("{0},{1}", (ushort)4, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -336,7 +336,7 @@ namespace AlmeLia
                     }
                     break;
 
-                case (uint)TIMP017TelcoTxSubBlocks.TIMP017TelcoTxLEVEL:
+                case (uint)4:
                     {
                         _TIMP017TelcoTxLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     }

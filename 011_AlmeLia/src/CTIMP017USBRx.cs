@@ -447,12 +447,12 @@ namespace AlmeLia
             String currentprefix = string.Format("{0},{1},{2},",prefix, subBlockNumber, parameterNumber);
             
             // Only EXECUTE adds text. Any other sub-block number leaves macrostring unchanged.
-            switch ((EPAProtocol_V2.EPABasicBlock_V2.e_MessageType)subBlockNumber)
+            switch (subBlockNumber)
             {
-            case EPAProtocol_V2.EPABasicBlock_V2.e_MessageType.CONFIGURE:
+            case 14:
                 // Should never get a sub-block of this type or to this level
                 break;
-            case EPAProtocol_V2.EPABasicBlock_V2.e_MessageType.EXECUTE:
+            case 14:
                 _TIMP017USBRxLEVEL.GetEPAMacroString(currentprefix, subBlockNumber, parameterNumber, ref macrostring);
                 break;
             }

@@ -671,7 +671,7 @@ namespace AlmeLia
                     {
                         // parameterNumber is cast to GPIOPin. A number that is neither MODE nor
                         // STATE leaves macrostring unchanged.
-                        switch ((GPIOPin)parameterNumber)
+                        switch (parameterNumber)
                         {
                             case GPIOPin.MODE:
                                 // The result overwrites macrostring with the given prefix and the

@@ -1193,7 +1193,7 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)IXDEZOConstants.Timp2Function.Processing, this.ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)14, this.ID);
 
 			GetEPAConfigString(configBeginning, ref configString);
         }
@@ -1205,11 +1205,11 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOConstants.Timp2Processing.Processing, (ushort)1, this.FILTER_11_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOConstants.Timp2Processing.Processing, (ushort)2, this.FILTER_11_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOConstants.Timp2Processing.Processing, (ushort)3, this.FILTER_11_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOConstants.Timp2Processing.Processing, (ushort)4, this.FILTER_11_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOConstants.Timp2Processing.Processing, (ushort)5, this.FILTER_11_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)1, this.FILTER_11_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)2, this.FILTER_11_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)3, this.FILTER_11_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)4, this.FILTER_11_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)5, this.FILTER_11_ENABLE);
         }
 
         /// <summary>
@@ -1218,7 +1218,7 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)IXDEZOConstants.Timp2Function.Processing, this.ID);
+            configString = string.Format("{0},{1}", (ushort)14, this.ID);
         }
 		
         /// <summary>
@@ -1232,12 +1232,12 @@ namespace AlmeLia
             {
                 case (uint)1: switch (parameterNumber)
 					{
-                         case (uint)IXDEZOConstants.ProcessingParameterEnum.FILTER_11_TYPE: macrostring = string.Format("{0},{1}", prefix, FILTER_11_TYPE); break;
-                         case (uint)IXDEZOConstants.ProcessingParameterEnum.FILTER_11_FCY: macrostring = string.Format("{0},{1}", prefix, FILTER_11_FCY); break;
-                         case (uint)IXDEZOConstants.ProcessingParameterEnum.FILTER_11_GAIN: macrostring = string.Format("{0},{1}", prefix, FILTER_11_GAIN); break;
-                         case (uint)IXDEZOConstants.ProcessingParameterEnum.FILTER_11_BW: macrostring = string.Format("{0},{1}", prefix, FILTER_11_BW); break;
-                         case (uint)IXDEZOConstants.ProcessingParameterEnum.FILTER_11_ENABLE: macrostring = string.Format("{0},{1}", prefix, FILTER_11_ENABLE); break;
-                         case (uint)IXDEZOConstants.ProcessingParameterEnum.FILTER_11_ALL: macrostring = string.Format("{0},{1}", prefix, FILTER_11_ALL); break;
+                         case (uint)1: macrostring = string.Format("{0},{1}", prefix, FILTER_11_TYPE); break;
+                         case (uint)2: macrostring = string.Format("{0},{1}", prefix, FILTER_11_FCY); break;
+                         case (uint)3: macrostring = string.Format("{0},{1}", prefix, FILTER_11_GAIN); break;
+                         case (uint)4: macrostring = string.Format("{0},{1}", prefix, FILTER_11_BW); break;
+                         case (uint)5: macrostring = string.Format("{0},{1}", prefix, FILTER_11_ENABLE); break;
+                         case (uint)6: macrostring = string.Format("{0},{1}", prefix, FILTER_11_ALL); break;
                      }
                     break;
             }

@@ -758,7 +758,7 @@ index = index + LabelService.Header.PayloadLength;
             string configBeginning;
             // The prefix is "block number,ID," and every line written by the overload below starts
             // with it.
-            configBeginning = string.Format("{0},{1},", (UInt16)IXDEZOBlockNumber.TIMP018ProcessingFILTER_5, ID);
+            configBeginning = string.Format("{0},{1},", (UInt16)8, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -776,7 +776,7 @@ configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString rather than appending to it.
-            configString = string.Format("{0},{1}", (UInt16)IXDEZOBlockNumber.TIMP018ProcessingFILTER_5, ID);
+            configString = string.Format("{0},{1}", (UInt16)8, ID);
         }
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
@@ -785,8 +785,8 @@ configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning
             // anything else it is left as passed in. The result has the form "prefix,value".
             switch (subBlockNumber)
             {
-            case (UInt32)IXDEZOSubBlockNumber.IXDEZOParameterProcessing:
-                switch ((IXDEZOParameterProcessingParameter)parameterNumber)
+            case (UInt32)8:
+                switch (parameterNumber)
                 {
                 case 1:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_TYPE);

@@ -1178,17 +1178,17 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
             // switch, leaves macrostring as it was.
             if (subBlockNumber == 0)
             {
-                switch ((EEPAWAITParameters)parameterNumber)
+                switch (parameterNumber)
                 {
-                    case (EEPAWAITParameters.WAIT_DLY):
+                    case (0):
                         macrostring = prefix + "," + WAIT_DLY.ToString();
                         break;
                     
-                    case (EEPAWAITParameters.WAIT_MSGL):
+                    case (1):
                         macrostring = prefix + "," + WAIT_MSGL.ToString();
                         break;
                     
-                    case (EEPAWAITParameters.WAIT_MSG):
+                    case (2):
                         macrostring = prefix + "," + WAIT_MSG;
                         break;
                 }

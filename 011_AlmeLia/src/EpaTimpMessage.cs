@@ -1255,7 +1255,7 @@ namespace AlmeLia
 
             // This call sits outside the try, so a failure here propagates instead of returning
             // false.
-            C1Packet.InitPayload(out payload, EPA_TIMP_COMMANDS.kMFG, 2);
+            C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.MFG, 2);
             try
             {
                 /* Create the payloads and calculate the total message length. */
@@ -1342,7 +1342,7 @@ namespace AlmeLia
         {
             bool valid = true;
 
-            if (payload.Header.PayloadType == EPA_TIMP_COMMANDS.kMFG)
+            if (payload.Header.PayloadType == (UInt16)Constants.EDataType.MFG)
             {
                 try
                 {
@@ -1428,7 +1428,7 @@ namespace AlmeLia
             // comma. For example, ID 5 gives a prefix ending in ",5,".
             string configBeginning
                 = string.Format("{0},{1},"
-                                , ((ushort)EPAConfigBlockType.TimpSubBlock)
+                                , ((ushort)0)
                                 , ID
                                 );
 
@@ -1455,7 +1455,7 @@ namespace AlmeLia
         {
             // This replaces configString instead of appending to it, unlike GetEPAConfigString.
             configString = string.Format("{0},{1}"
-                                        , ((ushort)EPAConfigMessageType.eEPAConfigType_TimpSubBlock_GroupDescription)
+                                        , ((ushort)0)
                                         , ID
                                         );
         }

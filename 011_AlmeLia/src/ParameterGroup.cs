@@ -532,22 +532,22 @@ namespace AlmeLia
             // Lines are appended to configString, each ending in "\r\n", and text values are
             // written as they stand. ID and Label get no line of their own.
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)0, GP_BXNL);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, GP_BXNL);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)1, GP_BXN);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, GP_BXN);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)2, GP_PVL);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, GP_PVL);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)3, GP_PV);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, GP_PV);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)4, GP_MSGL);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, GP_MSGL);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPASubBlockNumber.SubBlock0, (ushort)5, GP_MSG);
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, GP_MSG);
         }
 
         /// <summary>
@@ -566,7 +566,7 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
-            if (subBlockNumber == (uint)EPASubBlockNumber.SubBlock0)
+            if (subBlockNumber == (uint)0)
             {
                 switch (parameterNumber)
                 {

@@ -535,7 +535,7 @@ namespace AlmeLia
             // listed below, macrostring is left as it was.
             if (0U != subBlockNumber)
                 return;
-            switch ((EPAParameterNumber)parameterNumber)
+            switch (parameterNumber)
             {
                 case EPAParameterNumber.eMETERPRESENT_BXNL:
                     // The result holds only the prefix and the value, without the sub-block or
