@@ -590,10 +590,10 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.SBP.BXCF,BXCF_PVL);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.BXCF.BXCF_PV,BXCF_PV);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.BXCF.BXCF_MSGL,BXCF_MSGL);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)C1Packet.BXCF.BXCF_MSG,BXCF_MSG);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)0,BXCF_PVL);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)1,BXCF_PV);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)2,BXCF_MSGL);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)3,BXCF_MSG);
         }
         /// <summary>
         /// Overwrites configString instead of appending to it, unlike GetEPAConfigString.
@@ -904,7 +904,7 @@ namespace AlmeLia
         }
         public virtual void GetEPACommandTypeString(ref String commandType)
         {
-            commandType = ((UInt16)C1Packet.PACKETTYPE.SET_BXCF).ToString();
+            commandType = ((UInt16)Constants.EPayloadType.BXCFCmd).ToString();
         }
         public virtual void GetEPACommandPayloadLength(ref String payloadLength)
         {

@@ -155,7 +155,7 @@ namespace AlmeLia {
 		///</summary>
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload) {
 			bool success = true;
-			C1Packet.InitPayload(out payload, (UInt16)Constants.EDataType.Device, 2);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Device, 2);
 
 			try {
 				C1Packet.SPayload payloadData;
@@ -190,7 +190,7 @@ namespace AlmeLia {
 		public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true) {
 			bool success = true;
 
-			if (payload.Header.PayloadType == (UInt16)Constants.EDataType.Device) {
+			if (payload.Header.PayloadType == (ushort)Constants.EDataType.Device) {
 				try {
 					// While parsing with notifications off, the ObjectID setter raises no event.
 					// One "Device" event is raised after the parse instead of per-property events.

@@ -602,7 +602,7 @@ namespace AlmeLia
             // Each line begins with the SSATUMessage group number and the ID; with ID 7 that is
             // the group number followed by ",7,".
             string configBeginning = string.Format("{0},{1},",
-                                                    (ushort)EGroup.SSATUMessage,
+                                                    (ushort)0,
                                                     ID);
             
             GetEPAConfigString(configBeginning, ref configString);
@@ -628,7 +628,7 @@ namespace AlmeLia
         {
             // Overwrites configString rather than appending, unlike GetEPAConfigString.
             configString = string.Format("{0},{1}",
-                                         (ushort)EGroup.SSATUMessage,
+                                         (ushort)0,
                                          ID);
         }
 

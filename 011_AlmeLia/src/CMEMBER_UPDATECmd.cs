@@ -73,10 +73,10 @@ namespace AlmeLia
         #region Get or set object data
         public virtual C1Packet.SPacket GetPacketData()
         {
-            C1Packet.SPacket packet = null;
-            C1Packet.InitPacket(out packet, ((byte)(C1Packet.EPAPacketPayloadTypes.MEMBER_UPDATE)), 2);
+            C1Packet.SPacket packet;
+            C1Packet.InitPacket(out packet, ((byte)(Constants.EPayloadType.MEMBER_UPDATECmd)), 2);
 
-            C1Packet.SPayload member_updatePayload = null;
+            C1Packet.SPayload member_updatePayload;
             bool member_updatePayloadBool = _MEMBER_UPDATE.GetPayloadData(out member_updatePayload);
             UInt32 payloadDataIndex = 0;
             UInt32 payloadLength = member_updatePayload.Header.PayloadLength;
@@ -95,7 +95,7 @@ namespace AlmeLia
         {
             // Returns false when the payload type is not MEMBER_UPDATE or when parsing throws.
             bool dataFound = true;
-            if (packet.Payload.Header.PayloadType == ((byte)C1Packet.EPAPacketPayloadTypes.MEMBER_UPDATE))
+            if (packet.Payload.Header.PayloadType == ((byte)Constants.EPayloadType.MEMBER_UPDATECmd))
             {
                 try
                 {
@@ -119,7 +119,7 @@ namespace AlmeLia
         #region EPA Interface
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((byte)C1Packet.EPAPacketPayloadTypes.MEMBER_UPDATE).ToString();
+            commandType = ((byte)Constants.EPayloadType.MEMBER_UPDATECmd).ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)

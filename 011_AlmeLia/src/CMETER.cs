@@ -424,7 +424,7 @@ namespace AlmeLia
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool success = true;
-            C1Packet.InitPayload(out payload, ((UInt16)(C1Packet.EPAPayloadTypes.METER)), 2);
+            C1Packet.InitPayload(out payload, ((UInt16)(Constants.EDataType.METER)), 2);
             try
             {
                 C1Packet.SPayload METER_MSGPayload = C1Packet.CreateStringPayload(_METER.METER_MSG, 0);
@@ -470,7 +470,7 @@ namespace AlmeLia
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool dataFound = true;
-            if (payload.Header.PayloadType == ((UInt16)C1Packet.EPAPayloadTypes.METER))
+            if (payload.Header.PayloadType == ((UInt16)Constants.EDataType.METER))
             {
                 try
                 {
@@ -561,7 +561,7 @@ namespace AlmeLia
             string groupString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if (subBlockNumber == (UInt32)(0))
             {
-                switch ((C1Packet.EPAMeterParameterTypes)(parameterNumber))
+                switch (parameterNumber)
                 {
                     case 0:
                         macrostring = String.Format("{0},{1}", prefix, _METER.METER_TOV);

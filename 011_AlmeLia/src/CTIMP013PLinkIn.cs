@@ -359,9 +359,9 @@ namespace AlmeLia
             string preamble = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)EParameterMap_TIMP013Type.LINK_COM_ARRAY:
-                    break;
                 case (uint)18:
+                    break;
+                case (uint)1:
                     _TIMP013PLinkInLEVEL.GetEPAMacroString(preamble, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     

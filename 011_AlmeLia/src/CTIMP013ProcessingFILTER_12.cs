@@ -910,19 +910,19 @@ namespace AlmeLia
 		virtual public void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// FILTER_12_TYPE
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)1, FILTER_12_TYPE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)1, FILTER_12_TYPE);
 			
 			// FILTER_12_FCY
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)2, FILTER_12_FCY);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)2, FILTER_12_FCY);
 			
 			// FILTER_12_GAIN
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)3, FILTER_12_GAIN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)3, FILTER_12_GAIN);
 			
 			// FILTER_12_BW
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)4, FILTER_12_BW);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)4, FILTER_12_BW);
 			
 			// FILTER_12_ENABLE
-			configString += String.Format("{0}{1},{2},{3}" + C1Packet.ConfigEOL, configBeginning, (ushort)15, (ushort)5, FILTER_12_ENABLE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)5, FILTER_12_ENABLE);
 			
 		}
 		

@@ -291,7 +291,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref String configString)
         {
             String configBeginning = String.Format("{0},{1},",
-                                        (UInt16)Common.EPropertyID.EPROPERTYID_TIMP014GPIO,
+                                        (UInt16)21,
                                         ID);
             GetEPAConfigString(configBeginning, ref configString);
             _TIMP014GPIOPIN.GetEPAConfigString(configBeginning, ref configString);
@@ -304,7 +304,7 @@ namespace AlmeLia
         {
             // Overwrites configString instead of appending to it.
             configString = String.Format("{0},{1}",
-                (UInt16)Common.EPropertyID.EPROPERTYID_TIMP014GPIO,
+                (UInt16)21,
                 ID);
         }
 
@@ -320,7 +320,7 @@ namespace AlmeLia
             // block's own, leaves macrostring unchanged.
             switch (subBlockNumber)
             {
-                case Common.EPropertyID.EPROPERTYID_TIMP014GPIO:
+                case 21:
                     break;
                 case 1:
                     _TIMP014GPIOPIN.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);

@@ -349,7 +349,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref String configString)
         {
             String configBeginning = String.Format("{0},{1},",
-                                        (UInt16)Common.EPropertyID.EPROPERTYID_TIMP014GPIOPIN,
+                                        (UInt16)1,
                                         ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -362,13 +362,13 @@ namespace AlmeLia
             // "A,5,B,1,3\r\n".
             configString = configString + String.Format("{0}{1},{2},{3}\r\n",
                                              configBeginning,
-                                             (UInt16)Common.EPropertyID.EPROPERTYID_TIMP014GPIOPIN,
+                                             (UInt16)1,
                      (UInt16)0x0001,
                                              PIN_MODE );
                                              
             configString = configString + String.Format("{0}{1},{2},{3}\r\n",
                                              configBeginning,
-                                             (UInt16)Common.EPropertyID.EPROPERTYID_TIMP014GPIOPIN,
+                                             (UInt16)1,
                      (UInt16)0x0002,
                                              PIN_STATE );
                                              
@@ -377,7 +377,7 @@ namespace AlmeLia
         {
             // Overwrites configString instead of appending to it.
             configString = String.Format("{0},{1}",
-                (UInt16)Common.EPropertyID.EPROPERTYID_TIMP014GPIOPIN,
+                (UInt16)1,
                 ID);
         }
 

@@ -653,10 +653,10 @@ namespace AlmeLia
 				// sub-block. For anything else it is left as passed in.
 				switch (parameterNumber)
 				{
-					case ((UInt16)C1Packet.ParameterNumbers.LevelGain): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_GAIN); break; }
-					case ((UInt16)C1Packet.ParameterNumbers.LevelMute): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MUTE); break; }
-					case ((UInt16)C1Packet.ParameterNumbers.LevelMaxGain): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MAX_GAIN); break; }
-					case ((UInt16)C1Packet.ParameterNumbers.LevelMinGain): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MIN_GAIN); break; }
+					case ((UInt16)1): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_GAIN); break; }
+					case ((UInt16)2): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MUTE); break; }
+					case ((UInt16)5): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MAX_GAIN); break; }
+					case ((UInt16)6): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MIN_GAIN); break; }
 				}
 			}
 

@@ -305,7 +305,7 @@ namespace AlmeLia
         {
             // The prefix "<destination>,<ID>," uses this record's own destination and ID. It is
             // passed unchanged to both children, so their lines are grouped under this record.
-            string configBeginning = String.Format( "{0},{1},", (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_VIRTUAL_REF, ID );
+            string configBeginning = String.Format( "{0},{1},", (UInt16)16, ID );
             // This object's own part writes nothing, so every line comes from the children. The
             // mirror's lines come first, then the EBUSS lines, all appended to whatever
             // configString already holds.
@@ -332,7 +332,7 @@ namespace AlmeLia
         {
             // This replaces configString with "<destination>,<ID>" instead of appending to it, and
             // leaves the children out.
-            configString = String.Format( "{0},{1}", (UInt16)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_VIRTUAL_REF, ID );
+            configString = String.Format( "{0},{1}", (UInt16)16, ID );
         }
 
         /// <summary>
@@ -349,15 +349,15 @@ namespace AlmeLia
             // Only sub-block numbers other than this target's own are handled. A request for the
             // virtual reference destination itself, or an unknown sub-block, leaves macrostring
             // unchanged.
-            if ( subBlockNumber != (int)GlobalDefinitions.ERtgEPADestination.EPAD_TARGET_RTG_VIRTUAL_REF )
+            if ( subBlockNumber != 16 )
             {
                 switch ( subBlockNumber )// verify sub block number is in this target
                 {
-                    case (int)GlobalDefinitions.ERtgEPADestination.EPAD_REF_MIRROR:
+                    case 2:
                         _TIMP014VirtualReferenceMIRROR.GetEPAMacroString( macroPrefix, subBlockNumber, parameterNumber, ref macrostring );
                         break;
 
-                    case (int)GlobalDefinitions.ERtgEPADestination.EPAD_VR_EBUSS:
+                    case 3:
                         _TIMP014VirtualReferenceEBUSS.GetEPAMacroString( macroPrefix, subBlockNumber, parameterNumber, ref macrostring );
                         break;
 

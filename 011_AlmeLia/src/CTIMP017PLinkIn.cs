@@ -466,7 +466,7 @@ namespace AlmeLia
             {
                 case 18:
                     break;
-                case 18:
+                case 1:
                     _TIMP017PLinkInLEVEL.GetEPAMacroString(localprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }

@@ -194,7 +194,7 @@ namespace AlmeLia
         {
             bool retVal = true;
 
-            C1Packet.InitPayload(out payload, (uint)(EPAPayloadType.BufferedStrings), 0x00000002);
+            C1Packet.InitPayload(out payload, (uint)(Constants.EDataType.TIMP017TelcoTx), 0x00000002);
 
             try
             {
@@ -327,10 +327,6 @@ namespace AlmeLia
 
             switch (subBlockNumber)
             {
-                case (uint)0:
-                    {
-                    }
-                    break;
                 case (uint)0:
                     {
                     }

@@ -452,7 +452,7 @@ namespace AlmeLia
             case 14:
                 // Should never get a sub-block of this type or to this level
                 break;
-            case 14:
+            case 1:
                 _TIMP017USBRxLEVEL.GetEPAMacroString(currentprefix, subBlockNumber, parameterNumber, ref macrostring);
                 break;
             }

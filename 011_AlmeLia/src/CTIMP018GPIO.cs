@@ -468,13 +468,13 @@ namespace AlmeLia
             // leaves macrostring unchanged.
             switch (subBlockNumber)
             {
-                case ((uint)TIMP.TIMP018GPIO):
+                case ((uint)21):
                     {
                         // Not a sub-block
                         // Nothing to do here
                         break;
                     }
-                case ((uint)CommandBlock.GPIOPin):
+                case ((uint)1):
                     {
                         _TIMP018GPIOPIN.GetEPAMacroString(pre, subBlockNumber, parameterNumber, ref macrostring);
                         break;

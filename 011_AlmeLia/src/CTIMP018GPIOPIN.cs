@@ -649,11 +649,11 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Create sub-string for the current subBlock.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)GPIOPin.MODE, PIN_MODE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, PIN_MODE);
             // Only mode and state are written, one CRLF-terminated line each and in that order. ID
             // and label are not part of the configuration text. Each line holds the prefix, the
             // GPIOPin block number, the parameter number and then the value.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)GPIOPin.STATE, PIN_STATE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, PIN_STATE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -667,18 +667,18 @@ namespace AlmeLia
             string pre = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case ((uint)CommandBlock.GPIOPin):
+                case ((uint)1):
                     {
                         // parameterNumber is cast to GPIOPin. A number that is neither MODE nor
                         // STATE leaves macrostring unchanged.
                         switch (parameterNumber)
                         {
-                            case GPIOPin.MODE:
+                            case 1:
                                 // The result overwrites macrostring with the given prefix and the
                                 // value. For example, prefix "P" and mode 3 give "P,3".
                                 macrostring = string.Format("{0},{1}", prefix, PIN_MODE);
                                 break;
-                            case GPIOPin.STATE:
+                            case 2:
                                 macrostring = string.Format("{0},{1}", prefix, PIN_STATE);
                                 break;
                             default:

@@ -877,7 +877,7 @@ namespace AlmeLia
         {
             // The beginning holds the type id and DeviceId, each followed by a comma. The type id
             // is then repeated inside each line.
-            string configBeginning = string.Format("{0},{1},", (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, DeviceId);
+            string configBeginning = string.Format("{0},{1},", (ushort)7, DeviceId);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -898,7 +898,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString, unlike GetEPAConfigString which appends.
-            configString = string.Format("{0},{1}", (ushort)EPADEF.EPublicDataTypes.TIMP018PROCESSINGFILTER_4, DeviceId);
+            configString = string.Format("{0},{1}", (ushort)7, DeviceId);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
