@@ -338,11 +338,11 @@ namespace AlmeLia
 		}
 
 		/// <summary>
-		/// The same, for callers that hold the padding as an int.
+		/// The same, for callers that hold the padding or the length in another integer type.
 		/// </summary>
-		public static string ConvertNumberToString( decimal number, int padding, int numberLength )
+		public static string ConvertNumberToString( decimal number, long padding, long numberLength )
 		{
-			return ConvertNumberToString( number, (uint) padding, numberLength );
+			return ConvertNumberToString( number, (uint) padding, (int) numberLength );
 		}
 
 		static char [] hexChars         = new char[] { 'a', 'b', 'c', 'd', 'e', 'f', 'A', 'B', 'C', 'D', 'E', 'F' };

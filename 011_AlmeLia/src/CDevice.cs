@@ -232,7 +232,7 @@ namespace AlmeLia {
 				// The appended last node is always ObjectID 1 of type DEVICE, as the LocationID
 				// description requires. With addNode false nothing changes.
 				idnode.ObjectID = 1;
-				idnode.Type = (ushort)E_NODE_TYPE.DEVICE;
+				idnode.Type = (ushort)Constants.EDataType.Device;
 				CIDNode[] idnodes = new CIDNode[nodes.Length + 1];
 				for (int i = 0; i < nodes.Length; i++) {
 					idnodes[i] = nodes[i];

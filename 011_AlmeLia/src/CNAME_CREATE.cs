@@ -939,7 +939,7 @@ namespace AlmeLia
          {
             // The shared prefix carries the CBP_NAME pathway and this record's ID.
             string configBeginning = String.Format("{0},{1},",
-                                                   (ushort)EConfigurationBlockPathway.CBP_NAME,
+                                                   (ushort)0,
                                                    ID);
             GetEPAConfigString(configBeginning,
                                ref configString);
@@ -955,43 +955,43 @@ namespace AlmeLia
          // clear configString first. ID and Label get no line of their own.
          configString += String.Format("{0}{1},{2},{3}\r\n",
                                        configBeginning,
-                                       (ushort)EConfigurationBlockPathway.CBP_NAME_NAME_CREATE,
-                                       (ushort)ENAMECONFIGBLOCK.CB_NAMECONFIGBLOCK_NAME_LENGTH,
+                                       (ushort)0,
+                                       (ushort)0,
                                        NAME_CREATE_NML);
          configString += String.Format("{0}{1},{2},{3}\r\n",
                                        configBeginning,
-                                       (ushort)EConfigurationBlockPathway.CBP_NAME_NAME_CREATE,
-                                       (ushort)ENAMECONFIGBLOCK.CB_NAMECONFIGBLOCK_NAME,
+                                       (ushort)0,
+                                       (ushort)1,
                                        NAME_CREATE_NM);
          configString += String.Format("{0}{1},{2},{3}\r\n",
                                        configBeginning,
-                                       (ushort)EConfigurationBlockPathway.CBP_NAME_NAME_CREATE,
-                                       (ushort)ENAMECONFIGBLOCK.CB_NAMECONFIGBLOCK_OPTION_ONE,
+                                       (ushort)0,
+                                       (ushort)2,
                                        NAME_CREATE_O1);
          configString += String.Format("{0}{1},{2},{3}\r\n",
                                        configBeginning,
-                                       (ushort)EConfigurationBlockPathway.CBP_NAME_NAME_CREATE,
-                                       (ushort)ENAMECONFIGBLOCK.CB_NAMECONFIGBLOCK_ENDPOINT_TYPE,
+                                       (ushort)0,
+                                       (ushort)3,
                                        NAME_CREATE_EPT);
          configString += String.Format("{0}{1},{2},{3}\r\n",
                                        configBeginning,
-                                       (ushort)EConfigurationBlockPathway.CBP_NAME_NAME_CREATE,
-                                       (ushort)ENAMECONFIGBLOCK.CB_NAMECONFIGBLOCK_ENDPOINT_NUMBER_INITIAL,
+                                       (ushort)0,
+                                       (ushort)4,
                                        NAME_CREATE_EPNI);
          configString += String.Format("{0}{1},{2},{3}\r\n",
                                        configBeginning,
-                                       (ushort)EConfigurationBlockPathway.CBP_NAME_NAME_CREATE,
-                                       (ushort)ENAMECONFIGBLOCK.CB_NAMECONFIGBLOCK_ENDPOINT_NUMBER_FINAL,
+                                       (ushort)0,
+                                       (ushort)5,
                                        NAME_CREATE_EPNF);
          configString += String.Format("{0}{1},{2},{3}\r\n",
                                        configBeginning,
-                                       (ushort)EConfigurationBlockPathway.CBP_NAME_NAME_CREATE,
-                                       (ushort)ENAMECONFIGBLOCK.CB_NAMECONFIGBLOCK_MESS_LENGTH,
+                                       (ushort)0,
+                                       (ushort)6,
                                        NAME_CREATE_MSGL);
          configString += String.Format("{0}{1},{2},{3}\r\n",
                                        configBeginning,
-                                       (ushort)EConfigurationBlockPathway.CBP_NAME_NAME_CREATE,
-                                       (ushort)ENAMECONFIGBLOCK.CB_NAMECONFIGBLOCK_MESS,
+                                       (ushort)0,
+                                       (ushort)7,
                                        NAME_CREATE_MSG);
       }
       public virtual void GetEPAGroupConfigString(ref string configString)
@@ -999,7 +999,7 @@ namespace AlmeLia
          // Unlike the config-string methods, this overwrites configString instead of appending to
          // it.
          configString = String.Format("{0},{1}",
-                                      (ushort)EGroupPathway.GP_NAME_CREATE,
+                                      (ushort)0,
                                       ID);
       }
       public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

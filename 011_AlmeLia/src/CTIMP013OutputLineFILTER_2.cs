@@ -537,11 +537,11 @@ namespace AlmeLia
 		{
 			// Only the five numeric settings are emitted, one CRLF-terminated line each. ALL and
 			// Label do not appear.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_TYPEParameterNumber, FILTER_2_TYPE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_FCYParameterNumber, FILTER_2_FCY);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayGAINParameterNumber, TIMP013OutputLineFILTER_2_FILTER_2_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_BWParameterNumber, FILTER_2_BW);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_ENABLEParameterNumber, FILTER_2_ENABLE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, FILTER_2_TYPE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, FILTER_2_FCY);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, TIMP013OutputLineFILTER_2_FILTER_2_GAIN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, FILTER_2_BW);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, FILTER_2_ENABLE);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref String configString)
@@ -555,26 +555,26 @@ namespace AlmeLia
 			String macrostr = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// The result is "prefix,value". If the sub-block or parameter number does not match,
 			// macrostring is left as it was.
-			if ((TIMP013EPAParameterArray)subBlockNumber == 3)
+			if (subBlockNumber == 3)
 			{
 				switch (parameterNumber)
 				{
-					case TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_TYPEParameterNumber:
+					case 1:
 						macrostring = String.Format("{0},{1}", prefix, FILTER_2_TYPE);
 						break;
-					case TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_FCYParameterNumber:
+					case 2:
 						macrostring = String.Format("{0},{1}", prefix, FILTER_2_FCY);
 						break;
-					case TIMP013EPAParameterArray.FILTER_2ArrayGAINParameterNumber:
+					case 3:
 						macrostring = String.Format("{0},{1}", prefix, TIMP013OutputLineFILTER_2_FILTER_2_GAIN);
 						break;
-					case TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_BWParameterNumber:
+					case 4:
 						macrostring = String.Format("{0},{1}", prefix, FILTER_2_BW);
 						break;
-					case TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_ENABLEParameterNumber:
+					case 5:
 						macrostring = String.Format("{0},{1}", prefix, FILTER_2_ENABLE);
 						break;
-					case TIMP013EPAParameterArray.FILTER_2ArrayFILTER_2_ALLParameterNumber:
+					case 6:
 						macrostring = String.Format("{0},{1}", prefix, FILTER_2_ALL);
 						break;
 				}

@@ -433,13 +433,13 @@ namespace AlmeLia
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", 
                                             configBeginning,
-                                            (ushort)EParameterMap_TIMP013Type.FILTER_LINE_LIMITER,
-                                            (ushort)ConfigParameterMap_TIMP013OutputLineLIMITER.ENABLE, 
+                                            (ushort)7,
+                                            (ushort)1, 
                                             LIMITER_ENABLE);
             configString += String.Format("{0}{1},{2},{3}\r\n", 
                                             configBeginning,
-                                            (ushort)EParameterMap_TIMP013Type.FILTER_LINE_LIMITER,
-                                            (ushort)ConfigParameterMap_TIMP013OutputLineLIMITER.THRESHOLD, 
+                                            (ushort)7,
+                                            (ushort)2, 
                                             LIMITER_THRESHOLD);
         }
 
@@ -469,10 +469,10 @@ namespace AlmeLia
                     // other sub-block or parameter leaves macrostring unchanged.
                     switch (parameterNumber)
                     {
-                        case ETIMP013OutputLineLIMITERPropertyID.LIMITER_ENABLE:
+                        case 1:
                             macrostring = String.Format("{0},{1}", prefix, LIMITER_ENABLE);
                             break;
-                        case ETIMP013OutputLineLIMITERPropertyID.LIMITER_THRESHOLD:
+                        case 2:
                             macrostring = String.Format("{0},{1}", prefix, LIMITER_THRESHOLD);
                             break;
                     }

@@ -159,7 +159,7 @@ namespace AlmeLia
             TIMP013PLinkInLEVEL.SetDefaultValues();
             // Assigned after the child's SetDefaultValues call, so that call cannot leave a
             // different ID in place.
-            TIMP013PLinkInLEVEL.ID = (uint)EDataType.BLOCK_ID_PLINK_IN_LEVEL_SUBFILTER2;
+            TIMP013PLinkInLEVEL.ID = 1;
         }
 
         /// <summary>

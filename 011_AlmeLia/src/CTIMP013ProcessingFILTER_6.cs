@@ -1284,7 +1284,7 @@ namespace AlmeLia
             // protocol, parameter number, value, so TYPE 0 on ID 5 gives
             // "<protocol>,5,<protocol>,<TYPE parameter>,0".
             string configBeginning = string.Format("{0},{1},",
-                (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, this.ID);
+                (ushort)9, this.ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -1295,19 +1295,19 @@ namespace AlmeLia
             // Only the five numeric parameters are appended. ALL, ID and Label are not. No format
             // provider is passed, so decimals use the current culture's separator.
             configString += string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)1,
+                configBeginning, (ushort)9, (ushort)1,
                 this.FILTER_6_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)2,
+                configBeginning, (ushort)9, (ushort)2,
                 this.FILTER_6_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)3,
+                configBeginning, (ushort)9, (ushort)3,
                 this.FILTER_6_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)4,
+                configBeginning, (ushort)9, (ushort)4,
                 this.FILTER_6_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)IXDEZOPayloadProtocol.DRAVETRO013Processing, (ushort)5,
+                configBeginning, (ushort)9, (ushort)5,
                 this.FILTER_6_ENABLE);
         }
 

@@ -835,7 +835,7 @@ namespace AlmeLia
     {
       // The block type and Id prefix is built once and shared by all four parameter lines.
       string configBeginning = string.Format("{0},{1},",
-        (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_BLOCK_TYPES.TIMP014FaderLEVEL,
+        (ushort)1,
         Id);
       GetEPAConfigString(configBeginning, ref configString);
     }
@@ -861,7 +861,7 @@ namespace AlmeLia
     {
       // This replaces configString instead of appending to it, unlike GetEPAConfigString.
       configString = string.Format("{0},{1}",
-        (ushort)IXDEZOUdpProtocolClient.IXDEZO_UDP_PC_BLOCK_TYPES.TIMP014FaderLEVEL,
+        (ushort)1,
         Id);
     }
       /// <summary>
@@ -880,16 +880,16 @@ namespace AlmeLia
           // number is ignored in the same way.
           switch (parameterNumber)
           {
-            case ((ushort)IXDEZOUdpProtocolClient.TIMP014FaderLEVEL_LEVEL.TIMP014FaderLEVEL_LEVEL_LEVEL_GAIN):
+            case ((ushort)1):
                 macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
                 break;
-            case ((ushort)IXDEZOUdpProtocolClient.TIMP014FaderLEVEL_LEVEL.TIMP014FaderLEVEL_LEVEL_LEVEL_MUTE):
+            case ((ushort)2):
                 macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
                 break;
-            case ((ushort)IXDEZOUdpProtocolClient.TIMP014FaderLEVEL_LEVEL.TIMP014FaderLEVEL_LEVEL_TIMP014FaderLEVEL_LEVEL_MAX_GAIN):
+            case ((ushort)6):
                 macrostring = string.Format("{0},{1}", prefix, TIMP014FaderLEVEL_LEVEL_MAX_GAIN);
                 break;
-            case ((ushort)IXDEZOUdpProtocolClient.TIMP014FaderLEVEL_LEVEL.TIMP014FaderLEVEL_LEVEL_TIMP014FaderLEVEL_LEVEL_MIN_GAIN):
+            case ((ushort)7):
                 macrostring = string.Format("{0},{1}", prefix, TIMP014FaderLEVEL_LEVEL_MIN_GAIN);
                 break;
           }

@@ -1053,49 +1053,49 @@ namespace AlmeLia
                 case (UInt32)3:
                     TIMP014ProcessingCOMPRESSOR.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_1:
+                case (UInt32)4:
                     TIMP014ProcessingFILTER_1.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_2:
+                case (UInt32)5:
                     TIMP014ProcessingFILTER_2.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_3:
+                case (UInt32)6:
                     TIMP014ProcessingFILTER_3.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_4:
+                case (UInt32)7:
                     TIMP014ProcessingFILTER_4.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_5:
+                case (UInt32)8:
                     TIMP014ProcessingFILTER_5.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_6:
+                case (UInt32)9:
                     TIMP014ProcessingFILTER_6.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_7:
+                case (UInt32)10:
                     TIMP014ProcessingFILTER_7.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_8:
+                case (UInt32)11:
                     TIMP014ProcessingFILTER_8.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_9:
+                case (UInt32)12:
                     TIMP014ProcessingFILTER_9.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_10:
+                case (UInt32)13:
                     TIMP014ProcessingFILTER_10.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_11:
+                case (UInt32)14:
                     TIMP014ProcessingFILTER_11.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_12:
+                case (UInt32)15:
                     TIMP014ProcessingFILTER_12.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_13:
+                case (UInt32)16:
                     TIMP014ProcessingFILTER_13.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_14:
+                case (UInt32)17:
                     TIMP014ProcessingFILTER_14.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (UInt32)C1Packet.SubObjectInstances.TIMP014ProcessingFILTER_Instance_15:
+                case (UInt32)18:
                     TIMP014ProcessingFILTER_15.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }

@@ -701,25 +701,25 @@ namespace AlmeLia
 			{
 				switch(parameterNumber)
 				{
-				case (uint)EPAPropertyID.PID_UserAgentSettings_UA_ENABLE:
+				case (uint)1:
 					macrostring = $"{prefix},{SETTINGS_UA_ENABLE}";
 					break;
-				case (uint)EPAPropertyID.PID_UserAgentSettings_USERNAME:
+				case (uint)2:
 					macrostring = $"{prefix},{SETTINGS_USERNAME}";
 					break;
-				case (uint)EPAPropertyID.PID_UserAgentSettings_PASSWORD:
+				case (uint)3:
 					macrostring = $"{prefix},{SETTINGS_PASSWORD}";
 					break;
-				case (uint)EPAPropertyID.PID_UserAgentSettings_SEC_USERNAME:
+				case (uint)4:
 					macrostring = $"{prefix},{SETTINGS_SEC_USERNAME}";
 					break;
-				case (uint)EPAPropertyID.PID_UserAgentSettings_SEC_PASSWORD:
+				case (uint)5:
 					macrostring = $"{prefix},{SETTINGS_SEC_PASSWORD}";
 					break;
-				case (uint)EPAPropertyID.PID_UserAgentSettings_DISPLAY_NAME:
+				case (uint)6:
 					macrostring = $"{prefix},{SETTINGS_DISPLAY_NAME}";
 					break;
-				case (uint)EPAPropertyID.PID_UserAgentSettings_ACTIVE_RINGTONE:
+				case (uint)7:
 					macrostring = $"{prefix},{SETTINGS_ACTIVE_RINGTONE}";
 					break;
 				}

@@ -952,7 +952,7 @@ namespace AlmeLia {
 
             // Calculate config beginning string
             string configBeginning = string.Format("{0},{1},",
-				(UInt16)C1Macro.BlockNames.CHANNEL_STRIP_GROUP_PROCESSING, ID );
+				(UInt16)4, ID );
             // Each line reads block, ID, sub-block, parameter and value, separated by commas and
             // ended by CR LF.
             GetEPAConfigString(configBeginning, ref configString);
@@ -966,27 +966,27 @@ namespace AlmeLia {
         public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
             // FILTER_1_TYPE
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
-				(UInt16)C1Macro.CHANNEL_STRIP_GROUP_PROCESSING.Filter, (UInt16)C1Macro.Filter.Type,
+				(UInt16)4, (UInt16)1,
                                           FILTER_1_TYPE);
 
             // FILTER_1_FCY
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
-				(UInt16)C1Macro.CHANNEL_STRIP_GROUP_PROCESSING.Filter, (UInt16)C1Macro.Filter.Fcy,
+				(UInt16)4, (UInt16)2,
                                           FILTER_1_FCY);
 
             // FILTER_1_GAIN
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
-				(UInt16)C1Macro.CHANNEL_STRIP_GROUP_PROCESSING.Filter, (UInt16)C1Macro.Filter.Gain,
+				(UInt16)4, (UInt16)3,
                                           FILTER_1_GAIN);
 
             // FILTER_1_BW
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
-				(UInt16)C1Macro.CHANNEL_STRIP_GROUP_PROCESSING.Filter, (UInt16)C1Macro.Filter.Bw,
+				(UInt16)4, (UInt16)4,
                                           FILTER_1_BW);
 
             // FILTER_1_ENABLE
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
-				(UInt16)C1Macro.CHANNEL_STRIP_GROUP_PROCESSING.Filter, (UInt16)C1Macro.Filter.Enable,
+				(UInt16)4, (UInt16)5,
                                           FILTER_1_ENABLE);
             
         } // GetEPAConfigString
@@ -996,7 +996,7 @@ namespace AlmeLia {
             // This overwrites configString instead of appending, and adds no trailing comma or
             // line break.
             configString = string.Format("{0},{1}",
-				(UInt16)C1Macro.BlockNames.CHANNEL_STRIP_GROUP_PROCESSING, ID );
+				(UInt16)4, ID );
         } // GetEPAGroupConfigString
         
 
@@ -1006,17 +1006,17 @@ namespace AlmeLia {
                                               ref string macrostring) {
 			// An unmatched sub-block or parameter number leaves macrostring unchanged.
 			if ( subBlockNumber == (UInt16)4 ) {
-				if ( parameterNumber == (UInt16)C1Macro.Filter.Type )
+				if ( parameterNumber == (UInt16)1 )
 					macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE);
-				else if ( parameterNumber == (UInt16)C1Macro.Filter.Fcy )
+				else if ( parameterNumber == (UInt16)2 )
 					macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY);
-				else if ( parameterNumber == (UInt16)C1Macro.Filter.Gain )
+				else if ( parameterNumber == (UInt16)3 )
 					macrostring = string.Format("{0},{1}", prefix, FILTER_1_GAIN);
-				else if ( parameterNumber == (UInt16)C1Macro.Filter.Bw )
+				else if ( parameterNumber == (UInt16)4 )
 					macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW);
-				else if ( parameterNumber == (UInt16)C1Macro.Filter.Enable )
+				else if ( parameterNumber == (UInt16)5 )
 					macrostring = string.Format("{0},{1}", prefix, FILTER_1_ENABLE);
-				else if ( parameterNumber == (UInt16)C1Macro.Filter.All )
+				else if ( parameterNumber == (UInt16)6 )
 					macrostring = string.Format("{0},{1}", prefix, FILTER_1_ALL);
 			}
         } // GetEPAMacroString

@@ -1511,7 +1511,7 @@ namespace AlmeLia
 		{
 			// The prefix is the TableData index and this block's ID, each followed by a comma, so
 			// every line written carries the ID.
-			string configBeginning = String.Format ("{0},{1},", (UInt16) AlmeLia.IndexType.TableData, ID);
+			string configBeginning = String.Format ("{0},{1},", (UInt16) 1, ID);
 			GetEPAConfigString (configBeginning, ref configString);
 		}
 
@@ -1520,23 +1520,23 @@ namespace AlmeLia
 			// Appends one line per parameter: prefix, sub-block number, parameter number and
 			// value, separated by commas and ended by CR LF. ID and Label are not written. The
 			// caller clears configString before the first call.
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
+			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 1, LEVEL_GAIN);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
+			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 2, TIMP017TelcoRxLEVEL_LEVEL_MUTE);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
+			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 3, LEVEL_DIAL_TONE_LEVEL);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
+			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 4, LEVEL_BOOST_LEVEL);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
+			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 5, LEVEL_DTMF_LEVEL);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
+			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 6, LEVEL_AUDIBLE_CONNECT_LEVEL);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
+			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 7, LEVEL_REDUCTION_ENABLE);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
+			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 10, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) AlmeLia.TableDataSubBlockNumbers.LEVEL, 
+			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 11, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
 		}
 
@@ -1544,7 +1544,7 @@ namespace AlmeLia
 		{
 			// Replaces configString rather than appending, and adds no trailing comma or line
 			// break.
-			configString = String.Format ("{0},{1}", (UInt16) AlmeLia.IndexType.TableData, ID);
+			configString = String.Format ("{0},{1}", (UInt16) 1, ID);
 		}
 
 		public virtual void GetEPAMacroString (string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -1554,7 +1554,7 @@ namespace AlmeLia
 			// Only the LEVEL sub-block is handled. Any other sub-block, or an unknown parameter
 			// number, leaves macrostring as it was. The result is prefix and value only, without
 			// the sub-block and parameter numbers.
-			if (subBlockNumber == (UInt32) AlmeLia.TableDataSubBlockNumbers.LEVEL)
+			if (subBlockNumber == (UInt32) 1)
 			{
 				switch (parameterNumber)
 				{

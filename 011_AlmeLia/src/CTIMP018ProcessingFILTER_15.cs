@@ -554,7 +554,7 @@ namespace AlmeLia
             // With ID 7 the prefix is the block ID followed by ",7,", so each line reads block, 7,
             // block, parameter, value.
             string configBeginning = string.Format("{0},{1},",
-                PayloadIDs.TIMP018ProcessingFILTER_15ID, this.ID);
+                18, this.ID);
 
             this.GetEPAConfigString(configBeginning, ref configString);
         }
@@ -566,22 +566,22 @@ namespace AlmeLia
             // current culture, so the decimal separator of FCY, GAIN and BW follows it. Decimals
             // keep their scale, so the default FCY prints as 1000.000.
             configString += string.Format("{0}{1},{2},{3}\r\n"
-                , configBeginning, PayloadIDs.TIMP018ProcessingFILTER_15ID, FILTER_15_TYPE_ParameterNumber, this.FILTER_15_TYPE);
+                , configBeginning, 18, FILTER_15_TYPE_ParameterNumber, this.FILTER_15_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n"
-                , configBeginning, PayloadIDs.TIMP018ProcessingFILTER_15ID, FILTER_15_FCY_ParameterNumber, this.FILTER_15_FCY);
+                , configBeginning, 18, FILTER_15_FCY_ParameterNumber, this.FILTER_15_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n"
-                , configBeginning, PayloadIDs.TIMP018ProcessingFILTER_15ID, FILTER_15_GAIN_ParameterNumber, this.FILTER_15_GAIN);
+                , configBeginning, 18, FILTER_15_GAIN_ParameterNumber, this.FILTER_15_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n"
-                , configBeginning, PayloadIDs.TIMP018ProcessingFILTER_15ID, FILTER_15_BW_ParameterNumber, this.FILTER_15_BW);
+                , configBeginning, 18, FILTER_15_BW_ParameterNumber, this.FILTER_15_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n"
-                , configBeginning, PayloadIDs.TIMP018ProcessingFILTER_15ID, FILTER_15_ENABLE_ParameterNumber, this.FILTER_15_ENABLE);
+                , configBeginning, 18, FILTER_15_ENABLE_ParameterNumber, this.FILTER_15_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString, while the config and command methods append to it.
             configString = string.Format("{0},{1}",
-                PayloadIDs.TIMP018ProcessingFILTER_15ID, this.ID);
+                18, this.ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -592,7 +592,7 @@ namespace AlmeLia
             // result is "prefix,value", for example "p,1000.000" for FCY at its default.
             switch (subBlockNumber)
             {
-                case (PayloadIDs.TIMP018ProcessingFILTER_15ID):
+                case (0x12):
                     switch (parameterNumber)
                     {
                         // Case labels 1–6 repeat the ParameterNumber values and must change with

@@ -521,7 +521,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeg = String.Format("{0},{1},",
-                (ushort)EPAHeaderType.Hdr_CommandSavedConfigData,
+                (ushort)0,
                 ID);
 
             GetEPAConfigString(configBeg, ref configString);
@@ -556,7 +556,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}",
-                (ushort)EPAPayloadType.PayloadType_GP,
+                (ushort)0,
                 ID);
         }
 

@@ -512,7 +512,7 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)EPAParameterNumber.eMETERPRESENT_BXNL, (object)this.METERPRESENT_BXNL) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)EPAParameterNumber.eMETERPRESENT_BXN, (object)this.METERPRESENT_BXN) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)EPAParameterNumber.eMETERPRESENT_TOV, (object)this.METERPRESENT_TOV) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)EPAParameterNumber.eMETERPRESENT_RN, (object)this.METERPRESENT_RN) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)EPAParameterNumber.eMETERPRESENT_MSGL, (object)this.METERPRESENT_MSGL) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)EPAParameterNumber.eMETERPRESENT_MSG, (object)this.METERPRESENT_MSG);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)0, (object)this.METERPRESENT_BXNL) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)1, (object)this.METERPRESENT_BXN) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)2, (object)this.METERPRESENT_TOV) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)3, (object)this.METERPRESENT_RN) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)4, (object)this.METERPRESENT_MSGL) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)5, (object)this.METERPRESENT_MSG);
         }
 
         /// <summary>
@@ -537,24 +537,24 @@ namespace AlmeLia
                 return;
             switch (parameterNumber)
             {
-                case EPAParameterNumber.eMETERPRESENT_BXNL:
+                case 0:
                     // The result holds only the prefix and the value, without the sub-block or
                     // parameter number.
                     macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_BXNL);
                     break;
-                case EPAParameterNumber.eMETERPRESENT_BXN:
+                case 1:
                     macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_BXN);
                     break;
-                case EPAParameterNumber.eMETERPRESENT_TOV:
+                case 2:
                     macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_TOV);
                     break;
-                case EPAParameterNumber.eMETERPRESENT_RN:
+                case 3:
                     macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_RN);
                     break;
-                case EPAParameterNumber.eMETERPRESENT_MSGL:
+                case 4:
                     macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_MSGL);
                     break;
-                case EPAParameterNumber.eMETERPRESENT_MSG:
+                case 5:
                     macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_MSG);
                     break;
             }
