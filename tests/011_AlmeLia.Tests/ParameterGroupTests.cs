@@ -39,5 +39,25 @@ namespace AlmeLia.Tests
             nc.TIMP017BeamformingMicNC_NC_DEPTH = 10.25m;
             Assert.Equal(10m, nc.TIMP017BeamformingMicNC_NC_DEPTH);
         }
+
+        [Fact]
+        public void BeamformingMicBlock_CarriesItsGroupsThroughOnePayload()
+        {
+            CTIMP014BeamformingMic sent = new CTIMP014BeamformingMic();
+            sent.TIMP014BeamformingMicNC.TIMP014BeamformingMicNC_NC_DEPTH = 18m;
+            sent.TIMP014BeamformingMicNLP.NLP_SETTING = 2;
+            sent.TIMP014BeamformingMicREFGAIN.REFGAIN_GAIN = 12;
+            sent.TIMP014BeamformingMicOUTPUT_CHANNEL.OUTPUT_CHANNEL_START = 3;
+
+            C1Packet.SPayload payload;
+            Assert.True(sent.GetPayloadData(out payload));
+            CTIMP014BeamformingMic received = new CTIMP014BeamformingMic();
+            Assert.True(received.SetPayloadData(payload));
+
+            Assert.Equal(18m, received.TIMP014BeamformingMicNC.TIMP014BeamformingMicNC_NC_DEPTH);
+            Assert.Equal(2, received.TIMP014BeamformingMicNLP.NLP_SETTING);
+            Assert.Equal(12, received.TIMP014BeamformingMicREFGAIN.REFGAIN_GAIN);
+            Assert.Equal(3, received.TIMP014BeamformingMicOUTPUT_CHANNEL.OUTPUT_CHANNEL_START);
+        }
     }
 }
