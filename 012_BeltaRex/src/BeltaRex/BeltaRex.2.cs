@@ -1048,8 +1048,8 @@ namespace BeltaRex
             TIMP018OutputLineFILTER_2.GetEPAConfigString(configBeginning, ref configString);
             TIMP018OutputLineFILTER_3.GetEPAConfigString(configBeginning, ref configString);
             TIMP018OutputLineFILTER_4.GetEPAConfigString(configBeginning, ref configString);
-            TIMP018OutputLineGRAPHICEQ.GetIXDEZOConfigString(configBeginning, ref configString);
-            TIMP018OutputLineLIMITER.GetIXDEZOConfigString(configBeginning, ref configString);
+            TIMP018OutputLineGRAPHICEQ.GetEPAConfigString(configBeginning, ref configString);
+            TIMP018OutputLineLIMITER.GetEPAConfigString(configBeginning, ref configString);
             TIMP018OutputLineDELAY.GetEPAConfigString(configBeginning, ref configString);
             TIMP018OutputLineCOMPRESSOR.GetEPAConfigString(configBeginning, ref configString);
             TIMP018OutputLineEBUSS.GetEPAConfigString(configBeginning, ref configString);
@@ -1093,7 +1093,7 @@ namespace BeltaRex
                     TIMP018OutputLineFILTER_4.GetEPAMacroString(temp, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 6:
-                    TIMP018OutputLineGRAPHICEQ.GetIXDEZOMacroString(temp, subBlockNumber, parameterNumber, ref macrostring);
+                    TIMP018OutputLineGRAPHICEQ.GetEPAMacroString(temp, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 8:
                     TIMP018OutputLineDELAY.GetEPAMacroString(temp, subBlockNumber, parameterNumber, ref macrostring);

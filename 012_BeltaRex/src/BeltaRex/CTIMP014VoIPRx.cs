@@ -129,7 +129,7 @@ namespace BeltaRex
 			// writes nothing, so every line comes from the level.
 			string header = String.Format( "{0},{1},", (UInt16)5,ID );
 			GetEPAConfigString( header, ref configString );
-			_TIMP014VoIPRxLEVEL.GetIXDEZOConfigString( header, ref configString );
+			_TIMP014VoIPRxLEVEL.GetEPAConfigString( header, ref configString );
 		}
 		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
@@ -152,7 +152,7 @@ namespace BeltaRex
 			}
 			else if ( subBlockNumber == ( UInt32 )1 )
 			{
-				_TIMP014VoIPRxLEVEL.GetIXDEZOMacroString( beginning, subBlockNumber, parameterNumber, ref macrostring );
+				_TIMP014VoIPRxLEVEL.GetEPAMacroString( beginning, subBlockNumber, parameterNumber, ref macrostring );
 			}
 		}
 
