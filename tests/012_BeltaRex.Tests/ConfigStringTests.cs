@@ -29,10 +29,8 @@ namespace BeltaRex.Tests
         public void ConfigLinesAndMacroStringsUseTheSameNumbers(Type blockType)
         {
             object block = Activator.CreateInstance(blockType);
-            var config = blockType.GetMethod("GetEPAConfigString", new[] { typeof(string), typeof(string).MakeByRefType() })
-                ?? blockType.GetMethod("GetIXDEZOConfigString", new[] { typeof(string), typeof(string).MakeByRefType() });
-            var macro = blockType.GetMethod("GetEPAMacroString")
-                ?? blockType.GetMethod("GetIXDEZOMacroString");
+            var config = blockType.GetMethod("GetEPAConfigString", new[] { typeof(string), typeof(string).MakeByRefType() });
+            var macro = blockType.GetMethod("GetEPAMacroString");
             object[] configArgs = { "P,", string.Empty };
             config.Invoke(block, configArgs);
             string[] lines = ((string)configArgs[1]).Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);

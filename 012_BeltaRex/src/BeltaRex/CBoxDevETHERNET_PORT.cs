@@ -352,12 +352,12 @@ namespace BeltaRex
 				this.IsValidID(this._BoxDevETHERNET_PORT.ID) ||
 				this.IsValidRmrLabel(this._BoxDevETHERNET_PORT.RmrLabel);
 		}
-		virtual public void GetIXDEZOConfigString(ref string configString)
+		virtual public void GetEPAConfigString(ref string configString)
 		{
 			// The prefix repeats the WAN group number before the ID, so each line carries the
 			// group twice.
 			string configBeginning = String.Format("{0},{1},", (UInt16) 6, ID);
-			this.GetIXDEZOConfigString(configBeginning, ref configString);
+			this.GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
 		/// Appends one line per parameter, in the form begin + group,paramNo,value followed by CR
@@ -365,7 +365,7 @@ namespace BeltaRex
 		/// "&lt;group&gt;,5,&lt;group&gt;,1,1" for the first line. A null configString is treated
 		/// as empty by the concatenation.
 		/// </summary>
-		virtual public void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		virtual public void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 6, ETHERNET_PORT_DHCP_ENABLE_ParameterNumber, ETHERNET_PORT_DHCP_ENABLE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 6, ETHERNET_PORT_STATIC_IP_ParameterNumber, ETHERNET_PORT_STATIC_IP);
@@ -378,7 +378,7 @@ namespace BeltaRex
 		/// <summary>
 		/// Overwrites configString instead of appending to it.
 		/// </summary>
-		virtual public void GetIXDEZOGroupConfigString(ref string configString)
+		virtual public void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = String.Format("{0},{1}", (UInt16) 6, ID);
 		}
@@ -386,7 +386,7 @@ namespace BeltaRex
 		/// Writes "prefix,value" for one parameter. macrostring is left unchanged when
 		/// subBlockNumber is not the WAN group or parameterNumber is outside 1..8.
 		/// </summary>
-		virtual public void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		virtual public void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string pre_config = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if (subBlockNumber == (UInt32)6)
@@ -423,10 +423,10 @@ namespace BeltaRex
                 }
 			}
 		}
-		virtual public void GetIXDEZOPayloadLength(ref string payloadLength)
+		virtual public void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Total width of the fixed payload: 3 + 5 * 20 + 50 + 0 + 0 = 153. The widths 20 and
-			// 50 are also hard-coded in SetIXDEZOCommandPayload, so a size change must be made
+			// 50 are also hard-coded in SetEPACommandPayload, so a size change must be made
 			// in both places.
 			UInt32 length = (ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize + ETHERNET_PORT_STATIC_IP_MaxParameterSize + ETHERNET_PORT_SUBNET_MASK_MaxParameterSize + ETHERNET_PORT_GATEWAY_IP_MaxParameterSize + ETHERNET_PORT_DNS_IP_MaxParameterSize + ETHERNET_PORT_ALT_DNS_IP_MaxParameterSize + ETHERNET_PORT_DOMAIN_NAME_MaxParameterSize + ETHERNET_PORT_IP_ASSIGN_MODE_CHANGE_MaxParameterSize + ID_MaxParameterSize);
 			payloadLength = String.Format("{0}", length);
@@ -436,7 +436,7 @@ namespace BeltaRex
 		/// C1Packet.ConvertNumberToString with their MaxParameterSize widths. The six strings are
 		/// appended as stored, with no separators.
 		/// </summary>
-		virtual public void GetIXDEZOCommandPayload(ref string payload)
+		virtual public void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)this.ETHERNET_PORT_DHCP_ENABLE, ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize, this.ETHERNET_PORT_DHCP_ENABLE.ToString().Length);            
             payload += this.ETHERNET_PORT_STATIC_IP;            
@@ -452,7 +452,7 @@ namespace BeltaRex
 		/// value that fails validation is dropped, the old one stays, and PropertyChanged is not
 		/// raised for it.
 		/// </summary>
-		virtual public void SetIXDEZOCommandPayload(string payload)
+		virtual public void SetEPACommandPayload(string payload)
 		{
 			int start = 0;
             // The flag field is parsed first and start is passed by reference, so the first

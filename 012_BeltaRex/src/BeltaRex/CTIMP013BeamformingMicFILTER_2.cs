@@ -211,7 +211,7 @@ namespace BeltaRex
 
         /// <summary>
         /// Matches both the 10-character limit in IsValidFILTER_2_FCY and the 10-character read in
-        /// SetIXDEZOCommandPayload; change all three together.
+        /// SetEPACommandPayload; change all three together.
         /// </summary>
         public static uint FILTER_2_FCY_MaxParameterSize
         {
@@ -410,10 +410,10 @@ namespace BeltaRex
         /// The prefix is sub-block 11 and the ID. With ID = 5 it is "11,5,", and the TYPE line
         /// becomes "11,5,11,1,0\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", 11, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace BeltaRex
         /// These numbers match the *_ParameterNumber values and the macro switch. ID and RmrLabel
         /// are not written as parameters.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 1, FILTER_2_TYPE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 2, FILTER_2_FCY);
@@ -433,10 +433,10 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Unlike GetIXDEZOConfigString, this replaces configString. With ID = 5 the result is
+        /// Unlike GetEPAConfigString, this replaces configString. With ID = 5 the result is
         /// "11,5".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", 11, ID);
         }
@@ -445,7 +445,7 @@ namespace BeltaRex
         /// Only sub-block 11 with parameters 1 to 7 sets macrostring; any other input leaves it
         /// unchanged. For example, prefix "P" with GAIN "3.5" gives "P,3.5".
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             if (subBlockNumber == 11)
             {
@@ -480,7 +480,7 @@ namespace BeltaRex
         /// Sums the per-field maximum sizes: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds nothing
         /// and RmrLabel is not counted, so neither is part of the command payload.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint payloadSize = FILTER_2_TYPE_MaxParameterSize + FILTER_2_FCY_MaxParameterSize + FILTER_2_GAIN_MaxParameterSize + FILTER_2_SLOPE_MaxParameterSize + FILTER_2_SFT_MaxParameterSize + FILTER_2_BW_MaxParameterSize + FILTER_2_ENABLE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", payloadSize);
@@ -488,10 +488,10 @@ namespace BeltaRex
 
         /// <summary>
         /// Appends to the existing payload rather than replacing it. The field order here must
-        /// match SetIXDEZOCommandPayload. Numeric fields are formatted to their MaxParameterSize
+        /// match SetEPACommandPayload. Numeric fields are formatted to their MaxParameterSize
         /// width, while string fields are appended exactly as stored.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
             payload = payload + FILTER_2_FCY;
@@ -503,12 +503,12 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Reads the payload back in the same field order that GetIXDEZOCommandPayload writes it.
+        /// Reads the payload back in the same field order that GetEPACommandPayload writes it.
         /// String fields are read at fixed widths of 10, 7, 7, 3 and 7 characters, with '\0'
         /// padding trimmed off. A payload shorter than these widths makes Substring throw
         /// ArgumentOutOfRangeException, and fields read before the throw keep their new values.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int id = 0;
             // id is passed by ref and then used as the start of FCY, so the read position after

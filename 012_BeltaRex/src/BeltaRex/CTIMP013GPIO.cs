@@ -196,23 +196,23 @@ namespace BeltaRex
 		}
 
 		#region IXDEZO methods
-		public virtual void GetIXDEZOConfigString( ref string configString )
+		public virtual void GetEPAConfigString( ref string configString )
 		{
             // ID 5 gives the prefix "21,5,". The pin then appends lines such as "21,5,1,1,<mode>".
             string configBeginning = String.Format("{0},{1},", (UInt16)21, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP013GPIOPIN.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP013GPIOPIN.GetEPAConfigString(configBeginning, ref configString);
 		}
-		public virtual void GetIXDEZOConfigString( string configBeginning, ref string configString )
+		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
 		}
-		public virtual void GetIXDEZOGroupConfigString( ref string configString )
+		public virtual void GetEPAGroupConfigString( ref string configString )
 		{
             // Overwrites configString instead of appending to it.
             configString = String.Format("{0},{1}", (UInt16)21, ID);
 		}
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string k = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -220,22 +220,22 @@ namespace BeltaRex
 			{
                 // Only sub-block 1 reaches the pin. Any other number leaves macrostring unchanged.
                 case (1):
-					_TIMP013GPIOPIN.GetIXDEZOMacroString(k, subBlockNumber, parameterNumber, ref macrostring);
+					_TIMP013GPIOPIN.GetEPAMacroString(k, subBlockNumber, parameterNumber, ref macrostring);
 					break;
 				default:
 					break;
 			}
 		}
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Counts only this block's own ID size, which is 0, so the result is "0".
 			UInt32 payloadLength_u32 = CTIMP013GPIO.ID_MaxParameterSize;
 			payloadLength = String.Format("{0}", payloadLength_u32);
 		}
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 		}
- 		public virtual void SetIXDEZOCommandPayload( string payload )
+ 		public virtual void SetEPACommandPayload( string payload )
 		{
 		}
 		#endregion

@@ -278,13 +278,13 @@ namespace BeltaRex
 		}
 
 		#region IXDEZO methods
-		public virtual void GetIXDEZOConfigString( ref string configString )
+		public virtual void GetEPAConfigString( ref string configString )
 		{
             // When the pin stands alone, ID 3 gives the prefix "1,3,".
             string configBeginning = String.Format("{0},{1},", (UInt16)1, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
-		public virtual void GetIXDEZOConfigString( string configBeginning, ref string configString )
+		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
             // Each line is: prefix, sub-block 1, parameter number (1 for mode, 2 for state),
             // value, CRLF. Lines are appended, so earlier text in configString is kept. For
@@ -292,12 +292,12 @@ namespace BeltaRex
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, PIN_MODE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, PIN_STATE);
 		}
-		public virtual void GetIXDEZOGroupConfigString( ref string configString )
+		public virtual void GetEPAGroupConfigString( ref string configString )
 		{
             // Overwrites configString instead of appending to it.
             configString = String.Format("{0},{1}", (UInt16)1, ID);
 		}
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
             string k = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -322,22 +322,22 @@ namespace BeltaRex
 				break;
 			}
 		}
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
             // 3 + 7 + 0 = 10.
             UInt32 payloadLength_u32 = CTIMP013GPIOPIN.PIN_MODE_MaxParameterSize + CTIMP013GPIOPIN.PIN_STATE_MaxParameterSize + CTIMP013GPIOPIN.ID_MaxParameterSize;
 			payloadLength = String.Format("{0}", payloadLength_u32);
 		}
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
-            // Mode is written before state. SetIXDEZOCommandPayload reads them in this same
+            // Mode is written before state. SetEPACommandPayload reads them in this same
             // order, so both methods must change together.
             payload += C1Packet.ConvertNumberToString(PIN_MODE, PIN_MODE_MaxParameterSize, PIN_MODE.ToString().Length);
 
             payload += C1Packet.ConvertNumberToString(PIN_STATE, PIN_STATE_MaxParameterSize, PIN_STATE.ToString().Length);
 
 		}
- 		public virtual void SetIXDEZOCommandPayload( string payload )
+ 		public virtual void SetEPACommandPayload( string payload )
 		{
 			// The index is passed by ref, so the read position carries over from the mode field to
 			// the state field.

@@ -313,16 +313,16 @@ namespace BeltaRex
     /// The prefix is "35,&lt;ID&gt;,". With ID 7 and frequency 1000.000, the first line appended is
     /// "35,7,35,1,1000.000\r\n".
     /// </summary>
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
         string configBeginning = String.Format("{0},{1},",35,ID);
-        this.GetIXDEZOConfigString(configBeginning, ref configString);
+        this.GetEPAConfigString(configBeginning, ref configString);
     }
 
     /// <summary>
     /// Appends three CRLF-terminated lines, one for each of parameters 1, 2 and 3 in that order.
     /// </summary>
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
 	configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning, 35, 1, FBE_NODE_15_FCY);
 	configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning, 35, 2, FBE_NODE_15_Q);
@@ -333,7 +333,7 @@ namespace BeltaRex
     /// <summary>
     /// Overwrites configString instead of appending to it.
     /// </summary>
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
         configString = String.Format("{0},{1}",35,ID);
     }
@@ -342,7 +342,7 @@ namespace BeltaRex
     /// Sets macrostring to "prefix,value" only for block 35 and parameters 1 to 3. Any other
     /// combination leaves macrostring unchanged.
     /// </summary>
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
         string baseString = String.Format("{0},{1},{2},",prefix, subBlockNumber, parameterNumber);
 
@@ -357,7 +357,7 @@ namespace BeltaRex
         }
 
     }
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
 	uint l_Length;
 
@@ -369,15 +369,15 @@ namespace BeltaRex
 	payloadLength = String.Format("{0}",l_Length);
     }
 
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
-        // The field order here must match the read order in SetIXDEZOCommandPayload.
+        // The field order here must match the read order in SetEPACommandPayload.
         payload =  payload + C1Packet.ConvertNumberToString(FBE_NODE_15_FCY,FBE_NODE_15_FCY_MaxParameterSize,FBE_NODE_15_FCY.ToString().Length);
         payload =  payload + C1Packet.ConvertNumberToString(FBE_NODE_15_Q,FBE_NODE_15_Q_MaxParameterSize,FBE_NODE_15_Q.ToString().Length);
         payload =  payload + C1Packet.ConvertNumberToString(FBE_NODE_15_DEPTH,FBE_NODE_15_DEPTH_MaxParameterSize,FBE_NODE_15_DEPTH.ToString().Length);
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
         // Each read advances the index, so the fields are taken back to back by their fixed
         // widths.

@@ -309,16 +309,16 @@ namespace BeltaRex
     /// The prefix is "36,&lt;ID&gt;,". With ID 2 and Q 10, the second line appended is
     /// "36,2,36,2,10\r\n".
     /// </summary>
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
         string configBeginning = String.Format("{0},{1},",36,ID);
-        this.GetIXDEZOConfigString(configBeginning, ref configString);
+        this.GetEPAConfigString(configBeginning, ref configString);
     }
 
     /// <summary>
     /// Appends one CRLF-terminated line per parameter, in order 1, 2, 3.
     /// </summary>
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
 	configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning, 36, 1, FBE_NODE_16_FCY);
 	configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning, 36, 2, FBE_NODE_16_Q);
@@ -329,7 +329,7 @@ namespace BeltaRex
     /// <summary>
     /// Replaces configString rather than appending to it.
     /// </summary>
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
         configString = String.Format("{0},{1}",36,ID);
     }
@@ -338,7 +338,7 @@ namespace BeltaRex
     /// Sets macrostring only for block 36 and parameters 1 to 3. Any other block or parameter
     /// leaves it unchanged.
     /// </summary>
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
         string baseString = String.Format("{0},{1},{2},",prefix, subBlockNumber, parameterNumber);
 
@@ -353,7 +353,7 @@ namespace BeltaRex
         }
 
     }
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
 	uint l_Length;
 
@@ -365,16 +365,16 @@ namespace BeltaRex
 	payloadLength = String.Format("{0}",l_Length);
     }
 
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
         // The fields are written as frequency, Q, depth, which must match the read order in
-        // SetIXDEZOCommandPayload.
+        // SetEPACommandPayload.
         payload =  payload + C1Packet.ConvertNumberToString(FBE_NODE_16_FCY,FBE_NODE_16_FCY_MaxParameterSize,FBE_NODE_16_FCY.ToString().Length);
         payload =  payload + C1Packet.ConvertNumberToString(FBE_NODE_16_Q,FBE_NODE_16_Q_MaxParameterSize,FBE_NODE_16_Q.ToString().Length);
         payload =  payload + C1Packet.ConvertNumberToString(FBE_NODE_16_DEPTH,FBE_NODE_16_DEPTH_MaxParameterSize,FBE_NODE_16_DEPTH.ToString().Length);
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
         // The index is shared by ref across the reads, so each field starts where the previous one
         // ended.

@@ -309,10 +309,10 @@ namespace BeltaRex
 		/// <summary>
 		/// Example: ID 7 gives the prefix "25,7,".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = String.Format("{0},{1},", (UInt16)25, this.ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
         /// <summary>
@@ -320,7 +320,7 @@ namespace BeltaRex
         /// CRLF. With defaults and ID 0 the first line is "25,0,25,1,1000.000", because the decimal
         /// keeps the scale it was assigned. Values use the current culture.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)25, (UInt16)1, this.FBE_NODE_5_FCY);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)25, (UInt16)2, this.FBE_NODE_5_Q);
@@ -328,7 +328,7 @@ namespace BeltaRex
         }
 
 		
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
         {
 			// Overwrites instead of appending. Example: ID 0 gives "25,0".
 			configString = String.Format("{0},{1}", (UInt16)25, this.ID);
@@ -339,7 +339,7 @@ namespace BeltaRex
         /// Only sub-block 25 with parameters 1 to 3 sets macrostring, to
         /// "&lt;prefix&gt;,&lt;value&gt;". Anything else leaves it unchanged.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string macroPrefix = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -363,22 +363,22 @@ namespace BeltaRex
         }
 
         
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 length = FBE_NODE_5_FCY_MaxParameterSize + FBE_NODE_5_Q_MaxParameterSize + FBE_NODE_5_DEPTH_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The order FCY, Q, DEPTH must match SetIXDEZOCommandPayload. The third argument is
+            // The order FCY, Q, DEPTH must match SetEPACommandPayload. The third argument is
             // the value's text length, e.g. 8 for 1000.000.
             payload += C1Packet.ConvertNumberToString(this.FBE_NODE_5_FCY, FBE_NODE_5_FCY_MaxParameterSize, this.FBE_NODE_5_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FBE_NODE_5_Q, FBE_NODE_5_Q_MaxParameterSize, this.FBE_NODE_5_Q.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FBE_NODE_5_DEPTH, FBE_NODE_5_DEPTH_MaxParameterSize, this.FBE_NODE_5_DEPTH.ToString().Length);
        }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // Each read advances startPos, so each field starts where the previous one ended.
             int startPos = 0;

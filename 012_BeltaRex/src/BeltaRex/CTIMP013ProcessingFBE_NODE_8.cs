@@ -276,16 +276,16 @@ namespace BeltaRex
             );
         }
 
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             String configBeginningObjFBECasper = String.Format("{0},{1},",
             (UInt16)28,
             ID);
             // The prefix is "object number,ID," and starts each of the three lines.
-            GetIXDEZOConfigString(configBeginningObjFBECasper, ref configString);
+            GetEPAConfigString(configBeginningObjFBECasper, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             // Appends, so the caller's string accumulates. Writes one CRLF-ended line per
             // parameter, in parameter order 1, 2, 3.
@@ -308,7 +308,7 @@ namespace BeltaRex
             (Int16)FBE_NODE_8_DEPTH);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             // Overwrites the caller's string rather than appending.
             configString = String.Format("{0},{1}",
@@ -316,7 +316,7 @@ namespace BeltaRex
             ID);
         }
 
-        public virtual void GetIXDEZOMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring)
         {
             //%comma datatype, subblock number, parameter number
             String macroBeginning = String.Format("{0},{1},{2},",
@@ -346,9 +346,9 @@ namespace BeltaRex
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
-            // 10 + 3 + 4 + 0 = 17, the total of the widths written by GetIXDEZOCommandPayload.
+            // 10 + 3 + 4 + 0 = 17, the total of the widths written by GetEPACommandPayload.
             uint PLDlength = FBE_NODE_8_FCY_MaxParameterSize +
                 FBE_NODE_8_Q_MaxParameterSize +
                 FBE_NODE_8_DEPTH_MaxParameterSize +
@@ -357,10 +357,10 @@ namespace BeltaRex
             payloadLength = String.Format("{0}", PLDlength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
             // Fields are appended in the order FCY, Q, DEPTH at widths 10, 3 and 4.
-            // SetIXDEZOCommandPayload reads them back in that order, so both methods must change
+            // SetEPACommandPayload reads them back in that order, so both methods must change
             // together.
             payload += C1Packet.ConvertNumberToString(FBE_NODE_8_FCY, FBE_NODE_8_FCY_MaxParameterSize,
                 FBE_NODE_8_FCY.ToString().Length);
@@ -373,7 +373,7 @@ namespace BeltaRex
                 FBE_NODE_8_DEPTH.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             // Each read advances startIndex, so the next field starts where the last one ended.
             int startIndex = 0;

@@ -270,16 +270,16 @@ namespace BeltaRex
             );
         }
 
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             String configBeginningObjFBECasper = String.Format("{0},{1},",
             (UInt16)29,
             ID);
             // Every line written starts with "object number,ID,".
-            GetIXDEZOConfigString(configBeginningObjFBECasper, ref configString);
+            GetEPAConfigString(configBeginningObjFBECasper, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             // Appends three CRLF-ended lines, one per parameter, in order 1, 2, 3.
             configString += String.Format("{0}{1},{2},{3}\r\n",
@@ -304,7 +304,7 @@ namespace BeltaRex
 
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             // Replaces the caller's string; nothing is appended.
             configString = String.Format("{0},{1}",
@@ -312,7 +312,7 @@ namespace BeltaRex
             ID);
         }
 
-        public virtual void GetIXDEZOMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring)
         {
             //%comma datatype, subblock number, parameter number
             String macroBeginning = String.Format("{0},{1},{2},",
@@ -342,9 +342,9 @@ namespace BeltaRex
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
-            // 10 + 3 + 4 + 0 = 17, matching the widths GetIXDEZOCommandPayload writes.
+            // 10 + 3 + 4 + 0 = 17, matching the widths GetEPACommandPayload writes.
             uint PLDlength = FBE_NODE_9_FCY_MaxParameterSize +
                 FBE_NODE_9_Q_MaxParameterSize +
                 FBE_NODE_9_DEPTH_MaxParameterSize +                                
@@ -354,9 +354,9 @@ namespace BeltaRex
             payloadLength = String.Format("{0}", PLDlength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
-            // Order FCY, Q, DEPTH at widths 10, 3 and 4 must match SetIXDEZOCommandPayload,
+            // Order FCY, Q, DEPTH at widths 10, 3 and 4 must match SetEPACommandPayload,
             // which reads the fields back the same way.
             payload += C1Packet.ConvertNumberToString(FBE_NODE_9_FCY, FBE_NODE_9_FCY_MaxParameterSize,
                 FBE_NODE_9_FCY.ToString().Length);
@@ -370,7 +370,7 @@ namespace BeltaRex
                         
         }
 
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             // Each call advances startIndex past the field it has read.
             int startIndex = 0;

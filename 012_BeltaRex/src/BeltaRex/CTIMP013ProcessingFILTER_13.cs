@@ -437,16 +437,16 @@ namespace BeltaRex
             return false;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix already ends in a comma, so the overload writes the fields straight after
             // it.
             string configBeginning = string.Format("{0},{1},", 0x10, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x10, 1, FILTER_13_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x10, 2, FILTER_13_FCY);
@@ -457,14 +457,14 @@ namespace BeltaRex
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x10, 7, FILTER_13_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This assigns rather than appends, so anything already in configString is replaced.
             // For ID 5 the result is "16,5".
             configString = string.Format("{0},{1}", 0x10, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Only sub-block 16 (0x10) is handled. For any other sub-block, or for a parameter
             // number outside 1 to 7, macrostring is left unchanged.
@@ -511,7 +511,7 @@ namespace BeltaRex
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // This is the sum of the fixed field widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID
             // adds nothing and RmrLabel is not counted, which matches the command payload.
@@ -523,10 +523,10 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// The field order here must match the read order in SetIXDEZOCommandPayload: TYPE, FCY,
+        /// The field order here must match the read order in SetEPACommandPayload: TYPE, FCY,
         /// GAIN, SLOPE, SFT, BW, ENABLE. ID and RmrLabel are not sent.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_13_TYPE, FILTER_13_TYPE_MaxParameterSize, FILTER_13_TYPE.ToString().Length);
             payload += FILTER_13_FCY;
@@ -542,7 +542,7 @@ namespace BeltaRex
         /// stored through the property setters, so TYPE and ENABLE are clamped, over-long strings
         /// are ignored, and each field raises PropertyChanged as it is read.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
 

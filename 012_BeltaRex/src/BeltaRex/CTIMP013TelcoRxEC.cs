@@ -193,17 +193,17 @@ namespace BeltaRex
         }
         /// <summary>
         /// Appends the configuration lines of this sub-block to the configuration string. /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The line starts with sub-block number 6 and the ID. This is the same 6 that
-            // GetIXDEZOMacroString checks for.
+            // GetEPAMacroString checks for.
             string configBeginning =
                 System.String.Format("{0},{1},", (ushort)6, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends the configuration lines of this sub-block to the configuration string, using the given line beginning. /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends instead of replacing, so several sub-blocks can build one string. With ID 12
             // and EC_ENABLE 1 the line is "6,12,6,1,1\r\n". The 1 just before EC_ENABLE is its
@@ -216,7 +216,7 @@ namespace BeltaRex
         }
         /// <summary>
         /// Gets the group configuration string of this sub-block. /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString instead of appending to it; ID 12 gives "6,12".
             configString = System.String.Format("{0},{1}",
@@ -224,7 +224,7 @@ namespace BeltaRex
         }
         /// <summary>
         /// Gets the macro string for the specified sub-block and parameter. /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string temp = System.String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Any sub-block other than 6, or any parameter other than EC_ENABLE's, leaves
@@ -241,7 +241,7 @@ namespace BeltaRex
         }
         /// <summary>
         /// Gets the payload length of this sub-block. /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // This is the sum of maximum field widths, not of the current values: 3 + 0 gives "3".
             // ID adds nothing because it is not carried in the payload.
@@ -250,7 +250,7 @@ namespace BeltaRex
         }
         /// <summary>
         /// Appends the command payload of this sub-block. /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Passes the value, its fixed field width of 3 and its current digit count, which is 1
             // for EC_ENABLE 2.
@@ -259,7 +259,7 @@ namespace BeltaRex
         }
         /// <summary>
         /// Sets the parameter values from the command payload. /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadIndex = 0;
             // Reads the 3-character field at the start of the payload. A number above 255 makes

@@ -349,24 +349,24 @@ namespace BeltaRex
         }
         /// <summary>
         /// Appends the configuration lines of this sub-block to the configuration string. /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Sub-block number 9 and the ID start the line, matching the check in
-            // GetIXDEZOMacroString.
+            // GetEPAMacroString.
             string configBeginning =
                 System.String.Format("{0},{1},", (ushort)9, ID);
             // The overload called here appends nothing, so configString comes back unchanged.
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends the configuration lines of this sub-block to the configuration string, using the given line beginning. /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // No settable parameters in this subblock
         }
         /// <summary>
         /// Gets the group configuration string of this sub-block. /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString instead of appending; ID 3 gives "9,3".
             configString = System.String.Format("{0},{1}",
@@ -374,7 +374,7 @@ namespace BeltaRex
         }
         /// <summary>
         /// Gets the macro string for the specified sub-block and parameter. /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string temp = System.String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // A result is produced only for sub-block 9 with parameter numbers 1 to 5. Anything
@@ -407,7 +407,7 @@ namespace BeltaRex
         }
         /// <summary>
         /// Gets the payload length of this sub-block. /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 128 + 256 + 3 + 10 + 3 + 0 = 400. This is the sum of maximum widths, whatever the
             // fields currently hold.
@@ -416,10 +416,10 @@ namespace BeltaRex
         }
         /// <summary>
         /// Appends the command payload of this sub-block. /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are appended in the order digits, caller ID, direction, duration, hook.
-            // SetIXDEZOCommandPayload reads them back in that order, so changing one means
+            // SetEPACommandPayload reads them back in that order, so changing one means
             // changing the other.
             payload +=
                 INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK;
@@ -436,7 +436,7 @@ namespace BeltaRex
         }
         /// <summary>
         /// Sets the parameter values from the command payload. /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // Fixed layout: the digits start at offset 0, the caller ID at 128 and the numeric
             // fields at 384.

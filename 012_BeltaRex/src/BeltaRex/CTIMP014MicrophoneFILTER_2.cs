@@ -357,11 +357,11 @@ namespace BeltaRex
                 );
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The default prefix is "8,<ID>,", so ID 5 gives "8,5,".
             string configBeginning = string.Format("{0},{1},", 8, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace BeltaRex
         /// CRLF. With ID 5 and type 3 the first line is "8,5,8,1,3". The literals 1 to 7 must match
         /// the _ParameterNumber values.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 1, this.FILTER_2_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 2, this.FILTER_2_FCY);
@@ -383,7 +383,7 @@ namespace BeltaRex
         /// <summary>
         /// Replaces configString instead of appending to it, unlike the other config method.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", 8, this.ID);
         }
@@ -392,7 +392,7 @@ namespace BeltaRex
         /// Only sub-block 8 and parameter numbers 1 to 7 produce output. Any other combination
         /// leaves macrostring as it was.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             if (subBlockNumber == 8)
             {
@@ -442,7 +442,7 @@ namespace BeltaRex
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID adds 0 and RmrLabel is left out, so the total is 3+10+7+7+3+7+6 = 43.
             uint tmpPayloadLength = FILTER_2_TYPE_MaxParameterSize + FILTER_2_FCY_MaxParameterSize + FILTER_2_GAIN_MaxParameterSize + FILTER_2_SLOPE_MaxParameterSize + FILTER_2_SFT_MaxParameterSize + FILTER_2_BW_MaxParameterSize + FILTER_2_ENABLE_MaxParameterSize + ID_MaxParameterSize;
@@ -452,9 +452,9 @@ namespace BeltaRex
 
         /// <summary>
         /// Appends to the caller's payload rather than replacing it. Field order must stay in step
-        /// with SetIXDEZOCommandPayload.
+        /// with SetEPACommandPayload.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Passes the maximum size and the current digit count to the converter, e.g. type 11
             // gives size 3 and length 2.
@@ -469,13 +469,13 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Reads back what GetIXDEZOCommandPayload writes, in the same field order. The string
+        /// Reads back what GetEPACommandPayload writes, in the same field order. The string
         /// widths 10, 7, 7, 3 and 7 equal the matching MaxParameterSize values, so changing a size
         /// here means changing it there too. A payload shorter than the running index plus a width
         /// makes Substring throw ArgumentOutOfRangeException, and the fields assigned before that
         /// point keep their new values.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = new int();
 

@@ -570,11 +570,11 @@ namespace BeltaRex
 
 		#region Protocol Functions
 		#region XMLConfigString
-		public virtual void GetIXDEZOConfigString(ref String configString)
+		public virtual void GetEPAConfigString(ref String configString)
 		{
 			// ID is sent only in this prefix; it never gets a line of its own.
 			String configBeginning = String.Format("{0},{1},", _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		/// <summary>
@@ -582,7 +582,7 @@ namespace BeltaRex
 		/// -3.5m, the first line is "1,5,1,1,-3.5\r\n". Decimals keep their scale, so the default
 		/// gain prints as "0.000".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+		public virtual void GetEPAConfigString(String configBeginning, ref String configString)
 		{
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_MUTE_ParameterNumber, LEVEL_MUTE);
@@ -596,7 +596,7 @@ namespace BeltaRex
 		/// <summary>
 		/// Unlike the config string methods, this replaces configString instead of appending to it.
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref String configString)
+		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
 			configString = String.Format("{0},{1}", _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, ID);
 		}
@@ -608,7 +608,7 @@ namespace BeltaRex
 		/// and 6 have no parameter here. An unknown sub-block or parameter leaves macrostring
 		/// unchanged.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+		public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
 		{
 			String parameterprefix = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			if (subBlockNumber == 1)
@@ -638,7 +638,7 @@ namespace BeltaRex
 		#endregion
 
 		#region PayloadLength
-		public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+		public virtual void GetEPAPayloadLength(ref String payloadLength)
 		{
 			// The fixed widths add up to 7+3+3+3+6+6+3+0 = 31. ID adds 0 because it is not carried
 			// in the command payload. This total must match the widths used by the Get and Set
@@ -653,7 +653,7 @@ namespace BeltaRex
 		/// Appends one fixed-width field per parameter, in parameter-number order. ID and RmrLabel
 		/// are not included.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref String payload)
+		public virtual void GetEPACommandPayload(ref String payload)
 		{
 			payload = payload + C1Packet.ConvertNumberToString(this.LEVEL_GAIN, LEVEL_GAIN_MaxParameterSize, this.LEVEL_GAIN.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(this.LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, this.LEVEL_MUTE.ToString().Length);
@@ -665,10 +665,10 @@ namespace BeltaRex
 		}
 
 		/// <summary>
-		/// Fields are read in the same order and widths that GetIXDEZOCommandPayload writes,
+		/// Fields are read in the same order and widths that GetEPACommandPayload writes,
 		/// using one running index. Reordering either method shifts every later field.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(String payload)
+		public virtual void SetEPACommandPayload(String payload)
 		{
 			int payloadindex = 0;
 			// Values go through the setters, so an off-step gain in the payload leaves the old

@@ -304,10 +304,10 @@ namespace BeltaRex
             return IsValidFILTER_10_TYPE(_TIMP014ProcessingFILTER_10.FILTER_10_TYPE) || IsValidFILTER_10_FCY(_TIMP014ProcessingFILTER_10.FILTER_10_FCY) || IsValidFILTER_10_GAIN(_TIMP014ProcessingFILTER_10.FILTER_10_GAIN) || IsValidFILTER_10_SLOPE(_TIMP014ProcessingFILTER_10.FILTER_10_SLOPE) || IsValidFILTER_10_SFT(_TIMP014ProcessingFILTER_10.FILTER_10_SFT) || IsValidFILTER_10_BW(_TIMP014ProcessingFILTER_10.FILTER_10_BW) || IsValidFILTER_10_ENABLE(_TIMP014ProcessingFILTER_10.FILTER_10_ENABLE) || IsValidID(_TIMP014ProcessingFILTER_10.ID) || IsValidRmrLabel(_TIMP014ProcessingFILTER_10.RmrLabel) ;
         }
 
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             String blockString = String.Format("{0},{1},", 13, ID);
-            GetIXDEZOConfigString(blockString, ref configString);
+            GetEPAConfigString(blockString, ref configString);
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace BeltaRex
         /// "13,5,13,1,0\r\n". Lines are appended, so the caller must pass an empty string to get
         /// only this block.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 13, 1, FILTER_10_TYPE);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 13, 2, FILTER_10_FCY);
@@ -327,7 +327,7 @@ namespace BeltaRex
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 13, 7, FILTER_10_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             // Unlike the other config builders, this one overwrites configString rather than
             // appending to it.
@@ -338,7 +338,7 @@ namespace BeltaRex
         /// Only sub-block 13 and parameter numbers 1 to 7 are handled. Any other pair leaves
         /// macrostring unchanged.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             if (subBlockNumber == 13) // CTIMP014ProcessingFILTER_10
             {
@@ -369,7 +369,7 @@ namespace BeltaRex
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             // ID contributes a size of 0, so the total is 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43.
             UInt32 length = FILTER_10_TYPE_MaxParameterSize +FILTER_10_FCY_MaxParameterSize +FILTER_10_GAIN_MaxParameterSize +FILTER_10_SLOPE_MaxParameterSize +FILTER_10_SFT_MaxParameterSize +FILTER_10_BW_MaxParameterSize +FILTER_10_ENABLE_MaxParameterSize +ID_MaxParameterSize ;
@@ -378,10 +378,10 @@ namespace BeltaRex
 
         /// <summary>
         /// Text fields are appended as stored, with no padding. The result only matches the fixed
-        /// offsets SetIXDEZOCommandPayload expects when each one is exactly its maximum width:
+        /// offsets SetEPACommandPayload expects when each one is exactly its maximum width:
         /// 10, 7, 7, 3 and 7 characters. The payload is appended to, not replaced.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
             // The digit count passed is taken from the value's own text; for a type of 7 that is
             // "7", length 1.
@@ -395,14 +395,14 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Reads the layout GetIXDEZOCommandPayload writes: type, five fixed-width text fields of
+        /// Reads the layout GetEPACommandPayload writes: type, five fixed-width text fields of
         /// 10, 7, 7, 3 and 7 characters, then enable. If the type read consumes its 3 characters,
         /// FCY spans offsets 3 to 12, GAIN 13 to 19, SLOPE 20 to 26, SFT 27 to 29, BW 30 to 36, and
         /// ENABLE starts at 37. A payload shorter than that makes Substring throw
         /// ArgumentOutOfRangeException part way through, leaving the earlier fields already
         /// assigned.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             int currentOffset = 0;
             // The reads that follow start at whatever currentOffset this call leaves.

@@ -458,8 +458,8 @@ namespace BeltaRex
 
 		/// <summary>
 		/// These sizes set the fixed-width payload layout. Changing one MaxParameterSize shifts
-		/// every later offset in SetIXDEZOCommandPayload and changes the total in
-		/// GetIXDEZOPayloadLength.
+		/// every later offset in SetEPACommandPayload and changes the total in
+		/// GetEPAPayloadLength.
 		/// </summary>
 		public static uint FILTER_12_TYPE_ParameterNumber
 		{
@@ -678,16 +678,16 @@ namespace BeltaRex
 
 		// Returns the entire configuration string, for the configuration, minus the header.
 		// You must use the overloaded command to get the payload attached to it.
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning;
 			// The prefix is sub-block 15 followed by this instance's ID. With ID 4 and
 			// FILTER_12_TYPE 3, the first line is "15,4,15,1,3\r\n".
 			configBeginning = string.Format("{0},{1},", 15, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Lines are appended to configString, not assigned, so the caller must clear or start
 			// it. ID and RmrLabel are not emitted as parameter lines, and the parameter numbers
@@ -701,7 +701,7 @@ namespace BeltaRex
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 15, 7,FILTER_12_ENABLE);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string methods, this overwrites configString. With ID 4 it becomes
 			// "15,4".
@@ -709,7 +709,7 @@ namespace BeltaRex
 		}
 
 		// Returns the config string (such as from a macro) based off the subBlockNumber and parameterNumber.
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// Only sub-block 15 with parameter 1-7 writes macrostring. Any other combination
 			// leaves the caller's value unchanged. For example, prefix "P" with parameter 3 and
@@ -744,7 +744,7 @@ namespace BeltaRex
 			return;
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint configLength;
 
@@ -761,13 +761,13 @@ namespace BeltaRex
 			payloadLength = String.Format("{0}", configLength);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The last argument is the decimal digit count of the value, for example 2 for a TYPE
 			// of 11.
 			payload += C1Packet.ConvertNumberToString(FILTER_12_TYPE, FILTER_12_TYPE_MaxParameterSize, FILTER_12_TYPE.ToString().Length);
 			// String fields are appended at their current length with no padding. They line up
-			// with the fixed offsets read by SetIXDEZOCommandPayload only when each holds
+			// with the fixed offsets read by SetEPACommandPayload only when each holds
 			// exactly its max size.
 			payload += FILTER_12_FCY;
 			payload += FILTER_12_GAIN;
@@ -777,7 +777,7 @@ namespace BeltaRex
 			payload += C1Packet.ConvertNumberToString(FILTER_12_ENABLE, FILTER_12_ENABLE_MaxParameterSize, FILTER_12_ENABLE.ToString().Length);
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			// The payload is read as fixed-width slots in parameter order. If TYPE takes its 3
 			// characters, FCY is at 3-12, GAIN 13-19, SLOPE 20-26, SFT 27-29, BW 30-36 and ENABLE

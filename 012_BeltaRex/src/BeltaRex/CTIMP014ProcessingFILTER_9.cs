@@ -308,7 +308,7 @@ namespace BeltaRex
 
         /// <summary>
         /// The parameter numbers 1 to 7 are the ones written in config lines and matched in
-        /// GetIXDEZOMacroString. The maximum sizes set the field widths used in the payload
+        /// GetEPAMacroString. The maximum sizes set the field widths used in the payload
         /// length and the payload reader.
         /// </summary>
         public static UInt32 FILTER_9_TYPE_ParameterNumber
@@ -524,13 +524,13 @@ namespace BeltaRex
                     IsValidRmrLabel(_TIMP014ProcessingFILTER_9.RmrLabel);
         }
         
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Builds the "12,<ID>," prefix that starts every line, for example "12,5," when ID is
             // 5.
             String configBeginning = string.Format("{0},{1},", (UInt16)12, ID);
             
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -538,7 +538,7 @@ namespace BeltaRex
         /// properties. ID and RmrLabel are not written. With ID 5 and FILTER_9_TYPE 3, the first
         /// line is "12,5,12,1,3\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             //continue adding config
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)1, FILTER_9_TYPE);
@@ -554,7 +554,7 @@ namespace BeltaRex
         /// Replaces configString instead of appending to it, and writes only the sub-block and ID,
         /// for example "12,5".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString =  string.Format("{0},{1}", (UInt16)12, ID);
         }
@@ -563,7 +563,7 @@ namespace BeltaRex
         /// Answers only for sub-block 12 and parameter numbers 1 to 7. Any other input leaves
         /// macrostring unchanged. With prefix "P" and FILTER_9_TYPE 3, the result is "P,3".
         /// </summary>
-        public virtual void GetIXDEZOMacroString( string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring )
+        public virtual void GetEPAMacroString( string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring )
         {
             if ( subBlockNumber == 12 )
             {
@@ -608,7 +608,7 @@ namespace BeltaRex
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             // Adds the maximum sizes 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID contributes 0 and
             // RmrLabel is not counted, so the result is "43" whatever the current values are.
@@ -621,7 +621,7 @@ namespace BeltaRex
         /// through the packet number formatter with their maximum sizes of 3 and 6. The text fields
         /// are appended exactly as they are stored.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload( ref string payload )
+        public virtual void GetEPACommandPayload( ref string payload )
         {
             payload = payload + C1Packet.ConvertNumberToString(FILTER_9_TYPE, FILTER_9_TYPE_MaxParameterSize, FILTER_9_TYPE.ToString().Length);
             payload = payload + this.FILTER_9_FCY;
@@ -634,12 +634,12 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Reads the layout written by GetIXDEZOCommandPayload, in the same order: TYPE, then
+        /// Reads the layout written by GetEPACommandPayload, in the same order: TYPE, then
         /// fixed widths of 10, 7, 7, 3 and 7 characters for FCY, GAIN, SLOPE, SFT and BW, then
         /// ENABLE. Changing a field width or the order on one side requires the same change on the
         /// other.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             int offset = 0;
             // The number reader moves offset forward past the TYPE field, so the text fields below

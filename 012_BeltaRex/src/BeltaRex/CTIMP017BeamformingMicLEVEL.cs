@@ -211,7 +211,7 @@ namespace BeltaRex
 
         /// <summary>
         /// Parameter numbers 1, 2, 5, 6 and 7 are the ones written into the config lines and
-        /// matched in GetIXDEZOMacroString. Changing one here does not change those methods.
+        /// matched in GetEPAMacroString. Changing one here does not change those methods.
         /// </summary>
         public static uint TIMP017BeamformingMicLEVEL_LEVEL_GAIN_ParameterNumber
         {
@@ -441,14 +441,14 @@ namespace BeltaRex
                     IsValidRmrLabel(this._TIMP017BeamformingMicLEVEL.RmrLabel);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Every line starts with "1,<ID>,". For example, ID 12 gives the prefix "1,12,".
             string macroBeginning = string.Format("{0},{1},", (UInt16)1, this.ID);
-            GetIXDEZOConfigString(macroBeginning, ref configString);
+            GetEPAConfigString(macroBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, this.TIMP017BeamformingMicLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, this.LEVEL_MUTE);
@@ -457,13 +457,13 @@ namespace BeltaRex
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, this.TIMP017BeamformingMicLEVEL_LEVEL_LABEL);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString rather than appending to it.
             configString = string.Format("{0},{1}", (UInt16)1, this.ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if (subBlockNumber == 1)
@@ -492,21 +492,21 @@ namespace BeltaRex
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 8 + 3 + 6 + 6 + 129 + 0 = 152. This must stay in step with the fields
-            // GetIXDEZOCommandPayload writes.
+            // GetEPACommandPayload writes.
             uint length = TIMP017BeamformingMicLEVEL_LEVEL_GAIN_MaxParameterSize + LEVEL_MUTE_MaxParameterSize + TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + TIMP017BeamformingMicLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
 
         /// <summary>
         /// Appends to payload. The field order gain, mute, max gain, min gain, label must match the
-        /// order SetIXDEZOCommandPayload reads them in. Each number is written with its
+        /// order SetEPACommandPayload reads them in. Each number is written with its
         /// MaxParameterSize as the field width, and the third argument is the length of the
         /// number's decimal text.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017BeamformingMicLEVEL_LEVEL_GAIN, TIMP017BeamformingMicLEVEL_LEVEL_GAIN_MaxParameterSize, ((decimal)TIMP017BeamformingMicLEVEL_LEVEL_GAIN).ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, ((decimal)LEVEL_MUTE).ToString().Length);
@@ -517,10 +517,10 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Reads the fields in the same order GetIXDEZOCommandPayload writes them.
+        /// Reads the fields in the same order GetEPACommandPayload writes them.
         /// ConvertStringToNumber advances i past each field it reads.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int i = 0;
             // Values are assigned through the setters. A gain outside -65 to 20 is clamped, and

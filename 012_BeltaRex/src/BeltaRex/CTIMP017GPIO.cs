@@ -175,7 +175,7 @@ PropertyChanged;
             return ((IsValidID(_TIMP017GPIO.ID) || IsValidRmrLabel(_TIMP017GPIO.RmrLabel)));
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning;
             // The prefix is "21,<ID>,". For example, ID 5 gives "21,5,". The pin's lines are built
@@ -184,21 +184,21 @@ PropertyChanged;
             configBeginning = string.Format("{0},{1},", (ushort)21, ID);
             // This is a hook for block-level lines. The base version adds nothing, so only the
             // pin's lines are written.
-            GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017GPIOPIN.GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017GPIOPIN.GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString instead of appending to it.
             configString = string.Format("{0},{1}", (ushort)21, ID);     
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string macroBeginning;
             macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -209,12 +209,12 @@ PropertyChanged;
                 case 0x0015:
                     break;
                 case 0x0001:
-                    _TIMP017GPIOPIN.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017GPIOPIN.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length;
             // Only the block's own ID size (0) is counted here; the pin's parameter sizes are not
@@ -223,11 +223,11 @@ PropertyChanged;
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
 

@@ -110,7 +110,7 @@ namespace BeltaRex
 
         /// <summary>
         /// Parameter numbers 1 and 2 are the values written in config lines and matched in macro
-        /// lookups. Keep them in step with GetIXDEZOConfigString and GetIXDEZOMacroString.
+        /// lookups. Keep them in step with GetEPAConfigString and GetEPAMacroString.
         /// </summary>
         public static uint PIN_MODE_ParameterNumber
         {
@@ -222,16 +222,16 @@ PropertyChanged;
             return ((IsValidPIN_MODE(_TIMP017GPIOPIN.PIN_MODE) || IsValidPIN_STATE(_TIMP017GPIOPIN.PIN_STATE) || IsValidID(_TIMP017GPIOPIN.ID) || IsValidRmrLabel(_TIMP017GPIOPIN.RmrLabel)));
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning;
             // Used on its own, the prefix is "1,<ID>,". When called through the block, the block's
             // "21,<ID>," prefix is used instead.
             configBeginning = string.Format("{0},{1},", (ushort)1, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // This appends two CRLF-ended lines: prefix, sub-block 1, parameter number, value. For
             // example, prefix "1,0," with mode 2 and state 5 gives "1,0,1,1,2\r\n1,0,1,2,5\r\n".
@@ -239,12 +239,12 @@ PropertyChanged;
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)0x0002, PIN_STATE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)1, ID);     
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string macroBeginning;
             macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -267,7 +267,7 @@ PropertyChanged;
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length;
             // 3 + 7 + 0 = 10. ID has no payload size.
@@ -275,15 +275,15 @@ PropertyChanged;
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Mode is written before state. SetIXDEZOCommandPayload reads them in the same
+            // Mode is written before state. SetEPACommandPayload reads them in the same
             // order, so the two methods must change together.
             payload = payload + C1Packet.ConvertNumberToString(PIN_MODE, PIN_MODE_MaxParameterSize, PIN_MODE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(PIN_STATE, PIN_STATE_MaxParameterSize, PIN_STATE.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // The same pos is passed by reference to both reads, so state is read after mode.
             int pos = 0x00000000;

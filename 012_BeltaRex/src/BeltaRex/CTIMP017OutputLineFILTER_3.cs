@@ -485,11 +485,11 @@ namespace BeltaRex
 		/// Get the IXDEZO config string for this class
 		/// </summary>
 		/// <param name="configString">String to place the resulting config string into</param>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Builds the prefix from sub-block 4 and the instance ID, for example "4,7," for ID 7.
 			string configBeginning = String.Format("{0},{1},", (UInt16)4, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
 		/// <summary>
@@ -497,7 +497,7 @@ namespace BeltaRex
 		/// </summary>
 		/// <param name="configBeginning">SubBlockNumber and InstanceID</param>
 		/// <param name="configString">String to place the resulting config string into</param>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends one line per parameter, in the form prefix, sub-block 4, parameter number,
 			// value. For example, with ID 7 and TYPE 3 the first line is "4,7,4,1,3\r\n". The
@@ -515,7 +515,7 @@ namespace BeltaRex
 		/// Get the IXDEZO group config string for this class
 		/// </summary>
 		/// <param name="configString">String to place the resulting config string into</param>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Overwrites configString instead of appending to it. ID 7 gives "4,7".
 			configString = String.Format("{0},{1}", (UInt16)4, ID);
@@ -528,7 +528,7 @@ namespace BeltaRex
 		/// <param name="subBlockNumber">Sub block the parameter is in</param>
 		/// <param name="parameterNumber">Parameter ID of the parameter</param>
 		/// <param name="macrostring">Macro string to place the resulting text into</param>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string configBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			
@@ -569,7 +569,7 @@ namespace BeltaRex
 		/// Get the IXDEZO Payload Length for this class
 		/// </summary>
 		/// <param name="payloadLength">String to place the payload length into</param>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sums the maximum field sizes: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds 0, and
 			// RmrLabel is not counted, so neither takes space in the payload.
@@ -589,7 +589,7 @@ namespace BeltaRex
 		/// Get the IXDEZO command payload for this class
 		/// </summary>
 		/// <param name="payload">String to place the payload</param>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Only TYPE and ENABLE go through the fixed-size number conversion. The string fields
 			// below are appended exactly as held, with no padding here.
@@ -606,7 +606,7 @@ namespace BeltaRex
 		/// Set the IXDEZO command payload from the string
 		/// </summary>
 		/// <param name="payload">String to set the payload from</param>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 			// The index is passed by ref so the converter can move it past the TYPE field before

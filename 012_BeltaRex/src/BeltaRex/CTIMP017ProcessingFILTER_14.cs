@@ -264,7 +264,7 @@ namespace BeltaRex
 
         /// <summary>
         /// The parameter numbers 1 to 7 appear in config lines and select the cases in
-        /// GetIXDEZOMacroString. Renumbering one changes both outputs.
+        /// GetEPAMacroString. Renumbering one changes both outputs.
         /// </summary>
         static public uint FILTER_14_TYPE_ParameterNumber
         {
@@ -479,14 +479,14 @@ namespace BeltaRex
                    IsValidRmrLabel(_TIMP017ProcessingFILTER_14.RmrLabel);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginnings = "";
             configBeginnings = String.Format("{0}{1}{2}{3}", (UInt16)17, ",", (UInt32)ID, ",");
-            GetIXDEZOConfigString(configBeginnings, ref configString);
+            GetEPAConfigString(configBeginnings, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is configBeginning, "17,", the parameter number, ",", the value, then
             // CRLF. With ID 5 and TYPE 3 the first line is "17,5,17,1,3". ID and RmrLabel get no
@@ -501,10 +501,10 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Unlike GetIXDEZOConfigString, this replaces configString with "17,&lt;ID&gt;". For ID
+        /// Unlike GetEPAConfigString, this replaces configString with "17,&lt;ID&gt;". For ID
         /// 5 that gives "17,5".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0}{1}{2}", (UInt16)17, ",", (UInt32)ID);
         }
@@ -514,7 +514,7 @@ namespace BeltaRex
         /// *_ParameterNumber values. For any other input, macrostring is left unchanged. For
         /// example, prefix "P" with FCY "1000" gives "P,1000".
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             if (subBlockNumber == 17)
             {
@@ -558,7 +558,7 @@ namespace BeltaRex
         /// Sums the MaxParameterSize values: 3+10+7+7+3+7+6+0 = 43. ID adds 0 and RmrLabel is not
         /// counted, so the result is "43" whatever the current values are.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint payloadSize = 0;
             payloadSize += FILTER_14_TYPE_MaxParameterSize;
@@ -577,7 +577,7 @@ namespace BeltaRex
         /// at their current length, with no padding added here. The method appends to payload and
         /// does not reset it.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_14_TYPE, FILTER_14_TYPE_MaxParameterSize, FILTER_14_TYPE.ToString().Length);
             payload += FILTER_14_FCY;
@@ -589,12 +589,12 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Reads fields in the same order GetIXDEZOCommandPayload writes them: TYPE, FCY, GAIN,
+        /// Reads fields in the same order GetEPACommandPayload writes them: TYPE, FCY, GAIN,
         /// SLOPE, SFT, BW, ENABLE. The string fields use fixed widths of 10, 7, 7, 3 and 7
         /// characters. A payload too short for any of these makes Substring throw
         /// ArgumentOutOfRangeException, and the fields before that point are already assigned.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startIndex = 0;
             // The fixed-width reads below start wherever ConvertStringToNumber leaves startIndex.

@@ -315,13 +315,13 @@ namespace BeltaRex
 		/// <summary>
 		/// Builds the prefix "10,&lt;ID&gt;," and hands it to the overload below.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning;
 			configBeginning = String.Format("{0},{1},", (ushort) 10, this.ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 10, (ushort) 1, this.FILTER_7_TYPE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 10, (ushort) 2, this.FILTER_7_FCY);
@@ -335,7 +335,7 @@ namespace BeltaRex
 		/// <summary>
 		/// Replaces configString, unlike the config overloads above, which append.
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = String.Format("{0},{1}", (ushort) 10, this.ID);
 		}
@@ -344,7 +344,7 @@ namespace BeltaRex
 		/// Sets macrostring only when subBlockNumber is 10 and parameterNumber is 1 to 7; any other
 		/// pair leaves it unchanged. The result holds only the prefix and the value.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			string macroname;
 			macroname = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -381,7 +381,7 @@ namespace BeltaRex
 		/// <summary>
 		/// Sum of the max sizes: 3+10+7+7+3+7+6+0 = 43, returned as the text "43".
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			UInt32 iPayloadLength;
 			iPayloadLength = FILTER_7_TYPE_MaxParameterSize +
@@ -398,9 +398,9 @@ namespace BeltaRex
 
 		/// <summary>
 		/// Appends to payload rather than replacing it. The text fields are appended as stored,
-		/// while SetIXDEZOCommandPayload reads them back at their full max widths.
+		/// while SetEPACommandPayload reads them back at their full max widths.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(FILTER_7_TYPE, FILTER_7_TYPE_MaxParameterSize, FILTER_7_TYPE.ToString().Length);
 			payload += FILTER_7_FCY;
@@ -412,11 +412,11 @@ namespace BeltaRex
 		}
 
 		/// <summary>
-		/// Reads the fixed-width layout that GetIXDEZOCommandPayload writes, in the same order:
+		/// Reads the fixed-width layout that GetEPACommandPayload writes, in the same order:
 		/// TYPE 3, FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7, ENABLE 6. Substring throws
 		/// ArgumentOutOfRangeException if the payload is shorter than this.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload (string payload)
+		public virtual void SetEPACommandPayload (string payload)
 		{
 			int offset = 0;
 			// offset is passed by ref so the helper can move it past the TYPE field before the

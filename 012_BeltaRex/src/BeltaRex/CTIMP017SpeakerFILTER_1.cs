@@ -258,7 +258,7 @@ namespace BeltaRex
 		
 		/// <summary>
 		/// This width is also the length limit in IsValidFILTER_1_FCY and the Substring width in
-		/// SetIXDEZOCommandPayload. The GAIN, SLOPE, SFT and BW sizes are tied the same way.
+		/// SetEPACommandPayload. The GAIN, SLOPE, SFT and BW sizes are tied the same way.
 		/// </summary>
 		public static UInt32 FILTER_1_FCY_MaxParameterSize
 		{
@@ -513,13 +513,13 @@ namespace BeltaRex
 			false;
 		}
 		
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = String.Format("{0},{1},",2,ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line reads prefix, sub-block 2, parameter number, value. With ID 5 and type 3
 			// the first line is "2,5,2,1,3\r\n". Lines are appended, so any earlier text in
@@ -533,13 +533,13 @@ namespace BeltaRex
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning,2,7,FILTER_1_ENABLE);
 		}
 		
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string, this overwrites configString instead of appending to it.
 			configString = String.Format("{0},{1}",2,ID);
 		}
 		
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			// Only sub-block 2 with parameters 1 to 7 produces output. Any other combination
 			// leaves macrostring unchanged.
@@ -586,7 +586,7 @@ namespace BeltaRex
 			}
 		}
 		
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// The sum is 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds nothing and RmrLabel is left
 			// out, matching the fields the payload carries.
@@ -603,9 +603,9 @@ namespace BeltaRex
 			payloadLength = String.Format("{0}",payloadLengthValue);
 		}
 		
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The field order here must match the read order in SetIXDEZOCommandPayload: type,
+			// The field order here must match the read order in SetEPACommandPayload: type,
 			// FCY, GAIN, SLOPE, SFT, BW, ENABLE. ID and RmrLabel are never part of the payload.
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
 			payload = payload + FILTER_1_FCY;
@@ -616,7 +616,7 @@ namespace BeltaRex
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 			// Convert.ToByte throws if the parsed number does not fit in a byte. A value that fits

@@ -305,10 +305,10 @@ namespace BeltaRex
             ;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)3, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         
         /// <summary>
@@ -316,7 +316,7 @@ namespace BeltaRex
         /// TYPE 2, the first line is "3,5,3,1,2\r\n". Sub-block 3 and parameter numbers 1–7 match
         /// the macro switch and the *_ParameterNumber values.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)1, FILTER_2_TYPE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)2, FILTER_2_FCY);
@@ -330,7 +330,7 @@ namespace BeltaRex
         /// <summary>
         /// Replaces configString rather than appending to it. With ID 5 the result is "3,5".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)3, ID);
         }
@@ -339,7 +339,7 @@ namespace BeltaRex
         /// Only sub-block 3 with parameters 1–7 writes macrostring. Any other pair leaves it
         /// unchanged.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             switch (subBlockNumber)
             {
@@ -363,7 +363,7 @@ namespace BeltaRex
         /// <summary>
         /// Sums the per-field widths: 3+10+7+7+3+7+6+0 = 43. ID adds 0, and RmrLabel is left out.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint tmp = FILTER_2_TYPE_MaxParameterSize
                 + FILTER_2_FCY_MaxParameterSize
@@ -379,10 +379,10 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Field order and widths must match SetIXDEZOCommandPayload. String fields are appended
+        /// Field order and widths must match SetEPACommandPayload. String fields are appended
         /// as stored, and the reader takes exactly 10, 7, 7, 3 and 7 chars for them.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
             payload = payload + FILTER_2_FCY;
@@ -396,12 +396,12 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Reads fields back from fixed offsets in the order GetIXDEZOCommandPayload writes them:
+        /// Reads fields back from fixed offsets in the order GetEPACommandPayload writes them:
         /// TYPE 0–2, FCY 3–12, GAIN 13–19, SLOPE 20–26, SFT 27–29, BW 30–36, ENABLE 37–42, 43 chars
         /// in all. A shorter payload makes Substring throw ArgumentOutOfRangeException partway,
         /// leaving the earlier fields already updated.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int curPosition = 0;
             FILTER_2_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref curPosition, FILTER_2_TYPE_MaxParameterSize));

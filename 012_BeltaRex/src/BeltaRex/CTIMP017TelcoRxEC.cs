@@ -248,30 +248,30 @@ namespace BeltaRex
 			return IsValidEC_ENABLE(_TIMP017TelcoRxEC.EC_ENABLE) || IsValidID(_TIMP017TelcoRxEC.ID) || IsValidRmrLabel(_TIMP017TelcoRxEC.RmrLabel);
 		}
 
-		//GetIXDEZOConfigString
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		//GetEPAConfigString
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// With ID 3 and EC_ENABLE 1, the appended line is "6,3,6,1,1\r\n".
 			string configBeginning = string.Format("{0},{1},", 6, ID);
 
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, /*byref*/ ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, /*byref*/ ref string configString)
 		{
 			// Appends rather than replaces, so a caller can collect lines from several blocks in
 			// one string.
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 1, EC_ENABLE); 
 		}
 
-		//GetIXDEZOGroupConfigString
-		public virtual void GetIXDEZOGroupConfigString(/*byref*/ ref string configString)
+		//GetEPAGroupConfigString
+		public virtual void GetEPAGroupConfigString(/*byref*/ ref string configString)
 		{
 			// Overwrites rather than appends, so ID 3 gives "6,3".
 			configString = string.Format("{0},{1}", 6, ID);
 		}
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, /*byref*/ ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, /*byref*/ ref string macrostring)
         {
             string sparameterdata = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -283,8 +283,8 @@ namespace BeltaRex
             }
         }
 
-		//GetIXDEZOPayloadLength
-		public virtual void GetIXDEZOPayloadLength(/*byref*/ ref string payloadLength)
+		//GetEPAPayloadLength
+		public virtual void GetEPAPayloadLength(/*byref*/ ref string payloadLength)
 		{
 			// ID adds 0, so the length is always "3".
 			uint iPayloadLength = EC_ENABLE_MaxParameterSize + 
@@ -294,14 +294,14 @@ namespace BeltaRex
 				iPayloadLength);
 		}
 
-		//GetIXDEZOCommandPayload
-		public virtual void GetIXDEZOCommandPayload(/*byref*/ ref string payload)
+		//GetEPACommandPayload
+		public virtual void GetEPACommandPayload(/*byref*/ ref string payload)
 		{
 			payload = payload + C1Packet.ConvertNumberToString(EC_ENABLE,	EC_ENABLE_MaxParameterSize, EC_ENABLE.ToString().Length);
 		}
 
-		//SetIXDEZOCommandPayload
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		//SetEPACommandPayload
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 

@@ -455,27 +455,27 @@ namespace BeltaRex
 			return IsValidINQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK(_TIMP017TelcoRxINQUIRE.INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK) || IsValidINQUIRE_CALLER_ID(_TIMP017TelcoRxINQUIRE.INQUIRE_CALLER_ID) || IsValidINQUIRE_DIRECTION(_TIMP017TelcoRxINQUIRE.INQUIRE_DIRECTION) || IsValidINQUIRE_OFF_HOOK_DURATION(_TIMP017TelcoRxINQUIRE.INQUIRE_OFF_HOOK_DURATION) || IsValidINQUIRE_HOOK(_TIMP017TelcoRxINQUIRE.INQUIRE_HOOK) || IsValidID(_TIMP017TelcoRxINQUIRE.ID) || IsValidRmrLabel(_TIMP017TelcoRxINQUIRE.RmrLabel);
 		}
 
-		//GetIXDEZOConfigString
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		//GetEPAConfigString
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The overload below appends nothing, so configString comes back unchanged.
 			string configBeginning = string.Format("{0},{1},", 9, ID);
 
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, /*byref*/ ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, /*byref*/ ref string configString)
 		{
 		}
 
-		//GetIXDEZOGroupConfigString
-		public virtual void GetIXDEZOGroupConfigString(/*byref*/ ref string configString)
+		//GetEPAGroupConfigString
+		public virtual void GetEPAGroupConfigString(/*byref*/ ref string configString)
 		{
 			// Overwrites rather than appends, so ID 4 gives "9,4".
 			configString = string.Format("{0},{1}", 9, ID);
 		}
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, /*byref*/ ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, /*byref*/ ref string macrostring)
         {
             string sparameterdata = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -511,8 +511,8 @@ namespace BeltaRex
             }
         }
 
-		//GetIXDEZOPayloadLength
-		public virtual void GetIXDEZOPayloadLength(/*byref*/ ref string payloadLength)
+		//GetEPAPayloadLength
+		public virtual void GetEPAPayloadLength(/*byref*/ ref string payloadLength)
 		{
 			// 128 + 256 + 3 + 10 + 3 + 0 = 400.
 			uint iPayloadLength = INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK_MaxParameterSize + 
@@ -526,10 +526,10 @@ namespace BeltaRex
 				iPayloadLength);
 		}
 
-		//GetIXDEZOCommandPayload
-		public virtual void GetIXDEZOCommandPayload(/*byref*/ ref string payload)
+		//GetEPACommandPayload
+		public virtual void GetEPACommandPayload(/*byref*/ ref string payload)
 		{
-			// Fields are appended in the same order that SetIXDEZOCommandPayload reads them. The
+			// Fields are appended in the same order that SetEPACommandPayload reads them. The
 			// two strings are added exactly as they are stored.
 			payload = payload + INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK;
 			payload = payload + INQUIRE_CALLER_ID;
@@ -538,8 +538,8 @@ namespace BeltaRex
 			payload = payload + C1Packet.ConvertNumberToString(INQUIRE_HOOK,	INQUIRE_HOOK_MaxParameterSize, INQUIRE_HOOK.ToString().Length);
 		}
 
-		//SetIXDEZOCommandPayload
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		//SetEPACommandPayload
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 

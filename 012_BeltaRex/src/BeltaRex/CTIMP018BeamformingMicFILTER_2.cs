@@ -662,20 +662,20 @@ namespace BeltaRex
 		/// Get the IXDEZO config string for the STIMP018BeamformingMicFILTER_2 packet.
 		/// </summary>
 		/// <returns>The STIMP018BeamformingMicFILTER_2 config string.</returns>
-		public virtual void GetIXDEZOConfigString(ref String configString)
+		public virtual void GetEPAConfigString(ref String configString)
 		{
 			// Compute the config beginning
 			String configBeginning = String.Format("{0},{1},", CTIMP018BeamformingMicFILTER_2.IXDEZOSubBlockNumber, ID);
 			// The prefix is "11,<ID>,", so each line carries the sub-block number twice: once in
 			// the prefix and once in the line itself.
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
 		/// <summary>
 		/// Get the IXDEZO config string for the STIMP018BeamformingMicFILTER_2 packet.
 		/// </summary>
 		/// <returns>The STIMP018BeamformingMicFILTER_2 config string.</returns>
-		public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+		public virtual void GetEPAConfigString(String configBeginning, ref String configString)
 		{
             // Each line is prefix, sub-block number, parameter number, then value. With ID 5 and
             // type 3 the first line is "11,5,11,1,3\r\n". An empty text field gives a line ending
@@ -699,7 +699,7 @@ namespace BeltaRex
 		/// 1. SubBlockNumber     = 11         - The Sub-Block number.
 		/// 2. ID     = ID             - The ID of this Sub-Block.
 		/// </remarks>
-		public virtual void GetIXDEZOGroupConfigString(ref String configString)
+		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
 			// This replaces configString instead of appending to it, unlike the config-string
 			// methods. With ID 5 the result is "11,5", with no line ending.
@@ -710,7 +710,7 @@ namespace BeltaRex
 		/// Get the IXDEZO config string for the SubBlock macro.
 		/// </summary>
 		/// <returns>the specified parameter value formatted as a macrostring</returns>
-		public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+		public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
 		{
 			String editValue = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			
@@ -784,7 +784,7 @@ namespace BeltaRex
 		/// Get the payload length.
 		/// </summary>
 		/// <returns>the payload length in bytes.</returns>
-		public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+		public virtual void GetEPAPayloadLength(ref String payloadLength)
 		{
 			// Worked sum: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds 0 because it is not carried
 			// in the command payload, and RmrLabel is not counted at all.
@@ -815,10 +815,10 @@ namespace BeltaRex
 		/// 7. FILTER_2_ENABLE
 		/// </remarks>
 		/// <returns>the command payload.</returns>
-		public virtual void GetIXDEZOCommandPayload(ref String payload)
+		public virtual void GetEPACommandPayload(ref String payload)
 		{
 			// Type and enable are written through C1Packet.ConvertNumberToString with widths 3 and
-			// 6, the same widths SetIXDEZOCommandPayload reads them with.
+			// 6, the same widths SetEPACommandPayload reads them with.
 			payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
 			// Text fields are appended exactly as stored, with no padding added here. The reader
 			// cuts them at fixed widths 10, 7, 7, 3 and 7, so each stored value must already fill
@@ -834,7 +834,7 @@ namespace BeltaRex
 		/// <summary>
 		/// Set the STIMP018BeamformingMicFILTER_2 command payload.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(String payload)
+		public virtual void SetEPACommandPayload(String payload)
 		{
 			int offset = 0;
 			// The type field is read first, and offset is passed by reference, so the text cuts

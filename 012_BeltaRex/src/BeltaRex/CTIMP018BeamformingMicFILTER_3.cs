@@ -530,11 +530,11 @@ namespace BeltaRex
             return this.IsValidFILTER_3_TYPE(this._TIMP018BeamformingMicFILTER_3.FILTER_3_TYPE) || this.IsValidFILTER_3_FCY(this._TIMP018BeamformingMicFILTER_3.FILTER_3_FCY) || (this.IsValidFILTER_3_GAIN(this._TIMP018BeamformingMicFILTER_3.FILTER_3_GAIN) || this.IsValidFILTER_3_SLOPE(this._TIMP018BeamformingMicFILTER_3.FILTER_3_SLOPE)) || (this.IsValidFILTER_3_SFT(this._TIMP018BeamformingMicFILTER_3.FILTER_3_SFT) || this.IsValidFILTER_3_BW(this._TIMP018BeamformingMicFILTER_3.FILTER_3_BW) || this.IsValidFILTER_3_ENABLE(this._TIMP018BeamformingMicFILTER_3.FILTER_3_ENABLE)) || this.IsValidID(this._TIMP018BeamformingMicFILTER_3.ID) || this.IsValidRmrLabel(this._TIMP018BeamformingMicFILTER_3.RmrLabel);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The default beginning is "12,<ID>,". With ID 5 and type 3 the first line is
             // "12,5,12,1,3\r\n".
-            this.GetIXDEZOConfigString(string.Format("{0},{1},", (object) (ushort) 12, (object) this.ID), ref configString);
+            this.GetEPAConfigString(string.Format("{0},{1},", (object) (ushort) 12, (object) this.ID), ref configString);
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ namespace BeltaRex
         /// "&lt;beginning&gt;12,&lt;n&gt;,&lt;value&gt;\r\n", with n from 1 to 7. These match the
         /// *_ParameterNumber values. ID and RmrLabel are not written.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 12, (object) (ushort) 1, (object) this.FILTER_3_TYPE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 12, (object) (ushort) 2, (object) this.FILTER_3_FCY);
@@ -553,13 +553,13 @@ namespace BeltaRex
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 12, (object) (ushort) 7, (object) this.FILTER_3_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString instead of appending to it. With ID 5 the result is "12,5".
             configString = string.Format("{0},{1}", (object) (ushort) 12, (object) this.ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string.Format("{0},{1},{2},", (object) prefix, (object) subBlockNumber, (object) parameterNumber);
             // Only sub-block 12 is handled. For any other sub-block, or a parameter number outside
@@ -593,7 +593,7 @@ namespace BeltaRex
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sum of the fixed widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43, so "43" is returned.
             // ID has size 0 and adds nothing, and RmrLabel is not counted.
@@ -601,9 +601,9 @@ namespace BeltaRex
             payloadLength = string.Format("{0}", (object) num);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Field order here is the wire order and must match SetIXDEZOCommandPayload. The
+            // Field order here is the wire order and must match SetEPACommandPayload. The
             // result is appended to the existing payload, not assigned to it.
             payload = payload + C1Packet.ConvertNumberToString((decimal) this.FILTER_3_TYPE, CTIMP018BeamformingMicFILTER_3.FILTER_3_TYPE_MaxParameterSize, this.FILTER_3_TYPE.ToString().Length);
             payload = payload + this.FILTER_3_FCY;
@@ -614,10 +614,10 @@ namespace BeltaRex
             payload = payload + C1Packet.ConvertNumberToString((decimal) this.FILTER_3_ENABLE, CTIMP018BeamformingMicFILTER_3.FILTER_3_ENABLE_MaxParameterSize, this.FILTER_3_ENABLE.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int start = 0;
-            // Fields are read in the same order GetIXDEZOCommandPayload writes them. Start is
+            // Fields are read in the same order GetEPACommandPayload writes them. Start is
             // advanced by the numeric reader, so TYPE must be read before the text fields that
             // follow it.
             this.FILTER_3_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref start, CTIMP018BeamformingMicFILTER_3.FILTER_3_TYPE_MaxParameterSize));

@@ -300,15 +300,15 @@ namespace BeltaRex
       return false;
     }
 
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       // The default beginning is "9,<ID>,". Other callers can pass their own prefix to the
       // overload.
       string configBeginning = String.Format("{0},{1},", 9, this.ID);
-      GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
     }
     
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       configString += String.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 9, 1, this.FILTER_3_TYPE);
       configString += String.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 9, 2, this.FILTER_3_FCY);
@@ -319,13 +319,13 @@ namespace BeltaRex
       configString += String.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 9, 7, this.FILTER_3_ENABLE);
     }
     
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
-      // This replaces configString, unlike GetIXDEZOConfigString, which appends to it.
+      // This replaces configString, unlike GetEPAConfigString, which appends to it.
       configString = String.Format("{0},{1}", 9, this.ID);
     }
     
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
       // Only sub-block 9 with parameters 1 to 7 writes macrostring. Any other combination leaves
       // the caller's string as it was.
@@ -358,15 +358,15 @@ namespace BeltaRex
       }
     }
 
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // ID adds 0, so the total is 3 + 10 + 7 + 7 + 3 + 7 + 6 = 43 characters. This must match the
-      // widths SetIXDEZOCommandPayload reads.
+      // widths SetEPACommandPayload reads.
       UInt32 payloadLengthInt = (FILTER_3_TYPE_MaxParameterSize + FILTER_3_FCY_MaxParameterSize + FILTER_3_GAIN_MaxParameterSize + FILTER_3_SLOPE_MaxParameterSize + FILTER_3_SFT_MaxParameterSize + FILTER_3_BW_MaxParameterSize + FILTER_3_ENABLE_MaxParameterSize + ID_MaxParameterSize);
       payloadLength = String.Format("{0}", payloadLengthInt);
     }
 
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
       // Only the two byte fields go through C1Packet with their maximum sizes. The string fields
       // are appended at whatever length they currently have.
@@ -379,7 +379,7 @@ namespace BeltaRex
       payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
     }
     
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
       int byteConverted = 0;
       FILTER_3_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref byteConverted, FILTER_3_TYPE_MaxParameterSize));

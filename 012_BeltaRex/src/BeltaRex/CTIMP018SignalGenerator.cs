@@ -299,7 +299,7 @@ namespace BeltaRex
 	        this.GetEPAConfigString(configBeginning, ref configString);
 	        // The level writes its lines under this group's prefix, so they begin with 22 and the
 	        // group's ID rather than the level's own ID.
-	        this._TIMP018SignalGeneratorLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
+	        this._TIMP018SignalGeneratorLEVEL.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -347,7 +347,7 @@ namespace BeltaRex
                 // Sub-block 1 is the level. Any sub-block other than 1 or 22 also leaves
                 // macrostring unchanged.
                 case 1:
-		            _TIMP018SignalGeneratorLEVEL.GetIXDEZOMacroString(submacromessage, subBlockNumber, parameterNumber, ref macrostring);
+		            _TIMP018SignalGeneratorLEVEL.GetEPAMacroString(submacromessage, subBlockNumber, parameterNumber, ref macrostring);
 		            break;
             }
         }

@@ -424,17 +424,17 @@ namespace BeltaRex
 		/// <summary>
 		/// Populate an IXDEZO configuration string with string values of the class members.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// This makes a prefix of sub-block 1 and the ID, for example "1,7," for ID 7.
 			string lconfigString = "";
 
 			lconfigString = string.Format("{0},{1},", (ushort)1, ID);
 
-			GetIXDEZOConfigString(lconfigString, ref configString);
+			GetEPAConfigString(lconfigString, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			string lconfigString;
 
@@ -456,13 +456,13 @@ namespace BeltaRex
 			configString = configString + lconfigString;  
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string, this replaces configString rather than appending to it.
 			configString = string.Format("{0},{1}", (ushort)1, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string lstring;
 
@@ -502,7 +502,7 @@ namespace BeltaRex
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			int length = 0;
 
@@ -517,10 +517,10 @@ namespace BeltaRex
 			payloadLength = string.Format("{0}", length);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The fields are appended in parameter order, each using its MaxParameterSize as the
-			// width. SetIXDEZOCommandPayload reads them back in this same order, so both methods
+			// width. SetEPACommandPayload reads them back in this same order, so both methods
 			// must change together.
 			payload = payload + C1Packet.ConvertNumberToString(TIMP018SignalGeneratorLEVEL_LEVEL_TYPE, TIMP018SignalGeneratorLEVEL_LEVEL_TYPE_MaxParameterSize, TIMP018SignalGeneratorLEVEL_LEVEL_TYPE.ToString().Length);  
 
@@ -532,10 +532,10 @@ namespace BeltaRex
 
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			// index is advanced by each read, so the read order must match the write order in
-			// GetIXDEZOCommandPayload.
+			// GetEPACommandPayload.
 			int index = 0;
 			// Convert.ToByte and Convert.ToUInt16 throw OverflowException for a number outside
 			// their type's range, before the setter can clamp it. In-range numbers still pass

@@ -14,7 +14,7 @@ namespace BeltaRex
         /// passed by ref, the caller must assign it first. Any combination not handled below leaves
         /// that initial value untouched and throws no exception.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string query = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only sub-block 1 is recognised. Any other sub-block number skips the switch, and
@@ -42,7 +42,7 @@ namespace BeltaRex
                             // Text settings such as the domain, addresses and file names go out
                             // through the same layout as numeric ones, with no quoting or length
                             // check here. The matching _MaxParameterSize member is only summed in
-                            // GetIXDEZOPayloadLength and is not enforced in this method.
+                            // GetEPAPayloadLength and is not enforced in this method.
                             macrostring = String.Format("{0},{1}", prefix, SYSTEM_USER_DOMAIN);
                             break;
                     case 4:
@@ -342,14 +342,14 @@ namespace BeltaRex
         /// the length of its current value. So the result does not change when property values
         /// change, only when the _MaxParameterSize members do.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The total is a uint added up in the default unchecked context. If the sizes together
             // went past uint.MaxValue, the sum would wrap around to a small number and no
             // exception would be thrown.
             uint pLen = 0;
             // One line per setting, in the same order as the parameter numbers 1 to 96 in
-            // GetIXDEZOMacroString. The order does not affect the sum. Keeping the two lists
+            // GetEPAMacroString. The order does not affect the sum. Keeping the two lists
             // parallel makes a missing entry easy to spot. A setting added to the switch also
             // needs its size added here, or the reported length will be too small.
             pLen += SYSTEM_STACK_TCP_PORT_MaxParameterSize;
@@ -451,7 +451,7 @@ namespace BeltaRex
             pLen += SYSTEM_VOIP_VLAN_ID_MaxParameterSize;
             pLen += SYSTEM_OBP_ENABLE_MaxParameterSize;
             pLen += SYSTEM_SECONDARY_OBPENABLE_MaxParameterSize;
-            // ID is counted in the total even though no parameter number in GetIXDEZOMacroString
+            // ID is counted in the total even though no parameter number in GetEPAMacroString
             // produces it. The reported length is therefore the sum of the 96 setting sizes plus
             // the ID size. For example, if every setting allowed 10 and ID allowed 4, the result
             // would be 96 × 10 + 4 = 964.

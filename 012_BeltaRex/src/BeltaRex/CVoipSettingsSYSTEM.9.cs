@@ -15,7 +15,7 @@ namespace BeltaRex
         /// its meaning comes only from its position. Inserting, removing or reordering any line
         /// shifts every later field. An override in a derived class must keep the same sequence.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each numeric field is passed three things: its value, its own MaxParameterSize and
             // the length of the value's ToString() text. For example, a port value of 5060 gives a

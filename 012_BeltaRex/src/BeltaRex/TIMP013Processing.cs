@@ -384,13 +384,13 @@ namespace BeltaRex
 				IsValidRmrLabel(_TIMP013ProcessingFBE_NODE_2.RmrLabel);
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// 22 is this stage's sub-block number. It must match the literal in the per-parameter
-			// lines and the test in GetIXDEZOMacroString.
+			// lines and the test in GetEPAMacroString.
 			string configBeginning = string.Format("{0},{1},", 22, ID);
 
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		/// <summary>
@@ -398,7 +398,7 @@ namespace BeltaRex
 		/// several blocks into one string. Example with ID 5 and defaults: "22,5,22,1,1000.000",
 		/// then "22,5,22,2,10" and "22,5,22,3,-3", each ending in CRLF.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString = configString +
 				string.Format("{0}{1},{2},{3}\r\n", configBeginning, 22, 1, FBE_NODE_2_FCY);
@@ -408,13 +408,13 @@ namespace BeltaRex
 				string.Format("{0}{1},{2},{3}\r\n", configBeginning, 22, 3, FBE_NODE_2_DEPTH);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			// Replaces the string instead of appending to it, unlike GetIXDEZOConfigString.
+			// Replaces the string instead of appending to it, unlike GetEPAConfigString.
 			configString = string.Format("{0},{1}", 22, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// For any other sub-block or parameter number, macrostring is left exactly as the
@@ -437,7 +437,7 @@ namespace BeltaRex
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 10 + 3 + 4 + 0 = 17. ID adds nothing because it is not part of the command payload.
 			uint payloadSize = 
@@ -449,18 +449,18 @@ namespace BeltaRex
 			payloadLength = string.Format("{0}", payloadSize);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Fields are written as FCY, Q, then DEPTH. This order and these widths are what
-			// SetIXDEZOCommandPayload expects when it reads them back.
+			// SetEPACommandPayload expects when it reads them back.
 			payload = payload + C1Packet.ConvertNumberToString(FBE_NODE_2_FCY, FBE_NODE_2_FCY_MaxParameterSize, FBE_NODE_2_FCY.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(FBE_NODE_2_Q, FBE_NODE_2_Q_MaxParameterSize, FBE_NODE_2_Q.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(FBE_NODE_2_DEPTH, FBE_NODE_2_DEPTH_MaxParameterSize, FBE_NODE_2_DEPTH.ToString().Length);
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
-			// Reads must run in the same order and widths that GetIXDEZOCommandPayload writes
+			// Reads must run in the same order and widths that GetEPACommandPayload writes
 			// (10, 3, then 4 characters), because the shared offset advances past each field.
 			int offset = 0;
 			FBE_NODE_2_FCY = C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_2_FCY_MaxParameterSize);
@@ -925,16 +925,16 @@ namespace BeltaRex
 				IsValidRmrLabel(_TIMP013ProcessingFBE_NODE_3.RmrLabel);
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// 23 must match the literal in the per-parameter lines and the test in
-			// GetIXDEZOMacroString.
+			// GetEPAMacroString.
 			string configBeginning = string.Format("{0},{1},", 23, ID);
 
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString = configString +
 				string.Format("{0}{1},{2},{3}\r\n", configBeginning, 23, 1, FBE_NODE_3_FCY);
@@ -944,12 +944,12 @@ namespace BeltaRex
 				string.Format("{0}{1},{2},{3}\r\n", configBeginning, 23, 3, FBE_NODE_3_DEPTH);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", 23, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			if (subBlockNumber == 23)
@@ -969,7 +969,7 @@ namespace BeltaRex
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint payloadSize = 
 				FBE_NODE_3_FCY_MaxParameterSize + 
@@ -980,16 +980,16 @@ namespace BeltaRex
 			payloadLength = string.Format("{0}", payloadSize);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload = payload + C1Packet.ConvertNumberToString(FBE_NODE_3_FCY, FBE_NODE_3_FCY_MaxParameterSize, FBE_NODE_3_FCY.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(FBE_NODE_3_Q, FBE_NODE_3_Q_MaxParameterSize, FBE_NODE_3_Q.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(FBE_NODE_3_DEPTH, FBE_NODE_3_DEPTH_MaxParameterSize, FBE_NODE_3_DEPTH.ToString().Length);
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
-			// Fields are read in the order and widths written by GetIXDEZOCommandPayload: 10, 3,
+			// Fields are read in the order and widths written by GetEPACommandPayload: 10, 3,
 			// then 4 characters.
 			int offset = 0;
 			FBE_NODE_3_FCY = C1Packet.ConvertStringToNumber(payload, ref offset, FBE_NODE_3_FCY_MaxParameterSize);

@@ -297,7 +297,7 @@ namespace BeltaRex
             _BoxDevRSVD3.GetEPAConfigString(m_configBeginning, ref configString);
             _BoxDevRSVD4.GetEPAConfigString(m_configBeginning, ref configString);
             _BoxDevSERIAL_PORT.GetEPAConfigString(m_configBeginning, ref configString);
-            _BoxDevETHERNET_PORT.GetIXDEZOConfigString(m_configBeginning, ref configString);
+            _BoxDevETHERNET_PORT.GetEPAConfigString(m_configBeginning, ref configString);
             _BoxDevDANTE.GetEPAConfigString(m_configBeginning, ref configString);
             _BoxDevNOTIFICATION.GetEPAConfigString(m_configBeginning, ref configString);
             _BoxDevVLAN.GetEPAConfigString(m_configBeginning, ref configString);
@@ -348,7 +348,7 @@ namespace BeltaRex
                     _BoxDevSERIAL_PORT.GetEPAMacroString(m_prefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 6:
-                    _BoxDevETHERNET_PORT.GetIXDEZOMacroString(m_prefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _BoxDevETHERNET_PORT.GetEPAMacroString(m_prefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 7:
                     _BoxDevDANTE.GetEPAMacroString(m_prefix, subBlockNumber, parameterNumber, ref macrostring);
