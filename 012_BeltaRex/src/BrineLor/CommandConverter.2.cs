@@ -19,6 +19,7 @@ using CDISCCmd = AlmeLia.CDISCCmd;
 using CDNLOADCmd = GardeLor.CDNLOADCmd;
 using CEPCFCmd = GardeLor.CEPCFCmd;
 using CBXCFCmd = GardeLor.CBXCFCmd;
+using CIDNode = RenneMex.CIDNode;
 
 
 namespace BrineLor

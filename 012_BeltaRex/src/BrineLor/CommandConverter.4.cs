@@ -19,6 +19,7 @@ using CLOADSTATCmd = AlmeLia.CLOADSTATCmd;
 using CSYSTEMCHECKSTATSCmd = AlmeLia.CSYSTEMCHECKSTATSCmd;
 using CDNLOADCmd = GardeLor.CDNLOADCmd;
 using CGPCmd = GardeLor.CGPCmd;
+using CIDNode = RenneMex.CIDNode;
 
 namespace BrineLor
 {

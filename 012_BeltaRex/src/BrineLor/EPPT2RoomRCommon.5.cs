@@ -13,6 +13,7 @@ using CDISCCmd = AlmeLia.CDISCCmd;
 using CLOADSTATCmd = AlmeLia.CLOADSTATCmd;
 using CDNLOADCmd = GardeLor.CDNLOADCmd;
 using CGPCmd = GardeLor.CGPCmd;
+using CIDNode = RenneMex.CIDNode;
 namespace BrineLor
 {
    using System;

@@ -17,6 +17,7 @@ using CSHUTDOWNCmd = AlmeLia.CSHUTDOWNCmd;
 using CGGMICCmd = AlmeLia.CGGMICCmd;
 using CSYSTEMCHECKCmd = AlmeLia.CSYSTEMCHECKCmd;
 using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CIDNode = RenneMex.CIDNode;
 
 namespace BrineLor
 {
