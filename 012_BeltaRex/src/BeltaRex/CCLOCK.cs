@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using BrineLor;
 using RenneMex;
 
 namespace BeltaRex

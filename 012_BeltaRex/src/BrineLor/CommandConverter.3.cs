@@ -24,6 +24,7 @@ using CMCCFCmd = GardeLor.CMCCFCmd;
 using CMTCFCmd = GardeLor.CMTCFCmd;
 using CGPCmd = GardeLor.CGPCmd;
 using CMETERCmd = GardeLor.CMETERCmd;
+using CPLNCmd = AlmeLia.CPLNCmd;
 
 namespace BrineLor
 {

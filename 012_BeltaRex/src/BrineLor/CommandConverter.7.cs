@@ -21,6 +21,7 @@ using CMTXCmd = GardeLor.CMTXCmd;
 using CMCCFCmd = GardeLor.CMCCFCmd;
 using CMTCFCmd = GardeLor.CMTCFCmd;
 using CMETERCmd = GardeLor.CMETERCmd;
+using CPLNCmd = AlmeLia.CPLNCmd;
 
 namespace BrineLor
 {

@@ -24,6 +24,7 @@ using CTIMP014VoIPTx = AlmeLia.CTIMP014VoIPTx;
 using CTIMP013TelcoTx = AlmeLia.CTIMP013TelcoTx;
 using CTIMP013USBRx = AlmeLia.CTIMP013USBRx;
 using CTIMP013USBTx = AlmeLia.CTIMP013USBTx;
+using GgmicConfig = AlmeLia.GgmicConfig;
 
 namespace BrineLor
 {
@@ -627,14 +628,14 @@ namespace BrineLor
         private bool WriteGatingGroupsToFile(ref EErrorCodes error)
         {
             bool status = true;
-            foreach (KeyValuePair<string, List<CGGMIC>> group in _GatingGroups)
+            foreach (KeyValuePair<string, List<GgmicConfig>> group in _GatingGroups)
             {
                 // Writes one file per gating group key, named key plus "_GGCF".
                 // WriteConfigPresetMacros looks for exactly this name with ".txt".
                 FileStream fs = CreateFile(group.Key + "_GGCF", _FileSuffix, _GatingGroupConfigHeader, _GatingGroupConfigTableStart, _GatingGroupConfigTableHeader);
                 if (fs != null)
                 {
-                    foreach (CGGMIC obj in group.Value)
+                    foreach (GgmicConfig obj in group.Value)
                     {
                         string configstring = string.Empty;
                         obj.GetEPAConfigString(ref configstring);

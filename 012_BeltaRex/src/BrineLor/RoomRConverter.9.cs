@@ -13,6 +13,7 @@ using CTIMP013BeamformingMic = AlmeLia.CTIMP013BeamformingMic;
 using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
 using CTIMP013SignalGenerator = AlmeLia.CTIMP013SignalGenerator;
 using CTIMP013Fader = AlmeLia.CTIMP013Fader;
+using GgmicConfig = AlmeLia.GgmicConfig;
 
 namespace BrineLor
 {
@@ -573,12 +574,12 @@ namespace BrineLor
         {
             bool ret = true;
 
-            List<BeltaRex.CGGMIC> gggm = new List<BeltaRex.CGGMIC>();
+            List<GgmicConfig> gggm = new List<GgmicConfig>();
 
             foreach (RenneMex.CGatingGroupProps gatingGroupProp in gatingGroupProps)
             {
-                BeltaRex.CGGMIC cGatingGroupProp =
-                    new BeltaRex.CGGMIC();
+                GgmicConfig cGatingGroupProp =
+                    new GgmicConfig();
                 cGatingGroupProp.GGMIC_GGN = gatingGroupProp.GatingGroupID;
                 cGatingGroupProp.GGMIC_BN = 1;
                 cGatingGroupProp.GGMIC_PN = 1;
@@ -591,7 +592,7 @@ namespace BrineLor
                     cGatingGroupProp.GGMIC_MSG.Length);
                 gggm.Add(cGatingGroupProp);
 
-                cGatingGroupProp = new BeltaRex.CGGMIC();
+                cGatingGroupProp = new GgmicConfig();
                 cGatingGroupProp.GGMIC_GGN = gatingGroupProp.GatingGroupID;
                 cGatingGroupProp.GGMIC_BN = 1;
                 cGatingGroupProp.GGMIC_PN = 2;
@@ -605,7 +606,7 @@ namespace BrineLor
                     cGatingGroupProp.GGMIC_MSG.Length);
                 gggm.Add(cGatingGroupProp);
 
-                cGatingGroupProp = new BeltaRex.CGGMIC();//3
+                cGatingGroupProp = new GgmicConfig();//3
                 cGatingGroupProp.GGMIC_GGN = gatingGroupProp.GatingGroupID;
                 cGatingGroupProp.GGMIC_BN = 1;
                 cGatingGroupProp.GGMIC_PN = 3;
@@ -620,7 +621,7 @@ namespace BrineLor
                     cGatingGroupProp.GGMIC_MSG.Length);
                 gggm.Add(cGatingGroupProp);
 
-                cGatingGroupProp = new BeltaRex.CGGMIC();
+                cGatingGroupProp = new GgmicConfig();
                 cGatingGroupProp.GGMIC_GGN = gatingGroupProp.GatingGroupID;
                 cGatingGroupProp.GGMIC_BN = 1;
                 cGatingGroupProp.GGMIC_PN = 4;

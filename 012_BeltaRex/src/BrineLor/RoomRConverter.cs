@@ -14,6 +14,7 @@ using CTIMP013TelcoTx = AlmeLia.CTIMP013TelcoTx;
 using CTIMP013USBRx = AlmeLia.CTIMP013USBRx;
 using CTIMP013USBTx = AlmeLia.CTIMP013USBTx;
 using CStackDev = AlmeLia.CStackDev;
+using GgmicConfig = AlmeLia.GgmicConfig;
 
 namespace BrineLor
 {
@@ -281,7 +282,7 @@ namespace BrineLor
         private Dictionary<string, List<BeltaRex.CTIMP013DanteTx>> _DanteTxs = new Dictionary<string, List<BeltaRex.CTIMP013DanteTx>>();
 
         //Gating Groups
-        private Dictionary<string, List<BeltaRex.CGGMIC>> _GatingGroups = new Dictionary<string, List<BeltaRex.CGGMIC>>();
+        private Dictionary<string, List<GgmicConfig>> _GatingGroups = new Dictionary<string, List<GgmicConfig>>();
 
         private List<BeltaRex.CTIMP013GPIO> _GPIOs = new List<BeltaRex.CTIMP013GPIO>();
 
