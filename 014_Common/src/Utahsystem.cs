@@ -86,7 +86,17 @@ namespace Common
             SpeakerOutput,
             StandardMicrophone,
             DialogMicrophone,
-            Skype
+            Skype,
+            // The components of the RoomR converters; no table numbers them, so they count on.
+            AudioPlayer,
+            AvbChannel,
+            BuiltInVolumePot,
+            CompundSpeaker,
+            DanteInput,
+            GenericComponent,
+            PassiveSpeaker,
+            SphericalDevice,
+            Tebibni
         }
 
         /// <summary>
@@ -811,7 +821,9 @@ namespace Common
 
         //Crosspoint type enumeration
         public enum CrosspointType {None, Crosspoint = 1
-                                    , Gated = 3, NonGated = 4, PreGARDENIA = 5, Clear = 6}
+                                    , Gated = 3, NonGated = 4, PreGARDENIA = 5, Clear = 6
+                                    // The crosspoint types of the RoomR converters; no table numbers them.
+                                    , Default = 7, Disabled = 8, Continuous = 9, Momentary = 10, Macro = 11, Trigger = 12, Page = 13}
 
         //Divider type enumeration
         public enum DividerType { GPIODivider = 0, NonGPIODivider = 1 }
@@ -1061,6 +1073,31 @@ namespace Common
             SPK2,
             SGEN,
             GPIO,
+            Undefined,
+            Speaker,
+            DanteInput,
+            CompundSpeaker,
+            ControlButton,
+            ControlManager,
+            Miscellaneous,
+            PresetMixer,
+            SphericalDevice,
+            AUTOMIXER,
+            DEC,
+            DELAY,
+            DRC,
+            ENC,
+            GAIN,
+            GARDENIA,
+            GEQ,
+            LCR,
+            LOGIC,
+            MATH,
+            MATRIX,
+            MDAD,
+            MDNR,
+            MDSP,
+            MDSQUELCH,
         }
 
         public const string GPIOControlTypeName = "Control";
@@ -1091,6 +1128,33 @@ namespace Common
             Powered_Logic_Output,
             [System.ComponentModel.Description(Utahsystem.GPIOLogicInputTypeName)]
             Logic_Input,
+            Monitor = Status,
+        }
+
+        /// <summary>
+        /// The Dante cards among the physical components, with the numbers that the sibling
+        /// converter compares PhysicalComponentType with for Dante (6 and 7).
+        /// </summary>
+        public enum ComponentType
+        {
+            MainDanteCard = 6,
+            DeviceExpansionDanteCard = 7
+        }
+
+        /// <summary>
+        /// What a version reply describes; the numbers of the version device types of the RoomR
+        /// protocol (FIRMWARE 1 to DANTE 7), DANTE_EXP after them.
+        /// </summary>
+        public enum RoomRDeviceType
+        {
+            FIRMWARE = 0x01,
+            CSP = 0x02,
+            KERNEL = 0x03,
+            UBOOT = 0x04,
+            FPGA = 0x05,
+            DSP = 0x06,
+            DANTE = 0x07,
+            DANTE_EXP = 0x0A
         }
 
         /// <summary>
@@ -1149,7 +1213,26 @@ namespace Common
             GARDENIA_REF1_GAIN,
             GARDENIA_REF2_GAIN,
             SGEN_GAIN,
-            eTypePhysRoom
+            eTypePhysRoom,
+            Undefined,
+            LocalMicrophone,
+            Speaker,
+            DanteInput,
+            VirtualInput,
+            SphericalDevice,
+            Miscellaneous,
+            MatrixMixer,
+            DanteIntputDevice,
+            DanteOutputDevice,
+            ControlManager,
+            ControlButton,
+            CompundSpeaker,
+            Tebibni,
+            AvbInput,
+            AvbOutput,
+            AvbInputDevice,
+            AvbOutputDevice,
+            AudioPlayer
         }
 
         /// <summary>
@@ -1200,6 +1283,16 @@ namespace Common
             GPIOLow,
             Timer,
             Logical,
+            // The names the RoomR converters give these events.
+            GpioMonitorHigh = GPIOHigh,
+            UES_EVENT_LOGIC_RISING_EDGE = GPIOHigh,
+            GpioMonitorLow = GPIOLow,
+            UES_EVENT_LOGIC_FALLING_EDGE = GPIOLow,
+            Timed = Timer,
+            UES_EVENT_TIMER = Timer,
+            Event = Logical,
+            UES_EVENT_OUTPUT_SPEAKER_ON_OFF,
+            UES_EVENT_OPEN_CLOSE,
         }
 
         public enum ScheduledEventType
@@ -1208,6 +1301,8 @@ namespace Common
             Daily,
             Weekly,
             Monthly,
+            SingleOccurence = OneTime,
+            RangeOfDates = Daily,
         }
 
         public enum MonthlyRecurrenceType
@@ -1218,6 +1313,13 @@ namespace Common
             Fourth,
             Last,          // the last day of the month
             Specific,      // offset from the start of the month
+            // The names the RoomR converters give these: the week of the month, or a given day.
+            First7DaysInMonth = First,
+            Second7DaysInMonth = Second,
+            Third7DaysInMonth = Third,
+            Fourth7DaysInMonth = Fourth,
+            Last7DaysInMonth = Last,
+            On = Specific,
         }
 
         public enum PCRunState
