@@ -96,7 +96,9 @@ namespace Common
             GenericComponent,
             PassiveSpeaker,
             SphericalDevice,
-            Tebibni
+            Tebibni,
+            PhysCompSerialBlock,
+            PhysCompEthernetBlock
         }
 
         /// <summary>
@@ -823,7 +825,10 @@ namespace Common
         public enum CrosspointType {None, Crosspoint = 1
                                     , Gated = 3, NonGated = 4, PreGARDENIA = 5, Clear = 6
                                     // The crosspoint types of the RoomR converters; no table numbers them.
-                                    , Default = 7, Disabled = 8, Continuous = 9, Momentary = 10, Macro = 11, Trigger = 12, Page = 13}
+                                    , Default = 7, Disabled = 8, Continuous = 9, Momentary = 10, Macro = 11, Trigger = 12, Page = 13
+                                    , Normal, Cartesian, Polarity, Trim, AVBCartesian, AVBPolar
+                                    , CrosspointUnknown, Bridging, NonBridging, InputProcessed, OutputProcessed, InputOutputProcessed, OutputFiltered
+                                    , CP_STANDARD, CP_MUTED, CP_EQ, CP_SWITCH, CP_SYSTEM, CP_TAP}
 
         //Divider type enumeration
         public enum DividerType { GPIODivider = 0, NonGPIODivider = 1 }
@@ -1098,6 +1103,22 @@ namespace Common
             MDNR,
             MDSP,
             MDSQUELCH,
+            ADAT,
+            BUTTON,
+            CAMERA,
+            CODEC,
+            DANTE,
+            DEVICE_CONNECTION,
+            DIALER,
+            INST,
+            PLINK,
+            PROPERTIES,
+            RELAY,
+            SW500,
+            SYS_CLK,
+            USBSTREAM,
+            VIRTUAL_INPUT,
+            VOLTMETER,
         }
 
         public const string GPIOControlTypeName = "Control";
@@ -1129,6 +1150,12 @@ namespace Common
             [System.ComponentModel.Description(Utahsystem.GPIOLogicInputTypeName)]
             Logic_Input,
             Monitor = Status,
+            GPIO_PIN_OPEN_COLLECTOR_INPUT = Logic_Input,
+            UL_GPIO_LOGIC_INPUT = Logic_Input,
+            GPIO_PIN_OPEN_COLLECTOR_OUTPUT = Open_Collector_Output,
+            UL_GPIO_OPEN_COLLECTOR_OUTPUT = Open_Collector_Output,
+            GPIO_PIN_POWERED_LOGIC_OUTPUT = Powered_Logic_Output,
+            UL_GPIO_POWERED_LOGIC_OUTPUT = Powered_Logic_Output,
         }
 
         /// <summary>
@@ -1232,7 +1259,27 @@ namespace Common
             AvbOutput,
             AvbInputDevice,
             AvbOutputDevice,
-            AudioPlayer
+            AudioPlayer,
+            RT_ADAT,
+            RT_BUTTON,
+            RT_CAMERA,
+            RT_CODEC,
+            RT_DANTE,
+            RT_DEVICE_CONNECTION,
+            RT_DIALER,
+            RT_DSP,
+            RT_INSTANCE,
+            RT_PLINK,
+            RT_RELAY,
+            RT_ROOM,
+            RT_SGEN,
+            RT_SRC,
+            RT_SW500,
+            RT_SYS_CLK,
+            RT_USB,
+            RT_USBOUT,
+            RT_VINPUT,
+            RT_VOLTMETER
         }
 
         /// <summary>
@@ -1293,6 +1340,11 @@ namespace Common
             Event = Logical,
             UES_EVENT_OUTPUT_SPEAKER_ON_OFF,
             UES_EVENT_OPEN_CLOSE,
+            EVENT_TIMER_EVENT = Timer,
+            GPIO_EVENT_LOGIC_INPUT,
+            GPIO_EVENT_POWERED_LOGIC_INPUT,
+            TEST_EVENT,
+            MACRO_EVENT,
         }
 
         public enum ScheduledEventType
@@ -1303,6 +1355,8 @@ namespace Common
             Monthly,
             SingleOccurence = OneTime,
             RangeOfDates = Daily,
+            Once = OneTime,
+            Interval,
         }
 
         public enum MonthlyRecurrenceType
@@ -1320,6 +1374,13 @@ namespace Common
             Fourth7DaysInMonth = Fourth,
             Last7DaysInMonth = Last,
             On = Specific,
+            Week1 = First,
+            Week2 = Second,
+            Week3 = Third,
+            Week4 = Fourth,
+            Week5 = Last,
+            Day1to30 = Specific,
+            Day = Specific,
         }
 
         public enum PCRunState
