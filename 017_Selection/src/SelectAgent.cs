@@ -15,6 +15,9 @@ namespace Selection
             _discoveryAgent = new DiscoveryAgent(availableApps);
             FileMRU = new Common.FileMRU();
             ConnectionMRU = new Common.ConnectionMRU();
+            // Both lists stay empty (null) until they are read from their store.
+            FileMRU.Refresh();
+            ConnectionMRU.Refresh();
         }
 
         public Common.Interfaces.IDiscoveryAgent DiscoveryAgent
