@@ -54,7 +54,7 @@ namespace AlmeLia
             LEVELTABLE.SetDefaultValues();            
             // The id is set after the table's defaults so that those defaults cannot overwrite it;
             // it marks this table as the level type.
-            LEVELTABLE.ID = (UInt32)AlmeLia.Constants.TABLETYPE_ID.TABLETYPE_IDlevel;
+            LEVELTABLE.ID = 1;
         }
         #endregion //Virtual SetDefaultValues() Method
         #region SetValues() Method
@@ -90,7 +90,7 @@ namespace AlmeLia
         public virtual C1Packet.SPacket GetPacketData()  
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, (UInt32)AlmeLia.Constants.PAYLOADTYPE.PAYLOADTYPELEVELTABLE, (UInt32)AlmeLia.Constants.COMMAND.COMMANDSET);
+            C1Packet.InitPacket(out packet, (UInt16)Constants.EPayloadType.LEVELTABLECmd, 2);
             C1Packet.SPayload payload;
 
             UInt32 index = 0;
@@ -115,7 +115,7 @@ namespace AlmeLia
             bool bRetVal = true;
             // Only a level-table payload type is accepted; any other type returns false and leaves
             // the table untouched.
-            if (packet.Payload.Header.PayloadType == (UInt32)AlmeLia.Constants.PAYLOADTYPE.PAYLOADTYPELEVELTABLE)
+            if (packet.Payload.Header.PayloadType == (UInt16)Constants.EPayloadType.LEVELTABLECmd)
             {
                 try
                 {
@@ -141,7 +141,7 @@ namespace AlmeLia
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
             // The command type is written as the payload type's decimal number.
-            commandType = ((UInt32)AlmeLia.Constants.PAYLOADTYPE.PAYLOADTYPELEVELTABLE).ToString(); ;
+            commandType = ((UInt32)Constants.EPayloadType.LEVELTABLECmd).ToString(); ;
         }
         #endregion //Virtual GetEPACommandTypeString()
         #region Virtual GetEPACommandPayloadLength()
