@@ -30,6 +30,8 @@ namespace ChatAdmin.ViewModel
         private bool _usbAnalogMix;
         private bool _isBreakOutBoxPlugged;
         private ICommand _saveAsPresetCommand;
+        // Held as object, so that the view model loads where WPF does not.
+        private object _chatLogView;
 
         /// <summary>
         /// Raised with the device's settings when the user saves them as a preset.
@@ -43,7 +45,11 @@ namespace ChatAdmin.ViewModel
 
         public ChatLogVM ChatLogVM { get; set; }
 
-        public ChatLogView ChatLogView { get; set; }
+        public ChatLogView ChatLogView
+        {
+            get { return (ChatLogView)_chatLogView; }
+            set { _chatLogView = value; }
+        }
 
         public ChatType Type
         {
