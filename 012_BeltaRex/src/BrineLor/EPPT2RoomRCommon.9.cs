@@ -422,7 +422,7 @@ namespace BrineLor
         /// Finds the location id for a given box, endpoint type, endpoint number, block and
         /// parameter. It returns null when the box resolves to no device.
         /// </summary>
-        internal CLocationID GetRoomrLocationIdFromEPA(CVTable vtable, CKernel kernel, System.Object boxId, ushort ept, ushort epn, decimal bn, ushort pn=0)
+        internal CLocationID GetRoomrLocationIdFromEPA(CVTable vtable, CKernel kernel, System.Object boxId, ushort ept, ushort epn, decimal bn = 0, ushort pn=0)
         {
             CLocationID locationId = null;
             CTimpDeviceProps device = GetDeviceFromEPA(vtable,kernel,boxId);

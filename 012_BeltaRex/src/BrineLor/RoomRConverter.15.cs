@@ -123,7 +123,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(bMic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (bMic.LocationID.IDNode[1].ObjectID + 1));
                     name = bMic.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
 
@@ -135,7 +135,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(bMic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (bMic.LocationID.IDNode[1].ObjectID + 1));
                     name = bMic.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
 
@@ -147,7 +147,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(bMic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (bMic.LocationID.IDNode[1].ObjectID + 1));
                     name = bMic.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
 
@@ -159,7 +159,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(fader.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (fader.LocationID.IDNode[1].ObjectID + 1));
                     name = fader.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
 
@@ -171,7 +171,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(input.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (input.LocationID.IDNode[1].ObjectID + 1));
                     name = input.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
 
@@ -183,7 +183,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(mic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (mic.LocationID.IDNode[1].ObjectID + 1));
                     name = mic.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
 
@@ -195,7 +195,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(mic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (mic.LocationID.IDNode[1].ObjectID + 1));
                     name = mic.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
 
@@ -207,7 +207,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(mic.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (mic.LocationID.IDNode[1].ObjectID + 1));
                     name = mic.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
 
@@ -219,7 +219,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(input.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (input.LocationID.IDNode[1].ObjectID + 1));
                     name = input.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
 
@@ -231,7 +231,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(input.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (input.LocationID.IDNode[1].ObjectID + 1));
                     name = input.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
 
@@ -243,7 +243,7 @@ namespace BrineLor
                     decimal sysCmd = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(input.LocationID.IDNode[0].ObjectID, Kernel),
                         typeRMR, (input.LocationID.IDNode[1].ObjectID + 1));
                     name = input.ChannelName;
-                    return new Tuple<ushort, ushort>(typeRMR, sysCmd.ToUInt16());
+                    return new Tuple<ushort, ushort>(typeRMR, MyConvert.ToUInt16(sysCmd));
                   }
                 }
               }
