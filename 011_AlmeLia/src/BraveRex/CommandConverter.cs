@@ -4,8 +4,8 @@ using AlmeLia;
 using RenneMex;
 using static RenneMex.C1Packet;
 using EPayloadType = AlmeLia.Constants.EPayloadType;
-using CBXCFCmd = GardeLor.CBXCFCmd;
-using CDNLOADCmd = GardeLor.CDNLOADCmd;
+using CBXCFCmd = AlmeLia.ParameterMessageBlockCommand;
+using CDNLOADCmd = AlmeLia.DownloadCommand;
 
 
 namespace BraveRex
@@ -524,7 +524,7 @@ namespace BraveRex
                     output = RenneMex.Constants.EDataType.RoomR_TIMP_011;
                     break;
                 case "TIMP-012":
-                    output = RenneMex.Constants.EDataType.RoomR_TIMP_012;
+                    output = RenneMex.Constants.EDataType.Timp012;
                     break;
                 case "TIMP-013":
                     output = RenneMex.Constants.EDataType.RoomR_TIMP_013;
