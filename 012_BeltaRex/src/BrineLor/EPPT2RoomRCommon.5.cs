@@ -13,7 +13,6 @@ using CDISCCmd = AlmeLia.CDISCCmd;
 using CLOADSTATCmd = AlmeLia.CLOADSTATCmd;
 using CDNLOADCmd = GardeLor.CDNLOADCmd;
 using CGPCmd = GardeLor.CGPCmd;
-using CIDNode = RenneMex.CIDNode;
 namespace BrineLor
 {
    using System;
@@ -22,6 +21,7 @@ namespace BrineLor
 
    using RenneMex;
    using BeltaRex;
+   using CIDNode = RenneMex.CIDNode;
 
 
    public partial class EPPT2RoomRCommon
