@@ -7,6 +7,18 @@ using System.Text;
 using System.Text.RegularExpressions;
 using EPATimpProtocol = BeltaRex;
 using RmrProtocol = RenneMex;
+using CROOMCmd = AlmeLia.CROOMCmd;
+using CTIMP013Microphone = AlmeLia.CTIMP013Microphone;
+using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
+using CTIMP013BeamformingMic = AlmeLia.CTIMP013BeamformingMic;
+using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
+using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
+using CTIMP013SignalGenerator = AlmeLia.CTIMP013SignalGenerator;
+using CTIMP013Processing = AlmeLia.CTIMP013Processing;
+using CTIMP013Fader = AlmeLia.CTIMP013Fader;
+using CTIMP013TelcoRx = AlmeLia.CTIMP013TelcoRx;
+using CTIMP014VoIPTx = AlmeLia.CTIMP014VoIPTx;
+using CTIMP013TelcoTx = AlmeLia.CTIMP013TelcoTx;
 
 namespace BrineLor
 {
@@ -106,7 +118,7 @@ namespace BrineLor
                         {
                             if (obj.ModelID == modelId)
                             {
-                                EPATimpProtocol.CTIMP013Microphone tmp = new EPATimpProtocol.CTIMP013Microphone();
+                                CTIMP013Microphone tmp = new CTIMP013Microphone();
                                 CopyRoomRToEPA(obj, ref tmp);
                                 ret = tmp;
                                 // This break only leaves the inner foreach. The check after the
@@ -120,7 +132,7 @@ namespace BrineLor
                         {
                             if (obj.ModelID == modelId)
                             {
-                                EPATimpProtocol.CTIMP013Microphone tmp = new EPATimpProtocol.CTIMP013Microphone();
+                                CTIMP013Microphone tmp = new CTIMP013Microphone();
                                 CopyRoomRToEPA(obj, ref tmp);
                                 ret = tmp;
                                 break;
@@ -132,7 +144,7 @@ namespace BrineLor
                         {
                             if (obj.ModelID == modelId)
                             {
-                                EPATimpProtocol.CTIMP018SRMicrophone tmp = new EPATimpProtocol.CTIMP018SRMicrophone();
+                                CTIMP018SRMicrophone tmp = new CTIMP018SRMicrophone();
                                 CopyRoomRToEPA(obj, ref tmp);
                                 ret = tmp;
                                 break;
@@ -144,7 +156,7 @@ namespace BrineLor
                         {
                             if (obj.ModelID == modelId)
                             {
-                                EPATimpProtocol.CTIMP013BeamformingMic tmp = new EPATimpProtocol.CTIMP013BeamformingMic();
+                                CTIMP013BeamformingMic tmp = new CTIMP013BeamformingMic();
                                 CopyRoomRToEPA(obj, ref tmp);
                                 ret = tmp;
                                 break;
@@ -156,7 +168,7 @@ namespace BrineLor
                         {
                             if (obj.ModelID == modelId)
                             {
-                                EPATimpProtocol.CTIMP013OutputLine tmp = new EPATimpProtocol.CTIMP013OutputLine();
+                                CTIMP013OutputLine tmp = new CTIMP013OutputLine();
                                 CopyRoomRToEPA(obj, ref tmp);
                                 ret = tmp;
                                 break;
@@ -168,7 +180,7 @@ namespace BrineLor
                         {
                             if (obj.ModelID == modelId)
                             {
-                                EPATimpProtocol.CTIMP013OutputLine tmp = new EPATimpProtocol.CTIMP013OutputLine();
+                                CTIMP013OutputLine tmp = new CTIMP013OutputLine();
                                 CopyRoomRToEPA(obj, ref tmp);
                                 ret = tmp;
                                 break;
@@ -180,7 +192,7 @@ namespace BrineLor
                         {
                             if (obj.ModelID == modelId)
                             {
-                                EPATimpProtocol.CTIMP017Speaker tmp = new EPATimpProtocol.CTIMP017Speaker();
+                                CTIMP017Speaker tmp = new CTIMP017Speaker();
                                 CopyRoomRToEPA(obj, ref tmp);
                                 ret = tmp;
                                 break;
@@ -192,7 +204,7 @@ namespace BrineLor
                         {
                             if (obj.ModelID == modelId)
                             {
-                                EPATimpProtocol.CTIMP013Processing tmp = new EPATimpProtocol.CTIMP013Processing();
+                                CTIMP013Processing tmp = new CTIMP013Processing();
                                 CopyRoomRToEPA(obj, ref tmp);
                                 ret = tmp;
                                 break;
@@ -204,7 +216,7 @@ namespace BrineLor
                         {
                             if (obj.ModelID == modelId)
                             {
-                                EPATimpProtocol.CTIMP013Fader tmp = new EPATimpProtocol.CTIMP013Fader();
+                                CTIMP013Fader tmp = new CTIMP013Fader();
                                 CopyRoomRToEPA(obj, ref tmp);
                                 ret = tmp;
                                 break;
@@ -289,55 +301,55 @@ namespace BrineLor
                     keys.Add(kvp.Key);
             }
 
-            foreach (KeyValuePair<string, List<EPATimpProtocol.CTIMP013Microphone>> kvp in E2RCommon._Microphones)
+            foreach (KeyValuePair<string, List<CTIMP013Microphone>> kvp in E2RCommon._Microphones)
             {
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
             }
 
-            foreach (KeyValuePair<string, List<EPATimpProtocol.CTIMP018SRMicrophone>> kvp in E2RCommon._SRMicrophones)
+            foreach (KeyValuePair<string, List<CTIMP018SRMicrophone>> kvp in E2RCommon._SRMicrophones)
             {
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
             }
 
-            foreach (KeyValuePair<string, List<EPATimpProtocol.CTIMP013SignalGenerator>> kvp in E2RCommon._SignalGenerators)
+            foreach (KeyValuePair<string, List<CTIMP013SignalGenerator>> kvp in E2RCommon._SignalGenerators)
             {
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
             }
 
-            foreach (KeyValuePair<string, List<EPATimpProtocol.CTIMP013OutputLine>> kvp in E2RCommon._Outputs)
+            foreach (KeyValuePair<string, List<CTIMP013OutputLine>> kvp in E2RCommon._Outputs)
             {
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
             }
 
-            foreach (KeyValuePair<string, List<EPATimpProtocol.CTIMP013BeamformingMic>> kvp in E2RCommon._BeamFormingMicrophones)
+            foreach (KeyValuePair<string, List<CTIMP013BeamformingMic>> kvp in E2RCommon._BeamFormingMicrophones)
             {
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
             }
 
-            foreach (KeyValuePair<string, List<EPATimpProtocol.CTIMP013Fader>> kvp in _Faders)
+            foreach (KeyValuePair<string, List<CTIMP013Fader>> kvp in _Faders)
             {
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
             }
 
-            foreach (KeyValuePair<string, List<EPATimpProtocol.CTIMP013Processing>> kvp in _ProcBlocks)
+            foreach (KeyValuePair<string, List<CTIMP013Processing>> kvp in _ProcBlocks)
             {
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
             }
 
-            foreach (KeyValuePair<string, List<EPATimpProtocol.CTIMP013TelcoRx>> kvp in _TelcoRxs)
+            foreach (KeyValuePair<string, List<CTIMP013TelcoRx>> kvp in _TelcoRxs)
             {
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
             }
 
-            foreach (KeyValuePair<string, List<EPATimpProtocol.CTIMP013TelcoTx>> kvp in _TelcoTxs)
+            foreach (KeyValuePair<string, List<CTIMP013TelcoTx>> kvp in _TelcoTxs)
             {
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
@@ -348,7 +360,7 @@ namespace BrineLor
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
             }
-            foreach (KeyValuePair<string, List<EPATimpProtocol.CTIMP014VoIPTx>> kvp in _VoipTxs)
+            foreach (KeyValuePair<string, List<CTIMP014VoIPTx>> kvp in _VoipTxs)
             {
                 if (!keys.Contains(kvp.Key))
                     keys.Add(kvp.Key);
@@ -501,7 +513,7 @@ namespace BrineLor
         /// adds nothing. Only the first matching configuration is used. Each length field must be
         /// recomputed if its string changes.
         /// </summary>
-        private void GetDefaultPresets(uint roomID, RmrProtocol.CSubroom[] subrooms, ref List<EPATimpProtocol.CROOMCmd> cmds)
+        private void GetDefaultPresets(uint roomID, RmrProtocol.CSubroom[] subrooms, ref List<CROOMCmd> cmds)
         {
             foreach (RmrProtocol.CSubroom sr in subrooms)
             {
@@ -509,7 +521,7 @@ namespace BrineLor
                 {
                     if (config.ID == sr.DefaultAudioConfigID)
                     {
-                        EPATimpProtocol.CROOMCmd newCmd = new EPATimpProtocol.CROOMCmd();
+                        CROOMCmd newCmd = new CROOMCmd();
                         newCmd.ROOM.ROOM_MSG = string.Empty;
                         newCmd.ROOM.ROOM_MSGL = E2RCommon.AdjustStringLength(newCmd.ROOM.ROOM_MSG.Length);
                         newCmd.ROOM.ROOM_OPT = 7;
