@@ -1,12 +1,14 @@
-// The packet, command and device classes of this device family that stand in 011 (AlmeLia) or,
-// for those only it holds, 013 (GardeLor): this part reaches them by reference, one name each.
+// The packet, command and device classes of this device family that stand in 011 (AlmeLia):
+// this part reaches them by reference, one name each.
 global using CAUTHCmd = AlmeLia.CAUTHCmd;
 global using CBOXCmd = AlmeLia.CBOXCmd;
+global using CBXCFCmd = AlmeLia.ParameterMessageBlockCommand;
 global using CBoxDev = AlmeLia.CBoxDev;
 global using CCLRMATRIXCmd = AlmeLia.CCLRMATRIXCmd;
 global using CDELFILECmd = AlmeLia.CDELFILECmd;
 global using CDISCCmd = AlmeLia.CDISCCmd;
 global using CEBUSSATUCmd = AlmeLia.CEBUSSATUCmd;
+global using CEPCFCmd = AlmeLia.ControlFunctionCommand;
 global using CEPCmd = AlmeLia.CEPCmd;
 global using CEPRCmd = AlmeLia.CEPRCmd;
 global using CFACTORYDEFAULTCmd = AlmeLia.CFACTORYDEFAULTCmd;
@@ -14,9 +16,12 @@ global using CFILTERCmd = AlmeLia.CFILTERCmd;
 global using CGATECmd = AlmeLia.CGATECmd;
 global using CGATEREPORTCmd = AlmeLia.CGATEREPORTCmd;
 global using CGGMIC = AlmeLia.GgmicConfig;
+global using CGPCmd = AlmeLia.ParameterGroupCommand;
 global using CGPIOATUCmd = AlmeLia.CGPIOATUCmd;
 global using CHEARTBEATCmd = AlmeLia.CHEARTBEATCmd;
 global using CLOADSTATCmd = AlmeLia.CLOADSTATCmd;
+global using CMCCFCmd = AlmeLia.ParameterMessageCommand;
+global using CMTCFCmd = AlmeLia.MtcfCommand;
 global using CMTX = AlmeLia.MatrixConfiguration;
 global using CPLNCmd = AlmeLia.CPLNCmd;
 global using CRESETCmd = AlmeLia.CRESETCmd;
@@ -47,7 +52,3 @@ global using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
 global using CVERSIONCmd = AlmeLia.CVERSIONCmd;
 global using CVoipSettings = AlmeLia.CVoipSettings;
 global using CWAITCmd = AlmeLia.CWAITCmd;
-global using CEPCFCmd = GardeLor.CEPCFCmd;
-global using CGPCmd = GardeLor.CGPCmd;
-global using CMCCFCmd = GardeLor.CMCCFCmd;
-global using CMTCFCmd = GardeLor.CMTCFCmd;

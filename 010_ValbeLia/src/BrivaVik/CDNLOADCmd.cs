@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using CDNLOAD = GardeLor.CDNLOAD;
-using C1Packet = GardeLor.C1Packet;
+using CDNLOAD = AlmeLia.DownloadSettings;
+using C1Packet = AlmeLia.C1Packet;
 
 namespace BrivaVik
 {

@@ -36,7 +36,7 @@ namespace ValbeLia
                     // loop never runs, so epaPacket stays null while status is true.
                     foreach (CTimpDeviceProps device in Kernel.TimpDevicePropObjs)
                     {
-                        GardeLor.CGPCmd epaCmd = new GardeLor.CGPCmd();
+                        AlmeLia.ParameterGroupCommand epaCmd = new AlmeLia.ParameterGroupCommand();
                         E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd, device.Name);
                         epaCmd.GetEPACommandPayload(ref payload);
 
@@ -890,7 +890,7 @@ namespace ValbeLia
                     case 0:
                         {
                             CommPacketStructure commPacket = new CommPacketStructure();
-                            GardeLor.CMCCFCmd epaCmd = new GardeLor.CMCCFCmd();
+                            AlmeLia.ParameterMessageCommand epaCmd = new AlmeLia.ParameterMessageCommand();
                             E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
                             epaCmd.GetEPACommandPayload(ref payload);
 
@@ -935,7 +935,7 @@ namespace ValbeLia
                     case 2:
                         {
                             CommPacketStructure commPacket = new CommPacketStructure();
-                            GardeLor.CMCCFCmd epaCmd = new GardeLor.CMCCFCmd();
+                            AlmeLia.ParameterMessageCommand epaCmd = new AlmeLia.ParameterMessageCommand();
 
                             E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref epaCmd);
                             // Order matters here. "_Run" is appended first, and MCCF_MSGL is then

@@ -67,7 +67,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                GardeLor.CGPCmd epaPacket = new GardeLor.CGPCmd();
+                AlmeLia.ParameterGroupCommand epaPacket = new AlmeLia.ParameterGroupCommand();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 // A GP command maps to a Dante global port packet.
                 CDanteGlobalPortCmd rmrPacket = new CDanteGlobalPortCmd();
@@ -217,7 +217,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                GardeLor.CMCCFCmd epaPacket = new GardeLor.CMCCFCmd();
+                AlmeLia.ParameterMessageCommand epaPacket = new AlmeLia.ParameterMessageCommand();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 CRunCommand rmrPacket = new CRunCommand();
                 this.CopyEPACmdToRoomRCmd(epaPacket, ref rmrPacket);
@@ -306,7 +306,7 @@ namespace ValbeLia
             roomrPacket = new C1Packet.SPacket();
             try
             {
-                GardeLor.CMTCFCmd epaPacket = new GardeLor.CMTCFCmd();
+                AlmeLia.MtcfCommand epaPacket = new AlmeLia.MtcfCommand();
                 epaPacket.SetEPACommandPayload(packet.PayloadData);
                 CRunCommand rmrPacket = new CRunCommand();
                 this.CopyEPACmdToRoomRCmd(epaPacket, ref rmrPacket);

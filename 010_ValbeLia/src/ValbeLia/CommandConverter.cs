@@ -466,7 +466,7 @@ namespace ValbeLia
         /// BXCF is forwarded as a run command of type 0, with the whole parameter text used as the
         /// command name. Any arguments inside quotes stay part of that one string.
         /// </summary>
-        void CopyEPACmdToRoomRCmd(GardeLor.CBXCFCmd eobj, ref CRunCommand robj)
+        void CopyEPACmdToRoomRCmd(AlmeLia.ParameterMessageBlockCommand eobj, ref CRunCommand robj)
         { //BOXCF 418 400.000     BOXCF 54 "AddTenValue 5"     BOXCF 54 GetTenValue
             robj.CommandName = eobj.BXCF.BXCF_PV;
             robj.CommandType = 0;

@@ -1,5 +1,6 @@
 using BrivaVik;
 using RenneMex;
+using Constants = RenneMex.Constants;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
