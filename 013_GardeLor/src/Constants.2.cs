@@ -18,19 +18,5 @@ namespace GardeLor
             Query = 2,
             Reply = 4
         }
-
-        /// <summary>
-        /// Endpoint types are the device's object numbers (EObjects), as GetRoomrChannelTypeFromEPA
-        /// reads them: microphone 1, box 2, output line 7, Dante 12. A group is 0.
-        /// </summary>
-        public enum EEndpointType
-        {
-            Group = 0,
-            Input = (int)EObjects.CM1Microphone,
-            BOX = (int)EObjects.BoxDev,
-            AOUT = (int)EObjects.CM1OutputLine,
-            AudioRouter = (int)EObjects.MTX,
-            METER = (int)EObjects.METER
-        }
     }
 }
