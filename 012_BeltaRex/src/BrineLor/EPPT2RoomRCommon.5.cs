@@ -21,6 +21,7 @@ namespace BrineLor
 
    using RenneMex;
    using BeltaRex;
+   using CIDNode = RenneMex.CIDNode;
 
 
    public partial class EPPT2RoomRCommon
