@@ -548,8 +548,7 @@ namespace AlmeLia {
             get {
                 return this._TIMP013TelcoRxKEY.ID;
             }
-            // Clamped to ID_Max, so setting 4294967295 stores 4294967040. Raises "ID", not
-            // "ID".
+            // Clamped to ID_Max, so setting 4294967295 stores 4294967040.
             set {
                 UInt32 tempValue = value;
                 if (tempValue > ID_Max) {
