@@ -836,10 +836,10 @@ namespace AlmeLia
         }
         #endregion
 
-        #region Identifier
-        public uint Identifier
+        #region ID
+        public uint ID
         {
-            get { return this._EPO.Identifier; }
+            get { return this._EPO.ID; }
             set
             {
                 uint id = value;
@@ -850,8 +850,8 @@ namespace AlmeLia
                     id = CEPO.ID_Min;
                 if (this.IsValidID(id) == true)
                 {
-                    this._EPO.Identifier = id;
-                    this.OnPropertyChanged("Identifier");
+                    this._EPO.ID = id;
+                    this.OnPropertyChanged("ID");
                 }
             }
         }
@@ -984,7 +984,7 @@ namespace AlmeLia
             this.OptionParameterValue = "";
             this.MessageLength = 0.000M; //0.0
             this.EPO_MSG = "";
-            this.Identifier = 0;
+            this.ID = 0;
             this.Label = "";
         }
         /// <summary>
@@ -993,7 +993,7 @@ namespace AlmeLia
         public void SetValues(CEPO epo)
         {
             // Each accepted value raises its own notification, even when it is unchanged.
-            // Identifier is copied too, unlike SetPayloadData with isCopy set.
+            // ID is copied too, unlike SetPayloadData with isCopy set.
             this.EndPointType = epo.EndPointType;
             this.EndPointNumber = epo.EndPointNumber;
             this.GroupNameLength = epo.GroupNameLength;
@@ -1006,7 +1006,7 @@ namespace AlmeLia
             this.OptionParameterValue = epo.OptionParameterValue;
             this.MessageLength = epo.MessageLength;
             this.EPO_MSG = epo.EPO_MSG;
-            this.Identifier = epo.Identifier;
+            this.ID = epo.ID;
             this.Label = epo.Label;
         }
         /// <summary>
@@ -1030,7 +1030,7 @@ namespace AlmeLia
                     this._EPO.OptionParameterValue == ((CEPO)other)._EPO.OptionParameterValue &&
                     this._EPO.MessageLength == ((CEPO)other)._EPO.MessageLength &&
                     this._EPO.EPO_MSG == ((CEPO)other)._EPO.EPO_MSG &&
-                    this._EPO.Identifier == ((CEPO)other)._EPO.Identifier &&
+                    this._EPO.ID == ((CEPO)other)._EPO.ID &&
                     this._EPO.Label == ((CEPO)other)._EPO.Label);
         }
         /// <summary>
@@ -1057,7 +1057,7 @@ namespace AlmeLia
                     this.IsValidEPO_OPV(this._EPO.OptionParameterValue) ||
                     this.IsValidEPO_MSGL(this._EPO.MessageLength) ||
                     this.IsValidEPO_MSG(this._EPO.EPO_MSG) ||
-                    this.IsValidID(this._EPO.Identifier) ||
+                    this.IsValidID(this._EPO.ID) ||
                     this.IsValidLabel(this._EPO.Label));
         }
 
@@ -1083,7 +1083,7 @@ namespace AlmeLia
                 // copies fall outside the array.
                 uint payloadSize = 48 + _EPO_GN_Payload.Header.PayloadLength + 16 + 16 + 16 + // EndPointType,EndPointNumber,GroupNameLength + GroupName + BlockNumber,ParameterNumber,ParameterValueLength
                                        _EPO_PV_Payload.Header.PayloadLength + 16 + _EPO_OPV_Payload.Header.PayloadLength + 16 + _EPO_MSG_Payload.Header.PayloadLength + // ParameterValue + OptionParameterValueLength,OptionParameterValue + MessageLength,EPO_MSG
-                                       4 + _Label_Payload.Header.PayloadLength;         // Identifier and Label
+                                       4 + _Label_Payload.Header.PayloadLength;         // ID and Label
                 // A new array starts zeroed, so bytes 4 to 15 of every numeric slot stay zero.
                 payload.Payload = new byte[payloadSize];
       
@@ -1114,9 +1114,9 @@ namespace AlmeLia
                 index += 16;
                 C1Packet.PayloadToByteArray(_EPO_MSG_Payload).CopyTo(payload.Payload, index);
                 index += _EPO_MSG_Payload.Header.PayloadLength;
-                // Identifier is written as a full 4-byte uint with no padding, unlike the 16-byte
+                // ID is written as a full 4-byte uint with no padding, unlike the 16-byte
                 // numeric slots.
-                System.BitConverter.GetBytes(this._EPO.Identifier).CopyTo(payload.Payload, index);
+                System.BitConverter.GetBytes(this._EPO.ID).CopyTo(payload.Payload, index);
                 index += 4;
                 C1Packet.PayloadToByteArray(_Label_Payload).CopyTo(payload.Payload, index);
                 index += _Label_Payload.Header.PayloadLength;
@@ -1177,10 +1177,10 @@ namespace AlmeLia
                     index += 16;
                     C1Packet.SPayload _EPO_MSG_Payload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     this.EPO_MSG = System.Text.Encoding.UTF8.GetString(_EPO_MSG_Payload.Payload);
-                    // When isCopy is true the current Identifier is kept. Index still advances by
+                    // When isCopy is true the current ID is kept. Index still advances by
                     // 4 so Label is read from its own offset.
                     if (isCopy == false)
-                        this.Identifier = System.BitConverter.ToUInt32(payload.Payload, (int)index);
+                        this.ID = System.BitConverter.ToUInt32(payload.Payload, (int)index);
                     index += 4;
                     C1Packet.SPayload _Label_Payload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     this.Label = System.Text.Encoding.UTF8.GetString(_Label_Payload.Payload);
@@ -1205,10 +1205,10 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString (ref string configString)
         {
-            // The prefix holds the IProperties number and this Identifier. Each line then adds 0,
+            // The prefix holds the IProperties number and this ID. Each line then adds 0,
             // the field offset and the value.
             string configBeginning = string.Format("{0},{1},", (ushort)0,
-                                                               this.Identifier);
+                                                               this.ID);
             this.GetEPAConfigString(configBeginning, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -1216,7 +1216,7 @@ namespace AlmeLia
             // Decimals are formatted with the current culture and keep their scale. A default
             // 0.000M prints "0.000", while a value read back from the binary payload prints "0".
             // Strings are written as they are, so a comma or line break inside one shares the
-            // line's separators. Identifier and Label are not written.
+            // line's separators. ID and Label are not written.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, this.EndPointType);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, this.EndPointNumber);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, this.GroupNameLength);
@@ -1233,7 +1233,7 @@ namespace AlmeLia
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Assigns rather than appends, unlike GetEPAConfigString.
-            configString = string.Format("{0},{1}", (ushort)0, this.Identifier);
+            configString = string.Format("{0},{1}", (ushort)0, this.ID);
         }
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
@@ -1290,7 +1290,7 @@ namespace AlmeLia
         }
         public virtual void GetEPAPayloadLength (ref string payloadLength)
         {
-            // String fields and Identifier count as 0, so this is only the fixed numeric part:
+            // String fields and ID count as 0, so this is only the fixed numeric part:
             // 2+4+4+4+2+4+4+4 = 28.
             uint epaPayloadSize = CEPO.EPO_EPT_MaxParameterSize +
                                           CEPO.EPO_EPN_MaxParameterSize +
@@ -1311,7 +1311,7 @@ namespace AlmeLia
         {
             // Numbers use the fixed widths from the *_MaxParameterSize constants, 2 or 4. The
             // third argument is the length of the value's default text; 10.000M gives "10.000",
-            // length 6. Identifier and Label are not written.
+            // length 6. ID and Label are not written.
             payload += C1Packet.ConvertNumberToString(this.EndPointType, CEPO.EPO_EPT_MaxParameterSize, this.EndPointType.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.EndPointNumber, CEPO.EPO_EPN_MaxParameterSize, this.EndPointNumber.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.GroupNameLength, CEPO.EPO_GNL_MaxParameterSize, this.GroupNameLength.ToString().Length);
@@ -1331,7 +1331,7 @@ namespace AlmeLia
         public virtual void SetEPACommandPayload (string payload)
         {
             // Fields are read in the same order and widths that GetEPACommandPayload writes.
-            // ConvertStringToNumber moves index forward through its ref parameter. Identifier and
+            // ConvertStringToNumber moves index forward through its ref parameter. ID and
             // Label are not part of this text.
             int index = 0;
             this.EndPointType = C1Packet.ConvertStringToNumber(payload, ref index, CEPO.EPO_EPT_MaxParameterSize);
@@ -1552,7 +1552,7 @@ namespace AlmeLia
             public string OptionParameterValue;
             public decimal MessageLength;
             public string EPO_MSG;
-            public uint Identifier;
+            public uint ID;
             public string Label;
         }
 
