@@ -1,54 +1,5 @@
-// The packet, command and device classes of this device family that stand in 011 (AlmeLia):
-// this part reaches them by reference, one name each.
-global using CAUTHCmd = AlmeLia.CAUTHCmd;
-global using CBOXCmd = AlmeLia.CBOXCmd;
-global using CBXCFCmd = AlmeLia.ParameterMessageBlockCommand;
-global using CBoxDev = AlmeLia.CBoxDev;
-global using CCLRMATRIXCmd = AlmeLia.CCLRMATRIXCmd;
-global using CDELFILECmd = AlmeLia.CDELFILECmd;
-global using CDISCCmd = AlmeLia.CDISCCmd;
-global using CEBUSSATUCmd = AlmeLia.CEBUSSATUCmd;
-global using CEPCFCmd = AlmeLia.ControlFunctionCommand;
-global using CEPCmd = AlmeLia.CEPCmd;
-global using CEPRCmd = AlmeLia.CEPRCmd;
-global using CFACTORYDEFAULTCmd = AlmeLia.CFACTORYDEFAULTCmd;
-global using CFILTERCmd = AlmeLia.CFILTERCmd;
-global using CGATECmd = AlmeLia.CGATECmd;
-global using CGATEREPORTCmd = AlmeLia.CGATEREPORTCmd;
+// The data classes of this device family that the BrivaVik commands hold stand in 011 (AlmeLia)
+// under other names; this part reaches them by reference.
 global using CGGMIC = AlmeLia.GgmicConfig;
-global using CGPCmd = AlmeLia.ParameterGroupCommand;
-global using CGPIOATUCmd = AlmeLia.CGPIOATUCmd;
-global using CHEARTBEATCmd = AlmeLia.CHEARTBEATCmd;
-global using CLOADSTATCmd = AlmeLia.CLOADSTATCmd;
-global using CMCCFCmd = AlmeLia.ParameterMessageCommand;
-global using CMTCFCmd = AlmeLia.MtcfCommand;
 global using CMTX = AlmeLia.MatrixConfiguration;
-global using CPLNCmd = AlmeLia.CPLNCmd;
-global using CRESETCmd = AlmeLia.CRESETCmd;
-global using CROOMCmd = AlmeLia.CROOMCmd;
-global using CSHUTDOWNCmd = AlmeLia.CSHUTDOWNCmd;
-global using CSTACKCmd = AlmeLia.CSTACKCmd;
 global using CSWD = AlmeLia.SwdSettings;
-global using CSYSTEMCHECKSTATSCmd = AlmeLia.CSYSTEMCHECKSTATSCmd;
-global using CStackDev = AlmeLia.CStackDev;
-global using CTIMP013BeamformingMic = AlmeLia.CTIMP013BeamformingMic;
-global using CTIMP013Dante = AlmeLia.CTIMP013Dante;
-global using CTIMP013Fader = AlmeLia.CTIMP013Fader;
-global using CTIMP013GPIO = AlmeLia.CTIMP013GPIO;
-global using CTIMP013Microphone = AlmeLia.CTIMP013Microphone;
-global using CTIMP013OutputLine = AlmeLia.CTIMP013OutputLine;
-global using CTIMP013Processing = AlmeLia.CTIMP013Processing;
-global using CTIMP013SignalGenerator = AlmeLia.CTIMP013SignalGenerator;
-global using CTIMP013TelcoRx = AlmeLia.CTIMP013TelcoRx;
-global using CTIMP013TelcoTx = AlmeLia.CTIMP013TelcoTx;
-global using CTIMP013USBRx = AlmeLia.CTIMP013USBRx;
-global using CTIMP013USBTx = AlmeLia.CTIMP013USBTx;
-global using CTIMP013VirtualReference = AlmeLia.CTIMP013VirtualReference;
-global using CTIMP014UserAgent = AlmeLia.CTIMP014UserAgent;
-global using CTIMP014VoIPRx = AlmeLia.CTIMP014VoIPRx;
-global using CTIMP014VoIPTx = AlmeLia.CTIMP014VoIPTx;
-global using CTIMP017Speaker = AlmeLia.CTIMP017Speaker;
-global using CTIMP018SRMicrophone = AlmeLia.CTIMP018SRMicrophone;
-global using CVERSIONCmd = AlmeLia.CVERSIONCmd;
-global using CVoipSettings = AlmeLia.CVoipSettings;
-global using CWAITCmd = AlmeLia.CWAITCmd;
