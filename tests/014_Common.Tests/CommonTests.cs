@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using Common;
+using Common.Devices;
 using Common.Enumerations;
 using RenneMex;
 using Xunit;
@@ -102,6 +103,29 @@ namespace Common.Tests
             Assert.Equal(new object[] { (byte)0x40, "A100", "127.0.0.1", "Ceiling", "1.2", seen },
                 new object[] { info.DeviceFamily, info.SerialNumber, info.IPAddress, info.DeviceName, info.Version, info.LastSeen });
             Assert.Equal(default(DateTime), new DiscoveryDeviceInfo(1, new DeviceIdentifier("B"), new CDiscovery(), seen).LastSeen);
+        }
+    }
+
+    public class DeviceObjectFactoryTests
+    {
+        [Fact]
+        public void PlinkObjectGetsHostConnectorAndPackedObjectNodes()
+        {
+            var mic = (CDialogMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(DeviceInfo.ProductID.Timp_128, 3,
+                PlinkDeviceInfo.PlinkProductID.Dialog20, 2, PlinkDeviceInfo.PlinkDeviceObject.DialogMic, 1);
+
+            Assert.Equal(new[] { "3:" + (byte)Constants.EDataType.Timp128, "2:" + (byte)Constants.EDataType.Dialog20DeviceProps, "5:" + (byte)Constants.EDataType.DialogMicrophone },
+                mic.LocationID.IDNode.Select(n => n.ObjectID + ":" + n.Type));
+            Assert.Null(PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(DeviceInfo.ProductID.Timp_128, 3,
+                PlinkDeviceInfo.PlinkProductID.Dialog20, 2, PlinkDeviceInfo.PlinkDeviceObject.USBRx, 1));
+        }
+
+        [Fact]
+        public void ChannelObjectsStopAtTheModelsCount()
+        {
+            Assert.NotNull(DeviceChannelPropertyObjectFactory.GetPropertyObject(DeviceInfo.ProductID.Timp_128, 4, Utahsystem.RoutableType.Microphone, 11));
+            Assert.Null(DeviceChannelPropertyObjectFactory.GetPropertyObject(DeviceInfo.ProductID.Timp_128, 4, Utahsystem.RoutableType.Microphone, 12));
+            Assert.Null(DeviceChannelPropertyObjectFactory.GetPropertyObject(DeviceInfo.ProductID.Timp_120, 4, Utahsystem.RoutableType.Output, 0));
         }
     }
 }

@@ -117,7 +117,7 @@ namespace Common.Devices
                     // DeviceType and the counts below are written on every call, not only when the
                     // instance is created, so the shared instance always describes the requested
                     // GreenRiver model.
-                    _greenRiverLocIDDevice.GRDevice.DeviceType = (ushort)Constants.EDeviceType.DT_GR;
+                    _greenRiverLocIDDevice.GRDevice.DeviceType = (ushort)Constants.EDataType.GreenRiver;
 
                     DeviceInfo objInfo = new DeviceInfo();
                    
@@ -995,7 +995,7 @@ namespace Common.Devices
         {
             // Init runs once before the switch, for every product, so the matching field exists
             // before the GPIO lookup. GreenRiver and unlisted products still return null, and
-            // GPIOPins is the only object type served.
+            // GPIOPin is the only object type served.
             InitTimpLocIDDevice(productID, IDOfDevice);
 
             switch (productID)
@@ -1004,7 +1004,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp128.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1016,7 +1016,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp128T.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1027,7 +1027,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp128D.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1038,7 +1038,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp128TD.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1049,7 +1049,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp128V.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1060,7 +1060,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp128V2.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1071,7 +1071,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp128VD.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1082,7 +1082,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp128VD2.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1093,7 +1093,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp120.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1105,7 +1105,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp48T.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1116,7 +1116,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp48V.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1127,7 +1127,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp128SR.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1138,7 +1138,7 @@ namespace Common.Devices
 
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp128SRD.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1148,7 +1148,7 @@ namespace Common.Devices
                 case DeviceInfo.ProductID.Timp_012:
                     switch (objectType)
                     {
-                        case Constants.EDataType.GPIOPins:
+                        case Constants.EDataType.GPIOPin:
                             return _timp012.GetGPIOPin(itemIndex);
                         default:
                             break;
@@ -1213,7 +1213,7 @@ namespace Common.Devices
                     }
 
                     DeviceInfo objInfo = new DeviceInfo();
-                    _greenRiverLocIDMaxDantes.GRDevice.DeviceType = (ushort)Constants.EDeviceType.DT_GR;
+                    _greenRiverLocIDMaxDantes.GRDevice.DeviceType = (ushort)Constants.EDataType.GreenRiver;
 
                     // init rx/tx channel count using this device's dante count = device dante + expansion dante
                     _greenRiverLocIDMaxDantes.DanteInputCount = (uint)objInfo.GetDanteChannelCount(productID) + objInfo.GetMaxDanteExpansionCardChannelCount(productID);

@@ -101,7 +101,7 @@ namespace Common.Devices
                     }
                     return null;
                 case PlinkDeviceInfo.PlinkProductID.CP2_GPIO_Expander:
-                    // Both GPIO kinds produce a CGPIOPin and both map to GPIO_CLASS in the third
+                    // Both GPIO kinds produce a CGPIOPin and both map to GPIOPin in the third
                     // node. The two kinds therefore differ in the location ID only by the packed
                     // index.
                     if ((plinkDevObjectType == PlinkDeviceInfo.PlinkDeviceObject.GPIOLogicInput) || (plinkDevObjectType == PlinkDeviceInfo.PlinkDeviceObject.GPIOOpenCollectorOutput))
@@ -551,27 +551,27 @@ namespace Common.Devices
         #region LocationIDLookups
         /// <summary>
         /// Gives the Type of the first location ID node. An unlisted model falls back to
-        /// TIMP128_CLASS rather than failing, so its ID carries the Timp_128 type.
+        /// Timp128 rather than failing, so its ID carries the Timp_128 type.
         /// </summary>
         public static Constants.EDataType DeviceProductIDToRoomRDevice(DeviceInfo.ProductID prodID)
         {
             switch (prodID)
             {
-                case DeviceInfo.ProductID.Timp_120: return Constants.EDataType.TIMP120_CLASS;
-                case DeviceInfo.ProductID.Timp_128: return Constants.EDataType.TIMP128_CLASS;
-                case DeviceInfo.ProductID.Timp_128D: return Constants.EDataType.TIMP128D_CLASS;
-                case DeviceInfo.ProductID.Timp_128SR: return Constants.EDataType.TIMP128SR_CLASS;
-                case DeviceInfo.ProductID.Timp_128SRD: return Constants.EDataType.TIMP128SRD_CLASS;
-                case DeviceInfo.ProductID.Timp_128T: return Constants.EDataType.TIMP128T_CLASS;
-                case DeviceInfo.ProductID.Timp_128TD: return Constants.EDataType.TIMP128TD_CLASS;
-                case DeviceInfo.ProductID.Timp_128V: return Constants.EDataType.TIMP128V_CLASS;
-                case DeviceInfo.ProductID.Timp_128VD: return Constants.EDataType.TIMP128VD_CLASS;
-                case DeviceInfo.ProductID.Timp_48T: return Constants.EDataType.TIMP48T_CLASS;
-                case DeviceInfo.ProductID.Timp_48V: return Constants.EDataType.TIMP48V_CLASS;
-                case DeviceInfo.ProductID.Timp_012: return Constants.EDataType.TIMP012_CLASS;
-                case DeviceInfo.ProductID.Timp_128V2: return Constants.EDataType.TIMP128V2_CLASS;
-                case DeviceInfo.ProductID.Timp_128VD2: return Constants.EDataType.TIMP128VD2_CLASS;
-                default: return Constants.EDataType.TIMP128_CLASS;
+                case DeviceInfo.ProductID.Timp_120: return Constants.EDataType.Timp120;
+                case DeviceInfo.ProductID.Timp_128: return Constants.EDataType.Timp128;
+                case DeviceInfo.ProductID.Timp_128D: return Constants.EDataType.Timp128D;
+                case DeviceInfo.ProductID.Timp_128SR: return Constants.EDataType.Timp128SR;
+                case DeviceInfo.ProductID.Timp_128SRD: return Constants.EDataType.Timp128SRD;
+                case DeviceInfo.ProductID.Timp_128T: return Constants.EDataType.Timp128T;
+                case DeviceInfo.ProductID.Timp_128TD: return Constants.EDataType.Timp128TD;
+                case DeviceInfo.ProductID.Timp_128V: return Constants.EDataType.Timp128V;
+                case DeviceInfo.ProductID.Timp_128VD: return Constants.EDataType.Timp128VD;
+                case DeviceInfo.ProductID.Timp_48T: return Constants.EDataType.Timp48T;
+                case DeviceInfo.ProductID.Timp_48V: return Constants.EDataType.Timp48V;
+                case DeviceInfo.ProductID.Timp_012: return Constants.EDataType.Timp012;
+                case DeviceInfo.ProductID.Timp_128V2: return Constants.EDataType.Timp128V2;
+                case DeviceInfo.ProductID.Timp_128VD2: return Constants.EDataType.Timp128VD2;
+                default: return Constants.EDataType.Timp128;
             }
         }
 
@@ -583,9 +583,9 @@ namespace Common.Devices
         {
             switch (plinkProdID)
             {
-                case PlinkDeviceInfo.PlinkProductID.CP2_GPIO_Expander: return Constants.EDataType.CP2GPIO_CLASS;
-                case PlinkDeviceInfo.PlinkProductID.CP2_USB_Expander: return Constants.EDataType.CP2USB_CLASS;
-                case PlinkDeviceInfo.PlinkProductID.Dialog20: return Constants.EDataType.DIALOG20_CLASS;
+                case PlinkDeviceInfo.PlinkProductID.CP2_GPIO_Expander: return Constants.EDataType.CP2GPIOExpanderDeviceProps;
+                case PlinkDeviceInfo.PlinkProductID.CP2_USB_Expander: return Constants.EDataType.CP2USBExpanderDeviceProps;
+                case PlinkDeviceInfo.PlinkProductID.Dialog20: return Constants.EDataType.Dialog20DeviceProps;
                 // BeamformingMic2 and any other unlisted product map to the enum's zero value.
                 default: return 0;
             }
@@ -598,14 +598,14 @@ namespace Common.Devices
         {
             switch (plinkDevObj)
             {
-                case PlinkDeviceInfo.PlinkDeviceObject.DialogMic: return Constants.EDataType.DIALOGMIC_CLASS;
-                case PlinkDeviceInfo.PlinkDeviceObject.GPIOLogicInput: return Constants.EDataType.GPIO_CLASS;
-                // Both GPIO kinds share GPIO_CLASS.
-                case PlinkDeviceInfo.PlinkDeviceObject.GPIOOpenCollectorOutput: return Constants.EDataType.GPIO_CLASS;
-                case PlinkDeviceInfo.PlinkDeviceObject.USBRx: return Constants.EDataType.USBRX_CLASS;
-                case PlinkDeviceInfo.PlinkDeviceObject.USBTx: return Constants.EDataType.USBTX_CLASS;
-                // Unlisted object types map to the generic PLINK_DEVICE_CLASS.
-                default: return Constants.EDataType.PLINK_DEVICE_CLASS;
+                case PlinkDeviceInfo.PlinkDeviceObject.DialogMic: return Constants.EDataType.DialogMicrophone;
+                case PlinkDeviceInfo.PlinkDeviceObject.GPIOLogicInput: return Constants.EDataType.GPIOPin;
+                // Both GPIO kinds share GPIOPin.
+                case PlinkDeviceInfo.PlinkDeviceObject.GPIOOpenCollectorOutput: return Constants.EDataType.GPIOPin;
+                case PlinkDeviceInfo.PlinkDeviceObject.USBRx: return Constants.EDataType.UsbReceive;
+                case PlinkDeviceInfo.PlinkDeviceObject.USBTx: return Constants.EDataType.UsbTransmit;
+                // Unlisted object types map to the generic P-Link device, a row of the P-Link table.
+                default: return Constants.EDataType.VTablePlink;
             }
         }
         #endregion
