@@ -100,7 +100,7 @@ namespace CalsaFen.Tests
                 junk.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                 junk.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), 3605));
                 junk.Client.ReceiveTimeout = 15000;
-                locator.DeviceArrival += (type, id, data, ticks) => arrived |= id.IPAddress.Equals(junkAddress);
+                locator.DeviceArrival += (type, id, data, ticks) => arrived |= id.IPAddress.Equals(junkAddress) || id.SerialNumber == "S008O";
                 locator.StartLocating(Common.Enumerations.EActiveProduct.None);
 
                 IPEndPoint sender = new IPEndPoint(IPAddress.Any, 0);
@@ -112,6 +112,12 @@ namespace CalsaFen.Tests
                     byte[] disconnect = RenneMex.C1Packet.PacketToByteArray(new RenneMex.CDisconnect().GetPacketData());
                     reply.Send(text, text.Length, sender);
                     reply.Send(disconnect, disconnect.Length, sender);
+                }
+                // A device answer from the card's own address is the locator's own packet.
+                using (UdpClient own = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+                {
+                    byte[] answer = DeviceStandIn.Answer("S008O", "Own", "127.0.0.1");
+                    own.Send(answer, answer.Length, sender);
                 }
                 Thread.Sleep(2000);
                 Assert.True(asked);
