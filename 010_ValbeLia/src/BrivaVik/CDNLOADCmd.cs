@@ -84,7 +84,7 @@ namespace BrivaVik
 		{
 			// init empty packet
 			C1Packet.SPacket packet;
-			C1Packet.InitPacket(out packet, (byte)C1Packet.PayloadTypes.EPA_TIMP, (byte)C1Packet.EPADataCmdTypes.DNLOAD);
+			C1Packet.InitPacket(out packet, (byte)Constants.EPayloadType.DNLOADCmd, 1);
 
 			// set payload types
 			C1Packet.SPayload dnloadPayload;
@@ -113,7 +113,7 @@ namespace BrivaVik
 		public virtual bool SetPacketData(C1Packet.SPacket packet)
 		{
 			bool success = true;
-			if(packet.Payload.Header.PayloadType == (byte)C1Packet.PayloadTypes.EPA_TIMP)
+			if(packet.Payload.Header.PayloadType == (byte)Constants.EPayloadType.DNLOADCmd)
 			{
 
 				try
@@ -136,7 +136,7 @@ namespace BrivaVik
 
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((byte)(C1Packet.PayloadTypes.EPA_TIMP)).ToString();
+			commandType = ((byte)(Constants.EPayloadType.DNLOADCmd)).ToString();
 		}
 
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)

@@ -73,8 +73,8 @@ namespace BrivaVik
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, (UInt32)C1PktTypes.TYPE_OF_EPO_COMMAND
-               , (int)C1Packet.CPayloadConstants.eCurrentRevision
+            C1Packet.InitPacket(out packet, (UInt16)C1PktTypes.TYPE_OF_EPO_COMMAND
+               , 1
                 );
             C1Packet.SPayload payload;
             EPO.GetPayloadData(out payload);

@@ -97,7 +97,7 @@ namespace BrivaVik
          C1Packet.SPacket packet;
          // Every packet built here is tagged as a GGMIC command for the eRoomR product type,
          // whatever values the GGMIC holds.
-         C1Packet.InitPacket( out packet, (Byte) C1Packet.ECnetPacketType.eGGMIC, (Byte) C1Pushbutton.EProductTypes.eRoomR );
+         C1Packet.InitPacket( out packet, (Byte) Constants.EPayloadType.GGMICCmd, (Byte) C1Pushbutton.EProductTypes.eRoomR );
 
          // Add the command payloads
          C1Packet.SPayload ggmic;
@@ -128,7 +128,7 @@ namespace BrivaVik
 
          // Packets of any other payload type are rejected without touching the current GGMIC
          // values.
-         if ( packet.Payload.Header.PayloadType == (Byte) C1Packet.ECnetPacketType.eGGMIC )
+         if ( packet.Payload.Header.PayloadType == (Byte) Constants.EPayloadType.GGMICCmd )
          {
             // Any exception while parsing the payload is swallowed and reported as a false return
             // instead.
@@ -155,7 +155,7 @@ namespace BrivaVik
 
       public virtual void GetEPACommandTypeString( ref string commandType )
       {
-         commandType = ((Byte) C1Packet.ECnetPacketType.eGGMIC).ToString();
+         commandType = ((Byte) Constants.EPayloadType.GGMICCmd).ToString();
       }
 
       public virtual void GetEPACommandPayloadLength( ref string payloadLength )

@@ -67,7 +67,7 @@ namespace BrivaVik
 			C1Packet.SPacket retval;
 			// 32 is the type code written here and the only payload type SetPacketData accepts, so
 			// the two must stay in step with GetEPACommandTypeString.
-			C1Packet.InitPacket(out retval, 32u, 1u);
+			C1Packet.InitPacket(out retval, 32, 1);
 
 			C1Packet.SPayload payload;
 			_LEVEL.GetPayloadData(out payload);

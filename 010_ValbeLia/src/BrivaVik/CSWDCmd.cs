@@ -74,7 +74,7 @@ namespace BrivaVik
 		public virtual C1Packet.SPacket GetPacketData()
 		{
 			C1Packet.SPacket packet = new C1Packet.SPacket();
-			C1Packet.InitPacket(out packet, (int)C1Packet.PAYLOAD_TYPE.SWD, (int)C1Packet.PAYLOAD_VERSION.VERSION_1);
+			C1Packet.InitPacket(out packet, (int)Constants.EPayloadType.SWDCmd, 1);
 
 			// SWD Payload
 			C1Packet.SPayload payload;
@@ -94,7 +94,7 @@ namespace BrivaVik
 			bool ret = true;
 			// Only SWD payloads are read; any other type returns false and leaves the settings as
 			// they were.
-			if (packet.Payload.Header.PayloadType == ((byte)C1Packet.PAYLOAD_TYPE.SWD))
+			if (packet.Payload.Header.PayloadType == ((byte)Constants.EPayloadType.SWDCmd))
 			{
 				try
 				{
@@ -109,7 +109,7 @@ namespace BrivaVik
 		}
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((int)C1Packet.EPA_COMMAND_LEVEL.TYPE).ToString();
+			commandType = ((int)Constants.EPayloadType.SWDCmd).ToString();
 		}
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)
 		{
