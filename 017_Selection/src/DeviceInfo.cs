@@ -193,7 +193,7 @@ namespace Selection
         {
             get
             {
-                return (ushort)_discoveryDeviceInfo.Data.VTable.VTableDevice[0].DanteCardInfo[0].ChannelCount;
+                return _discoveryDeviceInfo.Data.VTable.VTableDevice[0].DanteCardInfo[0].ChannelCount;
             }
         }
 
