@@ -19,10 +19,12 @@ namespace Example
                     return RenneMexExample.Run(rest);
                 case "PrivaRix":
                     return PrivaRixExample.Run(rest);
+                case "GardeLor":
+                    return GardeLorExample.Run(rest);
                 case "CalsaFen":
                     return CalsaFenExample.Run(rest);
                 default:
-                    Console.Error.WriteLine("Usage: Example RenneMex|PrivaRix|CalsaFen FILE...");
+                    Console.Error.WriteLine("Usage: Example RenneMex|GardeLor|CalsaFen|PrivaRix FILE...");
                     return 1;
             }
         }

@@ -14,12 +14,14 @@ using ConsolePreferences.Properties;
 using ConsolePreferences.View;
 using Microsoft.Win32;
 using Selection;
+using Selection.View;
+using Selection.ViewModel;
 
 namespace Shell
 {
     /// <summary>
     /// The program's main window. It creates the device selection (discovery agent and recent
-    /// lists), hosts the speakerphone mini-app and answers the app's requests.
+    /// lists) and shows its screen, hosts the speakerphone mini-app and answers the app's requests.
     /// </summary>
     public partial class MainWindow : Window, IMainWindow
     {
@@ -48,6 +50,7 @@ namespace Shell
                 CommandBindings.Add(new CommandBinding(command, _chatMainVM.CommandBinding_Executed, _chatMainVM.CommandBinding_CanExecute));
             }
 
+            SelectContent.Content = new SelectView { DataContext = new SelectVM(_chatMainVM) };
             AppContent.Content = new ChatMainUC { DataContext = _chatMainVM };
             _chatMainVM.CommonUpdateRequest();
         }
