@@ -19,12 +19,16 @@ namespace Example
                     return RenneMexExample.Run(rest);
                 case "PrivaRix":
                     return PrivaRixExample.Run(rest);
+                case "AlmeLia":
+                    return AlmeLiaExample.Run(rest);
+                case "BeltaRex":
+                    return BeltaRexExample.Run(rest);
                 case "GardeLor":
                     return GardeLorExample.Run(rest);
                 case "CalsaFen":
                     return CalsaFenExample.Run(rest);
                 default:
-                    Console.Error.WriteLine("Usage: Example RenneMex|GardeLor|CalsaFen|PrivaRix FILE...");
+                    Console.Error.WriteLine("Usage: Example RenneMex|GardeLor|AlmeLia|BeltaRex|CalsaFen|PrivaRix FILE...");
                     return 1;
             }
         }
