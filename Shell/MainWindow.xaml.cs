@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Input;
@@ -10,8 +9,8 @@ using Common;
 using Common.Dialogs;
 using Common.Enumerations;
 using Common.Interfaces;
-using ConsolePreferences.Properties;
 using ConsolePreferences.View;
+using ConsolePreferences.ViewModel;
 using Microsoft.Win32;
 using Selection;
 using Selection.View;
@@ -89,14 +88,12 @@ namespace Shell
         }
 
         /// <summary>
-        /// The app has asked the user already; the new language takes effect on a restart.
+        /// The app has asked the user already; the preferences store the language and restart the
+        /// program, as their own language setting does.
         /// </summary>
         private void ChangeLanguage(ELanguage language)
         {
-            Settings.Default.Localization = language;
-            Settings.Default.Save();
-            Process.Start(Application.ResourceAssembly.Location, "/RESTART");
-            Application.Current.Shutdown();
+            new PreferencesVM(AvailableApps).ActiveLanguage = language;
         }
 
         private void ShowAbout()

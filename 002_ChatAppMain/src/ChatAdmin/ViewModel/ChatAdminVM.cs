@@ -187,7 +187,7 @@ namespace ChatAdmin.ViewModel
             Chat device = ChatBS.Instance.GetConnectedDeviceInfo();
             bool typeChanged = _type != chat.ChatType;
             _type = chat.ChatType;
-            UnitType = chat.UnitType;
+            _unitType = chat.UnitType;
             ShowConfig(device.ConnectedDeviceConfig);
             _isBreakOutBoxPlugged = ChatBS.Instance.IsBreakOutBoxPluged();
             RaisePropertyChanged(string.Empty);
