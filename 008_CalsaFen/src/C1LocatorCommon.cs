@@ -151,7 +151,6 @@ namespace CalsaFen {
         public static string PrintEpaPacket(bool incoming, byte[] data, C1LocatorCommon.EDeviceType deviceFamily, ushort csvRevision, RenneMex.CKernel kernel) {
 
             string cOutput = string.Empty;
-#if CONVERTERS
 
             // This is exact equality, so a combined flag value such as Timpanogos | RoomrBased
             // matches neither branch.
@@ -161,6 +160,7 @@ namespace CalsaFen {
                         ValbeLia.CommPacketStructure tp = new ValbeLia.CommPacketStructure();
                         tp.SetDataFromStream(data);
                         cOutput = tp.OutputTranslatedString(incoming, true);
+#if CONVERTERS
                     } else if (csvRevision == 0x2) {
                         BraveRex.CommPacketStructure tp = new BraveRex.CommPacketStructure();
                         tp.SetDataFromStream(data);
@@ -171,6 +171,7 @@ namespace CalsaFen {
                         BrineLor.CommPacketStructure tp = new BrineLor.CommPacketStructure(_Common, kernel);
                         tp.SetDataFromStream(data);
                         cOutput = tp.OutputTranslatedString(incoming, true);
+#endif
                     }
                 } catch (Exception ex) {
                     Slf.LoggerService.GetLogger().Error("[C1LocatorCommon][PrintEpaPacket] Error {0} ", ex.ToString());
@@ -184,7 +185,6 @@ namespace CalsaFen {
                     Slf.LoggerService.GetLogger().Error("[C1LocatorCommon][PrintEpaPacket] Error {0} ", ex.ToString());
                 }
             }
-#endif
             return cOutput;
         }
 
@@ -236,13 +236,19 @@ namespace CalsaFen {
                         // Four ASCII decimal digits from commandTypeIndex are parsed and cast to
                         // the enum. The cast accepts any number, so unknown types fall through to
                         // false. Non-digit text throws here.
-#if CONVERTERS
-                        // The meter data payload types (input, output, line, hybrid, main and the three
-                        // AES meters) have no value in BrivaVik's EPayloadType, so their cases are left
-                        // out and no packet counts as meter data.
                         switch ((BrivaVik.Constants.EPayloadType)Convert.ToUInt16(new string(Encoding.UTF8.GetChars(data, commandTypeIndex, 0x4)))) {
+                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Input:
+                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Output:
+                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Line:
+                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Hybrid:
+                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Main:
+                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_AES1:
+                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_AES2:
+                            case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_AES3: {
+                                    cb = true;
+                                    break;
+                                }
                         }
-#endif
                     }
                 }
             }

@@ -456,10 +456,27 @@ namespace CalsaFen
         private C1LocatorCommon.EDeviceType MapRoomrDeviceTypeToDeviceFamily(RenneMex.Constants.EDataType deviceType)
         {
             C1LocatorCommon.EDeviceType deviceFamily = C1LocatorCommon.EDeviceType.None;
-            // The shared-port device codes (REGEX_I, PRO64, ROOMMATE, CCETC2, REGEX_S and the
-            // CC_MAXAXX models) have no value in RenneMex's EDataType, so their cases are left out.
             switch (deviceType)
             {
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_REGEX_I:
+                    deviceFamily = C1LocatorCommon.EDeviceType.RoomrBased;
+                    break;
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_PRO64:
+                    deviceFamily = C1LocatorCommon.EDeviceType.GreenRiver;
+                    break;
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_ROOMMATE:
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_CCETC2:
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_REGEX_S:
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_CC_MAXAXX_DANTE:
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_CC_MAXAXX_ED88:
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_CC_MAXAXX_CSM:
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_CC_MAXAXX_BIFROST:
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_CC_MAXAXX_CORVUSHUB:
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_CC_MAXAXX_ASIAVISIONC23:
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_CC_MAXAXX_ASIAVISIONC24:
+                case RenneMex.Constants.EDataType.ROOMR_DEVICE_CC_MAXAXX_MAXHUB:
+                    deviceFamily = C1LocatorCommon.EDeviceType.Timpanogos;
+                    break;
                 default:
                     deviceFamily = C1LocatorCommon.EDeviceType.None;
                     break;

@@ -9,6 +9,8 @@ using static RenneMex.Constants;
 using C1Packet = RenneMex.C1Packet;
 using CVTableDevice = RenneMex.CVTableDevice;
 using EDeviceType = CalsaFen.C1LocatorCommon.EDeviceType;
+using EPayloadTypes = RenneMex.Constants.EPayloadType;
+using DiscoveryStrategy = RenneMex.Constants.EDiscoveryStrategy;
 using static Common.Utahsystem;
 using Common.Interfaces;
 using Common.Enumerations;
@@ -222,7 +224,7 @@ namespace LocatorUtils
         {
             switch (packet.Payload.Header.PayloadType)
             {
-                case (ushort)EPayloadType.Discovery:
+                case (ushort)EPayloadTypes.Discovery:
                     CDiscovery Discovery = new CDiscovery();
                     // Packets that fail to parse or have no entries are ignored. Enable == 1 adds
                     // addresses; any other value removes them.
@@ -279,7 +281,10 @@ namespace LocatorUtils
                         }
                     }
                     break;
-                // Network queries have no payload type in RenneMex, so they fall to the default.
+                // Network queries are forwarded to the service unchanged.
+                case (ushort)EPayloadTypes.Network: // Network Query
+                    WriteByteArrayToClient(C1Packet.PacketToByteArray(packet));
+                    break;
                 default:
                     _clientLogger.Info("received bad discovery packet.");
                     break;
@@ -681,11 +686,27 @@ namespace LocatorUtils
         private EDeviceType MapRoomrDeviceTypeToDeviceFamily(EDataType deviceType)
         {
             EDeviceType newDeviceType = EDeviceType.unknown;
-            // The Roomr device codes of these families (MSC/MIN serial numbers, the MIN, MXH, MXL,
-            // USB, SET, IOBox, MUP and MHP product types) have no value in RenneMex's EDataType, so
-            // their cases are left out.
             switch (deviceType)
             {
+                case EDataType.MSCOperateSerialNumber:
+                    newDeviceType = EDeviceType.uzsp16;
+                    break;
+                case EDataType.MINOperateSerialNumber:
+                    newDeviceType = EDeviceType.mic;
+                    break;
+
+                case EDataType.MINProductTypeHEX:
+                case EDataType.MXHProductTypeHEXV7:
+                case EDataType.MXLProductTypeHEXV7:
+                case EDataType.USBProductTypeHEXV7:
+                case EDataType.SETProductTypeHEXV7:
+                case EDataType.IOBoxProductTypeHEXV7:
+                case EDataType.MUPProductTypeHEXV7:
+                case EDataType.MHPProductTypeHEXV7:
+                case EDataType.MHPProductTypeHEX:
+                case EDataType.USBProductTypeHEX:
+                    newDeviceType = EDeviceType.fusion;
+                    break;
                 default:
                     newDeviceType = EDeviceType.unknown;
                     break;
@@ -755,9 +776,9 @@ namespace LocatorUtils
 
             DiscoveryInfo.DeviceType = (ushort)_devicesToLocate;
             DiscoveryInfo.Enable = Convert.ToByte(enable);
-            // The locate level and the multicast strategy have no value in RenneMex; the level
-            // stays at its default and only the unicast flag is set.
-            DiscoveryInfo.DiscoveryStrategies = (byte)(EDiscoveryStrategy.Unicast);
+            DiscoveryInfo.DiscoveryLevel = (byte)LocateLevel.Level1;
+            // Requests both strategies at once as combined flags.
+            DiscoveryInfo.DiscoveryStrategies = (byte)(DiscoveryStrategy.Multicast | DiscoveryStrategy.Unicast);
 
             C1Packet.SPacket message = DiscoveryInfo.GetPacketData();
 
@@ -776,9 +797,10 @@ namespace LocatorUtils
 
                 DiscoveryInfo.DeviceType = (ushort)_devicesToLocate;
                 DiscoveryInfo.Enable = Convert.ToByte(enable);
+                DiscoveryInfo.DiscoveryLevel = (byte)LocateLevel.Level1;
                 // Fixed-address requests use unicast only and are marked as directed.
                 DiscoveryInfo.DirectedIP = true;
-                DiscoveryInfo.DiscoveryStrategies = (byte)EDiscoveryStrategy.Unicast;
+                DiscoveryInfo.DiscoveryStrategies = (byte)DiscoveryStrategy.Unicast;
 
                 // The query is deferred, so each ToArray runs it again and builds new
                 // CVTableDevice objects. The count is taken from rvTD.

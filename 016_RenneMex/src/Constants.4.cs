@@ -280,6 +280,49 @@ namespace RenneMex
             Timp012 = 155,
             Timp128V2 = 156,
             Timp128VD2 = 157,
+            /// <summary>
+            /// The device codes that discovery reports (VTableDevice.DeviceType) and that the
+            /// family and product mappings read; they take the next unused codes.
+            /// </summary>
+            ROOMR_DEVICE_REGEX_I = 158,
+            ROOMR_DEVICE_PRO64 = 159,
+            ROOMR_DEVICE_ROOMMATE = 160,
+            ROOMR_DEVICE_CCETC2 = 161,
+            ROOMR_DEVICE_REGEX_S = 162,
+            ROOMR_DEVICE_CC_MAXAXX_DANTE = 163,
+            ROOMR_DEVICE_CC_MAXAXX_ED88 = 164,
+            ROOMR_DEVICE_CC_MAXAXX_CSM = 165,
+            ROOMR_DEVICE_CC_MAXAXX_BIFROST = 166,
+            ROOMR_DEVICE_CC_MAXAXX_CORVUSHUB = 167,
+            ROOMR_DEVICE_CC_MAXAXX_ASIAVISIONC23 = 168,
+            ROOMR_DEVICE_CC_MAXAXX_ASIAVISIONC24 = 169,
+            ROOMR_DEVICE_CC_MAXAXX_MAXHUB = 170,
+            MSCOperateSerialNumber = 171,
+            MINOperateSerialNumber = 172,
+            MINProductTypeHEX = 173,
+            MXHProductTypeHEXV7 = 174,
+            MXLProductTypeHEXV7 = 175,
+            USBProductTypeHEXV7 = 176,
+            SETProductTypeHEXV7 = 177,
+            IOBoxProductTypeHEXV7 = 178,
+            MUPProductTypeHEXV7 = 179,
+            MHPProductTypeHEXV7 = 180,
+            MHPProductTypeHEX = 181,
+            USBProductTypeHEX = 182,
+            CEILING_MICROPHONE = 183,
+            AUDIO_REMOTE = 184,
+            AUDIO_RECEIVER = 185,
+            MRT350 = 186,
+            ENVOY_MINI_DANTE = 187,
+            ENVOY_MINI = 188,
+            ENVOY_HD = 189,
+            ENVOY_POE = 190,
+            ENVOY_II_XT = 191,
+            ENVOY_II_XTD = 192,
+            ENVOY_II_PRO = 193,
+            ENVOY_II_S4 = 194,
+            ENVOY_ACCESS_POINT = 195,
+            ENVOY_II_DANTE = 196,
         }
 
         /// <summary>
@@ -322,7 +365,16 @@ namespace RenneMex
             Broadcast = 1,
             Unicast = 2,
             mDNS = 4,
-            DNSSD = 8
+            DNSSD = 8,
+            Multicast = 16
+        }
+
+        /// <summary>
+        /// The discovery level that a discovery request asks for (CDiscovery.DiscoveryLevel, 0 to 4).
+        /// </summary>
+        public enum LocateLevel : byte
+        {
+            Level1 = 1
         }
 
         /// <summary>

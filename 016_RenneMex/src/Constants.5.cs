@@ -574,8 +574,8 @@ namespace RenneMex
         public enum EPayloadType
         {
             /// <summary>
-            /// This list of message kinds is numbered contiguously from 0 to 46 with no gaps. A new
-            /// kind should take 47, and no existing value should be renumbered.
+            /// This list of message kinds is numbered contiguously from 0 to 47 with no gaps. A new
+            /// kind should take 48, and no existing value should be renumbered.
             /// </summary>
             Discovery = 0,
             Disconnect = 1,
@@ -637,10 +637,14 @@ namespace RenneMex
             /// </summary>
             SetRelativeValue = 45,
             /// <summary>
-            /// Ramp is the last and highest member (46). Any code that sizes a table as the highest
-            /// value plus one gets 47 entries and must grow when a member is added.
+            /// Ramp is 46. Any code that sizes a table as the highest value plus one gets 48
+            /// entries and must grow when a member is added.
             /// </summary>
-            Ramp=46
+            Ramp=46,
+            /// <summary>
+            /// A network query, which the discovery client forwards to the locator service.
+            /// </summary>
+            Network = 47
         }
         #endregion
         // ==============================================================================================ENUM=============================

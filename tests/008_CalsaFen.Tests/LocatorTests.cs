@@ -51,6 +51,37 @@ namespace CalsaFen.Tests
             }
         }
 
+        /// <summary>
+        /// The shared-port locator (UDP 3602) hands the answers that its converters turn into RoomR
+        /// packets to this handler. Those converters stay out of the build, so the test hands it the
+        /// stand-in's answers.
+        /// </summary>
+        private class SharedPortLocator : Locator
+        {
+            public void Answer(IPAddress address, byte[] data)
+            {
+                TUdpLocator_GotData(address, data);
+            }
+        }
+
+        [Fact]
+        public void SharedPortAnswerArrivesWithTheFamilyOfItsDeviceType()
+        {
+            var families = new ConcurrentDictionary<string, C1LocatorCommon.EDeviceType>();
+            using (SharedPortLocator locator = new SharedPortLocator())
+            {
+                locator.DeviceArrival += (type, id, data, ticks) => families[id.SerialNumber] = type;
+                locator.Answer(IPAddress.Parse("127.0.0.7"), DeviceStandIn.Answer("S008P", "Pro", "127.0.0.7", "ROOMR_DEVICE_PRO64"));
+                locator.Answer(IPAddress.Parse("127.0.0.8"), DeviceStandIn.Answer("S008M", "Hub", "127.0.0.8", "ROOMR_DEVICE_CC_MAXAXX_MAXHUB"));
+                locator.Answer(IPAddress.Parse("127.0.0.9"), DeviceStandIn.Answer("S008N", "Plain", "127.0.0.9"));
+
+                Assert.Equal(C1LocatorCommon.EDeviceType.GreenRiver, families["S008P"]);
+                Assert.Equal(C1LocatorCommon.EDeviceType.Timpanogos, families["S008M"]);
+                Assert.Equal(C1LocatorCommon.EDeviceType.None, families["S008N"]);
+                Assert.Equal(C1LocatorCommon.EDeviceType.GreenRiver, locator.Devices[new DeviceIdentifier("S008P")].DeviceType);
+            }
+        }
+
         [Fact]
         public void DeviceThatStopsAnsweringIsRemoved()
         {

@@ -233,10 +233,21 @@ namespace BrivaVik
             PLNCmd = 0x35,
             EPOCmd = 0x36,
             /// <summary>
-            /// This is the highest value defined, 0x37 or 55 decimal, so any range check on
-            /// incoming payload types can use it as the upper bound.
+            /// The highest command kind, 0x37 or 55 decimal; the meter data kinds below lie above it.
             /// </summary>
             TIMEDEVENTSCHECKCmd = 0x37,
+            /// <summary>
+            /// Meter data reports. They take the next codes that neither this table nor
+            /// BeltaRex's copy of it (0x38 to 0x3D) uses.
+            /// </summary>
+            eCmdIDMeterData_Input = 0x3E,
+            eCmdIDMeterData_Output = 0x3F,
+            eCmdIDMeterData_Line = 0x40,
+            eCmdIDMeterData_Hybrid = 0x41,
+            eCmdIDMeterData_Main = 0x42,
+            eCmdIDMeterData_AES1 = 0x43,
+            eCmdIDMeterData_AES2 = 0x44,
+            eCmdIDMeterData_AES3 = 0x45,
         }
     }
 }

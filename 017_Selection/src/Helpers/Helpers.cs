@@ -10,6 +10,8 @@ using CalsaFen;
 
 namespace Selection.Helpers
 {
+    using DeviceInfo = Common.Devices.DeviceInfo;
+
     public class Helpers
     {
         /// <summary>
@@ -80,16 +82,41 @@ namespace Selection.Helpers
         /// </summary>
         /// <param name="device"></param>
         /// <returns></returns>
-        public static Common.Devices.DeviceInfo.ProductID DevicesToProductID(EDataType device)
+        public static DeviceInfo.ProductID DevicesToProductID(EDataType device)
         {
             // Any EDataType not listed, including newly added ones, maps to Undefined.
-            // The device codes of these products (ceiling microphone, audio remote and receiver,
-            // MRT350 and the Envoy models) have no value in RenneMex's EDataType, so their cases are
-            // left out.
             switch (device)
             {
+                case EDataType.CEILING_MICROPHONE:
+                    return DeviceInfo.ProductID.CeilingMic;
+                case EDataType.AUDIO_REMOTE:
+                    return DeviceInfo.ProductID.AudioRemote;
+                case EDataType.AUDIO_RECEIVER:
+                    return DeviceInfo.ProductID.AudioReceiver;
+                case EDataType.MRT350:
+                    return DeviceInfo.ProductID.MRT350;
+                case EDataType.ENVOY_MINI_DANTE:
+                    return DeviceInfo.ProductID.EnvoyMiniDante;
+                case EDataType.ENVOY_MINI:
+                    return DeviceInfo.ProductID.EnvoyMini;
+                case EDataType.ENVOY_HD:
+                    return DeviceInfo.ProductID.EnvoyHD;
+                case EDataType.ENVOY_POE:
+                    return DeviceInfo.ProductID.EnvoyPoE;
+                case EDataType.ENVOY_II_XT:
+                    return DeviceInfo.ProductID.EnvoyII_XT;
+                case EDataType.ENVOY_II_XTD:
+                    return DeviceInfo.ProductID.EnvoyII_XTD;
+                case EDataType.ENVOY_II_PRO:
+                    return DeviceInfo.ProductID.EnvoyII_Pro;
+                case EDataType.ENVOY_II_S4:
+                    return DeviceInfo.ProductID.EnvoyII_S4;
+                case EDataType.ENVOY_ACCESS_POINT:
+                    return DeviceInfo.ProductID.EnvoyAccessPoint;
+                case EDataType.ENVOY_II_DANTE:
+                    return DeviceInfo.ProductID.EnvoyII_Dante;
                 default:
-                    return Common.Devices.DeviceInfo.ProductID.Undefined;
+                    return DeviceInfo.ProductID.Undefined;
             }
         }
     }
