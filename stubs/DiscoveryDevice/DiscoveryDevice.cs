@@ -1,8 +1,9 @@
 // Stand-in for discovery devices (not a real device): listens for discovery queries on UDP 3605
 // and 3602 over loopback only (127.0.0.1 for directed queries, 127.255.255.255 for broadcasts)
 // and answers each one, once per device, with a RenneMex CDiscovery packet built from the serial
-// number, name, address and, where given, device type (a RenneMex EDataType name) on its command line. Each answer leaves from the device's own
-// loopback address (127.0.0.2, 127.0.0.3, ...), as a device on the network would.
+// number, name, address and, where given, device type (a RenneMex EDataType name) on its command
+// line. Each answer leaves from the device's own loopback address (127.0.0.2, 127.0.0.3, ...), as
+// a device on the network would.
 using System;
 using System.Collections.Generic;
 using System.Net;
