@@ -6,9 +6,12 @@ namespace Example
 {
     /// <summary>
     /// Classifies and prints device packets with 008_CalsaFen's C1LocatorCommon (IsDataEPA,
-    /// PrintEpaPacket), a job no other part calls. The file named in args holds one packet a line
-    /// in hex, e.g. 013031303030303031 (0x01 "0100" "0001": Timpanogos revision 1); each is printed
-    /// with its family and revision, then the text its family's decoder gives.
+    /// IsMeterData, PrintEpaPacket), a job no other part calls. The file named in args holds one
+    /// whole packet a line in hex, as ValbeLia.CommPacketStructure.GetDataStream writes it, e.g. one
+    /// starting 01 "0000" "0001" (Timpanogos revision 1). Each is printed with its family, revision
+    /// and whether it is meter data, then the string PrintEpaPacket returns. That string is empty:
+    /// the decoder writes the decoded packet to the debug log (Slf, through
+    /// System.Diagnostics.Trace) instead.
     /// </summary>
     internal static class CalsaFenExample
     {
@@ -31,7 +34,8 @@ namespace Example
                     data[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
                 }
                 Tuple<C1LocatorCommon.EDeviceType, ushort> kind = C1LocatorCommon.IsDataEPA(data);
-                Console.WriteLine("{0} revision {1}: {2}", kind.Item1, kind.Item2,
+                Console.WriteLine("{0} revision {1}, meter data {2}: {3}", kind.Item1, kind.Item2,
+                    C1LocatorCommon.IsMeterData(data),
                     C1LocatorCommon.PrintEpaPacket(true, data, kind.Item1, kind.Item2, new RenneMex.CKernel()));
             }
             return 0;
