@@ -48,12 +48,10 @@ namespace PrivaRix
                 }
             }
 
-            // With Minimum 0, Maximum 10 and TickFrequency 3, count is 4; with TickFrequency 2 the
-            // range divides evenly, so count drops from 6 to 5. The loop then runs from 0 to
+            // With Minimum 0, Maximum 10 and TickFrequency 3, count is 3; with TickFrequency 2 the
+            // range divides evenly, so count is 5. The loop then runs from 0 to
             // count.
-            int count = (int)((Maximum - Minimum) / TickFrequency) + 1;
-            if (((Maximum - Minimum) % TickFrequency) == 0)
-                count--;
+            int count = (int)((Maximum - Minimum) / TickFrequency);
 
             double YTickStep = (double)r.Height * (TickFrequency) / (Maximum - Minimum);
 
@@ -90,7 +88,7 @@ namespace PrivaRix
                         formattedText,
                         new Point(
                             this.ActualWidth + 2,
-                            ((double)(count - i) * YTickStep) - formattedText.Height / 2 + offsetForThumb));
+                            (r.Height - (double)i * YTickStep) - formattedText.Height / 2 + offsetForThumb));
                 }
             }
         }
