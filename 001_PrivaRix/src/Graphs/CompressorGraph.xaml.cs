@@ -274,7 +274,7 @@ namespace PrivaRix.Graphs
         #region Ratio
 
         public static DependencyProperty RatioProperty = DependencyProperty.Register("Ratio", typeof(double), typeof(CompressorGraph),
-            new FrameworkPropertyMetadata(0d, OnRatioChange, CoerceRatio));
+            new FrameworkPropertyMetadata(1d, OnRatioChange, CoerceRatio));
 
         [System.ComponentModel.Category("Common Properties")]
         public double Ratio
