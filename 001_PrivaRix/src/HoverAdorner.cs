@@ -23,12 +23,14 @@ namespace PrivaRix
             : base(adornedElement)
         {
             this.Container = new ContentPresenter();
+            this.AddVisualChild(this.Container);
         }
 
         public HoverAdorner(UIElement adornedElement, EAdornerPosition adornerPosition)
             : base(adornedElement)
         {
             this.Container = new ContentPresenter();
+            this.AddVisualChild(this.Container);
             this.AdornerPosition = adornerPosition;
         }
 
@@ -37,6 +39,7 @@ namespace PrivaRix
         {
             this.Container = new ContentPresenter();
             this.Container.Content = adorner;
+            this.AddVisualChild(this.Container);
             this.AdornerPosition = adornerPosition;
         }
 
