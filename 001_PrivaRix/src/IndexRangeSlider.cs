@@ -147,7 +147,7 @@ namespace PrivaRix
             }
             set
             {
-                SetValue(ValueCollectionProperty, value);
+                SetValue(ValueCollectionPropertyKey, value);
             }
         }
         #region Indexing
@@ -195,7 +195,7 @@ namespace PrivaRix
 
                 // Keeps MinIndexValue in step with the coerced index. The flag stops
                 // CoerceMinIndexValue from writing MinIndex back while this write is in progress.
-                if (!source._internalMinUpdate)
+                if (!source._internalMinUpdate && (int)value >= 0)
                 {
                     source._internalMinUpdate = true;
                     source.MinIndexValue = source.ValueCollection[(int)value];
@@ -227,7 +227,7 @@ namespace PrivaRix
         private static object CoerceMinIndexValue(DependencyObject d, object value)
         {
             IndexRangeSlider source = d as IndexRangeSlider;
-            if (source._applyTemplateInitialized)
+            if (source._applyTemplateInitialized && source.ValueCollection.Count > 0)
             {
                 int index = source.GetNearestIndexByValue((double)value);
                 value = source.ValueCollection[index];
@@ -278,6 +278,10 @@ namespace PrivaRix
                 {
                     value = -1;
                 }
+                if ((int)value > source.ValueCollection.Count - 1)
+                {
+                    value = source.ValueCollection.Count - 1;
+                }
                 if ((int)value >= 0)
                 {
                     source.MaxIndexValue = source.ValueCollection[(int)value];
@@ -304,7 +308,7 @@ namespace PrivaRix
         private static object CoerceMaxIndexValue(DependencyObject d, object value)
         {
             IndexRangeSlider source = d as IndexRangeSlider;
-            if (source._applyTemplateInitialized)
+            if (source._applyTemplateInitialized && source.ValueCollection.Count > 0)
             {
                 int index = source.GetNearestIndexByValue((double)value);
                 value = source.ValueCollection[index];
@@ -644,10 +648,11 @@ namespace PrivaRix
         /// </summary>
         public void ResetSelection(bool isStart)
         {
-            double moveStep = MinimumValueIndex;
+            double moveStep = movableThickness;
             moveStep = isStart ? -moveStep : moveStep;
             MoveThumb(_minimumEdge, _maximumEdge, moveStep, Orientation);
             ReCalculateRangeSelected(true, true);
+            ReCalculateThickness();
         }
         private void OnRangeSelectionChanged(IndexRangeSelectionChangedEventArgs e)
         {
@@ -744,7 +749,8 @@ namespace PrivaRix
             return element ?? new T();
         }
         /// <summary>
-        /// Only the minimum and maximum thumbs get drag, key, mouse and hover handlers here.
+        /// The minimum and maximum thumbs get drag, key, mouse and hover handlers here. The centre
+        /// thumb gets drag and hover handlers.
         /// </summary>
         private void InitializeVisualElementsContainer()
         {
@@ -752,6 +758,9 @@ namespace PrivaRix
 
             _minimumThumb.DragDelta += MinimumThumbDragDelta;
             _maximumThumb.DragDelta += MaximumThumbDragDelta;
+            _centerThumb.DragDelta += CenterThumbDragDelta;
+            _centerThumb.MouseEnter += _centerThumb_MouseEnter;
+            _centerThumb.MouseLeave += _centerThumb_MouseLeave;
 
             _minimumThumb.MouseEnter += _minimumThumb_MouseEnter; 
             _minimumThumb.MouseLeave += _minimumThumb_MouseLeave;
@@ -827,7 +836,7 @@ namespace PrivaRix
             closeMaxAdornerTimer.Stop();
             if (_adornerLayer == null)
             {
-                _adornerLayer = AdornerLayer.GetAdornerLayer(_maxAdorner);
+                _adornerLayer = AdornerLayer.GetAdornerLayer(_maximumThumb);
             }
 
             // Both thumbs are cleared first, so only the pop-up for the thumb in use is shown and
@@ -855,7 +864,7 @@ namespace PrivaRix
             closeMinAdornerTimer.Stop();
             if (_adornerLayer == null)
             {
-                _adornerLayer = AdornerLayer.GetAdornerLayer(_minAdorner);
+                _adornerLayer = AdornerLayer.GetAdornerLayer(_minimumThumb);
             }
 
             HoverAdorner.RemoveAdorners(_maximumThumb);
@@ -888,7 +897,7 @@ namespace PrivaRix
 
             if (_adornerLayer == null)
             {
-                _adornerLayer = AdornerLayer.GetAdornerLayer(_maxAdorner);
+                _adornerLayer = AdornerLayer.GetAdornerLayer(_centerThumb);
             }
 
             HoverAdorner.RemoveAdorners(_maximumThumb);
@@ -923,7 +932,7 @@ namespace PrivaRix
 
                 if (_adornerLayer == null)
                 {
-                    _adornerLayer = AdornerLayer.GetAdornerLayer(_maxAdorner);
+                    _adornerLayer = AdornerLayer.GetAdornerLayer(_maximumThumb);
                 }
 
                 HoverAdorner.RemoveAdorners(_maximumThumb);
@@ -950,7 +959,7 @@ namespace PrivaRix
 
                 if (_adornerLayer == null)
                 {
-                    _adornerLayer = AdornerLayer.GetAdornerLayer(_minAdorner);
+                    _adornerLayer = AdornerLayer.GetAdornerLayer(_minimumThumb);
                 }
 
                 HoverAdorner.RemoveAdorners(_maximumThumb);
