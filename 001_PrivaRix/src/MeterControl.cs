@@ -283,7 +283,7 @@ new PropertyChangedCallback(OnHasCommChange)));
         /// Parts stay null until OnApplyTemplate finds them, and every callback checks before use.
         /// </summary>
         GradientMeter _meter = null;
-        TextBlock _analogValue;
+        TextBox _analogValue;
         Label _caption;
 
 //Part identifiers
@@ -306,6 +306,7 @@ new PropertyChangedCallback(OnHasCommChange)));
             _meter.MaxLevel = Maximum;
 
             _meter.Width = MeterWidth;
+            _meter.Height = MeterHeight;
             _meter.Level = Level;
 
             _caption = GetTemplateChild(PARTID_Caption) as Label;
@@ -314,7 +315,7 @@ new PropertyChangedCallback(OnHasCommChange)));
 
             _caption.Content = Caption;
 
-            _analogValue = GetTemplateChild(PARTID_AnalogValue) as TextBlock;
+            _analogValue = GetTemplateChild(PARTID_AnalogValue) as TextBox;
             if (_analogValue == null)
                 return;
 
