@@ -379,8 +379,8 @@ namespace PrivaRix
             {
                 routedCommand.Execute(commandParameter, commandTarget);
             }
-            // Otherwise as a plain command
-            else if (command != null && command.CanExecute(commandParameter))
+            // If not a RoutedCommand, as a plain command
+            else if (routedCommand == null && command != null && command.CanExecute(commandParameter))
             {
                 command.Execute(commandParameter);
             }
