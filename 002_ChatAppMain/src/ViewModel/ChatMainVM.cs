@@ -98,6 +98,7 @@ namespace ChatAppMain.ViewModel
             
             _chatConfigurationVM.ApplyConfigEvent += _chatConfigurationVM_ApplyConfigEvent;
             _chatAdminVm.NewConfigEvent += _chatAdminVm_NewConfigEvent;
+            _chatAdminVm.TypeChangeEvent += _chatAdminVm_TypeChangeEvent;
 
             // One log view model is shared with the admin view's log panel. The log screen and the
             // admin panel therefore show the same entries.
