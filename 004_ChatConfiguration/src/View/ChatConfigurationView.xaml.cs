@@ -17,7 +17,7 @@ namespace ChatConfiguration.View
 
         public void Dispose()
         {
-            if (Application.Current != null)
+            if (Application.Current != null && ViewModel != null)
             {
                 // Handlers must be removed before DataContext is cleared, because ViewModel reads
                 // DataContext and would be null afterwards. Clearing it raises DataContextChanged
@@ -47,7 +47,6 @@ namespace ChatConfiguration.View
                 // model's selection.
                 if (item != null)
                 {
-                    chatVm.SelectedItem = tree.SelectedItem;
                     // Both trees share this handler. Only a pick in the saved tree clears the
                     // factory selection here; the reverse is done when the factory tree gets
                     // focus.
@@ -56,6 +55,7 @@ namespace ChatConfiguration.View
                         var c1Item = chatVm.C1Configs.SelectMany(p => p.ConfigVms).FirstOrDefault(o => o.IsSelected);
                         if (c1Item != null) c1Item.IsSelected = false;
                     }
+                    chatVm.SelectedItem = tree.SelectedItem;
                 }
                 else
                 {
