@@ -293,7 +293,7 @@ namespace ChatConfiguration.ViewModel
             set
             {
                 // Leaving a preset with unsaved edits first asks to save, then moves to the new
-                // selection; _selectedItem and the old names are not updated on this path.
+                // selection.
                 if (Config.IsDirty && !Config.IsNewConfig)
                 {
                     //IsDirty configuration becomes clean
@@ -301,6 +301,12 @@ namespace ChatConfiguration.ViewModel
                     ConfigVM configM = value as ConfigVM;
                     Config.IsDirty = false;
                     Config = configM;
+                    _selectedItem = value;
+                    if (configM != null)
+                    {
+                        _oldConfigName = configM.ConfigName;
+                        _oldGroupName = configM.GroupName;
+                    }
                     if (Config != null) Config.IsSelected = true; 
                 }
                 else
