@@ -240,8 +240,8 @@ namespace ChatConfiguration.ViewModel
             {
                 _progressbar.Close();
             }));
-            // Success is judged by the factory file existing, not by e.Error or e.Cancelled.
-            if (File.Exists(fullPath))
+            // Success is judged by e.Error, e.Cancelled and the factory file existing.
+            if (e.Error == null && !e.Cancelled && File.Exists(fullPath))
             {
                 ReloadConfigs(true);
                 C1MessageBox.Show(Application.Current.MainWindow, Resources.FactoryConfigurationUpdated, Resources.CHECK_FOR_UPDATES, MessageBoxButton.OK);
