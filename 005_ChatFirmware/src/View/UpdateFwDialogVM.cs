@@ -181,7 +181,7 @@ namespace ChatFirmware.View
         {
             popupProgressbar?.Close();
 
-            if (_updateSuccess)
+            if (e.Error == null && _updateSuccess)
             {
                 C1MessageBox.Show(System.Windows.Application.Current.MainWindow,
                     ChatFirmware.Properties.Resources.RecoveryCompleted,
