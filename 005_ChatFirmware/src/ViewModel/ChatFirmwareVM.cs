@@ -436,7 +436,7 @@ namespace ChatFirmware.ViewModel
 
             _popupProgressbar?.Close();
 
-            if (_updateSuccess == true)
+            if (e.Error == null && _updateSuccess == true)
             {   
                 C1MessageBox.Show(Application.Current.MainWindow, Resources.UpdateCompleted,
                         Resources.UpdateTitle, MessageBoxButton.OK, MessageBoxImage.None);
@@ -448,6 +448,7 @@ Resources.UpdateFail, Resources.UpdateTitle, MessageBoxButton.OK, MessageBoxImag
 
 
             }
+            _fw.IsRunning = false;
             CanClickUpdateFirmware = true;
 
         }
@@ -617,8 +618,8 @@ Resources.UpdateFail, Resources.UpdateTitle, MessageBoxButton.OK, MessageBoxImag
                 {
                     _popupProgressbar.WarningMsg = Resources.MANUAL_RESET;
                 }
-
-                _popupProgressbar.WarningMsg = message;
+                else
+                    _popupProgressbar.WarningMsg = message;
             }));
         }
 
