@@ -88,13 +88,12 @@ namespace BrivaVik
         /// <summary>
         /// This object may be a key so implement this too
         /// </summary>
-        /// <returns>base implementation</returns>
+        /// <returns>hash of the input payload</returns>
         public override int GetHashCode()
         {
-            // Equals compares payload values while this returns the reference-based base hash, so
-            // two equal commands can hash differently; a hashed collection may not find an equal
-            // key.
-            return base.GetHashCode();
+            // Equals compares payload values, so the hash is taken from the same payload and
+            // two equal commands hash alike.
+            return _GPIOATU_IN.GetHashCode();
         }
 
         /// <summary>
