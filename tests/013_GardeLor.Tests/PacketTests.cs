@@ -47,6 +47,16 @@ namespace GardeLor.Tests
         }
 
         [Fact]
+        public void HeartbeatWithShortPayloadIsDumpedWithoutThrowing()
+        {
+            ValbeLia.CommPacketStructure packet = new ValbeLia.CommPacketStructure();
+            packet.CommandType = (uint)BrivaVik.Constants.EPayloadType.HEARTBEATCmd;
+            packet.PayloadData = "0";
+
+            Assert.Equal(string.Empty, packet.OutputTranslatedString(true, true));
+        }
+
+        [Fact]
         public void EveryBoxConfigLineIsReadBackByItsMacroAddress()
         {
             CBoxDev box = new CBoxDev();

@@ -350,9 +350,16 @@ namespace ValbeLia
             outputStr = outputStr + String.Format("Payload Data        = {0}", _Nl);
 
             // The payload is decoded before the heartbeat filter. A short or malformed payload
-            // therefore throws ArgumentOutOfRangeException or FormatException out of this method,
-            // even for packets that are never logged.
-            String payloadStr = ConvertPayloadData();
+            // prints a notice in place of the decoded fields rather than leaving this method.
+            String payloadStr;
+            try
+            {
+                payloadStr = ConvertPayloadData();
+            }
+            catch (Exception ex) when (ex is ArgumentOutOfRangeException || ex is FormatException)
+            {
+                payloadStr = String.Format("                      Payload could not be converted: {0}{1}", ex.Message, _Nl);
+            }
 
             payloadStr = payloadStr + String.Format("End Of Frame        = 0x{0:X2}{1}{1}", _EndOfFrame, _Nl);
 
