@@ -323,10 +323,13 @@ namespace ValbeLia
                 }
             }
             
-            // The device lookup runs for both the added and removed cases. The result is
-            // dereferenced without a null check, so an unknown BXN throws here.
+            // The device lookup runs for both the added and removed cases. An unknown BXN
+            // leaves LocationID unset.
             var thisDevice = E2RCommon.GetDeviceFromEPA(vtable, Kernel, eobj.PLN.PLN_BXN);
-            robj.LocationID = thisDevice.LocationID;
+            if (thisDevice != null)
+            {
+                robj.LocationID = thisDevice.LocationID;
+            }
         }
 
         private void CopyEPACmdToRoomRCmd(CRESETCmd eobj, ref CSystemReset robj)
@@ -485,12 +488,18 @@ namespace ValbeLia
         {
             Tuple<byte, ushort, ushort> t = E2RCommon.GetEPDataFromSystemNumbering(eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPT, eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPN);
             var LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, t.Item1, t.Item2, t.Item3, 0, 0);
+            if (LocationID == null)
+            {
+                robj.Message = eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_MSG;
+                robj.Result = eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_SV;
+                return;
+            }
             // The location object is cast to a concrete type chosen by the first IDNode's
             // ObjectID. Only 49, 14, 121 and 16 fill an array, and any other ID sets only Message
             // and Result.
             object activeProps = Kernel.GetLocalObject(LocationID);
 
-            // LocationID is not null-checked, so an unresolved endpoint throws here.
+            // An unresolved endpoint has already returned above with only Message and Result set.
             if (  LocationID.IDNode[0].ObjectID == 49)
             {
                 robj.BasicMicrophone = new CBasicMicrophone[1];
