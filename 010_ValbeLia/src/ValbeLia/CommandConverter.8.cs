@@ -61,6 +61,7 @@ namespace ValbeLia
                 case EDataType.reg_eMATRIXROUTER_param:
                 case EDataType.reg_eSRC_param:
                 case EDataType.reg_eMATRIXROUTERNEW_param:
+                case EDataType.reg_ePARAMEQPLUS_param:
                 case EDataType.reg_eSENSORSYMMBD_param:
                 case EDataType.reg_eSENSORSYMMROADTBD_param:
                     {
@@ -160,8 +161,7 @@ namespace ValbeLia
         private string GetSetValuePayloadFomPacket(CSetValue robj, ref byte commandType)
         {
             string payload = string.Empty;
-            // Same selection as the get path, but this list also accepts reg_ePARAMEQPLUS_param;
-            // keep both lists in step when adding types.
+            // Same selection as the get path; keep both lists in step when adding types.
             var eptype = robj.LocationID.IDNode[robj.LocationID.Count - 1].Type;
             
             LoggerService.GetLogger().Debug("[GetSetValuePayloadFomPacket] eptype is {0}", (EDataType)eptype);
