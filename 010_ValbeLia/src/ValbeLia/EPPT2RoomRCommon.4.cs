@@ -330,7 +330,7 @@ namespace ValbeLia
 			// never read at a negative index.
 			if (filterNode.Type == (byte)eDmProtocol_IDType.LEVELLEVELFILT && index > 0 && robj.LocationID.IDNode[index].Type == (byte)eDmProtocol_IDType.LEVELLEVELFILTSUB)
 			{
-				endPtNode = robj.LocationID.IDNode[robj.LocationID.Count - 1];
+				endPtNode = robj.LocationID.IDNode[index];
 			}
 			// The tuple holds EPT, BN and PN in that order. This record uses only BN and PN.
 			Tuple<ushort, ushort, ushort> infoTuple = GetIXDEZOParameterNumberFromRoomr(filterNode.Type, robj.PropertyID, endPtNode.Type, filterNode.ObjectID);
@@ -398,7 +398,7 @@ namespace ValbeLia
 				&& index > 0 && robj.LocationID.IDNode[index].Type 
 				== (byte)eDmProtocol_IDType.LEVELLEVELFILTSUB)
 			{
-				endPtNode = robj.LocationID.IDNode[robj.LocationID.Count - 1];
+				endPtNode = robj.LocationID.IDNode[index];
 			}
 			// Get IXDEZO EPT/BN/PN.
 			Tuple<ushort, ushort, ushort> infoTuple = GetIXDEZOParameterNumberFromRoomr(filterNode.Type, 
