@@ -565,26 +565,29 @@ namespace ValbeLia
         internal void CopyRoomRCmdToEPACmd(CSystemChecks robj, ref CSYSTEMCHECKCmd eobj, CKernel kernel)
         {
             CIDNode locid = null;
+            CIDNode modelNode = null;
             if (robj.Output != null)
             {
                 locid = robj.Output.LocationID.IDNode[robj.Output.LocationID.Count - 1];
+                modelNode = robj.Output.LocationID.IDNode[0];
             }
             else if (robj.OutputGR != null)
             {
                 locid = robj.OutputGR.LocationID.IDNode[robj.OutputGR.LocationID.Count - 1];
+                modelNode = robj.OutputGR.LocationID.IDNode[0];
             }
             else if (robj.SpeakerOutput != null)
             {
                 locid = robj.SpeakerOutput.LocationID.IDNode[robj.SpeakerOutput.LocationID.Count - 1];
+                modelNode = robj.SpeakerOutput.LocationID.IDNode[0];
             }
 
             // Property 197 is used to look up the endpoint type. If Output, OutputGR and
             // SpeakerOutput are all null, locid stays null and this line throws.
             var boxdata = GetEPAParameterNumberFromRoomr(locid.Type, 197, locid.Type, 0);
             eobj.SYSTEMCHECK.SYSTEMCHECK_EPT = boxdata.Item1;
-            // The device is looked up using the last node's own ObjectID, unlike the other
-            // methods, which use the first node.
-            eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(GetFwDidFromModelID(locid.ObjectID, kernel),
+            // The device is looked up using the first node's ObjectID, like the other methods.
+            eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(GetFwDidFromModelID(modelNode.ObjectID, kernel),
                 eobj.SYSTEMCHECK.SYSTEMCHECK_EPT, locid.ObjectID + 1);
 
             if (robj.BasicMicrophone != null)
