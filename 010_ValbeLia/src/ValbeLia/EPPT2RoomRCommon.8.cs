@@ -714,7 +714,7 @@ namespace ValbeLia
             {
                 case Constants.EDataType.String:
                     // Set data
-                    val = BitConverter.ToString(valueArray, 0);
+                    val = Encoding.UTF8.GetString(valueArray);
                     break;
 
                 case Constants.EDataType.UnsignedInt8:
