@@ -1068,13 +1068,13 @@ namespace ValbeLia
                     retVal = "1-7";
                     break;
                 case utahSys.MonthlyRecurrenceType.SecondSunday:
-                    retVal = "8-15";
+                    retVal = "8-14";
                     break;
                 case utahSys.MonthlyRecurrenceType.ThirdSunday:
-                    retVal = "16-22";
+                    retVal = "15-21";
                     break;
                 case utahSys.MonthlyRecurrenceType.FourthSunday:
-                    retVal = "23-29";
+                    retVal = "22-28";
                     break;
                 case utahSys.MonthlyRecurrenceType.LastSunday:
                     retVal = "23-31";
