@@ -436,10 +436,9 @@ namespace ValbeLia
                 {
                     fw -= 1000;
                 }
-                // Column 5 is read again here as a byte, so a value above 255 throws an
-                // OverflowException even though it passed the ushort conversion of the key.
+                // Column 5 is read again here with the same ushort conversion as the key.
                 outValues = new Tuple<byte, ushort, ushort>((byte)fw,
-                    (ushort)Convert.ToByte(arrValues[5]), Convert.ToUInt16(arrValues[6]));
+                    Convert.ToUInt16(arrValues[5]), Convert.ToUInt16(arrValues[6]));
 
                 if (!E2RCommon._SystemNumberingToBoxMapping.ContainsKey(inValues))
                 {
