@@ -622,7 +622,12 @@ namespace ValbeLia
 
             // All virtual references share one fixed key rather than a subroom and preset key.
             if (roomRObjects.Count > 0)
-                E2RCommon._VirtualRefs.Add("VirtualRefs", roomRObjects);
+            {
+                if (E2RCommon._VirtualRefs.ContainsKey("VirtualRefs"))
+                    E2RCommon._VirtualRefs["VirtualRefs"].AddRange(roomRObjects);
+                else
+                    E2RCommon._VirtualRefs.Add("VirtualRefs", roomRObjects);
+            }
 
             return ret;
         }
