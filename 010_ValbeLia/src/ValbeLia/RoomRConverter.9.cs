@@ -713,16 +713,16 @@ namespace ValbeLia
                         {
                             if (timerPair.Value.ID == evntAction.EventID)
                             {
-                                // Each call overwrites writerTest and the finish below overwrites
-                                // it again, so a failed row does not change the returned value.
-                                writerTest = WriteTimedEventLine(fileStream, timerPair.Value, evntAction, vtable, ref error);
+                                // Each call keeps an earlier failure, so a failed row is carried
+                                // through to the returned value.
+                                writerTest = WriteTimedEventLine(fileStream, timerPair.Value, evntAction, vtable, ref error) && writerTest;
                             }
                         }
                     }
                 }
 
                 // Finish file
-                writerTest = FinishFile(fileStream, _TimersTableEnd, ref error);
+                writerTest = FinishFile(fileStream, _TimersTableEnd, ref error) && writerTest;
             }
             else
             {
