@@ -449,8 +449,11 @@ namespace ValbeLia
                 rtnCode = ParseKernel(vtable,
                                       ref error);
 
-                rtnCode = WriteDataToFiles(vtable,
-                                           ref error);
+                if (rtnCode == true)
+                {
+                    rtnCode = WriteDataToFiles(vtable,
+                                               ref error);
+                }
             }
 
             return rtnCode;
