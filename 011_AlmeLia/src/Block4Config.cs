@@ -409,6 +409,7 @@ namespace AlmeLia
 					}
 					catch
 					{
+						if (!sendNotifications) _SendNotification = true;
 						bRet = false;
 					}
 				}
