@@ -682,10 +682,10 @@ namespace BraveRex {
             } else {
                 // There are too few characters for the length digits. length is reported as 0, but
                 // index still advances by maxParamSize, which can put it past the end of the
-                // payload. A later call that enters this branch with index past the end throws
-                // from Substring(index) before logging.
+                // payload. A later call that enters this branch with index past the end shows an
+                // empty remainder.
                 length = 0;
-                retVal = string.Format(new CultureInfo("en-US"), "Invalid Length Data. Packet here to end = '{0}'", _PayloadData.Substring(index));
+                retVal = string.Format(new CultureInfo("en-US"), "Invalid Length Data. Packet here to end = '{0}'", _PayloadData.Substring(Math.Min(index, _PayloadData.Length)));
                 logger.Error(string.Format(new CultureInfo("en-US"), "[BraveRex] GetLengthAndStringFromPayload: {0}", retVal));
                 logger.Error(string.Format(new CultureInfo("en-US"), "[BraveRex] GetLengthAndStringFromPayload: maxParamSize = {0}", maxParamSize));
                 logger.Error(string.Format(new CultureInfo("en-US"), "[BraveRex] GetLengthAndStringFromPayload: index = {0}", index));
