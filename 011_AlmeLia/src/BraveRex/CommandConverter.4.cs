@@ -395,10 +395,12 @@ namespace BraveRex
                     robj.DeviceType = E2RCommon.GetRoomRObjectEnumFromEPA(msgs[1]);
                 }
             }
-            // The device lookup result is dereferenced without a null check, so the box name must
-            // resolve to a known device.
+            // When the box name does not resolve to a known device, LocationID is left unset.
             device = E2RCommon.GetDeviceFromEPA(vtable, Kernel, eobj.PLN.PLN_BXN);
-            robj.LocationID = device.LocationID;
+            if (device != null)
+            {
+                robj.LocationID = device.LocationID;
+            }
         }
 
         /// <summary>
@@ -584,7 +586,13 @@ namespace BraveRex
 
             tupledata = E2RCommon.GetEPDataFromSystemNumbering(eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPT, eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPN);
             locId = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, tupledata.Item1, tupledata.Item2, tupledata.Item3, 0, 0);
-            // locId is dereferenced without a null check. Only the four listed microphone and
+            if (locId == null)
+            {
+                robj.Message = eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_MSG;
+                robj.Result = eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_SV;
+                return;
+            }
+            // An unresolved locId leaves only Message and Result set. Only the four listed microphone and
             // telco types are attached, while other objects still get Message and Result.
             roomrObj = Kernel.GetLocalObject(locId);
             // The first ID node's object ID decides the cast of the local object, so the object
