@@ -305,7 +305,7 @@ namespace BraveRex
                 {
                     AlmeLia.CBOXCmd myEPCmd = new AlmeLia.CBOXCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(robj, ref myEPCmd,
-                        Kernel.TimpDevicePropObjs[robj.LocationID.IDNode[0].ObjectID].Name);
+                        Kernel.TimpDevicePropObjs[robj.LocationID.IDNode[0].ObjectID - 1].Name);
                     myEPCmd.GetEPACommandPayload(ref setValuePayLoadString);
                     commandType = (byte)eEPA_TIMP_COMMAND_TYPE.COMMAND_BOX;
                 }
