@@ -600,27 +600,31 @@ namespace BraveRex
         internal void CopyRoomRCmdToEPACmd(CSystemChecks robj, ref AlmeLia.CSYSTEMCHECKCmd eobj, CKernel kernel)
         {
             CIDNode outputObject = null;
+            CIDNode deviceObject = null;
 
             // Output is checked first, then OutputGR, then SpeakerOutput; the first one present is
             // used.
             if (robj.Output != null)
             {
                 outputObject = robj.Output.LocationID.IDNode[robj.Output.LocationID.Count - 1];
+                deviceObject = robj.Output.LocationID.IDNode[0];
             }
             else if (robj.OutputGR != null)
             {
                 outputObject = robj.OutputGR.LocationID.IDNode[robj.OutputGR.LocationID.Count - 1];
+                deviceObject = robj.OutputGR.LocationID.IDNode[0];
             }
             else if (robj.SpeakerOutput != null)
             {
                 outputObject = robj.SpeakerOutput.LocationID.IDNode[robj.SpeakerOutput.LocationID.Count - 1];
+                deviceObject = robj.SpeakerOutput.LocationID.IDNode[0];
             }
 
             // The complete system check property gives the endpoint type of the output object; the
             // device and top types are the same node here.
             Tuple<ushort, ushort, ushort> numbers = GetEPAParameterNumberFromRoomr(outputObject.Type, (uint)CEPATimp2RoomR.EPropertyID.eCompleteSystemCheck, outputObject.Type, 0);
             eobj.SYSTEMCHECK.SYSTEMCHECK_EPT = numbers.Item1;
-            eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(GetFwDidFromModelID(outputObject.ObjectID, kernel), numbers.Item1, outputObject.ObjectID + 1);
+            eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(GetFwDidFromModelID(deviceObject.ObjectID, kernel), numbers.Item1, outputObject.ObjectID + 1);
             // Microphone sources are checked in this order: basic, then plain, then standard. The
             // first one present is used.
             if (robj.BasicMicrophone != null)
