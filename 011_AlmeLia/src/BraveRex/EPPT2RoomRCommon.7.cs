@@ -69,7 +69,7 @@ namespace BraveRex
         {
             eobj.RESET.RESET_BXN = "*";
             eobj.RESET.RESET_BXNL = AdjustStringLength(eobj.RESET.RESET_BXN.Length);
-            eobj.RESET.RESET_MSG = eobj.RESET.RESET_MSG;
+            eobj.RESET.RESET_MSG = robj.Message;
             eobj.RESET.RESET_MSGL = AdjustStringLength(eobj.RESET.RESET_MSG.Length);
         }
 
@@ -445,7 +445,7 @@ namespace BraveRex
                 // Item1 of the capabilities mapping is used as the endpoint type for the
                 // numbering.
                 var mic = GetEPAParameterNumberFromRoomr(idNode.Type, (uint)EOverriddenProperties.P_OV_TIMP_CAPABILITIES, idNode.Type, 0);
-                var sysNo = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(idNode.ObjectID, kernel), mic.Item1, idNode.ObjectID +1));
+                var sysNo = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(ch.LocationID.IDNode[0].ObjectID, kernel), mic.Item1, idNode.ObjectID +1));
                 list += string.Format(new CultureInfo("en-US"), "{0},", sysNo);
             }
 
@@ -462,7 +462,7 @@ namespace BraveRex
             {
                 var idNode = ch.LocationID.IDNode[ch.LocationID.Count - 1];
                 var mic = GetEPAParameterNumberFromRoomr(idNode.Type, (uint)EOverriddenProperties.P_OV_TIMP_CAPABILITIES, idNode.Type, 0);
-                var sysNo = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(idNode.ObjectID, kernel), mic.Item1, idNode.ObjectID +1));
+                var sysNo = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(ch.LocationID.IDNode[0].ObjectID, kernel), mic.Item1, idNode.ObjectID +1));
                 list += string.Format(new CultureInfo("en-US"), "{0},", sysNo);
             }
 
@@ -479,7 +479,7 @@ namespace BraveRex
             {
                 var idNode = ch.LocationID.IDNode[ch.LocationID.Count - 1];
                 var mic = GetEPAParameterNumberFromRoomr(idNode.Type, (uint)EOverriddenProperties.P_OV_TIMP_CAPABILITIES, idNode.Type, 0);
-                var sysNo = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(idNode.ObjectID, kernel), mic.Item1, idNode.ObjectID + 1));
+                var sysNo = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(ch.LocationID.IDNode[0].ObjectID, kernel), mic.Item1, idNode.ObjectID + 1));
                 list += string.Format(new CultureInfo("en-US"), "{0},", sysNo);
             }
 
