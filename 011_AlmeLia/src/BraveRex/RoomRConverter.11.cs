@@ -403,9 +403,9 @@ namespace BraveRex
             switch ((MonthlyRecurrenceType)monthlyRecurranceType)
             {
                 case MonthlyRecurrenceType.Week1: range = "1-7"; break;
-                case MonthlyRecurrenceType.Week2: range = "8-15"; break;
-                case MonthlyRecurrenceType.Week3: range = "16-22"; break;
-                case MonthlyRecurrenceType.Week4: range = "23-29"; break;
+                case MonthlyRecurrenceType.Week2: range = "8-14"; break;
+                case MonthlyRecurrenceType.Week3: range = "15-21"; break;
+                case MonthlyRecurrenceType.Week4: range = "22-28"; break;
                 case MonthlyRecurrenceType.Week5: range = "23-31"; break;
                 case MonthlyRecurrenceType.Day1to30: range = day.ToString(); break;
             }
@@ -579,13 +579,15 @@ namespace BraveRex
                 if (!keys.Contains(key))
                     keys.Add(key);
 
-            // Microphone and SR microphone keys are added without the Contains check, unlike the
+            // Microphone and SR microphone keys are added with the same Contains check as the
             // other tables.
             foreach (string key in E2RCommon._Microphones.Keys)
-                keys.Add(key);
+                if (!keys.Contains(key))
+                    keys.Add(key);
 
             foreach (string key in E2RCommon._SRMicrophones.Keys)
-                keys.Add(key);
+                if (!keys.Contains(key))
+                    keys.Add(key);
 
             foreach (string key in E2RCommon._Outputs.Keys)
                 if (!keys.Contains(key))
