@@ -433,7 +433,7 @@ namespace BraveRex
                 crosspoint = String.Empty;
                 foreach (var source in sources)
                     foreach (var dest in destinations)
-                        if (source != dest)
+                        if (!source.Equals(dest))
                         {
                             crosspoint += String.Format(new CultureInfo("en-US"), "{0},{1},{2},{3},0,.,.{4}", source.Item1, source.Item2, dest.Item1, dest.Item2, Environment.NewLine);
                             // Buffers rows and flushes once past 2048 characters, which keeps the
