@@ -362,12 +362,12 @@ namespace BraveRex
                 // vtable.
                 UpdateVTable(ref vtable);
 
-                // ParseKernel's result is overwritten by WriteDataToFiles, so a parse failure does
-                // not stop the files from being written and does not show in the return value
-                // unless error was set.
+                // Files are written only when ParseKernel succeeds, and a parse failure shows in
+                // the return value.
                 retval = ParseKernel(vtable, ref error);
 
-                retval = WriteDataToFiles(ref vtable, ref error);
+                if (retval)
+                    retval = WriteDataToFiles(ref vtable, ref error);
             }
 
             return retval;
@@ -398,10 +398,9 @@ namespace BraveRex
             string table = GetVboxTable(ref tables);
             if (table.Length > 0)
             {
-                // retVal is overwritten by each later step, so the value returned reflects the
-                // last table handled, not whether every step succeeded; error likewise keeps only
-                // what the last step set.
-                retVal = GetVBoxCommands(table, ref error, ref vtable);
+                // retVal stays false once any step fails, so the value returned reflects whether
+                // every step succeeded; error keeps only what the last step set.
+                retVal &= GetVBoxCommands(table, ref error, ref vtable);
                 hasConverted |= eConvertTypes.VBoxTable;
             }
 
@@ -414,7 +413,7 @@ namespace BraveRex
                 table = GetPlinkTable(ref tables, ref pLinkTableNumber);
                 if (table.Length > 0)
                 {
-                    retVal = GetPlinkEntries(table, pLinkTableNumber, ref vtable, ref error);
+                    retVal &= GetPlinkEntries(table, pLinkTableNumber, ref vtable, ref error);
                     hasConverted |= eConvertTypes.PLinkTable;
                 }
             }
@@ -431,7 +430,7 @@ namespace BraveRex
                 // expected to carry a " - START"/" - END" style dash.
                 if (tables[ii].Item2.Substring(0, tables[ii].Item2.IndexOf('-', 0)).Contains(_RoomSettingsPrefix))
                 {
-                    retVal = GetRoomCommands(vtable.VTable, tables[ii].Item2, ref commands, ref error);
+                    retVal &= GetRoomCommands(vtable.VTable, tables[ii].Item2, ref commands, ref error);
                     tables.RemoveAt(ii);
                     hasConverted |= eConvertTypes.RoomCommands;
                 }
@@ -451,33 +450,33 @@ namespace BraveRex
                 var part = table1.Item2.Substring(0, table1.Item2.IndexOf('-', 0));
                 if (part.Contains("END POINT"))
                 {
-                    retVal = GetEndPointCommands(vtable.VTable, table1.Item2, ref commands, ref error);
+                    retVal &= GetEndPointCommands(vtable.VTable, table1.Item2, ref commands, ref error);
                     hasConverted |= eConvertTypes.EndPointCommands;
 
                 }
                 else if (part.Contains("MATRIX"))
                 {
-                    retVal = GetMatrixCommands(vtable.VTable, table1.Item2, ref commands, ref error);
+                    retVal &= GetMatrixCommands(vtable.VTable, table1.Item2, ref commands, ref error);
                     hasConverted |= eConvertTypes.MatrixCommands;
                 }
                 else if (part.Contains(_DevicePrefix) && !part.Contains("VBOX"))
                 {
-                    retVal = GetBoxCommands(vtable.VTable, table1.Item1, table1.Item2, ref commands, ref error);
+                    retVal &= GetBoxCommands(vtable.VTable, table1.Item1, table1.Item2, ref commands, ref error);
                     hasConverted |= eConvertTypes.BoxCommands;
                 }
                 else if (part.Contains(_StackPrefix))
                 {
-                    retVal = GetStackCommands(vtable.VTable, table1.Item2, ref commands, ref error);
+                    retVal &= GetStackCommands(vtable.VTable, table1.Item2, ref commands, ref error);
                     hasConverted |= eConvertTypes.StackCommands;
                 }
                 else if (part.Contains("VOIP"))
                 {
-                    retVal = GetVoipCommands(vtable.VTable, table1.Item2, ref commands, ref error);
+                    retVal &= GetVoipCommands(vtable.VTable, table1.Item2, ref commands, ref error);
                     hasConverted |= eConvertTypes.VoipCommands;
                 }
                 else if (part.Contains("DANTE"))
                 {
-                    retVal = GetDanteCommands(vtable.VTable, table1.Item1, table1.Item2, ref commands, ref error);
+                    retVal &= GetDanteCommands(vtable.VTable, table1.Item1, table1.Item2, ref commands, ref error);
                     hasConverted |= eConvertTypes.DanteCommands;
                 }
             }
@@ -487,7 +486,7 @@ namespace BraveRex
             if ((hasConverted & eConvertTypes.EndPointCommands) == eConvertTypes.EndPointCommands ||
                 (hasConverted & eConvertTypes.MatrixCommands) == eConvertTypes.MatrixCommands)
             {
-                retVal = GetReferenceCommands(vtable, ref commands, ref error, ref hasConverted);
+                retVal &= GetReferenceCommands(vtable, ref commands, ref error, ref hasConverted);
                 // Assumes the shared "live" entry exists in _VirtualRefs; the indexer throws
                 // KeyNotFoundException if it does not.
                 foreach (CTIMP013VirtualReference vref in E2RCommon._VirtualRefs["live"])
