@@ -316,7 +316,7 @@ namespace AlmeLia
 		{
             string numStr               = String.Format( new CultureInfo( "en-US" ), "{0}", number );
             
-			numStr						= numStr.Substring( 0, (int) Math.Min( padding, numberLength ) );
+			numStr						= numStr.Substring( 0, (int) Math.Min( numStr.Length, Math.Min( padding, numberLength ) ) );
 			while( numStr.Contains( "." ) )
 			{
 				if( numStr[ numStr.Length - 1 ] == '0' || numStr[ numStr.Length - 1 ] == '.' )
@@ -480,7 +480,7 @@ namespace AlmeLia
                                                                 }
                                                                 else if( data.Length == 4 )
                                                                 {
-									                                retVal = (long) BitConverter.ToInt64( data, 0 );
+									                                retVal = (long) BitConverter.ToInt32( data, 0 );
                                                                 }
                                                                 else
                                                                 {
@@ -528,7 +528,7 @@ namespace AlmeLia
                                                                 }
                                                                 else if( data.Length == 4 )
                                                                 {
-									                                retVal = (UInt64) BitConverter.ToUInt64( data, 0 );
+									                                retVal = (UInt64) BitConverter.ToUInt32( data, 0 );
                                                                 }
                                                                 else
                                                                 {
