@@ -933,6 +933,7 @@ namespace AlmeLia
                 catch
                 {
                     // Fields set before the failure keep their new values.
+                    if (!sendNotifications) _SendNotification = true;
                     retVal = false;
                 }
             }
