@@ -922,7 +922,21 @@ namespace AlmeLia
 
         public override int GetHashCode()
 	{
-	    return base.GetHashCode();
+	    unchecked
+	    {
+	        int hash = 17;
+	        hash = hash * 31 + _BOX.BOX_BXNL.GetHashCode();
+	        hash = hash * 31 + (_BOX.BOX_BXN == null ? 0 : _BOX.BOX_BXN.GetHashCode());
+	        hash = hash * 31 + _BOX.BOX_BN.GetHashCode();
+	        hash = hash * 31 + _BOX.BOX_PN.GetHashCode();
+	        hash = hash * 31 + _BOX.BOX_PVL.GetHashCode();
+	        hash = hash * 31 + (_BOX.BOX_PV == null ? 0 : _BOX.BOX_PV.GetHashCode());
+	        hash = hash * 31 + _BOX.BOX_MSGL.GetHashCode();
+	        hash = hash * 31 + (_BOX.BOX_MSG == null ? 0 : _BOX.BOX_MSG.GetHashCode());
+	        hash = hash * 31 + _BOX.ID.GetHashCode();
+	        hash = hash * 31 + (_BOX.Label == null ? 0 : _BOX.Label.GetHashCode());
+	        return hash;
+	    }
 	}
 
         public virtual Boolean IsValid()
@@ -1117,6 +1131,10 @@ IsValidLabel(_BOX.Label);
                 {
                     // A failure part-way leaves the fields read so far assigned and the rest
                     // unchanged.
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                     retVal = false;
                 }
             }
