@@ -66,7 +66,7 @@ namespace AlmeLia
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return _BOX.GetHashCode();
     }
 
     public virtual bool IsValid()
