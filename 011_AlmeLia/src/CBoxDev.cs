@@ -804,6 +804,10 @@ namespace AlmeLia
         }
         catch
         {
+          if (!sendNotifications)
+          {
+            _SendNotification = true;
+          }
           retVal = false;
         }
       }
