@@ -167,7 +167,13 @@ namespace AlmeLia
             
             public override int GetHashCode()
             {
-                return base.GetHashCode();
+                unchecked
+                {
+                    int hash = _BoxDevAVAHI.AVAHI_ENABLE.GetHashCode();
+                    hash = (hash * 397) ^ _BoxDevAVAHI.ID.GetHashCode();
+                    hash = (hash * 397) ^ (_BoxDevAVAHI.Label ?? string.Empty).GetHashCode();
+                    return hash;
+                }
             }
 
             public virtual bool IsValid()
@@ -244,6 +250,7 @@ namespace AlmeLia
 					}
 					catch
 					{
+						if(!sendNotifications){ _SendNotification = true; }
 						setSuccessful = false;
 					}
 				}
