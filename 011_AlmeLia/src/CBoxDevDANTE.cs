@@ -577,6 +577,7 @@ namespace AlmeLia
                 {
                     // An exception partway through leaves the fields read so far already set, and
                     // later fields keep their old values.
+                    _SendNotification = true;
                     dataReceived = false;
                 }
             }
