@@ -174,7 +174,13 @@ namespace AlmeLia
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _BoxDevDSCP.DSCP_SETTING.GetHashCode();
+                hash = (hash * 397) ^ _BoxDevDSCP.ID.GetHashCode();
+                hash = (hash * 397) ^ (_BoxDevDSCP.Label == null ? 0 : _BoxDevDSCP.Label.GetHashCode());
+                return hash;
+            }
         }
         
         public virtual bool IsValid()
@@ -257,6 +263,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (! sendNotifications) _SendNotification = true;
                     isValid = false;
                 }
             }
