@@ -884,6 +884,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}
 			}
@@ -973,18 +974,18 @@ namespace AlmeLia
 		
 		/// <summary>
 		/// DHCP is written as a field of ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize (3) characters
-		/// via ConvertNumberToString. The strings follow as they stand, in parameter order 2 to 7,
+		/// via ConvertNumberToString. The strings follow, NUL-padded to their MaxParameterSize widths, in parameter order 2 to 7,
 		/// and the result is appended to the caller's string.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(ETHERNET_PORT_DHCP_ENABLE, ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize, ETHERNET_PORT_DHCP_ENABLE.ToString().Length);
-			payload += ETHERNET_PORT_STATIC_IP;
-			payload += ETHERNET_PORT_SUBNET_MASK;
-			payload += ETHERNET_PORT_GATEWAY_IP;
-			payload += ETHERNET_PORT_DNS_IP;
-			payload += ETHERNET_PORT_ALT_DNS_IP;
-			payload += ETHERNET_PORT_DOMAIN_NAME;
+			payload += ETHERNET_PORT_STATIC_IP.PadRight((int)ETHERNET_PORT_STATIC_IP_MaxParameterSize, '\0');
+			payload += ETHERNET_PORT_SUBNET_MASK.PadRight((int)ETHERNET_PORT_SUBNET_MASK_MaxParameterSize, '\0');
+			payload += ETHERNET_PORT_GATEWAY_IP.PadRight((int)ETHERNET_PORT_GATEWAY_IP_MaxParameterSize, '\0');
+			payload += ETHERNET_PORT_DNS_IP.PadRight((int)ETHERNET_PORT_DNS_IP_MaxParameterSize, '\0');
+			payload += ETHERNET_PORT_ALT_DNS_IP.PadRight((int)ETHERNET_PORT_ALT_DNS_IP_MaxParameterSize, '\0');
+			payload += ETHERNET_PORT_DOMAIN_NAME.PadRight((int)ETHERNET_PORT_DOMAIN_NAME_MaxParameterSize, '\0');
 		}
 		
 		/// <summary>
