@@ -260,6 +260,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnValue = false;
                 }
             }
