@@ -248,6 +248,10 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     returnValue = false;
                 }
             }
