@@ -1032,7 +1032,19 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_BAUD_RATE.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_DATA_BITS.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_STOP_BITS.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_PARITY.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_FLOW_CONTROL.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_ECHO.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.ID.GetHashCode();
+                hash = hash * 31 + (_BoxDevSERIAL_PORT.Label == null ? 0 : _BoxDevSERIAL_PORT.Label.GetHashCode());
+                return hash;
+            }
         }
 
 
@@ -1171,6 +1183,10 @@ namespace AlmeLia
                 catch
                 {
                     // Fields set before the failure keep their new values.
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     RetVal = false;
                 }
             }
