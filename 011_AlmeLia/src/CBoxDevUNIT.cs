@@ -793,7 +793,7 @@ namespace AlmeLia
                     itemPosition += sizeof(UInt32);
             C1Packet.SPayload LabelPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref itemPosition);
             Label = Encoding.UTF8.GetString(LabelPayload.Payload);
-            // Notifications are re-enabled only on this success path, and only when the caller had
+            // Notifications are re-enabled here, and in the catch below, only when the caller had
             // turned them off.
             if (!sendNotifications)
             {
@@ -803,6 +803,10 @@ namespace AlmeLia
                 }
             catch
             {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
                 valid = false;
             }
             }
