@@ -1122,6 +1122,8 @@ namespace AlmeLia
                     // call return false. Properties assigned before the failure keep their new
                     // values.
                     success = false;
+                    if (!sendNotifications)
+                        _SendNotification = true;
                 }
             }
             else
