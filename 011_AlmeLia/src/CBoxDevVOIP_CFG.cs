@@ -528,6 +528,10 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     ret = false;
                 }
             }
