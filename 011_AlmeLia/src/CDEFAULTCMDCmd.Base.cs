@@ -398,7 +398,11 @@ namespace AlmeLia
                         OnPropertyChanged("DEFAULTCMD");
                     }
                 }
-                catch {validData = false;}
+                catch
+                {
+                    validData = false;
+                    if (!sendNotifications) _SendNotification = true;
+                }
             }
             else
             {
