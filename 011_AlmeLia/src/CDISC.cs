@@ -788,6 +788,10 @@ namespace AlmeLia
         }
         catch
         {
+          if (!sendNotifications)
+          {
+            this._SendNotification = true;
+          }
           result = false;
         }
       }
@@ -882,13 +886,14 @@ namespace AlmeLia
       payloadLength = String.Format("{0}", maxByteSize);
     }
     /// <summary>
-    /// Numbers are written at their fixed widths, and the ST, PV and MSG strings at their own
-    /// lengths, in the order SetEPACommandPayload reads them.
+    /// Numbers are written at their fixed widths, ST padded with NUL or cut to its fixed 32
+    /// characters, and the PV and MSG strings at their own lengths, in the order
+    /// SetEPACommandPayload reads them.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
       payload += C1Packet.ConvertNumberToString(DISC_PA, DISC_PA_MaxParameterSize, DISC_PA.ToString().Length);
-      payload += DISC_ST;
+      payload += DISC_ST.PadRight((int)DISC_ST_MaxParameterSize, '\0').Substring(0, (int)DISC_ST_MaxParameterSize);
       payload += C1Packet.ConvertNumberToString(DISC_LEV, DISC_LEV_MaxParameterSize, DISC_LEV.ToString().Length);
       payload += C1Packet.ConvertNumberToString(DISC_PVL, DISC_PVL_MaxParameterSize, DISC_PVL.ToString().Length);
       payload += DISC_PV;
