@@ -213,6 +213,7 @@ namespace AlmeLia {
 					}
 				}
 				catch {
+					if (!sendNotifications) { _SendNotification = true; }
 					success = false;
 				}
 			} else {
