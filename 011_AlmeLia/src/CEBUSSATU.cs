@@ -587,6 +587,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnValue = false;
                 }
             }
