@@ -1196,6 +1196,11 @@ namespace AlmeLia
                 {
                     // Fields set before the exception keep their new values.
                     result = false;
+                    if (sendNotifications == false)
+                    {
+                        this._SendNotification = true;
+                        this.OnPropertyChanged("EPO");
+                    }
                 }
             }
             else
