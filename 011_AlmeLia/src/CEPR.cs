@@ -1650,7 +1650,22 @@ namespace AlmeLia {
 		/// </summary>
 		/// <returns>Returns generated hash code.</returns>
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			unchecked {
+				int hash = 17;
+				hash = hash * 31 + this._EPR.EPR_EPT.GetHashCode();
+				hash = hash * 31 + this._EPR.EPR_EPN.GetHashCode();
+				hash = hash * 31 + this._EPR.EPR_GNL.GetHashCode();
+				hash = hash * 31 + this._EPR.EPR_GN.GetHashCode();
+				hash = hash * 31 + this._EPR.EPR_BN.GetHashCode();
+				hash = hash * 31 + this._EPR.EPR_PN.GetHashCode();
+				hash = hash * 31 + this._EPR.EPR_PVL.GetHashCode();
+				hash = hash * 31 + this._EPR.EPR_PV.GetHashCode();
+				hash = hash * 31 + this._EPR.EPR_MSGL.GetHashCode();
+				hash = hash * 31 + this._EPR.EPR_MSG.GetHashCode();
+				hash = hash * 31 + this._EPR.ID.GetHashCode();
+				hash = hash * 31 + this._EPR.Label.GetHashCode();
+				return hash;
+			}
 		}
 		
 		/// <summary>
