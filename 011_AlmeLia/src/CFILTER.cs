@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
@@ -683,6 +684,10 @@ namespace AlmeLia
             }
             catch
             {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true; // Re-enable notifications
+                }
                 success = false;
             }
         }
@@ -711,14 +716,14 @@ namespace AlmeLia
     {
         // Each line is header, sub block 0, parameter number, value. For example, ID 5 and
         // FILTER_EPT 1.5 give "0,5,0,0,1.5\r\n". ID and Label are not written.
-        configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0000, FILTER_EPT);
-        configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0001, FILTER_EPN);
-        configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0002, FILTER_GNL);
+        configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0000, FILTER_EPT);
+        configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0001, FILTER_EPN);
+        configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0002, FILTER_GNL);
         configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0003, FILTER_GN);
-        configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0004, FILTER_FN);
-        configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0005, FILTER_PVL);
+        configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0004, FILTER_FN);
+        configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0005, FILTER_PVL);
         configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0006, FILTER_PV);
-        configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0007, FILTER_MSGL);
+        configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0007, FILTER_MSGL);
         configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0x0008, FILTER_MSG);
     }
 
