@@ -79,7 +79,7 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _FILTER.ID.GetHashCode() ^ (_FILTER.Label == null ? 0 : _FILTER.Label.GetHashCode());
         }
 
         virtual public bool IsValid()
