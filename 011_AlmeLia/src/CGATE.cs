@@ -559,6 +559,8 @@ namespace AlmeLia
                 }
 				catch 
 				{
+					if (sendNotifications == false)
+						_SendNotification = true;
 					retVal = false;
 				}
 			}
