@@ -408,6 +408,7 @@ namespace AlmeLia
         }
         catch
         {
+          if (!sendNotifications) _SendNotification = true;
           validPayload = false;
         }
       }
