@@ -59,7 +59,7 @@ namespace AlmeLia
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _GATEREPORT.ID.GetHashCode() ^ (_GATEREPORT.Label == null ? 0 : _GATEREPORT.Label.GetHashCode());
 		}
 
         /// <summary>
