@@ -1294,6 +1294,10 @@ namespace AlmeLia
                     // Any exception while decoding reports false. Fields decoded before the
                     // failure keep their new values.
                     RetVal = false;
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
