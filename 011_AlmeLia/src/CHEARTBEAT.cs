@@ -633,6 +633,10 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     flag = false;
                 }
             }
