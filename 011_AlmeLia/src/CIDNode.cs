@@ -305,7 +305,7 @@ namespace AlmeLia
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _IDNode.ObjectID.GetHashCode() ^ (_IDNode.Type.GetHashCode() << 16);
         }
 
         public virtual bool IsValid()
@@ -376,6 +376,10 @@ namespace AlmeLia
                 catch
                 {
                     flag = false;
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
