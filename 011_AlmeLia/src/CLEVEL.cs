@@ -770,7 +770,7 @@ namespace AlmeLia
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._LEVEL.LEVEL_TOV.GetHashCode() ^ this._LEVEL.LEVEL_EPT.GetHashCode() ^ this._LEVEL.LEVEL_PV.GetHashCode() ^ this._LEVEL.ID.GetHashCode() ^ this._LEVEL.Label.GetHashCode();
 		}
 
 		/// <summary>
@@ -934,6 +934,10 @@ namespace AlmeLia
 					// Any exception gives false. Fields read before the failure keep their new
 					// values.
 					ret = false;
+					if (!sendNotifications)
+					{
+						this._SendNotification = true;
+					}
 				}
 			}
 			else
