@@ -508,7 +508,21 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _LEVELPRESENT.LEVELPRESENT_BXNL.GetHashCode();
+                hash = hash * 31 + (_LEVELPRESENT.LEVELPRESENT_BXN == null ? 0 : _LEVELPRESENT.LEVELPRESENT_BXN.GetHashCode());
+                hash = hash * 31 + _LEVELPRESENT.LEVELPRESENT_TOV.GetHashCode();
+                hash = hash * 31 + _LEVELPRESENT.LEVELPRESENT_RN.GetHashCode();
+                hash = hash * 31 + _LEVELPRESENT.LEVELPRESENT_PVL.GetHashCode();
+                hash = hash * 31 + (_LEVELPRESENT.LEVELPRESENT_PV == null ? 0 : _LEVELPRESENT.LEVELPRESENT_PV.GetHashCode());
+                hash = hash * 31 + _LEVELPRESENT.LEVELPRESENT_MSGL.GetHashCode();
+                hash = hash * 31 + (_LEVELPRESENT.LEVELPRESENT_MSG == null ? 0 : _LEVELPRESENT.LEVELPRESENT_MSG.GetHashCode());
+                hash = hash * 31 + _LEVELPRESENT.ID.GetHashCode();
+                hash = hash * 31 + (_LEVELPRESENT.Label == null ? 0 : _LEVELPRESENT.Label.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
@@ -652,6 +666,10 @@ namespace AlmeLia
                 {
                     // Fields assigned before the failure keep their new values, and the rest are
                     // unchanged.
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     returnValue = false;
                 }
             }
