@@ -67,7 +67,7 @@ namespace AlmeLia
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _LEVELPRESENT.GetHashCode();
         }
 
         public virtual bool IsValid()
