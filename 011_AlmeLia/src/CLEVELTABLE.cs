@@ -527,6 +527,8 @@ namespace AlmeLia
                 {
                     // Any exception returns false. Fields decoded before the failure keep their
                     // new values.
+                    if(!sendNotifications)
+                        _SendNotification = true;
                     retVal = false;
                 }
             }
