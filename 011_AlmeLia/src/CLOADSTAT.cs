@@ -1617,6 +1617,10 @@ namespace AlmeLia
 				}
 				catch
 				{
+					if (!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 					returnValue = false;
 				}
 			}
