@@ -428,6 +428,8 @@ namespace AlmeLia
                 catch
                 {
                     isValid = false;
+                    if (!sendNotifications)
+                        _SendNotification = true;
                 }
             }
             else
