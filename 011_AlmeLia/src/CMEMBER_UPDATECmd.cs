@@ -61,7 +61,7 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _MEMBER_UPDATE.ID.GetHashCode() ^ (_MEMBER_UPDATE.Label == null ? 0 : _MEMBER_UPDATE.Label.GetHashCode());
         }
 
         public virtual bool IsValid()
