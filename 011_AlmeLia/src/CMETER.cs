@@ -512,6 +512,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     dataFound = false;
                 }
             }
