@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.Runtime.InteropServices;
+using System.Globalization;
 
 namespace AlmeLia
 {
@@ -1130,6 +1131,7 @@ namespace AlmeLia
                 {
                     // A failure partway through returns false, but fields read before it stay
                     // updated.
+                    this._SendNotification = true;
                     result = false;
                 }
             }
@@ -1153,23 +1155,23 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // This appends rather than replaces, and a null configString counts as empty. Decimals
-            // print with the current culture and keep their scale, so the default prints as 0.000.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            // print with the invariant culture and keep their scale, so the default prints as 0.000.
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 (ushort)0, METERTABLE_TOV_ParameterNumber, 
                 this.METERTABLE_TOV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 (ushort)0, METERTABLE_TN_ParameterNumber, 
                 this.METERTABLE_TN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 (ushort)0, METERTABLE_NE_ParameterNumber, 
                 this.METERTABLE_NE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 (ushort)0, METERTABLE_PVL_ParameterNumber, 
                 this.METERTABLE_PVL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                 (ushort)0, METERTABLE_PV_ParameterNumber, 
                 this.METERTABLE_PV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 (ushort)0, METERTABLE_MSGL_ParameterNumber, 
                 this.METERTABLE_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
