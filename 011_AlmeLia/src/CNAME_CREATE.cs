@@ -793,7 +793,21 @@ namespace AlmeLia
       }
       public override int GetHashCode()
       {
-         return base.GetHashCode();
+         unchecked
+         {
+            int hash = 17;
+            hash = hash * 31 + _NAME_CREATE.NAME_CREATE_NML.GetHashCode();
+            hash = hash * 31 + (_NAME_CREATE.NAME_CREATE_NM == null ? 0 : _NAME_CREATE.NAME_CREATE_NM.GetHashCode());
+            hash = hash * 31 + _NAME_CREATE.NAME_CREATE_O1.GetHashCode();
+            hash = hash * 31 + _NAME_CREATE.NAME_CREATE_EPT.GetHashCode();
+            hash = hash * 31 + _NAME_CREATE.NAME_CREATE_EPNI.GetHashCode();
+            hash = hash * 31 + _NAME_CREATE.NAME_CREATE_EPNF.GetHashCode();
+            hash = hash * 31 + _NAME_CREATE.NAME_CREATE_MSGL.GetHashCode();
+            hash = hash * 31 + (_NAME_CREATE.NAME_CREATE_MSG == null ? 0 : _NAME_CREATE.NAME_CREATE_MSG.GetHashCode());
+            hash = hash * 31 + _NAME_CREATE.ID.GetHashCode();
+            hash = hash * 31 + (_NAME_CREATE.Label == null ? 0 : _NAME_CREATE.Label.GetHashCode());
+            return hash;
+         }
       }
       public virtual bool IsValid()
       {
@@ -925,6 +939,10 @@ namespace AlmeLia
             {
                 // An exception part way through leaves the fields read so far updated, and the
                 // method returns false.
+                if (sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
                 retVal = false;
             }
          }
