@@ -961,6 +961,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }
