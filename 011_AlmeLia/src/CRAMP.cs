@@ -762,7 +762,7 @@ namespace AlmeLia
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _RAMP.ID.GetHashCode() ^ _RAMP.RAMP_EPT.GetHashCode() ^ _RAMP.RAMP_EPN.GetHashCode();
 		}
 
 		/// <summary>
@@ -921,8 +921,7 @@ namespace AlmeLia
 					AlmeLia.C1Packet.SPayload label_payload = AlmeLia.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
 					Label = Encoding.UTF8.GetString(label_payload.Payload);
 
-					// Notifications are re-enabled only on this path, that is, only when they were
-					// switched off above.
+					// Notifications are re-enabled only when they were switched off above.
 					if (sendNotifications == false)
 					{
 						_SendNotification = true;
@@ -931,6 +930,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					if (sendNotifications == false) _SendNotification = true;
 					functionReturnValue = false;
 				}
 			}
