@@ -396,6 +396,8 @@ namespace AlmeLia
                 {
                     // Fields read before the failure stay assigned.
                     valid = false;
+                    if (!sendNotifications)
+                        _SendNotification = true;
                 }
             }
             else
