@@ -1733,6 +1733,10 @@ namespace AlmeLia
                 catch
                 {
                     // Fields assigned before the exception keep their new values.
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     returnValue = false;
                 }
             }
