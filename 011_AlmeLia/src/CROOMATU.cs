@@ -553,7 +553,7 @@ namespace AlmeLia
     /// <returns>The hash code.</returns>
     public override int GetHashCode()
     {
-      return base.GetHashCode();  // Just use the base.
+      return _ROOMATU.ROOMATU_MSGL.GetHashCode() ^ ( _ROOMATU.ROOMATU_MSG ?? "" ).GetHashCode() ^ _ROOMATU.ID.GetHashCode() ^ ( _ROOMATU.Label ?? "" ).GetHashCode();
     }
     /// <summary>
     /// This function detects if a parameter has a valid value.
@@ -661,6 +661,8 @@ namespace AlmeLia
         }
         catch
         {
+          if ( !sendNotifications )
+            _SendNotification = true;
           bRet = false;
         }
       }
