@@ -1012,6 +1012,8 @@ namespace AlmeLia
           }
         catch
           {
+          if (sendNotifications == false)
+            _SendNotification = true;
           retCode = false;
           }
         }
