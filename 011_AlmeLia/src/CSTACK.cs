@@ -1412,6 +1412,10 @@ namespace AlmeLia
                     // An exception part way leaves the fields already read assigned, and the
                     // method reports false.
                     success = false;
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
