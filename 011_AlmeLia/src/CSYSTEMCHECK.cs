@@ -1056,6 +1056,12 @@ namespace AlmeLia
 				catch
 				{
 					bSuccessful = false;
+
+					// Re-enable notifications if they were suppressed above
+					if (!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 				}
 			}
 			else
