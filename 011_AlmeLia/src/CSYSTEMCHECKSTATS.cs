@@ -944,6 +944,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }
