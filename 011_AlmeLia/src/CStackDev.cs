@@ -575,6 +575,10 @@ namespace AlmeLia
                 } //end try
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     result = false;
                 } //end catch
             } //end if
