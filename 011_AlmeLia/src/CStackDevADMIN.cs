@@ -352,6 +352,10 @@ namespace AlmeLia
 				}
 				catch
 				{
+					if(sendNotifications == false)
+					{
+						_SendNotification = true;
+					}
 					retVal = false;
 				}
 			}
