@@ -1551,6 +1551,11 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        this._SendNotification = true;
+                    }
+
                     retVal = false;
                 }
             }
@@ -1679,16 +1684,16 @@ namespace AlmeLia
         {
             // Appends to the caller's string rather than replacing it. Fields follow the order
             // SetEPACommandPayload reads them.
-            payload += CLOCK_DATE;
-            payload += CLOCK_TIME;
-            payload += CLOCK_ALL;
+            payload += CLOCK_DATE.PadRight((int)CLOCK_DATE_MaxParameterSize, '\0');
+            payload += CLOCK_TIME.PadRight((int)CLOCK_TIME_MaxParameterSize, '\0');
+            payload += CLOCK_ALL.PadRight((int)CLOCK_ALL_MaxParameterSize, '\0');
             // Numbers are formatted to their fixed widths of 5, 3 and 3. The third argument is the
             // character count of the value, for example 2 for 13 and also 2 for -7, because
             // ToString includes the minus sign.
             payload += C1Packet.ConvertNumberToString(CLOCK_TIME_ZONE, CLOCK_TIME_ZONE_MaxParameterSize, CLOCK_TIME_ZONE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(CLOCK_DAYLIGHT_SAVING, CLOCK_DAYLIGHT_SAVING_MaxParameterSize, CLOCK_DAYLIGHT_SAVING.ToString().Length);
-            payload += CLOCK_NTP_IP1;
-            payload += CLOCK_NTP_IP2;
+            payload += CLOCK_NTP_IP1.PadRight((int)CLOCK_NTP_IP1_MaxParameterSize, '\0');
+            payload += CLOCK_NTP_IP2.PadRight((int)CLOCK_NTP_IP2_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(CLOCK_NTP_ENABLE, CLOCK_NTP_ENABLE_MaxParameterSize, CLOCK_NTP_ENABLE.ToString().Length);
         }
 
