@@ -1140,6 +1140,10 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                     success = false;
                 }
             }
@@ -1276,15 +1280,15 @@ namespace AlmeLia
         /// <param name="payload"></param>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Values are appended one after another with no padding and no separator.
-            payload += LOCATION_COUNTRY;
-            payload += LOCATION_STATE;
-            payload += LOCATION_CITY;
-            payload += LOCATION_COMPANY;
-            payload += LOCATION_BUILDING;
-            payload += LOCATION_ROOM;
-            payload += LOCATION_REGION;
-            payload += LOCATION_SITE_NAME;
+            // Each value is padded with NUL characters to its fixed slot width, with no separator.
+            payload += LOCATION_COUNTRY.PadRight((int)LOCATION_COUNTRY_MaxParameterSize, (char)0);
+            payload += LOCATION_STATE.PadRight((int)LOCATION_STATE_MaxParameterSize, (char)0);
+            payload += LOCATION_CITY.PadRight((int)LOCATION_CITY_MaxParameterSize, (char)0);
+            payload += LOCATION_COMPANY.PadRight((int)LOCATION_COMPANY_MaxParameterSize, (char)0);
+            payload += LOCATION_BUILDING.PadRight((int)LOCATION_BUILDING_MaxParameterSize, (char)0);
+            payload += LOCATION_ROOM.PadRight((int)LOCATION_ROOM_MaxParameterSize, (char)0);
+            payload += LOCATION_REGION.PadRight((int)LOCATION_REGION_MaxParameterSize, (char)0);
+            payload += LOCATION_SITE_NAME.PadRight((int)LOCATION_SITE_NAME_MaxParameterSize, (char)0);
         }
 
         /// <summary>
