@@ -316,6 +316,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retStatus = false;
                 }
             }
