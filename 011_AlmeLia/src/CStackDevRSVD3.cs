@@ -266,6 +266,10 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     retStatus = false;
                 }
             }
