@@ -880,6 +880,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					result = false;
 				}
 			}
@@ -901,10 +902,10 @@ namespace AlmeLia
 		{
 			// Appends to the caller's string. Each line is prefix, sub-block 0, parameter number
 			// and value. Example with ID 5 and BXNL 0.000: "0,5,0,0,0.000\r\n". ID and Label are
-			// not written. Numbers use the current culture's format.
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, TIMEDEVENTS_BXNL);
+			// not written. Numbers use the invariant culture's format.
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, TIMEDEVENTS_BXNL);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, TIMEDEVENTS_BXN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, TIMEDEVENTS_MSGL);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, TIMEDEVENTS_MSGL);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, TIMEDEVENTS_MSG);
 		}
 
