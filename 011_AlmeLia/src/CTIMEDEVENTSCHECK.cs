@@ -466,6 +466,10 @@ namespace AlmeLia
 				}
 				catch
 				{
+					if (sendNotifications == false)
+					{
+						_SendNotification = true;
+					}
 					success = false;
 				}
 			}
