@@ -706,6 +706,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }
@@ -778,6 +779,7 @@ namespace AlmeLia
                 {
                     case 13:
                     {
+                        _TIMP013BeamformingMicFILTER_4.GetEPAMacroString(stemPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
                     }
                     case 1:
