@@ -211,7 +211,14 @@ namespace AlmeLia
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int wHash = 17;
+                wHash = wHash * 31 + _TIMP013BeamformingMicALC.TIMP013BeamformingMicALC_ALC_ENABLE.GetHashCode();
+                wHash = wHash * 31 + _TIMP013BeamformingMicALC.ID.GetHashCode();
+                wHash = wHash * 31 + (_TIMP013BeamformingMicALC.Label == null ? 0 : _TIMP013BeamformingMicALC.Label.GetHashCode());
+                return wHash;
+            }
         }
 
         public virtual bool IsValid()
@@ -285,6 +292,7 @@ namespace AlmeLia
                 catch
                 {
                     // Fields assigned before the exception keep their new values.
+                    if(!sendNotifications) _SendNotification = true;
                     wResult = false;
                 }
             }
