@@ -1834,6 +1834,8 @@ public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = fals
 		{
 			// A payload shorter than the layout throws and returns false here. Fields read before
 			// the failure keep their new values.
+			if (!sendNotifications)
+				_SendNotification = true;
 			retVal = false;
 		}
 	}
