@@ -1082,6 +1082,10 @@ namespace AlmeLia
                 catch
                 {
                     // Fields set before the exception keep their new values.
+                    if (!sendNotifications)
+                    {
+                        this._SendNotification = true;
+                    }
                     flag = false;
                 }
             }
@@ -1171,7 +1175,7 @@ namespace AlmeLia
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_1_BW, FILTER_1_BW_MaxParameterSize, this.FILTER_1_BW.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, this.FILTER_1_ENABLE.ToString().Length);
             // ALL goes last, after the numeric fields.
-            payload = payload + this.FILTER_1_ALL;
+            payload = payload + this.FILTER_1_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
