@@ -475,6 +475,10 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     success = false;
                 }
             }
@@ -587,9 +591,9 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(TIMP013BeamformingMicFILTER_2_FILTER_2_GAIN, TIMP013BeamformingMicFILTER_2_FILTER_2_GAIN_MaxParameterSize, TIMP013BeamformingMicFILTER_2_FILTER_2_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-            // This is appended with no width argument. SetEPACommandPayload reads exactly 3
+            // This is padded with NUL characters to 3 characters. SetEPACommandPayload reads exactly 3
             // characters at this point.
-            payload += FILTER_2_ALL;
+            payload += FILTER_2_ALL.PadRight((Int32)FILTER_2_ALL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(String payload)
