@@ -816,6 +816,10 @@ namespace AlmeLia
 				}
 				catch (Exception)
 				{
+					if (!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 					retVal = false;
 				}
 			}
