@@ -814,8 +814,8 @@ namespace AlmeLia
 					if (sendNotifications == false)
 					{
 						// Per-property events are held back while the whole packet is applied.
-						// Only the success path below turns them back on and raises one event
-						// named after the object instead.
+						// They are turned back on afterwards, and the success path below raises
+						// one event named after the object instead.
 						this._SendNotification = false;
 					}
 					
@@ -853,6 +853,10 @@ namespace AlmeLia
 				catch
 				{
 					isSuccess = false;
+					if (sendNotifications == false)
+					{
+						this._SendNotification = true;
+					}
 				}
 			}
 			else
@@ -952,8 +956,8 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(this.TIMP013BeamformingMicFILTER_4_FILTER_4_GAIN, CTIMP013BeamformingMicFILTER_4.TIMP013BeamformingMicFILTER_4_FILTER_4_GAIN_MaxParameterSize, this.TIMP013BeamformingMicFILTER_4_FILTER_4_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.FILTER_4_BW, CTIMP013BeamformingMicFILTER_4.FILTER_4_BW_MaxParameterSize, this.FILTER_4_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.FILTER_4_ENABLE, CTIMP013BeamformingMicFILTER_4.FILTER_4_ENABLE_MaxParameterSize, this.FILTER_4_ENABLE.ToString().Length);
-			// ALL is appended as it is, up to 3 characters, with nothing after it.
-			payload += this.FILTER_4_ALL;
+			// ALL is appended padded with NUL characters to 3 characters.
+			payload += this.FILTER_4_ALL.PadRight(3, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(String payload)
