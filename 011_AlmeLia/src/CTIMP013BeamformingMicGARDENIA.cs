@@ -286,6 +286,7 @@ namespace AlmeLia
                 catch
                 {
                     // Fields decoded before the exception keep their new values.
+                    _SendNotification = true;
                     wResult = false;
                 }
             }
