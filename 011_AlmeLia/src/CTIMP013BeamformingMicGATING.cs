@@ -512,6 +512,10 @@ public class CTIMP013BeamformingMicGATING : INotifyPropertyChanged
 			}
 			catch
 			{
+				if (false == sendNotifications)
+				{
+					_SendNotification = true;
+				}
 				ret = false;
 			}
 		}
