@@ -464,6 +464,7 @@ namespace AlmeLia
                }
                 catch
                 {
+                    if( !sendNotifications) _SendNotification = true;
                     result = false;
                 }
             }
