@@ -615,6 +615,10 @@ namespace AlmeLia
 				{
 					// A failure part-way leaves the fields read before it already changed.
 					success = false;
+					if (!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 				}
 			}
 			else
