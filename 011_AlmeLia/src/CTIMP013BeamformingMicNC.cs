@@ -451,6 +451,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }
@@ -584,7 +585,7 @@ namespace AlmeLia
             {
                 retVal = false;
             }
-            else if (Convert.ToInt64(timp013beamformingmicnc_nc_depth * 1000) % Convert.ToInt64(TIMP013BeamformingMicNC_NC_DEPTH_Increment * 1000) != 0 && timp013beamformingmicnc_nc_depth != TIMP013BeamformingMicNC_NC_DEPTH_Max)
+            else if (Convert.ToInt64(timp013beamformingmicnc_nc_depth * 10000) % Convert.ToInt64(TIMP013BeamformingMicNC_NC_DEPTH_Increment * 10000) != 0 && timp013beamformingmicnc_nc_depth != TIMP013BeamformingMicNC_NC_DEPTH_Max)
             {
                 retVal = false;
             }
