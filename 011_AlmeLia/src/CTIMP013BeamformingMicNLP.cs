@@ -359,6 +359,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }
