@@ -622,6 +622,7 @@ namespace AlmeLia
 
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }
