@@ -334,6 +334,9 @@ namespace AlmeLia {
 
                 }
                 catch {
+                    if (!sendNotifications) {
+                        _SendNotification = true;
+                    }
                     retVal = false;
                 }
             }
