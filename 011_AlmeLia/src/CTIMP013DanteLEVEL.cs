@@ -386,6 +386,9 @@ namespace AlmeLia {
                 }
                 catch {
                     retVal = false;
+                    if (!sendNotifications) {
+                        _SendNotification = true;
+                    }
                 }
             }
             else {
