@@ -322,6 +322,9 @@ namespace AlmeLia {
 
                 }
                 catch {
+                    if (!sendNotifications) {
+                        _SendNotification = true;
+                    }
                     retVal = false;
                 }
             }
