@@ -668,6 +668,10 @@ namespace AlmeLia
 					}
 				}
 				catch {
+					if(!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 					success = false;
 				}
 			}
