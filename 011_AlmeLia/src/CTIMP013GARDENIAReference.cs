@@ -115,7 +115,7 @@ namespace AlmeLia
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (_TIMP013GARDENIAReference.ID.GetHashCode() ^ ((_TIMP013GARDENIAReference.Label != null) ? _TIMP013GARDENIAReference.Label.GetHashCode() : 0));
         }
         #endregion
 
@@ -202,6 +202,10 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     Result = false;
                 }
             }
