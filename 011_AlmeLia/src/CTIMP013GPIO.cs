@@ -248,6 +248,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }
