@@ -319,6 +319,10 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                     result = false;
                 }
             }
