@@ -88,7 +88,7 @@ namespace AlmeLia
 
         /// <summary>
         /// This starts true. Only SetPayloadData called with sendNotifications false clears it, and
-        /// it sets it back to true once the read succeeds.
+        /// it sets it back to true when the read ends, whether or not it succeeds.
         /// </summary>
         private Boolean _SendNotification = true;
 
@@ -912,6 +912,7 @@ namespace AlmeLia
                 {
                     // Any exception, for example from a short buffer or a sub-block, is reported
                     // as false. Fields read before the failure keep their new values.
+                    _SendNotification = true;
                     returnResult = false;
                 }
             }
