@@ -715,6 +715,8 @@ namespace AlmeLia
 					// Any exception, such as a payload too short for the offsets above, returns
 					// false. Properties set before the failure keep their new values.
 					isSuccess = false;
+					if ( !sendNotifications )
+						_SendNotification = true;
 				}
 			}
 			else
@@ -735,7 +737,7 @@ namespace AlmeLia
 		{
 			// For ID 7 the prefix is "4,7,", and with the default gain the first line becomes
 			// "4,7,4,1,6.000". After a payload restore a gain of 6 prints as "6". Values use
-			// current-culture formatting.
+			// invariant-culture formatting.
 			string commandPrefix = string.Format( "{0},{1},", (UInt16)0x04, ID );
 			
 			GetEPAConfigString( commandPrefix, ref configString );
@@ -749,10 +751,10 @@ namespace AlmeLia
 		{
 			// Appends to the caller's string rather than replacing it. Each line is the prefix,
 			// sub-block 4, parameter number 1 to 4, the value, then CRLF. Label is not emitted.
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 0x04, 0x01, AGC_GAIN );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 0x04, 0x02, AGC_TARGET_LEVEL );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 0x04, 0x03, AGC_RESPONSE_TIME );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 0x04, 0x04, AGC_THRESHOLD );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x04, 0x01, AGC_GAIN );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x04, 0x02, AGC_TARGET_LEVEL );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x04, 0x03, AGC_RESPONSE_TIME );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x04, 0x04, AGC_THRESHOLD );
 		}
 
 
