@@ -444,7 +444,9 @@ AGC_ALC_MODE = timp013microphoneagc_alc.AGC_ALC_MODE;
         /// <returns>Returns hash code.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP013MicrophoneAGC_ALC.AGC_ALC_MODE.GetHashCode() ^
+                _TIMP013MicrophoneAGC_ALC.ID.GetHashCode() ^
+                _TIMP013MicrophoneAGC_ALC.Label.GetHashCode();
         }
 
 		/// <summary>
@@ -563,6 +565,10 @@ AGC_ALC_MODE = (byte)payload.Payload[payloadIdx++];
 				{
 					// A short or malformed payload throws inside the try. Fields assigned before
 					// the failure keep their new values.
+					if (sendNotifications == false)
+					{
+						_SendNotification = true;
+					}
 					retVal = false;
 				}
 	        }
