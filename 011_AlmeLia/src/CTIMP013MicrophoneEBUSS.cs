@@ -566,6 +566,7 @@ EBUSS_CHAN = (UInt16)BitConverter.ToUInt16(payload.Payload, (int)payloadIdx);
 				{
 					// A short or malformed payload throws inside the try. Fields assigned before
 					// the failure keep their new values.
+					_SendNotification = true;
 					retVal = false;
 				}
 	        }
