@@ -1026,6 +1026,7 @@ namespace AlmeLia
                     // Fields assigned before the exception keep their new values; no earlier state
                     // is restored.
                     bResult = false;
+                    _SendNotification = true;
                 }
             }
             return (bResult);
