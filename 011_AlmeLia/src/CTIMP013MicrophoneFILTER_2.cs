@@ -3,6 +3,7 @@ using System.Text;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using System.Globalization;
 
 namespace AlmeLia
 {
@@ -1019,7 +1020,14 @@ namespace AlmeLia
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _TIMP013MicrophoneFILTER_2.FILTER_2_TYPE.GetHashCode() ^
+			_TIMP013MicrophoneFILTER_2.FILTER_2_FCY.GetHashCode() ^
+			_TIMP013MicrophoneFILTER_2.FILTER_2_GAIN.GetHashCode() ^
+			_TIMP013MicrophoneFILTER_2.FILTER_2_BW.GetHashCode() ^
+			_TIMP013MicrophoneFILTER_2.FILTER_2_ENABLE.GetHashCode() ^
+			(_TIMP013MicrophoneFILTER_2.FILTER_2_ALL ?? string.Empty).GetHashCode() ^
+			_TIMP013MicrophoneFILTER_2.ID.GetHashCode() ^
+			(_TIMP013MicrophoneFILTER_2.Label ?? string.Empty).GetHashCode();
 		}
 		
 
@@ -1147,6 +1155,8 @@ namespace AlmeLia
 				catch
 				{
 					good = false;
+					if(!sendNotifications)
+						_SendNotification = true;
 				}
 			}
 			else
@@ -1170,12 +1180,12 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Writes one line per parameter 1 to 5, each as the beginning, then 8, the parameter
-			// number and the value. ALL is not written. Values use the current culture's number
+			// number and the value. ALL is not written. Decimal values use the invariant number
 			// format, so with ID 5 and FCY 1000.000m the FCY line is "8,5,8,2,1000.000".
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)1, FILTER_2_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, FILTER_2_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)3, FILTER_2_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)4, FILTER_2_BW);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, FILTER_2_FCY);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)3, FILTER_2_GAIN);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)4, FILTER_2_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)5, FILTER_2_ENABLE);
 		}
 		
@@ -1275,8 +1285,8 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(FILTER_2_GAIN, FILTER_2_GAIN_MaxParameterSize, FILTER_2_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-			// ALL is appended as is, without padding to its 3-character width.
-			payload += FILTER_2_ALL;
+			// ALL is appended padded with '\0' to its 3-character width.
+			payload += FILTER_2_ALL.PadRight(3, '\0');
 		}
 		
 
