@@ -775,7 +775,16 @@ namespace AlmeLia
                
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _TIMP013MicrophoneFILTER_3.ID.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_3.FILTER_3_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_3.FILTER_3_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_3.FILTER_3_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_3.FILTER_3_BW.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_3.FILTER_3_ENABLE.GetHashCode();
+                return hash;
+            }
         }
         
         public virtual bool IsValid()
@@ -898,6 +907,7 @@ namespace AlmeLia
 	        	catch{
 	        		// A read past the end of the array or a malformed nested payload ends here,
 	        		// and fields assigned before the failure keep their new values.
+	        		_SendNotification = true;
 	        		retval = false; 
 	        	}
         	}
@@ -960,13 +970,13 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
         	// Fields go out in the order SetEPACommandPayload reads them, each sized by its
-        	// MaxParameterSize. FILTER_3_ALL is appended as is, without padding to 3.
+        	// MaxParameterSize. FILTER_3_ALL is padded with NUL characters to 3.
         	payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
         	payload += C1Packet.ConvertNumberToString(FILTER_3_FCY, FILTER_3_FCY_MaxParameterSize, FILTER_3_FCY.ToString().Length);
         	payload += C1Packet.ConvertNumberToString(FILTER_3_GAIN, FILTER_3_GAIN_MaxParameterSize, FILTER_3_GAIN.ToString().Length);
         	payload += C1Packet.ConvertNumberToString(FILTER_3_BW, FILTER_3_BW_MaxParameterSize, FILTER_3_BW.ToString().Length);
         	payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
-        	payload += FILTER_3_ALL;
+        	payload += FILTER_3_ALL.PadRight((int)FILTER_3_ALL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
