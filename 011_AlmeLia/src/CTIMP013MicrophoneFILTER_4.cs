@@ -500,7 +500,7 @@ namespace AlmeLia
                         OnPropertyChanged("TIMP013MicrophoneFILTER_4");
                     }
                 }
-                catch { success = false; }
+                catch { success = false; if (!sendNotifications) _SendNotification = true; }
             else success = false;
             return(success);
         }
