@@ -853,6 +853,7 @@ namespace AlmeLia
                 catch
                 {
                     successful = false;
+                    _SendNotification = true;
                 }
             }
             else
