@@ -2303,6 +2303,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }
