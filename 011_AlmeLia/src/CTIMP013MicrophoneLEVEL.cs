@@ -469,6 +469,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }
