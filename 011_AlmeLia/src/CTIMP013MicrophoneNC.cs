@@ -620,6 +620,10 @@ namespace AlmeLia
                 catch
                 {
                     // Fields read before the failure keep their new values.
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     success = false;
                 }
             }
