@@ -412,7 +412,7 @@ namespace AlmeLia
                     TIMP013OutputLineEBUSS.SetPayloadData(timp013outputlineebuss_payload, isCopy, sendNotifications);
 
                     // This runs only when the whole read succeeded. If an exception is thrown
-                    // above, the catch returns false without this step.
+                    // above, the catch restores notifications and returns false without the summary event.
                     if (sendNotifications == false)
                     {
                         _SendNotification = true;
@@ -421,6 +421,8 @@ namespace AlmeLia
                 }
 				catch
 				{
+					if (sendNotifications == false)
+						_SendNotification = true;
 					ret = false;
 				}
             }
