@@ -772,7 +772,7 @@ namespace AlmeLia
             {
                 valid = false;
             }
-            else if ((((Convert.ToInt64(compressor_post_gain * 1000.0000000000000000M) % Convert.ToInt64(500000.0000000000000000M)) != 0) && (compressor_post_gain != 20.0000000000000000M)))
+            else if ((((Convert.ToInt64(compressor_post_gain * 1000.0000000000000000M) % Convert.ToInt64(500.0000000000000000M)) != 0) && (compressor_post_gain != 20.0000000000000000M)))
             {
                 valid = false;
             }
@@ -785,7 +785,7 @@ namespace AlmeLia
             {
                 valid = false;
             }
-            else if ((((Convert.ToInt64(compressor_threshold * 1000.0000000000000000M) % Convert.ToInt64(500000.0000000000000000M)) != 0) && (compressor_threshold != 20.0000000000000000M)))
+            else if ((((Convert.ToInt64(compressor_threshold * 1000.0000000000000000M) % Convert.ToInt64(500.0000000000000000M)) != 0) && (compressor_threshold != 20.0000000000000000M)))
             {
                 valid = false;
             }
@@ -798,7 +798,7 @@ namespace AlmeLia
             {
                 valid = false;
             }
-            else if ((((Convert.ToInt64(compressor_attack * 1000.0000000000000000M) % Convert.ToInt64(500000.0000000000000000M)) != 0) && (compressor_attack != 100.0000000000000000M)))
+            else if ((((Convert.ToInt64(compressor_attack * 1000.0000000000000000M) % Convert.ToInt64(500.0000000000000000M)) != 0) && (compressor_attack != 100.0000000000000000M)))
             {
                 valid = false;
             }
@@ -807,11 +807,11 @@ namespace AlmeLia
         protected bool IsValidCOMPRESSOR_RATIO(decimal compressor_ratio)
         {
             bool valid = true;
-            if ((((Convert.ToInt64(compressor_ratio * 1000.0000000000000000M) < Convert.ToInt64(1000000.0000000000000000M)) || (Convert.ToInt64(compressor_ratio * 1000.0000000000000000M) > Convert.ToInt64(20000000.0000000000000000M)))))
+            if ((((Convert.ToInt64(compressor_ratio * 1000.0000000000000000M) < Convert.ToInt64(1000.0000000000000000M)) || (Convert.ToInt64(compressor_ratio * 1000.0000000000000000M) > Convert.ToInt64(20000000.0000000000000000M)))))
             {
                 valid = false;
             }
-            else if ((((Convert.ToInt64(compressor_ratio * 1000.0000000000000000M) % Convert.ToInt64(500000.0000000000000000M)) != 0) && (compressor_ratio != 20.0000000000000000M)))
+            else if ((((Convert.ToInt64(compressor_ratio * 1000.0000000000000000M) % Convert.ToInt64(500.0000000000000000M)) != 0) && (compressor_ratio != 20.0000000000000000M)))
             {
                 valid = false;
             }
@@ -853,7 +853,7 @@ namespace AlmeLia
             {
                 valid = false;
             }
-            else if ((((Convert.ToInt64(compressor_delay * 1000.0000000000000000M) % Convert.ToInt64(500000.0000000000000000M)) != 0) && (compressor_delay != 250.0000000000000000M)))
+            else if ((((Convert.ToInt64(compressor_delay * 1000.0000000000000000M) % Convert.ToInt64(500.0000000000000000M)) != 0) && (compressor_delay != 250.0000000000000000M)))
             {
                 valid = false;
             }
