@@ -304,7 +304,10 @@ namespace AlmeLia
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _TIMP013OutputLineDELAY.DELAY_ENABLE.GetHashCode() ^
+				_TIMP013OutputLineDELAY.DELAY_VALUE.GetHashCode() ^
+				_TIMP013OutputLineDELAY.ID.GetHashCode() ^
+				(_TIMP013OutputLineDELAY.Label == null ? 0 : _TIMP013OutputLineDELAY.Label.GetHashCode());
 		}
 		public virtual bool IsValid()
 		{
@@ -378,6 +381,7 @@ namespace AlmeLia
 				}
 				catch (Exception e)
 				{
+					if (!sendNotifications) _SendNotification = true;
 					success = false;
 				}
 			}
