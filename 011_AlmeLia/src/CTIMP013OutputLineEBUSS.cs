@@ -307,6 +307,7 @@ namespace AlmeLia
 				}
 				catch (Exception e)
 				{
+					if (!sendNotifications) _SendNotification = true;
 					success = false;
 				}
 			}
