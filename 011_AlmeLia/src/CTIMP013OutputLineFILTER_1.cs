@@ -1168,6 +1168,10 @@ namespace AlmeLia
                 catch
                 {
                     // Fields assigned before the failure keep their new values.
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     ok = false;
                 }
             }
@@ -1299,9 +1303,9 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(TIMP013OutputLineFILTER_1_FILTER_1_GAIN, TIMP013OutputLineFILTER_1_FILTER_1_GAIN_MaxParameterSize, TIMP013OutputLineFILTER_1_FILTER_1_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_1_BW, FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-			// FILTER_1_ALL is appended as it is, with no width handling. The reader takes a fixed
+			// FILTER_1_ALL is padded with '\0' to its 3-character width. The reader takes a fixed
 			// 3 characters for it.
-			payload += FILTER_1_ALL;
+			payload += FILTER_1_ALL.PadRight((int)FILTER_1_ALL_MaxParameterSize, '\0');
 		}
 
 		//-------------------------------------------------------------------------------
