@@ -513,6 +513,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					retVal = false;
 				}
 			}
@@ -599,7 +600,7 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(TIMP013OutputLineFILTER_2_FILTER_2_GAIN, TIMP013OutputLineFILTER_2_FILTER_2_GAIN_MaxParameterSize, TIMP013OutputLineFILTER_2_FILTER_2_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-			payload += FILTER_2_ALL;
+			payload += FILTER_2_ALL.PadRight((Int32)FILTER_2_ALL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(String payload)
