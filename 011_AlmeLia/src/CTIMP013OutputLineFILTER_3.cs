@@ -1204,6 +1204,10 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     result = false;
                 }
             }
@@ -1299,9 +1303,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_3_GAIN, FILTER_3_GAIN_MaxParameterSize, (UInt16)FILTER_3_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013OutputLineFILTER_3_FILTER_3_BW, TIMP013OutputLineFILTER_3_FILTER_3_BW_MaxParameterSize, (UInt16)TIMP013OutputLineFILTER_3_FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, (UInt16)FILTER_3_ENABLE.ToString().Length);
-            // FILTER_3_ALL is appended as-is, so the string is 33 characters plus its own length.
-            // That is at most 36, matching GetEPAPayloadLength.
-            payload += FILTER_3_ALL;
+            // FILTER_3_ALL is padded with '\0' to 3 characters, so the string is always 36
+            // characters, matching GetEPAPayloadLength.
+            payload += FILTER_3_ALL.PadRight((int)FILTER_3_ALL_MaxParameterSize, '\0');
         }
 
 
