@@ -648,6 +648,7 @@ namespace AlmeLia
                 {
                     // A short or malformed buffer ends here. Fields read before the failure keep
                     // their new values.
+                    _SendNotification = true;
                     retVal = false;
                 }
             }
@@ -747,7 +748,7 @@ namespace AlmeLia
         /// <summary>
         /// This appends to the existing text rather than replacing it. Fields follow parameter
         /// order 1–6 with widths 3, 10, 7, 7 and 6 taken from the *_MaxParameterSize values. ALL is
-        /// appended as it stands, with no width applied.
+        /// padded with NUL characters to its width of 3.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -756,7 +757,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_4_GAIN, CTIMP013OutputLineFILTER_4.FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013OutputLineFILTER_4_FILTER_4_BW, CTIMP013OutputLineFILTER_4.TIMP013OutputLineFILTER_4_FILTER_4_BW_MaxParameterSize, TIMP013OutputLineFILTER_4_FILTER_4_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((Decimal)FILTER_4_ENABLE, CTIMP013OutputLineFILTER_4.FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-            payload += FILTER_4_ALL;
+            payload += FILTER_4_ALL.PadRight((Int32)CTIMP013OutputLineFILTER_4.FILTER_4_ALL_MaxParameterSize, (char)0);
         }
 
         public virtual void SetEPACommandPayload(string payload)
