@@ -403,6 +403,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!sendNotifications) _SendNotification = true;
                     retVal = false;
                 }
             }
