@@ -302,6 +302,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!sendNotifications) _SendNotification = true;
                     retVal = false;
                 }
             }
