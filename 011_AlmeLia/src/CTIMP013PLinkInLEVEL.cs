@@ -255,6 +255,7 @@ namespace AlmeLia
             }
             catch
             {
+               _SendNotification = true;
                b = false;
             }
          }
