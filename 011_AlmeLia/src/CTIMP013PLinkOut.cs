@@ -219,6 +219,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					isValid = false;
 				}
 			}
