@@ -612,6 +612,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					bSetPayloadSuccess = false;
 				}
 			}
