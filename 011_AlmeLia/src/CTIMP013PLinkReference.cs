@@ -139,7 +139,7 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return (base.GetHashCode());
+            return (_TIMP013PLinkReference.ID.GetHashCode() ^ (_TIMP013PLinkReference.Label == null ? 0 : _TIMP013PLinkReference.Label.GetHashCode()));
         }
 
         public virtual Boolean IsValid()
@@ -211,6 +211,8 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (sendNotifications == false)
+                        _SendNotification = true;
                     rc = false;
                 }
             }
