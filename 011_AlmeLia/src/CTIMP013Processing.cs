@@ -756,6 +756,7 @@ namespace AlmeLia
 				}
 				catch 
 				{
+					_SendNotification = true;
 					bSuccess = false;
 				}
 			
@@ -847,6 +848,9 @@ namespace AlmeLia
 					break;
 				case 8:
 					_TIMP013ProcessingFILTER_5.GetEPAMacroString(strMacro, subBlockNumber, parameterNumber, ref macrostring);
+					break;
+				case 9:
+					_TIMP013ProcessingFILTER_6.GetEPAMacroString(strMacro, subBlockNumber, parameterNumber, ref macrostring);
 					break;
 				case 10:
 					_TIMP013ProcessingFILTER_7.GetEPAMacroString(strMacro, subBlockNumber, parameterNumber, ref macrostring);
