@@ -748,6 +748,10 @@ namespace AlmeLia
         }
         catch
         {
+          if (false == sendNotifications)
+          {
+            _SendNotification = true;
+          }
           bRes = false;
         }
       }
