@@ -582,6 +582,7 @@ namespace AlmeLia
                     }
                 catch
                     {
+                    _SendNotification = true;
                     returnValue = false;
                     }
                 }
