@@ -597,6 +597,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    if (!(sendNotifications)) _SendNotification = true;
                     bRVal = false;
                 }
             }
