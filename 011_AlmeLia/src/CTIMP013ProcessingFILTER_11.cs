@@ -1053,6 +1053,7 @@ namespace AlmeLia
 				catch
 				{
 					// Fields set before the failure keep their new values.
+					_SendNotification = true;
 					ret = false;
 				}
 			}
@@ -1149,8 +1150,8 @@ namespace AlmeLia
 			payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_11_GAIN, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_GAIN_MaxParameterSize, FILTER_11_GAIN.ToString().Length);
 			payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_11_BW, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_BW_MaxParameterSize, FILTER_11_BW.ToString().Length);
 			payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_11_ENABLE, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
-			// ALL is appended as is, with at most 3 characters as its setter allows.
-			payload += FILTER_11_ALL;
+			// ALL is appended NUL-padded to its fixed width of 3 characters.
+			payload += FILTER_11_ALL.PadRight((int)AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_ALL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
