@@ -633,6 +633,7 @@ namespace AlmeLia
 				}
 	    		catch
 	    		{
+	    			_SendNotification = true;
 	    			success = false;
 	    		}
 	    	}

@@ -565,6 +565,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

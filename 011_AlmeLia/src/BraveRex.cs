@@ -396,6 +396,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}
 			}
@@ -973,6 +974,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}
 			}

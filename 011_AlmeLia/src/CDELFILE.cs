@@ -1055,6 +1055,7 @@ namespace AlmeLia
      }
      catch
      {
+      _SendNotification = true;
       // A short or malformed buffer makes the reads throw. Fields already assigned keep their new
       // values and false is returned.
       success = false;

@@ -347,6 +347,7 @@ using System.Text;
           }
           catch
           {
+            _SendNotification = true;
             retStatus = false;
           }
         }

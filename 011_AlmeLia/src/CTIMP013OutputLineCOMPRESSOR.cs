@@ -597,6 +597,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short array makes BitConverter or the indexer throw. Fields read before
                     // that point keep their new values.
                     success = false;

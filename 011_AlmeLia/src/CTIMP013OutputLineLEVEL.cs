@@ -800,6 +800,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }

@@ -863,6 +863,7 @@ namespace AlmeLia
 				}
 				catch	// If we had any conversion errors
 				{
+					_SendNotification = true;
 					status = false;
 				}
 			}

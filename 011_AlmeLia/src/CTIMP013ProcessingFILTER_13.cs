@@ -1422,6 +1422,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					Result = false;
 				}
 			}

@@ -529,6 +529,7 @@ namespace AlmeLia
         }
         catch
         {
+          _SendNotification = true;
           success = false;
         }
       }

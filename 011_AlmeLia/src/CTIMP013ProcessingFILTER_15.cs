@@ -417,6 +417,7 @@ namespace AlmeLia {
 						this.OnPropertyChanged("TIMP013ProcessingFILTER_15");
 					}
 				} catch {
+					_SendNotification = true;
 					status = false;
 				}
 			}

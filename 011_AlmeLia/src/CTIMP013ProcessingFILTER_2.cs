@@ -1162,6 +1162,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception, such as a payload shorter than the layout, returns false.
                     // Properties assigned before the failure keep their new values.
                     success = false;

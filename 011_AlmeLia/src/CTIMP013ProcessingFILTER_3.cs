@@ -871,6 +871,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bSuccess = false;
                 }
             }

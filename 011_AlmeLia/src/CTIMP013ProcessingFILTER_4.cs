@@ -1008,6 +1008,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ok = false;
                 }
             }

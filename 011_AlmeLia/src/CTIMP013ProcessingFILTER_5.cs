@@ -1623,6 +1623,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     isSetting = false;
                 }
             }

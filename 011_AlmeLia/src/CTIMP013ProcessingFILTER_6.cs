@@ -1265,6 +1265,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any failure while unpacking returns false. Values assigned before the
                     // failure stay applied.
                     bSuccessful = false;

@@ -479,7 +479,7 @@ namespace AlmeLia
                         OnPropertyChanged("TIMP013ProcessingFILTER_7");
                     }
                 }
-                catch { result = false; }
+                catch { _SendNotification = true; result = false; }
              }
             else { result = false; }
 

@@ -482,6 +482,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnValue = false;
                 }
             }

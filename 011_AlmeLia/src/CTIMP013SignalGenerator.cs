@@ -342,6 +342,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					flag = false;
 				}
 			}

@@ -762,6 +762,7 @@ namespace AlmeLia
                 }
                 catch (Exception)
                 {
+                    _SendNotification = true;
                     // A short or malformed payload throws part way through. Fields assigned before
                     // the throw keep their new values, and the method returns false.
                     success = false;

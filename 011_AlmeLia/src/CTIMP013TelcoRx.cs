@@ -483,6 +483,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     isValid = false;
                 }
             }

@@ -494,7 +494,7 @@ namespace AlmeLia
                         OnPropertyChanged("TIMP013TelcoRxCE");
                     }
                 }
-                catch { retval = false; }
+                catch { _SendNotification = true; retval = false; }
             }
             else { retval = false; }
             return retval;

@@ -405,7 +405,7 @@ namespace AlmeLia
 						OnPropertyChanged("TIMP013TelcoRxINQUIRE");
 					}
 				}
-				catch (Exception ex) { bResult = false;}
+				catch (Exception ex) { _SendNotification = true; bResult = false;}
 			}
 			else {bResult = false;}
 			

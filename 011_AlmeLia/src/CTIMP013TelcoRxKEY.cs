@@ -834,6 +834,7 @@ namespace AlmeLia {
                     }
                 }
                 catch {
+                    _SendNotification = true;
                     success = false;
                 }
             }

@@ -744,6 +744,7 @@ namespace AlmeLia
 				}
 				catch 
 				{
+					_SendNotification = true;
 					returnValue = false;
 				}
 			}

@@ -768,6 +768,7 @@ namespace AlmeLia
                     }
                 }
                 catch {
+                    _SendNotification = true;
                     blnReturn = false;
                 }
             }

@@ -2489,6 +2489,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A read past the end of a short payload throws, and the method returns false.
                     // Fields assigned before the throw keep their new values.
                     success = false;

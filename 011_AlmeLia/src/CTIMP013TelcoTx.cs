@@ -390,6 +390,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}
 			}

@@ -838,6 +838,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     sucessfulFlag = false;
                 }
             

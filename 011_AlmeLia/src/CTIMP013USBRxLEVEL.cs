@@ -673,6 +673,7 @@ namespace AlmeLia
                 }
                 catch 
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

@@ -273,6 +273,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}
 			}

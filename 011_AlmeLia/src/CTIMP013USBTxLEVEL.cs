@@ -429,6 +429,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					ret = false;
 				}
 			}

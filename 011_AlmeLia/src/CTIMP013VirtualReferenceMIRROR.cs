@@ -680,6 +680,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields assigned before the exception keep their new values.
                     success = false;
                 }

@@ -384,6 +384,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// error occurred
 					success = false;
 				}

@@ -1945,6 +1945,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Any failure, such as a payload shorter than the layout above, returns false.
 					// Fields read before the failure keep their new values.
 					result = false;

@@ -500,6 +500,7 @@ namespace AlmeLia
             }
             catch
             {
+                _SendNotification = true;
                 flag = false;
             }
             return flag;

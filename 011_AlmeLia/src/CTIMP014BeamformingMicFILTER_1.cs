@@ -710,6 +710,7 @@ namespace AlmeLia {
                         OnPropertyChanged("TIMP014BeamformingMicFILTER_1");
                     }
                 } catch {
+                    _SendNotification = true;
                     result = false;
                 }
             }

@@ -516,6 +516,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields assigned before the failing read keep their new values; nothing is
                     // rolled back.
                     success = false;

@@ -1160,6 +1160,7 @@ namespace AlmeLia
 
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

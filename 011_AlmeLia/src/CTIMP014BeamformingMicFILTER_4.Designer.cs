@@ -852,6 +852,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bReturn = false;
                 }
             }

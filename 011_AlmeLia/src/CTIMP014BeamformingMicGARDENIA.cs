@@ -376,6 +376,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// error occurred
 					success = false;
 				}

@@ -2330,6 +2330,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A payload too short for these offsets throws inside the try and ends here
                     // with false. Fields assigned before the failing read keep their new values.
                     success = false;

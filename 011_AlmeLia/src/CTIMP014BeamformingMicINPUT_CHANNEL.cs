@@ -324,6 +324,7 @@ namespace AlmeLia
         }
         catch
         {
+          _SendNotification = true;
           success = false;
         }
       }

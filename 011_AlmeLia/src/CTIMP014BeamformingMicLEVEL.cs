@@ -975,6 +975,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // If an exception occurs, fields assigned before it keep their new values.
                     ret = false;
                 }

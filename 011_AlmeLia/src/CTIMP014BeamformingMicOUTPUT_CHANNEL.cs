@@ -620,6 +620,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // If the buffer is short or malformed, fields read before the failure keep
                     // their new values.
                     result = false;

@@ -486,6 +486,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields set before a failure keep their new values.
                     result = false;
                 }

@@ -250,6 +250,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     successful = false;
                 }
             }

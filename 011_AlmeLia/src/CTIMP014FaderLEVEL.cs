@@ -818,6 +818,7 @@ namespace AlmeLia
         }
         catch
         {
+          _SendNotification = true;
           status = false;
         }
       }

@@ -441,6 +441,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // An ID assigned before the exception keeps its new value.
                     success = false;
                 }

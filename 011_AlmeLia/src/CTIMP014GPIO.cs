@@ -271,6 +271,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnValue = false;
                 }
             }

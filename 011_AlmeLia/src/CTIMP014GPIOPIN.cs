@@ -328,6 +328,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnValue = false;
                 }
             }

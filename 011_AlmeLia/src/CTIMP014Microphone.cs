@@ -466,6 +466,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields parsed before the exception keep their new values; the rest keep the
                     // old ones.
                     _SetPayloadSuccess = false;

@@ -499,6 +499,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					bOk = false;
 				}
 			}

@@ -477,6 +477,7 @@ namespace AlmeLia
             }
             catch(Exception)
             {
+                _SendNotification = true;
                 // A short or malformed payload ends here with false. Properties read before the
                 // failure keep their new values.
                 success = false;

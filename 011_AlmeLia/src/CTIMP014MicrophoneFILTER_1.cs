@@ -865,6 +865,7 @@ namespace AlmeLia
             }
             catch
             {
+               _SendNotification = true;
                retValue = false;
             }
          }

@@ -540,6 +540,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Fields set before the failing step keep their new values; only the return
 					// value reports the failure.
 					isvalid = false;

@@ -966,6 +966,7 @@ namespace AlmeLia
                  }
                 catch
                 {
+                    _SendNotification = true;
                     valid = false;
                 }
             }

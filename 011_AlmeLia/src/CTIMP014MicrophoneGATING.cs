@@ -1712,6 +1712,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					bReturnStatus = false;
 				}
 			}

@@ -1124,6 +1124,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// A short or malformed payload throws from BitConverter, or from the decimal
 					// cast when the float is NaN. Fields assigned before the failure keep their
 					// new values.

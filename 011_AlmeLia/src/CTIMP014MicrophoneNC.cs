@@ -422,6 +422,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     lValid = false;
                 }
             }

@@ -614,6 +614,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bRet = false;
                 }
             }

@@ -1817,6 +1817,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+	                _SendNotification = true;
 	                result = false;
 				}
             }

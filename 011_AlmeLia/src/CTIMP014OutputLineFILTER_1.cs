@@ -1038,6 +1038,7 @@ namespace AlmeLia {
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}
 			}

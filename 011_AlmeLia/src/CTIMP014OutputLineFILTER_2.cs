@@ -827,6 +827,7 @@ namespace AlmeLia
                 }
                 catch (Exception e)
                 {
+                    _SendNotification = true;
                     isValid = false;
                 }
             }

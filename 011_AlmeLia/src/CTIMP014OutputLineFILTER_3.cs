@@ -225,6 +225,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // the string contained an invalid letter, return false
                     ret = false;
                 }

@@ -1681,6 +1681,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					retVal = false;
 				}
 			}

@@ -1178,6 +1178,7 @@ namespace AlmeLia {
                     }
                 }
                 catch {
+                    _SendNotification = true;
                     // Fields set before the failure keep their new values.
                     retValue = false;
                 }

@@ -678,6 +678,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Exception
 					// Payload will probably be corrupted due to an exception, so discard it.
 					// Invalid payload

@@ -611,6 +611,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retval = false;
                 }
             }

@@ -358,6 +358,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					result = false;
 				}
 			}

@@ -610,6 +610,7 @@ namespace AlmeLia {
           }
         }
         catch {
+          _SendNotification = true;
           // Any exception, such as a payload shorter than the layout, returns false. Fields set
           // before the failure keep their new values.
           ret = false;

@@ -372,6 +372,7 @@ namespace AlmeLia
         }
         catch
         {
+          _SendNotification = true;
           payloadDataSet = false;
         }
       }

@@ -1148,6 +1148,7 @@ namespace AlmeLia
         }
         catch
         {
+          _SendNotification = true;
           retVal = false;
         }
       }

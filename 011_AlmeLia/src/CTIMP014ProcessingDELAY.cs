@@ -389,6 +389,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }

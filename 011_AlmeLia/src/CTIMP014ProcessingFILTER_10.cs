@@ -509,6 +509,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields assigned before the failure keep their new values.
                     ret = false;
                 }

@@ -1179,6 +1179,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields assigned before the failing read keep their new values. Only the
                     // return value reports the failure.
                     retVal = false;

@@ -897,6 +897,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed buffer throws and is caught here. Fields already
                     // assigned keep their new values, and the method returns false.
                     returnValue = false;

@@ -360,6 +360,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields read before the failure keep their new values.
                     noErrors = false;
                 }

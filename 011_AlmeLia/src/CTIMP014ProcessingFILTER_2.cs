@@ -905,6 +905,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					result = false;
 				}
 			}

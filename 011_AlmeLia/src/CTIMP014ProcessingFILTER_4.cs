@@ -594,6 +594,7 @@ namespace AlmeLia
 				}				
 				catch
 				{
+					_SendNotification = true;
 					// Fields assigned before the failure keep their new values.
 					returnValue = false;
 				}

@@ -1104,6 +1104,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}   // Catch
 			}

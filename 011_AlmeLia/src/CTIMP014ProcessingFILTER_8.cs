@@ -444,6 +444,7 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
             }
             catch
             {
+                _SendNotification = true;
                 retValue = false;
             }
         }

@@ -1236,6 +1236,7 @@ cnt += (uint)stringLabelPayload.Header.PayloadLength;
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed buffer ends up here, and fields already assigned keep
                     // their new values.
                     bRetVal = false;

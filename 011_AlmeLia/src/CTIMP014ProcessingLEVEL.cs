@@ -798,6 +798,7 @@ namespace AlmeLia
         }
         catch
         {
+          _SendNotification = true;
           retVal = false;
         }
       }

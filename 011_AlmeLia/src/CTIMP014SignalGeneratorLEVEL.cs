@@ -696,6 +696,7 @@ namespace AlmeLia
 				}
 				catch 
 				{
+					_SendNotification = true;
 					// Any exception, such as a payload shorter than the fixed 24 bytes, makes the
 					// method return false. Fields assigned before the failure keep their new
 					// values.

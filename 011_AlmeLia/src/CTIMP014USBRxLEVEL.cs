@@ -729,6 +729,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

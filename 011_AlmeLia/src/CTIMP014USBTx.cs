@@ -347,6 +347,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

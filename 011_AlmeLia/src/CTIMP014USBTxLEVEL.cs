@@ -895,6 +895,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields set before the exception keep their new values.
                     payloadSet = false;
                 }

@@ -452,6 +452,7 @@ namespace AlmeLia
                }
                catch
                {
+                    _SendNotification = true;
                     returnVal = false;
                }
             }

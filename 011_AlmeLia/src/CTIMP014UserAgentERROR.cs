@@ -303,6 +303,7 @@ namespace AlmeLia
                }
                catch
                {
+                    _SendNotification = true;
                     returnVal = false;
                }
             }

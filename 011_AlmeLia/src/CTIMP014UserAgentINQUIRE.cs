@@ -686,6 +686,7 @@ namespace AlmeLia
 					}
 					catch
 					{
+						_SendNotification = true;
 						// Fields already assigned before the exception keep their new values. The
 						// rest are unchanged.
 						success = false;

@@ -1825,6 +1825,7 @@ namespace AlmeLia
                     }
                 }
                 catch {
+                    _SendNotification = true;
                     success = false;
                 }
             } else {

@@ -1068,6 +1068,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					result = false;
 				}
 			}

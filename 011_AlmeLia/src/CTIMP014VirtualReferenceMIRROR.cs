@@ -351,6 +351,7 @@ namespace AlmeLia
 	            }
 	            catch
 	            {
+	                _SendNotification = true;
 	                returnVal = false;
 	            }
 	        }

@@ -663,6 +663,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					result = false;
 				}
 			}

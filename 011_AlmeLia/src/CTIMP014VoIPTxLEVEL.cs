@@ -627,6 +627,7 @@ _TIMP014VoIPTxLEVEL.Label == ((CTIMP014VoIPTxLEVEL)other)._TIMP014VoIPTxLEVEL.La
                 }
                 catch (Exception)
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

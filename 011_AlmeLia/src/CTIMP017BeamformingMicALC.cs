@@ -255,6 +255,7 @@ namespace AlmeLia
                 }
                 catch (Exception)
                 {
+                    _SendNotification = true;
                     // Setters that ran before the exception have already changed their fields.
                     // Nothing is restored.
                     isGood = false;

@@ -341,6 +341,7 @@ namespace AlmeLia
           }
         catch
           {
+          _SendNotification = true;
           returnValue = false ;
           }
         }

@@ -501,6 +501,7 @@ namespace AlmeLia
 
                 catch
                 {
+                    _SendNotification = true;
                     // Fields assigned before the failing read keep their new values, and nothing
                     // is rolled back.
                     ret = false;

@@ -423,6 +423,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception during decoding returns false. Fields assigned before the
                     // failure keep their new values.
                     setDataSucceeded = false;

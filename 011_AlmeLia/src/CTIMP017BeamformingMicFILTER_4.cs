@@ -1019,6 +1019,7 @@ namespace AlmeLia
 				}
 				catch 
 				{
+					_SendNotification = true;
 					result = false;
 				}
 			}

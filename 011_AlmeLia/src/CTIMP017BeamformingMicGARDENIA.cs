@@ -253,6 +253,7 @@ namespace AlmeLia
                 }
                 catch (Exception)
                 {
+                    _SendNotification = true;
                     // Fields assigned before an exception keep their new values, because earlier
                     // assignments are not rolled back.
                     isGood = false;

@@ -776,6 +776,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Properties assigned before the failure keep their new values; nothing is
 					// rolled back.
 					success = false;

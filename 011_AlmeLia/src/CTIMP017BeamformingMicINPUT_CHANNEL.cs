@@ -607,6 +607,7 @@ namespace AlmeLia
 				}
 				catch 
 				{
+					_SendNotification = true;
 					ret_val = false;
 				}
 			}

@@ -718,6 +718,7 @@ namespace AlmeLia
 				}
 				catch
 				{	status = false;
+					_SendNotification = true;
 				}
 			}
 			else

@@ -740,6 +740,7 @@ namespace AlmeLia {
 				}
 				catch
 				{
+					_SendNotification = true;
 					returnValue = false;
 				}
             }

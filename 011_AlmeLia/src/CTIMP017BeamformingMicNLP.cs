@@ -601,6 +601,7 @@ namespace AlmeLia {
 				}
 				catch
 				{
+					_SendNotification = true;
 					returnValue = false;
 				}
             }

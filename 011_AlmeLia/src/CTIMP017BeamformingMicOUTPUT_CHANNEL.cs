@@ -420,6 +420,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A payload too short for the fixed fields or the label throws and returns
                     // false. Fields assigned before the failure keep their new values.
                     status = false;

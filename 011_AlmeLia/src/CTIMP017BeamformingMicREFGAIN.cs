@@ -346,6 +346,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A payload that is too short throws and returns false. Fields assigned before
                     // the failure keep their new values.
                     status = false;

@@ -241,6 +241,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     status = false;
                 }
             }

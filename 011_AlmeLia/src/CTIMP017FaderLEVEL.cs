@@ -1078,6 +1078,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     status = false;
                 }
             }

@@ -208,7 +208,7 @@ namespace AlmeLia
                         OnPropertyChanged("TIMP017GARDENIAReference");
                     }
                 }
-                catch { result = false; }
+                catch { _SendNotification = true; result = false; }
             }
             else { result = false; }
             return result;

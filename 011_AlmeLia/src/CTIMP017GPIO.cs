@@ -215,6 +215,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     flag = false;
                 }
             }

@@ -270,6 +270,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     flag = false;
                 }
             }

@@ -814,6 +814,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

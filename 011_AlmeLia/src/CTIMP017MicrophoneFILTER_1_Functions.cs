@@ -125,6 +125,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					response = false;
 				}
 			}

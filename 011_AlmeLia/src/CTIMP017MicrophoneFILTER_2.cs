@@ -1169,6 +1169,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

@@ -1122,6 +1122,7 @@ namespace AlmeLia
                     }
                 }
                 catch {
+                    _SendNotification = true;
                     success = false;
                 }
             }

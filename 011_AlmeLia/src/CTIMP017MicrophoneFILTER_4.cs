@@ -1172,6 +1172,7 @@ namespace AlmeLia
                 }
                 catch (Exception)
                 {
+                    _SendNotification = true;
                     bSuccess = false;
                 }
             }

@@ -1034,7 +1034,7 @@ namespace AlmeLia
 					}
                     
                 }
-                catch { success = false; }
+                catch { _SendNotification = true; success = false; }
             }
             else
             {

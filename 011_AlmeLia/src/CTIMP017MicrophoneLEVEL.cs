@@ -1629,6 +1629,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bResult = false;
                 }
             }

@@ -877,6 +877,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

@@ -623,7 +623,7 @@ namespace AlmeLia
                         OnPropertyChanged("TIMP017OutputLineCOMPRESSOR");
                     }
                 }
-                catch { result = false; }
+                catch { _SendNotification = true; result = false; }
             }
             else
                 result = false;

@@ -1168,6 +1168,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Any decoding exception, such as a payload too short for an offset, returns
 					// false. Fields set before the failure keep their new values.
 					returnValue = false;

@@ -1476,6 +1476,7 @@ namespace AlmeLia
                 }
                 catch (Exception)
                 {
+                    _SendNotification = true;
                     b = false;
                 }                    
 

@@ -1066,6 +1066,7 @@ Label = Encoding.UTF8.GetString(Label_payload.Payload);
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

@@ -652,6 +652,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					Return1 = false;
 				}
 			}

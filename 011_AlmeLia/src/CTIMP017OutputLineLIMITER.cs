@@ -673,6 +673,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     Multi = false;
                 }
             }

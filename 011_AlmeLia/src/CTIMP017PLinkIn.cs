@@ -423,6 +423,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     Multi = false;
                 }
             }

@@ -521,6 +521,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bRetVal = false;
                 }
             }

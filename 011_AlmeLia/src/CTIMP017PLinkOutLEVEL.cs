@@ -409,6 +409,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bSuccess = false;
                 }
             }

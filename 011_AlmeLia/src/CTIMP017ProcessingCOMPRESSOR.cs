@@ -731,7 +731,7 @@ namespace AlmeLia
                     }
                 }
                 catch
-                { retVal = false; }
+                { _SendNotification = true; retVal = false; }
             }
             else
             {

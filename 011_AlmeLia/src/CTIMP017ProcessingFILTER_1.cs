@@ -930,6 +930,7 @@ namespace AlmeLia {
                         OnPropertyChanged("TIMP017ProcessingFILTER_1"); // Last Property Changed
                     }
                 } catch {
+                    _SendNotification = true;
                     // Fields assigned before the failure keep their new values, so a false return
                     // can leave a partly updated object.
                     returnValue = false;

@@ -1055,6 +1055,7 @@ bufferIndex += payload_FILTER_11_ALL.Header.PayloadLength;
 				}
 				catch
 				{
+					_SendNotification = true;
 					returnValue = false;
 				}
 

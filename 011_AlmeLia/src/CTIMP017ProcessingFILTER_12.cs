@@ -542,6 +542,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retValue = false;
                 }
             }

@@ -833,6 +833,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					ReturnValue = false;
 				}
 			}

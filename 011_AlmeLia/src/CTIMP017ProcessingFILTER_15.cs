@@ -1257,7 +1257,7 @@ C1Packet.SPayload stringPayloadLabel = C1Packet.ByteArrayToPayload(payload.Paylo
                     }
                 }
                 catch
-                { result = false; }
+                { _SendNotification = true; result = false; }
             }
             else
                 result = false;

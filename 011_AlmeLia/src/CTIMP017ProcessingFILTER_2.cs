@@ -538,6 +538,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
                     

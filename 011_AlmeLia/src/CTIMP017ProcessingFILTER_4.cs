@@ -1300,6 +1300,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					validPayload = false;
 				}
 			}

@@ -734,6 +734,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed buffer ends here. Fields read before the failure keep
                     // their new values.
                     success = false;

@@ -350,6 +350,7 @@ namespace AlmeLia
                 catch
                 // Packet payload was not able to be successfully converted to the class parameter
                 {
+                    _SendNotification = true;
                     // Fields assigned before the failure keep their new values, so a false result
                     // can leave the object partly updated.
                     rReturn = false;

@@ -416,6 +416,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     Valid = false;
                 }
             }

@@ -847,6 +847,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retValue = false;
                 }
             }

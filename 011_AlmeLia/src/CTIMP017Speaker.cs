@@ -601,6 +601,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception while parsing, such as a buffer shorter than the parts it
                     // announces, turns into a false result.
                     success = false;

@@ -1133,6 +1133,7 @@ namespace AlmeLia
 				}
 				catch
                 {				
+                	_SendNotification = true;
                 	result = false;
                 }
 			}

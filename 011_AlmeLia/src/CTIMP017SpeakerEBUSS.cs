@@ -403,6 +403,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// A short or malformed body ends here with false; fields read before the
 					// failure keep their new values.
 					Ret = false;

@@ -610,6 +610,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnVal = false;
                 }
             }

@@ -679,6 +679,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retval = false;
                 }
             }

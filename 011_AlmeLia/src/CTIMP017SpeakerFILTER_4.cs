@@ -931,6 +931,7 @@ namespace AlmeLia
                 
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception during parsing makes the result false. Fields assigned before
                     // the failing read keep their new values.
                     validPayload = false;

@@ -700,6 +700,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					returnValue = false;
 				}
 			}

@@ -626,6 +626,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields read before the failure keep their new values. The rest stay as they
                     // were.
                     ok = false;

@@ -203,6 +203,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     status = false;
                 }
             }

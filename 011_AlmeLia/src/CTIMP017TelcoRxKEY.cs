@@ -1108,6 +1108,7 @@ namespace AlmeLia
 				}
 				catch (Exception)
 				{
+					_SendNotification = true;
 					retVal = false;
 				}
 			}

@@ -1494,6 +1494,7 @@ namespace AlmeLia
 				} 
 				catch
 				{
+					_SendNotification = true;
 					// A short buffer, or a float that cannot become a Decimal such as NaN or
 					// infinity, ends up here. Fields assigned before the failure keep their new
 					// values.

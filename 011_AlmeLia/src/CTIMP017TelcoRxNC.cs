@@ -509,6 +509,7 @@ this.TIMP017TelcoRxNC_NC_DEPTH = payload.Payload[position++] ;
                 }
                 catch
                 {
+                    _SendNotification = true;
                     status = false;
                 }
             }

@@ -952,6 +952,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					rtnVal = false;
 				}
 			}

@@ -1848,6 +1848,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // If the array is too short, a read throws and false is returned. Fields
                     // assigned before the throw keep their new values.
                     payloadInitialized = false;

@@ -430,6 +430,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// An exception part way through leaves the fields already assigned changed.
 					result = false;
 				}

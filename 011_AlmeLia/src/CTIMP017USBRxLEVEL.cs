@@ -880,6 +880,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// skip parsing
 					ok = false;
 				}

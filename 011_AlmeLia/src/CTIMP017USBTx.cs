@@ -223,6 +223,7 @@ public class CTIMP017USBTx : INotifyPropertyChanged
             }
             catch
             {
+                _SendNotification = true;
                 rval = false;
             }
         }

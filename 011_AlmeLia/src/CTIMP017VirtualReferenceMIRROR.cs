@@ -755,6 +755,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Values decoded before the failure remain assigned.
                     result = false;
                 }

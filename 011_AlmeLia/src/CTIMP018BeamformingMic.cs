@@ -618,6 +618,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Any exception stops parsing where it happened, and fields already assigned
 					// keep their new values.
 					retValue = false;

@@ -1416,6 +1416,7 @@ namespace AlmeLia
                 }   // try
                 catch
                 {
+                    _SendNotification = true;
                     // An exception from a short or malformed buffer stops parsing. Fields assigned
                     // before it keep their new values.
                     success = false;

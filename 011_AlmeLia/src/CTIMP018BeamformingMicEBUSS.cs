@@ -564,6 +564,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnStatus = false;
                 }
             }

@@ -1007,6 +1007,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

@@ -1443,6 +1443,7 @@ namespace AlmeLia
                 } // try
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 } // catch
             } // if

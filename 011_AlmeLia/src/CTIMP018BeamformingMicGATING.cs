@@ -738,6 +738,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception from a short or malformed payload ends up here. Fields
                     // assigned before the failing read keep their new values, so a failed call can
                     // leave a partial update.

@@ -593,6 +593,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed payload lands here and returns false. Fields read
                     // before the failure stay applied.
                     valid = false;

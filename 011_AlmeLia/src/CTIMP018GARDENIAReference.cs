@@ -459,6 +459,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // An ID decoded before the failure remains assigned.
                     result = false;
                 }

@@ -493,6 +493,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retval = false;
                 }
             }

@@ -595,6 +595,7 @@ namespace AlmeLia
                 }
                 catch (Exception e)
                 {
+              		_SendNotification = true;
               		retValue = false;
                 }
             }

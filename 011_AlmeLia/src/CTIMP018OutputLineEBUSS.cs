@@ -483,6 +483,7 @@ namespace AlmeLia
                 }
                 catch (Exception e)
                 {
+              		_SendNotification = true;
               		retValue = false;
                 }
             }

@@ -958,6 +958,7 @@ namespace AlmeLia
                 }
 				catch(Exception e)
 				{
+					_SendNotification = true;
 					// Fields assigned before the exception keep their new values.
 					status = false;
 				}

@@ -926,6 +926,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     isOK = false;
                 }
             }

@@ -1708,6 +1708,7 @@ namespace AlmeLia
         }
         catch
         {
+          _SendNotification = true;
           success = false;
         }
       }

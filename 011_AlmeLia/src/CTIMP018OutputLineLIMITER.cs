@@ -730,6 +730,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bSuccess = false;
                 }
             }

@@ -484,6 +484,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bSuccess = false;
                 }
             }

@@ -352,6 +352,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					//Error handling.  Error decoding payload, return false.
 					retVal = false;
 				}

@@ -635,6 +635,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     valid = false;
                 }
             }

@@ -1316,6 +1316,7 @@ namespace AlmeLia
 						OnPropertyChanged("TIMP018ProcessingCOMPRESSOR");
 					}		} catch
 				{
+					_SendNotification = true;
 					// Fields set before the failing read keep their new values; only the return
 					// value reports the failure.
 					succeeded = false;

@@ -804,6 +804,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     isGood = false;
                 }
             }

@@ -1174,6 +1174,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A payload shorter than the layout makes BitConverter throw, and the method
                     // returns false. Fields assigned before the exception keep their new values.
                     bRtn = false;

@@ -929,6 +929,7 @@ namespace AlmeLia
                     }
                 } catch
                 {
+                    _SendNotification = true;
                     ReturnValue = false;
                 }
             }  else

@@ -1055,6 +1055,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// return unsuccessful result
 					success = false;
 				}

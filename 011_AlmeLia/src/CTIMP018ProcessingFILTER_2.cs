@@ -909,6 +909,7 @@ namespace AlmeLia {
                     }
                 }
                 catch {
+                    _SendNotification = true;
                     // On a short or malformed buffer, the fields assigned before the failure keep
                     // their new values and false is returned.
                     returnCode = false;

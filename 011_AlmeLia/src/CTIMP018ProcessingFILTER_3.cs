@@ -731,6 +731,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retval = false;
                 }
             }

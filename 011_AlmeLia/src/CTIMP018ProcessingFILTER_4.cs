@@ -860,6 +860,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields read before the failure keep their new values; nothing is rolled
                     // back.
                     Success = false;

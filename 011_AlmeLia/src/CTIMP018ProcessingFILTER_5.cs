@@ -744,6 +744,7 @@ index = index + LabelService.Header.PayloadLength;
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

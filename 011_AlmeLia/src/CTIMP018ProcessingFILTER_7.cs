@@ -1431,6 +1431,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed payload ends here with false. Fields assigned before
                     // the failure keep their new values.
                     isOK = false;

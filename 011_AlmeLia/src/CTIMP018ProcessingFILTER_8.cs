@@ -1627,6 +1627,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception gives false. Properties assigned before the failure keep their
                     // new values.
                     isOk = false;

@@ -491,6 +491,7 @@ namespace AlmeLia {
                         OnPropertyChanged("DRAVETRO018ProcessingFILTER_9");
                     }
                 } catch {
+                    _SendNotification = true;
                     // A short or malformed packet ends up here, and fields set before the failure
                     // keep their new values.
                     result = false;

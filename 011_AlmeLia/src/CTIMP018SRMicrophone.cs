@@ -641,6 +641,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields decoded before the failing step keep their new values; nothing is
                     // rolled back.
                     decodeSuccess = false;

@@ -1065,6 +1065,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Fields read before the failure stay applied.
 					isValid = false;
 				}

@@ -296,6 +296,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     payloadInterpretSuccessful = false;
                 }
             }

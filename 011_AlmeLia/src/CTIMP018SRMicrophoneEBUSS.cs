@@ -279,6 +279,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     payloadInterpretSuccessful = false;
                 }
             }

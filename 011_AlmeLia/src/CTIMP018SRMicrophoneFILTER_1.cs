@@ -594,6 +594,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     err = false;
                 }
             }

@@ -1141,6 +1141,7 @@ namespace AlmeLia
 				}
 				catch (System.Exception)
 				{
+					_SendNotification = true;
 					// Fields assigned before the failing read keep their new values.
 					successful = false;
 				}

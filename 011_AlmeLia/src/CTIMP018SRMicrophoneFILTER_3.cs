@@ -1061,6 +1061,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     isvalid = false;
                 }
             }

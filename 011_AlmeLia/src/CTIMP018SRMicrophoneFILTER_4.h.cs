@@ -1200,6 +1200,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bRet = false;
                 }
             }

@@ -605,6 +605,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields assigned before the failing read keep their new values. The result
                     // only says that the whole packet was not applied. A too-short array ends up
                     // here.

@@ -208,7 +208,7 @@ namespace AlmeLia
 
                     if (!sendNotifications) { _SendNotification = true; OnPropertyChanged("TIMP018SignalGenerator"); }
                 }
-                catch { done = false; }
+                catch { _SendNotification = true; done = false; }
             }
             else { done = false; }
 

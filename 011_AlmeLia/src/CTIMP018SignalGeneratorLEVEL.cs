@@ -944,6 +944,7 @@ namespace AlmeLia
                 }
                 catch (System.Exception)
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

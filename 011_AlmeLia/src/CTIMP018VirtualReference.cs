@@ -300,7 +300,7 @@ namespace AlmeLia
 					    OnPropertyChanged("TIMP018VirtualReference");
                     }
                 }
-                catch { result = false; }
+                catch { _SendNotification = true; result = false; }
             }
             else { result = false; }
             return(result);

@@ -279,7 +279,7 @@ namespace AlmeLia
 					    OnPropertyChanged("TIMP018VirtualReferenceEBUSS");
                     }
                 }
-                catch { result = false; }
+                catch { _SendNotification = true; result = false; }
             }
             else { result = false; }
             return(result);

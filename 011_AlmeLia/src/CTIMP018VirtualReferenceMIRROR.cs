@@ -502,6 +502,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					bSuccess = false;
 				}
 			}

@@ -521,6 +521,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Fields read before the failure keep their new values.
 					bSuccess = false;
 				}

@@ -411,6 +411,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     rtn = false;
                 }
             }

@@ -414,6 +414,7 @@ namespace AlmeLia
                 }
                 catch (Exception)
                 {
+                    _SendNotification = true;
                     returnValue = false;
                 }
             }

@@ -553,6 +553,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A parse failure returns false, and properties assigned before the failure
                     // keep their new values.
                     ret = false;

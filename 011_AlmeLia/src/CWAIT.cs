@@ -1111,6 +1111,7 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

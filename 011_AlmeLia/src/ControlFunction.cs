@@ -847,6 +847,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields assigned before the failure keep their new values; the update is not
                     // rolled back.
                     retVal = false;

@@ -1305,6 +1305,7 @@ this._DNLOAD.Label = string.Empty;
 				}
 				catch
 				{	temp_result = false;
+					_SendNotification = true;
 				}
 			}
 			

@@ -1335,6 +1335,7 @@ namespace AlmeLia {
 						}
 					}
 				catch {
+					_SendNotification = true;
 					result = false;
 					} // end of try-catch
 				} // end of if

@@ -1409,6 +1409,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     valid = false;
                 }
             }

@@ -772,6 +772,7 @@ public string Label;
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // An exception returns false, but fields assigned before the failing read keep
                     // their new values.
                     result = false;

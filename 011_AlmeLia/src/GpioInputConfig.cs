@@ -1727,6 +1727,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Fields assigned before the exception keep their new values. The block is
 					// left partly updated, and false is returned.
 					ret = false;

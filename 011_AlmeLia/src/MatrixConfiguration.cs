@@ -2349,6 +2349,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					retval = false;
 				}
 			}

@@ -428,6 +428,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification = true;
 					retValue = false;
 				}
 			}

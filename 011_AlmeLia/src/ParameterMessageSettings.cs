@@ -717,6 +717,7 @@ namespace AlmeLia {
 						OnPropertyChanged("MCCF");
 					}
 				} catch {
+					_SendNotification = true;
 					ret = false;
 				}
 			} else {

@@ -308,6 +308,7 @@ namespace AlmeLia
 			    }
 			    catch
 			    {
+				    _SendNotification = true;
 				    ret = false;
 			    }
 		    }

@@ -248,6 +248,7 @@ public class CStackDevRSVD4 : INotifyPropertyChanged
 
 				catch
 				{ 
+					_SendNotification = true;
 					rtn = false;
 				}
 			}
@@ -655,6 +656,7 @@ public class CStackDevSMTP : INotifyPropertyChanged
 
 				catch
 				{ 
+					_SendNotification = true;
 					rtn = false;
 				}
 			}

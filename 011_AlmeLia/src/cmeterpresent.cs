@@ -492,6 +492,7 @@ namespace AlmeLia
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields assigned before the failure keep their new values. The block can
                     // therefore be left partly updated.
                     flag = false;

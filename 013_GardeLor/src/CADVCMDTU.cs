@@ -225,6 +225,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     isValid = false;
                 }
             }
@@ -861,6 +862,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     isValid = false;
                 }
             }

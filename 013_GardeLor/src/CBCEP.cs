@@ -1356,6 +1356,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // No rollback happens: fields assigned before the exception keep their new
                     // values.
                     outcome = false;

@@ -370,7 +370,7 @@ namespace GardeLor
           index += sizeof(uint);
           if (!sendNotifications) { _SendNotification = true; OnPropertyChanged("BOX"); }
         }
-        catch { result = false; }
+        catch { _SendNotification = true; result = false; }
       }
       else
       {

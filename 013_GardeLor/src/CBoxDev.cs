@@ -748,7 +748,7 @@ namespace GardeLor
                     }
                 }
                 catch
-                { rc = false; }
+                { _SendNotification = true; rc = false; }
             }
             else
             { rc = false; }

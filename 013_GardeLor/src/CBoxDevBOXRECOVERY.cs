@@ -248,6 +248,7 @@ namespace GardeLor
                 }
                 catch 
                 {
+                _SendNotification = true;
                 status = false;
                 }
             }

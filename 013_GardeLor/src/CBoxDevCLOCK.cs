@@ -511,6 +511,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

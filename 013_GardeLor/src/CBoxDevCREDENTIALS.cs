@@ -258,6 +258,7 @@ namespace GardeLor
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}
 			}

@@ -574,6 +574,7 @@ namespace GardeLor
 			}
 			catch
 			{
+				_SendNotification = true;
 				success = false;
 			}
 			return success;

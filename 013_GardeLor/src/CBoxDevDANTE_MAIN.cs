@@ -997,6 +997,7 @@ namespace GardeLor
 				}
 				catch
 				{
+					_SendNotification = true;
 					anyConverted = false;
 				}
 			}

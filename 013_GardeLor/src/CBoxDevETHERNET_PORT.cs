@@ -778,6 +778,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnVal = false;
                 }
             }

@@ -491,6 +491,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnValue = false;
                 }
             }

@@ -350,6 +350,7 @@ public static UInt32 ID_Max
                 }
                 catch
                 {
+                    _SendNotification = true;
                     enoughSpace = false;
                 }
             }

@@ -357,6 +357,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

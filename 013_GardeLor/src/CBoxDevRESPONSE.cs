@@ -335,6 +335,7 @@ namespace GardeLor
 				}
 				catch
 				{
+					_SendNotification = true;
 					returnBool = false;
 				}
 			}

@@ -413,6 +413,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

@@ -315,6 +315,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A field that fails validation is skipped silently. On an exception, the
                     // fields read so far stay updated.
                     ret = false;

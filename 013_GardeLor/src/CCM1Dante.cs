@@ -204,6 +204,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     status = false;
                 }
             }

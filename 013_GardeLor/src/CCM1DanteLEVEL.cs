@@ -310,6 +310,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             } // payload type

@@ -353,6 +353,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             } // payload type

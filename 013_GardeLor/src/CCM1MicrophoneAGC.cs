@@ -986,6 +986,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A payload shorter than 55 bytes throws partway through; the method returns
                     // false and the fields read before that point keep their new values.
                     blnRetVal = false;

@@ -796,6 +796,7 @@ namespace GardeLor
             }
             catch
             {
+                _SendNotification = true;
                 // Fields assigned before the exception keep their new values; nothing is rolled
                 // back.
                 rets = false;

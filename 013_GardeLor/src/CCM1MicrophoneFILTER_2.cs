@@ -765,6 +765,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

@@ -652,6 +652,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception, such as a payload shorter than this layout, returns false.
                     // Fields assigned before the failure keep their new values.
                     result = false;

@@ -925,6 +925,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Sub-blocks applied before the failure keep their new values; the method
                     // returns false but does not restore the earlier state.
                     ret = false;

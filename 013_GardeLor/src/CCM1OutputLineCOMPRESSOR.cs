@@ -649,6 +649,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A payload that is too short or holds a bad float ends up here. Fields set
                     // before the failing read keep their new values.
                     succeeded = false;

@@ -247,6 +247,7 @@ namespace GardeLor
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}
 			}

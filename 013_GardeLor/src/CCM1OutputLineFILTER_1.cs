@@ -701,6 +701,7 @@ namespace GardeLor
         }
             catch
         {
+                _SendNotification = true;
                 retVal = false;
         }
       }

@@ -786,6 +786,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bRetVal = false;
                 }
             }

@@ -573,6 +573,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception lands here and returns false, such as a payload too short for
                     // a BitConverter read. Fields assigned before the failure keep their new
                     // values.

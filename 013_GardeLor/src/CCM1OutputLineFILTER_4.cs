@@ -746,6 +746,7 @@ public class CCM1OutputLineFILTER_4 : INotifyPropertyChanged
 			}
 			catch
 			{
+				_SendNotification = true;
 				returnValue = false;
 			}
 		}

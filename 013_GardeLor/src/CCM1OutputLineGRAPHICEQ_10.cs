@@ -517,6 +517,7 @@ namespace GardeLor
                 }
                 catch (Exception)
                 {
+                    _SendNotification = true;
                     // A short payload makes a read throw. The method then returns false, with the
                     // fields read so far already applied.
                     success = false;

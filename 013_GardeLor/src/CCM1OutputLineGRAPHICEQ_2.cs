@@ -445,6 +445,7 @@ namespace GardeLor
 				}
 				catch
 				{
+					_SendNotification = true;
 					// A payload shorter than 21 bytes ends up here. Values assigned before the
 					// failure remain set.
 					success = false;

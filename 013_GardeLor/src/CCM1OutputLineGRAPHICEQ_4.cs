@@ -311,6 +311,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     sucessfull = false;
                 }
             }

@@ -309,6 +309,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     sucessfull = false;
                 }
             }

@@ -539,6 +539,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception, such as a payload too short for the reads above, gives false.
                     // Fields assigned before the failure keep their new values.
                     ret = false;

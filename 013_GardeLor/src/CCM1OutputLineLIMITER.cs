@@ -812,6 +812,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bSuccess = false;
                 }
             }

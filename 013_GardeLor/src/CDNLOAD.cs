@@ -809,6 +809,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }

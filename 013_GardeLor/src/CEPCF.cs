@@ -437,6 +437,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ok = false;
                 }
             }

@@ -845,6 +845,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     status = false;
                 }
             }

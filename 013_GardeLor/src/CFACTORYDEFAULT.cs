@@ -415,6 +415,7 @@ public class CFACTORYDEFAULT : INotifyPropertyChanged
             }
             catch
             {
+                _SendNotification = true;
                 rValue = false;
             }
         }

@@ -743,6 +743,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields set before the failure keep their new values.
                     retVal = false;
                 }

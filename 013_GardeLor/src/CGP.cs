@@ -380,6 +380,7 @@ namespace GardeLor
             }
             catch
             {
+                _SendNotification = true;
                 success = false;
             }
 

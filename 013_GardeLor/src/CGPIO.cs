@@ -984,6 +984,7 @@ namespace GardeLor
 				}
 				catch( Exception )
 				{
+					_SendNotification = true;
 					status = false;
 				}
 			}

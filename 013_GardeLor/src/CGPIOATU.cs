@@ -367,6 +367,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

@@ -393,6 +393,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

@@ -466,6 +466,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }

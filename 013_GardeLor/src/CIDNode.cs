@@ -288,6 +288,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }

@@ -381,6 +381,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }

@@ -999,6 +999,7 @@ namespace GardeLor
         } //try
         catch
         {
+          _SendNotification = true;
           // Fields are assigned one at a time. A short or malformed buffer can therefore fail
           // after some values have already been replaced, and the caller only sees false.
           result = false;

@@ -578,6 +578,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     valid = false;
                 }
             }

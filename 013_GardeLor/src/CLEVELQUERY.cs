@@ -1303,6 +1303,7 @@ namespace GardeLor
         }
         catch
         {
+          _SendNotification = true;
           retVal = false;
         }
       }

@@ -983,6 +983,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields are assigned one at a time, so a failure part way leaves the ones
                     // already read changed.
                     ret = false;

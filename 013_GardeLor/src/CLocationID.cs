@@ -818,6 +818,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnvalue = false;
                 }
             }

@@ -722,6 +722,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnvalue = false;
                 }
             }

@@ -474,6 +474,7 @@ namespace GardeLor
 				}
 				catch
 				{
+					_SendNotification = true;
 					status = false;
 				}
 			}

@@ -280,6 +280,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

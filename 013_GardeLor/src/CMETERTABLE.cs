@@ -1055,6 +1055,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields assigned before the exception keep their new values; there is no
                     // rollback.
                     success = false;

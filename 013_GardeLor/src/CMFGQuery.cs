@@ -492,6 +492,7 @@ namespace GardeLor
 				}
 				catch(Exception)
 				{
+					_SendNotification = true;
 					bReturn = false;
 				}
 			}

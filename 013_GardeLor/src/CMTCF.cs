@@ -543,6 +543,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bGood = false;
                 }
             }

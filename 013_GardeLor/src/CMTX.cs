@@ -641,6 +641,7 @@ namespace GardeLor
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}
 			}

@@ -1119,6 +1119,7 @@ namespace GardeLor
         }  
         catch
         {
+          _SendNotification = true;
           // A payload too short for one of the offsets makes BitConverter throw. Fields read
           // before that point keep their new values.
           retVal = false;

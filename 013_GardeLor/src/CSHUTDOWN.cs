@@ -610,6 +610,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

@@ -769,6 +769,7 @@ namespace GardeLor
 				}
 				catch
 				{
+					_SendNotification = true;
 					success = false;
 				}
 			}

@@ -314,6 +314,7 @@ static public uint    ID_PropertyID { get {return (uint)322;} }
 			}
 			catch
 			{
+				_SendNotification = true;
 				rval = false;
 			}
 		}

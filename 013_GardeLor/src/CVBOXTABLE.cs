@@ -713,6 +713,7 @@ namespace GardeLor
                 }
 				catch
 				{
+					_SendNotification = true;
 					rtval = false;
 				}
 			}

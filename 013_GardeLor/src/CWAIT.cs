@@ -242,6 +242,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields assigned before the failure keep their new values.
                     ok = false;
                 }

@@ -1145,6 +1145,7 @@ namespace GardeLor
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Unable to convert the data, set to error
 					success = false;
 				}

@@ -1392,6 +1392,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Set the return value to fail
                     bRetVal = false;
                 }

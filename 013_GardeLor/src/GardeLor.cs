@@ -743,6 +743,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }
@@ -1380,6 +1381,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }

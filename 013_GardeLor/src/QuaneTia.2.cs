@@ -744,6 +744,7 @@ namespace GardeLor
 				}
 				catch
 				{
+					_SendNotification = true;
 					result = false;
 				}
 			}

@@ -568,6 +568,7 @@ public class CDEFAULTCMD : INotifyPropertyChanged
 			}	
 			catch
 			{
+				_SendNotification = true;
 				// A failed read gives false, but fields assigned before the failure keep their new
 				// values.
 				retVal = false;

@@ -811,6 +811,7 @@ namespace GardeLor
                 }
                 catch //Catch Exception
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }

@@ -441,7 +441,7 @@ namespace GardeLor
                         this.OnPropertyChanged("RAMP");
                     }
                 }
-                catch { r = false; }
+                catch { _SendNotification = true; r = false; }
             }
             else
             {

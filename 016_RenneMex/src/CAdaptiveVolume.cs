@@ -1126,6 +1126,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     payloaddataobtained = false;
                 }
             }

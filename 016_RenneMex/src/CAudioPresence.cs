@@ -357,7 +357,7 @@ namespace RenneMex
             OnPropertyChanged("AudioPresence");
           }
         }
-        catch { successfulConversion = false; }
+        catch { _SendNotification = true; successfulConversion = false; }
       }
       else { successfulConversion = false; }
 

@@ -584,6 +584,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false; 
                 }
             }

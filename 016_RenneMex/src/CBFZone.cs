@@ -313,6 +313,7 @@ namespace RenneMex
 				}
 				catch 
 				{
+					_SendNotification = true;
 					bSuccess = false;
 				}
 			}

@@ -956,6 +956,7 @@ if (payload.Header.PayloadType == 49)
 	}
 	catch
 	{
+		_SendNotification = true;
 		returnValue = false;
 	}
 }

@@ -1093,6 +1093,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					result = false;
 				}
 				// This runs after the catch, so the notification flag is restored and the combined

@@ -1325,6 +1325,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception during decoding becomes a false return. The fields assigned
                     // before it keep their new values.
                     status = false;

@@ -955,6 +955,7 @@ namespace RenneMex {
                     }
                 }
                 catch {
+                    _SendNotification = true;
                     bRetVal = false;
                 }
             }

@@ -188,6 +188,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

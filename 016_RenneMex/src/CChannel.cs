@@ -639,6 +639,7 @@ namespace RenneMex
             }
             catch
             {
+                _SendNotification = true;
                 return false;
             }
 

@@ -677,6 +677,7 @@ namespace RenneMex
                 }
                 catch
                 {
+					_SendNotification = true;
 					// Fields read before the failure keep their new values. The object can be
 					// partly updated when false is returned.
 					rc = false;

@@ -672,6 +672,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					retVal = false;
 				}
 			}

@@ -484,6 +484,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					retVal = false;
 				}
 			}

@@ -1154,6 +1154,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

@@ -708,6 +708,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     status = false;
                 }
             }

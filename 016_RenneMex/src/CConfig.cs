@@ -2521,6 +2521,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Truncated or inconsistent data ends here with false. Fields replaced before
                     // the failure keep their new values.
                     retval = false;

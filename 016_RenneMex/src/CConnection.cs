@@ -721,6 +721,7 @@ namespace RenneMex // V7.0
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception, such as a payload too short for the reads, returns false.
                     // Properties assigned before the failure keep their new values.
                     _bStateOK = false;

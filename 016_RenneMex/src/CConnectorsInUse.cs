@@ -457,7 +457,7 @@ namespace RenneMex
                         OnPropertyChanged("ConnectorsInUse");
                     }
 				}
-				catch { retVal = false; }
+				catch { _SendNotification = true; retVal = false; }
 			}
 			else
 			{

@@ -216,6 +216,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

@@ -231,6 +231,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

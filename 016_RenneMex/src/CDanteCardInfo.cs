@@ -255,6 +255,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

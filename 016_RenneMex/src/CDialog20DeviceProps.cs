@@ -1603,6 +1603,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					// An exception midway leaves the fields already applied in place and returns
 					// false.
 					rtval = false;

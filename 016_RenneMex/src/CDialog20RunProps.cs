@@ -1832,6 +1832,7 @@ namespace RenneMex
             }
             catch
             {
+               _SendNotification = true;
                // The result is false, but fields decoded before the failure keep their new values.
                returnValue = false;
             }

@@ -513,6 +513,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retval = false;
                 }
             }

@@ -1047,6 +1047,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed buffer makes BitConverter or an array copy throw, and
                     // the method returns false. Fields assigned before the failure keep their new
                     // values.

@@ -605,6 +605,7 @@ namespace RenneMex {
                         OnPropertyChanged("EQBand");
                     }
                 } catch {
+                    _SendNotification = true;
                     success = false;
                 }
             } else {

@@ -609,6 +609,7 @@ namespace RenneMex
 				} //attempt operation
 				catch
 				{ //catch all else
+					_SendNotification = true;
 					tReturn = false;
 				} //catch all else
 			} //correct type

@@ -817,6 +817,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }

@@ -804,6 +804,7 @@ namespace RenneMex
                     }
                 catch
                     {
+                    _SendNotification = true;
                     payloadbool = false;
                     }
                 }

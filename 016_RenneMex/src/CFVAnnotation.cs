@@ -589,6 +589,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retValue = false;
                 }
             }

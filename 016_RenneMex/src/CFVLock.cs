@@ -345,6 +345,7 @@ namespace RenneMex
 				}
                 catch
 				{
+                    _SendNotification = true;
                     valid = false;
 				}
             }

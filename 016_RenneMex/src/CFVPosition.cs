@@ -461,6 +461,7 @@ namespace RenneMex
 				}
                 catch
 				{
+                    _SendNotification = true;
                     valid = false;
 				}
             }

@@ -1833,6 +1833,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed payload throws from BitConverter or ByteArrayToPayload
                     // and is reported as false. Fields decoded before the failure keep their new
                     // values.

@@ -1716,6 +1716,7 @@ namespace RenneMex
 					}
 				} catch
 				{
+					_SendNotification = true;
 					// An exception part way through leaves the fields read so far already applied.
 					success = false;
 				}

@@ -227,6 +227,7 @@ namespace RenneMex
                 }
                 catch (Exception)
                 {
+                    _SendNotification = true;
                     // Fields read before the failure keep their new values.
                     success = false;
                 }

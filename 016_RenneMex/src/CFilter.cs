@@ -550,6 +550,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // An exception partway through leaves the fields read so far already applied.
                     returnValue = false;
                 }

@@ -494,6 +494,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed buffer throws inside BitConverter or ByteArrayToPayload
                     // and ends here. Fields read before the failure keep their new values.
                     success = false;

@@ -875,7 +875,7 @@ namespace RenneMex
 
 			if(!sendNotifications){_SendNotification = true; OnPropertyChanged("GPIOPin");}
 			}
-			catch{retVal = false;}
+			catch{_SendNotification = true; retVal = false;}
 			}
 			else
 			{

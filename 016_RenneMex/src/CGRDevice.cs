@@ -3907,6 +3907,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception, such as a buffer shorter than the field list, ends decoding
                     // and returns false. Fields read before the failure keep their new values.
                     ret = false;

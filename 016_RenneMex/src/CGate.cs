@@ -1448,6 +1448,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any read past the end of the buffer lands here. Fields already assigned keep
                     // their new values, so a failed load can leave the object partly updated.
                     ret = false;

@@ -544,6 +544,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A read past the end of the payload or a failed conversion lands here. Fields
                     // set before the failure keep their new values.
                     success = false;

@@ -1418,6 +1418,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     Result = false;
                 }
             }

@@ -665,6 +665,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // The cause of the failure is discarded; callers learn only that the load did
                     // not complete. Fields and nested objects already loaded before the failure
                     // keep their new values.

@@ -837,6 +837,7 @@ namespace RenneMex
 						OnPropertyChanged("GraphicEqualizer");
 					}
                 } catch {
+                    _SendNotification = true;
                     allgood = false;
                 }
             }

@@ -602,6 +602,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

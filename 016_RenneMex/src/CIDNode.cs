@@ -669,6 +669,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

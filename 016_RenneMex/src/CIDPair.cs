@@ -415,6 +415,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

@@ -601,6 +601,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

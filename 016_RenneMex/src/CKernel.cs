@@ -2417,6 +2417,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Exceptions from a short or malformed buffer, including ReadCount's range
                     // check, end up here.
                     success = false;

@@ -2178,6 +2178,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A buffer that is too short or malformed makes a read throw and lands here.
                     // Fields assigned before that point keep their new values, so the object can
                     // be left partly updated.

@@ -860,6 +860,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     Success = false;
                 }
             }

@@ -409,6 +409,7 @@ public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = fals
         }
         catch
         {
+            _SendNotification = true;
             success = false;
         }
     }

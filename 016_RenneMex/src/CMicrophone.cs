@@ -2731,6 +2731,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Fields parsed before the exception stay applied; the method only reports
 					// false.
 					isvalid = false;

@@ -696,6 +696,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     payloadvalid = false;
                 }
             }

@@ -563,6 +563,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A buffer that is too short throws, and this returns false. Fields read
                     // before the failure keep their new values.
                     rc = false;

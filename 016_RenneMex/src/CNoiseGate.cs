@@ -1044,6 +1044,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     rc = false;
                 }
             }

@@ -1323,6 +1323,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

@@ -1655,6 +1655,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception while decoding, such as a buffer shorter than the fields being
                     // read, ends decoding with false. Fields assigned before the failure keep
                     // their new values, so the channel can be left partly updated.

@@ -1080,6 +1080,7 @@ namespace RenneMex
                }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }

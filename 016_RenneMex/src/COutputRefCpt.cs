@@ -321,6 +321,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
     
                 }

@@ -457,6 +457,7 @@ SetDefaultValues();
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
     
                 }

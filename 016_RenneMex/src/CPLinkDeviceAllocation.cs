@@ -299,6 +299,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retval = false;
                 }
             }

@@ -1374,6 +1374,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed buffer throws inside, for example when BitConverter
                     // reads past the end. That is reported as false, and fields read before the
                     // failure keep their new values.

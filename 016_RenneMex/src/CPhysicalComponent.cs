@@ -1830,6 +1830,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					// A short or malformed buffer throws inside BitConverter and ends up here.
 					// Fields read before the failure keep their new values.
 					returnvalue = false;

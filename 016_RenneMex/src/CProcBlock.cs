@@ -1721,6 +1721,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

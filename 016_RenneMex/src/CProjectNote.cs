@@ -514,6 +514,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnValue = false;
                 }
             }

@@ -349,6 +349,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     returnValue = false;
                 }
             }

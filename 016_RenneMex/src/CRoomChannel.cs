@@ -898,6 +898,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }
             }

@@ -844,6 +844,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

@@ -705,6 +705,7 @@ namespace RenneMex
             }
             catch
             {
+               _SendNotification = true;
                success = false;
             }
          }

@@ -2165,6 +2165,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed payload throws inside the reads, for example with an
                     // index past the end of payload.Payload. Values assigned before the failure
                     // stay in place and the method returns false.

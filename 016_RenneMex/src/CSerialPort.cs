@@ -1190,6 +1190,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					// A short or malformed payload makes an index or conversion throw, which ends
 					// up here. Fields assigned before that point keep their new values.
 					result = false;

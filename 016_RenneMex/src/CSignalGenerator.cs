@@ -1067,6 +1067,7 @@ namespace RenneMex {
 					}
 				}
 				catch {
+					_SendNotification = true;
 					returnvalue = false;
 				}
 			}

@@ -1042,6 +1042,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					_return = false;
 				}
 			}

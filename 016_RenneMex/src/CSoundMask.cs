@@ -530,6 +530,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

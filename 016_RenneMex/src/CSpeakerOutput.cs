@@ -1396,6 +1396,7 @@ namespace RenneMex
 		        }
 		        catch 
 		        {
+			        _SendNotification = true;
 			        ret = false;
 		        }
 	        }

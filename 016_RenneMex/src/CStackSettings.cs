@@ -1460,6 +1460,7 @@ namespace RenneMex {
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Fields assigned before the failure keep their new values; nothing is rolled
 					// back.
 					retVal = false;

@@ -2444,6 +2444,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Any exception ends the parse here and returns false, for example a buffer
 					// shorter than the fields expect or a null filter slot. Fields set before the
 					// failure keep their new values, and nothing is rolled back.

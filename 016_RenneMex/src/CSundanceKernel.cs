@@ -1052,6 +1052,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     replace = false;
                 }
             }

@@ -808,6 +808,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					// Fields assigned before the failure keep their new values.
 					bRetVal = false;
 				}

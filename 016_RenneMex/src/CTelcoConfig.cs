@@ -1255,6 +1255,7 @@ namespace RenneMex{//namespace open
 
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception gives false. Fields assigned before the failure keep their new
                     // values.
                     success = false;

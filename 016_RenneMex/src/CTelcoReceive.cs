@@ -1777,6 +1777,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception ends decoding. Fields assigned before the failure keep their
                     // new values.
                     Successful = false;

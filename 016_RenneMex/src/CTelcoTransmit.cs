@@ -913,6 +913,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed buffer makes a read throw, and that is reported as
                     // false. Fields read before the failure keep their new values.
                     ret = false;

@@ -1600,6 +1600,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					// A payload shorter than the fields it claims makes BitConverter or the
 					// indexing throw, which ends here with false. Fields read before the failure
 					// keep their new values.

@@ -842,6 +842,7 @@ LocationID.SetPayloadData(payloadObject_LocationID, isCopy, sendNotifications);
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any failure while parsing, such as a short buffer, returns false. Fields
                     // read before the failure keep their new values.
                     retValue = false;

@@ -2756,6 +2756,7 @@ namespace RenneMex
                 }//end try
                 catch
                 {
+                    _SendNotification = true;
                     retVal = false;
                 }//end catch
             }//end vailid Payload Type

@@ -1717,6 +1717,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any parsing exception, e.g. a buffer too short for the expected fields,
                     // yields false. Setters that ran before the failure have already changed the
                     // object.

@@ -323,6 +323,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Truncated or malformed data ends up here. Fields decoded before the failure
                     // keep their new values.
                     retVal = false;

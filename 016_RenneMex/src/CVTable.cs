@@ -544,6 +544,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     isSuccess = false;
                 }
             }

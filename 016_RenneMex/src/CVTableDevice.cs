@@ -2609,6 +2609,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Any exception while reading, such as one from a truncated payload, ends with
                     // false. Fields set before the exception keep their new values.
                     returnValue = false;

@@ -434,6 +434,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     result = false;
                 }
             }

@@ -456,6 +456,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Truncated or malformed data ends up here. Fields decoded before the failure
                     // keep their new values.
                     retVal = false;

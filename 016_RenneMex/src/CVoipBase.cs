@@ -3692,6 +3692,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // A short or malformed buffer lands here with false. Fields assigned before
                     // the failure keep their new values.
                     result = false;

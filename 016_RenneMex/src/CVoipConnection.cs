@@ -729,6 +729,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // Fields read before the failure keep their new values.
                     ret = false;
                 }

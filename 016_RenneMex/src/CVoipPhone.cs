@@ -712,6 +712,7 @@ namespace RenneMex
 				}
 				catch
 				{
+					_SendNotification = true;
 					ret = false;					
 				}
 			}

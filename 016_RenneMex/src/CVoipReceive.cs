@@ -660,6 +660,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     ret = false;
                 }
             }

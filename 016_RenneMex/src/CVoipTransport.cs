@@ -829,6 +829,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bRc = false;
                 }
             }

@@ -609,6 +609,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     status = false;
                 }
             }

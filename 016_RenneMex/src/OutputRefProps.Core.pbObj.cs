@@ -557,6 +557,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     status = false;
                 }
             }

@@ -1058,6 +1058,7 @@ namespace RenneMex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     // If reading fails partway, fields already set keep their new values.
                     returnValue = false;
                 }

@@ -977,6 +977,7 @@ public class CPartitionState : IRRoomRObj, INotifyPropertyChanged
 			}
 			catch
 			{
+				_SendNotification = true;
 				returnval = false;
 			}
 		}
