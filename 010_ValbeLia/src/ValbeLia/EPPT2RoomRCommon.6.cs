@@ -367,7 +367,7 @@ namespace ValbeLia
                 var microphone = GetEPAParameterNumberFromRoomr(location.Type, 197, location.Type, 0); // dummy id
                 // The instance number is one-based, taken from the last IDNode's ObjectID plus 1.
                 // Convert.ToUInt16 throws OverflowException if the system number exceeds 65535.
-                ushort inputNumber = Convert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(location.ObjectID, kernel), microphone.Item1, location.ObjectID + 1));
+                ushort inputNumber = Convert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(mic.LocationID.IDNode[0].ObjectID, kernel), microphone.Item1, location.ObjectID + 1));
                 mics = mics + String.Format("{0},", inputNumber);
             }
             // Each number is followed by a comma, and the trailing one is trimmed. For inputs 3
@@ -384,7 +384,7 @@ namespace ValbeLia
             {
                 var location = mic.LocationID.IDNode[mic.LocationID.Count - 1];
                 var microphone = GetEPAParameterNumberFromRoomr(location.Type, 197, location.Type, 0); // dummy id
-                ushort inputNumber = Convert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(location.ObjectID, kernel), microphone.Item1, location.ObjectID + 1));
+                ushort inputNumber = Convert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(mic.LocationID.IDNode[0].ObjectID, kernel), microphone.Item1, location.ObjectID + 1));
                 mics = mics + String.Format("{0},", inputNumber);
             }
             mics = mics.Trim(new[] { ',' });
@@ -399,7 +399,7 @@ namespace ValbeLia
             {
                 var location = mic.LocationID.IDNode[mic.LocationID.Count - 1];
                 var microphone = GetEPAParameterNumberFromRoomr(location.Type, 197, location.Type, 0); // dummy id
-                ushort inputNumber = Convert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(location.ObjectID, kernel), microphone.Item1, location.ObjectID + 1));
+                ushort inputNumber = Convert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(mic.LocationID.IDNode[0].ObjectID, kernel), microphone.Item1, location.ObjectID + 1));
                 mics = mics + String.Format("{0},", inputNumber);
             }
             mics = mics.Trim(new[] { ',' });
