@@ -751,8 +751,7 @@ namespace BraveRex
       switch ((Constants.EDataType)propertyTypeId)
       {
         case Constants.EDataType.UTF8_String:
-          // Strings come back as hyphen-separated hex bytes, not as decoded text.
-          ret = BitConverter.ToString(valueArray);
+          ret = Encoding.UTF8.GetString(valueArray);
           break;
         case Constants.EDataType.UInt_8:
           ret = ((Int32)valueArray[0]).ToString();

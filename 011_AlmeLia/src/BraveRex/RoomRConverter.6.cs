@@ -49,10 +49,14 @@ namespace BraveRex
                     error = EErrorCodes.PartialConversionFailed;
                 }
             }
-            // The entry is added only when something was converted. A second call that also
-            // converts items would throw on the duplicate "VirtualRefs" key.
+            // The entry is added only when something was converted; a later call adds to it.
             if (vRefs.Count > 0)
-                E2RCommon._VirtualRefs.Add("VirtualRefs", vRefs);
+            {
+                if (E2RCommon._VirtualRefs.ContainsKey("VirtualRefs"))
+                    E2RCommon._VirtualRefs["VirtualRefs"].AddRange(vRefs);
+                else
+                    E2RCommon._VirtualRefs.Add("VirtualRefs", vRefs);
+            }
             return passed;
         }
 
