@@ -319,11 +319,10 @@ namespace BraveRex
             CIDNode channel = robj.LocationID.IDNode[robj.LocationID.Count - 1];
             CIDNode endpoint = robj.LocationID.IDNode[robj.LocationID.Count - 1];
             int objIndex = robj.LocationID.Count - 2;
-            // In this branch the endpoint is reassigned to the same last node it already held, so
-            // the endpoint type always equals the channel type.
+            // Under a type 94 parent the endpoint becomes that parent node.
             if (channel.Type == 24 && objIndex > 0 && robj.LocationID.IDNode[objIndex].Type == 94)
             {
-                endpoint = robj.LocationID.IDNode[robj.LocationID.Count - 1];
+                endpoint = robj.LocationID.IDNode[objIndex];
             }
             Tuple<UInt16, UInt16, UInt16> param = GetEPAParameterNumberFromRoomr(channel.Type, robj.PropertyID, endpoint.Type, channel.ObjectID);
             eobj.STACK.STACK_BN = param.Item2;

@@ -841,7 +841,7 @@ namespace BrineLor
                 // length is reset to 0 so the caller prints 0 for this field. The returned text
                 // carries the rest of the payload into the log.
                 length = 0;
-                strRetVal = string.Format(new CultureInfo("en-US"), "Invalid Length Data. Packet here to end = '{0}'", _PayloadData.Substring(index));
+                strRetVal = string.Format(new CultureInfo("en-US"), "Invalid Length Data. Packet here to end = '{0}'", _PayloadData.Substring(Math.Min(index, _PayloadData.Length)));
                 logger.Error(string.Format(new CultureInfo("en-US"), "[BrineLor] GetLengthAndStringFromPayload: {0}", strRetVal));
                 logger.Error(string.Format(new CultureInfo("en-US"), "[BrineLor] GetLengthAndStringFromPayload: maxParamSize = {0}", maxParamSize));
                 logger.Error(string.Format(new CultureInfo("en-US"), "[BrineLor] GetLengthAndStringFromPayload: index = {0}", index));

@@ -520,10 +520,13 @@ namespace BrineLor
                     robj.DeviceType = E2RCommon.GetRoomRObjectEnumFromEPA(tokens[1]);
                 }
             }
-            // The device location is resolved from the box name in both branches. No null check is
-            // made here.
+            // The device location is resolved from the box name in both branches. When the box name
+            // does not resolve to a known device, LocationID is left unset.
             var result = E2RCommon.GetDeviceFromEPA(vtable, Kernel, eobj.PLN.PLN_BXN);
-            robj.LocationID = result.LocationID;
+            if (result != null)
+            {
+                robj.LocationID = result.LocationID;
+            }
             return true;
         }
 

@@ -142,9 +142,15 @@ namespace BrineLor
       // lookup below.
       Tuple<byte, ushort, ushort> t = E2RCommon.GetEPDataFromSystemNumbering(eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPT, eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPN);
       CLocationID locId = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, t.Item1, t.Item2, t.Item3, 0, 0);
+      if (locId == null)
+      {
+        robj.Message = eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_MSG;
+        robj.Result = eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_SV;
+        return (true);
+      }
       // The local object is cast to the concrete type chosen by the first node's ObjectID. If that
-      // ID matches none of the branches, no device array is set and only Message and Result are
-      // copied.
+      // ID matches none of the branches, or locId is unresolved, no device array is set and only
+      // Message and Result are copied.
       object o = Kernel.GetLocalObject(locId);
       if (locId.IDNode[0].ObjectID == 49)
       {

@@ -822,9 +822,8 @@ namespace BrineLor
             {
                 case EDataType.DtEnum:
                 case EDataType.UTF8_String:
-                    // Gives hyphen-separated hex bytes such as "41-42", not the decoded text. The
-                    // result is therefore not the input that GetValueArrayFromString took.
-                    val = BitConverter.ToString(valueArray, 0);
+                    // Decodes the UTF-8 text that GetValueArrayFromString encoded.
+                    val = System.Text.Encoding.UTF8.GetString(valueArray);
                     break;
                 case EDataType.UInt_8:
                     val = valueArray[0].ToString(new CultureInfo("en-US"));

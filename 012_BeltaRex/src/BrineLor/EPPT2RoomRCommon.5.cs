@@ -399,8 +399,8 @@ namespace BrineLor
       }
 
       /// <summary>
-      /// Unlike the CGetValue overload for box commands, both branches here leave the owner as the
-      /// device node, so the lookup always passes the device type twice.
+      /// For a type 24 device under a type 94 parent the owner becomes that parent node;
+      /// otherwise it stays the device node.
       /// </summary>
       internal void CopyRoomRCmdToEPACmd(CGetValue robj, ref CSTACKCmd eobj)
       {
@@ -413,7 +413,7 @@ namespace BrineLor
             { // need at least two items in the id list
                if (robj.LocationID.IDNode[ownerIdIndex].Type == 94)
                {
-                  ownerId = robj.LocationID.IDNode[robj.LocationID.Count - 1];
+                  ownerId = robj.LocationID.IDNode[ownerIdIndex];
                }
             }
          }

@@ -215,20 +215,30 @@ namespace BrineLor
             // Output takes priority, then OutputGR, then SpeakerOutput. One of them must be set,
             // because outputNode is dereferenced below.
             CIDNode outputNode = null;
+            CIDNode deviceNode = null;
             if (robj.Output != null)
+            {
                 outputNode = robj.Output.LocationID.IDNode[robj.Output.LocationID.Count - 1];
+                deviceNode = robj.Output.LocationID.IDNode[0];
+            }
             else if (robj.OutputGR != null)
+            {
                 outputNode = robj.OutputGR.LocationID.IDNode[robj.OutputGR.LocationID.Count - 1];
+                deviceNode = robj.OutputGR.LocationID.IDNode[0];
+            }
             else if (robj.SpeakerOutput != null)
+            {
                 outputNode = robj.SpeakerOutput.LocationID.IDNode[robj.SpeakerOutput.LocationID.Count - 1];
+                deviceNode = robj.SpeakerOutput.LocationID.IDNode[0];
+            }
 
             // The eOffsets lookup is used only for its endpoint type (Item1), and the block and
             // parameter numbers are ignored.
             var endPointData = GetEPAParameterNumberFromRoomr(outputNode.Type, (uint)EProperties.eOffsets, outputNode.Type, 0);
             eobj.SYSTEMCHECK.SYSTEMCHECK_EPT = endPointData.Item1;
-            // The output node's ObjectID is used both to find the firmware DID and as the
-            // zero-based endpoint number.
-            eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(GetFwDidFromModelID(outputNode.ObjectID, kernel), eobj.SYSTEMCHECK.SYSTEMCHECK_EPT, outputNode.ObjectID + 1);
+            // The device node's ObjectID is used to find the firmware DID, and the output node's
+            // ObjectID as the zero-based endpoint number.
+            eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(GetFwDidFromModelID(deviceNode.ObjectID, kernel), eobj.SYSTEMCHECK.SYSTEMCHECK_EPT, outputNode.ObjectID + 1);
 
             // Microphone sources follow the same first-set-wins order. ML must be set by one of
             // them before its length is read.
@@ -308,7 +318,7 @@ namespace BrineLor
             eobj.RESET.RESET_BXN = "*";
             eobj.RESET.RESET_BXNL = AdjustStringLength(eobj.RESET.RESET_BXN.Length);
 
-            eobj.RESET.RESET_MSG = eobj.RESET.RESET_MSG;
+            eobj.RESET.RESET_MSG = robj.Message;
             eobj.RESET.RESET_MSGL = AdjustStringLength(eobj.RESET.RESET_MSG.Length);
         }
 

@@ -644,7 +644,7 @@ namespace BrineLor
                 var idNode = e.LocationID.IDNode[(e.LocationID.Count - 1)];
                 var endPointValues = GetEPAParameterNumberFromRoomr(idNode.Type, 0xC5, idNode.Type, 0);
                 var retVal = MyConvert.ToUInt16(
-                    GetSystemNumbering(GetFwDidFromModelID(idNode.ObjectID, kernel), endPointValues.Item1, idNode.ObjectID + 1));
+                    GetSystemNumbering(GetFwDidFromModelID(e.LocationID.IDNode[0].ObjectID, kernel), endPointValues.Item1, idNode.ObjectID + 1));
                 szRV += MyFormat("{0},", retVal);
             }
             szRV = szRV.Trim(',');
@@ -659,7 +659,7 @@ namespace BrineLor
                 var idNode = e.LocationID.IDNode[(e.LocationID.Count - 1)];
                 var endPointValues = GetEPAParameterNumberFromRoomr(idNode.Type, 0xC5, idNode.Type, 0);
                 var retVal = MyConvert.ToUInt16(
-                    GetSystemNumbering(GetFwDidFromModelID(idNode.ObjectID, kernel), endPointValues.Item1, idNode.ObjectID + 1));
+                    GetSystemNumbering(GetFwDidFromModelID(e.LocationID.IDNode[0].ObjectID, kernel), endPointValues.Item1, idNode.ObjectID + 1));
                 szRV += MyFormat("{0},", retVal);
             }
             szRV = szRV.Trim(',');
@@ -674,7 +674,7 @@ namespace BrineLor
                 var idNode = e.LocationID.IDNode[(e.LocationID.Count - 1)];
                 var endPointValues = GetEPAParameterNumberFromRoomr(idNode.Type, 0xC5, idNode.Type, 0);
                 var retVal = MyConvert.ToUInt16(
-                    GetSystemNumbering(GetFwDidFromModelID(idNode.ObjectID, kernel), endPointValues.Item1, idNode.ObjectID + 1));
+                    GetSystemNumbering(GetFwDidFromModelID(e.LocationID.IDNode[0].ObjectID, kernel), endPointValues.Item1, idNode.ObjectID + 1));
                 szRV += MyFormat("{0},", retVal);
             }
             szRV = szRV.Trim(',');

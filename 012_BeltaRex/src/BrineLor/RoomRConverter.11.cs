@@ -336,8 +336,11 @@ namespace BrineLor
             if (virtualRefs.Count > 0)
             {
                 // The list is stored under one fixed key in a shared dictionary, so a second call
-                // while that entry exists would throw.
-                E2RCommon._VirtualRefs.Add("VirtualRefs", virtualRefs);
+                // while that entry exists adds to it.
+                if (E2RCommon._VirtualRefs.ContainsKey("VirtualRefs"))
+                    E2RCommon._VirtualRefs["VirtualRefs"].AddRange(virtualRefs);
+                else
+                    E2RCommon._VirtualRefs.Add("VirtualRefs", virtualRefs);
             }
             return rv;
         }
@@ -721,7 +724,7 @@ namespace BrineLor
                 {
                     foreach (Tuple<UInt16, UInt16> DSPPort in DSPPorts)
                     {
-                        if (hardwarePort != DSPPort)
+                        if (!hardwarePort.Equals(DSPPort))
                         {
                             // Each row is input type, input ID, output type, output ID, then the
                             // fixed fields "0,.,.".

@@ -576,8 +576,8 @@ namespace BrineLor
 
         /// <summary>
         /// Writes one line for each action that belongs to each timer, in timer order, so a timer
-        /// with no actions writes nothing. The per-line result is overwritten by FinishFile, so
-        /// only a failure to close the file is reported back.
+        /// with no actions writes nothing. A failed line or a failure to close the file is
+        /// reported back.
         /// </summary>
         private bool WriteTimedEvents(ref CVTable vtable, ref EErrorCodes error)
         {
@@ -598,12 +598,12 @@ namespace BrineLor
                             if (evt.Value.ID == robj.EventID)
                             {
 
-                                rc = WriteTimedEventLine(fs, evt.Value, robj, vtable, ref error);
+                                rc = WriteTimedEventLine(fs, evt.Value, robj, vtable, ref error) && rc;
                             }
                         }
                     }
                 }
-                rc = FinishFile(fs, _TimersTableEnd, ref error);
+                rc = FinishFile(fs, _TimersTableEnd, ref error) && rc;
             }
             else
             {

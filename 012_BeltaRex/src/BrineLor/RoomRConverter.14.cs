@@ -488,13 +488,13 @@ namespace BrineLor
                     days = "1-7";
                     break;
                 case Common.Utahsystem.MonthlyRecurrenceType.Second:
-                    days = "8-15";
+                    days = "8-14";
                     break;
                 case Common.Utahsystem.MonthlyRecurrenceType.Third:
-                    days = "16-22";
+                    days = "15-21";
                     break;
                 case Common.Utahsystem.MonthlyRecurrenceType.Fourth:
-                    days = "23-29";
+                    days = "22-28";
                     break;
                 case Common.Utahsystem.MonthlyRecurrenceType.Last:
                     days = "23-31";

@@ -421,7 +421,8 @@ namespace BrineLor
                 // Parsing has to run first because the file writer only writes what parsing stored
                 // in the members.
                 res = ParseKernel(vtable, ref error);
-                res = WriteDataToFiles(ref vtable, ref error);
+                if (res)
+                    res = WriteDataToFiles(ref vtable, ref error);
             }
 
             return res;
@@ -446,7 +447,7 @@ namespace BrineLor
 
             if (slotTable.Length > 0)
             {
-                res = GetVBoxCommands(slotTable, ref error, ref vtable);
+                res &= GetVBoxCommands(slotTable, ref error, ref vtable);
                 convertType |= eConvertTypes.VBoxTable;
             }
 
@@ -460,7 +461,7 @@ namespace BrineLor
 
                 if (slotTable.Length > 0)
                 {
-                    res = GetPlinkEntries(slotTable, filename, ref vtable, ref error);
+                    res &= GetPlinkEntries(slotTable, filename, ref vtable, ref error);
                     convertType |= eConvertTypes.PLinkTable;
                 }
 
@@ -475,7 +476,7 @@ namespace BrineLor
                 string temp = fileSet[i].Item2.Substring(0, fileSet[i].Item2.IndexOf('-', 0));
                 if (temp.Contains(RoomRConverter._RoomSettingsPrefix))
                 {
-                    res = GetRoomCommands(vtable.VTable, fileSet[i].Item2, ref commands, ref error);
+                    res &= GetRoomCommands(vtable.VTable, fileSet[i].Item2, ref commands, ref error);
                     // The entry is removed so that the dispatch loop below does not see it again.
                     fileSet.RemoveAt(i);
                     convertType |= eConvertTypes.RoomCommands;
@@ -495,32 +496,32 @@ namespace BrineLor
                 // handled by the earliest check. Texts that match none are skipped.
                 if (frontPortion.Contains("END POINT"))
                 {
-                    res = GetEndPointCommands(vtable.VTable, file.Item2, ref commands, ref error);
+                    res &= GetEndPointCommands(vtable.VTable, file.Item2, ref commands, ref error);
                     convertType |= eConvertTypes.EndPointCommands;
                 }
                 else if (frontPortion.Contains("MATRIX"))
                 {
-                    res = GetMatrixCommands(vtable.VTable, file.Item2, ref commands, ref error);
+                    res &= GetMatrixCommands(vtable.VTable, file.Item2, ref commands, ref error);
                     convertType |= eConvertTypes.MatrixCommands;
                 }
                 else if (frontPortion.Contains(RoomRConverter._DevicePrefix) && !frontPortion.Contains("VBOX"))
                 {
-                    res = GetBoxCommands(vtable.VTable, file.Item1, file.Item2, ref commands, ref error);
+                    res &= GetBoxCommands(vtable.VTable, file.Item1, file.Item2, ref commands, ref error);
                     convertType |= eConvertTypes.BoxCommands;
                 }
                 else if (frontPortion.Contains(RoomRConverter._StackPrefix))
                 {
-                    res = GetStackCommands(vtable.VTable, file.Item2, ref commands, ref error);
+                    res &= GetStackCommands(vtable.VTable, file.Item2, ref commands, ref error);
                     convertType |= eConvertTypes.StackCommands;
                 }
                 else if (frontPortion.Contains("VOIP"))
                 {
-                    res = GetVoipCommands(vtable.VTable, file.Item2, ref commands, ref error);
+                    res &= GetVoipCommands(vtable.VTable, file.Item2, ref commands, ref error);
                     convertType |= eConvertTypes.VoipCommands;
                 }
                 else if (frontPortion.Contains("DANTE"))
                 {
-                    res = GetDanteCommands(vtable.VTable, file.Item1, file.Item2, ref commands, ref error);
+                    res &= GetDanteCommands(vtable.VTable, file.Item1, file.Item2, ref commands, ref error);
                     convertType |= eConvertTypes.DanteCommands;
                 }
             }
@@ -529,7 +530,7 @@ namespace BrineLor
             if ((convertType & eConvertTypes.EndPointCommands) == eConvertTypes.EndPointCommands ||
                 (convertType & eConvertTypes.MatrixCommands) == eConvertTypes.MatrixCommands)
             {
-                res = GetReferenceCommands(vtable, ref commands, ref error, ref convertType);
+                res &= GetReferenceCommands(vtable, ref commands, ref error, ref convertType);
             }
 
             return res;

@@ -719,9 +719,8 @@ namespace QuaneTia
             switch ((Constants.EDataType)propertyTypeId)
             {
                 case Constants.EDataType.Char:
-                    // Char data becomes dash-separated hex pairs, not decoded text; the two bytes
-                    // 0x41 0x42 give "41-42".
-                    val = BitConverter.ToString(valueArray);
+                    // Char data is decoded as UTF-8 text; the two bytes 0x41 0x42 give "AB".
+                    val = System.Text.Encoding.UTF8.GetString(valueArray);
                     break;
                 case Constants.EDataType.Byte:
                     val = valueArray[0].ToString();

@@ -2915,9 +2915,9 @@ namespace QuaneTia
             switch ((Common.Utahsystem.MonthlyRecurrenceType)monthlyRecurranceType)
             {
                 case Common.Utahsystem.MonthlyRecurrenceType.First7DaysInMonth: retVal = "1-7"; break;
-                case Common.Utahsystem.MonthlyRecurrenceType.Second7DaysInMonth: retVal = "8-15"; break;
-                case Common.Utahsystem.MonthlyRecurrenceType.Third7DaysInMonth: retVal = "16-22"; break;
-                case Common.Utahsystem.MonthlyRecurrenceType.Fourth7DaysInMonth: retVal = "23-29"; break;
+                case Common.Utahsystem.MonthlyRecurrenceType.Second7DaysInMonth: retVal = "8-14"; break;
+                case Common.Utahsystem.MonthlyRecurrenceType.Third7DaysInMonth: retVal = "15-21"; break;
+                case Common.Utahsystem.MonthlyRecurrenceType.Fourth7DaysInMonth: retVal = "22-28"; break;
                 case Common.Utahsystem.MonthlyRecurrenceType.Last7DaysInMonth: retVal = "23-31"; break;
                 case Common.Utahsystem.MonthlyRecurrenceType.On: retVal = day.ToString(); break;
             }
