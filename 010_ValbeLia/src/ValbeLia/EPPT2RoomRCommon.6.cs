@@ -22,9 +22,7 @@ namespace ValbeLia
             // shutdown targets a named device.
             eobj.RESET.RESET_BXN = "*";
             eobj.RESET.RESET_BXNL = AdjustStringLength(eobj.RESET.RESET_BXN.Length);
-            // The message is assigned to itself, so whatever RESET_MSG already holds is kept, and
-            // robj is not read. It must be non-null before the length is taken.
-            eobj.RESET.RESET_MSG = eobj.RESET.RESET_MSG;
+            eobj.RESET.RESET_MSG = robj.Message;
             eobj.RESET.RESET_MSGL = AdjustStringLength(eobj.RESET.RESET_MSG.Length);
         }
 

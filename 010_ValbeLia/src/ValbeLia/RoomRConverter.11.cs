@@ -181,16 +181,19 @@ namespace ValbeLia
                     endPoints.Add(item);
                 }
             }
-            // Microphone and SR microphone keys are added without a duplicate check, unlike every
-            // other source. A name that also appears as a beamforming, Dante or fader key will
-            // therefore appear twice.
             foreach (var item in E2RCommon._Microphones.Keys)
             {
-                endPoints.Add(item);
+                if (!endPoints.Contains(item))
+                {
+                    endPoints.Add(item);
+                }
             }
             foreach (var item in E2RCommon._SRMicrophones.Keys)
             {
-                endPoints.Add(item);
+                if (!endPoints.Contains(item))
+                {
+                    endPoints.Add(item);
+                }
             }
             foreach (var item in E2RCommon._Outputs.Keys)
             {

@@ -478,14 +478,14 @@ namespace ValbeLia
             string table = GetVboxTable(ref files);
             if (table.Length > 0)
             {
-                rtnCode = GetVBoxCommands(table, ref error, ref vtable);
+                rtnCode &= GetVBoxCommands(table, ref error, ref vtable);
                 conversion |= eConvertTypes.VBoxTable;
             }
 
             table = GetSBSTable(ref files);
             if (table.Length > 0)
             {
-                rtnCode = GetSystemNumberingTable(table, vtable, ref error);
+                rtnCode &= GetSystemNumberingTable(table, vtable, ref error);
                 conversion |= eConvertTypes.SystemNumbering;
             }
 
@@ -498,7 +498,7 @@ namespace ValbeLia
                 table = GetPlinkTable(ref files, ref plinkName);
                 if (table.Length > 0)
                 {
-                    rtnCode = GetPlinkEntries(table, plinkName, ref vtable, ref error);
+                    rtnCode &= GetPlinkEntries(table, plinkName, ref vtable, ref error);
                     conversion |= eConvertTypes.PLinkTable;
                 }
             } while (table != string.Empty);
@@ -513,7 +513,7 @@ namespace ValbeLia
                 // below.
                 if (files[f].Item2.Substring(0, (files[f].Item2.IndexOf('-', 0))).Contains(_RoomSettingsPrefix))
                 {
-                    rtnCode = GetRoomCommands(vtable.VTable, files[f].Item2, ref commands, ref error);
+                    rtnCode &= GetRoomCommands(vtable.VTable, files[f].Item2, ref commands, ref error);
                     files.RemoveAt(f);
                     conversion |= eConvertTypes.RoomCommands;
                 }
@@ -531,27 +531,27 @@ namespace ValbeLia
                 string type = cfg.Item2.Substring(0, cfg.Item2.IndexOf('-', 0));
                 if (type.Contains("END POINT"))
                 {
-                    rtnCode = GetEndPointCommands(vtable.VTable, cfg.Item2, ref commands, ref error);
+                    rtnCode &= GetEndPointCommands(vtable.VTable, cfg.Item2, ref commands, ref error);
                     conversion |= eConvertTypes.EndPointCommands;
                 }
                 else if (type.Contains("MATRIX"))
                 {
-                    rtnCode = GetMatrixCommands(vtable.VTable, cfg.Item2, ref commands, ref error);
+                    rtnCode &= GetMatrixCommands(vtable.VTable, cfg.Item2, ref commands, ref error);
                     conversion |= eConvertTypes.MatrixCommands;
                 }
                 else if (type.Contains(_DevicePrefix) && type.Contains("VBOX") == false)
                 {
-                    rtnCode = GetBoxCommands(vtable.VTable, cfg.Item1, cfg.Item2, ref commands, ref error);
+                    rtnCode &= GetBoxCommands(vtable.VTable, cfg.Item1, cfg.Item2, ref commands, ref error);
                     conversion |= eConvertTypes.BoxCommands;
                 }
                 else if (type.Contains(_StackPrefix))
                 {
-                    rtnCode = GetStackCommands(vtable.VTable, cfg.Item2, ref commands, ref error);
+                    rtnCode &= GetStackCommands(vtable.VTable, cfg.Item2, ref commands, ref error);
                     conversion |= eConvertTypes.StackCommands;
                 }
                 else if (type.Contains("VOIP"))
                 {
-                    rtnCode = GetVoipCommands(vtable.VTable, cfg.Item2, ref commands, ref error);
+                    rtnCode &= GetVoipCommands(vtable.VTable, cfg.Item2, ref commands, ref error);
                     conversion |= eConvertTypes.VoipCommands;
                 }
             }
@@ -561,7 +561,7 @@ namespace ValbeLia
             if( ((conversion & eConvertTypes.EndPointCommands) == eConvertTypes.EndPointCommands) ||
                 ((conversion & eConvertTypes.MatrixCommands) == eConvertTypes.MatrixCommands))
             {
-                rtnCode = GetReferenceCommands(vtable, ref commands, ref error, ref conversion);
+                rtnCode &= GetReferenceCommands(vtable, ref commands, ref error, ref conversion);
                 foreach (var vref in E2RCommon._VirtualRefs["live"])
                 {
                     logger.Debug("[EPATimp2RoomR] ConvertLiveValues: Vref {0} EBUSS_REF_CHAN {1}", vref.ID, vref.TIMP013VirtualReferenceEBUSS.EBUSS_REF_CHAN);
