@@ -529,16 +529,16 @@ namespace AlmeLia
 			// Each line is prefix, sub-block type, parameter number (1 to 4, matching the
 			// *_ParameterNumber values) and value, ending in CRLF. For example, with ID 5 the gain
 			// line is "<type>,5,<type>,1,6.000".
-			configString +=	string.Format("{0}{1},{2},{3}\r\n", 
+			configString +=	string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning, (UInt16)4, 1, 
 				AGC_GAIN); 
-			configString +=	string.Format("{0}{1},{2},{3}\r\n", 
+			configString +=	string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning, (UInt16)4, 2, 
 				AGC_TARGET_LEVEL); 
 			configString +=	string.Format("{0}{1},{2},{3}\r\n", 
 				configBeginning, (UInt16)4, 3, 
 				AGC_RESPONSE_TIME); 
-			configString +=	string.Format("{0}{1},{2},{3}\r\n", 
+			configString +=	string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning, (UInt16)4, 4, 
 				AGC_THRESHOLD); 
         }

@@ -561,9 +561,9 @@ namespace AlmeLia
 			// the ID overload, ID 3 with FCY 1000.000 gives "8,3,8,2,1000.000\r\n". Parameter
 			// numbers 1–5 match the *_ParameterNumber values.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)1, this.FILTER_2_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, this.FILTER_2_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)3, this.FILTER_2_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)4, this.FILTER_2_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, this.FILTER_2_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)3, this.FILTER_2_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)4, this.FILTER_2_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)5, this.FILTER_2_ENABLE);
 			  // Do not handle array parameter FILTER_2_ALL
 			  // Do not handle Label data as property

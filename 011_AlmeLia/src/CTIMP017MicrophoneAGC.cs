@@ -850,14 +850,14 @@ namespace AlmeLia
         {
             configString += string.Format
                 (
-                "{0}{1},{2},{3}\r\n",
+                System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, // Start of string
                 (ushort)4, (ushort)1, // Sub-Block Number - Parameter Number
                 AGC_GAIN // value               
                 );
             configString += string.Format
                 (
-                "{0}{1},{2},{3}\r\n",
+                System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, // Start of string
                 (ushort)4, (ushort)2, // Sub-Block Number - Parameter Number
                 AGC_TARGET_LEVEL // value               
@@ -871,7 +871,7 @@ namespace AlmeLia
                 );
             configString += string.Format
                 (
-                "{0}{1},{2},{3}\r\n",
+                System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, // Start of string
                 (ushort)4, (ushort)4, // Sub-Block Number - Parameter Number
                 AGC_THRESHOLD // value               

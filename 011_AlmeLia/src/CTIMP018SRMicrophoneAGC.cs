@@ -1088,14 +1088,14 @@ namespace AlmeLia
 		{
 			// Appends to configString rather than replacing it. Each line reads prefix, 4,
 			// parameter number, value. With ID 0, the defaults and a '.' decimal separator, the
-			// first line is "4,0,4,1,6.000". Values use the current culture's number format.
-			configString += String.Format("{0}{1},{2},{3}\r\n",
+			// first line is "4,0,4,1,6.000". Decimal values use the invariant number format.
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning, (UInt16)4, CTIMP018SRMicrophoneAGC.AGC_GAIN_ParameterNumber, AGC_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n",
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning, (UInt16)4, CTIMP018SRMicrophoneAGC.AGC_TARGET_LEVEL_ParameterNumber, AGC_TARGET_LEVEL);
 			configString += String.Format("{0}{1},{2},{3}\r\n",
 				configBeginning, (UInt16)4, CTIMP018SRMicrophoneAGC.AGC_RESPONSE_TIME_ParameterNumber, AGC_RESPONSE_TIME);
-			configString += String.Format("{0}{1},{2},{3}\r\n",
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning, (UInt16)4, CTIMP018SRMicrophoneAGC.AGC_THRESHOLD_ParameterNumber, AGC_THRESHOLD);
 		}
 		

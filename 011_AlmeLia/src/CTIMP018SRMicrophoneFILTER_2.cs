@@ -1163,12 +1163,11 @@ namespace AlmeLia
 			// Each line is configBeginning, then sub-block 8, the parameter number and the value.
 			// With ID 5 and TYPE 3 the first line is "8,5,8,1,3\r\n". The parameter numbers 1 to 5
 			// are literals and must match the *_ParameterNumber values. Decimals are formatted in
-			// the current culture with their stored scale, so the default FCY prints as 1000.000
-			// where '.' is the separator.
+			// the invariant culture with their stored scale, so the default FCY prints as 1000.000.
 			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 8, 1, this.FILTER_2_TYPE );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 8, 2, this.FILTER_2_FCY );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 8, 3, this.FILTER_2_GAIN );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 8, 4, this.FILTER_2_BW );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, 2, this.FILTER_2_FCY );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, 3, this.FILTER_2_GAIN );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, 4, this.FILTER_2_BW );
 			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 8, 5, this.FILTER_2_ENABLE );
 		}
 
