@@ -41,6 +41,43 @@ namespace AlmeLia.Tests
         }
 
         [Fact]
+        public void NoiseCancellationDepth_FineStepBlockBuildsAndTakesAStep()
+        {
+            CTIMP013BeamformingMicNC nc = new CTIMP013BeamformingMicNC();
+            nc.TIMP013BeamformingMicNC_NC_DEPTH = .0125m;
+            Assert.Equal(.0125m, nc.TIMP013BeamformingMicNC_NC_DEPTH);
+        }
+
+        [Fact]
+        public void Compressor_DefaultsAndHalfStepsAreStored()
+        {
+            CTIMP013OutputLineCOMPRESSOR compressor = new CTIMP013OutputLineCOMPRESSOR();
+            Assert.Equal(1m, compressor.COMPRESSOR_RATIO);
+
+            compressor.COMPRESSOR_THRESHOLD = -20.5m;
+            Assert.Equal(-20.5m, compressor.COMPRESSOR_THRESHOLD);
+        }
+
+        [Fact]
+        public void ConfigLines_KeepTheDecimalPointUnderACommaCulture()
+        {
+            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            string config = "";
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                CTIMP013MicrophoneAGC agc = new CTIMP013MicrophoneAGC();
+                agc.AGC_GAIN = 6.5m;
+                agc.GetEPAConfigString(ref config);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
+            Assert.StartsWith("4,0,4,1,6.5\r\n", config);
+        }
+
+        [Fact]
         public void BeamformingMicBlock_CarriesItsGroupsThroughOnePayload()
         {
             CTIMP014BeamformingMic sent = new CTIMP014BeamformingMic();
