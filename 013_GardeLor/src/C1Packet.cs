@@ -331,7 +331,7 @@ namespace GardeLor
             String str = string.Format("{0}", number);
 
             //Remove decimal places
-            str = str.Substring(0, (int)Math.Min(padding, numberLength));
+            str = str.Substring(0, (int)Math.Min(str.Length, Math.Min(padding, numberLength)));
             // Only runs when a dot is present, so "100" keeps its zeros.
             while (str.Contains(".") && (str[str.Length - 1] == '0' || str[str.Length - 1] == '.'))
             {
@@ -438,7 +438,7 @@ namespace GardeLor
                     }
                     else if (data.Length == 4)
                     {
-                        value = (Int64)BitConverter.ToInt64(data, 0); 
+                        value = (Int64)BitConverter.ToInt32(data, 0); 
                     }
                     else //(data.Length == 2)
                     {
@@ -480,7 +480,7 @@ namespace GardeLor
                     }
                     else if (data.Length == 4)
                     {
-                        value = (UInt64)BitConverter.ToUInt64(data, 0);  
+                        value = (UInt64)BitConverter.ToUInt32(data, 0);  
                     }
                     else //(data.Length == 2)
                     {

@@ -393,7 +393,7 @@ namespace RenneMex
 					if(data.Length == 1)
 						value = (Int64)data[0];
 					else if(data.Length == 4)
-						value = BitConverter.ToInt64(data, 0);
+						value = (Int64)BitConverter.ToInt32(data, 0);
 					else
 						value = BitConverter.ToInt64(data, 0);
 					break;
@@ -417,7 +417,7 @@ namespace RenneMex
 					if(data.Length == 1)
 						value = (UInt64)data[0];
 					else if(data.Length == 4)
-						value = BitConverter.ToUInt64(data, 0);
+						value = (UInt64)BitConverter.ToUInt32(data, 0);
 					else
 						value = BitConverter.ToUInt64(data, 0);
 					break;
