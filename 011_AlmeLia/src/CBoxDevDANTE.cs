@@ -691,14 +691,14 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += DANTE_MAC_ADDRESS1;
-            payload += DANTE_MAC_ADDRESS2;
-            payload += DANTE_IP_ADDRESS1;
-            payload += DANTE_IP_ADDRESS2;
-            payload += DANTE_LINK_STATUS1;
-            payload += DANTE_LINK_STATUS2;
-            payload += DANTE_BDNAME1;
-            payload += DANTE_CHANNELS;
+            payload += DANTE_MAC_ADDRESS1.PadRight(50, '\0');
+            payload += DANTE_MAC_ADDRESS2.PadRight(50, '\0');
+            payload += DANTE_IP_ADDRESS1.PadRight(50, '\0');
+            payload += DANTE_IP_ADDRESS2.PadRight(50, '\0');
+            payload += DANTE_LINK_STATUS1.PadRight(3, '\0');
+            payload += DANTE_LINK_STATUS2.PadRight(3, '\0');
+            payload += DANTE_BDNAME1.PadRight(50, '\0');
+            payload += DANTE_CHANNELS.PadRight(5, '\0');
         }
 
         /// <summary>

@@ -1236,8 +1236,8 @@ namespace AlmeLia
 
         /// <summary>
         /// Appends to payload rather than replacing it. Numeric fields go through
-        /// ConvertNumberToString with their MaxParameterSize, while strings are appended as they
-        /// stand with no length prefix.
+        /// ConvertNumberToString with their MaxParameterSize, while strings are padded with NUL
+        /// characters to their fixed 20-character fields, with no length prefix.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -1245,11 +1245,11 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(VLAN_LLDP_ENABLE, VLAN_LLDP_ENABLE_MaxParameterSize, VLAN_LLDP_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(VLAN_ID, VLAN_ID_MaxParameterSize, VLAN_ID.ToString().Length);
             payload += C1Packet.ConvertNumberToString(VLAN_PRIORITY, VLAN_PRIORITY_MaxParameterSize, VLAN_PRIORITY.ToString().Length);
-            payload += VLAN_STATIC_IP;
-            payload += VLAN_SUBNET_MASK;
-            payload += VLAN_GATEWAY_IP;
-            payload += VLAN_DNS_IP;
-            payload += VLAN_ALT_DNS_IP;
+            payload += VLAN_STATIC_IP.PadRight(20, (char)0);
+            payload += VLAN_SUBNET_MASK.PadRight(20, (char)0);
+            payload += VLAN_GATEWAY_IP.PadRight(20, (char)0);
+            payload += VLAN_DNS_IP.PadRight(20, (char)0);
+            payload += VLAN_ALT_DNS_IP.PadRight(20, (char)0);
             payload += C1Packet.ConvertNumberToString(VLAN_DHCP_ENABLE, VLAN_DHCP_ENABLE_MaxParameterSize, VLAN_DHCP_ENABLE.ToString().Length);
             payload += VLAN_VLAN_IP;
         }

@@ -613,16 +613,15 @@ namespace AlmeLia
         }
 
         /// <summary>
-        /// URL, USERNAME and PASSWORD are appended at their current length. SetEPACommandPayload
-        /// reads them back as fixed 256/50/50-character fields, so a round trip lines up only when
-        /// the strings already fill those widths.
+        /// URL, USERNAME and PASSWORD are padded with NUL characters to the fixed 256/50/50-character
+        /// fields that SetEPACommandPayload reads back.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(VOIP_CFG_ENABLE, VOIP_CFG_ENABLE_MaxParameterSize, VOIP_CFG_ENABLE.ToString().Length);
-            payload += VOIP_CFG_URL;
-            payload += VOIP_CFG_USERNAME;
-            payload += VOIP_CFG_PASSWORD;
+            payload += VOIP_CFG_URL.PadRight((int)VOIP_CFG_URL_MaxParameterSize, '\0');
+            payload += VOIP_CFG_USERNAME.PadRight((int)VOIP_CFG_USERNAME_MaxParameterSize, '\0');
+            payload += VOIP_CFG_PASSWORD.PadRight((int)VOIP_CFG_PASSWORD_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(VOIP_CFG_AUTO, VOIP_CFG_AUTO_MaxParameterSize, VOIP_CFG_AUTO.ToString().Length);
         }
 

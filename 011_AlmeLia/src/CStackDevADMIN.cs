@@ -427,8 +427,8 @@ namespace AlmeLia
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			
-			payload += ADMIN_USERNAME; // Padding can't go in the middle of the value, so we need to keep adding the values to the string
-			payload += ADMIN_PASSWORD; // Padding can't go in the middle of the value, so we need to keep adding the values to the string
+			payload += ADMIN_USERNAME.PadRight((int) ADMIN_USERNAME_MaxParameterSize, '\0');
+			payload += ADMIN_PASSWORD.PadRight((int) ADMIN_PASSWORD_MaxParameterSize, '\0');
 		}
 		
 		// Sets the class values from an EPA command payload string

@@ -422,7 +422,7 @@ using System.Text;
       public virtual void GetEPACommandPayload(ref string payload)
       {
         payload += C1Packet.ConvertNumberToString(SYSTEM_SFTYMUTE, SYSTEM_SFTYMUTE_MaxParameterSize, SYSTEM_SFTYMUTE.ToString().Length);
-        payload += SYSTEM_MASTER;
+        payload += SYSTEM_MASTER.PadRight((int)SYSTEM_MASTER_MaxParameterSize, '\0');
         payload += SYSTEM_SW_RESYNC;
         payload += SYSTEM_HW_RESYNC;
         payload += C1Packet.ConvertNumberToString(SYSTEM_ASYNC_FMT, SYSTEM_ASYNC_FMT_MaxParameterSize, SYSTEM_ASYNC_FMT.ToString().Length);

@@ -1960,7 +1960,7 @@ public virtual void GetEPAPayloadLength(ref string payloadLength)
 /// <summary>
 /// Appends to the caller's string rather than replacing it. Each numeric field is passed a width of
 /// 3 (its MaxParameterSize) and its own digit count, for example 1 for a value of 2. The three text
-/// fields are appended as they are.
+/// fields are padded with NUL characters to their MaxParameterSize widths.
 /// </summary>
 public virtual void GetEPACommandPayload(ref string payload)
 {
@@ -1974,9 +1974,9 @@ public virtual void GetEPACommandPayload(ref string payload)
 	payload +=C1Packet.ConvertNumberToString(BF_ZONE_4, BF_ZONE_4_MaxParameterSize, BF_ZONE_4.ToString().Length);
 	payload +=C1Packet.ConvertNumberToString(BF_ZONE_5, BF_ZONE_5_MaxParameterSize, BF_ZONE_5.ToString().Length);
 	payload +=C1Packet.ConvertNumberToString(BF_ZONE_6, BF_ZONE_6_MaxParameterSize, BF_ZONE_6.ToString().Length);
-	payload += BF_NAME;
-	payload += BF_MUTE_ON;
-	payload += BF_MUTE_OFF;
+	payload += BF_NAME.PadRight((int)CTIMP013BeamformingMicBF.BF_NAME_MaxParameterSize, '\0');
+	payload += BF_MUTE_ON.PadRight((int)CTIMP013BeamformingMicBF.BF_MUTE_ON_MaxParameterSize, '\0');
+	payload += BF_MUTE_OFF.PadRight((int)CTIMP013BeamformingMicBF.BF_MUTE_OFF_MaxParameterSize, '\0');
 }
 /// <summary>
 /// Parses the text command form in the same field order as GetEPACommandPayload. Nothing here

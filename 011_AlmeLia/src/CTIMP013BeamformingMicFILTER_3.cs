@@ -910,13 +910,13 @@ namespace AlmeLia
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Each number takes a fixed-width field of its MaxParameterSize characters, 33 in all
-			// for the five numbers. FILTER_3_ALL is appended as is.
+			// for the five numbers. FILTER_3_ALL is padded with NUL characters to 3.
 			payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, CTIMP013BeamformingMicFILTER_3.FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013BeamformingMicFILTER_3_FILTER_3_FCY, CTIMP013BeamformingMicFILTER_3.TIMP013BeamformingMicFILTER_3_FILTER_3_FCY_MaxParameterSize, TIMP013BeamformingMicFILTER_3_FILTER_3_FCY.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013BeamformingMicFILTER_3_FILTER_3_GAIN, CTIMP013BeamformingMicFILTER_3.TIMP013BeamformingMicFILTER_3_FILTER_3_GAIN_MaxParameterSize, TIMP013BeamformingMicFILTER_3_FILTER_3_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_3_BW, CTIMP013BeamformingMicFILTER_3.FILTER_3_BW_MaxParameterSize, FILTER_3_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, CTIMP013BeamformingMicFILTER_3.FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
-			payload += FILTER_3_ALL;
+			payload += FILTER_3_ALL.PadRight((int)CTIMP013BeamformingMicFILTER_3.FILTER_3_ALL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)

@@ -462,10 +462,10 @@ namespace AlmeLia {
         }
 
         /// <summary>
-        /// Appends the channel as is, with no separator or padding to 5 characters.
+        /// Appends the channel padded with NUL characters to 5 characters, with no separator.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload) {
-            payload += LEVEL_CHANNEL;
+            payload += LEVEL_CHANNEL.PadRight(5, '\0');
         }
 
         /// <summary>

@@ -1119,9 +1119,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_1_GAIN, FILTER_1_GAIN_MaxParameterSize, this.FILTER_1_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_BW, FILTER_1_BW_MaxParameterSize, this.FILTER_1_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, this.FILTER_1_ENABLE.ToString().Length);
-            // FILTER_1_ALL is appended as is, with no padding to its 3-character width. Label is
+            // FILTER_1_ALL is padded with NUL characters to its 3-character width. Label is
             // not part of the command payload.
-            payload += FILTER_1_ALL;
+            payload += FILTER_1_ALL.PadRight((int)FILTER_1_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

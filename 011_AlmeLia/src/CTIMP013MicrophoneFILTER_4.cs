@@ -598,8 +598,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_BW, FILTER_4_BW_MaxParameterSize, FILTER_4_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-            // ALL is appended as is, 0 to 3 characters under the setter rule.
-            payload += FILTER_4_ALL;
+            // ALL is padded with NUL characters to 3 characters.
+            payload += FILTER_4_ALL.PadRight((int)FILTER_4_ALL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

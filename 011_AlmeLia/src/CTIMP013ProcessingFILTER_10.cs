@@ -674,13 +674,13 @@ namespace AlmeLia
         {
             // The field order here must match the read order in SetEPACommandPayload: type,
             // FCY, GAIN, SLOPE, SFT, BW, ENABLE. The numeric fields are passed their
-            // MaxParameterSize as the width. The string fields are appended as they are stored.
+            // MaxParameterSize as the width. The string fields are padded with NUL characters to theirs.
             payload += C1Packet.ConvertNumberToString(FILTER_10_TYPE, FILTER_10_TYPE_MaxParameterSize, FILTER_10_TYPE.ToString().Length);
-            payload += FILTER_10_FCY;
-            payload += FILTER_10_GAIN;
-            payload += FILTER_10_SLOPE;
-            payload += FILTER_10_SFT;
-            payload += FILTER_10_BW;
+            payload += FILTER_10_FCY.PadRight(10, '\0');
+            payload += FILTER_10_GAIN.PadRight(7, '\0');
+            payload += FILTER_10_SLOPE.PadRight(7, '\0');
+            payload += FILTER_10_SFT.PadRight(3, '\0');
+            payload += FILTER_10_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_10_ENABLE, FILTER_10_ENABLE_MaxParameterSize, FILTER_10_ENABLE.ToString().Length);
         }
         /// <summary>

@@ -1040,9 +1040,9 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(FILTER_12_GAIN, FILTER_12_GAIN_MaxParameterSize, FILTER_12_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_12_BW, FILTER_12_BW_MaxParameterSize, FILTER_12_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_12_ENABLE, FILTER_12_ENABLE_MaxParameterSize, FILTER_12_ENABLE.ToString().Length);
-			// FILTER_12_ALL is appended as it is, without the size argument used for the numbers.
+			// FILTER_12_ALL is padded with NUL characters to 3 characters.
 			// The reader takes exactly 3 characters at this point.
-			payload += FILTER_12_ALL;
+			payload += FILTER_12_ALL.PadRight(3, '\0');
 		}
 	
 		/// <summary>

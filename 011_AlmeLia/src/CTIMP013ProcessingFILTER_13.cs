@@ -1534,9 +1534,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_13_GAIN, FILTER_13_GAIN_MaxParameterSize, (FILTER_13_GAIN.ToString()).Length);
             payload += C1Packet.ConvertNumberToString(FILTER_13_BW, FILTER_13_BW_MaxParameterSize, (FILTER_13_BW.ToString()).Length);
             payload += C1Packet.ConvertNumberToString(FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize, (FILTER_13_ENABLE.ToString()).Length);
-            // FILTER_13_ALL is appended as stored, 0 to 3 characters, without going through
+            // FILTER_13_ALL is padded with NUL characters to 3 characters, without going through
             // ConvertNumberToString.
-            payload += FILTER_13_ALL;
+            payload += FILTER_13_ALL.PadRight((int)(FILTER_13_ALL_MaxParameterSize), '\0');
         }
 
 		/// <summary>

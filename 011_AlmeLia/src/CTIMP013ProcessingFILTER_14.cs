@@ -637,8 +637,8 @@ namespace AlmeLia
       payload += C1Packet.ConvertNumberToString(FILTER_14_GAIN, FILTER_14_GAIN_MaxParameterSize, FILTER_14_GAIN.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_14_BW, FILTER_14_BW_MaxParameterSize, FILTER_14_BW.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_14_ENABLE, FILTER_14_ENABLE_MaxParameterSize, FILTER_14_ENABLE.ToString().Length);
-      // ALL is appended as it stands, without padding to 3 characters.
-      payload += FILTER_14_ALL;
+      // ALL is padded with NUL characters to 3 characters.
+      payload += FILTER_14_ALL.PadRight((int)FILTER_14_ALL_MaxParameterSize, '\0');
     }
     /// <summary>
     /// Sets the Command Payload Data

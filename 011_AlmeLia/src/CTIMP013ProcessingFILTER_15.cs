@@ -502,7 +502,7 @@ namespace AlmeLia {
 			payload += C1Packet.ConvertNumberToString(this.FILTER_15_GAIN, FILTER_15_GAIN_MaxParameterSize, this.FILTER_15_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.FILTER_15_BW, FILTER_15_BW_MaxParameterSize, this.FILTER_15_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.FILTER_15_ENABLE, FILTER_15_ENABLE_MaxParameterSize, this.FILTER_15_ENABLE.ToString().Length);
-			payload += this.FILTER_15_ALL;
+			payload += this.FILTER_15_ALL.PadRight(3, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload) {

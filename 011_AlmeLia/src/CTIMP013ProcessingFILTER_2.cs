@@ -1276,7 +1276,7 @@ namespace AlmeLia
 
         /// <summary>
         /// Appends to the caller's string rather than replacing it. Each numeric field takes its
-        /// MaxParameterSize width, and ALL is appended as it stands, up to 3 characters.
+        /// MaxParameterSize width, and ALL is padded with NUL characters to 3 characters.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
@@ -1291,7 +1291,7 @@ namespace AlmeLia
 
             payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
 
-            payload += FILTER_2_ALL ;
+            payload += FILTER_2_ALL.PadRight(3, '\0') ;
 
 
         }

@@ -951,14 +951,14 @@ namespace AlmeLia
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Fields are fixed width, in this order: 3, 10, 7, 7 and 6 characters, then ALL as it
-            // stands. SetEPACommandPayload reads the same widths in the same order.
+            // Fields are fixed width, in this order: 3, 10, 7, 7 and 6 characters, then ALL padded
+            // with NUL characters to 3. SetEPACommandPayload reads the same widths in the same order.
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_FCY, FILTER_3_FCY_MaxParameterSize, FILTER_3_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_GAIN, FILTER_3_GAIN_MaxParameterSize, FILTER_3_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_BW, FILTER_3_BW_MaxParameterSize, FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
-            payload += FILTER_3_ALL;
+            payload += FILTER_3_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -1095,7 +1095,7 @@ namespace AlmeLia
 
         /// <summary>
         /// Appends TYPE, FCY, GAIN, BW and ENABLE in that order, each using its MaxParameterSize as
-        /// the width. The ALL text follows as is.
+        /// the width. The ALL text follows, padded with NUL characters to 3.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -1104,7 +1104,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_BW, FILTER_4_BW_MaxParameterSize, FILTER_4_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-            payload += FILTER_4_ALL;
+            payload += FILTER_4_ALL.PadRight(3, '\0');
         }
 
         /// <summary>

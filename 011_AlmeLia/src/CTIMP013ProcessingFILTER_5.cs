@@ -1762,9 +1762,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_5_GAIN, FILTER_5_GAIN_MaxParameterSize, FILTER_5_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_5_BW, FILTER_5_BW_MaxParameterSize, FILTER_5_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_5_ENABLE, FILTER_5_ENABLE_MaxParameterSize, FILTER_5_ENABLE.ToString().Length);
-            // All is appended as it stands. The reading side expects 3 characters at this
+            // All is padded with NUL characters to 3. The reading side expects 3 characters at this
             // position.
-            payload += FILTER_5_ALL;
+            payload += FILTER_5_ALL.PadRight((int)FILTER_5_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

@@ -1353,13 +1353,13 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each number is given its MaxParameterSize as field width, in the order TYPE, FCY,
-            // GAIN, BW, ENABLE. ALL is appended as it stands, and ID and Label are not written.
+            // GAIN, BW, ENABLE. ALL is padded with NUL characters to 3, and ID and Label are not written.
             payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_6_TYPE, FILTER_6_TYPE_MaxParameterSize, this.FILTER_6_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_6_FCY, FILTER_6_FCY_MaxParameterSize, this.FILTER_6_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_6_GAIN, FILTER_6_GAIN_MaxParameterSize, this.FILTER_6_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_6_BW, FILTER_6_BW_MaxParameterSize, this.FILTER_6_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_6_ENABLE, FILTER_6_ENABLE_MaxParameterSize, this.FILTER_6_ENABLE.ToString().Length);
-            payload += this.FILTER_6_ALL;
+            payload += this.FILTER_6_ALL.PadRight((int)FILTER_6_ALL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

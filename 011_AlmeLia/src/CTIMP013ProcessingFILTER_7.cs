@@ -551,9 +551,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_7_GAIN, FILTER_7_GAIN_MaxParameterSize, FILTER_7_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_7_BW, FILTER_7_BW_MaxParameterSize, FILTER_7_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_7_ENABLE, FILTER_7_ENABLE_MaxParameterSize, FILTER_7_ENABLE.ToString().Length);
-            // The string is appended as it is, up to 3 characters long, with no padding added
-            // here.
-            payload += FILTER_7_ALL;
+            // The string is padded with NUL characters to 3 characters.
+            payload += FILTER_7_ALL.PadRight(3, '\0');
         }
         public virtual void SetEPACommandPayload (String payload)
         { 

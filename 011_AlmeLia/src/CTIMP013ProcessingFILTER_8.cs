@@ -1303,8 +1303,8 @@ namespace AlmeLia
              payload += C1Packet.ConvertNumberToString(FILTER_8_GAIN, FILTER_8_GAIN_MaxParameterSize, FILTER_8_GAIN.ToString().Length);
              payload += C1Packet.ConvertNumberToString(FILTER_8_BW, FILTER_8_BW_MaxParameterSize, FILTER_8_BW.ToString().Length);
              payload += C1Packet.ConvertNumberToString(FILTER_8_ENABLE, FILTER_8_ENABLE_MaxParameterSize, FILTER_8_ENABLE.ToString().Length);
-             // FILTER_8_ALL is appended as stored, with no fixed width.
-             payload += FILTER_8_ALL;
+             // FILTER_8_ALL is padded with NUL characters to its fixed width.
+             payload += FILTER_8_ALL.PadRight((int)FILTER_8_ALL_MaxParameterSize, '\0');
            }
 
         /// <summary>

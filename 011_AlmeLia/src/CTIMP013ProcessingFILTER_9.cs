@@ -581,9 +581,9 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each number is written at the fixed width given by its MaxParameterSize (3, 10, 7, 7
-            // and 6 characters, 33 in total), and the ALL string is appended as it stands. The
+            // and 6 characters, 33 in total), and the ALL string is padded with NUL to 3. The
             // result is appended to the caller's string rather than replacing it.
-            payload += C1Packet.ConvertNumberToString(FILTER_9_TYPE, FILTER_9_TYPE_MaxParameterSize, FILTER_9_TYPE.ToString().Length);payload += C1Packet.ConvertNumberToString(FILTER_9_FCY, FILTER_9_FCY_MaxParameterSize, FILTER_9_FCY.ToString().Length);payload += C1Packet.ConvertNumberToString(FILTER_9_GAIN, FILTER_9_GAIN_MaxParameterSize, FILTER_9_GAIN.ToString().Length);payload += C1Packet.ConvertNumberToString(FILTER_9_BW, FILTER_9_BW_MaxParameterSize, FILTER_9_BW.ToString().Length);payload += C1Packet.ConvertNumberToString(FILTER_9_ENABLE, FILTER_9_ENABLE_MaxParameterSize, FILTER_9_ENABLE.ToString().Length); payload += FILTER_9_ALL;}
+            payload += C1Packet.ConvertNumberToString(FILTER_9_TYPE, FILTER_9_TYPE_MaxParameterSize, FILTER_9_TYPE.ToString().Length);payload += C1Packet.ConvertNumberToString(FILTER_9_FCY, FILTER_9_FCY_MaxParameterSize, FILTER_9_FCY.ToString().Length);payload += C1Packet.ConvertNumberToString(FILTER_9_GAIN, FILTER_9_GAIN_MaxParameterSize, FILTER_9_GAIN.ToString().Length);payload += C1Packet.ConvertNumberToString(FILTER_9_BW, FILTER_9_BW_MaxParameterSize, FILTER_9_BW.ToString().Length);payload += C1Packet.ConvertNumberToString(FILTER_9_ENABLE, FILTER_9_ENABLE_MaxParameterSize, FILTER_9_ENABLE.ToString().Length); payload += FILTER_9_ALL.PadRight(3, '\0');}
 
         /// <summary>
         /// Sets the payload string for acknowledging set commands

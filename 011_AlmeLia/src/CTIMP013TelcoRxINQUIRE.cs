@@ -504,8 +504,8 @@ namespace AlmeLia
 		{
 			// Appends to the existing text rather than replacing it. ID and Label are not part of
 			// the command text.
-			payload += INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK; 
-			payload += INQUIRE_CALLER_ID; 
+			payload += INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK.PadRight(128, '\0'); 
+			payload += INQUIRE_CALLER_ID.PadRight(256, '\0'); 
 			// Each number goes out in a field sized by its MaxParameterSize: 3, 10 and 3.
 			payload += C1Packet.ConvertNumberToString(INQUIRE_DIRECTION, INQUIRE_DIRECTION_MaxParameterSize, INQUIRE_DIRECTION.ToString().Length); 
 			payload += C1Packet.ConvertNumberToString(INQUIRE_OFF_HOOK_DURATION, INQUIRE_OFF_HOOK_DURATION_MaxParameterSize, INQUIRE_OFF_HOOK_DURATION.ToString().Length); 

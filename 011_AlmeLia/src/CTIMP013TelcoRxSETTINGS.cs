@@ -2695,9 +2695,9 @@ namespace AlmeLia
                 SETTINGS_RING_OFF_TIME_MaxParameterSize, SETTINGS_RING_OFF_TIME.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)SETTINGS_COUNTRY_CODE, 
                 SETTINGS_COUNTRY_CODE_MaxParameterSize, SETTINGS_COUNTRY_CODE.ToString().Length);
-            // The two strings are appended as they are, with no width field of their own.
-            payload += SETTINGS_LAST_DIALED_DIGITS;
-            payload += SETTINGS_LOCAL_NUMBER;
+            // The two strings are padded with NUL characters to their 45-character fields.
+            payload += SETTINGS_LAST_DIALED_DIGITS.PadRight(45, '\0');
+            payload += SETTINGS_LOCAL_NUMBER.PadRight(45, '\0');
         }
         
         /// <summary>

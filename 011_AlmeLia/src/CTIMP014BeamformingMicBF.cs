@@ -2084,9 +2084,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(BF_ZONE_4, BF_ZONE_4_MaxParameterSize, BF_ZONE_4.ToString().Length);
             payload += C1Packet.ConvertNumberToString(BF_ZONE_5, BF_ZONE_5_MaxParameterSize, BF_ZONE_5.ToString().Length);
             payload += C1Packet.ConvertNumberToString(BF_ZONE_6, BF_ZONE_6_MaxParameterSize, BF_ZONE_6.ToString().Length);
-            payload += BF_NAME;
-            payload += BF_MUTE_ON;
-            payload += BF_MUTE_OFF;
+            payload += BF_NAME.PadRight(65, '\0');
+            payload += BF_MUTE_ON.PadRight(200, '\0');
+            payload += BF_MUTE_OFF.PadRight(200, '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {

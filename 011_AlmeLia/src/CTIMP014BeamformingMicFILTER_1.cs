@@ -792,8 +792,8 @@ namespace AlmeLia {
             payload += C1Packet.ConvertNumberToString(TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN, TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN_MaxParameterSize,TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_BW, FILTER_1_BW_MaxParameterSize,FILTER_1_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize,FILTER_1_ENABLE.ToString().Length);
-            // ALL is appended as it stands, 0 to 3 characters, with no padding added here.
-            payload += FILTER_1_ALL;
+            // ALL is padded with NUL characters to 3 characters.
+            payload += FILTER_1_ALL.PadRight(3, (char)0);
         }
 
         public virtual void SetEPACommandPayload(string payload) {

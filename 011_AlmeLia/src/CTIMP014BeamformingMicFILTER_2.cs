@@ -605,8 +605,8 @@ namespace AlmeLia
 
         /// <summary>
         /// Field order and widths must match SetEPACommandPayload, which reads the same
-        /// MaxParameterSize widths in the same order. FILTER_2_ALL is appended as is, without
-        /// padding.
+        /// MaxParameterSize widths in the same order. FILTER_2_ALL is padded with NUL characters
+        /// to 3.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -615,7 +615,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(TIMP014BeamformingMicFILTER_2_FILTER_2_GAIN, TIMP014BeamformingMicFILTER_2_FILTER_2_GAIN_MaxParameterSize, TIMP014BeamformingMicFILTER_2_FILTER_2_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-            payload += FILTER_2_ALL;
+            payload += FILTER_2_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -1252,7 +1252,7 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are fixed width in ParameterNumber order: 3, 10, 7, 7 and 6 characters,
-            // followed by ALL as it stands. The third argument is the length of the value's
+            // followed by ALL padded with NUL to 3. The third argument is the length of the value's
             // default text. For example, a frequency of 1000.000 gives 8 characters in a 10-wide
             // field.
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
@@ -1261,7 +1261,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_3_BW, FILTER_3_BW_MaxParameterSize, FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
             // The reader takes exactly three characters here and trims trailing NULs.
-            payload += FILTER_3_ALL;
+            payload += FILTER_3_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -935,7 +935,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(TIMP014BeamformingMicFILTER_4_FILTER_4_GAIN, TIMP014BeamformingMicFILTER_4_FILTER_4_GAIN_MaxParameterSize, TIMP014BeamformingMicFILTER_4_FILTER_4_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_BW, FILTER_4_BW_MaxParameterSize, FILTER_4_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-            payload += FILTER_4_ALL;
+            payload += FILTER_4_ALL.PadRight((int)FILTER_4_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>Set all parameters based on the supplied EPA string.</summary>

@@ -957,8 +957,8 @@ namespace AlmeLia
 
       /// <summary>
       /// Appends to the caller's string. Each number is passed its MaxParameterSize and its own
-      /// text length. FILTER_1_ALL is appended as is, without padding, while the reader takes
-      /// exactly 3 characters for it.
+      /// text length. FILTER_1_ALL is padded with NUL characters to the 3 characters the reader
+      /// takes for it.
       /// </summary>
       public virtual void GetEPACommandPayload(ref string payload)
       {
@@ -967,7 +967,7 @@ namespace AlmeLia
          payload += C1Packet.ConvertNumberToString(FILTER_1_GAIN, FILTER_1_GAIN_MaxParameterSize, FILTER_1_GAIN.ToString().Length);
          payload += C1Packet.ConvertNumberToString(FILTER_1_BW, FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
          payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-         payload += FILTER_1_ALL;
+         payload += FILTER_1_ALL.PadRight(3, '\0');
       }
 
       public virtual void SetEPACommandPayload(string payload)

@@ -645,9 +645,9 @@ namespace AlmeLia
 				payload += C1Packet.ConvertNumberToString(this.FILTER_2_GAIN, FILTER_2_GAIN_MaxParameterSize, this.FILTER_2_GAIN.ToString().Length);
 				payload += C1Packet.ConvertNumberToString(this.FILTER_2_BW, FILTER_2_BW_MaxParameterSize, this.FILTER_2_BW.ToString().Length);
 				payload += C1Packet.ConvertNumberToString(this.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, this.FILTER_2_ENABLE.ToString().Length);
-				// Appended as it stands; SetEPACommandPayload reads exactly 3 characters at this
+				// Padded with NUL to 3; SetEPACommandPayload reads exactly 3 characters at this
 				// point.
-				payload += this.FILTER_2_ALL;
+				payload += this.FILTER_2_ALL.PadRight(System.Convert.ToInt32(FILTER_2_ALL_MaxParameterSize), '\0');
 			}
 			#endregion
 			

@@ -377,7 +377,7 @@ namespace AlmeLia
             // FILTER_3_ENABLE
             payload =   payload + C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
             // FILTER_3_ALL
-            payload =   payload + FILTER_3_ALL;
+            payload =   payload + FILTER_3_ALL.PadRight((int)FILTER_3_ALL_MaxParameterSize, '\0');
 
         } // End GetIXDEZOCommandPaylaod
 

@@ -1104,9 +1104,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_BW, FILTER_4_BW_MaxParameterSize, FILTER_4_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-           // Appended as-is with no padding to 3 characters, while SetEPACommandPayload always
+           // Padded with NUL characters to 3, as SetEPACommandPayload always
            // reads exactly 3 characters at this position.
-           payload += FILTER_4_ALL;
+           payload += FILTER_4_ALL.PadRight(3, '\0');
          }
         
         /// <summary>

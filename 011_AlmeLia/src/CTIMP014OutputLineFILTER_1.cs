@@ -1131,8 +1131,8 @@ namespace AlmeLia {
 			payload += C1Packet.ConvertNumberToString(TIMP014OutputLineFILTER_1_FILTER_1_GAIN, TIMP014OutputLineFILTER_1_FILTER_1_GAIN_MaxParameterSize, TIMP014OutputLineFILTER_1_FILTER_1_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_1_BW, FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-			// FILTER_1_ALL is appended as it stands, with no padding to its 3-character width.
-			payload += FILTER_1_ALL;
+			// FILTER_1_ALL is padded with NUL characters to its 3-character width.
+			payload += FILTER_1_ALL.PadRight((int)FILTER_1_ALL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)

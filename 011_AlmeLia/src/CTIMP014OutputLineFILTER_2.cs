@@ -913,7 +913,7 @@ namespace AlmeLia
 
         /// <summary>
         /// Fields are appended in parameter order, each at its MaxParameterSize width. FILTER_2_ALL
-        /// is appended as it is, with no padding.
+        /// is padded with NUL characters to 3.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -922,7 +922,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(TIMP014OutputLineFILTER_2_FILTER_2_GAIN, TIMP014OutputLineFILTER_2_FILTER_2_GAIN_MaxParameterSize, TIMP014OutputLineFILTER_2_FILTER_2_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-            payload += FILTER_2_ALL;
+            payload += FILTER_2_ALL.PadRight((int)FILTER_2_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

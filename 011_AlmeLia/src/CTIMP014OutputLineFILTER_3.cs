@@ -343,14 +343,14 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Numeric fields are written in parameter order using their MaxParameterSize values:
-            // 3, 10, 7, 7 and 6. ALL is appended as raw text afterwards, and SetEPACommandPayload
+            // 3, 10, 7, 7 and 6. ALL is padded with NUL afterwards, and SetEPACommandPayload
             // expects it there as 3 characters.
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_FCY, FILTER_3_FCY_MaxParameterSize, FILTER_3_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_GAIN, FILTER_3_GAIN_MaxParameterSize, FILTER_3_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014OutputLineFILTER_3_FILTER_3_BW, TIMP014OutputLineFILTER_3_FILTER_3_BW_MaxParameterSize, TIMP014OutputLineFILTER_3_FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
-            payload += FILTER_3_ALL;
+            payload += FILTER_3_ALL.PadRight(3, '\0');
         }
         //SetEPACommandPayload
         /// <summary>

@@ -1803,9 +1803,9 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString( FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length );
 			payload += C1Packet.ConvertNumberToString( TIMP014OutputLineFILTER_4_FILTER_4_BW, TIMP014OutputLineFILTER_4_FILTER_4_BW_MaxParameterSize, TIMP014OutputLineFILTER_4_FILTER_4_BW.ToString().Length );
 			payload += C1Packet.ConvertNumberToString( FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length );
-			// FILTER_4_ALL is appended as it is. The reader takes 3 characters here and trims '\0'
+			// FILTER_4_ALL is padded with NUL to 3. The reader takes 3 characters here and trims '\0'
 			// from both ends.
-			payload += FILTER_4_ALL;
+			payload += FILTER_4_ALL.PadRight((int)3, '\0');
 		}
 		
 		/// <summary>

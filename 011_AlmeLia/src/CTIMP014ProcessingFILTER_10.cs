@@ -620,8 +620,8 @@ namespace AlmeLia
             payload = payload +
                       C1Packet.ConvertNumberToString(FILTER_10_ENABLE, FILTER_10_ENABLE_MaxParameterSize,
                                                      FILTER_10_ENABLE.ToString().Length);
-            // ALL is appended as it stands, with no width applied.
-            payload = payload + FILTER_10_ALL;
+            // ALL is padded with NUL characters to its width.
+            payload = payload + FILTER_10_ALL.PadRight((int) FILTER_10_ALL_MaxParameterSize, '\0');
         }
 
         //Set the EPA Command Payload

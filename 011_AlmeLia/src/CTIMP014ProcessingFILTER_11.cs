@@ -891,9 +891,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_11_GAIN, CTIMP014ProcessingFILTER_11.FILTER_11_GAIN_MaxParameterSize, FILTER_11_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_11_BW, CTIMP014ProcessingFILTER_11.FILTER_11_BW_MaxParameterSize, FILTER_11_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_11_ENABLE, CTIMP014ProcessingFILTER_11.FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
-            // ALL is appended as it is, not padded to FILTER_11_ALL_MaxParameterSize. A shorter
-            // value makes the text shorter than the length GetEPAPayloadLength reports.
-            payload += FILTER_11_ALL;
+            // ALL is padded with NUL characters to FILTER_11_ALL_MaxParameterSize, so the text has
+            // the length GetEPAPayloadLength reports.
+            payload += FILTER_11_ALL.PadRight((int)CTIMP014ProcessingFILTER_11.FILTER_11_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

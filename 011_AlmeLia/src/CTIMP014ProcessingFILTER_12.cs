@@ -1291,8 +1291,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_12_GAIN, FILTER_12_GAIN_MaxParameterSize, FILTER_12_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_12_BW, FILTER_12_BW_MaxParameterSize, FILTER_12_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_12_ENABLE, FILTER_12_ENABLE_MaxParameterSize, FILTER_12_ENABLE.ToString().Length);
-            // This string is appended as it stands, after the numeric fields.
-            payload += FILTER_12_ALL;
+            // This string is padded with NUL characters to 3, after the numeric fields.
+            payload += FILTER_12_ALL.PadRight(3, '\0');
         }
 
         /// <summary>

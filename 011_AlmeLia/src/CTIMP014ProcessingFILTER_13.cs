@@ -981,15 +981,15 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each number goes into a field whose width is its MaxParameterSize. The third
-            // argument is the current text length of the value. FILTER_13_ALL is appended as it
-            // stands, and SetEPACommandPayload reads exactly FILTER_13_ALL_MaxParameterSize
+            // argument is the current text length of the value. FILTER_13_ALL is padded with NUL
+            // characters, and SetEPACommandPayload reads exactly FILTER_13_ALL_MaxParameterSize
             // characters for it.
             payload = payload + C1Packet.ConvertNumberToString(FILTER_13_TYPE, FILTER_13_TYPE_MaxParameterSize , FILTER_13_TYPE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_13_FCY, FILTER_13_FCY_MaxParameterSize , FILTER_13_FCY.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_13_GAIN, FILTER_13_GAIN_MaxParameterSize , FILTER_13_GAIN.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_13_BW, FILTER_13_BW_MaxParameterSize , FILTER_13_BW.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize , FILTER_13_ENABLE.ToString().Length);
-            payload = payload + FILTER_13_ALL;
+            payload = payload + FILTER_13_ALL.PadRight((int)FILTER_13_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

@@ -454,7 +454,7 @@ namespace AlmeLia
         }
         /// <summary>
         /// Appends to the existing text. The five numbers use the widths 3, 10, 7, 7 and 6, and
-        /// FILTER_14_ALL is appended as-is (0 to 3 characters). SetEPACommandPayload reads in this
+        /// FILTER_14_ALL is padded with NUL characters to 3. SetEPACommandPayload reads in this
         /// same order.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
@@ -464,7 +464,7 @@ namespace AlmeLia
                    payload += C1Packet.ConvertNumberToString(this.FILTER_14_GAIN, CTIMP014ProcessingFILTER_14.FILTER_14_GAIN_MaxParameterSize, this.FILTER_14_GAIN.ToString().Length); 
                    payload += C1Packet.ConvertNumberToString(this.FILTER_14_BW, CTIMP014ProcessingFILTER_14.FILTER_14_BW_MaxParameterSize, this.FILTER_14_BW.ToString().Length); 
                    payload += C1Packet.ConvertNumberToString(this.FILTER_14_ENABLE, CTIMP014ProcessingFILTER_14.FILTER_14_ENABLE_MaxParameterSize, this.FILTER_14_ENABLE.ToString().Length); 
-                   payload += this.FILTER_14_ALL; 
+                   payload += this.FILTER_14_ALL.PadRight(3, '\0'); 
         }
         /// <summary>
         /// Reads fields in the same order and widths that GetEPACommandPayload writes. Each read

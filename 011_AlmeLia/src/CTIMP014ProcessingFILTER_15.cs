@@ -662,9 +662,9 @@ namespace AlmeLia
             payload = payload + C1Packet.ConvertNumberToString(FILTER_15_GAIN, FILTER_15_GAIN_MaxParameterSize, FILTER_15_GAIN.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_15_BW, FILTER_15_BW_MaxParameterSize, FILTER_15_BW.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_15_ENABLE, FILTER_15_ENABLE_MaxParameterSize, FILTER_15_ENABLE.ToString().Length);
-            // ALL is appended as-is without padding, while SetEPACommandPayload reads exactly
+            // ALL is padded with NUL characters, as SetEPACommandPayload reads exactly
             // 3 characters for it.
-            payload = payload + FILTER_15_ALL;
+            payload = payload + FILTER_15_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

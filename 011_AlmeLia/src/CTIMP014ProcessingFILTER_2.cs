@@ -1001,7 +1001,7 @@ namespace AlmeLia
 
 		/// <summary>
 		/// Appends fixed-width fields in parameter order: TYPE 3, FCY 10, GAIN 7, BW 7, ENABLE 6.
-		/// FILTER_2_ALL follows as is. SetEPACommandPayload reads the same widths in the same
+		/// FILTER_2_ALL follows, padded with NUL to 3. SetEPACommandPayload reads the same widths in the same
 		/// order, so both must change together.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
@@ -1011,7 +1011,7 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(_TIMP014ProcessingFILTER_2.FILTER_2_GAIN, CTIMP014ProcessingFILTER_2.FILTER_2_GAIN_MaxParameterSize, _TIMP014ProcessingFILTER_2.FILTER_2_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(_TIMP014ProcessingFILTER_2.FILTER_2_BW, CTIMP014ProcessingFILTER_2.FILTER_2_BW_MaxParameterSize, _TIMP014ProcessingFILTER_2.FILTER_2_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(_TIMP014ProcessingFILTER_2.FILTER_2_ENABLE, CTIMP014ProcessingFILTER_2.FILTER_2_ENABLE_MaxParameterSize, _TIMP014ProcessingFILTER_2.FILTER_2_ENABLE.ToString().Length);
-			payload += _TIMP014ProcessingFILTER_2.FILTER_2_ALL;
+			payload += _TIMP014ProcessingFILTER_2.FILTER_2_ALL.PadRight((int)CTIMP014ProcessingFILTER_2.FILTER_2_ALL_MaxParameterSize, '\0');
 		}
 
 		/// <summary>

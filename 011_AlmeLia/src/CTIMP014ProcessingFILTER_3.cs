@@ -584,7 +584,7 @@ namespace AlmeLia
         {
             uint length;
             // The total is 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36. Label has no share, and the 33 fixed
-            // characters plus up to 3 for ALL fit within it.
+            // characters plus 3 for ALL make it up.
             length = FILTER_3_TYPE_MaxParameterSize +
                 FILTER_3_FCY_MaxParameterSize +
                 FILTER_3_GAIN_MaxParameterSize +
@@ -598,14 +598,14 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are fixed width, in this order: TYPE 3, FCY 10, GAIN 7, BW 7 and ENABLE 6
-            // characters, followed by ALL as it stands. SetEPACommandPayload reads the same
+            // characters, followed by ALL padded with NUL to 3. SetEPACommandPayload reads the same
             // widths in the same order.
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_FCY, FILTER_3_FCY_MaxParameterSize, FILTER_3_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_GAIN, FILTER_3_GAIN_MaxParameterSize, FILTER_3_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_BW, FILTER_3_BW_MaxParameterSize, FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
-            payload += FILTER_3_ALL;
+            payload += FILTER_3_ALL.PadRight((int)(3), '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {

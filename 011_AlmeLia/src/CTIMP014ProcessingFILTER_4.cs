@@ -706,7 +706,7 @@ configString += (configBeginning + (ushort)7 + "," + (ushort)5 + "," + FILTER_4_
 		
 			payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
 		
-			payload += FILTER_4_ALL;
+			payload += FILTER_4_ALL.PadRight((int) FILTER_4_ALL_MaxParameterSize, '\0');
 		}
 		
 		// IXDEZOConfig: Gets the payload data in ASCII format for the microcontroller

@@ -965,8 +965,8 @@ namespace AlmeLia
             payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_5_GAIN, FILTER_5_GAIN_MaxParameterSize, FILTER_5_GAIN.ToString().Length);
             payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_5_BW, FILTER_5_BW_MaxParameterSize, FILTER_5_BW.ToString().Length);
             payload += AlmeLia.C1Packet.ConvertNumberToString(FILTER_5_ENABLE, FILTER_5_ENABLE_MaxParameterSize, FILTER_5_ENABLE.ToString().Length);
-            // FILTER_5_ALL is appended as it stands, with no padding to its 3-character width.
-            payload += FILTER_5_ALL;
+            // FILTER_5_ALL is padded with NUL characters to its 3-character width.
+            payload += FILTER_5_ALL.PadRight((int)FILTER_5_ALL_MaxParameterSize, '\0');
         }
         //set IXDEZO COMMAND PAYLOAD string
         public virtual void SetEPACommandPayload(string payload)

@@ -1189,7 +1189,7 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(FILTER_6_GAIN, FILTER_6_GAIN_MaxParameterSize, FILTER_6_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_6_BW, FILTER_6_BW_MaxParameterSize, FILTER_6_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_6_ENABLE, FILTER_6_ENABLE_MaxParameterSize, FILTER_6_ENABLE.ToString().Length);
-			payload += FILTER_6_ALL;
+			payload += FILTER_6_ALL.PadRight((int)FILTER_6_ALL_MaxParameterSize, '\0');
 		}
 		
         public virtual void SetEPACommandPayload(string payload)

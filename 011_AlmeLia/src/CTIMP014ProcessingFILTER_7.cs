@@ -685,9 +685,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_7_GAIN, FILTER_7_GAIN_MaxParameterSize, FILTER_7_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_7_BW, FILTER_7_BW_MaxParameterSize, FILTER_7_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_7_ENABLE, FILTER_7_ENABLE_MaxParameterSize, FILTER_7_ENABLE.ToString().Length);
-            // ALL is appended as it stands, after the five numeric fields, without a fixed width
-            // of its own.
-            payload += FILTER_7_ALL;
+            // ALL is padded with NUL characters to its fixed width, after the five numeric fields.
+            payload += FILTER_7_ALL.PadRight((int) FILTER_7_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

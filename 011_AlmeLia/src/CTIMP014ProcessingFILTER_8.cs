@@ -525,7 +525,7 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
 
     /// <summary>
     /// Parameters are appended in parameter-number order, each sized by its MaxParameterSize.
-    /// FILTER_8_ALL is appended as it stands.
+    /// FILTER_8_ALL is padded with NUL characters to its width.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
@@ -534,7 +534,7 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
         payload += C1Packet.ConvertNumberToString(FILTER_8_GAIN, FILTER_8_GAIN_MaxParameterSize, FILTER_8_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(FILTER_8_BW, FILTER_8_BW_MaxParameterSize, FILTER_8_BW.ToString().Length);
         payload += C1Packet.ConvertNumberToString(FILTER_8_ENABLE, FILTER_8_ENABLE_MaxParameterSize, FILTER_8_ENABLE.ToString().Length);
-        payload += FILTER_8_ALL;
+        payload += FILTER_8_ALL.PadRight((int)FILTER_8_ALL_MaxParameterSize, '\0');
     }
 
     /// <summary>

@@ -1351,8 +1351,8 @@ payload += C1Packet.ConvertNumberToString(FILTER_9_FCY, FILTER_9_FCY_MaxParamete
 payload += C1Packet.ConvertNumberToString(FILTER_9_GAIN, FILTER_9_GAIN_MaxParameterSize, FILTER_9_GAIN.ToString().Length);
 payload += C1Packet.ConvertNumberToString(FILTER_9_BW, FILTER_9_BW_MaxParameterSize, FILTER_9_BW.ToString().Length);
 payload += C1Packet.ConvertNumberToString(FILTER_9_ENABLE, FILTER_9_ENABLE_MaxParameterSize, FILTER_9_ENABLE.ToString().Length);
-// ALL is appended as it stands, without padding to its 3-character width.
-payload += FILTER_9_ALL;
+// ALL is padded with NUL characters to its 3-character width.
+payload += FILTER_9_ALL.PadRight(3, '\0');
 
         }
 

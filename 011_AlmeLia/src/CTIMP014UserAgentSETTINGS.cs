@@ -755,11 +755,11 @@ namespace AlmeLia
 			// The field width comes from SETTINGS_UA_ENABLE_MaxParameterSize (3). The third
 			// argument is the digit count of the current value, for example 1 for the value 1.
 			payload += C1Packet.ConvertNumberToString(SETTINGS_UA_ENABLE, SETTINGS_UA_ENABLE_MaxParameterSize, SETTINGS_UA_ENABLE.ToString().Length);
-			payload += SETTINGS_USERNAME;
-			payload += SETTINGS_PASSWORD;
-			payload += SETTINGS_SEC_USERNAME;
-			payload += SETTINGS_SEC_PASSWORD;
-			payload += SETTINGS_DISPLAY_NAME;
+			payload += SETTINGS_USERNAME.PadRight((int)SETTINGS_USERNAME_MaxParameterSize, '\0');
+			payload += SETTINGS_PASSWORD.PadRight((int)SETTINGS_PASSWORD_MaxParameterSize, '\0');
+			payload += SETTINGS_SEC_USERNAME.PadRight((int)SETTINGS_SEC_USERNAME_MaxParameterSize, '\0');
+			payload += SETTINGS_SEC_PASSWORD.PadRight((int)SETTINGS_SEC_PASSWORD_MaxParameterSize, '\0');
+			payload += SETTINGS_DISPLAY_NAME.PadRight((int)SETTINGS_DISPLAY_NAME_MaxParameterSize, '\0');
 			// The ringtone uses the same 3-character width. Its values 1 to 5 always give a digit
 			// count of 1.
 			payload += C1Packet.ConvertNumberToString(SETTINGS_ACTIVE_RINGTONE, SETTINGS_ACTIVE_RINGTONE_MaxParameterSize, SETTINGS_ACTIVE_RINGTONE.ToString().Length);

@@ -2160,10 +2160,10 @@ namespace AlmeLia
 			payload = payload + C1Packet.ConvertNumberToString(this.BF_ZONE_4, BF_ZONE_4_MaxParameterSize, this.BF_ZONE_4.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(this.BF_ZONE_5, BF_ZONE_5_MaxParameterSize, this.BF_ZONE_5.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(this.BF_ZONE_6, BF_ZONE_6_MaxParameterSize, this.BF_ZONE_6.ToString().Length);
-			// The text fields are appended as they stand, with no width or padding applied here.
-			payload = payload + this.BF_NAME;
-			payload = payload + this.BF_MUTE_ON;
-			payload = payload + this.BF_MUTE_OFF;
+			// The text fields are padded with NUL characters to their fixed widths.
+			payload = payload + this.BF_NAME.PadRight(65, '\0');
+			payload = payload + this.BF_MUTE_ON.PadRight(200, '\0');
+			payload = payload + this.BF_MUTE_OFF.PadRight(200, '\0');
 		}
 		
 		/// <summary>

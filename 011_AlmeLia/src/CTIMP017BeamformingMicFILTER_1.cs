@@ -639,14 +639,14 @@ namespace AlmeLia
         {
             // Fields are written in parameter order, each in its *_MaxParameterSize width.
             // SetEPACommandPayload reads them back in the same order with the same widths, so
-            // order and widths must stay in step. ALL is appended as is, at the end, and Label and
+            // order and widths must stay in step. ALL is padded with NUL, at the end, and Label and
             // ID are not written.
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017BeamformingMicFILTER_1_FILTER_1_FCY, TIMP017BeamformingMicFILTER_1_FILTER_1_FCY_MaxParameterSize, TIMP017BeamformingMicFILTER_1_FILTER_1_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017BeamformingMicFILTER_1_FILTER_1_GAIN, TIMP017BeamformingMicFILTER_1_FILTER_1_GAIN_MaxParameterSize, TIMP017BeamformingMicFILTER_1_FILTER_1_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_1_BW, FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-            payload += FILTER_1_ALL;
+            payload += FILTER_1_ALL.PadRight((int)FILTER_1_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

@@ -517,7 +517,7 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(this.TIMP017BeamformingMicFILTER_3_FILTER_3_GAIN, CTIMP017BeamformingMicFILTER_3.TIMP017BeamformingMicFILTER_3_FILTER_3_GAIN_MaxParameterSize, this.TIMP017BeamformingMicFILTER_3_FILTER_3_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.FILTER_3_BW, CTIMP017BeamformingMicFILTER_3.FILTER_3_BW_MaxParameterSize, this.FILTER_3_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.FILTER_3_ENABLE, CTIMP017BeamformingMicFILTER_3.FILTER_3_ENABLE_MaxParameterSize, this.FILTER_3_ENABLE.ToString().Length);
-			payload += this.FILTER_3_ALL;
+			payload += this.FILTER_3_ALL.PadRight(3, '\0');
 		}
         public virtual void SetEPACommandPayload(string payload)
 		{

@@ -1145,9 +1145,9 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(TIMP017BeamformingMicFILTER_4_FILTER_4_GAIN, TIMP017BeamformingMicFILTER_4_FILTER_4_GAIN_MaxParameterSize, TIMP017BeamformingMicFILTER_4_FILTER_4_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_4_BW, FILTER_4_BW_MaxParameterSize, FILTER_4_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-			// ALL is appended as is, without being sized to FILTER_4_ALL_MaxParameterSize, while
+			// ALL is padded with NUL characters to FILTER_4_ALL_MaxParameterSize, as
 			// SetEPACommandPayload reads exactly 3 characters for it.
-			payload += FILTER_4_ALL;
+			payload += FILTER_4_ALL.PadRight((int)FILTER_4_ALL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)

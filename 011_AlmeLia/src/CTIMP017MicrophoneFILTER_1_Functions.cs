@@ -201,13 +201,13 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fixed-width fields in this order: TYPE 3, FCY 10, GAIN 7, BW 7, ENABLE 6, then ALL
-            // as raw text. SetEPACommandPayload reads them back in the same order and widths.
+            // padded with NUL. SetEPACommandPayload reads them back in the same order and widths.
             payload += C1Packet.ConvertNumberToString(this.FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, this.FILTER_1_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_1_FCY, FILTER_1_FCY_MaxParameterSize, this.FILTER_1_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_1_GAIN, FILTER_1_GAIN_MaxParameterSize, this.FILTER_1_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_1_BW, FILTER_1_BW_MaxParameterSize, this.FILTER_1_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, this.FILTER_1_ENABLE.ToString().Length);
-            payload += this.FILTER_1_ALL;
+            payload += this.FILTER_1_ALL.PadRight((int)FILTER_1_ALL_MaxParameterSize, '\0');
         }
         /// <summary>
         /// Convert.ToByte rounds, and it throws OverflowException above 255. Substring throws if

@@ -1266,7 +1266,7 @@ namespace AlmeLia
         #region EPA COMMAND
         /// <summary>
         /// Fields are appended in parameter order. Each numeric field gets its MaxParameterSize as
-        /// width (3, 10, 7, 7, 6), and FILTER_2_ALL is appended as it stands.
+        /// width (3, 10, 7, 7, 6), and FILTER_2_ALL is padded with NUL characters to 3.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -1275,7 +1275,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(_TIMP017MicrophoneFILTER_2.FILTER_2_GAIN, FILTER_2_GAIN_MaxParameterSize, FILTER_2_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(_TIMP017MicrophoneFILTER_2.FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(_TIMP017MicrophoneFILTER_2.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-            payload += _TIMP017MicrophoneFILTER_2.FILTER_2_ALL;
+            payload += _TIMP017MicrophoneFILTER_2.FILTER_2_ALL.PadRight((int)FILTER_2_ALL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -1217,7 +1217,7 @@ namespace AlmeLia
 
         /// <summary>
         /// Appends the fields in parameter order, each with its MaxParameterSize as the width.
-        /// FILTER_3_ALL is appended as is, with no padding. SetEPACommandPayload reads the same
+        /// FILTER_3_ALL is padded with NUL characters to 3. SetEPACommandPayload reads the same
         /// widths in the same order, so a width change must be made in both.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
@@ -1227,7 +1227,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(this.FILTER_3_GAIN, CTIMP017MicrophoneFILTER_3.FILTER_3_GAIN_MaxParameterSize, this.FILTER_3_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_3_BW, CTIMP017MicrophoneFILTER_3.FILTER_3_BW_MaxParameterSize, this.FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_3_ENABLE, CTIMP017MicrophoneFILTER_3.FILTER_3_ENABLE_MaxParameterSize, this.FILTER_3_ENABLE.ToString().Length);
-            payload += this.FILTER_3_ALL;
+            payload += this.FILTER_3_ALL.PadRight((int)CTIMP017MicrophoneFILTER_3.FILTER_3_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

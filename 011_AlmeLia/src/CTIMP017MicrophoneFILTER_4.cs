@@ -1266,8 +1266,8 @@ namespace AlmeLia
         }
 
         /// <summary>
-        /// Field order and widths must match SetEPACommandPayload. ALL is appended as it stands
-        /// with no width applied, while the reader always takes 3 characters for it.
+        /// Field order and widths must match SetEPACommandPayload. ALL is padded with NUL characters
+        /// to the 3 characters the reader always takes for it.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -1277,7 +1277,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length); 
             payload += C1Packet.ConvertNumberToString(FILTER_4_BW, FILTER_4_BW_MaxParameterSize, FILTER_4_BW.ToString().Length); 
             payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length); 
-            payload += FILTER_4_ALL;
+            payload += FILTER_4_ALL.PadRight((int)FILTER_4_ALL_MaxParameterSize, '\0');
             
         }
 

@@ -1286,7 +1286,7 @@ namespace AlmeLia
 			payload = payload + C1Packet.ConvertNumberToString(TIMP017OutputLineFILTER_1_FILTER_1_GAIN, TIMP017OutputLineFILTER_1_FILTER_1_GAIN_MaxParameterSize, TIMP017OutputLineFILTER_1_FILTER_1_GAIN.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_1_BW, FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-			payload = payload + FILTER_1_ALL;
+			payload = payload + FILTER_1_ALL.PadRight((int)3, '\0');
 		}
 		
 		

@@ -1600,9 +1600,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(TIMP017OutputLineFILTER_2_FILTER_2_GAIN, TIMP017OutputLineFILTER_2_FILTER_2_GAIN_MaxParameterSize, TIMP017OutputLineFILTER_2_FILTER_2_GAIN.ToString().Length);                                               
             payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);                                               
             payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);            
-            // ALL is appended as-is, with no padding to its 3-character size. The reading side
+            // ALL is padded with NUL characters to its 3-character size. The reading side
             // expects exactly 3 characters here.
-            payload += FILTER_2_ALL;                                                   
+            payload += FILTER_2_ALL.PadRight((int)FILTER_2_ALL_MaxParameterSize, '\0');                                                   
 
         }
 

@@ -1166,8 +1166,8 @@ configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 
             payload += C1Packet.ConvertNumberToString(FILTER_3_GAIN, FILTER_3_GAIN_MaxParameterSize, FILTER_3_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017OutputLineFILTER_3_FILTER_3_BW, TIMP017OutputLineFILTER_3_FILTER_3_BW_MaxParameterSize, TIMP017OutputLineFILTER_3_FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
-            // FILTER_3_ALL is appended as it is, with no width argument.
-            payload += FILTER_3_ALL;
+            // FILTER_3_ALL is padded with NUL characters to its width.
+            payload += FILTER_3_ALL.PadRight((int)FILTER_3_ALL_MaxParameterSize, '\0');
 
         }
         public virtual void SetEPACommandPayload(string payload)

@@ -602,13 +602,13 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are appended in the same order and fixed widths that
-            // SetEPACommandPayload reads them. FILTER_4_ALL goes last as raw text.
+            // SetEPACommandPayload reads them. FILTER_4_ALL goes last, padded with NUL.
             payload = payload + C1Packet.ConvertNumberToString((decimal)this.FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, this.FILTER_4_TYPE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_4_FCY, FILTER_4_FCY_MaxParameterSize, this.FILTER_4_FCY.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, this.FILTER_4_GAIN.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP017OutputLineFILTER_4_FILTER_4_BW, TIMP017OutputLineFILTER_4_FILTER_4_BW_MaxParameterSize, this.TIMP017OutputLineFILTER_4_FILTER_4_BW.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString((decimal)this.FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, this.FILTER_4_ENABLE.ToString().Length);
-            payload = payload + this.FILTER_4_ALL;
+            payload = payload + this.FILTER_4_ALL.PadRight((int)FILTER_4_ALL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -1060,9 +1060,8 @@ namespace AlmeLia {
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_1_ENABLE,
                                                       FILTER_1_ENABLE_MaxParameterSize,
                                                       FILTER_1_ENABLE.ToString().Length);
-            // FILTER_1_ALL is appended as raw text after the numeric fields, with no width applied
-            // here.
-            payload += FILTER_1_ALL;
+            // FILTER_1_ALL is padded with NUL characters to its width, after the numeric fields.
+            payload += FILTER_1_ALL.PadRight((int) FILTER_1_ALL_MaxParameterSize, '\0');
         } // GetEPACommandPayload
 
 

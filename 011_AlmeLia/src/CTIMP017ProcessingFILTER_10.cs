@@ -586,14 +586,13 @@ namespace AlmeLia
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The widths must match those used by SetEPACommandPayload. FILTER_10_ALL is
-			// appended unpadded, so a value shorter than 3 characters makes the string shorter
-			// than 36.
+			// padded with NUL characters to 3, so the string is 36 characters.
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_10_TYPE, FILTER_10_TYPE_MaxParameterSize, FILTER_10_TYPE.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_10_FCY, FILTER_10_FCY_MaxParameterSize, FILTER_10_FCY.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_10_GAIN, FILTER_10_GAIN_MaxParameterSize, FILTER_10_GAIN.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_10_BW, FILTER_10_BW_MaxParameterSize, FILTER_10_BW.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_10_ENABLE, FILTER_10_ENABLE_MaxParameterSize, FILTER_10_ENABLE.ToString().Length);
-			payload = payload + FILTER_10_ALL;
+			payload = payload + FILTER_10_ALL.PadRight((int)FILTER_10_ALL_MaxParameterSize, '\0');
 		}
 		public virtual void SetEPACommandPayload(string payload)
 		{

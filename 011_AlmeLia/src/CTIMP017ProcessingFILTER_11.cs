@@ -1141,16 +1141,16 @@ bufferIndex += payload_FILTER_11_ALL.Header.PayloadLength;
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{		
-      // Fixed-width fields of 3, 10, 7, 7 and 6 characters (33 in total) are followed by ALL as
-      // raw text. With a 3-character ALL the total is 36, which matches GetEPAPayloadLength.
+      // Fixed-width fields of 3, 10, 7, 7 and 6 characters (33 in total) are followed by ALL
+      // padded to 3 characters. The total is 36, which matches GetEPAPayloadLength.
       payload += C1Packet.ConvertNumberToString(FILTER_11_TYPE, FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_11_FCY, FILTER_11_FCY_MaxParameterSize, FILTER_11_FCY.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_11_GAIN, FILTER_11_GAIN_MaxParameterSize, FILTER_11_GAIN.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_11_BW, FILTER_11_BW_MaxParameterSize, FILTER_11_BW.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_11_ENABLE, FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
 					
-      // ALL is appended without padding, so its length decides the total text length.
-      payload += FILTER_11_ALL;
+      // ALL is padded with NUL characters to its fixed width.
+      payload += FILTER_11_ALL.PadRight((int)FILTER_11_ALL_MaxParameterSize, '\0');
 		}
 		
 		public virtual void SetEPACommandPayload(string payload)

@@ -615,14 +615,14 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are appended in the order and with the widths that SetEPACommandPayload reads
-            // back. ALL is appended as it is, and the reader takes exactly 3 characters for it
+            // back. ALL is padded with NUL, and the reader takes exactly 3 characters for it
             // after the numeric fields.
             payload += C1Packet.ConvertNumberToString(this.FILTER_12_TYPE, CTIMP017ProcessingFILTER_12.FILTER_12_TYPE_MaxParameterSize, this.FILTER_12_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_12_FCY, CTIMP017ProcessingFILTER_12.FILTER_12_FCY_MaxParameterSize, this.FILTER_12_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_12_GAIN, CTIMP017ProcessingFILTER_12.FILTER_12_GAIN_MaxParameterSize, this.FILTER_12_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_12_BW, CTIMP017ProcessingFILTER_12.FILTER_12_BW_MaxParameterSize, this.FILTER_12_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_12_ENABLE, CTIMP017ProcessingFILTER_12.FILTER_12_ENABLE_MaxParameterSize, this.FILTER_12_ENABLE.ToString().Length);
-            payload += this.FILTER_12_ALL;
+            payload += this.FILTER_12_ALL.PadRight((int)CTIMP017ProcessingFILTER_12.FILTER_12_ALL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -691,9 +691,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_13_GAIN), FILTER_13_GAIN_MaxParameterSize, FILTER_13_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_13_BW), FILTER_13_BW_MaxParameterSize, FILTER_13_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize, FILTER_13_ENABLE.ToString().Length);
-            // ALL is appended as it stands, with no padding, while the reader expects exactly 3
-            // characters.
-            payload += FILTER_13_ALL;
+            // ALL is padded with NUL characters to the exactly 3 characters the reader expects.
+            payload += FILTER_13_ALL.PadRight((Int32)FILTER_13_ALL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(String payload)

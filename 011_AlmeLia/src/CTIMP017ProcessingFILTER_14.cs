@@ -918,9 +918,9 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(this.FILTER_14_GAIN, FILTER_14_GAIN_MaxParameterSize, this.FILTER_14_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.FILTER_14_BW, FILTER_14_BW_MaxParameterSize, this.FILTER_14_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.FILTER_14_ENABLE, FILTER_14_ENABLE_MaxParameterSize, this.FILTER_14_ENABLE.ToString().Length);
-			// ALL is appended without padding, while SetEPACommandPayload always reads 3
+			// ALL is padded with NUL, as SetEPACommandPayload always reads 3
 			// characters for it.
-			payload += this.FILTER_14_ALL;
+			payload += this.FILTER_14_ALL.PadRight((int)FILTER_14_ALL_MaxParameterSize, '\0');
 			
 		}
 

@@ -1374,9 +1374,9 @@ C1Packet.SPayload stringPayloadLabel = C1Packet.ByteArrayToPayload(payload.Paylo
             payload += C1Packet.ConvertNumberToString(FILTER_15_GAIN, FILTER_15_GAIN_MaxParameterSize, FILTER_15_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_15_BW, FILTER_15_BW_MaxParameterSize, FILTER_15_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_15_ENABLE, FILTER_15_ENABLE_MaxParameterSize, FILTER_15_ENABLE.ToString().Length);
-            // ALL is appended as it is, without padding. The reader takes exactly 3 characters for
+            // ALL is padded with NUL characters. The reader takes exactly 3 characters for
             // it and strips '\0'.
-            payload += FILTER_15_ALL;
+            payload += FILTER_15_ALL.PadRight((int)FILTER_15_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

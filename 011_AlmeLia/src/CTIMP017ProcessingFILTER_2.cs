@@ -646,9 +646,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_2_GAIN, FILTER_2_GAIN_MaxParameterSize, FILTER_2_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-            // Appended as is, with 0 to 3 characters, while SetEPACommandPayload reads a fixed 3
+            // Padded with NUL characters to 3, as SetEPACommandPayload reads a fixed 3
             // characters at this point.
-            payload += FILTER_2_ALL;
+            payload += FILTER_2_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(String payload)

@@ -1036,9 +1036,9 @@ namespace AlmeLia
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_3_GAIN, CTIMP017ProcessingFILTER_3.FILTER_3_GAIN_MaxParameterSize, this.FILTER_3_GAIN.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_3_BW, CTIMP017ProcessingFILTER_3.FILTER_3_BW_MaxParameterSize, this.FILTER_3_BW.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_3_ENABLE, CTIMP017ProcessingFILTER_3.FILTER_3_ENABLE_MaxParameterSize, this.FILTER_3_ENABLE.ToString().Length);
-            // ALL is appended as it is. The reader takes exactly 3 characters for it and strips
+            // ALL is padded with NUL to 3. The reader takes exactly 3 characters for it and strips
             // NUL padding.
-            payload = payload + FILTER_3_ALL;
+            payload = payload + FILTER_3_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

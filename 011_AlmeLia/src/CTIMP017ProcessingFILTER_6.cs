@@ -1310,8 +1310,8 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(FILTER_6_GAIN, FILTER_6_GAIN_MaxParameterSize, FILTER_6_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_6_BW, FILTER_6_BW_MaxParameterSize, FILTER_6_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_6_ENABLE, FILTER_6_ENABLE_MaxParameterSize, FILTER_6_ENABLE.ToString().Length);
-			// FILTER_6_ALL is appended as it is, up to 3 characters, after the numeric fields.
-			payload += FILTER_6_ALL;
+			// FILTER_6_ALL is padded with NUL to 3 characters, after the numeric fields.
+			payload += FILTER_6_ALL.PadRight(3, '\0');
         }
 
         /// <summary>

@@ -574,13 +574,13 @@ namespace AlmeLia
         {
             // Each number is written in a fixed-width field sized by its MaxParameterSize, in
             // parameter order 1..5. SetEPACommandPayload reads the fields back with the same
-            // widths. ALL is appended as it stands, without width handling.
+            // widths. ALL is padded with NUL characters to its width.
             payload =  payload + C1Packet.ConvertNumberToString(FILTER_8_TYPE, FILTER_8_TYPE_MaxParameterSize, FILTER_8_TYPE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_8_FCY, FILTER_8_FCY_MaxParameterSize, FILTER_8_FCY.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_8_GAIN, FILTER_8_GAIN_MaxParameterSize, FILTER_8_GAIN.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_8_BW, FILTER_8_BW_MaxParameterSize, FILTER_8_BW.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(FILTER_8_ENABLE, FILTER_8_ENABLE_MaxParameterSize, FILTER_8_ENABLE.ToString().Length);
-            payload = payload + FILTER_8_ALL;
+            payload = payload + FILTER_8_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -800,14 +800,14 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref String payload)
         {
             // Fields are appended in ParameterNumber order at the widths given by the
-            // *_MaxParameterSize values. FILTER_9_ALL is appended as it is, without padding to its
+            // *_MaxParameterSize values. FILTER_9_ALL is padded with NUL characters to its
             // 3-character width.
             payload += C1Packet.ConvertNumberToString(FILTER_9_TYPE, FILTER_9_TYPE_MaxParameterSize, FILTER_9_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_9_FCY, FILTER_9_FCY_MaxParameterSize, FILTER_9_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_9_GAIN, FILTER_9_GAIN_MaxParameterSize, FILTER_9_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_9_BW, FILTER_9_BW_MaxParameterSize, FILTER_9_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_9_ENABLE, FILTER_9_ENABLE_MaxParameterSize, FILTER_9_ENABLE.ToString().Length);
-            payload += FILTER_9_ALL;
+            payload += FILTER_9_ALL.PadRight((int)FILTER_9_ALL_MaxParameterSize, '\0');
         }
         
         public virtual void SetEPACommandPayload(string payload)

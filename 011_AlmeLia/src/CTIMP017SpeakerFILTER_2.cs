@@ -1319,7 +1319,7 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_2_FILTER_2_GAIN, TIMP017SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, TIMP017SpeakerFILTER_2_FILTER_2_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-			payload += FILTER_2_ALL;
+			payload += FILTER_2_ALL.PadRight(3, '\0');
 		}
 
 		// Set the data using a byte stream payload

@@ -780,9 +780,8 @@ namespace AlmeLia
 
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, CTIMP017SpeakerFILTER_3.FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
 
-            // FILTER_3_ALL is appended as it is, and its setter keeps it to at most three
-            // characters.
-            payload += FILTER_3_ALL;
+            // FILTER_3_ALL is padded with NUL characters to three characters.
+            payload += FILTER_3_ALL.PadRight((int)FILTER_3_ALL_MaxParameterSize, '\0');
         }
 
         //! Fill the class data using a converted payload string

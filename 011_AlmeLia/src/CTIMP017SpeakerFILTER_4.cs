@@ -1039,14 +1039,14 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload( ref string payload )
         {
             // Each number is written into a fixed-width field sized by its MaxParameterSize. With
-            // the 3 characters of ALL, the total is at most 36, which matches GetEPAPayloadLength.
+            // the 3 characters of ALL, the total is 36, which matches GetEPAPayloadLength.
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_FCY, FILTER_4_FCY_MaxParameterSize, FILTER_4_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_4_FILTER_4_BW, TIMP017SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, TIMP017SpeakerFILTER_4_FILTER_4_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-            // ALL is appended as it stands, with no padding added here.
-            payload += FILTER_4_ALL;
+            // ALL is padded with NUL characters to 3.
+            payload += FILTER_4_ALL.PadRight(3, '\0');
         }
         
         /// <summary>

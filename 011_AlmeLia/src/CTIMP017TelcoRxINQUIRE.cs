@@ -1596,8 +1596,8 @@ namespace AlmeLia
          */
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK;
-            payload += INQUIRE_CALLER_ID;
+            payload += INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK.PadRight((int)INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK_MaxParameterSize, '\0');
+            payload += INQUIRE_CALLER_ID.PadRight((int)INQUIRE_CALLER_ID_MaxParameterSize, '\0');
             // Each number is passed with its field width and its own digit count. For example, a
             // duration of 30 passes width 10 and length 2, and a direction of 1 passes width 3 and
             // length 1.

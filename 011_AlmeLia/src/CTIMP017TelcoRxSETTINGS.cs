@@ -1988,10 +1988,10 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(this.SETTINGS_RING_ON_TIME, SETTINGS_RING_ON_TIME_MaxParameterSize, this.SETTINGS_RING_ON_TIME.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.SETTINGS_RING_OFF_TIME, SETTINGS_RING_OFF_TIME_MaxParameterSize, this.SETTINGS_RING_OFF_TIME.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.SETTINGS_COUNTRY_CODE, SETTINGS_COUNTRY_CODE_MaxParameterSize, this.SETTINGS_COUNTRY_CODE.ToString().Length);
-            // The strings are appended as they are. SetEPACommandPayload reads each of them back
+            // The strings are padded with NUL. SetEPACommandPayload reads each of them back
             // as a 45-character field.
-            payload += this.SETTINGS_LAST_DIALED_DIGITS;
-            payload += this.SETTINGS_LOCAL_NUMBER;
+            payload += this.SETTINGS_LAST_DIALED_DIGITS.PadRight(45, '\0');
+            payload += this.SETTINGS_LOCAL_NUMBER.PadRight(45, '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {

@@ -1594,11 +1594,11 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(BF_ZONE_5, CTIMP018BeamformingMicBF.BF_ZONE_5_MaxParameterSize, BF_ZONE_5.ToString().Length);
 
             payload += C1Packet.ConvertNumberToString(BF_ZONE_6, CTIMP018BeamformingMicBF.BF_ZONE_6_MaxParameterSize, BF_ZONE_6.ToString().Length);
-            // The strings are appended as they are, with no width padding, so the payload length
-            // depends on their content.
-            payload += BF_NAME;
-            payload += BF_MUTE_ON;
-            payload += BF_MUTE_OFF;
+            // The strings are padded with NUL characters to their widths, so the payload length
+            // does not depend on their content.
+            payload += BF_NAME.PadRight((int)CTIMP018BeamformingMicBF.BF_NAME_MaxParameterSize, '\0');
+            payload += BF_MUTE_ON.PadRight((int)CTIMP018BeamformingMicBF.BF_MUTE_ON_MaxParameterSize, '\0');
+            payload += BF_MUTE_OFF.PadRight((int)CTIMP018BeamformingMicBF.BF_MUTE_OFF_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -1178,7 +1178,7 @@ namespace AlmeLia
 			tempStr = C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
 			payload += tempStr;
 
-			tempStr = FILTER_1_ALL;
+			tempStr = FILTER_1_ALL.PadRight((int)FILTER_1_ALL_MaxParameterSize, '\0');
 			payload += tempStr;
 
 		}
@@ -1201,8 +1201,7 @@ namespace AlmeLia
 
 			// The ALL field is read as exactly FILTER_1_ALL_MaxParameterSize (3) characters with
 			// NUL padding trimmed. Substring throws when the payload holds fewer than 3 characters
-			// after the numeric fields. GetEPACommandPayload appends ALL unpadded, so a shorter
-			// ALL string does not fill that width by itself.
+			// after the numeric fields. GetEPACommandPayload pads ALL with NUL to that width.
 			FILTER_1_ALL = payload.Substring(startIndex, (int)FILTER_1_ALL_MaxParameterSize).Trim('\0');
 			startIndex += (int)FILTER_1_ALL_MaxParameterSize;
 

@@ -1126,9 +1126,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(TIMP018BeamformingMicFILTER_2_FILTER_2_GAIN, TIMP018BeamformingMicFILTER_2_FILTER_2_GAIN_MaxParameterSize, TIMP018BeamformingMicFILTER_2_FILTER_2_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-            // FILTER_2_ALL is appended as is, with no width handling; the setter keeps it to at
-            // most 3 characters.
-            payload += FILTER_2_ALL;
+            // FILTER_2_ALL is padded with NUL characters to 3 characters.
+            payload += FILTER_2_ALL.PadRight((int)FILTER_2_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>Sets the specific payload of this object based on the passed in EPA Command payload</summary>

@@ -1556,7 +1556,7 @@ namespace AlmeLia
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 10 + 7 + 7 + 6 + 3 + 0 = 36, and Label is not counted. These are the same widths
-            // the command payload uses: 33 for the numeric fields plus up to 3 for FILTER_3_ALL.
+            // the command payload uses: 33 for the numeric fields plus 3 for FILTER_3_ALL.
             uint value = FILTER_3_TYPE_MaxParameterSize +
                 TIMP018BeamformingMicFILTER_3_FILTER_3_FCY_MaxParameterSize +
                 TIMP018BeamformingMicFILTER_3_FILTER_3_GAIN_MaxParameterSize +
@@ -1582,9 +1582,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(this.TIMP018BeamformingMicFILTER_3_FILTER_3_GAIN, TIMP018BeamformingMicFILTER_3_FILTER_3_GAIN_MaxParameterSize, this.TIMP018BeamformingMicFILTER_3_FILTER_3_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_3_BW, FILTER_3_BW_MaxParameterSize, this.FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, this.FILTER_3_ENABLE.ToString().Length);
-            // FILTER_3_ALL is appended as it stands. SetEPACommandPayload takes exactly 3
+            // FILTER_3_ALL is padded with NUL to 3. SetEPACommandPayload takes exactly 3
             // characters at this point and strips '\0' padding.
-            payload += this.FILTER_3_ALL;
+            payload += this.FILTER_3_ALL.PadRight(3, '\0');
         } // GetEPACommandPayload()
 
         /// <summary>

@@ -774,7 +774,7 @@ namespace AlmeLia
 
             // Convert and add the next parameter     6/  3
             // FILTER_4_ALL                           0/  1
-            payload += FILTER_4_ALL;
+            payload += FILTER_4_ALL.PadRight(3, '\0');
         }
 
         /// <summary>

@@ -1050,7 +1050,7 @@ namespace AlmeLia
 		
 		/// <summary>
 		/// Appends each number using its MaxParameterSize as the field width: 3, 10, 7, 7 and 6,
-		/// which makes 33 characters before ALL. ALL is appended as it is, without padding.
+		/// which makes 33 characters before ALL. ALL is padded with NUL characters to 3.
 		/// </summary>
 		public virtual void GetEPACommandPayload (ref string payload)
 		{
@@ -1059,7 +1059,7 @@ namespace AlmeLia
 			payload = payload + C1Packet.ConvertNumberToString ((Decimal)TIMP018OutputLineFILTER_1_FILTER_1_GAIN, TIMP018OutputLineFILTER_1_FILTER_1_GAIN_MaxParameterSize, TIMP018OutputLineFILTER_1_FILTER_1_GAIN.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString ((Decimal)FILTER_1_BW, FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString ((Decimal)FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-			payload = payload + FILTER_1_ALL;
+			payload = payload + FILTER_1_ALL.PadRight(3, '\u0000');
         }
 		
 		public virtual void SetEPACommandPayload (string payload)

@@ -1046,8 +1046,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(TIMP018OutputLineFILTER_2_FILTER_2_GAIN, TIMP018OutputLineFILTER_2_FILTER_2_GAIN_MaxParameterSize, TIMP018OutputLineFILTER_2_FILTER_2_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-            // ALL is appended as is, with no padding to its 3-character width.
-            payload += FILTER_2_ALL;
+            // ALL is padded with NUL characters to its 3-character width.
+            payload += FILTER_2_ALL.PadRight((int)FILTER_2_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

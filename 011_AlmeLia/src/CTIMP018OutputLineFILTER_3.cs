@@ -641,8 +641,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_3_GAIN, FILTER_3_GAIN_MaxParameterSize, FILTER_3_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP018OutputLineFILTER_3_FILTER_3_BW, TIMP018OutputLineFILTER_3_FILTER_3_BW_MaxParameterSize, TIMP018OutputLineFILTER_3_FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
-            // FILTER_3_ALL is appended as it stands, after the fixed-width numbers.
-            payload += FILTER_3_ALL;
+            // FILTER_3_ALL is padded with NUL to 3, after the fixed-width numbers.
+            payload += FILTER_3_ALL.PadRight((int)FILTER_3_ALL_MaxParameterSize, '\0');
         }
 
         // Sets the command with giving payload

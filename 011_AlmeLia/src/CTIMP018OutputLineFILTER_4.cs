@@ -952,9 +952,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)TIMP018OutputLineFILTER_4_FILTER_4_BW, TIMP018OutputLineFILTER_4_FILTER_4_BW_MaxParameterSize, TIMP018OutputLineFILTER_4_FILTER_4_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-            // The string is appended as it stands, 0 to 3 characters long, without padding to its
-            // width of 3.
-            payload += FILTER_4_ALL;
+            // The string is padded with NUL characters to its width of 3.
+            payload += FILTER_4_ALL.PadRight((int)FILTER_4_ALL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

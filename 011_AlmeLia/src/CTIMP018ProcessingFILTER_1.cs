@@ -953,8 +953,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_1_GAIN, CTIMP018ProcessingFILTER_1.FILTER_1_GAIN_MaxParameterSize, FILTER_1_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_BW, CTIMP018ProcessingFILTER_1.FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, CTIMP018ProcessingFILTER_1.FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-            // FILTER_1_ALL is appended as it stands, with no fixed-width conversion.
-            payload += FILTER_1_ALL;
+            // FILTER_1_ALL is padded with NUL characters to its fixed width.
+            payload += FILTER_1_ALL.PadRight((int)(CTIMP018ProcessingFILTER_1.FILTER_1_ALL_MaxParameterSize), '\0');
         }
 
         /// <summary>

@@ -906,8 +906,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_10_GAIN, FILTER_10_GAIN_MaxParameterSize, FILTER_10_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_10_BW, FILTER_10_BW_MaxParameterSize, FILTER_10_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_10_ENABLE, FILTER_10_ENABLE_MaxParameterSize, FILTER_10_ENABLE.ToString().Length);
-            // ALL is appended as it stands, not padded to its 3-character width.
-            payload += FILTER_10_ALL;
+            // ALL is padded with NUL characters to its 3-character width.
+            payload += FILTER_10_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -1255,14 +1255,14 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
 			// Fields are appended in parameter order, each passed its MaxParameterSize as width,
-			// followed by ALL as it stands. SetEPACommandPayload reads back with the same
+			// followed by ALL padded with NUL to 3. SetEPACommandPayload reads back with the same
 			// sizes, so order and widths must match in both.
 			payload += C1Packet.ConvertNumberToString(FILTER_11_TYPE, FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_11_FCY, FILTER_11_FCY_MaxParameterSize, FILTER_11_FCY.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_11_GAIN, FILTER_11_GAIN_MaxParameterSize, FILTER_11_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_11_BW, FILTER_11_BW_MaxParameterSize, FILTER_11_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_11_ENABLE, FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
-			payload += FILTER_11_ALL;
+			payload += FILTER_11_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

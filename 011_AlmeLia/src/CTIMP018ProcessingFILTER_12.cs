@@ -1282,7 +1282,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_12_GAIN, CTIMP018ProcessingFILTER_12.FILTER_12_GAIN_MaxParameterSize, FILTER_12_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_12_BW, CTIMP018ProcessingFILTER_12.FILTER_12_BW_MaxParameterSize, FILTER_12_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_12_ENABLE, CTIMP018ProcessingFILTER_12.FILTER_12_ENABLE_MaxParameterSize, FILTER_12_ENABLE.ToString().Length);
-            payload += FILTER_12_ALL;
+            payload += FILTER_12_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(String payload)

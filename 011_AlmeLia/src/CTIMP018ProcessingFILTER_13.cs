@@ -1034,8 +1034,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_13_GAIN, FILTER_13_GAIN_MaxParameterSize, (FILTER_13_GAIN.ToString()).Length);
             payload += C1Packet.ConvertNumberToString(FILTER_13_BW, FILTER_13_BW_MaxParameterSize, (FILTER_13_BW.ToString()).Length);
             payload += C1Packet.ConvertNumberToString(FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize, (FILTER_13_ENABLE.ToString()).Length);
-            // ALL is appended as is, without padding to its 3-character width.
-            payload += FILTER_13_ALL;
+            // ALL is padded with NUL characters to its 3-character width.
+            payload += FILTER_13_ALL.PadRight(3, '\0');
         }
 
         /// <summary>

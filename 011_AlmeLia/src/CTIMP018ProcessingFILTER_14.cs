@@ -1187,9 +1187,9 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(FILTER_14_GAIN, FILTER_14_GAIN_MaxParameterSize, ((Decimal)FILTER_14_GAIN).ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_14_BW, FILTER_14_BW_MaxParameterSize, ((Decimal)FILTER_14_BW).ToString().Length);
 			payload += C1Packet.ConvertNumberToString(FILTER_14_ENABLE, FILTER_14_ENABLE_MaxParameterSize, ((Decimal)FILTER_14_ENABLE).ToString().Length);
-			// ALL is appended as is with no fixed width. SetEPACommandPayload reads exactly 3
+			// ALL is padded with NUL to 3. SetEPACommandPayload reads exactly 3
 			// characters at this point.
-			payload += FILTER_14_ALL;
+			payload += FILTER_14_ALL.PadRight(3, '\0');
 		}
 
 		/// <summary>

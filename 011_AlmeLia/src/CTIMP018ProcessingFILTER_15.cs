@@ -648,9 +648,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(this.FILTER_15_GAIN, FILTER_15_GAIN_MaxParameterSize, FILTER_15_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_15_BW, FILTER_15_BW_MaxParameterSize, FILTER_15_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_15_ENABLE, FILTER_15_ENABLE_MaxParameterSize, FILTER_15_ENABLE.ToString().Length);
-            // FILTER_15_ALL is appended without padding. Fewer than 3 characters makes the string
-            // shorter than the 36 characters SetEPACommandPayload reads.
-            payload += this.FILTER_15_ALL;
+            // FILTER_15_ALL is padded with NUL characters to 3, so the string has the 36
+            // characters SetEPACommandPayload reads.
+            payload += this.FILTER_15_ALL.PadRight((int)FILTER_15_ALL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -992,7 +992,7 @@ namespace AlmeLia {
 
         /// <summary>
         /// Fields are appended in parameter order, each with its MaxParameterSize width.
-        /// FILTER_2_ALL is appended as it stands, so it adds 0 to 3 characters.
+        /// FILTER_2_ALL is padded with NUL characters, so it adds 3 characters.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload) {
             payload = (payload 
@@ -1005,7 +1005,7 @@ namespace AlmeLia {
                         + C1Packet.ConvertNumberToString(this.FILTER_2_BW, FILTER_2_BW_MaxParameterSize, this.FILTER_2_BW.ToString().Length));
             payload = (payload 
                         + C1Packet.ConvertNumberToString(this.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, this.FILTER_2_ENABLE.ToString().Length));
-            payload = (payload + this.FILTER_2_ALL);
+            payload = (payload + this.FILTER_2_ALL.PadRight(3, '\0'));
         }
 
         /// <summary>

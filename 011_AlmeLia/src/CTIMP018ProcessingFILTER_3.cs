@@ -890,8 +890,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_3_GAIN, FILTER_3_GAIN_MaxParameterSize, FILTER_3_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_3_BW, FILTER_3_BW_MaxParameterSize, FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
-            // FILTER_3_ALL is appended as it is, with no size argument.
-            payload += FILTER_3_ALL;
+            // FILTER_3_ALL is padded with NUL characters to 3.
+            payload += FILTER_3_ALL.PadRight(3, '\0');
         }
 
         //! Gets an EPA command payload for this object

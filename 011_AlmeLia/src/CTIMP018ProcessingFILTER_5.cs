@@ -826,8 +826,8 @@ payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_5_FCY, FILTER
 payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_5_GAIN, FILTER_5_GAIN_MaxParameterSize, FILTER_5_GAIN.ToString().Length);
 payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_5_BW, FILTER_5_BW_MaxParameterSize, FILTER_5_BW.ToString().Length);
 payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_5_ENABLE, FILTER_5_ENABLE_MaxParameterSize, FILTER_5_ENABLE.ToString().Length);
-// FILTER_5_ALL is appended as it stands, without padding to its 3-character width.
-payload = payload + FILTER_5_ALL;
+// FILTER_5_ALL is padded with NUL characters to its 3-character width.
+payload = payload + FILTER_5_ALL.PadRight((int)FILTER_5_ALL_MaxParameterSize, '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {

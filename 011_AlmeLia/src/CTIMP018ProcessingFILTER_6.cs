@@ -553,8 +553,8 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(this.FILTER_6_GAIN, FILTER_6_GAIN_MaxParameterSize, this.FILTER_6_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_6_BW, FILTER_6_BW_MaxParameterSize, this.FILTER_6_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.FILTER_6_ENABLE, FILTER_6_ENABLE_MaxParameterSize, this.FILTER_6_ENABLE.ToString().Length);
-            // FILTER_6_ALL is appended as it stands, at most 3 characters.
-            payload += FILTER_6_ALL;
+            // FILTER_6_ALL is padded with NUL characters to 3.
+            payload += FILTER_6_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

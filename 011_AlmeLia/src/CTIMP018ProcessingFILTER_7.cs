@@ -1568,7 +1568,7 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_7_GAIN, FILTER_7_GAIN_MaxParameterSize,  FILTER_7_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_7_BW, FILTER_7_BW_MaxParameterSize,  FILTER_7_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_7_ENABLE, FILTER_7_ENABLE_MaxParameterSize,  FILTER_7_ENABLE.ToString().Length);
-            payload += FILTER_7_ALL;
+            payload += FILTER_7_ALL.PadRight(3, '\0');
         }
 
         /// <summary>

@@ -1772,8 +1772,8 @@ namespace AlmeLia
 
             payload += C1Packet.ConvertNumberToString(FILTER_8_ENABLE, FILTER_8_ENABLE_MaxParameterSize, FILTER_8_ENABLE.ToString().Length);
 
-            // The raw string is appended without the width conversion used for the numbers.
-            payload += FILTER_8_ALL;
+            // The string is padded with NUL characters to its width.
+            payload += FILTER_8_ALL.PadRight((int)FILTER_8_ALL_MaxParameterSize, '\0');
 
         }
 

@@ -585,8 +585,8 @@ namespace AlmeLia {
             payload += C1Packet.ConvertNumberToString ( FILTER_9_GAIN, FILTER_9_GAIN_MaxParameterSize, FILTER_9_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString ( FILTER_9_BW, FILTER_9_BW_MaxParameterSize, FILTER_9_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString ( FILTER_9_ENABLE, FILTER_9_ENABLE_MaxParameterSize, FILTER_9_ENABLE.ToString().Length);
-            // ALL is appended as is; its validation keeps it to at most 3 characters.
-            payload += FILTER_9_ALL;
+            // ALL is padded with NUL characters to 3.
+            payload += FILTER_9_ALL.PadRight(3, '\0');
         }
 
         /// <summary>

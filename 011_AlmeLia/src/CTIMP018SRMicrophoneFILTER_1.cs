@@ -696,9 +696,9 @@ namespace AlmeLia
             payload += C1Packet.ConvertNumberToString(FILTER_1_GAIN, FILTER_1_GAIN_MaxParameterSize, FILTER_1_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_BW, FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-            // FILTER_1_ALL is appended as it stands, after 3+10+7+7+6 = 33 characters of numeric
+            // FILTER_1_ALL is padded with NUL to 3, after 3+10+7+7+6 = 33 characters of numeric
             // fields.
-            payload += FILTER_1_ALL;
+            payload += FILTER_1_ALL.PadRight((int)FILTER_1_ALL_MaxParameterSize, '\0');
 
         }
 

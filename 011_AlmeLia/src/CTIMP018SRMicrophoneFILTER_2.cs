@@ -1235,7 +1235,7 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString ( this.FILTER_2_GAIN, CTIMP018SRMicrophoneFILTER_2.FILTER_2_GAIN_MaxParameterSize, this.FILTER_2_GAIN.ToString().Length );
 			payload += C1Packet.ConvertNumberToString ( this.FILTER_2_BW, CTIMP018SRMicrophoneFILTER_2.FILTER_2_BW_MaxParameterSize, this.FILTER_2_BW.ToString().Length );
 			payload += C1Packet.ConvertNumberToString ( this.FILTER_2_ENABLE, CTIMP018SRMicrophoneFILTER_2.FILTER_2_ENABLE_MaxParameterSize, this.FILTER_2_ENABLE.ToString().Length );
-			payload += this.FILTER_2_ALL;
+			payload += this.FILTER_2_ALL.PadRight(3, '\0');
 		}
 
 		public virtual void SetEPACommandPayload( string payload ) 

@@ -1205,8 +1205,8 @@ namespace AlmeLia
 
             payload = payload + C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
 
-            // FILTER_3_ALL is appended as it stands, with no padding to a width of 3.
-            payload = payload + FILTER_3_ALL;
+            // FILTER_3_ALL is padded with NUL characters to a width of 3.
+            payload = payload + FILTER_3_ALL.PadRight(3, '\0');
 
             #endregion
 

@@ -1280,14 +1280,14 @@ namespace AlmeLia
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are written in parameter-number order, each padded to its MaxParameterSize,
-            // with FILTER_4_ALL appended raw. SetEPACommandPayload reads them in the same
+            // with FILTER_4_ALL padded with NUL. SetEPACommandPayload reads them in the same
             // order and widths, so the two must change together.
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_4_TYPE), FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_4_FCY), FILTER_4_FCY_MaxParameterSize, FILTER_4_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_4_GAIN), FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_4_BW), FILTER_4_BW_MaxParameterSize, FILTER_4_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_4_ENABLE), FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-            payload += FILTER_4_ALL;
+            payload += FILTER_4_ALL.PadRight((int)FILTER_4_ALL_MaxParameterSize, '\0');
         }
 
 		public virtual void SetEPACommandPayload(string payload)

@@ -623,8 +623,8 @@ namespace AlmeLia
 			payload += C1Packet.ConvertNumberToString(_TIMP014ProcessingFILTER_1.FILTER_1_GAIN, FILTER_1_GAIN_MaxParameterSize, FILTER_1_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(_TIMP014ProcessingFILTER_1.FILTER_1_BW, FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)_TIMP014ProcessingFILTER_1.FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-			// ALL is appended as it stands, with no padding to a fixed width.
-			payload += _TIMP014ProcessingFILTER_1.FILTER_1_ALL;
+			// ALL is padded with NUL characters to a fixed width.
+			payload += _TIMP014ProcessingFILTER_1.FILTER_1_ALL.PadRight((int)FILTER_1_ALL_MaxParameterSize, '\0');
 		}
 		
 		public virtual void SetEPACommandPayload(string payload)

@@ -16,22 +16,20 @@ namespace AlmeLia{
 			// that count is 4. For -1 it is 2, because ToString includes the minus sign.
 			payload += C1Packet.ConvertNumberToString(SYSTEM_STACK_TCP_PORT, (int)(SYSTEM_STACK_TCP_PORT_MaxParameterSize), SYSTEM_STACK_TCP_PORT.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(SYSTEM_STACK_UDP_PORT, (int)(SYSTEM_STACK_UDP_PORT_MaxParameterSize), SYSTEM_STACK_UDP_PORT.ToString().Length);
-			// String settings are appended as they are, with no length count or padding added
-			// here, so any width the field must have has to be present in the property value
-			// already. A null value appends nothing, because string concatenation treats null as
-			// empty.
-			payload += SYSTEM_USER_DOMAIN;
+			// String settings are padded with NUL characters to their 256-character slots, with no
+			// length count.
+			payload += SYSTEM_USER_DOMAIN.PadRight(256, '\0');
 			// The secondary stack ports come straight after the primary user domain rather than
 			// being grouped with the other secondary settings, and they have to stay in this
 			// place.
 			payload += C1Packet.ConvertNumberToString(SYSTEM_SECONDARY_STACK_TCP_PORT, (int)(SYSTEM_SECONDARY_STACK_TCP_PORT_MaxParameterSize), SYSTEM_SECONDARY_STACK_TCP_PORT.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(SYSTEM_SECONDARY_STACK_UDP_PORT, (int)(SYSTEM_SECONDARY_STACK_UDP_PORT_MaxParameterSize), SYSTEM_SECONDARY_STACK_UDP_PORT.ToString().Length);
-			payload += SYSTEM_SECONDARY_USER_DOMAIN;
+			payload += SYSTEM_SECONDARY_USER_DOMAIN.PadRight(256, '\0');
 			// The address goes immediately before its port, and the same pairing holds for the
 			// outbound proxy below.
-			payload += SYSTEM_REGISTRAR_ADDRESS;
+			payload += SYSTEM_REGISTRAR_ADDRESS.PadRight(256, '\0');
 			payload += C1Packet.ConvertNumberToString(SYSTEM_REGISTRAR_PORT, (int)(SYSTEM_REGISTRAR_PORT_MaxParameterSize), SYSTEM_REGISTRAR_PORT.ToString().Length);
-			payload += SYSTEM_OUTBOUND_PROXY_ADDRESS;
+			payload += SYSTEM_OUTBOUND_PROXY_ADDRESS.PadRight(256, '\0');
 			payload += C1Packet.ConvertNumberToString(SYSTEM_OUTBOUND_PROXY_PORT, (int)(SYSTEM_OUTBOUND_PROXY_PORT_MaxParameterSize), SYSTEM_OUTBOUND_PROXY_PORT.ToString().Length);
 			// The primary and secondary transport types sit next to each other here, even though
 			// the other secondary values are spread through the payload.
@@ -49,8 +47,8 @@ namespace AlmeLia{
 			payload += C1Packet.ConvertNumberToString(SYSTEM_AUTO_ANSWER, (int)(SYSTEM_AUTO_ANSWER_MaxParameterSize), SYSTEM_AUTO_ANSWER.ToString().Length);
 			// Two filename strings follow one another with nothing between them, and both get the
 			// same handling as the user domain above.
-			payload += SYSTEM_SDP_FILENAME;
-			payload += SYSTEM_DIGIT_MAP_FILENAME;
+			payload += SYSTEM_SDP_FILENAME.PadRight(256, '\0');
+			payload += SYSTEM_DIGIT_MAP_FILENAME.PadRight(256, '\0');
 			// From here the logging settings run as one long block of numeric fields. Each uses
 			// its own MaxParameterSize, so a single shared width cannot be assumed for all of
 			// them.
@@ -113,9 +111,9 @@ namespace AlmeLia{
 			payload += C1Packet.ConvertNumberToString(SYSTEM_LOG_RVSIP_ADS, (int)(SYSTEM_LOG_RVSIP_ADS_MaxParameterSize), SYSTEM_LOG_RVSIP_ADS.ToString().Length);
 			// The secondary registrar and outbound proxy are placed after the logging block, far
 			// from their primary counterparts, and they keep the same address-then-port order.
-			payload += SYSTEM_SECONDARY_REGISTRAR_ADDRESS;
+			payload += SYSTEM_SECONDARY_REGISTRAR_ADDRESS.PadRight(256, '\0');
 			payload += C1Packet.ConvertNumberToString(SYSTEM_SECONDARY_REGISTRAR_PORT, (int)(SYSTEM_SECONDARY_REGISTRAR_PORT_MaxParameterSize), SYSTEM_SECONDARY_REGISTRAR_PORT.ToString().Length);
-			payload += SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS;
+			payload += SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS.PadRight(256, '\0');
 			payload += C1Packet.ConvertNumberToString(SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT, (int)(SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT_MaxParameterSize), SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(SYSTEM_DIGIT_MAP_SHORT_TIMER, (int)(SYSTEM_DIGIT_MAP_SHORT_TIMER_MaxParameterSize), SYSTEM_DIGIT_MAP_SHORT_TIMER.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(SYSTEM_DIGIT_MAP_LONGTIMER, (int)(SYSTEM_DIGIT_MAP_LONGTIMER_MaxParameterSize), SYSTEM_DIGIT_MAP_LONGTIMER.ToString().Length);

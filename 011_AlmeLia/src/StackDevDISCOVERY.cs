@@ -376,9 +376,9 @@ namespace AlmeLia
 	    // GetEPACommandPayload
 	    public virtual void GetEPACommandPayload(ref string payload)
 	    {
-		    // The two strings are appended as they are, with no padding or separator.
-		    payload += DISCOVERY_ID;
-		    payload += DISCOVERY_VIRTUAL_ID;
+		    // The two strings are padded with NUL characters to their slots, with no separator.
+		    payload += DISCOVERY_ID.PadRight((int)DISCOVERY_ID_MaxParameterSize, '\0');
+		    payload += DISCOVERY_VIRTUAL_ID.PadRight((int)DISCOVERY_VIRTUAL_ID_MaxParameterSize, '\0');
 	    }
 
 	    // SetEPACommandPayload

@@ -727,8 +727,8 @@ public class CStackDevSMTP : INotifyPropertyChanged
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += SMTP_EMAIL_GROUP;
-			payload += SMTP_EMAIL_ROUTING;
+			payload += SMTP_EMAIL_GROUP.PadRight((int)SMTP_EMAIL_GROUP_MaxParameterSize, '\0');
+			payload += SMTP_EMAIL_ROUTING.PadRight((int)SMTP_EMAIL_ROUTING_MaxParameterSize, '\0');
 			// The enable value is formatted into a field of width SMTP_ENABLE_MaxParameterSize
 			// (4).
 			payload += C1Packet.ConvertNumberToString( SMTP_ENABLE, SMTP_ENABLE_MaxParameterSize, SMTP_ENABLE.ToString().Length);
