@@ -43,6 +43,30 @@ namespace AlmeLia.Tests
         }
 
         [Fact]
+        public void EthernetPortSettings_TextProtocolRoundTrip()
+        {
+            CBoxDevETHERNET_PORT sent = new CBoxDevETHERNET_PORT();
+            sent.ETHERNET_PORT_DHCP_ENABLE = 0;
+            sent.ETHERNET_PORT_STATIC_IP = "192.168.1.20";
+            sent.ETHERNET_PORT_SUBNET_MASK = "255.255.255.0";
+            sent.ETHERNET_PORT_GATEWAY_IP = "192.168.1.1";
+            sent.ETHERNET_PORT_DOMAIN_NAME = "office.local";
+            string text = "", length = null;
+            sent.GetEPACommandPayload(ref text);
+            sent.GetEPAPayloadLength(ref length);
+
+            CBoxDevETHERNET_PORT received = new CBoxDevETHERNET_PORT();
+            received.SetEPACommandPayload(text);
+
+            Assert.Equal(length, text.Length.ToString());
+            Assert.Equal("192.168.1.20", received.ETHERNET_PORT_STATIC_IP);
+            Assert.Equal("255.255.255.0", received.ETHERNET_PORT_SUBNET_MASK);
+            Assert.Equal("192.168.1.1", received.ETHERNET_PORT_GATEWAY_IP);
+            Assert.Equal("", received.ETHERNET_PORT_DNS_IP);
+            Assert.Equal("office.local", received.ETHERNET_PORT_DOMAIN_NAME);
+        }
+
+        [Fact]
         public void ResetCommand_PacketBytesRoundTrip()
         {
             CRESETCmd sent = new CRESETCmd();
