@@ -905,12 +905,12 @@ namespace GardeLor {
 		/// Appends to the caller's string in parameter order; ID is not included.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload) {
-			payload+=this._BoxDevBOARD.BOARD_IP_ADDRESS;
-			payload+=this._BoxDevBOARD.BOARD_MODEL_TYPE;
-			payload+=this._BoxDevBOARD.BOARD_SERIAL_NUMBER;
-			payload+=this._BoxDevBOARD.BOARD_MAC_ADDRESS;
+			payload+=this._BoxDevBOARD.BOARD_IP_ADDRESS.PadRight((int)BOARD_IP_ADDRESS_MaxParameterSize, '\0');
+			payload+=this._BoxDevBOARD.BOARD_MODEL_TYPE.PadRight((int)BOARD_MODEL_TYPE_MaxParameterSize, '\0');
+			payload+=this._BoxDevBOARD.BOARD_SERIAL_NUMBER.PadRight((int)BOARD_SERIAL_NUMBER_MaxParameterSize, '\0');
+			payload+=this._BoxDevBOARD.BOARD_MAC_ADDRESS.PadRight((int)BOARD_MAC_ADDRESS_MaxParameterSize, '\0');
 			payload+=C1Packet.ConvertNumberToString(this._BoxDevBOARD.BOARD_DID_NUMBER, BOARD_DID_NUMBER_MaxParameterSize, this._BoxDevBOARD.BOARD_DID_NUMBER.ToString().Length);
-			payload+=this._BoxDevBOARD.BOARD_DEVICE_NAME;
+			payload+=this._BoxDevBOARD.BOARD_DEVICE_NAME.PadRight((int)BOARD_DEVICE_NAME_MaxParameterSize, '\0');
 			payload+=C1Packet.ConvertNumberToString(this._BoxDevBOARD.BOARD_EXP_CARD_TYPE, BOARD_EXP_CARD_TYPE_MaxParameterSize, this._BoxDevBOARD.BOARD_EXP_CARD_TYPE.ToString().Length);
 		}
 

@@ -610,18 +610,18 @@ namespace GardeLor
 
         /// <summary>
         /// Appends to the existing payload in the order SetEPACommandPayload reads, and ID is not
-        /// included. Strings are appended as they are, while the two numbers go through
-        /// ConvertNumberToString with widths 5 and 3.
+        /// included. Strings are padded with NUL to their widths, while the two numbers go
+        /// through ConvertNumberToString with widths 5 and 3.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload = payload + CLOCK_DATE; 
-            payload = payload + CLOCK_TIME; 
-            payload = payload + CLOCK_ALL; 
+            payload = payload + CLOCK_DATE.PadRight((int)CLOCK_DATE_MaxParameterSize, '\0'); 
+            payload = payload + CLOCK_TIME.PadRight((int)CLOCK_TIME_MaxParameterSize, '\0'); 
+            payload = payload + CLOCK_ALL.PadRight((int)CLOCK_ALL_MaxParameterSize, '\0'); 
             payload = payload + C1Packet.ConvertNumberToString(CLOCK_TIME_ZONE, CLOCK_TIME_ZONE_MaxParameterSize, CLOCK_TIME_ZONE.ToString().Length); 
             payload = payload + C1Packet.ConvertNumberToString(CLOCK_DAYLIGHT_SAVING, CLOCK_DAYLIGHT_SAVING_MaxParameterSize, CLOCK_DAYLIGHT_SAVING.ToString().Length); 
-            payload = payload + CLOCK_NTP_IP1; 
-            payload = payload + CLOCK_NTP_IP2;
+            payload = payload + CLOCK_NTP_IP1.PadRight((int)CLOCK_NTP_IP1_MaxParameterSize, '\0'); 
+            payload = payload + CLOCK_NTP_IP2.PadRight((int)CLOCK_NTP_IP2_MaxParameterSize, '\0');
         }
 
 

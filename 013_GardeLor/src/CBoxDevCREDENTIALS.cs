@@ -318,12 +318,12 @@ namespace GardeLor
 		}
 
 		/// <summary>
-		/// Appends the username and then the password directly, with no separator and no padding.
+		/// Appends the username and then the password, each NUL-padded to its width, with no separator.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += CREDENTIALS_USERNAME;
-			payload += CREDENTIALS_PASSWORD;
+			payload += CREDENTIALS_USERNAME.PadRight((int)CREDENTIALS_USERNAME_MaxParameterSize, '\0');
+			payload += CREDENTIALS_PASSWORD.PadRight((int)CREDENTIALS_PASSWORD_MaxParameterSize, '\0');
 		}
 
 		/// <summary>

@@ -686,16 +686,16 @@ namespace GardeLor
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Values are appended as they are, with no padding and no separator between them.
-			payload += DANTE_EXP_MAC_ADDRESS1;
-			payload += DANTE_EXP_MAC_ADDRESS2;
-			payload += DANTE_EXP_IP_ADDRESS1;
-			payload += DANTE_EXP_IP_ADDRESS2;
-			payload += DANTE_EXP_LINK_STATUS1;
-			payload += DANTE_EXP_LINK_STATUS2;
-			payload += DANTE_EXP_BDNAME1;
-			payload += DANTE_EXP_BDNAME2;
-			payload += DANTE_EXP_CHANNELS;
+			// Values are padded with NUL to their widths, with no separator between them.
+			payload += DANTE_EXP_MAC_ADDRESS1.PadRight(50, '\0');
+			payload += DANTE_EXP_MAC_ADDRESS2.PadRight(50, '\0');
+			payload += DANTE_EXP_IP_ADDRESS1.PadRight(50, '\0');
+			payload += DANTE_EXP_IP_ADDRESS2.PadRight(50, '\0');
+			payload += DANTE_EXP_LINK_STATUS1.PadRight(3, '\0');
+			payload += DANTE_EXP_LINK_STATUS2.PadRight(3, '\0');
+			payload += DANTE_EXP_BDNAME1.PadRight(50, '\0');
+			payload += DANTE_EXP_BDNAME2.PadRight(50, '\0');
+			payload += DANTE_EXP_CHANNELS.PadRight(5, '\0');
 		}
 
 		/// <summary>

@@ -1099,21 +1099,20 @@ namespace GardeLor
 		}
 
 		/// <summary>
-		/// Appends the values in parameter-number order with no separator and no padding. The
-		/// output is as long as the combined text, not the 311-character layout that
-		/// SetEPACommandPayload reads.
+		/// Appends the values in parameter-number order with no separator, each padded with NUL
+		/// to its width, giving the 311-character layout that SetEPACommandPayload reads.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += DANTE_MAIN_MAC_ADDRESS1;
-			payload += DANTE_MAIN_MAC_ADDRESS2;
-			payload += DANTE_MAIN_IP_ADDRESS1;
-			payload += DANTE_MAIN_IP_ADDRESS2;
-			payload += DANTE_MAIN_LINK_STATUS1;
-			payload += DANTE_MAIN_LINK_STATUS2;
-			payload += DANTE_MAIN_BDNAME1;
-			payload += DANTE_MAIN_BDNAME2;
-			payload += DANTE_MAIN_CHANNELS;
+			payload += DANTE_MAIN_MAC_ADDRESS1.PadRight((int)DANTE_MAIN_MAC_ADDRESS1_MaxParameterSize, '\0');
+			payload += DANTE_MAIN_MAC_ADDRESS2.PadRight((int)DANTE_MAIN_MAC_ADDRESS2_MaxParameterSize, '\0');
+			payload += DANTE_MAIN_IP_ADDRESS1.PadRight((int)DANTE_MAIN_IP_ADDRESS1_MaxParameterSize, '\0');
+			payload += DANTE_MAIN_IP_ADDRESS2.PadRight((int)DANTE_MAIN_IP_ADDRESS2_MaxParameterSize, '\0');
+			payload += DANTE_MAIN_LINK_STATUS1.PadRight((int)DANTE_MAIN_LINK_STATUS1_MaxParameterSize, '\0');
+			payload += DANTE_MAIN_LINK_STATUS2.PadRight((int)DANTE_MAIN_LINK_STATUS2_MaxParameterSize, '\0');
+			payload += DANTE_MAIN_BDNAME1.PadRight((int)DANTE_MAIN_BDNAME1_MaxParameterSize, '\0');
+			payload += DANTE_MAIN_BDNAME2.PadRight((int)DANTE_MAIN_BDNAME2_MaxParameterSize, '\0');
+			payload += DANTE_MAIN_CHANNELS.PadRight((int)DANTE_MAIN_CHANNELS_MaxParameterSize, '\0');
 		}
 
 		/// <summary>

@@ -881,13 +881,14 @@ namespace GardeLor
             // The DHCP value is passed with its 3-character field width and its current digit
             // count, for example 1 character for "1".
             payload+=(C1Packet.ConvertNumberToString(ETHERNET_PORT_DHCP_ENABLE, ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize, ETHERNET_PORT_DHCP_ENABLE.ToString().Length));
-            // The strings are appended as they are, with nothing written between them.
-            payload+=(ETHERNET_PORT_STATIC_IP);
-            payload+=(ETHERNET_PORT_SUBNET_MASK);
-            payload+=(ETHERNET_PORT_GATEWAY_IP);
-            payload+=(ETHERNET_PORT_DNS_IP);
-            payload+=(ETHERNET_PORT_ALT_DNS_IP);
-            payload+=(ETHERNET_PORT_DOMAIN_NAME);
+            // The strings are padded with NUL characters to their MaxParameterSize widths, with
+            // nothing written between them.
+            payload+=(ETHERNET_PORT_STATIC_IP.PadRight((int)ETHERNET_PORT_STATIC_IP_MaxParameterSize, '\0'));
+            payload+=(ETHERNET_PORT_SUBNET_MASK.PadRight((int)ETHERNET_PORT_SUBNET_MASK_MaxParameterSize, '\0'));
+            payload+=(ETHERNET_PORT_GATEWAY_IP.PadRight((int)ETHERNET_PORT_GATEWAY_IP_MaxParameterSize, '\0'));
+            payload+=(ETHERNET_PORT_DNS_IP.PadRight((int)ETHERNET_PORT_DNS_IP_MaxParameterSize, '\0'));
+            payload+=(ETHERNET_PORT_ALT_DNS_IP.PadRight((int)ETHERNET_PORT_ALT_DNS_IP_MaxParameterSize, '\0'));
+            payload+=(ETHERNET_PORT_DOMAIN_NAME.PadRight((int)ETHERNET_PORT_DOMAIN_NAME_MaxParameterSize, '\0'));
         }
 
         /// <summary>

@@ -502,18 +502,18 @@ namespace GardeLor
 		/// <param name="payload">Reference to string to hold the payload</param>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Fields are appended with no separator or padding, in the order SetEPACommandPayload
-			// reads them. The ID is not included.
-			payload += LOCATION_COUNTRY;
-			payload += LOCATION_STATE;
-			payload += LOCATION_CITY;
-			payload += LOCATION_COMPANY;
-			payload += LOCATION_BUILDING;
-			payload += LOCATION_ROOM;
-			payload += LOCATION_REGION;
-			payload += LOCATION_SITE_NAME;
-			payload += LOCATION_DISCOVERY_ID;
-			payload += LOCATION_VIRTUAL_DID;
+			// Fields are padded with NUL to their widths, with no separator, in the order
+			// SetEPACommandPayload reads them. The ID is not included.
+			payload += LOCATION_COUNTRY.PadRight((int)LOCATION_COUNTRY_Max, '\0');
+			payload += LOCATION_STATE.PadRight((int)LOCATION_STATE_Max, '\0');
+			payload += LOCATION_CITY.PadRight((int)LOCATION_CITY_Max, '\0');
+			payload += LOCATION_COMPANY.PadRight((int)LOCATION_COMPANY_Max, '\0');
+			payload += LOCATION_BUILDING.PadRight((int)LOCATION_BUILDING_Max, '\0');
+			payload += LOCATION_ROOM.PadRight((int)LOCATION_ROOM_Max, '\0');
+			payload += LOCATION_REGION.PadRight((int)LOCATION_REGION_Max, '\0');
+			payload += LOCATION_SITE_NAME.PadRight((int)LOCATION_SITE_NAME_Max, '\0');
+			payload += LOCATION_DISCOVERY_ID.PadRight((int)LOCATION_DISCOVERY_ID_Max, '\0');
+			payload += LOCATION_VIRTUAL_DID.PadRight((int)LOCATION_VIRTUAL_DID_Max, '\0');
 		}
 
 		/// <summary>

@@ -437,11 +437,11 @@ namespace GardeLor
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // DHCP goes out as a number sized by DHCP_ENABLE_MaxParameterSize (3). The strings
-            // follow as they are.
+            // follow padded with NUL to their widths.
             payload = payload + C1Packet.ConvertNumberToString(this.REDUNDANT_ETHERNET_PORT_DHCP_ENABLE, REDUNDANT_ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize, this.REDUNDANT_ETHERNET_PORT_DHCP_ENABLE.ToString().Length);
-            payload = payload + this.REDUNDANT_ETHERNET_PORT_STATIC_IP;
-            payload = payload + this.REDUNDANT_ETHERNET_PORT_SUBNET_MASK;
-            payload = payload + this.REDUNDANT_ETHERNET_PORT_GATEWAY_IP;
+            payload = payload + this.REDUNDANT_ETHERNET_PORT_STATIC_IP.PadRight((int)REDUNDANT_ETHERNET_PORT_STATIC_IP_MaxParameterSize, '\0');
+            payload = payload + this.REDUNDANT_ETHERNET_PORT_SUBNET_MASK.PadRight((int)REDUNDANT_ETHERNET_PORT_SUBNET_MASK_MaxParameterSize, '\0');
+            payload = payload + this.REDUNDANT_ETHERNET_PORT_GATEWAY_IP.PadRight((int)REDUNDANT_ETHERNET_PORT_GATEWAY_IP_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -411,7 +411,7 @@ namespace GardeLor
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload = payload + RESPONSE_MASK;
+			payload = payload + RESPONSE_MASK.PadRight(17, '\0');
 		}
 		public virtual void SetEPACommandPayload(string payload)
 		{

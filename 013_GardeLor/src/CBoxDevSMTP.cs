@@ -457,10 +457,10 @@ namespace GardeLor
 
         public virtual void GetEPACommandPayload(ref String payload)
         {
-            payload += this.SMTP_EMAIL_GROUP;
-            payload += this.SMTP_EMAIL_ROUTING;
+            payload += this.SMTP_EMAIL_GROUP.PadRight((Int32)CBoxDevSMTP.SMTP_EMAIL_GROUP_MaxParameterSize, '\0');
+            payload += this.SMTP_EMAIL_ROUTING.PadRight((Int32)CBoxDevSMTP.SMTP_EMAIL_ROUTING_MaxParameterSize, '\0');
             // Only the enable byte goes through ConvertNumberToString, with a width of 3. The
-            // strings are appended as they stand.
+            // strings are padded with NUL to their widths.
             payload += C1Packet.ConvertNumberToString(this.SMTP_ENABLE, SMTP_ENABLE_MaxParameterSize, this.SMTP_ENABLE.ToString().Length);
         }
 

@@ -373,8 +373,8 @@ namespace GardeLor
 
         public virtual void GetEPACommandPayload(ref String payload)
         {
-            payload += this.TEST_FAILOVER;
-            payload += this.TEST_SYSTEM;
+            payload += this.TEST_FAILOVER.PadRight((Int32)CBoxDevTEST.TEST_FAILOVER_MaxParameterSize, '\0');
+            payload += this.TEST_SYSTEM.PadRight((Int32)CBoxDevTEST.TEST_SYSTEM_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(String payload)

@@ -368,8 +368,8 @@ namespace GardeLor
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Appended without padding; SetEPACommandPayload reads a fixed 5-character field.
-            payload = payload + LEVEL_CHANNEL;
+            // Padded with NUL to the fixed 5-character field SetEPACommandPayload reads.
+            payload = payload + LEVEL_CHANNEL.PadRight(5, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -1014,10 +1014,10 @@ namespace GardeLor
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, 1, AGC_ENABLE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, 2, AGC_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, 3, AGC_TARGET_LEVEL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 4, 2, AGC_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 4, 3, AGC_TARGET_LEVEL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, 4, AGC_RESPONSE_TIME);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, 5, AGC_THRESHOLD);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 4, 5, AGC_THRESHOLD);
         }
 
         public virtual void GetEPAGroupConfigString(ref String configString)

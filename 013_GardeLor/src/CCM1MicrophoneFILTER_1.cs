@@ -912,8 +912,8 @@ namespace GardeLor
             payload += C1Packet.ConvertNumberToString(FILTER_1_GAIN, CCM1MicrophoneFILTER_1.FILTER_1_GAIN_MaxParameterSize, FILTER_1_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_BW, CCM1MicrophoneFILTER_1.FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, CCM1MicrophoneFILTER_1.FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-            // ALL is appended as it stands, with no width applied here.
-            payload += FILTER_1_ALL;
+            // ALL is padded with NUL to its width.
+            payload += FILTER_1_ALL.PadRight((int)CCM1MicrophoneFILTER_1.FILTER_1_ALL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -790,9 +790,9 @@ namespace GardeLor
             // ID 5 and the default prefix, the first line is "8,5,8,1,0\r\n". Lines are appended
             // to configString, and FILTER_2_ALL (parameter 6) is not emitted.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 1, FILTER_2_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 2, FILTER_2_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 3, FILTER_2_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 4, FILTER_2_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, 2, FILTER_2_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, 3, FILTER_2_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, 4, FILTER_2_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 5, FILTER_2_ENABLE);
         }
 
@@ -857,7 +857,7 @@ namespace GardeLor
 
         /// <summary>
         /// Each number is written as a fixed-width field of its MaxParameterSize, in parameter
-        /// order, and FILTER_2_ALL is appended as it is. The text is appended, so the caller
+        /// order, and FILTER_2_ALL is padded with NUL to 3. The text is appended, so the caller
         /// supplies the starting string. SetEPACommandPayload reads the fields back in this same
         /// order.
         /// </summary>
@@ -868,7 +868,7 @@ namespace GardeLor
             payload += C1Packet.ConvertNumberToString(FILTER_2_GAIN, FILTER_2_GAIN_MaxParameterSize, FILTER_2_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-            payload += FILTER_2_ALL;
+            payload += FILTER_2_ALL.PadRight(3, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -778,9 +778,8 @@ namespace GardeLor
             payload += C1Packet.ConvertNumberToString(FILTER_3_GAIN, FILTER_3_GAIN_MaxParameterSize, FILTER_3_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_BW, FILTER_3_BW_MaxParameterSize, FILTER_3_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
-            // ALL is appended as it is, without the fixed width given to the numeric fields; the
-            // reader takes 3 characters for it.
-            payload += FILTER_3_ALL;
+            // ALL is padded with NUL to the 3 characters the reader takes for it.
+            payload += FILTER_3_ALL.PadRight((int)FILTER_3_ALL_MaxParameterSize, '\0');
         }
         ///<summary>
         /// Parse an EPA command payload

@@ -449,7 +449,7 @@ namespace GardeLor
             payload += C1Packet.ConvertNumberToString(FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_BW, FILTER_4_BW_MaxParameterSize, FILTER_4_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-            payload += FILTER_4_ALL;
+            payload += FILTER_4_ALL.PadRight((Int32)FILTER_4_ALL_MaxParameterSize, '\0');
         }
 
         /// <summary>

@@ -805,9 +805,8 @@ namespace GardeLor
       payload += C1Packet.ConvertNumberToString(FILTER_1_GAIN, FILTER_1_GAIN_MaxParameterSize, FILTER_1_GAIN.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_1_BW, FILTER_1_BW_MaxParameterSize, FILTER_1_BW.ToString().Length);
       payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
-      // FILTER_1_ALL is appended unpadded, so the text is 0 to 3 characters shorter than the width
-      // the reader expects.
-      payload += FILTER_1_ALL;
+      // FILTER_1_ALL is padded with NUL to the 3-character width the reader expects.
+      payload += FILTER_1_ALL.PadRight(3, '\0');
     }
 
     public virtual void SetEPACommandPayload(string payload)

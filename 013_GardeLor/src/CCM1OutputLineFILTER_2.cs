@@ -877,9 +877,9 @@ namespace GardeLor
             payload += C1Packet.ConvertNumberToString(FILTER_2_GAIN, FILTER_2_GAIN_MaxParameterSize, FILTER_2_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_BW, FILTER_2_BW_MaxParameterSize, FILTER_2_BW.ToString().Length);
             payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
-            // The text is appended at its current length (at most 3, see IsValidFILTER_2_ALL),
-            // without the padding the numbers receive.
-            payload += FILTER_2_ALL;
+            // The text (at most 3, see IsValidFILTER_2_ALL) is padded with NUL to its width, like
+            // the numbers.
+            payload += FILTER_2_ALL.PadRight((int)FILTER_2_ALL_MaxParameterSize, '\0');
         }
 
         //Take the string data and store it in the proper member variables.

@@ -847,9 +847,8 @@ public class CCM1OutputLineFILTER_4 : INotifyPropertyChanged
 		payload += C1Packet.ConvertNumberToString(FILTER_4_GAIN, FILTER_4_GAIN_MaxParameterSize, FILTER_4_GAIN.ToString().Length);
  		payload += C1Packet.ConvertNumberToString(FILTER_4_BW, FILTER_4_BW_MaxParameterSize, FILTER_4_BW.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
-		// Appended without padding. SetEPACommandPayload reads a fixed 3 characters here and trims
-		// '\0'.
-		payload += FILTER_4_ALL;
+		// Padded with NUL to the fixed 3 characters SetEPACommandPayload reads here and trims.
+		payload += FILTER_4_ALL.PadRight((int)FILTER_4_ALL_MaxParameterSize, '\0');
 	}
 
 	public virtual void SetEPACommandPayload(string payload)

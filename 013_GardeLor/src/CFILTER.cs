@@ -772,14 +772,14 @@ namespace GardeLor
         /// Appends one line per parameter: beginning, sub-block 0, parameter number, value. With
         /// "0,5," and FILTER_EPN 3.00 the second line is "0,5,0,1,3.00\r\n". The caller must clear
         /// configString first. ID gets no line of its own. Decimals print with their stored scale
-        /// in the current culture's format.
+        /// in the invariant culture's format.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString  += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, _FILTER.FILTER_EPT);
-            configString  += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, _FILTER.FILTER_EPN);
-            configString  += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, _FILTER.FILTER_FN);
-            configString  += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, _FILTER.FILTER_MSGL);
+            configString  += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, _FILTER.FILTER_EPT);
+            configString  += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, _FILTER.FILTER_EPN);
+            configString  += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, _FILTER.FILTER_FN);
+            configString  += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, _FILTER.FILTER_MSGL);
             configString  += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, _FILTER.FILTER_MSG);
         }
 

@@ -1079,7 +1079,7 @@ namespace GardeLor
         {
             string configBeginning = string.Empty;
             // The prefix is "0,<ID>,". With ID 5 and TOV 12.50, the first line becomes
-            // "0,5,0,0,12.50" followed by CRLF (the number is formatted in the current culture).
+            // "0,5,0,0,12.50" followed by CRLF (the number is formatted in the invariant culture).
             configBeginning = configBeginning + string.Format("{0},{1},", 0, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -1098,9 +1098,9 @@ namespace GardeLor
             // This appends to configString rather than replacing it. Each line is the beginning,
             // then 0, the parameter number and the value. The ID gets no line of its own; it
             // appears only in the beginning.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, METERTABLE_TOV);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, METERTABLE_TN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, METERTABLE_MSGL);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, METERTABLE_TOV);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 1, METERTABLE_TN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, METERTABLE_MSGL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, METERTABLE_MSG);
         }
 

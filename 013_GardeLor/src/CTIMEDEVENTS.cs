@@ -338,7 +338,7 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             //Create the configuration string.
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                                     configBeginning,
                                                     (ushort)0,
                                                     (ushort)0,

@@ -888,9 +888,9 @@ namespace GardeLor
             // Numeric fields are passed with their fixed width (6, 10 and 4). The parser reads
             // them back with the same widths, so both sides must stay in step.
             payload += C1Packet.ConvertNumberToString(DISCOVERY_PA, DISCOVERY_PA_MaxParameterSize, DISCOVERY_PA.ToString().Length);
-            // ST and MSG are appended unpadded. The parser reads ST as exactly 32 characters and
-            // MSG as the rest of the string.
-            payload += DISCOVERY_ST;
+            // ST is padded with NUL or cut to its fixed 32 characters, and MSG is appended as is.
+            // The parser reads ST as exactly 32 characters and MSG as the rest of the string.
+            payload += DISCOVERY_ST.PadRight((int)DISCOVERY_ST_MaxParameterSize, '\0').Substring(0, (int)DISCOVERY_ST_MaxParameterSize);
             payload += C1Packet.ConvertNumberToString(DISCOVERY_VDID, DISCOVERY_VDID_MaxParameterSize, DISCOVERY_VDID.ToString().Length);
             payload += C1Packet.ConvertNumberToString(DISCOVERY_MSGL, DISCOVERY_MSGL_MaxParameterSize, DISCOVERY_MSGL.ToString().Length);
             payload += DISCOVERY_MSG;

@@ -1018,16 +1018,16 @@ namespace BeltaRex
 		/// <summary>
 		/// The field order here must match SetEPACommandPayload, because the reader uses fixed
 		/// positions. The numeric fields go through C1Packet with their MaxParameterSize widths.
-		/// The text fields are appended as they stand.
+		/// The text fields are padded with NUL characters to their widths.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_1_TYPE, (uint)FILTER_1_TYPE_MaxParameterSize, (FILTER_1_TYPE.ToString().Length));
-			payload += FILTER_1_FCY;
-			payload += FILTER_1_GAIN;
-			payload += FILTER_1_SLOPE;
-			payload += FILTER_1_SFT;
-			payload += FILTER_1_BW;
+			payload += FILTER_1_FCY.PadRight(10, '\0');
+			payload += FILTER_1_GAIN.PadRight(7, '\0');
+			payload += FILTER_1_SLOPE.PadRight(7, '\0');
+			payload += FILTER_1_SFT.PadRight(3, '\0');
+			payload += FILTER_1_BW.PadRight(7, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_1_ENABLE, (uint)FILTER_1_ENABLE_MaxParameterSize, (FILTER_1_ENABLE.ToString().Length));
 		}
 		

@@ -566,14 +566,14 @@ namespace BeltaRex
 		{
 			// Appends the eight values in ParameterNumber order with no separators or padding. ID
 			// and RmrLabel are not written.
-			payload += DANTE_MAC_ADDRESS1;
-			payload += DANTE_MAC_ADDRESS2;
-			payload += DANTE_IP_ADDRESS1;
-			payload += DANTE_IP_ADDRESS2;
-			payload += DANTE_LINK_STATUS1;
-			payload += DANTE_LINK_STATUS2;
-			payload += DANTE_BDNAME1;
-			payload += DANTE_CHANNELS;
+			payload += DANTE_MAC_ADDRESS1.PadRight((int)DANTE_MAC_ADDRESS1_MaxParameterSize, '\0');
+			payload += DANTE_MAC_ADDRESS2.PadRight((int)DANTE_MAC_ADDRESS2_MaxParameterSize, '\0');
+			payload += DANTE_IP_ADDRESS1.PadRight((int)DANTE_IP_ADDRESS1_MaxParameterSize, '\0');
+			payload += DANTE_IP_ADDRESS2.PadRight((int)DANTE_IP_ADDRESS2_MaxParameterSize, '\0');
+			payload += DANTE_LINK_STATUS1.PadRight((int)DANTE_LINK_STATUS1_MaxParameterSize, '\0');
+			payload += DANTE_LINK_STATUS2.PadRight((int)DANTE_LINK_STATUS2_MaxParameterSize, '\0');
+			payload += DANTE_BDNAME1.PadRight((int)DANTE_BDNAME1_MaxParameterSize, '\0');
+			payload += DANTE_CHANNELS.PadRight((int)DANTE_CHANNELS_MaxParameterSize, '\0');
 		}
 		
 		public virtual void SetEPACommandPayload(String payload)

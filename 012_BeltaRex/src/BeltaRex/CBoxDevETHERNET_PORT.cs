@@ -434,17 +434,17 @@ namespace BeltaRex
 		/// <summary>
 		/// Appends to payload rather than replacing it. The two flags go through
 		/// C1Packet.ConvertNumberToString with their MaxParameterSize widths. The six strings are
-		/// appended as stored, with no separators.
+		/// padded with NUL to their widths, with no separators.
 		/// </summary>
 		virtual public void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)this.ETHERNET_PORT_DHCP_ENABLE, ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize, this.ETHERNET_PORT_DHCP_ENABLE.ToString().Length);            
-            payload += this.ETHERNET_PORT_STATIC_IP;            
-            payload += this.ETHERNET_PORT_SUBNET_MASK;            
-            payload += this.ETHERNET_PORT_GATEWAY_IP;            
-            payload += this.ETHERNET_PORT_DNS_IP;            
-            payload += this.ETHERNET_PORT_ALT_DNS_IP;            
-            payload += this.ETHERNET_PORT_DOMAIN_NAME;            
+            payload += this.ETHERNET_PORT_STATIC_IP.PadRight(20, '\0');            
+            payload += this.ETHERNET_PORT_SUBNET_MASK.PadRight(20, '\0');            
+            payload += this.ETHERNET_PORT_GATEWAY_IP.PadRight(20, '\0');            
+            payload += this.ETHERNET_PORT_DNS_IP.PadRight(20, '\0');            
+            payload += this.ETHERNET_PORT_ALT_DNS_IP.PadRight(20, '\0');            
+            payload += this.ETHERNET_PORT_DOMAIN_NAME.PadRight(50, '\0');            
             payload += C1Packet.ConvertNumberToString((decimal)this.ETHERNET_PORT_IP_ASSIGN_MODE_CHANGE, ETHERNET_PORT_IP_ASSIGN_MODE_CHANGE_MaxParameterSize, this.ETHERNET_PORT_IP_ASSIGN_MODE_CHANGE.ToString().Length);            
         }
 		/// <summary>

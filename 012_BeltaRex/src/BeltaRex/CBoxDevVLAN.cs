@@ -507,11 +507,11 @@ namespace BeltaRex
       payload += C1Packet.ConvertNumberToString(VLAN_LLDP_ENABLE, VLAN_LLDP_ENABLE_MaxParameterSize, VLAN_LLDP_ENABLE.ToString().Length);
       payload += C1Packet.ConvertNumberToString(VLAN_ID, VLAN_ID_MaxParameterSize, VLAN_ID.ToString().Length);
       payload += C1Packet.ConvertNumberToString(VLAN_PRIORITY, VLAN_PRIORITY_MaxParameterSize, VLAN_PRIORITY.ToString().Length);
-      payload += VLAN_STATIC_IP;
-      payload += VLAN_SUBNET_MASK;
-      payload += VLAN_GATEWAY_IP;
-      payload += VLAN_DNS_IP;
-      payload += VLAN_ALT_DNS_IP;
+      payload += VLAN_STATIC_IP.PadRight(20, '\0');
+      payload += VLAN_SUBNET_MASK.PadRight(20, '\0');
+      payload += VLAN_GATEWAY_IP.PadRight(20, '\0');
+      payload += VLAN_DNS_IP.PadRight(20, '\0');
+      payload += VLAN_ALT_DNS_IP.PadRight(20, '\0');
       payload += C1Packet.ConvertNumberToString(VLAN_DHCP_ENABLE, VLAN_DHCP_ENABLE_MaxParameterSize, VLAN_DHCP_ENABLE.ToString().Length);
       // VLAN_VLAN_IP can only hold the empty string, so this appends nothing.
       payload += VLAN_VLAN_IP;

@@ -1294,33 +1294,33 @@ namespace BeltaRex
 		/// <param name="configString">String to hold the EPA Configuration Parameters.</param>
 		public virtual void GetEPAConfigString (string configBeginning, ref string configString)
 		{
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, FILTER_EPT);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, FILTER_EPN);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, FILTER_GNL);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, FILTER_EPT);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 1, FILTER_EPN);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, FILTER_GNL);
 			// String values are inserted as they are, with no quoting or escaping.
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, FILTER_GN);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, FILTER_FN);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 5, FILTER_FEL);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 4, FILTER_FN);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 5, FILTER_FEL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 6, FILTER_FE);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 7, FILTER_FTL);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 7, FILTER_FTL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 8, FILTER_FT);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 9, FILTER_FCYL);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 9, FILTER_FCYL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 10, FILTER_FCY);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 11, FILTER_GAINL);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 11, FILTER_GAINL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 12, FILTER_GAIN);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 13, FILTER_SLOPEL);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 13, FILTER_SLOPEL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 14, FILTER_SLOPE);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 15, FILTER_SFTL);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 15, FILTER_SFTL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 16, FILTER_SFT);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 17, FILTER_BWL);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 17, FILTER_BWL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 18, FILTER_BW);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 19, FILTER_P1L);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 19, FILTER_P1L);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 20, FILTER_P1);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 21, FILTER_P2L);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 21, FILTER_P2L);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 22, FILTER_P2);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 23, FILTER_P3L);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 23, FILTER_P3L);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 24, FILTER_P3);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 25, FILTER_MSGL);
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 25, FILTER_MSGL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 0, 26, FILTER_MSG);
 
 		}

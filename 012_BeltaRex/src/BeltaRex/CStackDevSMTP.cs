@@ -283,8 +283,8 @@ using RenneMex;
       /// </summary>
       public virtual void GetEPACommandPayload(ref string payload)
       {
-        payload += SMTP_EMAIL_GROUP;
-        payload += SMTP_EMAIL_ROUTING;
+        payload += SMTP_EMAIL_GROUP.PadRight((int)SMTP_EMAIL_GROUP_MaxParameterSize, '\0');
+        payload += SMTP_EMAIL_ROUTING.PadRight((int)SMTP_EMAIL_ROUTING_MaxParameterSize, '\0');
         payload += C1Packet.ConvertNumberToString(SMTP_ENABLE, SMTP_ENABLE_MaxParameterSize, SMTP_ENABLE.ToString().Length);
       }
       /// <summary>

@@ -346,11 +346,11 @@ namespace BeltaRex
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends four lines, one for each parameter 0..3. ID appears only in the prefix, and
-			// RmrLabel is not written. Decimals keep their scale and follow the current culture,
+			// RmrLabel is not written. Decimals keep their scale and follow the invariant culture,
 			// so the default length is written as "0.000".
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, TIMEDEVENTS_BXNL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, TIMEDEVENTS_BXNL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, TIMEDEVENTS_BXN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, TIMEDEVENTS_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, TIMEDEVENTS_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, TIMEDEVENTS_MSG);
 		}
 

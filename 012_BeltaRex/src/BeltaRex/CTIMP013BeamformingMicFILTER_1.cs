@@ -535,16 +535,16 @@ namespace BeltaRex
 
         /// <summary>
         /// The write order must match the read order in SetEPACommandPayload. Number fields go
-        /// through C1Packet at their widths, while string fields are appended exactly as stored.
+        /// through C1Packet at their widths, while string fields are padded with NUL to theirs.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_1_TYPE, CTIMP013BeamformingMicFILTER_1.FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
-            payload += FILTER_1_FCY;
-            payload += FILTER_1_GAIN;
-            payload += FILTER_1_SLOPE;
-            payload += FILTER_1_SFT;
-            payload += FILTER_1_BW;
+            payload += FILTER_1_FCY.PadRight(10, '\0');
+            payload += FILTER_1_GAIN.PadRight(7, '\0');
+            payload += FILTER_1_SLOPE.PadRight(7, '\0');
+            payload += FILTER_1_SFT.PadRight(3, '\0');
+            payload += FILTER_1_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, CTIMP013BeamformingMicFILTER_1.FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
 
         }

@@ -489,16 +489,16 @@ namespace BeltaRex
         /// <summary>
         /// Appends to the existing payload rather than replacing it. The field order here must
         /// match SetEPACommandPayload. Numeric fields are formatted to their MaxParameterSize
-        /// width, while string fields are appended exactly as stored.
+        /// width, while string fields are padded with NUL to theirs.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
-            payload = payload + FILTER_2_FCY;
-            payload = payload + FILTER_2_GAIN;
-            payload = payload + FILTER_2_SLOPE;
-            payload = payload + FILTER_2_SFT;
-            payload = payload + FILTER_2_BW;
+            payload = payload + FILTER_2_FCY.PadRight(10, '\0');
+            payload = payload + FILTER_2_GAIN.PadRight(7, '\0');
+            payload = payload + FILTER_2_SLOPE.PadRight(7, '\0');
+            payload = payload + FILTER_2_SFT.PadRight(3, '\0');
+            payload = payload + FILTER_2_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
         }
 

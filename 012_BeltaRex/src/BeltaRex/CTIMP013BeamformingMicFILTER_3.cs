@@ -638,16 +638,16 @@ public virtual void GetEPAPayloadLength(ref string payloadLength)
 }
 /// <summary>
 /// The field order here must match the order SetEPACommandPayload reads: type, FCY, gain, slope,
-/// shift, bandwidth, enable. The string fields are appended as stored, with no padding added here.
+/// shift, bandwidth, enable. The string fields are padded with NUL to their widths.
 /// </summary>
 public virtual void GetEPACommandPayload(ref string payload)
 {
 	payload = payload + C1Packet.ConvertNumberToString(this.FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, this.FILTER_3_TYPE.ToString().Length);
-	payload = payload + this.FILTER_3_FCY;
-	payload = payload + this.FILTER_3_GAIN;
-	payload = payload + this.FILTER_3_SLOPE;
-	payload = payload + this.FILTER_3_SFT;
-	payload = payload + this.FILTER_3_BW;
+	payload = payload + this.FILTER_3_FCY.PadRight((int)FILTER_3_FCY_MaxParameterSize, '\0');
+	payload = payload + this.FILTER_3_GAIN.PadRight((int)FILTER_3_GAIN_MaxParameterSize, '\0');
+	payload = payload + this.FILTER_3_SLOPE.PadRight((int)FILTER_3_SLOPE_MaxParameterSize, '\0');
+	payload = payload + this.FILTER_3_SFT.PadRight((int)FILTER_3_SFT_MaxParameterSize, '\0');
+	payload = payload + this.FILTER_3_BW.PadRight((int)FILTER_3_BW_MaxParameterSize, '\0');
 	payload = payload + C1Packet.ConvertNumberToString(this.FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, this.FILTER_3_ENABLE.ToString().Length);
 }
 /// <summary>

@@ -565,11 +565,11 @@ namespace BeltaRex
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
             payload = payload + C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
-            payload = payload + FILTER_1_FCY;
-            payload = payload + FILTER_1_GAIN;
-            payload = payload + FILTER_1_SLOPE;
-            payload = payload + FILTER_1_SFT;
-            payload = payload + FILTER_1_BW;
+            payload = payload + FILTER_1_FCY.PadRight(10, '\0');
+            payload = payload + FILTER_1_GAIN.PadRight(7, '\0');
+            payload = payload + FILTER_1_SLOPE.PadRight(7, '\0');
+            payload = payload + FILTER_1_SFT.PadRight(3, '\0');
+            payload = payload + FILTER_1_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
 		}
 

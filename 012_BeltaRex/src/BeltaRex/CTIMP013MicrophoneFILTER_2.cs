@@ -740,18 +740,18 @@ namespace BeltaRex
 		public virtual	void GetEPACommandPayload(ref string payload)
 		{	
 			payload = payload + C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_2_TYPE), FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);				
-			// String fields are appended at their stored length. Their setters cap them at 10, 7,
+			// String fields are padded with NUL to their widths. Their setters cap them at 10, 7,
 			// 7, 3 and 7 characters, the widths SetEPACommandPayload reads back. The order here
 			// must match that reader.
-			payload = payload + this.FILTER_2_FCY;
+			payload = payload + this.FILTER_2_FCY.PadRight(10, '\0');
 
-			payload = payload + this.FILTER_2_GAIN;
+			payload = payload + this.FILTER_2_GAIN.PadRight(7, '\0');
 
-			payload = payload + this.FILTER_2_SLOPE;
+			payload = payload + this.FILTER_2_SLOPE.PadRight(7, '\0');
 
-			payload = payload + this.FILTER_2_SFT;
+			payload = payload + this.FILTER_2_SFT.PadRight(3, '\0');
 
-			payload = payload + this.FILTER_2_BW;
+			payload = payload + this.FILTER_2_BW.PadRight(7, '\0');
 
 			payload = payload + C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_2_ENABLE), FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);				
 		}

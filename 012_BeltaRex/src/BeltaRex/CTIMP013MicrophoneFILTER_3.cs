@@ -560,23 +560,23 @@ namespace BeltaRex
 
         /// <summary>
         /// Appends to payload rather than replacing it, in the same field order that
-        /// SetEPACommandPayload reads. The string fields go in as stored, and the setters keep each
-        /// one no longer than its width.
+        /// SetEPACommandPayload reads. The string fields are padded with NUL to their widths, and
+        /// the setters keep each one no longer than its width.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE,
                 FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
 
-            payload += FILTER_3_FCY;
+            payload += FILTER_3_FCY.PadRight((int)FILTER_3_FCY_MaxParameterSize, '\0');
 
-            payload += FILTER_3_GAIN;
+            payload += FILTER_3_GAIN.PadRight((int)FILTER_3_GAIN_MaxParameterSize, '\0');
 
-            payload += FILTER_3_SLOPE;
+            payload += FILTER_3_SLOPE.PadRight((int)FILTER_3_SLOPE_MaxParameterSize, '\0');
 
-            payload += FILTER_3_SFT;
+            payload += FILTER_3_SFT.PadRight((int)FILTER_3_SFT_MaxParameterSize, '\0');
 
-            payload += FILTER_3_BW;
+            payload += FILTER_3_BW.PadRight((int)FILTER_3_BW_MaxParameterSize, '\0');
 
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE,
                 FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);

@@ -407,14 +407,13 @@ namespace BeltaRex
             // The numeric fields are passed their payload width and their current decimal digit
             // count. For example, type 11 is passed width 3 and length 2.
             payload += C1Packet.ConvertNumberToString(FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
-            // The strings are appended as stored. SetEPACommandPayload reads them at fixed widths
-            // of 10, 7, 7, 3 and 7, so the two round-trip only when each string fills its full
-            // width.
-            payload += FILTER_4_FCY;
-            payload += FILTER_4_GAIN;
-            payload += FILTER_4_SLOPE;
-            payload += FILTER_4_SFT;
-            payload += FILTER_4_BW;
+            // The strings are padded with NUL to the fixed widths of 10, 7, 7, 3 and 7 that
+            // SetEPACommandPayload reads them at.
+            payload += FILTER_4_FCY.PadRight(10, '\0');
+            payload += FILTER_4_GAIN.PadRight(7, '\0');
+            payload += FILTER_4_SLOPE.PadRight(7, '\0');
+            payload += FILTER_4_SFT.PadRight(3, '\0');
+            payload += FILTER_4_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
         }
         /// <summary>

@@ -536,11 +536,11 @@ namespace BeltaRex
             // Type and enable are passed to ConvertNumberToString with their maximum sizes, 3 and
             // 6.
             payload += C1Packet.ConvertNumberToString(this.FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, this.FILTER_1_TYPE.ToString().Length);
-            payload += this.FILTER_1_FCY;
-            payload += this.FILTER_1_GAIN;
-            payload += this.FILTER_1_SLOPE;
-            payload += this.FILTER_1_SFT;
-            payload += this.FILTER_1_BW;
+            payload += this.FILTER_1_FCY.PadRight(10, '\0');
+            payload += this.FILTER_1_GAIN.PadRight(7, '\0');
+            payload += this.FILTER_1_SLOPE.PadRight(7, '\0');
+            payload += this.FILTER_1_SFT.PadRight(3, '\0');
+            payload += this.FILTER_1_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(this.FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, this.FILTER_1_ENABLE.ToString().Length);
         }
 

@@ -415,11 +415,11 @@ namespace BeltaRex
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
-            payload += FILTER_2_FCY;
-            payload += FILTER_2_GAIN;
-            payload += FILTER_2_SLOPE;
-            payload += FILTER_2_SFT;
-            payload += FILTER_2_BW;
+            payload += FILTER_2_FCY.PadRight(0x0a, '\0');
+            payload += FILTER_2_GAIN.PadRight(0x07, '\0');
+            payload += FILTER_2_SLOPE.PadRight(0x07, '\0');
+            payload += FILTER_2_SFT.PadRight(0x03, '\0');
+            payload += FILTER_2_BW.PadRight(0x07, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)

@@ -580,11 +580,11 @@ namespace BeltaRex
 			// Convert number to string and append to payload.
 			payload += C1Packet.ConvertNumberToString((decimal)FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
 			// The field order here must match the read order in SetEPACommandPayload.
-			payload += FILTER_3_FCY;
-			payload += FILTER_3_GAIN;
-			payload += FILTER_3_SLOPE;
-			payload += FILTER_3_SFT;
-			payload += FILTER_3_BW;
+			payload += FILTER_3_FCY.PadRight(10, '\0');
+			payload += FILTER_3_GAIN.PadRight(7, '\0');
+			payload += FILTER_3_SLOPE.PadRight(7, '\0');
+			payload += FILTER_3_SFT.PadRight(3, '\0');
+			payload += FILTER_3_BW.PadRight(7, '\0');
 
 			// Convert number to string and append to payload.
 			payload += C1Packet.ConvertNumberToString((decimal)FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);

@@ -312,13 +312,13 @@ namespace BeltaRex
         {
             // The order of appends here must match the read order in SetEPACommandPayload.
             payload += C1Packet.ConvertNumberToString(FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
-            // The string fields are appended exactly as held. Only the two numeric fields go
-            // through C1Packet.ConvertNumberToString with their size.
-            payload += FILTER_4_FCY;
-            payload += FILTER_4_GAIN;
-            payload += FILTER_4_SLOPE;
-            payload += FILTER_4_SFT;
-            payload += FILTER_4_BW;
+            // The string fields are padded with NUL to their widths. Only the two numeric fields
+            // go through C1Packet.ConvertNumberToString with their size.
+            payload += FILTER_4_FCY.PadRight(10, '\0');
+            payload += FILTER_4_GAIN.PadRight(7, '\0');
+            payload += FILTER_4_SLOPE.PadRight(7, '\0');
+            payload += FILTER_4_SFT.PadRight(3, '\0');
+            payload += FILTER_4_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
         }
 

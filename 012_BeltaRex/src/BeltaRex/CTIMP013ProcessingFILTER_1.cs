@@ -918,14 +918,12 @@ namespace BeltaRex
       // Only the two numeric fields are converted to fixed width here, the type to 3 characters
       // and the enable to 6. The current digit count is passed along with the width.
       payload = payload + C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
-      // The string fields are appended exactly as stored. Their width on the wire is therefore
-      // whatever the caller put into them, up to the limits the validators allow: 10, 7, 7, 3 and
-      // 7.
-      payload = payload + FILTER_1_FCY;
-      payload = payload + FILTER_1_GAIN;
-      payload = payload + FILTER_1_SLOPE;
-      payload = payload + FILTER_1_SFT;
-      payload = payload + FILTER_1_BW;
+      // The string fields are padded with NUL to their widths of 10, 7, 7, 3 and 7.
+      payload = payload + FILTER_1_FCY.PadRight((int)FILTER_1_FCY_MaxParameterSize, '\0');
+      payload = payload + FILTER_1_GAIN.PadRight((int)FILTER_1_GAIN_MaxParameterSize, '\0');
+      payload = payload + FILTER_1_SLOPE.PadRight((int)FILTER_1_SLOPE_MaxParameterSize, '\0');
+      payload = payload + FILTER_1_SFT.PadRight((int)FILTER_1_SFT_MaxParameterSize, '\0');
+      payload = payload + FILTER_1_BW.PadRight((int)FILTER_1_BW_MaxParameterSize, '\0');
       payload = payload + C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
    }
 

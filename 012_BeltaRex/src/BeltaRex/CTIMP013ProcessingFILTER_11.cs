@@ -418,18 +418,17 @@ namespace BeltaRex
 
         /// <summary>
         /// Appends to payload rather than replacing it, so the caller must pass an empty string or
-        /// a prefix it wants kept. The string fields go in unpadded. SetEPACommandPayload reads
-        /// them at fixed offsets, so each one must already be exactly its MaxParameterSize long to
-        /// read back correctly. For example, FCY must be 10 characters.
+        /// a prefix it wants kept. The string fields are padded with NUL to their MaxParameterSize,
+        /// the fixed widths SetEPACommandPayload reads them at. For example, FCY takes 10 characters.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_11_TYPE, FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
-            payload += FILTER_11_FCY;
-            payload += FILTER_11_GAIN;
-            payload += FILTER_11_SLOPE;
-            payload += FILTER_11_SFT;
-            payload += FILTER_11_BW;
+            payload += FILTER_11_FCY.PadRight((int)FILTER_11_FCY_MaxParameterSize, '\0');
+            payload += FILTER_11_GAIN.PadRight((int)FILTER_11_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_11_SLOPE.PadRight((int)FILTER_11_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_11_SFT.PadRight((int)FILTER_11_SFT_MaxParameterSize, '\0');
+            payload += FILTER_11_BW.PadRight((int)FILTER_11_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_11_ENABLE, FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
         }
 

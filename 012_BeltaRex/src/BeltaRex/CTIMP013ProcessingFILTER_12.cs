@@ -441,14 +441,14 @@ namespace BeltaRex
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// TYPE and ENABLE are written through C1Packet at widths 3 and 6. The five string
-			// fields between them are appended exactly as stored, each already limited to its size
-			// by the setters.
+			// fields between them are padded with NUL to their sizes, which the setters already
+			// limit them to.
 			payload += C1Packet.ConvertNumberToString(FILTER_12_TYPE, FILTER_12_TYPE_MaxParameterSize, $"{FILTER_12_TYPE}".Length);
-			payload += FILTER_12_FCY;
-			payload += FILTER_12_GAIN;
-			payload += FILTER_12_SLOPE;
-			payload += FILTER_12_SFT;
-			payload += FILTER_12_BW;
+			payload += FILTER_12_FCY.PadRight(10, '\0');
+			payload += FILTER_12_GAIN.PadRight(7, '\0');
+			payload += FILTER_12_SLOPE.PadRight(7, '\0');
+			payload += FILTER_12_SFT.PadRight(3, '\0');
+			payload += FILTER_12_BW.PadRight(7, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_12_ENABLE, FILTER_12_ENABLE_MaxParameterSize, $"{FILTER_12_ENABLE}".Length);
 		}
 

@@ -529,11 +529,11 @@ namespace BeltaRex
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_13_TYPE, FILTER_13_TYPE_MaxParameterSize, FILTER_13_TYPE.ToString().Length);
-            payload += FILTER_13_FCY;
-            payload += FILTER_13_GAIN;
-            payload += FILTER_13_SLOPE;
-            payload += FILTER_13_SFT;
-            payload += FILTER_13_BW;
+            payload += FILTER_13_FCY.PadRight(10, '\0');
+            payload += FILTER_13_GAIN.PadRight(7, '\0');
+            payload += FILTER_13_SLOPE.PadRight(7, '\0');
+            payload += FILTER_13_SFT.PadRight(3, '\0');
+            payload += FILTER_13_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize, FILTER_13_ENABLE.ToString().Length);
         }
 

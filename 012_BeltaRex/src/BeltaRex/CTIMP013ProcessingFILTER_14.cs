@@ -719,13 +719,13 @@ namespace BeltaRex
             // The field order here must match the order SetEPACommandPayload reads back. TYPE and
             // ENABLE are formatted through C1Packet.ConvertNumberToString with the widths 3 and 6.
             payload = payload + C1Packet.ConvertNumberToString((decimal)(FILTER_14_TYPE), FILTER_14_TYPE_MaxParameterSize, (FILTER_14_TYPE.ToString()).Length);
-            // The string fields are appended exactly as stored. The parser reads them back at
-            // fixed widths of 10, 7, 7, 3 and 7 characters.
-            payload = payload + FILTER_14_FCY;
-            payload = payload + FILTER_14_GAIN;
-            payload = payload + FILTER_14_SLOPE;
-            payload = payload + FILTER_14_SFT;
-            payload = payload + FILTER_14_BW;
+            // The string fields are padded with NUL to the fixed widths of 10, 7, 7, 3 and 7
+            // characters that the parser reads them back at.
+            payload = payload + FILTER_14_FCY.PadRight(10, '\0');
+            payload = payload + FILTER_14_GAIN.PadRight(7, '\0');
+            payload = payload + FILTER_14_SLOPE.PadRight(7, '\0');
+            payload = payload + FILTER_14_SFT.PadRight(3, '\0');
+            payload = payload + FILTER_14_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString((decimal)(FILTER_14_ENABLE), FILTER_14_ENABLE_MaxParameterSize, (FILTER_14_ENABLE.ToString()).Length);
         }
         /// <summary>

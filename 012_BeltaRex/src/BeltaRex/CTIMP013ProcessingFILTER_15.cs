@@ -610,11 +610,11 @@ namespace BeltaRex
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
             payload += C1Packet.ConvertNumberToString(FILTER_15_TYPE, FILTER_15_TYPE_MaxParameterSize, FILTER_15_TYPE.ToString().Length);
-			payload += FILTER_15_FCY;
-			payload += FILTER_15_GAIN;
-			payload += FILTER_15_SLOPE;
-			payload += FILTER_15_SFT;
-			payload += FILTER_15_BW;
+			payload += FILTER_15_FCY.PadRight(10, '\0');
+			payload += FILTER_15_GAIN.PadRight(7, '\0');
+			payload += FILTER_15_SLOPE.PadRight(7, '\0');
+			payload += FILTER_15_SFT.PadRight(3, '\0');
+			payload += FILTER_15_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_15_ENABLE, FILTER_15_ENABLE_MaxParameterSize, FILTER_15_ENABLE.ToString().Length);
 		}
 

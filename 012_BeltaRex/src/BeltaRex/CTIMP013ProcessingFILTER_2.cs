@@ -203,14 +203,14 @@ namespace BeltaRex
 
         public virtual void GetEPACommandPayload(ref String payload)
         {
-            // Only the two byte fields go through C1Packet with a field width. The five strings
-            // are appended as stored, and their setters cap each one at its MaxParameterSize.
+            // The two byte fields go through C1Packet with a field width. The five strings are
+            // padded with NUL to their MaxParameterSize, which their setters cap each one at.
             payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
-            payload += FILTER_2_FCY;
-	        payload += FILTER_2_GAIN;
-	        payload += FILTER_2_SLOPE;
-	        payload += FILTER_2_SFT;
-	        payload += FILTER_2_BW;
+            payload += FILTER_2_FCY.PadRight(10, '\0');
+	        payload += FILTER_2_GAIN.PadRight(7, '\0');
+	        payload += FILTER_2_SLOPE.PadRight(7, '\0');
+	        payload += FILTER_2_SFT.PadRight(3, '\0');
+	        payload += FILTER_2_BW.PadRight(7, '\0');
 	        payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
         }
 

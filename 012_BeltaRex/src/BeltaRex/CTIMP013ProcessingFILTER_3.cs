@@ -646,13 +646,13 @@ configString = configString + string.Format ("{0}{1},{2},{3}\r\n", configBeginni
 		{
 
 			// TYPE and ENABLE go through the number converter with their maximum sizes, while the
-			// five strings are appended as they stand, with no padding to their widths.
+			// five strings are padded with NUL to their widths.
 			payload  = payload + C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
-payload = payload + FILTER_3_FCY;
-payload = payload + FILTER_3_GAIN;
-payload = payload + FILTER_3_SLOPE;
-payload = payload + FILTER_3_SFT;
-payload = payload + FILTER_3_BW;
+payload = payload + FILTER_3_FCY.PadRight(10, '\0');
+payload = payload + FILTER_3_GAIN.PadRight(7, '\0');
+payload = payload + FILTER_3_SLOPE.PadRight(7, '\0');
+payload = payload + FILTER_3_SFT.PadRight(3, '\0');
+payload = payload + FILTER_3_BW.PadRight(7, '\0');
 payload  = payload + C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
 
 		}

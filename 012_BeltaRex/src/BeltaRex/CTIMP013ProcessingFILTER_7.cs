@@ -654,16 +654,16 @@ namespace BeltaRex
         /// <summary>
         /// Field order and widths must match SetEPACommandPayload. The two numeric fields go
         /// through C1Packet.ConvertNumberToString with their MaxParameterSize; the strings are
-        /// appended as stored.
+        /// padded with NUL to theirs.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString((Decimal)FILTER_7_TYPE, FILTER_7_TYPE_MaxParameterSize, FILTER_7_TYPE.ToString().Length);
-            payload = payload + FILTER_7_FCY;
-            payload = payload + FILTER_7_GAIN;
-            payload = payload + FILTER_7_SLOPE;
-            payload = payload + FILTER_7_SFT;
-            payload = payload + FILTER_7_BW;
+            payload = payload + FILTER_7_FCY.PadRight(10, '\0');
+            payload = payload + FILTER_7_GAIN.PadRight(7, '\0');
+            payload = payload + FILTER_7_SLOPE.PadRight(7, '\0');
+            payload = payload + FILTER_7_SFT.PadRight(3, '\0');
+            payload = payload + FILTER_7_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString((Decimal)FILTER_7_ENABLE, FILTER_7_ENABLE_MaxParameterSize, FILTER_7_ENABLE.ToString().Length);
         }
 

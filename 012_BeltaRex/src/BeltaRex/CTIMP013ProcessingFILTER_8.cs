@@ -488,11 +488,11 @@ namespace BeltaRex
             // together with its field width and its own digit count. The order here is the wire
             // order and must stay in step with SetEPACommandPayload.
             payload += C1Packet.ConvertNumberToString(FILTER_8_TYPE, FILTER_8_TYPE_MaxParameterSize, (FILTER_8_TYPE.ToString()).Length); 
-            payload += FILTER_8_FCY; 
-            payload += FILTER_8_GAIN; 
-            payload += FILTER_8_SLOPE; 
-            payload += FILTER_8_SFT; 
-            payload += FILTER_8_BW; 
+            payload += FILTER_8_FCY.PadRight(10, '\0'); 
+            payload += FILTER_8_GAIN.PadRight(7, '\0'); 
+            payload += FILTER_8_SLOPE.PadRight(7, '\0'); 
+            payload += FILTER_8_SFT.PadRight(3, '\0'); 
+            payload += FILTER_8_BW.PadRight(7, '\0'); 
             payload += C1Packet.ConvertNumberToString(FILTER_8_ENABLE, FILTER_8_ENABLE_MaxParameterSize, (FILTER_8_ENABLE.ToString()).Length); 
         }
 

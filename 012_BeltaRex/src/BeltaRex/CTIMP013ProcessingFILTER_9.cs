@@ -557,20 +557,19 @@ namespace BeltaRex
 
         /// <summary>
         /// Appends to payload rather than replacing it, so the caller must pass an empty string for
-        /// a single block. String fields go in exactly as stored, with no padding, so the length of
-        /// each one decides where every later field starts. The reader expects each field at its
-        /// MaxParameterSize.
+        /// a single block. String fields are padded with NUL to their MaxParameterSize, where the
+        /// reader expects each field.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Receives the field width from FILTER_9_TYPE_MaxParameterSize and the digit count of
             // the value, for example 3 and 2 for type 10.
             payload += C1Packet.ConvertNumberToString(FILTER_9_TYPE, FILTER_9_TYPE_MaxParameterSize, FILTER_9_TYPE.ToString().Length); // 3 Numeric
-            payload += FILTER_9_FCY; // 10 String
-            payload += FILTER_9_GAIN; // 7 String
-            payload += FILTER_9_SLOPE; // 7 String
-            payload += FILTER_9_SFT; // 3 String
-            payload += FILTER_9_BW; // 7 String
+            payload += FILTER_9_FCY.PadRight((int)FILTER_9_FCY_MaxParameterSize, '\0'); // 10 String
+            payload += FILTER_9_GAIN.PadRight((int)FILTER_9_GAIN_MaxParameterSize, '\0'); // 7 String
+            payload += FILTER_9_SLOPE.PadRight((int)FILTER_9_SLOPE_MaxParameterSize, '\0'); // 7 String
+            payload += FILTER_9_SFT.PadRight((int)FILTER_9_SFT_MaxParameterSize, '\0'); // 3 String
+            payload += FILTER_9_BW.PadRight((int)FILTER_9_BW_MaxParameterSize, '\0'); // 7 String
             payload += C1Packet.ConvertNumberToString(FILTER_9_ENABLE, FILTER_9_ENABLE_MaxParameterSize, FILTER_9_ENABLE.ToString().Length); // 6 Numeric
         }
 

@@ -422,9 +422,9 @@ namespace BeltaRex
             // SetEPACommandPayload reads them back in that order, so changing one means
             // changing the other.
             payload +=
-                INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK;
+                INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK.PadRight((int)INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK_MaxParameterSize, '\0');
             payload +=
-                INQUIRE_CALLER_ID;
+                INQUIRE_CALLER_ID.PadRight((int)INQUIRE_CALLER_ID_MaxParameterSize, '\0');
             // Each numeric field passes its fixed width (3, 10 and 3) and the value's current
             // digit count.
             payload +=

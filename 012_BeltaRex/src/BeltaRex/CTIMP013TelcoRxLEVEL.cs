@@ -723,8 +723,7 @@ namespace BeltaRex
         {
             // The field order and widths here must match the read order in SetEPACommandPayload.
             // If you move or resize one field, every field read after it shifts. The label is
-            // appended last without any width applied here, so its length is not fixed by this
-            // method.
+            // appended last, padded with NUL to its 129-character width.
             payload = payload + C1Packet.ConvertNumberToString(LEVEL_GAIN, LEVEL_GAIN_MaxParameterSize, LEVEL_GAIN.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(TIMP013TelcoRxLEVEL_LEVEL_MUTE, TIMP013TelcoRxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013TelcoRxLEVEL_LEVEL_MUTE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(LEVEL_DIAL_TONE_LEVEL, LEVEL_DIAL_TONE_LEVEL_MaxParameterSize, LEVEL_DIAL_TONE_LEVEL.ToString().Length);
@@ -734,7 +733,7 @@ namespace BeltaRex
             payload = payload + C1Packet.ConvertNumberToString(LEVEL_REDUCTION_ENABLE, LEVEL_REDUCTION_ENABLE_MaxParameterSize, LEVEL_REDUCTION_ENABLE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload = payload + LEVEL_LABEL;
+            payload = payload + LEVEL_LABEL.PadRight(129, '\0');
         }
 
 

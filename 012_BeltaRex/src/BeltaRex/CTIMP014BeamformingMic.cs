@@ -1004,14 +1004,12 @@ namespace BeltaRex
             // Same digit-count rule as ENABLE below. For example, type 11 passes 2 against a width
             // of 3.
             payload += RenneMex.C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
-            // String fields are appended as stored, with no padding here. SetEPACommandPayload
-            // reads fixed widths, so a value shorter than its width shifts every later field on
-            // read-back.
-            payload += FILTER_1_FCY;
-            payload += FILTER_1_GAIN;
-            payload += FILTER_1_SLOPE;
-            payload += FILTER_1_SFT;
-            payload += FILTER_1_BW;
+            // String fields are padded with NUL to the fixed widths SetEPACommandPayload reads.
+            payload += FILTER_1_FCY.PadRight(10, '\0');
+            payload += FILTER_1_GAIN.PadRight(7, '\0');
+            payload += FILTER_1_SLOPE.PadRight(7, '\0');
+            payload += FILTER_1_SFT.PadRight(3, '\0');
+            payload += FILTER_1_BW.PadRight(7, '\0');
             payload += RenneMex.C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
         }
     

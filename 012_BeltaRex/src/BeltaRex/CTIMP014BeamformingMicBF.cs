@@ -1266,15 +1266,15 @@ namespace BeltaRex
 			payload += C1Packet.ConvertNumberToString(BF_ZONE_4, BF_ZONE_4_MaxParameterSize, (BF_ZONE_4).ToString().Length);
 			payload += C1Packet.ConvertNumberToString(BF_ZONE_5, BF_ZONE_5_MaxParameterSize, (BF_ZONE_5).ToString().Length);
 			payload += C1Packet.ConvertNumberToString(BF_ZONE_6, BF_ZONE_6_MaxParameterSize, (BF_ZONE_6).ToString().Length);
-			// The text fields are appended as they stand, with no padding in this method.
-			payload += BF_NAME;
-			payload += BF_MUTE_ON;
-			payload += BF_MUTE_OFF;
-			payload += BF_SER_NUMBER;
-			payload += BF_PCB_NUMBER;
-			payload += BF_MDO_VERSION;
-			payload += BF_MC_VERSION;
-			payload += BF_FPGA_VERSION;
+			// The text fields are padded with NUL to their widths.
+			payload += BF_NAME.PadRight(65, '\0');
+			payload += BF_MUTE_ON.PadRight(200, '\0');
+			payload += BF_MUTE_OFF.PadRight(200, '\0');
+			payload += BF_SER_NUMBER.PadRight(13, '\0');
+			payload += BF_PCB_NUMBER.PadRight(13, '\0');
+			payload += BF_MDO_VERSION.PadRight(16, '\0');
+			payload += BF_MC_VERSION.PadRight(16, '\0');
+			payload += BF_FPGA_VERSION.PadRight(18, '\0');
 		}
 #endregion
 

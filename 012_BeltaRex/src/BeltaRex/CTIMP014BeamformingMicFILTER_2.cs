@@ -675,16 +675,16 @@ namespace BeltaRex
         /// <summary>
         /// Appends to payload, so the caller decides its starting content. Only the two byte fields
         /// go through ConvertNumberToString, each with a width from its MaxParameterSize. The text
-        /// fields are appended exactly as stored.
+        /// fields are padded with NUL to their widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
-            payload += FILTER_2_FCY;
-            payload += FILTER_2_GAIN;
-            payload += FILTER_2_SLOPE;
-            payload += FILTER_2_SFT;
-            payload += FILTER_2_BW;
+            payload += FILTER_2_FCY.PadRight(10, '\0');
+            payload += FILTER_2_GAIN.PadRight(7, '\0');
+            payload += FILTER_2_SLOPE.PadRight(7, '\0');
+            payload += FILTER_2_SFT.PadRight(3, '\0');
+            payload += FILTER_2_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
         }
 

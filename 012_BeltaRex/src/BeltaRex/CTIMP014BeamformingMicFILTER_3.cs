@@ -534,12 +534,12 @@ namespace BeltaRex
         {
             //adding Property TIMP014BeamformingMicFILTER_3
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
-            // String fields are appended as they stand, in the same order the reader slices them.
-            payload += FILTER_3_FCY;
-            payload += FILTER_3_GAIN;
-            payload += FILTER_3_SLOPE;
-            payload += FILTER_3_SFT;
-            payload += FILTER_3_BW;
+            // String fields are padded with NUL to the widths the reader slices them at, in its order.
+            payload += FILTER_3_FCY.PadRight(10, '\0');
+            payload += FILTER_3_GAIN.PadRight(7, '\0');
+            payload += FILTER_3_SLOPE.PadRight(7, '\0');
+            payload += FILTER_3_SFT.PadRight(3, '\0');
+            payload += FILTER_3_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
         }
 

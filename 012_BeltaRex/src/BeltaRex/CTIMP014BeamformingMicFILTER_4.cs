@@ -815,15 +815,15 @@ namespace BeltaRex
         {
             // The order here must stay TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE, the same order
             // SetEPACommandPayload reads. The two numbers go through C1Packet with their field
-            // width and the digit count of their value; the strings are appended as they are. The
+            // width and the digit count of their value; the strings are padded with NUL to theirs. The
             // method appends, so the caller supplies the starting text. ID and RmrLabel are not
             // written.
             payload += C1Packet.ConvertNumberToString( FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length );
-            payload += FILTER_4_FCY;
-            payload += FILTER_4_GAIN;
-            payload += FILTER_4_SLOPE;
-            payload += FILTER_4_SFT;
-            payload += FILTER_4_BW;
+            payload += FILTER_4_FCY.PadRight(10, '\0');
+            payload += FILTER_4_GAIN.PadRight(7, '\0');
+            payload += FILTER_4_SLOPE.PadRight(7, '\0');
+            payload += FILTER_4_SFT.PadRight(3, '\0');
+            payload += FILTER_4_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString( FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length );
             return;
         }

@@ -584,14 +584,14 @@ namespace BeltaRex
         /// <param name="payload">EPA Payload</param>
         public virtual void GetEPACommandPayload( ref string payload )
         {
-            // Numeric fields go through C1Packet with their maximum size. Text fields are appended
-            // as stored, so each one takes up only its current length.
+            // Numeric fields go through C1Packet with their maximum size. Text fields are padded
+            // with NUL to theirs.
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
-            payload += FILTER_1_FCY;
-            payload += FILTER_1_GAIN;
-            payload += FILTER_1_SLOPE;
-            payload += FILTER_1_SFT;
-            payload += FILTER_1_BW;
+            payload += FILTER_1_FCY.PadRight((int)FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += FILTER_1_GAIN.PadRight((int)FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_1_SLOPE.PadRight((int)FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_1_SFT.PadRight((int)FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += FILTER_1_BW.PadRight((int)FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
         }
 

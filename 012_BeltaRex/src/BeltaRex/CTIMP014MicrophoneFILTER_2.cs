@@ -459,12 +459,12 @@ namespace BeltaRex
             // Passes the maximum size and the current digit count to the converter, e.g. type 11
             // gives size 3 and length 2.
             payload = payload + RenneMex.C1Packet.ConvertNumberToString(this.FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
-            // The string fields are appended as they are stored.
-            payload = payload + this.FILTER_2_FCY;
-            payload = payload + this.FILTER_2_GAIN;
-            payload = payload + this.FILTER_2_SLOPE;
-            payload = payload + this.FILTER_2_SFT;
-            payload = payload + this.FILTER_2_BW;
+            // The string fields are padded with NUL to their widths.
+            payload = payload + this.FILTER_2_FCY.PadRight(10, '\0');
+            payload = payload + this.FILTER_2_GAIN.PadRight(7, '\0');
+            payload = payload + this.FILTER_2_SLOPE.PadRight(7, '\0');
+            payload = payload + this.FILTER_2_SFT.PadRight(3, '\0');
+            payload = payload + this.FILTER_2_BW.PadRight(7, '\0');
             payload = payload + RenneMex.C1Packet.ConvertNumberToString(this.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
         }
 

@@ -649,11 +649,11 @@ namespace BeltaRex
         {
             // Convert each variable to a string and append it to the string protocolString
             payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, this.FILTER_3_TYPE.ToString().Length);
-            payload += this.FILTER_3_FCY;
-            payload += this.FILTER_3_GAIN;
-            payload += this.FILTER_3_SLOPE;
-            payload += this.FILTER_3_SFT;
-            payload += this.FILTER_3_BW;
+            payload += this.FILTER_3_FCY.PadRight((int)FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += this.FILTER_3_GAIN.PadRight((int)FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += this.FILTER_3_SLOPE.PadRight((int)FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += this.FILTER_3_SFT.PadRight((int)FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += this.FILTER_3_BW.PadRight((int)FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, this.FILTER_3_ENABLE.ToString().Length);
         }
 

@@ -59,16 +59,16 @@ namespace BeltaRex
 
         /// <summary>
         /// Appends the fields in parameter order 1 to 7 after whatever payload already holds. The
-        /// text fields go in exactly as stored.
+        /// text fields are padded with NUL to their widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, this.FILTER_4_TYPE.ToString().Length);
-            payload = payload + this.FILTER_4_FCY;
-            payload = payload + this.FILTER_4_GAIN;
-            payload = payload + this.FILTER_4_SLOPE;
-            payload = payload + this.FILTER_4_SFT;
-            payload = payload + this.FILTER_4_BW;
+            payload = payload + this.FILTER_4_FCY.PadRight(10, '\0');
+            payload = payload + this.FILTER_4_GAIN.PadRight(7, '\0');
+            payload = payload + this.FILTER_4_SLOPE.PadRight(7, '\0');
+            payload = payload + this.FILTER_4_SFT.PadRight(3, '\0');
+            payload = payload + this.FILTER_4_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString(this.FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, this.FILTER_4_ENABLE.ToString().Length);
         }
 

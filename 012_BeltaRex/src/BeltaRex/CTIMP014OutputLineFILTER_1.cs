@@ -613,11 +613,11 @@ namespace BeltaRex
 			// The fields are appended in the same order that SetEPACommandPayload reads them back.
 			// Keep both methods in step when a field is added or moved.
 			payload += C1Packet.ConvertNumberToString( FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length );
-			payload += FILTER_1_FCY;
-			payload += FILTER_1_GAIN;
-			payload += FILTER_1_SLOPE;
-			payload += FILTER_1_SFT;
-			payload += FILTER_1_BW;
+			payload += FILTER_1_FCY.PadRight(10, '\0');
+			payload += FILTER_1_GAIN.PadRight(7, '\0');
+			payload += FILTER_1_SLOPE.PadRight(7, '\0');
+			payload += FILTER_1_SFT.PadRight(3, '\0');
+			payload += FILTER_1_BW.PadRight(7, '\0');
 			payload += C1Packet.ConvertNumberToString( FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length );
 		}
 

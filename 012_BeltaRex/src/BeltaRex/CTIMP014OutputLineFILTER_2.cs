@@ -517,11 +517,11 @@ namespace BeltaRex
 			payload += 	C1Packet.ConvertNumberToString((decimal)(this.FILTER_2_TYPE), CTIMP014OutputLineFILTER_2.FILTER_2_TYPE_MaxParameterSize, this.FILTER_2_TYPE.ToString().Length);
 			// This appends to the string passed in rather than replacing it, so a caller can chain
 			// several controls into one payload.
-			payload += 	this.FILTER_2_FCY;
-			payload += 	this.FILTER_2_GAIN;
-			payload += 	this.FILTER_2_SLOPE;
-			payload += 	this.FILTER_2_SFT;
-			payload += 	this.FILTER_2_BW;
+			payload += 	this.FILTER_2_FCY.PadRight(10, '\0');
+			payload += 	this.FILTER_2_GAIN.PadRight(7, '\0');
+			payload += 	this.FILTER_2_SLOPE.PadRight(7, '\0');
+			payload += 	this.FILTER_2_SFT.PadRight(3, '\0');
+			payload += 	this.FILTER_2_BW.PadRight(7, '\0');
 			payload += 	C1Packet.ConvertNumberToString((decimal)(this.FILTER_2_ENABLE), CTIMP014OutputLineFILTER_2.FILTER_2_ENABLE_MaxParameterSize, this.FILTER_2_ENABLE.ToString().Length);
 		}
 		/// <summary>

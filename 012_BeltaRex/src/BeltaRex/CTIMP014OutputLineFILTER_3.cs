@@ -426,14 +426,13 @@ namespace BeltaRex
             // decimal digits in the value. For example, TYPE 7 is passed with width 3 and digit
             // count 1.
             payload +=  C1Packet.ConvertNumberToString(FILTER_3_TYPE,		FILTER_3_TYPE_MaxParameterSize,				FILTER_3_TYPE.ToString().Length );
-            // Text values are appended as they stand, with no padding. SetEPACommandPayload reads
-            // them back at fixed widths, so field boundaries only survive a round trip when each
-            // value already has its full width: FCY 10, GAIN 7, SLOPE 7, SFT 3 and BW 7.
-            payload += FILTER_3_FCY;
-            payload += FILTER_3_GAIN;
-            payload += FILTER_3_SLOPE;
-            payload += FILTER_3_SFT;
-            payload += FILTER_3_BW;
+            // Text values are padded with NUL to the fixed widths SetEPACommandPayload reads them
+            // back at: FCY 10, GAIN 7, SLOPE 7, SFT 3 and BW 7.
+            payload += FILTER_3_FCY.PadRight(10, '\0');
+            payload += FILTER_3_GAIN.PadRight(7, '\0');
+            payload += FILTER_3_SLOPE.PadRight(7, '\0');
+            payload += FILTER_3_SFT.PadRight(3, '\0');
+            payload += FILTER_3_BW.PadRight(7, '\0');
             payload +=  C1Packet.ConvertNumberToString(FILTER_3_ENABLE,		FILTER_3_ENABLE_MaxParameterSize,				FILTER_3_ENABLE.ToString().Length );
         }
 

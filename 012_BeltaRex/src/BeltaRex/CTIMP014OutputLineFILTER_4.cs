@@ -542,15 +542,15 @@ namespace BeltaRex
             //parameter FILTER_4_TYPE
             payload += C1Packet.ConvertNumberToString(FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
             //parameter FILTER_4_FCY
-            payload += FILTER_4_FCY;
+            payload += FILTER_4_FCY.PadRight(10, '\0');
             //parameter FILTER_4_GAIN
-            payload += FILTER_4_GAIN;
+            payload += FILTER_4_GAIN.PadRight(7, '\0');
             //parameter FILTER_4_SLOPE
-            payload += FILTER_4_SLOPE;
+            payload += FILTER_4_SLOPE.PadRight(7, '\0');
             //parameter FILTER_4_SFT
-            payload += FILTER_4_SFT;
+            payload += FILTER_4_SFT.PadRight(3, '\0');
             //parameter FILTER_4_BW
-            payload += FILTER_4_BW;
+            payload += FILTER_4_BW.PadRight(7, '\0');
             //parameter FILTER_4_ENABLE
             payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
         }

@@ -753,17 +753,17 @@ namespace BeltaRex
 
 		   /// <summary>
 		   /// Appends to payload in parameter order 1 to 7. The two numeric fields get the digit
-		   /// count of their value along with the field width. The string fields are appended as
-		   /// stored, with no padding added here.
+		   /// count of their value along with the field width. The string fields are padded with
+		   /// NUL to their widths.
 		   /// </summary>
 		   public virtual void GetEPACommandPayload(ref string payload)
 		   {
    			payload = payload + C1Packet.ConvertNumberToString(this.FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, this.FILTER_1_TYPE.ToString().Length);
-   			payload = payload + this.FILTER_1_FCY;
-   			payload = payload + this.FILTER_1_GAIN;
-   			payload = payload + this.FILTER_1_SLOPE;
-   			payload = payload + this.FILTER_1_SFT;
-   			payload = payload + this.FILTER_1_BW;
+   			payload = payload + this.FILTER_1_FCY.PadRight((Int32)FILTER_1_FCY_MaxParameterSize, '\0');
+   			payload = payload + this.FILTER_1_GAIN.PadRight((Int32)FILTER_1_GAIN_MaxParameterSize, '\0');
+   			payload = payload + this.FILTER_1_SLOPE.PadRight((Int32)FILTER_1_SLOPE_MaxParameterSize, '\0');
+   			payload = payload + this.FILTER_1_SFT.PadRight((Int32)FILTER_1_SFT_MaxParameterSize, '\0');
+   			payload = payload + this.FILTER_1_BW.PadRight((Int32)FILTER_1_BW_MaxParameterSize, '\0');
 		   	payload = payload + C1Packet.ConvertNumberToString(this.FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, this.FILTER_1_ENABLE.ToString().Length);
       }
 

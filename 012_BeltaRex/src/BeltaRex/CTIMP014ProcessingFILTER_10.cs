@@ -377,8 +377,7 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Text fields are appended as stored, with no padding. The result only matches the fixed
-        /// offsets SetEPACommandPayload expects when each one is exactly its maximum width:
+        /// Text fields are padded with NUL to the fixed widths SetEPACommandPayload expects:
         /// 10, 7, 7, 3 and 7 characters. The payload is appended to, not replaced.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
@@ -386,11 +385,11 @@ namespace BeltaRex
             // The digit count passed is taken from the value's own text; for a type of 7 that is
             // "7", length 1.
             payload = payload + C1Packet.ConvertNumberToString(FILTER_10_TYPE, FILTER_10_TYPE_MaxParameterSize, FILTER_10_TYPE.ToString().Length);
-            payload = payload + FILTER_10_FCY;
-            payload = payload + FILTER_10_GAIN;
-            payload = payload + FILTER_10_SLOPE;
-            payload = payload + FILTER_10_SFT;
-            payload = payload + FILTER_10_BW;
+            payload = payload + FILTER_10_FCY.PadRight(10, '\0');
+            payload = payload + FILTER_10_GAIN.PadRight(7, '\0');
+            payload = payload + FILTER_10_SLOPE.PadRight(7, '\0');
+            payload = payload + FILTER_10_SFT.PadRight(3, '\0');
+            payload = payload + FILTER_10_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString(FILTER_10_ENABLE, FILTER_10_ENABLE_MaxParameterSize, FILTER_10_ENABLE.ToString().Length);
         }
 

@@ -568,18 +568,17 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Appends to payload, so the caller owns clearing it. The strings are appended as stored,
-        /// without padding. SetEPACommandPayload reads them back at fixed widths, so a round trip
-        /// only lines up when each string fills its full width.
+        /// Appends to payload, so the caller owns clearing it. The strings are padded with NUL to
+        /// the fixed widths SetEPACommandPayload reads them back at.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_11_TYPE, FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
-            payload += FILTER_11_FCY;
-            payload += FILTER_11_GAIN;
-            payload += FILTER_11_SLOPE;
-            payload += FILTER_11_SFT;
-            payload += FILTER_11_BW;
+            payload += FILTER_11_FCY.PadRight(10, '\0');
+            payload += FILTER_11_GAIN.PadRight(7, '\0');
+            payload += FILTER_11_SLOPE.PadRight(7, '\0');
+            payload += FILTER_11_SFT.PadRight(3, '\0');
+            payload += FILTER_11_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_11_ENABLE, FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
         }
 

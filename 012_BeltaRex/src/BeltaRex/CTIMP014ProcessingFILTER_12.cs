@@ -766,14 +766,13 @@ namespace BeltaRex
 			// The last argument is the decimal digit count of the value, for example 2 for a TYPE
 			// of 11.
 			payload += C1Packet.ConvertNumberToString(FILTER_12_TYPE, FILTER_12_TYPE_MaxParameterSize, FILTER_12_TYPE.ToString().Length);
-			// String fields are appended at their current length with no padding. They line up
-			// with the fixed offsets read by SetEPACommandPayload only when each holds
-			// exactly its max size.
-			payload += FILTER_12_FCY;
-			payload += FILTER_12_GAIN;
-			payload += FILTER_12_SLOPE;
-			payload += FILTER_12_SFT;
-			payload += FILTER_12_BW;
+			// String fields are padded with NUL to their max sizes, the fixed offsets read by
+			// SetEPACommandPayload.
+			payload += FILTER_12_FCY.PadRight((int)FILTER_12_FCY_MaxParameterSize, '\0');
+			payload += FILTER_12_GAIN.PadRight((int)FILTER_12_GAIN_MaxParameterSize, '\0');
+			payload += FILTER_12_SLOPE.PadRight((int)FILTER_12_SLOPE_MaxParameterSize, '\0');
+			payload += FILTER_12_SFT.PadRight((int)FILTER_12_SFT_MaxParameterSize, '\0');
+			payload += FILTER_12_BW.PadRight((int)FILTER_12_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_12_ENABLE, FILTER_12_ENABLE_MaxParameterSize, FILTER_12_ENABLE.ToString().Length);
 		}
 

@@ -662,20 +662,19 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// The order here must match SetEPACommandPayload. The string fields are appended at their
-        /// current length with no padding, so the result lines up with the fixed-width layout only
-        /// when each string already fills its MaxParameterSize. The ID is not part of this payload.
+        /// The order here must match SetEPACommandPayload. The string fields are padded with NUL to
+        /// their MaxParameterSize, the fixed-width layout it reads. The ID is not part of this payload.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The value is passed with a width of 3 and its own digit count; type 7, for example,
             // has a digit count of 1.
             payload += C1Packet.ConvertNumberToString(this.FILTER_13_TYPE, FILTER_13_TYPE_MaxParameterSize, this.FILTER_13_TYPE.ToString().Length);
-            payload += this.FILTER_13_FCY;
-            payload += this.FILTER_13_GAIN;
-            payload += this.FILTER_13_SLOPE;
-            payload += this.FILTER_13_SFT;
-            payload += this.FILTER_13_BW;
+            payload += this.FILTER_13_FCY.PadRight((int)FILTER_13_FCY_MaxParameterSize, '\0');
+            payload += this.FILTER_13_GAIN.PadRight((int)FILTER_13_GAIN_MaxParameterSize, '\0');
+            payload += this.FILTER_13_SLOPE.PadRight((int)FILTER_13_SLOPE_MaxParameterSize, '\0');
+            payload += this.FILTER_13_SFT.PadRight((int)FILTER_13_SFT_MaxParameterSize, '\0');
+            payload += this.FILTER_13_BW.PadRight((int)FILTER_13_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize, this.FILTER_13_ENABLE.ToString().Length);
         }
 

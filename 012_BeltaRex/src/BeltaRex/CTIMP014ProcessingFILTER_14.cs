@@ -421,11 +421,11 @@ namespace BeltaRex
 		{
 			
 			payload += C1Packet.ConvertNumberToString (FILTER_14_TYPE, FILTER_14_TYPE_MaxParameterSize, FILTER_14_TYPE.ToString().Length);
-			payload += FILTER_14_FCY;
-			payload += FILTER_14_GAIN;
-			payload += FILTER_14_SLOPE;
-			payload += FILTER_14_SFT;
-			payload += FILTER_14_BW;
+			payload += FILTER_14_FCY.PadRight(10, '\0');
+			payload += FILTER_14_GAIN.PadRight(7, '\0');
+			payload += FILTER_14_SLOPE.PadRight(7, '\0');
+			payload += FILTER_14_SFT.PadRight(3, '\0');
+			payload += FILTER_14_BW.PadRight(7, '\0');
 			payload += C1Packet.ConvertNumberToString (FILTER_14_ENABLE, FILTER_14_ENABLE_MaxParameterSize, FILTER_14_ENABLE.ToString().Length);
 		}
 

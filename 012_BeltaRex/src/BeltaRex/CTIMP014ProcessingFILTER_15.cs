@@ -866,18 +866,18 @@ namespace BeltaRex
     {
       // The order here (TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE) must match SetEPACommandPayload.
       // ID and RmrLabel are not sent. The two numeric fields use their max sizes (3 and 6) and
-      // their decimal digit count; the five strings are appended as stored.
+      // their decimal digit count; the five strings are padded with NUL to their sizes.
       payload = payload + C1Packet.ConvertNumberToString(FILTER_15_TYPE, FILTER_15_TYPE_MaxParameterSize, FILTER_15_TYPE.ToString().Length);
 
-      payload = payload + FILTER_15_FCY;
+      payload = payload + FILTER_15_FCY.PadRight(10, '\0');
 
-      payload = payload + FILTER_15_GAIN;
+      payload = payload + FILTER_15_GAIN.PadRight(7, '\0');
 
-      payload = payload + FILTER_15_SLOPE;
+      payload = payload + FILTER_15_SLOPE.PadRight(7, '\0');
 
-      payload = payload + FILTER_15_SFT;
+      payload = payload + FILTER_15_SFT.PadRight(3, '\0');
 
-      payload = payload + FILTER_15_BW;
+      payload = payload + FILTER_15_BW.PadRight(7, '\0');
 
       payload = payload + C1Packet.ConvertNumberToString(FILTER_15_ENABLE, FILTER_15_ENABLE_MaxParameterSize, FILTER_15_ENABLE.ToString().Length);
     }

@@ -630,22 +630,22 @@ namespace BeltaRex
 		/// Appends to whatever payload already holds, so for a standalone payload the caller passes
 		/// it empty. The field order must match SetEPACommandPayload one for one. Each number is
 		/// passed its max width and its current digit count, for example type 7 gives width 3 and
-		/// length 1. Text fields are appended as stored.
+		/// length 1. Text fields are padded with NUL to their widths.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref String payload)
 		{
 			//0:	Filter 2 type
 			payload = payload + RenneMex.C1Packet.ConvertNumberToString( this.FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, this.FILTER_2_TYPE.ToString().Length);
 			//1:	Filter 2 cut off frequency
-			payload = payload + this.FILTER_2_FCY;
+			payload = payload + this.FILTER_2_FCY.PadRight((Int32)FILTER_2_FCY_MaxParameterSize, '\0');
 			//2:	Filter 2 gain
-			payload = payload + this.FILTER_2_GAIN;
+			payload = payload + this.FILTER_2_GAIN.PadRight((Int32)FILTER_2_GAIN_MaxParameterSize, '\0');
 			//3:	Filter 2 slope
-			payload = payload + this.FILTER_2_SLOPE;
+			payload = payload + this.FILTER_2_SLOPE.PadRight((Int32)FILTER_2_SLOPE_MaxParameterSize, '\0');
 			//4:	Filter 2 shim fading table towards next filter
-			payload = payload + this.FILTER_2_SFT;
+			payload = payload + this.FILTER_2_SFT.PadRight((Int32)FILTER_2_SFT_MaxParameterSize, '\0');
 			//5:	Filter 2 bandwidth
-			payload = payload + this.FILTER_2_BW;
+			payload = payload + this.FILTER_2_BW.PadRight((Int32)FILTER_2_BW_MaxParameterSize, '\0');
 			//6:	Secondary filter enabled
 			payload = payload + RenneMex.C1Packet.ConvertNumberToString( this.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, this.FILTER_2_ENABLE.ToString().Length);
 		}

@@ -738,14 +738,13 @@ namespace BeltaRex
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The order here (TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE) must match the fixed-width
-            // reads in SetEPACommandPayload. The string values are appended as stored, with no
-            // padding added.
+            // reads in SetEPACommandPayload. The string values are padded with NUL to their widths.
             payload = payload + C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
-            payload = payload + FILTER_3_FCY;
-            payload = payload + FILTER_3_GAIN;
-            payload = payload + FILTER_3_SLOPE;
-            payload = payload + FILTER_3_SFT;
-            payload = payload + FILTER_3_BW;
+            payload = payload + FILTER_3_FCY.PadRight(10, '\0');
+            payload = payload + FILTER_3_GAIN.PadRight(7, '\0');
+            payload = payload + FILTER_3_SLOPE.PadRight(7, '\0');
+            payload = payload + FILTER_3_SFT.PadRight(3, '\0');
+            payload = payload + FILTER_3_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
             
         }

@@ -421,16 +421,16 @@ namespace BeltaRex
 		}
 
 		/// <summary>
-		/// Numeric fields are formatted with their MaxParameterSize. String fields are appended as
-		/// they are, so each takes up its current length, not its maximum.
+		/// Numeric fields are formatted with their MaxParameterSize. String fields are padded with
+		/// NUL to theirs, so each takes up its maximum, not its current length.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload) {
 			payload = payload + C1Packet.ConvertNumberToString( FILTER_7_TYPE, FILTER_7_TYPE_MaxParameterSize, ((string)FILTER_7_TYPE.ToString()).Length ) ;
-			payload = payload + FILTER_7_FCY ;
-			payload = payload + FILTER_7_GAIN ;
-			payload = payload + FILTER_7_SLOPE ;
-			payload = payload + FILTER_7_SFT ;
-			payload = payload + FILTER_7_BW ;
+			payload = payload + FILTER_7_FCY.PadRight((int)FILTER_7_FCY_MaxParameterSize, '\0') ;
+			payload = payload + FILTER_7_GAIN.PadRight((int)FILTER_7_GAIN_MaxParameterSize, '\0') ;
+			payload = payload + FILTER_7_SLOPE.PadRight((int)FILTER_7_SLOPE_MaxParameterSize, '\0') ;
+			payload = payload + FILTER_7_SFT.PadRight((int)FILTER_7_SFT_MaxParameterSize, '\0') ;
+			payload = payload + FILTER_7_BW.PadRight((int)FILTER_7_BW_MaxParameterSize, '\0') ;
 			payload = payload + C1Packet.ConvertNumberToString( FILTER_7_ENABLE, FILTER_7_ENABLE_MaxParameterSize, ((string)FILTER_7_ENABLE.ToString()).Length ) ;
 		}
 

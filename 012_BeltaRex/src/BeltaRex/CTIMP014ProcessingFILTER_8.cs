@@ -507,16 +507,16 @@ namespace BeltaRex
         /// <summary>
         /// Field order must match SetEPACommandPayload: type, FCY, gain, slope, SFT, BW, enable.
         /// The two byte fields go through C1Packet.ConvertNumberToString with their
-        /// MaxParameterSize. The strings are appended exactly as stored.
+        /// MaxParameterSize. The strings are padded with NUL to theirs.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_8_TYPE, FILTER_8_TYPE_MaxParameterSize, FILTER_8_TYPE.ToString().Length);
-            payload += FILTER_8_FCY;
-            payload += FILTER_8_GAIN;
-            payload += FILTER_8_SLOPE;
-            payload += FILTER_8_SFT;
-            payload += FILTER_8_BW;
+            payload += FILTER_8_FCY.PadRight(10, '\0');
+            payload += FILTER_8_GAIN.PadRight(7, '\0');
+            payload += FILTER_8_SLOPE.PadRight(7, '\0');
+            payload += FILTER_8_SFT.PadRight(3, '\0');
+            payload += FILTER_8_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_8_ENABLE, FILTER_8_ENABLE_MaxParameterSize, FILTER_8_ENABLE.ToString().Length);
         }
 

@@ -619,16 +619,16 @@ namespace BeltaRex
         /// <summary>
         /// Appends to the text already in payload rather than replacing it. TYPE and ENABLE go
         /// through the packet number formatter with their maximum sizes of 3 and 6. The text fields
-        /// are appended exactly as they are stored.
+        /// are padded with NUL to their maximum sizes.
         /// </summary>
         public virtual void GetEPACommandPayload( ref string payload )
         {
             payload = payload + C1Packet.ConvertNumberToString(FILTER_9_TYPE, FILTER_9_TYPE_MaxParameterSize, FILTER_9_TYPE.ToString().Length);
-            payload = payload + this.FILTER_9_FCY;
-            payload = payload + this.FILTER_9_GAIN;
-            payload = payload + this.FILTER_9_SLOPE;
-            payload = payload + this.FILTER_9_SFT;
-            payload = payload + this.FILTER_9_BW;
+            payload = payload + this.FILTER_9_FCY.PadRight(10, '\0');
+            payload = payload + this.FILTER_9_GAIN.PadRight(7, '\0');
+            payload = payload + this.FILTER_9_SLOPE.PadRight(7, '\0');
+            payload = payload + this.FILTER_9_SFT.PadRight(3, '\0');
+            payload = payload + this.FILTER_9_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString(FILTER_9_ENABLE, FILTER_9_ENABLE_MaxParameterSize, FILTER_9_ENABLE.ToString().Length);
             
         }

@@ -505,8 +505,8 @@ namespace BeltaRex
 			payload += C1Packet.ConvertNumberToString(this.LEVEL_MUTE, CTIMP014ProcessingLEVEL.LEVEL_MUTE_MaxParameterSize, this.LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN, CTIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN, CTIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The label is appended as is, with no padding to its 129-character width.
-			payload += this.TIMP014ProcessingLEVEL_LEVEL_LABEL;
+			// The label is padded with NUL to its 129-character width.
+			payload += this.TIMP014ProcessingLEVEL_LEVEL_LABEL.PadRight(129, '\0');
 		}
 		public virtual void SetEPACommandPayload(string payload)
 		{

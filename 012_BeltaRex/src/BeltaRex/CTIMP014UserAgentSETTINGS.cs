@@ -953,16 +953,16 @@ namespace BeltaRex
         public virtual void GetEPACommandPayload( ref string payload )
         {
             // Numbers are passed with their field width of 3 and the count of their decimal
-            // digits; for example, ringtone 4 gives "4".Length = 1. Strings are appended exactly
-            // as held, with no padding added here.
+            // digits; for example, ringtone 4 gives "4".Length = 1. Strings are padded with NUL
+            // to their widths of 180 and, for the label, 129.
             payload += RenneMex.C1Packet.ConvertNumberToString( SETTINGS_UA_ENABLE, SETTINGS_UA_ENABLE_MaxParameterSize, SETTINGS_UA_ENABLE.ToString().Length );
-            payload += SETTINGS_USERNAME;
-            payload += SETTINGS_PASSWORD;
-            payload += SETTINGS_SEC_USERNAME;
-            payload += SETTINGS_SEC_PASSWORD;
-            payload += SETTINGS_DISPLAY_NAME;
+            payload += SETTINGS_USERNAME.PadRight(180, '\0');
+            payload += SETTINGS_PASSWORD.PadRight(180, '\0');
+            payload += SETTINGS_SEC_USERNAME.PadRight(180, '\0');
+            payload += SETTINGS_SEC_PASSWORD.PadRight(180, '\0');
+            payload += SETTINGS_DISPLAY_NAME.PadRight(180, '\0');
             payload += RenneMex.C1Packet.ConvertNumberToString( SETTINGS_ACTIVE_RINGTONE, SETTINGS_ACTIVE_RINGTONE_MaxParameterSize, SETTINGS_ACTIVE_RINGTONE.ToString().Length );
-            payload += SETTINGS_LABEL;
+            payload += SETTINGS_LABEL.PadRight(129, '\0');
         }
 
         /// <summary>

@@ -658,11 +658,11 @@ namespace BeltaRex
 			// Numeric fields are passed with their widths (3 and 6) and their digit count, e.g. 1
 			// for type 5 and 1 for enable 2.
 			payload += C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
-			payload += FILTER_1_FCY;
-			payload += FILTER_1_GAIN;
-			payload += FILTER_1_SLOPE;
-			payload += FILTER_1_SFT;
-			payload += FILTER_1_BW;
+			payload += FILTER_1_FCY.PadRight((Int32)FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += FILTER_1_GAIN.PadRight((Int32)FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += FILTER_1_SLOPE.PadRight((Int32)FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += FILTER_1_SFT.PadRight((Int32)FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += FILTER_1_BW.PadRight((Int32)FILTER_1_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
 		}
 		#endregion GetEPAPayload

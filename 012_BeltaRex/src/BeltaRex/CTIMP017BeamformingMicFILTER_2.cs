@@ -441,17 +441,17 @@ namespace BeltaRex
 
     /// <summary>
     /// Appends to payload rather than replacing it, so the caller seeds it. Field order must match
-    /// SetEPACommandPayload and GetEPAPayloadLength. The string fields are appended as stored, with
-    /// no padding to their maximum sizes.
+    /// SetEPACommandPayload and GetEPAPayloadLength. The string fields are padded with NUL to
+    /// their maximum sizes.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
       payload += C1Packet.ConvertNumberToString(this.FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
-      payload += this.FILTER_2_FCY;
-      payload += this.FILTER_2_GAIN;
-      payload += this.FILTER_2_SLOPE;
-      payload += this.FILTER_2_SFT;
-      payload += this.FILTER_2_BW;
+      payload += this.FILTER_2_FCY.PadRight(10, '\0');
+      payload += this.FILTER_2_GAIN.PadRight(7, '\0');
+      payload += this.FILTER_2_SLOPE.PadRight(7, '\0');
+      payload += this.FILTER_2_SFT.PadRight(3, '\0');
+      payload += this.FILTER_2_BW.PadRight(7, '\0');
       payload += C1Packet.ConvertNumberToString(this.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
     }
 

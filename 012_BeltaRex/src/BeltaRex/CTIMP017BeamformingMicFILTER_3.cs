@@ -402,16 +402,16 @@ namespace BeltaRex
    /// <summary>
    /// Appends to payload rather than replacing it, and the field order must match
    /// SetEPACommandPayload. Type and enable go through the number converter with their 3 and 6
-   /// character sizes. The text fields are appended as stored.
+   /// character sizes. The text fields are padded with NUL to theirs.
    /// </summary>
    public virtual void GetEPACommandPayload(ref string payload)
    {
      payload = payload + C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
-     payload = payload + FILTER_3_FCY;
-     payload = payload + FILTER_3_GAIN;
-     payload = payload + FILTER_3_SLOPE;
-     payload = payload + FILTER_3_SFT;
-     payload = payload + FILTER_3_BW;
+     payload = payload + FILTER_3_FCY.PadRight(10, '\0');
+     payload = payload + FILTER_3_GAIN.PadRight(7, '\0');
+     payload = payload + FILTER_3_SLOPE.PadRight(7, '\0');
+     payload = payload + FILTER_3_SFT.PadRight(3, '\0');
+     payload = payload + FILTER_3_BW.PadRight(7, '\0');
      payload = payload + C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
    }
 

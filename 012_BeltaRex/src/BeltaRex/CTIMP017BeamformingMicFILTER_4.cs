@@ -509,17 +509,17 @@ namespace BeltaRex
 
         /// <summary>
         /// Appends to payload rather than replacing it, and the field order must match
-        /// SetEPACommandPayload. The string fields go in as stored, with no padding added here.
+        /// SetEPACommandPayload. The string fields are padded with NUL to their widths.
         /// TYPE and ENABLE are passed to the number formatter with their widths of 3 and 6.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
-            payload += FILTER_4_FCY;
-            payload += FILTER_4_GAIN;
-            payload += FILTER_4_SLOPE;
-            payload += FILTER_4_SFT;
-            payload += FILTER_4_BW;
+            payload += FILTER_4_FCY.PadRight(10, '\0');
+            payload += FILTER_4_GAIN.PadRight(7, '\0');
+            payload += FILTER_4_SLOPE.PadRight(7, '\0');
+            payload += FILTER_4_SFT.PadRight(3, '\0');
+            payload += FILTER_4_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
 
         }

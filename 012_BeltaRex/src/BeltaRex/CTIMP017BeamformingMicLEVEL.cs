@@ -512,8 +512,8 @@ namespace BeltaRex
             payload += C1Packet.ConvertNumberToString((decimal)LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, ((decimal)LEVEL_MUTE).ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN, TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, ((decimal)TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN).ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN, TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, ((decimal)TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN).ToString().Length);
-            // The label is appended as it stands, without padding to its 129-character field.
-            payload += TIMP017BeamformingMicLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL to its 129-character field.
+            payload += TIMP017BeamformingMicLEVEL_LEVEL_LABEL.PadRight(129, '\0');
         }
 
         /// <summary>

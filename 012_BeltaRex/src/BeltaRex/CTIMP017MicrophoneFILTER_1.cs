@@ -416,23 +416,23 @@ namespace BeltaRex
         
         /// <summary>
         /// Field order here must match the order SetEPACommandPayload reads. The two numeric fields
-        /// go through C1Packet with their maximum sizes, 3 and 6. The character fields are appended
-        /// as stored.
+        /// go through C1Packet with their maximum sizes, 3 and 6. The character fields are padded
+        /// with NUL to theirs.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Dynamic Type
             payload += C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
             // Character Type
-            payload += FILTER_1_FCY;
+            payload += FILTER_1_FCY.PadRight(10, '\0');
             // Character Type
-            payload += FILTER_1_GAIN;
+            payload += FILTER_1_GAIN.PadRight(7, '\0');
             // Character Type
-            payload += FILTER_1_SLOPE;
+            payload += FILTER_1_SLOPE.PadRight(7, '\0');
             // Character Type
-            payload += FILTER_1_SFT;
+            payload += FILTER_1_SFT.PadRight(3, '\0');
             // Character Type
-            payload += FILTER_1_BW;
+            payload += FILTER_1_BW.PadRight(7, '\0');
             // Dynamic Type
             payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
         }

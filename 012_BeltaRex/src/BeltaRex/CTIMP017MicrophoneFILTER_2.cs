@@ -929,13 +929,12 @@ namespace BeltaRex
             // example 11 gives "11".Length = 2. The field order here must match the order
             // SetEPACommandPayload reads.
             payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, (FILTER_2_TYPE.ToString().Length));
-            // String fields are appended exactly as stored, with no padding or separator added
-            // here.
-            payload = payload + FILTER_2_FCY;
-            payload = payload + FILTER_2_GAIN;
-            payload = payload + FILTER_2_SLOPE;
-            payload = payload + FILTER_2_SFT;
-            payload = payload + FILTER_2_BW;
+            // String fields are padded with NUL to their widths, with no separator added here.
+            payload = payload + FILTER_2_FCY.PadRight(10, '\0');
+            payload = payload + FILTER_2_GAIN.PadRight(7, '\0');
+            payload = payload + FILTER_2_SLOPE.PadRight(7, '\0');
+            payload = payload + FILTER_2_SFT.PadRight(3, '\0');
+            payload = payload + FILTER_2_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString((decimal)FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, (FILTER_2_ENABLE.ToString().Length));
         }
 

@@ -718,18 +718,18 @@ namespace BeltaRex
         {
             // The fields are appended in parameter-number order, 1 to 7, to whatever payload
             // already holds. TYPE and ENABLE are converted by C1Packet using their maximum
-            // parameter sizes, while the text fields are appended exactly as stored.
+            // parameter sizes, while the text fields are padded with NUL to theirs.
             payload += C1Packet.ConvertNumberToString( FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length );
 
-            payload += FILTER_3_FCY;
+            payload += FILTER_3_FCY.PadRight((int)FILTER_3_FCY_MaxParameterSize, '\0');
 
-            payload += FILTER_3_GAIN;
+            payload += FILTER_3_GAIN.PadRight((int)FILTER_3_GAIN_MaxParameterSize, '\0');
 
-            payload += FILTER_3_SLOPE;
+            payload += FILTER_3_SLOPE.PadRight((int)FILTER_3_SLOPE_MaxParameterSize, '\0');
 
-            payload += FILTER_3_SFT;
+            payload += FILTER_3_SFT.PadRight((int)FILTER_3_SFT_MaxParameterSize, '\0');
 
-            payload += FILTER_3_BW;
+            payload += FILTER_3_BW.PadRight((int)FILTER_3_BW_MaxParameterSize, '\0');
 
             payload += C1Packet.ConvertNumberToString( FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length );
         }

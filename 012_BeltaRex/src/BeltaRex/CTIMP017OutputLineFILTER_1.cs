@@ -648,15 +648,13 @@ namespace BeltaRex
             // The number is passed with its maximum width, 3, and its own digit count. For type 11
             // the digit count is 2; for type 0 it is 1.
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_1_TYPE), FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
-            // The string values are appended as they stand, with no padding. SetEPACommandPayload
-            // reads them back at fixed widths of 10, 7, 7, 3 and 7 characters. A payload meant to
-            // be read back therefore needs each value at its full width, or every later field
-            // shifts.
-            payload += FILTER_1_FCY;
-            payload += FILTER_1_GAIN;
-            payload += FILTER_1_SLOPE;
-            payload += FILTER_1_SFT;
-            payload += FILTER_1_BW;
+            // The string values are padded with NUL to the fixed widths of 10, 7, 7, 3 and 7
+            // characters that SetEPACommandPayload reads them back at.
+            payload += FILTER_1_FCY.PadRight(10, '\0');
+            payload += FILTER_1_GAIN.PadRight(7, '\0');
+            payload += FILTER_1_SLOPE.PadRight(7, '\0');
+            payload += FILTER_1_SFT.PadRight(3, '\0');
+            payload += FILTER_1_BW.PadRight(7, '\0');
             // ENABLE is written last, with its maximum width of 6, so the field order matches the
             // order SetEPACommandPayload reads.
             payload += C1Packet.ConvertNumberToString(Convert.ToDecimal(FILTER_1_ENABLE), FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);

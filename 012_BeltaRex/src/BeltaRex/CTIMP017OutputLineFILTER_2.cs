@@ -601,13 +601,13 @@ namespace BeltaRex
         {
             // Appends to the existing payload, so the caller supplies the starting content. The
             // numeric fields go through C1Packet at their maximum sizes; the string fields are
-            // appended as stored, and reading back assumes each one fills its full width.
+            // padded with NUL to their full widths, as reading back assumes.
             payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
-            payload += FILTER_2_FCY;
-            payload += FILTER_2_GAIN;
-            payload += FILTER_2_SLOPE;
-            payload += FILTER_2_SFT;
-            payload += FILTER_2_BW;
+            payload += FILTER_2_FCY.PadRight(10, '\0');
+            payload += FILTER_2_GAIN.PadRight(7, '\0');
+            payload += FILTER_2_SLOPE.PadRight(7, '\0');
+            payload += FILTER_2_SFT.PadRight(3, '\0');
+            payload += FILTER_2_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
         }
 

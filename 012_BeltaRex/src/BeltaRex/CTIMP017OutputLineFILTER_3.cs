@@ -592,13 +592,13 @@ namespace BeltaRex
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Only TYPE and ENABLE go through the fixed-size number conversion. The string fields
-			// below are appended exactly as held, with no padding here.
+			// below are padded with NUL to their widths.
 			payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
-			payload += FILTER_3_FCY;
-			payload += FILTER_3_GAIN;
-			payload += FILTER_3_SLOPE;
-			payload += FILTER_3_SFT;
-			payload += FILTER_3_BW;
+			payload += FILTER_3_FCY.PadRight(10, '\0');
+			payload += FILTER_3_GAIN.PadRight(7, '\0');
+			payload += FILTER_3_SLOPE.PadRight(7, '\0');
+			payload += FILTER_3_SFT.PadRight(3, '\0');
+			payload += FILTER_3_BW.PadRight(7, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
 		}
 		

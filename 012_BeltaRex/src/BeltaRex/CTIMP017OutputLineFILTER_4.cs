@@ -524,14 +524,13 @@ namespace BeltaRex
             // The number is passed with its field width and the digit count of the value; a type
             // of 11 gives width 3 and length 2.
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
-            // The strings are appended as stored, without padding. The reader splits at fixed
-            // widths, so a round trip lines up only when each string already fills its width, e.g.
-            // a 10-character FCY.
-            payload += FILTER_4_FCY;
-            payload += FILTER_4_GAIN;
-            payload += FILTER_4_SLOPE;
-            payload += FILTER_4_SFT;
-            payload += FILTER_4_BW;
+            // The strings are padded with NUL to the fixed widths the reader splits at, e.g. 10
+            // characters for FCY.
+            payload += FILTER_4_FCY.PadRight((int)FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += FILTER_4_GAIN.PadRight((int)FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_4_SLOPE.PadRight((int)FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_4_SFT.PadRight((int)FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += FILTER_4_BW.PadRight((int)FILTER_4_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
         }
         /// <summary>

@@ -707,11 +707,11 @@ namespace BeltaRex
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);            
             // String fields are appended at their stored length, with no separator between fields.
             // The setters keep them within 10, 7, 7, 3 and 7 characters.
-            payload += FILTER_1_FCY;
-            payload += FILTER_1_GAIN;
-            payload += FILTER_1_SLOPE;
-            payload += FILTER_1_SFT;
-            payload += FILTER_1_BW;
+            payload += FILTER_1_FCY.PadRight(10, '\0');
+            payload += FILTER_1_GAIN.PadRight(7, '\0');
+            payload += FILTER_1_SLOPE.PadRight(7, '\0');
+            payload += FILTER_1_SFT.PadRight(3, '\0');
+            payload += FILTER_1_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);            
         }
         #endregion 

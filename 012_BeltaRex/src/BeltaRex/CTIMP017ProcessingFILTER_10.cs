@@ -573,17 +573,17 @@ namespace BeltaRex
 
         /// <summary>
         /// Appends to payload, so the caller must clear it first. Only the numeric fields go
-        /// through ConvertNumberToString with their maximum sizes; the string fields are appended
-        /// as they are.
+        /// through ConvertNumberToString with their maximum sizes; the string fields are padded
+        /// with NUL to theirs.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_10_TYPE, FILTER_10_TYPE_MaxParameterSize, FILTER_10_TYPE.ToString().Length);
-            payload += FILTER_10_FCY;
-            payload += FILTER_10_GAIN;
-            payload += FILTER_10_SLOPE;
-            payload += FILTER_10_SFT;
-            payload += FILTER_10_BW;
+            payload += FILTER_10_FCY.PadRight(10, '\0');
+            payload += FILTER_10_GAIN.PadRight(7, '\0');
+            payload += FILTER_10_SLOPE.PadRight(7, '\0');
+            payload += FILTER_10_SFT.PadRight(3, '\0');
+            payload += FILTER_10_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_10_ENABLE, FILTER_10_ENABLE_MaxParameterSize, FILTER_10_ENABLE.ToString().Length);
         }
 

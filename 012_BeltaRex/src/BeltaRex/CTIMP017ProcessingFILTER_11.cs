@@ -604,11 +604,11 @@ namespace BeltaRex
 			// SetEPACommandPayload. The numeric fields are given their MaxParameterSize as the
 			// width.
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_11_TYPE, FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
-			payload = payload + FILTER_11_FCY;
-			payload = payload + FILTER_11_GAIN;
-			payload = payload + FILTER_11_SLOPE;
-			payload = payload + FILTER_11_SFT;
-			payload = payload + FILTER_11_BW;
+			payload = payload + FILTER_11_FCY.PadRight(10, '\0');
+			payload = payload + FILTER_11_GAIN.PadRight(7, '\0');
+			payload = payload + FILTER_11_SLOPE.PadRight(7, '\0');
+			payload = payload + FILTER_11_SFT.PadRight(3, '\0');
+			payload = payload + FILTER_11_BW.PadRight(7, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_11_ENABLE, FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
 		}
 

@@ -414,16 +414,16 @@ namespace BeltaRex
         }
         /// <summary>
         /// Appends to the existing payload rather than replacing it. The field order must stay in
-        /// step with SetEPACommandPayload. The text fields are appended exactly as stored.
+        /// step with SetEPACommandPayload. The text fields are padded with NUL to their widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_12_TYPE, FILTER_12_TYPE_MaxParameterSize, FILTER_12_TYPE.ToString().Length);
-            payload += FILTER_12_FCY;
-            payload += FILTER_12_GAIN;
-            payload += FILTER_12_SLOPE;
-            payload += FILTER_12_SFT;
-            payload += FILTER_12_BW;
+            payload += FILTER_12_FCY.PadRight(10, '\0');
+            payload += FILTER_12_GAIN.PadRight(7, '\0');
+            payload += FILTER_12_SLOPE.PadRight(7, '\0');
+            payload += FILTER_12_SFT.PadRight(3, '\0');
+            payload += FILTER_12_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_12_ENABLE, FILTER_12_ENABLE_MaxParameterSize, FILTER_12_ENABLE.ToString().Length);
         }
         /// <summary>

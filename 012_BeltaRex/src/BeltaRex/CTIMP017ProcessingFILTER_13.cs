@@ -444,14 +444,14 @@ namespace BeltaRex
         {
             // Field order must stay in step with SetEPACommandPayload. Only the two byte fields go
             // through ConvertNumberToString with their slot sizes. The five text fields are
-            // appended as stored, and their setters keep each one no longer than its slot. Text is
-            // appended, so the caller clears payload first.
+            // padded with NUL to their slots, and their setters keep each one no longer than its
+            // slot. Text is appended, so the caller clears payload first.
             payload = payload + C1Packet.ConvertNumberToString(FILTER_13_TYPE, FILTER_13_TYPE_MaxParameterSize, FILTER_13_TYPE.ToString().Length);
-            payload = payload + FILTER_13_FCY;
-            payload = payload + FILTER_13_GAIN;
-            payload = payload + FILTER_13_SLOPE;
-            payload = payload + FILTER_13_SFT;
-            payload = payload + FILTER_13_BW;
+            payload = payload + FILTER_13_FCY.PadRight(10, '\0');
+            payload = payload + FILTER_13_GAIN.PadRight(7, '\0');
+            payload = payload + FILTER_13_SLOPE.PadRight(7, '\0');
+            payload = payload + FILTER_13_SFT.PadRight(3, '\0');
+            payload = payload + FILTER_13_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString(FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize, FILTER_13_ENABLE.ToString().Length);
         }
 

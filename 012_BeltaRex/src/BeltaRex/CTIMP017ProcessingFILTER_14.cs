@@ -573,18 +573,17 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// TYPE and ENABLE go through C1Packet with sizes 3 and 6. The string fields are appended
-        /// at their current length, with no padding added here. The method appends to payload and
-        /// does not reset it.
+        /// TYPE and ENABLE go through C1Packet with sizes 3 and 6. The string fields are padded
+        /// with NUL to their sizes. The method appends to payload and does not reset it.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_14_TYPE, FILTER_14_TYPE_MaxParameterSize, FILTER_14_TYPE.ToString().Length);
-            payload += FILTER_14_FCY;
-            payload += FILTER_14_GAIN;
-            payload += FILTER_14_SLOPE;
-            payload += FILTER_14_SFT;
-            payload += FILTER_14_BW;
+            payload += FILTER_14_FCY.PadRight(10, '\0');
+            payload += FILTER_14_GAIN.PadRight(7, '\0');
+            payload += FILTER_14_SLOPE.PadRight(7, '\0');
+            payload += FILTER_14_SFT.PadRight(3, '\0');
+            payload += FILTER_14_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_14_ENABLE, FILTER_14_ENABLE_MaxParameterSize, FILTER_14_ENABLE.ToString().Length);
         }
 

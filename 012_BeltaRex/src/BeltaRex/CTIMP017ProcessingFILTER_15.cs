@@ -886,16 +886,16 @@ public class CTIMP017ProcessingFILTER_15 : INotifyPropertyChanged
     public virtual void GetEPACommandPayload(ref string payload)
     {
         // Appends to the caller's string. The two byte fields are formatted by C1Packet to their
-        // MaxParameterSize widths of 3 and 6. The five string fields are appended as stored, with
-        // no padding added here.
+        // MaxParameterSize widths of 3 and 6. The five string fields are padded with NUL to
+        // theirs.
         payload += C1Packet.ConvertNumberToString   (FILTER_15_TYPE, 
                                                         FILTER_15_TYPE_MaxParameterSize, 
                                                         FILTER_15_TYPE.ToString().Length);
-        payload += FILTER_15_FCY;        
-        payload += FILTER_15_GAIN;        
-        payload += FILTER_15_SLOPE;        
-        payload += FILTER_15_SFT;        
-        payload += FILTER_15_BW;        
+        payload += FILTER_15_FCY.PadRight(10, '\0');        
+        payload += FILTER_15_GAIN.PadRight(7, '\0');        
+        payload += FILTER_15_SLOPE.PadRight(7, '\0');        
+        payload += FILTER_15_SFT.PadRight(3, '\0');        
+        payload += FILTER_15_BW.PadRight(7, '\0');        
         payload += C1Packet.ConvertNumberToString   (FILTER_15_ENABLE, 
                                                         FILTER_15_ENABLE_MaxParameterSize, 
                                                         FILTER_15_ENABLE.ToString().Length);

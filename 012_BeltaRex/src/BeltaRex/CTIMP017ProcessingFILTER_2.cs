@@ -477,18 +477,17 @@ namespace BeltaRex
 			//TIMP017ProcessingFILTER_2
 			payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
  
-			// String fields are appended as stored, with no padding. The fixed offsets in
-			// SetEPACommandPayload line up only when each string fills its full width: 10, 7, 7, 3
-			// and 7.
-			payload += FILTER_2_FCY;
+			// String fields are padded with NUL to the full widths that the fixed offsets in
+			// SetEPACommandPayload expect: 10, 7, 7, 3 and 7.
+			payload += FILTER_2_FCY.PadRight(10, '\0');
  
-			payload += FILTER_2_GAIN;
+			payload += FILTER_2_GAIN.PadRight(7, '\0');
  
-			payload += FILTER_2_SLOPE;
+			payload += FILTER_2_SLOPE.PadRight(7, '\0');
  
-			payload += FILTER_2_SFT;
+			payload += FILTER_2_SFT.PadRight(3, '\0');
  
-			payload += FILTER_2_BW;
+			payload += FILTER_2_BW.PadRight(7, '\0');
  
 			payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
 		}

@@ -329,18 +329,18 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Appends to whatever payload already holds. The string fields are appended exactly as
-        /// stored, so their width on the wire is their current length. The field order must stay in
+        /// Appends to whatever payload already holds. The string fields are padded with NUL, so
+        /// their width on the wire is their maximum length. The field order must stay in
         /// step with SetEPACommandPayload.
         /// </summary>
         virtual public void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
-            payload = payload + FILTER_3_FCY;
-            payload = payload + FILTER_3_GAIN;
-            payload = payload + FILTER_3_SLOPE;
-            payload = payload + FILTER_3_SFT;
-            payload = payload + FILTER_3_BW;
+            payload = payload + FILTER_3_FCY.PadRight(10, '\0');
+            payload = payload + FILTER_3_GAIN.PadRight(7, '\0');
+            payload = payload + FILTER_3_SLOPE.PadRight(7, '\0');
+            payload = payload + FILTER_3_SFT.PadRight(3, '\0');
+            payload = payload + FILTER_3_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
             return;
         }

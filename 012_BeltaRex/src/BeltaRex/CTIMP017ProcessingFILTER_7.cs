@@ -397,17 +397,17 @@ namespace BeltaRex
 		}
 
 		/// <summary>
-		/// Appends to payload rather than replacing it. The text fields are appended as stored,
-		/// while SetEPACommandPayload reads them back at their full max widths.
+		/// Appends to payload rather than replacing it. The text fields are padded with NUL to
+		/// their full max widths, which SetEPACommandPayload reads them back at.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(FILTER_7_TYPE, FILTER_7_TYPE_MaxParameterSize, FILTER_7_TYPE.ToString().Length);
-			payload += FILTER_7_FCY;
-			payload += FILTER_7_GAIN;
-			payload += FILTER_7_SLOPE;
-			payload += FILTER_7_SFT;
-			payload += FILTER_7_BW;
+			payload += FILTER_7_FCY.PadRight(10, '\0');
+			payload += FILTER_7_GAIN.PadRight(7, '\0');
+			payload += FILTER_7_SLOPE.PadRight(7, '\0');
+			payload += FILTER_7_SFT.PadRight(3, '\0');
+			payload += FILTER_7_BW.PadRight(7, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_7_ENABLE, FILTER_7_ENABLE_MaxParameterSize, FILTER_7_ENABLE.ToString().Length);
 		}
 

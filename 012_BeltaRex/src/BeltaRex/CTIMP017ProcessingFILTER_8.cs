@@ -462,13 +462,13 @@ namespace BeltaRex
 			// The type is written as a number field of width FILTER_8_TYPE_MaxParameterSize (3),
 			// passing its own digit count. For example, 11 has length 2.
 			payload += C1Packet.ConvertNumberToString(FILTER_8_TYPE , FILTER_8_TYPE_MaxParameterSize , FILTER_8_TYPE.ToString().Length);
-			// The string fields are appended as stored. The reader expects each one at its full
-			// width, in this same order.
-			payload +=  FILTER_8_FCY;
-			payload +=  FILTER_8_GAIN;
-			payload +=  FILTER_8_SLOPE;
-			payload +=  FILTER_8_SFT;
-			payload +=  FILTER_8_BW;
+			// The string fields are padded with NUL to their full widths, where the reader expects
+			// each one, in this same order.
+			payload +=  FILTER_8_FCY.PadRight(10, '\0');
+			payload +=  FILTER_8_GAIN.PadRight(7, '\0');
+			payload +=  FILTER_8_SLOPE.PadRight(7, '\0');
+			payload +=  FILTER_8_SFT.PadRight(3, '\0');
+			payload +=  FILTER_8_BW.PadRight(7, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_8_ENABLE , FILTER_8_ENABLE_MaxParameterSize , FILTER_8_ENABLE.ToString().Length);
 		}
         /* end code to get EPA payload command string */

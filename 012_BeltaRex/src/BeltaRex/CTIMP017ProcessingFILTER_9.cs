@@ -606,13 +606,13 @@ namespace BeltaRex
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 		     // The byte fields go through ConvertNumberToString with their widths of 3 and 6. The
-		     // string fields are appended as they are, without padding.
+		     // string fields are padded with NUL to their widths.
 		     payload += C1Packet.ConvertNumberToString(this.FILTER_9_TYPE, FILTER_9_TYPE_MaxParameterSize, this.FILTER_9_TYPE.ToString().Length);
-		     payload += this.FILTER_9_FCY;
-		     payload += this.FILTER_9_GAIN;
-		     payload += this.FILTER_9_SLOPE;
-		     payload += this.FILTER_9_SFT;
-		     payload += this.FILTER_9_BW;
+		     payload += this.FILTER_9_FCY.PadRight(10, '\0');
+		     payload += this.FILTER_9_GAIN.PadRight(7, '\0');
+		     payload += this.FILTER_9_SLOPE.PadRight(7, '\0');
+		     payload += this.FILTER_9_SFT.PadRight(3, '\0');
+		     payload += this.FILTER_9_BW.PadRight(7, '\0');
 		     payload += C1Packet.ConvertNumberToString(this.FILTER_9_ENABLE, FILTER_9_ENABLE_MaxParameterSize, this.FILTER_9_ENABLE.ToString().Length);
 		}
 

@@ -530,7 +530,7 @@ namespace BeltaRex
 			payload += C1Packet.ConvertNumberToString(this.LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, this.LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN, TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN, TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += this.TIMP017ProcessingLEVEL_LEVEL_LABEL;
+			payload += this.TIMP017ProcessingLEVEL_LEVEL_LABEL.PadRight(129, '\0');
 		}
 
 		virtual public void SetEPACommandPayload(string payload)

@@ -379,17 +379,17 @@ namespace BeltaRex
         }
 
         /// <summary>
-        /// Field order and widths must match SetEPACommandPayload. String fields are appended
-        /// as stored, and the reader takes exactly 10, 7, 7, 3 and 7 chars for them.
+        /// Field order and widths must match SetEPACommandPayload. String fields are padded
+        /// with NUL, and the reader takes exactly 10, 7, 7, 3 and 7 chars for them.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
-            payload = payload + FILTER_2_FCY;
-            payload = payload + FILTER_2_GAIN;
-            payload = payload + FILTER_2_SLOPE;
-            payload = payload + FILTER_2_SFT;
-            payload = payload + FILTER_2_BW;
+            payload = payload + FILTER_2_FCY.PadRight(10, '\0');
+            payload = payload + FILTER_2_GAIN.PadRight(7, '\0');
+            payload = payload + FILTER_2_SLOPE.PadRight(7, '\0');
+            payload = payload + FILTER_2_SFT.PadRight(3, '\0');
+            payload = payload + FILTER_2_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
             // ID_MaxParameterSize == 0; ignores these parameters because not changeable
             // RmrLabel_MaxParameterSize == 0; ignores these parameters because not changeable

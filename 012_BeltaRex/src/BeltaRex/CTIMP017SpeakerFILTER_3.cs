@@ -75,15 +75,14 @@ namespace BeltaRex
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // TYPE and ENABLE go through C1Packet with their maximum size and their current digit
-            // count. The five string fields are appended exactly as stored, so their lengths
-            // decide where each later field starts for a reader using the fixed widths in
+            // count. The five string fields are padded with NUL to the fixed widths in
             // SetEPACommandPayload.
             payload += C1Packet.ConvertNumberToString(this.FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, this.FILTER_3_TYPE.ToString().Length);
-            payload += this.FILTER_3_FCY;
-            payload += this.FILTER_3_GAIN;
-            payload += this.FILTER_3_SLOPE;
-            payload += this.FILTER_3_SFT;
-            payload += this.FILTER_3_BW;
+            payload += this.FILTER_3_FCY.PadRight(10, '\0');
+            payload += this.FILTER_3_GAIN.PadRight(7, '\0');
+            payload += this.FILTER_3_SLOPE.PadRight(7, '\0');
+            payload += this.FILTER_3_SFT.PadRight(3, '\0');
+            payload += this.FILTER_3_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(this.FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, this.FILTER_3_ENABLE.ToString().Length);
         }
 

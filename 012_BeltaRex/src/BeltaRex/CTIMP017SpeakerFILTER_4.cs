@@ -494,11 +494,11 @@ namespace BeltaRex
 			// The numeric fields are written through C1Packet at their MaxParameterSize (3 for
 			// TYPE, 6 for ENABLE). The string fields follow each other with no separator.
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_4_TYPE,FILTER_4_TYPE_MaxParameterSize,FILTER_4_TYPE.ToString().Length) ;
-			payload = payload + FILTER_4_FCY;
-			payload = payload + FILTER_4_GAIN;
-			payload = payload + FILTER_4_SLOPE;
-			payload = payload + FILTER_4_SFT;
-			payload = payload + FILTER_4_BW;
+			payload = payload + FILTER_4_FCY.PadRight(10, '\0');
+			payload = payload + FILTER_4_GAIN.PadRight(7, '\0');
+			payload = payload + FILTER_4_SLOPE.PadRight(7, '\0');
+			payload = payload + FILTER_4_SFT.PadRight(3, '\0');
+			payload = payload + FILTER_4_BW.PadRight(7, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_4_ENABLE,FILTER_4_ENABLE_MaxParameterSize,FILTER_4_ENABLE.ToString().Length) ;
 		}
 		public virtual void SetEPACommandPayload(string payload)

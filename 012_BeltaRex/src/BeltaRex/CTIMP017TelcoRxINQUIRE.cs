@@ -530,9 +530,9 @@ namespace BeltaRex
 		public virtual void GetEPACommandPayload(/*byref*/ ref string payload)
 		{
 			// Fields are appended in the same order that SetEPACommandPayload reads them. The
-			// two strings are added exactly as they are stored.
-			payload = payload + INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK;
-			payload = payload + INQUIRE_CALLER_ID;
+			// two strings are padded with NUL characters to their fixed widths.
+			payload = payload + INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK.PadRight((int)INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK_MaxParameterSize, '\0');
+			payload = payload + INQUIRE_CALLER_ID.PadRight((int)INQUIRE_CALLER_ID_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(INQUIRE_DIRECTION,	INQUIRE_DIRECTION_MaxParameterSize, INQUIRE_DIRECTION.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(INQUIRE_OFF_HOOK_DURATION,	INQUIRE_OFF_HOOK_DURATION_MaxParameterSize, INQUIRE_OFF_HOOK_DURATION.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(INQUIRE_HOOK,	INQUIRE_HOOK_MaxParameterSize, INQUIRE_HOOK.ToString().Length);

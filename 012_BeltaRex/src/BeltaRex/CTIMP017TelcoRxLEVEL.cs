@@ -519,7 +519,7 @@ namespace BeltaRex
             payload += C1Packet.ConvertNumberToString(LEVEL_REDUCTION_ENABLE, LEVEL_REDUCTION_ENABLE_MaxParameterSize, LEVEL_REDUCTION_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += LEVEL_LABEL;
+            payload += LEVEL_LABEL.PadRight((int)LEVEL_LABEL_MaxParameterSize, '\0');
         }
         /// <summary>
         /// Fields are read in the same order and at the same fixed widths that GetEPACommandPayload

@@ -1370,7 +1370,7 @@ namespace BeltaRex
         /// <summary>
         /// Appends to payload in parameter order 1 to 18; ID and RmrLabel are not written. Numeric
         /// fields pass their 3-character width and their current digit count to C1Packet, and the
-        /// text fields follow as they are.
+        /// text fields follow padded with NUL to their widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -1384,14 +1384,14 @@ namespace BeltaRex
             payload += C1Packet.ConvertNumberToString(BF_ZONE_4, BF_ZONE_4_MaxParameterSize, BF_ZONE_4.ToString().Length);
             payload += C1Packet.ConvertNumberToString(BF_ZONE_5, BF_ZONE_5_MaxParameterSize, BF_ZONE_5.ToString().Length);
             payload += C1Packet.ConvertNumberToString(BF_ZONE_6, BF_ZONE_6_MaxParameterSize, BF_ZONE_6.ToString().Length);
-            payload += BF_NAME;
-            payload += BF_MUTE_ON;
-            payload += BF_MUTE_OFF;
-            payload += BF_SER_NUMBER;
-            payload += BF_PCB_NUMBER;
-            payload += BF_MDO_VERSION;
-            payload += BF_MC_VERSION;
-            payload += BF_FPGA_VERSION;
+            payload += BF_NAME.PadRight((int)BF_NAME_MaxParameterSize, '\0');
+            payload += BF_MUTE_ON.PadRight((int)BF_MUTE_ON_MaxParameterSize, '\0');
+            payload += BF_MUTE_OFF.PadRight((int)BF_MUTE_OFF_MaxParameterSize, '\0');
+            payload += BF_SER_NUMBER.PadRight((int)BF_SER_NUMBER_MaxParameterSize, '\0');
+            payload += BF_PCB_NUMBER.PadRight((int)BF_PCB_NUMBER_MaxParameterSize, '\0');
+            payload += BF_MDO_VERSION.PadRight((int)BF_MDO_VERSION_MaxParameterSize, '\0');
+            payload += BF_MC_VERSION.PadRight((int)BF_MC_VERSION_MaxParameterSize, '\0');
+            payload += BF_FPGA_VERSION.PadRight((int)BF_FPGA_VERSION_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)

@@ -680,13 +680,13 @@ namespace BeltaRex
 		{
 			// The order TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE must match the read order in
 			// SetEPACommandPayload. Numeric fields go through C1Packet with their slot width and
-			// digit count. String fields are appended as stored.
+			// digit count. String fields are padded with NUL to their widths.
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
-			payload = payload + FILTER_1_FCY;
-			payload = payload + FILTER_1_GAIN;
-			payload = payload + FILTER_1_SLOPE;
-			payload = payload + FILTER_1_SFT;
-			payload = payload + FILTER_1_BW;
+			payload = payload + FILTER_1_FCY.PadRight((int)FILTER_1_FCY_MaxParameterSize, '\0');
+			payload = payload + FILTER_1_GAIN.PadRight((int)FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload = payload + FILTER_1_SLOPE.PadRight((int)FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload = payload + FILTER_1_SFT.PadRight((int)FILTER_1_SFT_MaxParameterSize, '\0');
+			payload = payload + FILTER_1_BW.PadRight((int)FILTER_1_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
 		}
 		

@@ -820,14 +820,13 @@ namespace BeltaRex
 			// Type and enable are written through C1Packet.ConvertNumberToString with widths 3 and
 			// 6, the same widths SetEPACommandPayload reads them with.
 			payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
-			// Text fields are appended exactly as stored, with no padding added here. The reader
-			// cuts them at fixed widths 10, 7, 7, 3 and 7, so each stored value must already fill
-			// its width for a written payload to read back into the same fields.
-			payload += FILTER_2_FCY;
-			payload += FILTER_2_GAIN;
-			payload += FILTER_2_SLOPE;
-			payload += FILTER_2_SFT;
-			payload += FILTER_2_BW;
+			// Text fields are padded with NUL to the fixed widths 10, 7, 7, 3 and 7 that the
+			// reader cuts them at.
+			payload += FILTER_2_FCY.PadRight(10, '\0');
+			payload += FILTER_2_GAIN.PadRight(7, '\0');
+			payload += FILTER_2_SLOPE.PadRight(7, '\0');
+			payload += FILTER_2_SFT.PadRight(3, '\0');
+			payload += FILTER_2_BW.PadRight(7, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
 		}
 

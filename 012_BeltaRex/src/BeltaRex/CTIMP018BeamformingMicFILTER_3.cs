@@ -606,11 +606,11 @@ namespace BeltaRex
             // Field order here is the wire order and must match SetEPACommandPayload. The
             // result is appended to the existing payload, not assigned to it.
             payload = payload + C1Packet.ConvertNumberToString((decimal) this.FILTER_3_TYPE, CTIMP018BeamformingMicFILTER_3.FILTER_3_TYPE_MaxParameterSize, this.FILTER_3_TYPE.ToString().Length);
-            payload = payload + this.FILTER_3_FCY;
-            payload = payload + this.FILTER_3_GAIN;
-            payload = payload + this.FILTER_3_SLOPE;
-            payload = payload + this.FILTER_3_SFT;
-            payload = payload + this.FILTER_3_BW;
+            payload = payload + this.FILTER_3_FCY.PadRight(10, '\0');
+            payload = payload + this.FILTER_3_GAIN.PadRight(7, '\0');
+            payload = payload + this.FILTER_3_SLOPE.PadRight(7, '\0');
+            payload = payload + this.FILTER_3_SFT.PadRight(3, '\0');
+            payload = payload + this.FILTER_3_BW.PadRight(7, '\0');
             payload = payload + C1Packet.ConvertNumberToString((decimal) this.FILTER_3_ENABLE, CTIMP018BeamformingMicFILTER_3.FILTER_3_ENABLE_MaxParameterSize, this.FILTER_3_ENABLE.ToString().Length);
         }
 

@@ -448,15 +448,14 @@ namespace BeltaRex {
 
         public virtual void GetEPACommandPayload(ref string payload) {
 
-            // String fields are appended at their current length with no padding, so the output
-            // matches the fixed widths SetEPACommandPayload reads only when each string holds its
-            // full width. Only TYPE and ENABLE are passed a width.
+            // String fields are padded with NUL to the fixed widths SetEPACommandPayload reads. TYPE
+            // and ENABLE are passed a width.
             payload += C1Packet.ConvertNumberToString(FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
-            payload += FILTER_4_FCY;
-            payload += FILTER_4_GAIN;
-            payload += FILTER_4_SLOPE;
-            payload += FILTER_4_SFT;
-            payload += FILTER_4_BW;
+            payload += FILTER_4_FCY.PadRight((Int32)FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += FILTER_4_GAIN.PadRight((Int32)FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_4_SLOPE.PadRight((Int32)FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_4_SFT.PadRight((Int32)FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += FILTER_4_BW.PadRight((Int32)FILTER_4_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
         }
 

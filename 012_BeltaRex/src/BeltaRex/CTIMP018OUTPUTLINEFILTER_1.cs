@@ -709,18 +709,17 @@ namespace BeltaRex
 
     /// <summary>
     /// The order must match SetEPACommandPayload: type, FCY, GAIN, SLOPE, SFT, BW, enable. Text
-    /// fields are appended exactly as stored. The reader expects each one to fill its full width of
-    /// 10, 7, 7, 3 and 7, so a shorter string moves every later field.
+    /// fields are padded with NUL to the full widths of 10, 7, 7, 3 and 7 that the reader expects.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
         payload = payload + C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, 
                                                            FILTER_1_TYPE.ToString().Length);
-        payload = payload + FILTER_1_FCY;
-        payload = payload + FILTER_1_GAIN;
-        payload = payload + FILTER_1_SLOPE;
-        payload = payload + FILTER_1_SFT;
-        payload = payload + FILTER_1_BW;
+        payload = payload + FILTER_1_FCY.PadRight(10, '\0');
+        payload = payload + FILTER_1_GAIN.PadRight(7, '\0');
+        payload = payload + FILTER_1_SLOPE.PadRight(7, '\0');
+        payload = payload + FILTER_1_SFT.PadRight(3, '\0');
+        payload = payload + FILTER_1_BW.PadRight(7, '\0');
         payload = payload + C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, 
                                                            FILTER_1_ENABLE.ToString().Length);
     }

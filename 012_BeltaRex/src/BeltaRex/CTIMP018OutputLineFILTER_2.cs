@@ -617,12 +617,12 @@ namespace BeltaRex
             // The numeric fields are written through C1Packet at their MaxParameterSize widths: 3
             // characters for TYPE and 6 for ENABLE.
             payload += C1Packet.ConvertNumberToString(this.FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, this.FILTER_2_TYPE.ToString().Length);
-            // The string fields are appended as they stand.
-            payload += this.FILTER_2_FCY;
-            payload += this.FILTER_2_GAIN;
-            payload += this.FILTER_2_SLOPE;
-            payload += this.FILTER_2_SFT;
-            payload += this.FILTER_2_BW;
+            // The string fields are padded with NUL to their widths.
+            payload += this.FILTER_2_FCY.PadRight((int)FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += this.FILTER_2_GAIN.PadRight((int)FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += this.FILTER_2_SLOPE.PadRight((int)FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += this.FILTER_2_SFT.PadRight((int)FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += this.FILTER_2_BW.PadRight((int)FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, this.FILTER_2_ENABLE.ToString().Length);
         }
 

@@ -750,14 +750,14 @@ namespace BeltaRex
 
             // Only the two byte fields go through C1Packet.ConvertNumberToString. Each call gets
             // the field size and the length of the value's decimal text (11 gives 2, 0 gives 1).
-            // The text fields are appended exactly as stored. Everything is appended to payload,
+            // The text fields are padded with NUL to their widths. Everything is appended to payload,
             // so the caller supplies the starting string.
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
-            payload += FILTER_3_FCY;
-            payload += FILTER_3_GAIN;
-            payload += FILTER_3_SLOPE;
-            payload += FILTER_3_SFT;
-            payload += FILTER_3_BW;
+            payload += FILTER_3_FCY.PadRight((int)FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += FILTER_3_GAIN.PadRight((int)FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_3_SLOPE.PadRight((int)FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_3_SFT.PadRight((int)FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += FILTER_3_BW.PadRight((int)FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
         }
 

@@ -711,13 +711,13 @@ namespace BeltaRex
          // frequency, gain, slope, shift, bandwidth, enable. The type is passed with its maximum
          // width 3 and its digit count, e.g. type 7 gives width 3 and length 1.
          payload += C1Packet.ConvertNumberToString( FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length ) ;
-         // The text fields are appended at their current length. The setters keep each one within
-         // its maximum width, e.g. at most 10 characters for the frequency.
-         payload += FILTER_4_FCY ;
-         payload += FILTER_4_GAIN ;
-         payload += FILTER_4_SLOPE ;
-         payload += FILTER_4_SFT ;
-         payload += FILTER_4_BW ;
+         // The text fields are padded with NUL to their maximum widths, e.g. 10 characters for
+         // the frequency. The setters keep each one within its width.
+         payload += FILTER_4_FCY.PadRight(10, '\0') ;
+         payload += FILTER_4_GAIN.PadRight(7, '\0') ;
+         payload += FILTER_4_SLOPE.PadRight(7, '\0') ;
+         payload += FILTER_4_SFT.PadRight(3, '\0') ;
+         payload += FILTER_4_BW.PadRight(7, '\0') ;
          payload += C1Packet.ConvertNumberToString( FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length ) ;
       }
 

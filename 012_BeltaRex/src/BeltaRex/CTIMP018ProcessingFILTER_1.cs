@@ -531,15 +531,14 @@ namespace BeltaRex
         // Generate a command payload.
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Only the two numbers are given a fixed width here. The text fields are appended as
-            // they are, while SetEPACommandPayload reads each one at its full MaxParameterSize
-            // width.
+            // The two numbers are given a fixed width, and the text fields are padded with NUL to
+            // the full MaxParameterSize width SetEPACommandPayload reads each one at.
             payload += C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);
-            payload += FILTER_1_FCY;
-            payload += FILTER_1_GAIN;
-            payload += FILTER_1_SLOPE;
-            payload += FILTER_1_SFT;
-            payload += FILTER_1_BW;
+            payload += FILTER_1_FCY.PadRight((int)FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += FILTER_1_GAIN.PadRight((int)FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_1_SLOPE.PadRight((int)FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_1_SFT.PadRight((int)FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += FILTER_1_BW.PadRight((int)FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length);
         }
         // Set the values in accordance with the command payload.

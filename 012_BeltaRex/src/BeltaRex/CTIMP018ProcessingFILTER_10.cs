@@ -657,17 +657,17 @@ namespace BeltaRex
 		  // RmrLabel are never written to the payload.
 		  payload += C1Packet.ConvertNumberToString(FILTER_10_TYPE, FILTER_10_TYPE_MaxParameterSize, FILTER_10_TYPE.ToString().Length);
 
-		  // String fields are appended as stored. The setters only limit their length to the width
-		  // the reader takes.
-		  payload += FILTER_10_FCY;
+		  // String fields are padded with NUL to the width the reader takes, which the setters
+		  // limit their length to.
+		  payload += FILTER_10_FCY.PadRight((int)FILTER_10_FCY_MaxParameterSize, '\0');
 
-		  payload += FILTER_10_GAIN;
+		  payload += FILTER_10_GAIN.PadRight((int)FILTER_10_GAIN_MaxParameterSize, '\0');
 
-		  payload += FILTER_10_SLOPE;
+		  payload += FILTER_10_SLOPE.PadRight((int)FILTER_10_SLOPE_MaxParameterSize, '\0');
 
-		  payload += FILTER_10_SFT;
+		  payload += FILTER_10_SFT.PadRight((int)FILTER_10_SFT_MaxParameterSize, '\0');
 
-		  payload += FILTER_10_BW;
+		  payload += FILTER_10_BW.PadRight((int)FILTER_10_BW_MaxParameterSize, '\0');
 
 		  payload += C1Packet.ConvertNumberToString(FILTER_10_ENABLE, FILTER_10_ENABLE_MaxParameterSize, FILTER_10_ENABLE.ToString().Length);
 

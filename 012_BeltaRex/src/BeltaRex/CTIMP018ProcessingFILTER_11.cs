@@ -742,17 +742,15 @@ namespace BeltaRex
         }
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Only the two byte fields are formatted to their widths here. The strings are
-            // appended as they stand, so a string shorter than its width moves every later field.
-            // SetEPACommandPayload then reads them back wrongly unless each string already fills
-            // 10, 7, 7, 3 and 7 characters. The third argument is the digit count of the value,
-            // for example 2 for a type of 11.
+            // The two byte fields are formatted to their widths, and the strings are padded with
+            // NUL to the 10, 7, 7, 3 and 7 characters SetEPACommandPayload reads them back at. The
+            // third argument is the digit count of the value, for example 2 for a type of 11.
             payload += C1Packet.ConvertNumberToString(FILTER_11_TYPE, CTIMP018ProcessingFILTER_11.FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
-            payload += FILTER_11_FCY;
-            payload += FILTER_11_GAIN;
-            payload += FILTER_11_SLOPE;
-            payload += FILTER_11_SFT;
-            payload += FILTER_11_BW;
+            payload += FILTER_11_FCY.PadRight(10, '\0');
+            payload += FILTER_11_GAIN.PadRight(7, '\0');
+            payload += FILTER_11_SLOPE.PadRight(7, '\0');
+            payload += FILTER_11_SFT.PadRight(3, '\0');
+            payload += FILTER_11_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_11_ENABLE, CTIMP018ProcessingFILTER_11.FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
         }
         public virtual void SetEPACommandPayload(String payload)

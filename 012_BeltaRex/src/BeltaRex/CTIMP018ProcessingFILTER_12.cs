@@ -557,12 +557,12 @@ namespace BeltaRex
 			// together.
 			payload += C1Packet.ConvertNumberToString(FILTER_12_TYPE, FILTER_12_TYPE_MaxParameterSize, FILTER_12_TYPE.ToString().Length);
 
-			// The string fields are appended as stored, with no delimiter between them.
-			payload += FILTER_12_FCY;
-			payload += FILTER_12_GAIN;
-			payload += FILTER_12_SLOPE;
-			payload += FILTER_12_SFT;
-			payload += FILTER_12_BW;
+			// The string fields are padded with NUL to their widths, with no delimiter between them.
+			payload += FILTER_12_FCY.PadRight(10, '\0');
+			payload += FILTER_12_GAIN.PadRight(7, '\0');
+			payload += FILTER_12_SLOPE.PadRight(7, '\0');
+			payload += FILTER_12_SFT.PadRight(3, '\0');
+			payload += FILTER_12_BW.PadRight(7, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_12_ENABLE, FILTER_12_ENABLE_MaxParameterSize, FILTER_12_ENABLE.ToString().Length);
 		}
 

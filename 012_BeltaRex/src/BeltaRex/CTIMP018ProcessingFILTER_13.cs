@@ -604,16 +604,16 @@ namespace BeltaRex
 
         /// <summary>
         /// The field order must match SetEPACommandPayload. The two numbers go through C1Packet
-        /// with their maximum widths. The strings are appended as they stand.
+        /// with their maximum widths. The strings are padded with NUL to theirs.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_13_TYPE, FILTER_13_TYPE_MaxParameterSize, FILTER_13_TYPE.ToString().Length);
-            payload += FILTER_13_FCY;
-            payload += FILTER_13_GAIN;
-            payload += FILTER_13_SLOPE;
-            payload += FILTER_13_SFT;
-            payload += FILTER_13_BW;
+            payload += FILTER_13_FCY.PadRight((int)FILTER_13_FCY_MaxParameterSize, '\0');
+            payload += FILTER_13_GAIN.PadRight((int)FILTER_13_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_13_SLOPE.PadRight((int)FILTER_13_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_13_SFT.PadRight((int)FILTER_13_SFT_MaxParameterSize, '\0');
+            payload += FILTER_13_BW.PadRight((int)FILTER_13_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize, FILTER_13_ENABLE.ToString().Length);
         }
         /// <summary>

@@ -713,23 +713,22 @@ namespace BeltaRex
 					  
 		/// <summary>
 		/// Appends to the caller's string and does not clear it. Only the two numbers go through
-		/// C1Packet. The text fields are added as they stand, with no padding to their
-		/// MaxParameterSize.
+		/// C1Packet. The text fields are padded with NUL to their MaxParameterSize.
 		/// </summary>
 		virtual public void GetEPACommandPayload(ref string payload)
     {	
 			
 			payload += C1Packet.ConvertNumberToString(FILTER_14_TYPE, FILTER_14_TYPE_MaxParameterSize, FILTER_14_TYPE.ToString().Length);                    // FILTER_14_TYPE
 
-			payload += FILTER_14_FCY;                    // FILTER_14_FCY
+			payload += FILTER_14_FCY.PadRight(10, '\0');                    // FILTER_14_FCY
 
-			payload += FILTER_14_GAIN;                    // FILTER_14_GAIN
+			payload += FILTER_14_GAIN.PadRight(7, '\0');                    // FILTER_14_GAIN
 
-			payload += FILTER_14_SLOPE;                    // FILTER_14_SLOPE
+			payload += FILTER_14_SLOPE.PadRight(7, '\0');                    // FILTER_14_SLOPE
 
-			payload += FILTER_14_SFT;                    // FILTER_14_SFT
+			payload += FILTER_14_SFT.PadRight(3, '\0');                    // FILTER_14_SFT
 
-			payload += FILTER_14_BW;                    // FILTER_14_BW
+			payload += FILTER_14_BW.PadRight(7, '\0');                    // FILTER_14_BW
 
 			payload += C1Packet.ConvertNumberToString(FILTER_14_ENABLE, FILTER_14_ENABLE_MaxParameterSize, FILTER_14_ENABLE.ToString().Length);                    // FILTER_14_ENABLE
 

@@ -649,22 +649,22 @@ namespace BeltaRex
 
             /// <summary>
             /// Appends to payload and does not replace it. The numeric fields are written at their
-            /// fixed widths through C1Packet.ConvertNumberToString. The string fields are appended
-            /// as they stand, with no padding to their MaxParameterSize.
+            /// fixed widths through C1Packet.ConvertNumberToString. The string fields are padded
+            /// with NUL to their MaxParameterSize.
             /// </summary>
             public virtual void GetEPACommandPayload(ref string payload)
             {
 				payload += C1Packet.ConvertNumberToString(FILTER_15_TYPE, FILTER_15_TYPE_MaxParameterSize, FILTER_15_TYPE.ToString().Length);
 
-				payload += FILTER_15_FCY;
+				payload += FILTER_15_FCY.PadRight((int)FILTER_15_FCY_MaxParameterSize, '\0');
 			
-				payload += FILTER_15_GAIN;
+				payload += FILTER_15_GAIN.PadRight((int)FILTER_15_GAIN_MaxParameterSize, '\0');
 			
-				payload += FILTER_15_SLOPE;
+				payload += FILTER_15_SLOPE.PadRight((int)FILTER_15_SLOPE_MaxParameterSize, '\0');
 			
-				payload += FILTER_15_SFT;
+				payload += FILTER_15_SFT.PadRight((int)FILTER_15_SFT_MaxParameterSize, '\0');
 			
-				payload += FILTER_15_BW;
+				payload += FILTER_15_BW.PadRight((int)FILTER_15_BW_MaxParameterSize, '\0');
 			
 				payload += C1Packet.ConvertNumberToString(FILTER_15_ENABLE, FILTER_15_ENABLE_MaxParameterSize, FILTER_15_ENABLE.ToString().Length);
      

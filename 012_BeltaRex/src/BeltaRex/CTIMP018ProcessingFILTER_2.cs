@@ -427,11 +427,11 @@ namespace BeltaRex
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_2_TYPE,  FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);//1041    1 : FILTER_2_TYPE
-			payload = payload + FILTER_2_FCY;  //1041    2 : FILTER_2_FCY
-			payload = payload + FILTER_2_GAIN;    //1041    3 : FILTER_2_GAIN
-			payload = payload + FILTER_2_SLOPE;   //1041    4 : FILTER_2_SLOPE
-			payload = payload + FILTER_2_SFT; //1041    5 : FILTER_2_SFT
-			payload = payload + FILTER_2_BW;  //1041    6 : FILTER_2_BW
+			payload = payload + FILTER_2_FCY.PadRight((int)FILTER_2_FCY_MaxParameterSize, '\0');  //1041    2 : FILTER_2_FCY
+			payload = payload + FILTER_2_GAIN.PadRight((int)FILTER_2_GAIN_MaxParameterSize, '\0');    //1041    3 : FILTER_2_GAIN
+			payload = payload + FILTER_2_SLOPE.PadRight((int)FILTER_2_SLOPE_MaxParameterSize, '\0');   //1041    4 : FILTER_2_SLOPE
+			payload = payload + FILTER_2_SFT.PadRight((int)FILTER_2_SFT_MaxParameterSize, '\0'); //1041    5 : FILTER_2_SFT
+			payload = payload + FILTER_2_BW.PadRight((int)FILTER_2_BW_MaxParameterSize, '\0');  //1041    6 : FILTER_2_BW
 			payload = payload + C1Packet.ConvertNumberToString(FILTER_2_ENABLE,  FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);//1041    7 : FILTER_2_ENABLE
 		}
 

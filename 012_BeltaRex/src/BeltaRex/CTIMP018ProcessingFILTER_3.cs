@@ -308,14 +308,14 @@ namespace BeltaRex
                // The order of these appends must match the read order in SetEPACommandPayload,
                // because the reader finds each field only by its offset. Only the two numeric
                // fields go through ConvertNumberToString with their maximum sizes. The five
-               // strings are appended exactly as stored. The payload is appended to, so the caller
+               // strings are padded with NUL to their widths. The payload is appended to, so the caller
                // must start from an empty string.
                payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
-               payload += FILTER_3_FCY;
-               payload += FILTER_3_GAIN;
-               payload += FILTER_3_SLOPE;
-               payload += FILTER_3_SFT;
-               payload += FILTER_3_BW;
+               payload += FILTER_3_FCY.PadRight((int)FILTER_3_FCY_MaxParameterSize, '\0');
+               payload += FILTER_3_GAIN.PadRight((int)FILTER_3_GAIN_MaxParameterSize, '\0');
+               payload += FILTER_3_SLOPE.PadRight((int)FILTER_3_SLOPE_MaxParameterSize, '\0');
+               payload += FILTER_3_SFT.PadRight((int)FILTER_3_SFT_MaxParameterSize, '\0');
+               payload += FILTER_3_BW.PadRight((int)FILTER_3_BW_MaxParameterSize, '\0');
                payload += C1Packet.ConvertNumberToString(FILTER_3_ENABLE, FILTER_3_ENABLE_MaxParameterSize, FILTER_3_ENABLE.ToString().Length);
           }
 

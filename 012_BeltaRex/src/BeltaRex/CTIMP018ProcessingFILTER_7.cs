@@ -683,19 +683,19 @@ namespace BeltaRex
             payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_7_TYPE, FILTER_7_TYPE_MaxParameterSize, this.FILTER_7_TYPE.ToString().Length);
 
             // add FILTER_7_FCY
-            payload += this.FILTER_7_FCY;
+            payload += this.FILTER_7_FCY.PadRight(10, '\0');
 
             // add FILTER_7_GAIN
-            payload += this.FILTER_7_GAIN;
+            payload += this.FILTER_7_GAIN.PadRight(7, '\0');
 
             // add FILTER_7_SLOPE
-            payload += this.FILTER_7_SLOPE;
+            payload += this.FILTER_7_SLOPE.PadRight(7, '\0');
 
             // add FILTER_7_SFT
-            payload += this.FILTER_7_SFT;
+            payload += this.FILTER_7_SFT.PadRight(3, '\0');
 
             // add FILTER_7_BW
-            payload += this.FILTER_7_BW;
+            payload += this.FILTER_7_BW.PadRight(7, '\0');
 
             // add FILTER_7_ENABLE
             payload += C1Packet.ConvertNumberToString((decimal)this.FILTER_7_ENABLE, FILTER_7_ENABLE_MaxParameterSize, this.FILTER_7_ENABLE.ToString().Length);

@@ -808,15 +808,15 @@ namespace BeltaRex
             // 1.
             payload += C1Packet.ConvertNumberToString(this.FILTER_8_TYPE,FILTER_8_TYPE_MaxParameterSize, FILTER_8_TYPE.ToString().Length);
             
-            payload += this.FILTER_8_FCY;
+            payload += this.FILTER_8_FCY.PadRight((int)FILTER_8_FCY_MaxParameterSize, '\0');
             
-            payload += this.FILTER_8_GAIN;
+            payload += this.FILTER_8_GAIN.PadRight((int)FILTER_8_GAIN_MaxParameterSize, '\0');
             
-            payload += this.FILTER_8_SLOPE;
+            payload += this.FILTER_8_SLOPE.PadRight((int)FILTER_8_SLOPE_MaxParameterSize, '\0');
             
-            payload += this.FILTER_8_SFT;
+            payload += this.FILTER_8_SFT.PadRight((int)FILTER_8_SFT_MaxParameterSize, '\0');
             
-            payload += this.FILTER_8_BW;
+            payload += this.FILTER_8_BW.PadRight((int)FILTER_8_BW_MaxParameterSize, '\0');
             
             // ENABLE uses a field width of 6 from ENABLE_MaxParameterSize.
             payload += C1Packet.ConvertNumberToString(this.FILTER_8_ENABLE,FILTER_8_ENABLE_MaxParameterSize, FILTER_8_ENABLE.ToString().Length);

@@ -469,11 +469,11 @@ public class CTIMP018ProcessingFILTER_9 : INotifyPropertyChanged
 		// Field order here must match the read order in SetEPACommandPayload: type, FCY, GAIN,
 		// SLOPE, SFT, BW, ENABLE.
 		payload += C1Packet.ConvertNumberToString(FILTER_9_TYPE, FILTER_9_TYPE_MaxParameterSize, FILTER_9_TYPE.ToString().Length);
-		payload += FILTER_9_FCY;
-		payload += FILTER_9_GAIN;
-		payload += FILTER_9_SLOPE;
-		payload += FILTER_9_SFT;
-		payload += FILTER_9_BW;
+		payload += FILTER_9_FCY.PadRight(10, '\0');
+		payload += FILTER_9_GAIN.PadRight(7, '\0');
+		payload += FILTER_9_SLOPE.PadRight(7, '\0');
+		payload += FILTER_9_SFT.PadRight(3, '\0');
+		payload += FILTER_9_BW.PadRight(7, '\0');
 		payload += C1Packet.ConvertNumberToString(FILTER_9_ENABLE, FILTER_9_ENABLE_MaxParameterSize, FILTER_9_ENABLE.ToString().Length);
     }
 

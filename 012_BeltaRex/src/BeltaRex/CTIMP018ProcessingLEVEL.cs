@@ -774,8 +774,8 @@ namespace BeltaRex
 	        payload += C1Packet.ConvertNumberToString(LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
 	        payload += C1Packet.ConvertNumberToString(TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 	        payload += C1Packet.ConvertNumberToString(TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-	        // The label is appended exactly as stored, with no padding to its 129-character width.
-	        payload += TIMP018ProcessingLEVEL_LEVEL_LABEL;
+	        // The label is padded with NUL to its 129-character width.
+	        payload += TIMP018ProcessingLEVEL_LEVEL_LABEL.PadRight((int)TIMP018ProcessingLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
        /// <summary>

@@ -428,19 +428,17 @@ namespace BeltaRex
 		}
 
 		/// <summary>
-		/// String fields are appended as they stand, but SetEPACommandPayload reads each one at its
-		/// full width. The two only line up when every string fills its width, for example by
-		/// padding with '\0'. The result is appended to payload, so clear it first for a fresh
-		/// command.
+		/// String fields are padded with '\0' to the full width SetEPACommandPayload reads each
+		/// one at. The result is appended to payload, so clear it first for a fresh command.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, FILTER_2_TYPE.ToString().Length);
-			payload += FILTER_2_FCY;
-			payload += FILTER_2_GAIN;
-			payload += FILTER_2_SLOPE;
-			payload += FILTER_2_SFT;
-			payload += FILTER_2_BW;
+			payload += FILTER_2_FCY.PadRight((int)FILTER_2_FCY_MaxParameterSize, '\0');
+			payload += FILTER_2_GAIN.PadRight((int)FILTER_2_GAIN_MaxParameterSize, '\0');
+			payload += FILTER_2_SLOPE.PadRight((int)FILTER_2_SLOPE_MaxParameterSize, '\0');
+			payload += FILTER_2_SFT.PadRight((int)FILTER_2_SFT_MaxParameterSize, '\0');
+			payload += FILTER_2_BW.PadRight((int)FILTER_2_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, FILTER_2_ENABLE.ToString().Length);
 		}
 

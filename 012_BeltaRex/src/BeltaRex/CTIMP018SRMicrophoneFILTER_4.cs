@@ -263,17 +263,17 @@ namespace BeltaRex
             // current digit count. A type of 11 passes a size of 3 and a length of 2.
             payload += C1Packet.ConvertNumberToString(FILTER_4_TYPE, CTIMP018SRMicrophoneFILTER_4.FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
             
-            // The string fields are appended exactly as stored, with no padding. Their width here
-            // is their current length, which the validators cap at 10, 7, 7, 3 and 7 characters.
-            payload += FILTER_4_FCY;
+            // The string fields are padded with NUL to their widths of 10, 7, 7, 3 and 7
+            // characters, which the validators also cap them at.
+            payload += FILTER_4_FCY.PadRight((Int32)CTIMP018SRMicrophoneFILTER_4.FILTER_4_FCY_MaxParameterSize, '\0');
             
-            payload += FILTER_4_GAIN;
+            payload += FILTER_4_GAIN.PadRight((Int32)CTIMP018SRMicrophoneFILTER_4.FILTER_4_GAIN_MaxParameterSize, '\0');
             
-            payload += FILTER_4_SLOPE;
+            payload += FILTER_4_SLOPE.PadRight((Int32)CTIMP018SRMicrophoneFILTER_4.FILTER_4_SLOPE_MaxParameterSize, '\0');
             
-            payload += FILTER_4_SFT;
+            payload += FILTER_4_SFT.PadRight((Int32)CTIMP018SRMicrophoneFILTER_4.FILTER_4_SFT_MaxParameterSize, '\0');
             
-            payload += FILTER_4_BW;
+            payload += FILTER_4_BW.PadRight((Int32)CTIMP018SRMicrophoneFILTER_4.FILTER_4_BW_MaxParameterSize, '\0');
             
             payload += C1Packet.ConvertNumberToString(FILTER_4_ENABLE, CTIMP018SRMicrophoneFILTER_4.FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
             

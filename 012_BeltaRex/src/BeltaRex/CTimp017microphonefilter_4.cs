@@ -652,16 +652,16 @@ namespace BeltaRex
         /// <summary>
         /// Appends to payload rather than replacing it. Fields are written in the same order
         /// SetEPACommandPayload reads them. TYPE and ENABLE are formatted by C1Packet to their
-        /// MaxParameterSize widths; the string fields are appended as stored.
+        /// MaxParameterSize widths; the string fields are padded with NUL to theirs.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
-            payload += FILTER_4_FCY;
-            payload += FILTER_4_GAIN;
-            payload += FILTER_4_SLOPE;
-            payload += FILTER_4_SFT;
-            payload += FILTER_4_BW;
+            payload += FILTER_4_FCY.PadRight(10, '\0');
+            payload += FILTER_4_GAIN.PadRight(7, '\0');
+            payload += FILTER_4_SLOPE.PadRight(7, '\0');
+            payload += FILTER_4_SFT.PadRight(3, '\0');
+            payload += FILTER_4_BW.PadRight(7, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
         }
         

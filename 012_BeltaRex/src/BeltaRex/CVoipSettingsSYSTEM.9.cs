@@ -23,19 +23,17 @@ namespace BeltaRex
             // value also counts its leading sign.
             payload += C1Packet.ConvertNumberToString(SYSTEM_STACK_TCP_PORT, SYSTEM_STACK_TCP_PORT_MaxParameterSize, SYSTEM_STACK_TCP_PORT.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_STACK_UDP_PORT, SYSTEM_STACK_UDP_PORT_MaxParameterSize, SYSTEM_STACK_UDP_PORT.ToString().Length);
-            // String fields are appended as they are, with no length or padding added here. A null
-            // string adds nothing under C# concatenation, so everything after it moves earlier in
-            // the payload.
-            payload += SYSTEM_USER_DOMAIN;
+            // String fields are padded with NUL characters to their 256-character slots, with no
+            // length added here.
+            payload += SYSTEM_USER_DOMAIN.PadRight(256, '\0');
             payload += C1Packet.ConvertNumberToString(SYSTEM_SECONDARY_STACK_TCP_PORT, SYSTEM_SECONDARY_STACK_TCP_PORT_MaxParameterSize, SYSTEM_SECONDARY_STACK_TCP_PORT.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_SECONDARY_STACK_UDP_PORT, SYSTEM_SECONDARY_STACK_UDP_PORT_MaxParameterSize, SYSTEM_SECONDARY_STACK_UDP_PORT.ToString().Length);
-            payload += SYSTEM_SECONDARY_USER_DOMAIN;
-            // The registrar address text is immediately followed by the registrar port digits. The
-            // boundary between them is not marked by this method.
-            payload += SYSTEM_REGISTRAR_ADDRESS;
+            payload += SYSTEM_SECONDARY_USER_DOMAIN.PadRight(256, '\0');
+            // The registrar address slot is immediately followed by the registrar port digits.
+            payload += SYSTEM_REGISTRAR_ADDRESS.PadRight(256, '\0');
             payload += C1Packet.ConvertNumberToString(SYSTEM_REGISTRAR_PORT, SYSTEM_REGISTRAR_PORT_MaxParameterSize, SYSTEM_REGISTRAR_PORT.ToString().Length);
             // The same address-then-port pattern as the registrar fields.
-            payload += SYSTEM_OUTBOUND_PROXY_ADDRESS;
+            payload += SYSTEM_OUTBOUND_PROXY_ADDRESS.PadRight(256, '\0');
             payload += C1Packet.ConvertNumberToString(SYSTEM_OUTBOUND_PROXY_PORT, SYSTEM_OUTBOUND_PROXY_PORT_MaxParameterSize, SYSTEM_OUTBOUND_PROXY_PORT.ToString().Length);
             // The two transport types are sent back to back, primary first.
             payload += C1Packet.ConvertNumberToString(SYSTEM_TRANSPORT_TYPE, SYSTEM_TRANSPORT_TYPE_MaxParameterSize, SYSTEM_TRANSPORT_TYPE.ToString().Length);
@@ -50,10 +48,10 @@ namespace BeltaRex
             payload += C1Packet.ConvertNumberToString(SYSTEM_SEND_OLD_HOLD_FORMAT, SYSTEM_SEND_OLD_HOLD_FORMAT_MaxParameterSize, SYSTEM_SEND_OLD_HOLD_FORMAT.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_ADD_UPDATE_SUPPORT, SYSTEM_ADD_UPDATE_SUPPORT_MaxParameterSize, SYSTEM_ADD_UPDATE_SUPPORT.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_AUTO_ANSWER, SYSTEM_AUTO_ANSWER_MaxParameterSize, SYSTEM_AUTO_ANSWER.ToString().Length);
-            // Two file names are appended in a row with nothing between them. Their split point
-            // depends only on the strings themselves.
-            payload += SYSTEM_SDP_FILENAME;
-            payload += SYSTEM_DIGIT_MAP_FILENAME;
+            // Two file names are appended in a row with nothing between them, each in its own
+            // 256-character slot.
+            payload += SYSTEM_SDP_FILENAME.PadRight(256, '\0');
+            payload += SYSTEM_DIGIT_MAP_FILENAME.PadRight(256, '\0');
             payload += C1Packet.ConvertNumberToString(SYSTEM_DEBUG_LEVEL, SYSTEM_DEBUG_LEVEL_MaxParameterSize, SYSTEM_DEBUG_LEVEL.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_LOG_SOCKET, SYSTEM_LOG_SOCKET_MaxParameterSize, SYSTEM_LOG_SOCKET.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_LOG_THREAD, SYSTEM_LOG_THREAD_MaxParameterSize, SYSTEM_LOG_THREAD.ToString().Length);
@@ -111,9 +109,9 @@ namespace BeltaRex
             // above them. Moving them next to their group would shift all the following fields.
             payload += C1Packet.ConvertNumberToString(SYSTEM_LOG_RVSIP_CORE, SYSTEM_LOG_RVSIP_CORE_MaxParameterSize, SYSTEM_LOG_RVSIP_CORE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_LOG_RVSIP_ADS, SYSTEM_LOG_RVSIP_ADS_MaxParameterSize, SYSTEM_LOG_RVSIP_ADS.ToString().Length);
-            payload += SYSTEM_SECONDARY_REGISTRAR_ADDRESS;
+            payload += SYSTEM_SECONDARY_REGISTRAR_ADDRESS.PadRight(256, '\0');
             payload += C1Packet.ConvertNumberToString(SYSTEM_SECONDARY_REGISTRAR_PORT, SYSTEM_SECONDARY_REGISTRAR_PORT_MaxParameterSize, SYSTEM_SECONDARY_REGISTRAR_PORT.ToString().Length);
-            payload += SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS;
+            payload += SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS.PadRight(256, '\0');
             payload += C1Packet.ConvertNumberToString(SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT, SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT_MaxParameterSize, SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_DIGIT_MAP_SHORT_TIMER, SYSTEM_DIGIT_MAP_SHORT_TIMER_MaxParameterSize, SYSTEM_DIGIT_MAP_SHORT_TIMER.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_DIGIT_MAP_LONGTIMER, SYSTEM_DIGIT_MAP_LONGTIMER_MaxParameterSize, SYSTEM_DIGIT_MAP_LONGTIMER.ToString().Length);

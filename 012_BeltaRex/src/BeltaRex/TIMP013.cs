@@ -886,8 +886,8 @@ public string RmrLabel;
         /// <summary>
         /// Appends to payload instead of replacing it, so pass an empty string to get a fresh
         /// payload. Numeric fields go through C1Packet with their MaxParameterSize and the digit
-        /// count of the value: for 2 the count is 1. Text fields are appended as they are, with no
-        /// padding in this method.
+        /// count of the value: for 2 the count is 1. Text fields are padded with NUL to their
+        /// widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload) {
             payload += C1Packet.ConvertNumberToString(BF_BF_LED, CTIMP013BeamformingMicBF.BF_BF_LED_MaxParameterSize, BF_BF_LED.ToString().Length);
@@ -901,14 +901,14 @@ public string RmrLabel;
             payload += C1Packet.ConvertNumberToString(BF_ZONE_5, CTIMP013BeamformingMicBF.BF_ZONE_5_MaxParameterSize, BF_ZONE_5.ToString().Length);
             payload += C1Packet.ConvertNumberToString(BF_ZONE_6, CTIMP013BeamformingMicBF.BF_ZONE_6_MaxParameterSize, BF_ZONE_6.ToString().Length);
             // Field order here must match the read order in SetEPACommandPayload.
-            payload += BF_NAME;
-            payload += BF_MUTE_ON;
-            payload += BF_MUTE_OFF;
-            payload += BF_SER_NUMBER;
-            payload += BF_PCB_NUMBER;
-            payload += BF_MDO_VERSION;
-            payload += BF_MC_VERSION;
-            payload += BF_FPGA_VERSION;
+            payload += BF_NAME.PadRight((int)CTIMP013BeamformingMicBF.BF_NAME_MaxParameterSize, '\0');
+            payload += BF_MUTE_ON.PadRight((int)CTIMP013BeamformingMicBF.BF_MUTE_ON_MaxParameterSize, '\0');
+            payload += BF_MUTE_OFF.PadRight((int)CTIMP013BeamformingMicBF.BF_MUTE_OFF_MaxParameterSize, '\0');
+            payload += BF_SER_NUMBER.PadRight((int)CTIMP013BeamformingMicBF.BF_SER_NUMBER_MaxParameterSize, '\0');
+            payload += BF_PCB_NUMBER.PadRight((int)CTIMP013BeamformingMicBF.BF_PCB_NUMBER_MaxParameterSize, '\0');
+            payload += BF_MDO_VERSION.PadRight((int)CTIMP013BeamformingMicBF.BF_MDO_VERSION_MaxParameterSize, '\0');
+            payload += BF_MC_VERSION.PadRight((int)CTIMP013BeamformingMicBF.BF_MC_VERSION_MaxParameterSize, '\0');
+            payload += BF_FPGA_VERSION.PadRight((int)CTIMP013BeamformingMicBF.BF_FPGA_VERSION_MaxParameterSize, '\0');
         }
 
         /// <summary>
