@@ -658,7 +658,7 @@ namespace AlmeLia
 			// Writes two lines, "<beginning>0,0,<MessageLength>" and "<beginning>0,1,<message>",
 			// each ended by CRLF. The label and ID are not part of these lines. For example, ID 5
 			// with defaults gives "0,5,0,0,0.000" and "0,5,0,1,".
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, MessageLength);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, MessageLength);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, GPIOATU_MSG);
 		}
 
@@ -678,7 +678,7 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 					case 0:
-						macrostring = string.Format("{0},{1}", prefix, MessageLength);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MessageLength);
 						break;
 
 					case 1:

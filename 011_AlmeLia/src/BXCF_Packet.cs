@@ -586,14 +586,14 @@ namespace AlmeLia
         }
         /// <summary>
         /// Appends four CRLF-terminated lines to configString. ID appears only through
-        /// configBeginning, and Label is never emitted. Numbers are formatted with the current
+        /// configBeginning, and Label is never emitted. Decimals are formatted with the invariant
         /// culture.
         /// </summary>
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)0,BXCF_PVL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)0,BXCF_PVL);
             configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)1,BXCF_PV);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)2,BXCF_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)2,BXCF_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,0, (UInt16)3,BXCF_MSG);
         }
         /// <summary>
@@ -617,7 +617,7 @@ namespace AlmeLia
                     {
                         case 0:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, BXCF_PVL);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, BXCF_PVL);
                             break;
                         }
                         case 1:
@@ -627,7 +627,7 @@ namespace AlmeLia
                         }
                         case 2:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, BXCF_MSGL);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, BXCF_MSGL);
                             break;
                         }
                         case 3:

@@ -969,9 +969,9 @@ namespace AlmeLia
         {
             // Appends to configString rather than replacing it. Parameter numbers 0–3 match the
             // *_ParameterNumber values; ID and Label get no lines of their own.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, AUTH_PVL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, AUTH_PVL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, AUTH_PV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, AUTH_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, AUTH_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, AUTH_MSG);
         }
 
@@ -1003,13 +1003,13 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, AUTH_PVL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AUTH_PVL);
                         break;
                     case 1:
                         macrostring = string.Format("{0},{1}", prefix, AUTH_PV);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, AUTH_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AUTH_MSGL);
                         break;
                     case 3:
                         macrostring = string.Format("{0},{1}", prefix, AUTH_MSG);

@@ -1157,19 +1157,19 @@ IsValidLabel(_BOX.Label);
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)0,BOX_BXNL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)0,BOX_BXNL);
             
             configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)1,BOX_BXN);
             
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)2,BOX_BN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)2,BOX_BN);
             
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)3,BOX_PN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)3,BOX_PN);
             
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)4,BOX_PVL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)4,BOX_PVL);
             
             configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)5,BOX_PV);
             
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)6,BOX_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)6,BOX_MSGL);
             
             configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)0,(UInt16)7,BOX_MSG);
             
@@ -1194,7 +1194,7 @@ IsValidLabel(_BOX.Label);
                 {
                     
                     case 0:
-                        macrostring = String.Format("{0},{1}", prefix, BOX_BXNL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, BOX_BXNL);
                         break;
                     
                     case 1:
@@ -1202,15 +1202,15 @@ IsValidLabel(_BOX.Label);
                         break;
                     
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, BOX_BN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, BOX_BN);
                         break;
                     
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, BOX_PN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, BOX_PN);
                         break;
                     
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, BOX_PVL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, BOX_PVL);
                         break;
                     
                     case 5:
@@ -1218,7 +1218,7 @@ IsValidLabel(_BOX.Label);
                         break;
                     
                     case 6:
-                        macrostring = String.Format("{0},{1}", prefix, BOX_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, BOX_MSGL);
                         break;
                     
                     case 7:

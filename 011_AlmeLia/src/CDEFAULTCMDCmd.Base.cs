@@ -424,10 +424,10 @@ namespace AlmeLia
         {
             // Appends to configString, so the caller decides whether it starts empty. Parameter
             // numbers 0 to 3 match the *_ParameterNumber values. ID and Label are not written.
-            // Values format with the current culture.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, DEFAULTCMD_BXNL);
+            // Decimals format with the invariant culture.
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, DEFAULTCMD_BXNL);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, DEFAULTCMD_BXN);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, DEFAULTCMD_MSGL);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, DEFAULTCMD_MSGL);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, DEFAULTCMD_MSG);
         }
 
@@ -446,13 +446,13 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                         case 0:
-                            macrostring = String.Format("{0},{1}", prefix, DEFAULTCMD_BXNL);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DEFAULTCMD_BXNL);
                             break;
                         case 1:
                             macrostring = String.Format("{0},{1}", prefix, DEFAULTCMD_BXN);
                             break;
                         case 2:
-                            macrostring = String.Format("{0},{1}", prefix, DEFAULTCMD_MSGL);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DEFAULTCMD_MSGL);
                             break;
                         case 3:
                             macrostring = String.Format("{0},{1}", prefix, DEFAULTCMD_MSG);

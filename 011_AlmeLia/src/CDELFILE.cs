@@ -1079,12 +1079,12 @@ namespace AlmeLia
 
   public virtual void GetEPAConfigString(String configBeginning, ref String configString)
   {
-   configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, DELFILE_BXNL);
+   configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, DELFILE_BXNL);
    configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, DELFILE_BXN);
-   configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, DELFILE_FT);
-   configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, DELFILE_PVL);
+   configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, DELFILE_FT);
+   configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, DELFILE_PVL);
    configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, DELFILE_PV);
-   configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, DELFILE_MSGL);
+   configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, DELFILE_MSGL);
    configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)6, DELFILE_MSG);
   }
   public virtual void GetEPAGroupConfigString(ref String configString)
@@ -1101,12 +1101,12 @@ namespace AlmeLia
    {
     switch(parameterNumber)
     {
-     case 0: macrostring = string.Format("{0},{1}", prefix, DELFILE_BXNL);break;
+     case 0: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DELFILE_BXNL);break;
      case 1: macrostring = string.Format("{0},{1}", prefix, DELFILE_BXN);break;
-     case 2: macrostring = string.Format("{0},{1}", prefix, DELFILE_FT);break;
-     case 3: macrostring = string.Format("{0},{1}", prefix, DELFILE_PVL);break;
+     case 2: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DELFILE_FT);break;
+     case 3: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DELFILE_PVL);break;
      case 4: macrostring = string.Format("{0},{1}", prefix, DELFILE_PV);break;
-     case 5: macrostring = string.Format("{0},{1}", prefix, DELFILE_MSGL);break;
+     case 5: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DELFILE_MSGL);break;
      case 6: macrostring = string.Format("{0},{1}", prefix, DELFILE_MSG);break;
     }
    }

@@ -817,12 +817,12 @@ namespace AlmeLia
     /// </summary>
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, DISC_PA);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, DISC_PA);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, DISC_ST);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, DISC_LEV);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, DISC_PVL);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, DISC_LEV);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 3, DISC_PVL);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, DISC_PV);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 5, DISC_MSGL);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 5, DISC_MSGL);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 6, DISC_MSG);
     }
     /// <summary>
@@ -847,22 +847,22 @@ namespace AlmeLia
         switch (parameterNumber)
         {
           case 0:
-            macrostring = String.Format("{0},{1}", prefix, DISC_PA);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DISC_PA);
             break;
           case 1:
             macrostring = String.Format("{0},{1}", prefix, DISC_ST);
             break;
           case 2:
-            macrostring = String.Format("{0},{1}", prefix, DISC_LEV);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DISC_LEV);
             break;
           case 3:
-            macrostring = String.Format("{0},{1}", prefix, DISC_PVL);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DISC_PVL);
             break;
           case 4:
             macrostring = String.Format("{0},{1}", prefix, DISC_PV);
             break;
           case 5:
-            macrostring = String.Format("{0},{1}", prefix, DISC_MSGL);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DISC_MSGL);
             break;
           case 6:
             macrostring = String.Format("{0},{1}", prefix, DISC_MSG);

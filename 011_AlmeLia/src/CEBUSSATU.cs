@@ -613,7 +613,7 @@ namespace AlmeLia
         {
             // Appends to the caller's string, so several objects can build one config block. Only
             // the length and message are written; ID and label are not written as parameters.
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                           configBeginning,
                                           (ushort)0,
                                           (ushort)0,
@@ -647,7 +647,7 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                    case 0:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                                                     prefix,
                                                     EBUSSATU_MSGL);
                         break;

@@ -1218,21 +1218,21 @@ namespace AlmeLia
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            // Decimals are formatted with the current culture and keep their scale. A default
+            // Decimals are formatted with the invariant culture and keep their scale. A default
             // 0.000M prints "0.000", while a value read back from the binary payload prints "0".
             // Strings are written as they are, so a comma or line break inside one shares the
             // line's separators. ID and Label are not written.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, this.EndPointType);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, this.EndPointNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, this.GroupNameLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, this.EndPointType);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, this.EndPointNumber);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, this.GroupNameLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, this.GroupName);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, this.BlockNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, this.ParameterNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)6, this.ParameterValueLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, this.BlockNumber);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, this.ParameterNumber);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)6, this.ParameterValueLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)7, this.ParameterValue);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)8, this.OptionParameterValueLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)8, this.OptionParameterValueLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)9, this.OptionParameterValue);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)10, this.MessageLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)10, this.MessageLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)11, this.EPO_MSG);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -1249,39 +1249,39 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case (uint)0:
-                        // Produces "prefix,value" with the same culture-dependent decimal text as
+                        // Produces "prefix,value" with the same invariant decimal text as
                         // the config lines.
-                        macrostring = string.Format("{0},{1}", prefix, this.EndPointType);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EndPointType);
                         break;
                     case (uint)1:
-                        macrostring = string.Format("{0},{1}", prefix, this.EndPointNumber);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EndPointNumber);
                         break;
                     case (uint)2:
-                        macrostring = string.Format("{0},{1}", prefix, this.GroupNameLength);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GroupNameLength);
                         break;
                     case (uint)3:
                         macrostring = string.Format("{0},{1}", prefix, this.GroupName);
                         break;
                     case (uint)4:
-                        macrostring = string.Format("{0},{1}", prefix, this.BlockNumber);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.BlockNumber);
                         break;
                     case (uint)5:
-                        macrostring = string.Format("{0},{1}", prefix, this.ParameterNumber);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.ParameterNumber);
                         break;
                     case (uint)6:
-                        macrostring = string.Format("{0},{1}", prefix, this.ParameterValueLength);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.ParameterValueLength);
                         break;
                     case (uint)7:
                         macrostring = string.Format("{0},{1}", prefix, this.ParameterValue);
                         break;
                     case (uint)8:
-                        macrostring = string.Format("{0},{1}", prefix, this.OptionParameterValueLength);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.OptionParameterValueLength);
                         break;
                     case (uint)9:
                         macrostring = string.Format("{0},{1}", prefix, this.OptionParameterValue);
                         break;
                     case (uint)10:
-                        macrostring = string.Format("{0},{1}", prefix, this.MessageLength);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.MessageLength);
                         break;
                     case (uint)11:
                         macrostring = string.Format("{0},{1}", prefix, this.EPO_MSG);

@@ -1869,15 +1869,15 @@ namespace AlmeLia {
 			// line per parameter number 0–9. ID and Label get no line of their own. Decimals keep
 			// their scale, so a default of 0.000 appears as "0.000". Strings are written as they
 			// stand, without quoting.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, this.EPR_EPT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, this.EPR_EPN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, this.EPR_GNL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, this.EPR_EPT);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, this.EPR_EPN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, this.EPR_GNL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, this.EPR_GN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, this.EPR_BN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, this.EPR_PN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, this.EPR_PVL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, this.EPR_BN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, this.EPR_PN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, this.EPR_PVL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, this.EPR_PV);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, this.EPR_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, this.EPR_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)9, this.EPR_MSG);
 		}
 		
@@ -1909,31 +1909,31 @@ namespace AlmeLia {
 				case 0:
 					// The result is "<prefix>,<value>"; prefix "X" with EPR_EPT 12.5 gives
 					// "X,12.5".
-					macrostring = string.Format("{0},{1}", prefix, this.EPR_EPT);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_EPT);
 					break;
 				case 1:
-					macrostring = string.Format("{0},{1}", prefix, this.EPR_EPN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_EPN);
 					break;
 				case 2:
-					macrostring = string.Format("{0},{1}", prefix, this.EPR_GNL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_GNL);
 					break;
 				case 3:
 					macrostring = string.Format("{0},{1}", prefix, this.EPR_GN);
 					break;
 				case 4:
-					macrostring = string.Format("{0},{1}", prefix, this.EPR_BN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_BN);
 					break;
 				case 5:
-					macrostring = string.Format("{0},{1}", prefix, this.EPR_PN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_PN);
 					break;
 				case 6:
-					macrostring = string.Format("{0},{1}", prefix, this.EPR_PVL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_PVL);
 					break;
 				case 7:
 					macrostring = string.Format("{0},{1}", prefix, this.EPR_PV);
 					break;
 				case 8:
-					macrostring = string.Format("{0},{1}", prefix, this.EPR_MSGL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_MSGL);
 					break;
 				case 9:
 					macrostring = string.Format("{0},{1}", prefix, this.EPR_MSG);

@@ -533,10 +533,10 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends to configString rather than replacing it. Only the four box name and message
-			// fields are written. Values are formatted with the current culture.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, FACTORYDEFAULT_BXNL);
+			// fields are written. Decimals are formatted with the invariant culture.
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, FACTORYDEFAULT_BXNL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, FACTORYDEFAULT_BXN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, FACTORYDEFAULT_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, FACTORYDEFAULT_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, FACTORYDEFAULT_MSG);
 
 		}
@@ -560,13 +560,13 @@ namespace AlmeLia
                     switch (parameterNumber)
                     {
                         case 0:
-                            macrostring = string.Format("{0},{1}", prefix, FACTORYDEFAULT_BXNL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FACTORYDEFAULT_BXNL);
                             break;
                         case 1:
                             macrostring = string.Format("{0},{1}", prefix, FACTORYDEFAULT_BXN);
                             break;
                         case 2:
-                            macrostring = string.Format("{0},{1}", prefix, FACTORYDEFAULT_MSGL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FACTORYDEFAULT_MSGL);
                             break;
                         case 3:
                             macrostring = string.Format("{0},{1}", prefix, FACTORYDEFAULT_MSG);

@@ -757,17 +757,17 @@ namespace AlmeLia
                 {
                     // The output is the prefix and the value only. The sub block and parameter
                     // number are not included.
-                    macrostring = String.Format("{0},{1}", prefix, FILTER_EPT);
+                    macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_EPT);
                     break;
                 }
                 case 0x0001:
                 {
-                    macrostring = String.Format("{0},{1}", prefix, FILTER_EPN);
+                    macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_EPN);
                     break;
                 }
                 case 0x0002:
                 {
-                    macrostring = String.Format("{0},{1}", prefix, FILTER_GNL);
+                    macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_GNL);
                     break;
                 }
                 case 0x0003:
@@ -777,12 +777,12 @@ namespace AlmeLia
                 }
                 case 0x0004:
                 {
-                    macrostring = String.Format("{0},{1}", prefix, FILTER_FN);
+                    macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_FN);
                     break;
                 }
                 case 0x0005:
                 {
-                    macrostring = String.Format("{0},{1}", prefix, FILTER_PVL);
+                    macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_PVL);
                     break;
                 }
                 case 0x0006:
@@ -792,7 +792,7 @@ namespace AlmeLia
                 }
                 case 0x0007:
                 {
-                    macrostring = String.Format("{0},{1}", prefix, FILTER_MSGL);
+                    macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_MSGL);
                     break;
                 }
                 case 0x0008:

@@ -587,7 +587,7 @@ namespace AlmeLia
 		    // This appends to configString, so a caller that wants only this object's lines clears
 		    // it first. Parameter numbers 0..5 match the *_ParameterNumber values and the cases in
 		    // GetEPAMacroString.
-		    configString += String.Format( "{0}{1},{2},{3}\r\n"
+		    configString += String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
 		         , configBeginning  		        
 		         , (UInt16)0
 		         , (UInt16)0
@@ -597,17 +597,17 @@ namespace AlmeLia
 		         , (UInt16)0
 		         , (UInt16)1
 		         , GATE_BXN);
-		    configString += String.Format( "{0}{1},{2},{3}\r\n"
+		    configString += String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
 		         , configBeginning  		        
 		         , (UInt16)0
 		         , (UInt16)2
 		         , GATE_TOV);
-		    configString += String.Format( "{0}{1},{2},{3}\r\n"
+		    configString += String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
 		         , configBeginning  		        
 		         , (UInt16)0
 		         , (UInt16)3
 		         , GATE_RN);
-		    configString += String.Format( "{0}{1},{2},{3}\r\n"
+		    configString += String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
 		         , configBeginning  		        
 		         , (UInt16)0
 		         , (UInt16)4
@@ -641,19 +641,19 @@ namespace AlmeLia
                     switch (parameterNumber)
                     {
                         case 0:  // GATE_BXNL
-                            macrostring = string.Format("{0},{1}", prefix, GATE_BXNL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATE_BXNL);
                             break;
                         case 1:  // GATE_BXN
                             macrostring = string.Format("{0},{1}", prefix, GATE_BXN);
                             break;
                         case 2:  // GATE_TOV
-                            macrostring = string.Format("{0},{1}", prefix, GATE_TOV);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATE_TOV);
                             break;
                         case 3:  // GATE_RN
-                            macrostring = string.Format("{0},{1}", prefix, GATE_RN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATE_RN);
                             break;
                         case 4:  // GATE_MSGL
-                            macrostring = string.Format("{0},{1}", prefix, GATE_MSGL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATE_MSGL);
                             break;
                         case 5:  // GATE_MSG
                             macrostring = string.Format("{0},{1}", prefix, GATE_MSG);

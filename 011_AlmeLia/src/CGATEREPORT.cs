@@ -433,14 +433,14 @@ namespace AlmeLia
     {
       // Appends one CRLF-terminated line per parameter; ID and Label are not written. With
       // configBeginning "B,5," and group G, the first line reads "B,5,G,0,12.34\r\n". Decimals are
-      // formatted with the current culture.
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_BXNL_ParameterNumber, this.GATEREPORT_BXNL);
+      // formatted with the invariant culture.
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_BXNL_ParameterNumber, this.GATEREPORT_BXNL);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_BXN_ParameterNumber, this.GATEREPORT_BXN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_TOV_ParameterNumber, this.GATEREPORT_TOV);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_RN_ParameterNumber, this.GATEREPORT_RN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_PVL_ParameterNumber, this.GATEREPORT_PVL);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_TOV_ParameterNumber, this.GATEREPORT_TOV);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_RN_ParameterNumber, this.GATEREPORT_RN);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_PVL_ParameterNumber, this.GATEREPORT_PVL);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_PV_ParameterNumber, this.GATEREPORT_PV);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_MSGL_ParameterNumber, this.GATEREPORT_MSGL);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_MSGL_ParameterNumber, this.GATEREPORT_MSGL);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)CGATEREPORT.GATEREPORT_MSG_ParameterNumber, this.GATEREPORT_MSG);
     }
 
@@ -462,7 +462,7 @@ namespace AlmeLia
         // Case numbers match the _ParameterNumber properties: 0 is BXNL, running through to 7 for
         // MSG.
         case 0:
-          macrostring = string.Format("{0},{1}", prefix, this.GATEREPORT_BXNL);
+          macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATEREPORT_BXNL);
           break;
 
         case 1:
@@ -470,15 +470,15 @@ namespace AlmeLia
           break;
 
         case 2:
-          macrostring = string.Format("{0},{1}", prefix, this.GATEREPORT_TOV);
+          macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATEREPORT_TOV);
           break;
 
         case 3:
-          macrostring = string.Format("{0},{1}", prefix, this.GATEREPORT_RN);
+          macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATEREPORT_RN);
           break;
 
         case 4:
-          macrostring = string.Format("{0},{1}", prefix, this.GATEREPORT_PVL);
+          macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATEREPORT_PVL);
           break;
 
         case 5:
@@ -486,7 +486,7 @@ namespace AlmeLia
           break;
 
         case 6:
-          macrostring = string.Format("{0},{1}", prefix, this.GATEREPORT_MSGL);
+          macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATEREPORT_MSGL);
           break;
 
         case 7:

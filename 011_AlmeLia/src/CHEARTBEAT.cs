@@ -657,9 +657,9 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends one line per parameter, in the form prefix +
-            // "parameterBlock,subBlock,value\r\n". Values are formatted with the current culture.
+            // "parameterBlock,subBlock,value\r\n". Decimals are formatted with the invariant culture.
             // ID and Label are not written.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, HEARTBEAT_MSGL);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, HEARTBEAT_MSGL);
 
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, HEARTBEAT_MSG);
 
@@ -679,7 +679,7 @@ namespace AlmeLia
                 case (ushort)0:
                     switch (parameterNumber)
                     {
-                        case (ushort)0: macrostring = string.Format("{0},{1}", prefix, HEARTBEAT_MSGL); break;
+                        case (ushort)0: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, HEARTBEAT_MSGL); break;
                         case (ushort)1: macrostring = string.Format("{0},{1}", prefix, HEARTBEAT_MSG); break;
                     }
                     break;

@@ -969,13 +969,13 @@ namespace AlmeLia
 		{
 			// Appends with +=, so the caller's existing text is kept. Lines for parameter numbers
 			// 0 to 7 follow in order; ID and Label get no line of their own.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)0, this.LEVEL_TOV.ToString());
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)1, this.LEVEL_EPT.ToString());
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)2, this.LEVEL_EPN.ToString());
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)3, this.LEVEL_MT.ToString());
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)4, this.LEVEL_PVL.ToString());
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)0, this.LEVEL_TOV.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)1, this.LEVEL_EPT.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)2, this.LEVEL_EPN.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)3, this.LEVEL_MT.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)4, this.LEVEL_PVL.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)5, this.LEVEL_PV.ToString());
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)6, this.LEVEL_MSGL.ToString());
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)6, this.LEVEL_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (byte)0, (byte)7, this.LEVEL_MSG.ToString());
 		}
 
@@ -1007,25 +1007,25 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 				case 0:
-					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_TOV.ToString());
+					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_TOV.ToString(System.Globalization.CultureInfo.InvariantCulture));
 					break;
 				case 1:
-					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_EPT.ToString());
+					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_EPT.ToString(System.Globalization.CultureInfo.InvariantCulture));
 					break;
 				case 2:
-					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_EPN.ToString());
+					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_EPN.ToString(System.Globalization.CultureInfo.InvariantCulture));
 					break;
 				case 3:
-					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MT.ToString());
+					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MT.ToString(System.Globalization.CultureInfo.InvariantCulture));
 					break;
 				case 4:
-					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_PVL.ToString());
+					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_PVL.ToString(System.Globalization.CultureInfo.InvariantCulture));
 					break;
 				case 5:
 					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_PV.ToString());
 					break;
 				case 6:
-					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MSGL.ToString());
+					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture));
 					break;
 				case 7:
 					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MSG.ToString());

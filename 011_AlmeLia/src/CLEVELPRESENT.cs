@@ -690,7 +690,7 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n",  //LEVELPRESENT BXNL
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  //LEVELPRESENT BXNL
                 configBeginning,
                 (UInt16)0, (UInt16)LEVELPRESENT_BXNL_ParameterNumber, LEVELPRESENT_BXNL);
 
@@ -698,15 +698,15 @@ namespace AlmeLia
                 configBeginning,
                 (UInt16)0, (UInt16)LEVELPRESENT_BXN_ParameterNumber, LEVELPRESENT_BXN);
 
-            configString += string.Format("{0}{1},{2},{3}\r\n",  //LEVELPRESENT TOV
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  //LEVELPRESENT TOV
                 configBeginning,
                 (UInt16)0, (UInt16)LEVELPRESENT_TOV_ParameterNumber, LEVELPRESENT_TOV);
 
-            configString += string.Format("{0}{1},{2},{3}\r\n",  //LEVELPRESENT RN
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  //LEVELPRESENT RN
                 configBeginning,
                 (UInt16)0, (UInt16)LEVELPRESENT_RN_ParameterNumber, LEVELPRESENT_RN);
 
-            configString += string.Format("{0}{1},{2},{3}\r\n",  //LEVELPRESENT PVL
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  //LEVELPRESENT PVL
                 configBeginning,
                 (UInt16)0, (UInt16)LEVELPRESENT_PVL_ParameterNumber, LEVELPRESENT_PVL);
 
@@ -714,7 +714,7 @@ namespace AlmeLia
                 configBeginning,
                 (UInt16)0, (UInt16)LEVELPRESENT_PV_ParameterNumber, LEVELPRESENT_PV);
 
-            configString += string.Format("{0}{1},{2},{3}\r\n",  //LEVELPRESENT MSGL
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  //LEVELPRESENT MSGL
                 configBeginning,
                 (UInt16)0, (UInt16)LEVELPRESENT_MSGL_ParameterNumber, LEVELPRESENT_MSGL);
 
@@ -739,19 +739,19 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_BXNL);break;
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_BXNL);break;
                     case 1:
                         macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_BXN);break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_TOV);break;
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_TOV);break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_RN);break;
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_RN);break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_PVL);break;
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_PVL);break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_PV);break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_MSGL);break;
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_MSGL);break;
                     case 7:
                         macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_MSG);break;
                     default:

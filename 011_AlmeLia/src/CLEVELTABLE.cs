@@ -552,12 +552,12 @@ namespace AlmeLia
             // Each line is prefix, sub-block 0, parameter number and value, ended by CRLF. With ID
             // 5 and TOV 1.5 the line is "0,5,0,0,1.5\r\n". String values are written as they are,
             // commas included.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, LEVELTABLE_TOV);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, LEVELTABLE_TN);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, LEVELTABLE_NE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, LEVELTABLE_PVL);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, LEVELTABLE_TOV);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 1, LEVELTABLE_TN);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, LEVELTABLE_NE);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 3, LEVELTABLE_PVL);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, LEVELTABLE_PV);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 5, LEVELTABLE_MSGL);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 5, LEVELTABLE_MSGL);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 6, LEVELTABLE_MSG);
         }
 
@@ -576,12 +576,12 @@ namespace AlmeLia
             {
                 switch(parameterNumber)
                 {
-                    case 0: macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_TOV); break;
-                    case 1: macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_TN); break;
-                    case 2: macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_NE); break;
-                    case 3: macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_PVL); break;
+                    case 0: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELTABLE_TOV); break;
+                    case 1: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELTABLE_TN); break;
+                    case 2: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELTABLE_NE); break;
+                    case 3: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELTABLE_PVL); break;
                     case 4: macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_PV); break;
-                    case 5: macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_MSGL); break;
+                    case 5: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELTABLE_MSGL); break;
                     case 6: macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_MSG); break;
                 }
             }

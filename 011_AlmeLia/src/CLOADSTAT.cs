@@ -1653,12 +1653,12 @@ namespace AlmeLia
 			// 0 to 6 (matching the *_ParameterNumber values), then the value. ID and Label are not
 			// written. Decimals print with their stored scale, so 0.000M gives "0.000" while a
 			// value read from a packet may print as "12.5".
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)0, LOADSTAT_BXNL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)0, LOADSTAT_BXNL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)1, LOADSTAT_BXN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)2, LOADSTAT_FT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)3, LOADSTAT_PVL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)2, LOADSTAT_FT);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)3, LOADSTAT_PVL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)4, LOADSTAT_PV);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)5, LOADSTAT_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)5, LOADSTAT_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)0, (System.UInt16)6, LOADSTAT_MSG);
 			
 		}
@@ -1688,7 +1688,7 @@ namespace AlmeLia
 							// The result is "<prefix>,<value>", without the sub-block or parameter
 							// number. For example, prefix "P" and a Box Name Length of 0.000 give
 							// "P,0.000".
-							macrostring = string.Format("{0},{1}", prefix, LOADSTAT_BXNL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LOADSTAT_BXNL);
 							break;
 						}
 					case 1:
@@ -1698,12 +1698,12 @@ namespace AlmeLia
 						}
 					case 2:
 						{
-							macrostring = string.Format("{0},{1}", prefix, LOADSTAT_FT);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LOADSTAT_FT);
 							break;
 						}
 					case 3:
 						{
-							macrostring = string.Format("{0},{1}", prefix, LOADSTAT_PVL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LOADSTAT_PVL);
 							break;
 						}
 					case 4:
@@ -1713,7 +1713,7 @@ namespace AlmeLia
 						}
 					case 5:
 						{
-							macrostring = string.Format("{0},{1}", prefix, LOADSTAT_MSGL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LOADSTAT_MSGL);
 							break;
 						}
 					case 6:

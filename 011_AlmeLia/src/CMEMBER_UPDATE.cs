@@ -1332,13 +1332,13 @@ namespace AlmeLia
     /// </summary>
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, MEMBER_UPDATE_NML); // = 0
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, MEMBER_UPDATE_NML); // = 0
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, MEMBER_UPDATE_NM); // = 1
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, MEMBER_UPDATE_O1); // = 2
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, MEMBER_UPDATE_EPT); // = 3
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, MEMBER_UPDATE_EPNI); // = 4
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, MEMBER_UPDATE_EPNF); // = 5
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, MEMBER_UPDATE_MSGL); // = 6
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, MEMBER_UPDATE_O1); // = 2
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, MEMBER_UPDATE_EPT); // = 3
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, MEMBER_UPDATE_EPNI); // = 4
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, MEMBER_UPDATE_EPNF); // = 5
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, MEMBER_UPDATE_MSGL); // = 6
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, MEMBER_UPDATE_MSG); // = 7
     }
 
@@ -1364,7 +1364,7 @@ namespace AlmeLia
             {
               case 0: // = MEMBER_UPDATE_NML
                 {
-                  macrostring = string.Format("{0},{1}", prefix, MEMBER_UPDATE_NML);
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_NML);
                   break;
                 }
               case 1: // = MEMBER_UPDATE_NM
@@ -1374,27 +1374,27 @@ namespace AlmeLia
                 }
               case 2: // = MEMBER_UPDATE_O1
                 {
-                  macrostring = string.Format("{0},{1}", prefix, MEMBER_UPDATE_O1);
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_O1);
                   break;
                 }
               case 3: // = MEMBER_UPDATE_EPT
                 {
-                  macrostring = string.Format("{0},{1}", prefix, MEMBER_UPDATE_EPT);
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_EPT);
                   break;
                 }
               case 4: // = MEMBER_UPDATE_EPNI
                 {
-                  macrostring = string.Format("{0},{1}", prefix, MEMBER_UPDATE_EPNI);
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_EPNI);
                   break;
                 }
               case 5: // = MEMBER_UPDATE_EPNF
                 {
-                  macrostring = string.Format("{0},{1}", prefix, MEMBER_UPDATE_EPNF);
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_EPNF);
                   break;
                 }
               case 6: // = MEMBER_UPDATE_MSGL
                 {
-                  macrostring = string.Format("{0},{1}", prefix, MEMBER_UPDATE_MSGL);
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_MSGL);
                   break;
                 }
               case 7: // = MEMBER_UPDATE_MSG

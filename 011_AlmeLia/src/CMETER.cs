@@ -539,11 +539,11 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(0), _METER.METER_TOV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(1), _METER.METER_EPT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(2), _METER.METER_EPN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(3), _METER.METER_MT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(4), _METER.METER_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(0), _METER.METER_TOV);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(1), _METER.METER_EPT);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(2), _METER.METER_EPN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(3), _METER.METER_MT);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(4), _METER.METER_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(0), (UInt16)(5), _METER.METER_MSG);
         }
 
@@ -565,23 +565,23 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = String.Format("{0},{1}", prefix, _METER.METER_TOV);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _METER.METER_TOV);
                         break;
 
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, _METER.METER_EPT);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _METER.METER_EPT);
                         break;
 
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, _METER.METER_EPN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _METER.METER_EPN);
                         break;
 
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, _METER.METER_MT);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _METER.METER_MT);
                         break;
 
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, _METER.METER_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _METER.METER_MSGL);
                         break;
 
                     case 5:

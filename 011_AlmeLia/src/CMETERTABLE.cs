@@ -1199,19 +1199,19 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = String.Format("{0},{1}", prefix,
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix,
                             METERTABLE_TOV);
                         break;
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix,
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix,
                             METERTABLE_TN);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix,
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix,
                             METERTABLE_NE);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix,
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix,
                             METERTABLE_PVL);
                         break;
                     case 4:
@@ -1219,7 +1219,7 @@ namespace AlmeLia
                             METERTABLE_PV);
                         break;
                     case 5:
-                        macrostring = String.Format("{0},{1}", prefix,
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix,
                             METERTABLE_MSGL);
                         break;
                     case 6:

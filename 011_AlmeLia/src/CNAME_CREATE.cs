@@ -968,10 +968,10 @@ namespace AlmeLia
       {
          // Each line is configBeginning, then CBP_NAME_NAME_CREATE, the block parameter and the
          // value, ended by CRLF. For ID 7 the NML line reads
-         // "{CBP_NAME},7,{CBP_NAME_NAME_CREATE},{NAME_LENGTH},12.34". Numbers are formatted with
-         // the current culture. The method appends, so a caller that wants a fresh block must
+         // "{CBP_NAME},7,{CBP_NAME_NAME_CREATE},{NAME_LENGTH},12.34". Decimals are formatted with
+         // the invariant culture. The method appends, so a caller that wants a fresh block must
          // clear configString first. ID and Label get no line of their own.
-         configString += String.Format("{0}{1},{2},{3}\r\n",
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                        configBeginning,
                                        (ushort)0,
                                        (ushort)0,
@@ -981,27 +981,27 @@ namespace AlmeLia
                                        (ushort)0,
                                        (ushort)1,
                                        NAME_CREATE_NM);
-         configString += String.Format("{0}{1},{2},{3}\r\n",
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                        configBeginning,
                                        (ushort)0,
                                        (ushort)2,
                                        NAME_CREATE_O1);
-         configString += String.Format("{0}{1},{2},{3}\r\n",
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                        configBeginning,
                                        (ushort)0,
                                        (ushort)3,
                                        NAME_CREATE_EPT);
-         configString += String.Format("{0}{1},{2},{3}\r\n",
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                        configBeginning,
                                        (ushort)0,
                                        (ushort)4,
                                        NAME_CREATE_EPNI);
-         configString += String.Format("{0}{1},{2},{3}\r\n",
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                        configBeginning,
                                        (ushort)0,
                                        (ushort)5,
                                        NAME_CREATE_EPNF);
-         configString += String.Format("{0}{1},{2},{3}\r\n",
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                        configBeginning,
                                        (ushort)0,
                                        (ushort)6,
@@ -1034,7 +1034,7 @@ namespace AlmeLia
             switch(parameterNumber)
             {
                case 0:  // NAME_CREATE_NML
-                  macrostring = string.Format("{0},{1}",
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                                               prefix,
                                               NAME_CREATE_NML);
                   break;
@@ -1044,27 +1044,27 @@ namespace AlmeLia
                                               NAME_CREATE_NM);
                   break;
                case 2:  // NAME_CREATE_O1
-                  macrostring = string.Format("{0},{1}",
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                                               prefix,
                                               NAME_CREATE_O1);
                   break;
                case 3:  // NAME_CREATE_EPT
-                  macrostring = string.Format("{0},{1}",
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                                               prefix,
                                               NAME_CREATE_EPT);
                   break;
                case 4:  // NAME_CREATE_EPNI
-                  macrostring = string.Format("{0},{1}",
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                                               prefix,
                                               NAME_CREATE_EPNI);
                   break;
                case 5:  // NAME_CREATE_EPNF
-                  macrostring = string.Format("{0},{1}",
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                                               prefix,
                                               NAME_CREATE_EPNF);
                   break;
                case 6:  // NAME_CREATE_MSGL
-                  macrostring = string.Format("{0},{1}",
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                                               prefix,
                                               NAME_CREATE_MSGL);
                   break;

@@ -986,14 +986,14 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(String configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, NAME_UPDATE_N1L);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, NAME_UPDATE_N1L);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, NAME_UPDATE_N1);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, NAME_UPDATE_N2L);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, NAME_UPDATE_N2L);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, NAME_UPDATE_N2);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, NAME_UPDATE_O1);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, NAME_UPDATE_O2);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, NAME_UPDATE_O3);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, NAME_UPDATE_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, NAME_UPDATE_O1);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, NAME_UPDATE_O2);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, NAME_UPDATE_O3);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, NAME_UPDATE_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, NAME_UPDATE_MSG);
         }
 
@@ -1018,7 +1018,7 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = String.Format("{0},{1}", prefix, NAME_UPDATE_N1L);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, NAME_UPDATE_N1L);
                         break;
 
                     case 1:
@@ -1026,7 +1026,7 @@ namespace AlmeLia
                         break;
 
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, NAME_UPDATE_N2L);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, NAME_UPDATE_N2L);
                         break;
 
                     case 3:
@@ -1034,19 +1034,19 @@ namespace AlmeLia
                         break;
 
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, NAME_UPDATE_O1);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, NAME_UPDATE_O1);
                         break;
 
                     case 5:
-                        macrostring = String.Format("{0},{1}", prefix, NAME_UPDATE_O2);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, NAME_UPDATE_O2);
                         break;
 
                     case 6:
-                        macrostring = String.Format("{0},{1}", prefix, NAME_UPDATE_O3);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, NAME_UPDATE_O3);
                         break;
 
                     case 7:
-                        macrostring = String.Format("{0},{1}", prefix, NAME_UPDATE_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, NAME_UPDATE_MSGL);
                         break;
 
                     case 8:

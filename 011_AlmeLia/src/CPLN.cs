@@ -989,11 +989,11 @@ namespace AlmeLia
 
   public virtual void GetEPAConfigString(String configBeginning, ref String configString)
   {
-   configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, PLN_BXNL);
+   configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, PLN_BXNL);
    configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, PLN_BXN);
-   configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, PLN_PVL);
+   configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, PLN_PVL);
    configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, PLN_PV);
-   configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, PLN_MSGL);
+   configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, PLN_MSGL);
    configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, PLN_MSG);
   }
   public virtual void GetEPAGroupConfigString(ref String configString)
@@ -1010,11 +1010,11 @@ namespace AlmeLia
    {
     switch(parameterNumber)
     {
-     case 0: macrostring = string.Format("{0},{1}", prefix, PLN_BXNL);break;
+     case 0: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, PLN_BXNL);break;
      case 1: macrostring = string.Format("{0},{1}", prefix, PLN_BXN);break;
-     case 2: macrostring = string.Format("{0},{1}", prefix, PLN_PVL);break;
+     case 2: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, PLN_PVL);break;
      case 3: macrostring = string.Format("{0},{1}", prefix, PLN_PV);break;
-     case 4: macrostring = string.Format("{0},{1}", prefix, PLN_MSGL);break;
+     case 4: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, PLN_MSGL);break;
      case 5: macrostring = string.Format("{0},{1}", prefix, PLN_MSG);break;
     }
    }

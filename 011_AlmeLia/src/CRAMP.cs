@@ -963,21 +963,21 @@ namespace AlmeLia
 			// RAMP :
 			// Format is SubBlockNumber,ParameterNumber,PropertyValue,Description
 			// RAMP_EPT : Format = 0,0,RAMP_EPT,rampEPT
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, RAMP_EPT));
+			configString += (string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, RAMP_EPT));
 			// RAMP_EPN : Format = 0,1,RAMP_EPN,rampEPN
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, RAMP_EPN));
+			configString += (string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, RAMP_EPN));
 			// RAMP_GNL : Format = 0,2,RAMP_GNL,rampGNL
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, RAMP_GNL));
+			configString += (string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, RAMP_GNL));
 			// RAMP_GN : Format = 0,3,RAMP_GN,rampGN
 			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, RAMP_GN));
 			// RAMP_PVGL : Format = 0,4,RAMP_PVGL,rampPVGL
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, RAMP_PVGL));
+			configString += (string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, RAMP_PVGL));
 			// RAMP_PVG : Format = 0,5,RAMP_PVG,rampPVG
 			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, RAMP_PVG));
 			// RAMP_PVR : Format = 0,6,RAMP_PVR,rampPVR
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, RAMP_PVR));
+			configString += (string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, RAMP_PVR));
 			// RAMP_MSGL : Format = 0,7,RAMP_MSGL,rampMSGL
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, RAMP_MSGL));
+			configString += (string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, RAMP_MSGL));
 			// RAMP_MSG : Format = 0,8,RAMP_MSG,rampMSG
 			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, RAMP_MSG));
 		}
@@ -1010,28 +1010,28 @@ namespace AlmeLia
 					switch (parameterNumber)
 					{
 						case 0:
-							macrostring = String.Format("{0},{1}", prefix, RAMP_EPT);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMP_EPT);
 							break;
 						case 1:
-							macrostring = String.Format("{0},{1}", prefix, RAMP_EPN);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMP_EPN);
 							break;
 						case 2:
-							macrostring = String.Format("{0},{1}", prefix, RAMP_GNL);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMP_GNL);
 							break;
 						case 3:
 							macrostring = String.Format("{0},{1}", prefix, RAMP_GN);
 							break;
 						case 4:
-							macrostring = String.Format("{0},{1}", prefix, RAMP_PVGL);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMP_PVGL);
 							break;
 						case 5:
 							macrostring = String.Format("{0},{1}", prefix, RAMP_PVG);
 							break;
 						case 6:
-							macrostring = String.Format("{0},{1}", prefix, RAMP_PVR);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMP_PVR);
 							break;
 						case 7:
-							macrostring = String.Format("{0},{1}", prefix, RAMP_MSGL);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMP_MSGL);
 							break;
 						case 8:
 							macrostring = String.Format("{0},{1}", prefix, RAMP_MSG);

@@ -424,11 +424,11 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // RESET_BXNL
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, RESET_BXNL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, RESET_BXNL);
             // RESET_BXN
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, RESET_BXN);
             // RESET_MSGL
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, RESET_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, RESET_MSGL);
             // RESET_MSG
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, RESET_MSG);
         }
@@ -451,13 +451,13 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, RESET_BXNL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RESET_BXNL);
                         break;
                     case 1:
                         macrostring = string.Format("{0},{1}", prefix, RESET_BXN);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, RESET_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RESET_MSGL);
                         break;
                     case 3:
                         macrostring = string.Format("{0},{1}", prefix, RESET_MSG);

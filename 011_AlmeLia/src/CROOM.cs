@@ -1759,17 +1759,17 @@ namespace AlmeLia
             // Lines are appended, not assigned, so the caller must start from an empty string. ID
             // and Label are not emitted. The parameter numbers 0–11 must match the
             // ..._ParameterNumber values.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, ROOM_RN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, ROOM_OPT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, ROOM_V1L);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, ROOM_RN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, ROOM_OPT);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, ROOM_V1L);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, ROOM_V1);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, ROOM_V2L);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, ROOM_V2L);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, ROOM_V2);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)6, ROOM_V3L);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)6, ROOM_V3L);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)7, ROOM_V3);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)8, ROOM_V4L);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)8, ROOM_V4L);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)9, ROOM_V4);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)10, ROOM_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)10, ROOM_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)11, ROOM_MSG);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -1789,37 +1789,37 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                 case (ushort)0:
-                    macrostring = String.Format("{0},{1}", prefix, (ROOM_RN));
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (ROOM_RN));
                     break;
                 case (ushort)1:
-                    macrostring = String.Format("{0},{1}", prefix, (ROOM_OPT));
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (ROOM_OPT));
                     break;
                 case (ushort)2:
-                    macrostring = String.Format("{0},{1}", prefix, (ROOM_V1L));
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (ROOM_V1L));
                     break;
                 case (ushort)3:
                     macrostring = String.Format("{0},{1}", prefix, (ROOM_V1));
                     break;
                 case (ushort)4:
-                    macrostring = String.Format("{0},{1}", prefix, (ROOM_V2L));
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (ROOM_V2L));
                     break;
                 case (ushort)5:
                     macrostring = String.Format("{0},{1}", prefix, (ROOM_V2));
                     break;
                 case (ushort)6:
-                    macrostring = String.Format("{0},{1}", prefix, (ROOM_V3L));
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (ROOM_V3L));
                     break;
                 case (ushort)7:
                     macrostring = String.Format("{0},{1}", prefix, (ROOM_V3));
                     break;
                 case (ushort)8:
-                    macrostring = String.Format("{0},{1}", prefix, (ROOM_V4L));
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (ROOM_V4L));
                     break;
                 case (ushort)9:
                     macrostring = String.Format("{0},{1}", prefix, (ROOM_V4));
                     break;
                 case (ushort)10:
-                    macrostring = String.Format("{0},{1}", prefix, (ROOM_MSGL));
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (ROOM_MSGL));
                     break;
                 case (ushort)11:
                     macrostring = String.Format("{0},{1}", prefix, (ROOM_MSG));

@@ -692,7 +692,7 @@ namespace AlmeLia
     {
       // Appends one line per parameter as prefix, sub-block, parameter number, value. Example:
       // prefix "0,1," and length 12.5 give "0,1,0,0,12.5\r\n". ID and Label are not written.
-      configString = configString + String.Format( "{0}{1},{2},{3}\r\n",
+      configString = configString + String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
             configBeginning, 0, 0, ROOMATU_MSGL );
       configString = configString + String.Format( "{0}{1},{2},{3}\r\n",
             configBeginning, 0, 1, ROOMATU_MSG );
@@ -724,7 +724,7 @@ namespace AlmeLia
         switch ( parameterNumber )
         {
           case 0:
-            macrostring = String.Format( "{0},{1}", prefix, ROOMATU_MSGL );
+            macrostring = String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, ROOMATU_MSGL );
             break;
           case 1:
             macrostring = String.Format( "{0},{1}", prefix, ROOMATU_MSG );

@@ -1045,9 +1045,9 @@ namespace AlmeLia
       {
       // Writes one line for each parameter number 0 to 3, each ending in CRLF and appended to
       // configString. ID appears only in the prefix, and Label is not written.
-      configString += String.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)0, (ushort)0, SHUTDOWN_BXNL, "\r\n");
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}{4}", configBeginning, (ushort)0, (ushort)0, SHUTDOWN_BXNL, "\r\n");
       configString += String.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)0, (ushort)1, SHUTDOWN_BXN, "\r\n");
-      configString += String.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)0, (ushort)2, SHUTDOWN_MSGL, "\r\n");
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}{4}", configBeginning, (ushort)0, (ushort)2, SHUTDOWN_MSGL, "\r\n");
       configString += String.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)0, (ushort)3, SHUTDOWN_MSG, "\r\n");
       }
 
@@ -1074,13 +1074,13 @@ namespace AlmeLia
         switch (parameterNumber)
           {// SHUTDOWN_BXNL
           case 0:
-            macrostring = String.Format("{0},{1}", prefix, SHUTDOWN_BXNL); break;
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SHUTDOWN_BXNL); break;
           // SHUTDOWN_BXN
           case 1:
             macrostring = String.Format("{0},{1}", prefix, SHUTDOWN_BXN); break;
           // SHUTDOWN_MSGL
           case 2:
-            macrostring = String.Format("{0},{1}", prefix, SHUTDOWN_MSGL); break;
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SHUTDOWN_MSGL); break;
           // SHUTDOWN_MSG
           case 3:
             macrostring = String.Format("{0},{1}", prefix, SHUTDOWN_MSG); break;

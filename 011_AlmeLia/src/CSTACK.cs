@@ -1437,11 +1437,11 @@ namespace AlmeLia
             // One line per field: prefix, sub-block 0, parameter number, value. With ID 5 and
             // STACK_BN 12.5 this gives "0,5,0,0,12.5\r\n". It appends, so the caller clears
             // configString first. ID and Label get no line.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, (ushort)0, STACK_BN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, (ushort)1, STACK_PN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, (ushort)2, STACK_PVL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, (ushort)0, STACK_BN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, (ushort)1, STACK_PN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, (ushort)2, STACK_PVL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, (ushort)3, STACK_PV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, (ushort)4, STACK_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, (ushort)4, STACK_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, (ushort)5, STACK_MSG);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -1465,19 +1465,19 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, STACK_BN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, STACK_BN);
                         break;
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, STACK_PN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, STACK_PN);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, STACK_PVL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, STACK_PVL);
                         break;
                     case 3:
                         macrostring = string.Format("{0},{1}", prefix, STACK_PV);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, STACK_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, STACK_MSGL);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, STACK_MSG);

@@ -1086,11 +1086,11 @@ namespace AlmeLia
 			// Each line is the group beginning, sub-block 0, the parameter number, then the value.
 			// With ID 5, the EPT line starts "0,5,0,0,". The parameter numbers 0 to 5 match the
 			// _ParameterNumber properties, and ID and Label are not written.
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, SYSTEMCHECK_EPT);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, SYSTEMCHECK_EPN);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, SYSTEMCHECK_MLL);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, SYSTEMCHECK_EPT);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, SYSTEMCHECK_EPN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, SYSTEMCHECK_MLL);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, SYSTEMCHECK_ML);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, SYSTEMCHECK_MSGL);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, SYSTEMCHECK_MSGL);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, SYSTEMCHECK_MSG);
 		}
 		
@@ -1109,19 +1109,19 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 					case 0:
-						macrostring = String.Format("{0},{1}", prefix, SYSTEMCHECK_EPT);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SYSTEMCHECK_EPT);
 						break;
 					case 1:
-						macrostring = String.Format("{0},{1}", prefix, SYSTEMCHECK_EPN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SYSTEMCHECK_EPN);
 						break;
 					case 2:
-						macrostring = String.Format("{0},{1}", prefix, SYSTEMCHECK_MLL);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SYSTEMCHECK_MLL);
 						break;
 					case 3:
 						macrostring = String.Format("{0},{1}", prefix, SYSTEMCHECK_ML);
 						break;
 					case 4:
-						macrostring = String.Format("{0},{1}", prefix, SYSTEMCHECK_MSGL);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SYSTEMCHECK_MSGL);
 						break;
 					case 5:
 						macrostring = String.Format("{0},{1}", prefix, SYSTEMCHECK_MSG);

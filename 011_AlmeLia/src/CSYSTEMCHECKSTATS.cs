@@ -979,11 +979,11 @@ namespace AlmeLia
             // Each line holds the prefix, sub-block 0, the parameter number, then the value. Lines
             // are appended to configString, not replacing it. ID appears only in the prefix, and
             // Label is not written.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, SYSTEMCHECKSTATS_EPT_ParameterNumber, SYSTEMCHECKSTATS_EPT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, SYSTEMCHECKSTATS_EPN_ParameterNumber, SYSTEMCHECKSTATS_EPN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, SYSTEMCHECKSTATS_SVL_ParameterNumber, SYSTEMCHECKSTATS_SVL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, SYSTEMCHECKSTATS_EPT_ParameterNumber, SYSTEMCHECKSTATS_EPT);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, SYSTEMCHECKSTATS_EPN_ParameterNumber, SYSTEMCHECKSTATS_EPN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, SYSTEMCHECKSTATS_SVL_ParameterNumber, SYSTEMCHECKSTATS_SVL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, SYSTEMCHECKSTATS_SV_ParameterNumber, SYSTEMCHECKSTATS_SV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, SYSTEMCHECKSTATS_MSGL_ParameterNumber, SYSTEMCHECKSTATS_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, SYSTEMCHECKSTATS_MSGL_ParameterNumber, SYSTEMCHECKSTATS_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, SYSTEMCHECKSTATS_MSG_ParameterNumber, SYSTEMCHECKSTATS_MSG);
         }
 
@@ -1015,19 +1015,19 @@ namespace AlmeLia
                     switch (parameterNumber)
                     {
                         case 0:
-                            macrostring = string.Format("{0},{1}", prefix, SYSTEMCHECKSTATS_EPT);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SYSTEMCHECKSTATS_EPT);
                             break;
                         case 1:
-                            macrostring = string.Format("{0},{1}", prefix, SYSTEMCHECKSTATS_EPN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SYSTEMCHECKSTATS_EPN);
                             break;
                         case 2:
-                            macrostring = string.Format("{0},{1}", prefix, SYSTEMCHECKSTATS_SVL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SYSTEMCHECKSTATS_SVL);
                             break;
                         case 3:
                             macrostring = string.Format("{0},{1}", prefix, SYSTEMCHECKSTATS_SV);
                             break;
                         case 4:
-                            macrostring = string.Format("{0},{1}", prefix, SYSTEMCHECKSTATS_MSGL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SYSTEMCHECKSTATS_MSGL);
                             break;
                         case 5:
                             macrostring = string.Format("{0},{1}", prefix, SYSTEMCHECKSTATS_MSG);

@@ -925,7 +925,7 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 					case 0:
-					macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTS_BXNL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMEDEVENTS_BXNL);
 					break;
 					
 					case 1:
@@ -933,7 +933,7 @@ namespace AlmeLia
 					break;
 					
 					case 2:
-					macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTS_MSGL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMEDEVENTS_MSGL);
 					break;
 					
 					case 3:

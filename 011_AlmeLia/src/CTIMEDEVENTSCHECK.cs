@@ -495,7 +495,7 @@ namespace AlmeLia
 
 		/// <summary>
 		/// Appends one CRLF-terminated line per parameter, numbered 0 to 3. Id and Label are not
-		/// written. A null configString is treated as empty by +=. Numbers use the current
+		/// written. A null configString is treated as empty by +=. Decimals use the invariant
 		/// culture's decimal separator.
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -503,7 +503,7 @@ namespace AlmeLia
 			//******************************************************************************
 			//TIMEDEVENTSCHECK_BXNL
 			//******************************************************************************
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, TIMEDEVENTSCHECK_BXNL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, TIMEDEVENTSCHECK_BXNL);
 			//******************************************************************************
 			//TIMEDEVENTSCHECK_BXN
 			//******************************************************************************
@@ -511,7 +511,7 @@ namespace AlmeLia
 			//******************************************************************************
 			//TIMEDEVENTSCHECK_MSGL
 			//******************************************************************************
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, TIMEDEVENTSCHECK_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, TIMEDEVENTSCHECK_MSGL);
 			//******************************************************************************
 			//TIMEDEVENTSCHECK_MSG
 			//******************************************************************************
@@ -544,7 +544,7 @@ namespace AlmeLia
 					//******************************************************************************
 					case 0:
 					{
-					macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTSCHECK_BXNL); 
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMEDEVENTSCHECK_BXNL); 
 						break; 
 					}
 					//******************************************************************************
@@ -560,7 +560,7 @@ namespace AlmeLia
 					//******************************************************************************
 					case 2:
 					{
-					macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTSCHECK_MSGL); 
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMEDEVENTSCHECK_MSGL); 
 						break; 
 					}
 					//******************************************************************************

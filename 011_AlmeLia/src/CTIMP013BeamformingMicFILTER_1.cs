@@ -1109,9 +1109,9 @@ namespace AlmeLia
             // number and value, ending in CRLF. With ID 5 and the defaults, the first line reads
             // "10,5,10,1,0". ALL, ID and Label are not written.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", new object[] { configBeginning, 10, 1, this.FILTER_1_TYPE });
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", new object[] { configBeginning, 10, 2, this.TIMP013BeamformingMicFILTER_1_FILTER_1_FCY });
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", new object[] { configBeginning, 10, 3, this.TIMP013BeamformingMicFILTER_1_FILTER_1_GAIN });
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", new object[] { configBeginning, 10, 4, this.FILTER_1_BW });
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[] { configBeginning, 10, 2, this.TIMP013BeamformingMicFILTER_1_FILTER_1_FCY });
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[] { configBeginning, 10, 3, this.TIMP013BeamformingMicFILTER_1_FILTER_1_GAIN });
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[] { configBeginning, 10, 4, this.FILTER_1_BW });
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", new object[] { configBeginning, 10, 5, this.FILTER_1_ENABLE });
         }
 
@@ -1130,15 +1130,15 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP013BeamformingMicFILTER_1_FILTER_1_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013BeamformingMicFILTER_1_FILTER_1_FCY);
                         return;
 
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP013BeamformingMicFILTER_1_FILTER_1_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013BeamformingMicFILTER_1_FILTER_1_GAIN);
                         return;
 
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, this.FILTER_1_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_1_BW);
                         return;
 
                     case 5:

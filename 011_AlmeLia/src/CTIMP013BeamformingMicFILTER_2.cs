@@ -508,13 +508,13 @@ namespace AlmeLia
 			configString += String.Format("{0}{1},{2},{3}\r\n", 
 				configBeginning, 11, 1, FILTER_2_TYPE);
 
-			configString += String.Format("{0}{1},{2},{3}\r\n", 
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning, 11, 2, TIMP013BeamformingMicFILTER_2_FILTER_2_FCY);
 
-			configString += String.Format("{0}{1},{2},{3}\r\n", 
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning, 11, 3, TIMP013BeamformingMicFILTER_2_FILTER_2_GAIN);
 
-			configString += String.Format("{0}{1},{2},{3}\r\n", 
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning, 11, 4, FILTER_2_BW);
 
 			configString += String.Format("{0}{1},{2},{3}\r\n", 
@@ -542,15 +542,15 @@ namespace AlmeLia
 							prefix, FILTER_2_TYPE);
 					break;
 					case 2:
-						macrostring = String.Format("{0},{1}",
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
 							prefix, TIMP013BeamformingMicFILTER_2_FILTER_2_FCY);
 					break;
 					case 3:
-						macrostring = String.Format("{0},{1}",
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
 							prefix, TIMP013BeamformingMicFILTER_2_FILTER_2_GAIN);
 					break;
 					case 4:
-						macrostring = String.Format("{0},{1}",
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
 							prefix, FILTER_2_BW);
 					break;
 					case 5:

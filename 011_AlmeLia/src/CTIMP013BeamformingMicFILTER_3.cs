@@ -844,12 +844,12 @@ namespace AlmeLia
 			// Each line is the prefix, 12, the parameter number and the value. With the
 			// one-argument overload, ID 7 and the defaults, this gives "12,7,12,1,0",
 			// "12,7,12,2,1000", "12,7,12,3,0", "12,7,12,4,0.33" and "12,7,12,5,0". FILTER_3_ALL,
-			// ID and Label get no line. Values are formatted with the current culture, so decimals
-			// use that culture's separator.
+			// ID and Label get no line. Decimals are formatted with the invariant culture, so they
+			// always use '.' as the separator.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, CTIMP013BeamformingMicFILTER_3.FILTER_3_TYPE_ParameterNumber, FILTER_3_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, CTIMP013BeamformingMicFILTER_3.TIMP013BeamformingMicFILTER_3_FILTER_3_FCY_ParameterNumber, TIMP013BeamformingMicFILTER_3_FILTER_3_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, CTIMP013BeamformingMicFILTER_3.TIMP013BeamformingMicFILTER_3_FILTER_3_GAIN_ParameterNumber, TIMP013BeamformingMicFILTER_3_FILTER_3_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, CTIMP013BeamformingMicFILTER_3.FILTER_3_BW_ParameterNumber, FILTER_3_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, CTIMP013BeamformingMicFILTER_3.TIMP013BeamformingMicFILTER_3_FILTER_3_FCY_ParameterNumber, TIMP013BeamformingMicFILTER_3_FILTER_3_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, CTIMP013BeamformingMicFILTER_3.TIMP013BeamformingMicFILTER_3_FILTER_3_GAIN_ParameterNumber, TIMP013BeamformingMicFILTER_3_FILTER_3_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, CTIMP013BeamformingMicFILTER_3.FILTER_3_BW_ParameterNumber, FILTER_3_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, CTIMP013BeamformingMicFILTER_3.FILTER_3_ENABLE_ParameterNumber, FILTER_3_ENABLE);
 		}
 
@@ -872,13 +872,13 @@ namespace AlmeLia
 						macrostring = string.Format("{0},{1}", prefix, FILTER_3_TYPE);
 						break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, TIMP013BeamformingMicFILTER_3_FILTER_3_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013BeamformingMicFILTER_3_FILTER_3_FCY);
 						break;
 					case 3:
-						macrostring = string.Format("{0},{1}", prefix, TIMP013BeamformingMicFILTER_3_FILTER_3_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013BeamformingMicFILTER_3_FILTER_3_GAIN);
 						break;
 					case 4:
-						macrostring = string.Format("{0},{1}", prefix, FILTER_3_BW);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_BW);
 						break;
 					case 5:
 						macrostring = string.Format("{0},{1}", prefix, FILTER_3_ENABLE);

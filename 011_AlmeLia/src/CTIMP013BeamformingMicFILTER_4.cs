@@ -878,9 +878,9 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(String configBeginning, ref String configString)
 		{
 			configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 1, this.FILTER_4_TYPE);
-			configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 2, this.TIMP013BeamformingMicFILTER_4_FILTER_4_FCY);
-			configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 3, this.TIMP013BeamformingMicFILTER_4_FILTER_4_GAIN);
-			configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 4, this.FILTER_4_BW);
+			configString +=  String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 2, this.TIMP013BeamformingMicFILTER_4_FILTER_4_FCY);
+			configString +=  String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 3, this.TIMP013BeamformingMicFILTER_4_FILTER_4_GAIN);
+			configString +=  String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 4, this.FILTER_4_BW);
 			configString +=  String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 5, this.FILTER_4_ENABLE);
 		}
 
@@ -907,17 +907,17 @@ namespace AlmeLia
 					}
 					case 2:
 					{
-						macrostring = String.Format("{0},{1}", prefix, this.TIMP013BeamformingMicFILTER_4_FILTER_4_FCY);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013BeamformingMicFILTER_4_FILTER_4_FCY);
 						break;
 					}
 					case 3:
 					{
-						macrostring = String.Format("{0},{1}", prefix, this.TIMP013BeamformingMicFILTER_4_FILTER_4_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013BeamformingMicFILTER_4_FILTER_4_GAIN);
 						break;
 					}
 					case 4:
 					{
-						macrostring = String.Format("{0},{1}", prefix, this.FILTER_4_BW);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_4_BW);
 						break;
 					}
 					case 5:

@@ -546,10 +546,10 @@ public class CTIMP013BeamformingMicGATING : INotifyPropertyChanged
 		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)4, GATING_CHAIRMAN); // Gating Chairman Gating priority (Dynamic,No,Yes)
 		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)5, GATING_PA_ADAPT); // Override Pre-Come Delay when PA Activated
 		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)6, GATING_ADAPT_AMB); // Adapt gating parameters based on ambient noise level (Disable, Ambient Adapted, User)
-		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)7, GATING_AMB_LEVEL); // Ambient Noise Level Threshold
-		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)8, GATING_OFF_ATTEN); // Attenuation (no adaption)
-		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)9, GATING_GATE_RATIO); // Voice Activation Level Threshold
-		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)10, GATING_HOLD_TIME); // HOLD time before gate close
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)7, GATING_AMB_LEVEL); // Ambient Noise Level Threshold
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)8, GATING_OFF_ATTEN); // Attenuation (no adaption)
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)9, GATING_GATE_RATIO); // Voice Activation Level Threshold
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)10, GATING_HOLD_TIME); // HOLD time before gate close
 		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)11, GATING_DECAY_RATE); // DECAY Rate
 	}
 
@@ -599,22 +599,22 @@ public class CTIMP013BeamformingMicGATING : INotifyPropertyChanged
 				}
 			case 7: // Ambient Noise Level Threshold
 				{
-					macrostring = string.Format("{0},{1}", prefix, GATING_AMB_LEVEL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_AMB_LEVEL);
 					break;
 				}
 			case 8: // Attenuation (no adaption)
 				{
-					macrostring = string.Format("{0},{1}", prefix, GATING_OFF_ATTEN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_OFF_ATTEN);
 					break;
 				}
 			case 9: // Voice Activation Level Threshold
 				{
-					macrostring = string.Format("{0},{1}", prefix, GATING_GATE_RATIO);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_GATE_RATIO);
 					break;
 				}
 			case 10: // HOLD time before gate close
 				{
-					macrostring = string.Format("{0},{1}", prefix, GATING_HOLD_TIME);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_HOLD_TIME);
 					break;
 				}
 			case 11: // DECAY Rate

@@ -645,7 +645,7 @@ namespace AlmeLia
 			ref string configString)
 		{
 			configString = configString + 
-				string.Format("{0}{1},{2},{3}\r\n",
+				string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning,
 				(ushort)1,
 				(ushort)1,
@@ -657,13 +657,13 @@ namespace AlmeLia
 				(ushort)2,
 				this.LEVEL_MUTE);
 			configString = configString + 
-				string.Format("{0}{1},{2},{3}\r\n",
+				string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning,
 				(ushort)1,
 				(ushort)5,
 				this.TIMP013BeamformingMicLEVEL_LEVEL_MAX_GAIN);
 			configString = configString + 
-				string.Format("{0}{1},{2},{3}\r\n",
+				string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning,
 				(ushort)1,
 				(ushort)6,
@@ -690,16 +690,16 @@ namespace AlmeLia
 					switch (parameterNumber)
 					{
 						case 1:
-							macrostring = string.Format("{0},{1}", prefix, this.TIMP013BeamformingMicLEVEL_LEVEL_GAIN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013BeamformingMicLEVEL_LEVEL_GAIN);
 							break;
 						case 2:
 							macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MUTE);
 							break;
 						case 5:
-							macrostring = string.Format("{0},{1}", prefix, this.TIMP013BeamformingMicLEVEL_LEVEL_MAX_GAIN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013BeamformingMicLEVEL_LEVEL_MAX_GAIN);
 							break;
 						case 6:
-							macrostring = string.Format("{0},{1}", prefix, this.TIMP013BeamformingMicLEVEL_LEVEL_MIN_GAIN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013BeamformingMicLEVEL_LEVEL_MIN_GAIN);
 							break;
 						default:
 							break;

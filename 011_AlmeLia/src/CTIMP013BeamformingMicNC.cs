@@ -479,7 +479,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP013BeamformingMicNC.NC_ENABLE_ParameterNumber, NC_ENABLE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP013BeamformingMicNC.TIMP013BeamformingMicNC_NC_DEPTH_ParameterNumber, TIMP013BeamformingMicNC_NC_DEPTH);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP013BeamformingMicNC.TIMP013BeamformingMicNC_NC_DEPTH_ParameterNumber, TIMP013BeamformingMicNC_NC_DEPTH);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -508,7 +508,7 @@ namespace AlmeLia
 
                     case 2:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, TIMP013BeamformingMicNC_NC_DEPTH);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013BeamformingMicNC_NC_DEPTH);
                             break;
                         }
                 }

@@ -697,10 +697,10 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP013FaderLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP013FaderLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP013FaderLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP013FaderLEVEL_LEVEL_MIN_GAIN);
 		}
 		
 		
@@ -724,16 +724,16 @@ namespace AlmeLia
 				{
 					
 					case 1:
-						macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 						break;
 					case 2:
 						macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
 						break;
 					case 6:
-						macrostring = string.Format("{0},{1}", prefix, TIMP013FaderLEVEL_LEVEL_MAX_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013FaderLEVEL_LEVEL_MAX_GAIN);
 						break;
 					case 7:
-						macrostring = string.Format("{0},{1}", prefix, TIMP013FaderLEVEL_LEVEL_MIN_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013FaderLEVEL_LEVEL_MIN_GAIN);
 						break;
 				}
 			}

@@ -782,16 +782,16 @@ namespace AlmeLia
 				switch ( parameterNumber )
 				{
 					case 0x01:
-						macrostring = string.Format( "{0},{1}", prefix, AGC_GAIN );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_GAIN );
 						break;
 					case 0x02:
-						macrostring = string.Format( "{0},{1}", prefix, AGC_TARGET_LEVEL );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_TARGET_LEVEL );
 						break;
 					case 0x03:
 						macrostring = string.Format( "{0},{1}", prefix, AGC_RESPONSE_TIME );
 						break;
 					case 0x04:
-						macrostring = string.Format( "{0},{1}", prefix, AGC_THRESHOLD );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_THRESHOLD );
 						break;
 				}
 			}

@@ -1048,13 +1048,13 @@ namespace AlmeLia
         {
             // Each line is prefix, sub-block 7, parameter number and value, followed by CRLF. For
             // example, "7,5,7,1,3". Only parameters 1–5 are written, and the numbers are written
-            // here directly rather than taken from the _ParameterNumber properties. No format
-            // provider is given, so decimals use the current culture and keep their scale, as in
+            // here directly rather than taken from the _ParameterNumber properties. The invariant
+            // culture is given for decimals, which keep their scale, as in
             // "1000.000".
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 1, this.FILTER_1_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 2, this.FILTER_1_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 3, this.FILTER_1_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 4, this.FILTER_1_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 7, 2, this.FILTER_1_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 7, 3, this.FILTER_1_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 7, 4, this.FILTER_1_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 5, this.FILTER_1_ENABLE);
         }
         /// <summary>
@@ -1082,9 +1082,9 @@ namespace AlmeLia
                 // The output is "prefix,value". The sub-block and parameter numbers are not
                 // included.
                 case 1: macrostring = String.Format("{0},{1}", prefix, this.FILTER_1_TYPE); break; // FILTER_1_TYPE
-                case 2: macrostring = String.Format("{0},{1}", prefix, this.FILTER_1_FCY); break; // FILTER_1_FCY
-                case 3: macrostring = String.Format("{0},{1}", prefix, this.FILTER_1_GAIN); break; // FILTER_1_GAIN
-                case 4: macrostring = String.Format("{0},{1}", prefix, this.FILTER_1_BW); break; // FILTER_1_BW
+                case 2: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_1_FCY); break; // FILTER_1_FCY
+                case 3: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_1_GAIN); break; // FILTER_1_GAIN
+                case 4: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_1_BW); break; // FILTER_1_BW
                 case 5: macrostring = String.Format("{0},{1}", prefix, this.FILTER_1_ENABLE); break; // FILTER_1_ENABLE
                 case 6: macrostring = String.Format("{0},{1}", prefix, this.FILTER_1_ALL); break; // FILTER_1_ALL
                 }

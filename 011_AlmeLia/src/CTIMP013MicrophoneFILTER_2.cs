@@ -1219,7 +1219,7 @@ namespace AlmeLia
 						
 					case 2:
 						
-						macrostring = string.Format("{0},{1}",
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",
 							prefix,
 							FILTER_2_FCY);
 						
@@ -1227,7 +1227,7 @@ namespace AlmeLia
 						
 					case 3:
 						
-						macrostring = string.Format("{0},{1}",
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",
 							prefix,
 							FILTER_2_GAIN);
 						
@@ -1235,7 +1235,7 @@ namespace AlmeLia
 						
 					case 4:
 						
-						macrostring = string.Format("{0},{1}",
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",
 							prefix,
 							FILTER_2_BW);
 						

@@ -931,9 +931,9 @@ namespace AlmeLia
             	// on ID 5 starts "9,5,9,2,". Only parameters 1 to 5 are written; FILTER_3_ALL is
             	// not.
             	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)1, FILTER_3_TYPE);
-            	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)2, FILTER_3_FCY);
-            	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)3, FILTER_3_GAIN);
-            	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)4, FILTER_3_BW);
+            	configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)2, FILTER_3_FCY);
+            	configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)3, FILTER_3_GAIN);
+            	configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)4, FILTER_3_BW);
             	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)5, FILTER_3_ENABLE);
         }
             
@@ -951,9 +951,9 @@ namespace AlmeLia
 	            switch (parameterNumber)
 	            {
 	            	case 1: macrostring = String.Format("{0},{1}", prefix, FILTER_3_TYPE); break;
-	            	case 2: macrostring = String.Format("{0},{1}", prefix, FILTER_3_FCY); break;
-	            	case 3: macrostring = String.Format("{0},{1}", prefix, FILTER_3_GAIN); break;
-	            	case 4: macrostring = String.Format("{0},{1}", prefix, FILTER_3_BW); break;
+	            	case 2: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY); break;
+	            	case 3: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN); break;
+	            	case 4: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_BW); break;
 	            	case 5: macrostring = String.Format("{0},{1}", prefix, FILTER_3_ENABLE); break;
 	            	case 6: macrostring = String.Format("{0},{1}", prefix, FILTER_3_ALL); break;
 	            	default: break;

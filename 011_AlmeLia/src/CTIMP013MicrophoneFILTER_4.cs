@@ -521,9 +521,9 @@ namespace AlmeLia
             // Appends one line per parameter 1 to 5. FILTER_4_ALL is not written to the config
             // string.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(10), (UInt16)(1), FILTER_4_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(10), (UInt16)(2), FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(10), (UInt16)(3), FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(10), (UInt16)(4), FILTER_4_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(10), (UInt16)(2), FILTER_4_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(10), (UInt16)(3), FILTER_4_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(10), (UInt16)(4), FILTER_4_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(10), (UInt16)(5), FILTER_4_ENABLE);
         }
 
@@ -549,13 +549,13 @@ namespace AlmeLia
                             macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
                             break;
                         case (UInt32)(2): // parameter FILTER_4_FCY
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY);
                             break;
                         case (UInt32)(3): // parameter FILTER_4_GAIN
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN);
                             break;
                         case (UInt32)(4): // parameter FILTER_4_BW
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_BW);
                             break;
                         case (UInt32)(5): // parameter FILTER_4_ENABLE
                             macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);

@@ -882,7 +882,7 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_NLP, GARDENIA_NLP);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_PTT, GARDENIA_PTT);
             // The decimal keeps its scale when formatted, so the default prints as "-50.000".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_PTT_THR, GARDENIA_PTT_THR);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, EPA_SUBBLOCK_MICROPHONE_GARDENIA, EPA_PARAMETER_GARDENIA_PTT_THR, GARDENIA_PTT_THR);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -910,7 +910,7 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, GARDENIA_PTT);
                         break;
                     case EPA_PARAMETER_GARDENIA_PTT_THR:
-                        macrostring = string.Format("{0},{1}", prefix, GARDENIA_PTT_THR);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GARDENIA_PTT_THR);
                         break;
                 }
             }

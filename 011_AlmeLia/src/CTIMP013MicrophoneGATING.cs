@@ -2345,13 +2345,13 @@ namespace AlmeLia
             // Do for GATING_ADAPT_AMB for each one
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, GATING_SubBlockNumber,CTIMP013MicrophoneGATING.GATING_ADAPT_AMB_ParameterNumber, GATING_ADAPT_AMB);
             // Do for GATING_AMB_LEVEL for each one
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, GATING_SubBlockNumber,CTIMP013MicrophoneGATING.GATING_AMB_LEVEL_ParameterNumber, GATING_AMB_LEVEL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, GATING_SubBlockNumber,CTIMP013MicrophoneGATING.GATING_AMB_LEVEL_ParameterNumber, GATING_AMB_LEVEL);
             // Do for GATING_OFF_ATTEN for each one
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, GATING_SubBlockNumber,CTIMP013MicrophoneGATING.GATING_OFF_ATTEN_ParameterNumber, GATING_OFF_ATTEN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, GATING_SubBlockNumber,CTIMP013MicrophoneGATING.GATING_OFF_ATTEN_ParameterNumber, GATING_OFF_ATTEN);
             // Do for GATING_GATE_RATIO for each one
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, GATING_SubBlockNumber,CTIMP013MicrophoneGATING.GATING_GATE_RATIO_ParameterNumber, GATING_GATE_RATIO);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, GATING_SubBlockNumber,CTIMP013MicrophoneGATING.GATING_GATE_RATIO_ParameterNumber, GATING_GATE_RATIO);
             // Do for GATING_HOLD_TIME for each one
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, GATING_SubBlockNumber,CTIMP013MicrophoneGATING.GATING_HOLD_TIME_ParameterNumber, GATING_HOLD_TIME);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, GATING_SubBlockNumber,CTIMP013MicrophoneGATING.GATING_HOLD_TIME_ParameterNumber, GATING_HOLD_TIME);
             // Do for GATING_DECAY_RATE for each one
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, GATING_SubBlockNumber,CTIMP013MicrophoneGATING.GATING_DECAY_RATE_ParameterNumber, GATING_DECAY_RATE);
         }   // End function GetEPAConfigString
@@ -2429,28 +2429,28 @@ namespace AlmeLia
                         case 7:
                         // AMB_LEVEL
                         {
-                            // Decimals print with their stored scale and the current culture's
+                            // Decimals print with their stored scale and the invariant culture's
                             // separator. The default prints as -40.000, but after a payload round
                             // trip the same value prints as -40.
-                            macrostring = String.Format("{0},{1}", prefix, GATING_AMB_LEVEL);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_AMB_LEVEL);
                         }   // End case GATING_AMB_LEVEL_ParameterNumber
                         break;
                         case 8:
                         // OFF_ATTEN
                         {
-                            macrostring = String.Format("{0},{1}", prefix, GATING_OFF_ATTEN);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_OFF_ATTEN);
                         }   // End case GATING_OFF_ATTEN_ParameterNumber
                         break;
                         case 9:
                         // GATE_RATIO
                         {
-                            macrostring = String.Format("{0},{1}", prefix, GATING_GATE_RATIO);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_GATE_RATIO);
                         }   // End case GATING_GATE_RATIO_ParameterNumber
                         break;
                         case 10:
                         // HOLD_TIME
                         {
-                            macrostring = String.Format("{0},{1}", prefix, GATING_HOLD_TIME);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_HOLD_TIME);
                         }   // End case GATING_HOLD_TIME_ParameterNumber
                         break;
                         case 11:

@@ -492,12 +492,12 @@ namespace AlmeLia
             // Parameter numbers 1, 2, 3, 4, 7 and 8 match the *_ParameterNumber constants; no line
             // is written for 5 or 6. A decimal keeps its scale in text, so 0.000M prints "0.000",
             // while a gain read from a packet, such as (decimal)0f, prints "0".
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN_FINE);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN_FINE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, LEVEL_PHAN_PWR);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 4, LEVEL_GAIN_COARSE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
         }
         
         public virtual void GetEPAGroupConfigString(ref String configString)
@@ -520,7 +520,7 @@ namespace AlmeLia
                     switch (parameterNumber)
                     {
                         case 1:
-                            macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN_FINE);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN_FINE);
                             break;
                         case 2:
                             macrostring = String.Format("{0},{1}", prefix, LEVEL_MUTE);
@@ -532,10 +532,10 @@ namespace AlmeLia
                             macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN_COARSE);
                             break;
                         case 7:
-                            macrostring = String.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
                             break;
                         case 8:
-                            macrostring = String.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
                             break;
                     }
                     break;

@@ -621,19 +621,19 @@ namespace AlmeLia
         /// <summary>
         /// Appends nine CRLF-terminated lines "{configBeginning}9,{parameter},{value}" in
         /// ParameterNumber order 1 to 9, keeping any earlier content of configString. String.Format
-        /// writes the values with the current culture.
+        /// writes the decimals with the invariant culture.
         /// </summary>
         public virtual void GetEPAConfigString(String configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)1), COMPRESSOR_ENABLE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)2), COMPRESSOR_GROUP);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)3), COMPRESSOR_POST_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)4), COMPRESSOR_THRESHOLD);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)5), COMPRESSOR_ATTACK);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)6), COMPRESSOR_RATIO);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)3), COMPRESSOR_POST_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)4), COMPRESSOR_THRESHOLD);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)5), COMPRESSOR_ATTACK);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)6), COMPRESSOR_RATIO);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)7), COMPRESSOR_RELEASE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)8), COMPRESSOR_DELAY_ENABLE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)9), COMPRESSOR_DELAY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)9), ((UInt16)9), COMPRESSOR_DELAY);
         }
 
         /// <summary>
@@ -662,16 +662,16 @@ namespace AlmeLia
                         macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_GROUP);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_POST_GAIN);
                         break;
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_THRESHOLD);
                         break;
                     case 5:
-                        macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_ATTACK);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_ATTACK);
                         break;
                     case 6:
-                        macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_RATIO);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_RATIO);
                         break;
                     case 7:
                         macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_RELEASE);
@@ -680,7 +680,7 @@ namespace AlmeLia
                         macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_DELAY_ENABLE);
                         break;
                     case 9:
-                        macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_DELAY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_DELAY);
                         break;
                 }
             }

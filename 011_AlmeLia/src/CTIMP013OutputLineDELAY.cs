@@ -399,7 +399,7 @@ namespace AlmeLia
 		{
 			// Appends one CRLF-ended line per parameter, so several blocks can build one string.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (Int32)8, (Int32)1, DELAY_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (Int32)8, (Int32)2, DELAY_VALUE);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (Int32)8, (Int32)2, DELAY_VALUE);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
@@ -420,7 +420,7 @@ namespace AlmeLia
 							macrostring = string.Format("{0},{1}", prefix, DELAY_ENABLE);
 							break;
 						case (UInt32)2:
-							macrostring = string.Format("{0},{1}", prefix, DELAY_VALUE);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DELAY_VALUE);
 							break;
 					}
 				}

@@ -1211,11 +1211,11 @@ namespace AlmeLia
 			// "1000.000".
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1, FILTER_1_TYPE);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, FILTER_1_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, FILTER_1_FCY);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)3, TIMP013OutputLineFILTER_1_FILTER_1_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)3, TIMP013OutputLineFILTER_1_FILTER_1_GAIN);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)4, FILTER_1_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)4, FILTER_1_BW);
 
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)5, FILTER_1_ENABLE);
 		}
@@ -1255,9 +1255,9 @@ namespace AlmeLia
 					switch(parameterNumber)
 					{
 						case (uint)1: macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE); break;
-						case (uint)2: macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY); break;
-						case (uint)3: macrostring = string.Format("{0},{1}", prefix, TIMP013OutputLineFILTER_1_FILTER_1_GAIN); break;
-						case (uint)4: macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW); break;
+						case (uint)2: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_FCY); break;
+						case (uint)3: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013OutputLineFILTER_1_FILTER_1_GAIN); break;
+						case (uint)4: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_BW); break;
 						case (uint)5: macrostring = string.Format("{0},{1}", prefix, FILTER_1_ENABLE); break;
 						case (uint)6: macrostring = string.Format("{0},{1}", prefix, FILTER_1_ALL); break;
 						default: break;

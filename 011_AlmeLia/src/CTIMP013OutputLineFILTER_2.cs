@@ -539,9 +539,9 @@ namespace AlmeLia
 			// Only the five numeric settings are emitted, one CRLF-terminated line each. ALL and
 			// Label do not appear.
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, FILTER_2_TYPE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, FILTER_2_FCY);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, TIMP013OutputLineFILTER_2_FILTER_2_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, FILTER_2_BW);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, FILTER_2_FCY);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, TIMP013OutputLineFILTER_2_FILTER_2_GAIN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, FILTER_2_BW);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, FILTER_2_ENABLE);
 		}
 
@@ -564,13 +564,13 @@ namespace AlmeLia
 						macrostring = String.Format("{0},{1}", prefix, FILTER_2_TYPE);
 						break;
 					case 2:
-						macrostring = String.Format("{0},{1}", prefix, FILTER_2_FCY);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_FCY);
 						break;
 					case 3:
-						macrostring = String.Format("{0},{1}", prefix, TIMP013OutputLineFILTER_2_FILTER_2_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013OutputLineFILTER_2_FILTER_2_GAIN);
 						break;
 					case 4:
-						macrostring = String.Format("{0},{1}", prefix, FILTER_2_BW);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_BW);
 						break;
 					case 5:
 						macrostring = String.Format("{0},{1}", prefix, FILTER_2_ENABLE);

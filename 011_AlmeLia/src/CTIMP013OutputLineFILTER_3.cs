@@ -1233,9 +1233,9 @@ namespace AlmeLia
             // Parameter numbers 1–5 match the _ParameterNumber properties. FILTER_3_ALL (parameter
             // 6) is not written here.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 1, FILTER_3_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 2, FILTER_3_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 3, FILTER_3_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 4, TIMP013OutputLineFILTER_3_FILTER_3_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 2, FILTER_3_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 3, FILTER_3_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 4, TIMP013OutputLineFILTER_3_FILTER_3_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, 5, FILTER_3_ENABLE);
         } //End of GetEPAConfigString() 
 
@@ -1262,13 +1262,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_3_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_3_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP013OutputLineFILTER_3_FILTER_3_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013OutputLineFILTER_3_FILTER_3_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_ENABLE);

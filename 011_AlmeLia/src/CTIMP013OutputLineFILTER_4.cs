@@ -670,9 +670,9 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)1, FILTER_4_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)2, FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)3, FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)4, TIMP013OutputLineFILTER_4_FILTER_4_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)2, FILTER_4_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)3, FILTER_4_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)4, TIMP013OutputLineFILTER_4_FILTER_4_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)5, FILTER_4_ENABLE);
         }
 
@@ -699,19 +699,19 @@ namespace AlmeLia
 
                     case 2:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY);
                     }
                     break;
 
                     case 3:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN);
                     }
                     break;
 
                     case 4:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, TIMP013OutputLineFILTER_4_FILTER_4_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013OutputLineFILTER_4_FILTER_4_BW);
                     }
                     break;
 

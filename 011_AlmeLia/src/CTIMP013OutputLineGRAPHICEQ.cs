@@ -2211,16 +2211,16 @@ namespace AlmeLia
             // as lines of their own. Gains print with their decimal scale: defaults set from
             // 0.000M appear as "0.000", while a gain read from a packet appears as, say, "2".
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 1, this.GRAPHICEQ_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 2, this.GRAPHICEQ_GAIN_1);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 3, this.GRAPHICEQ_GAIN_2);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 4, this.GRAPHICEQ_GAIN_3);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 5, this.GRAPHICEQ_GAIN_4);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 6, this.GRAPHICEQ_GAIN_5);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 7, this.GRAPHICEQ_GAIN_6);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 8, this.GRAPHICEQ_GAIN_7);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 9, this.GRAPHICEQ_GAIN_8);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 10, this.GRAPHICEQ_GAIN_9);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 11, this.GRAPHICEQ_GAIN_10);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 2, this.GRAPHICEQ_GAIN_1);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 3, this.GRAPHICEQ_GAIN_2);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 4, this.GRAPHICEQ_GAIN_3);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 5, this.GRAPHICEQ_GAIN_4);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 6, this.GRAPHICEQ_GAIN_5);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 7, this.GRAPHICEQ_GAIN_6);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 8, this.GRAPHICEQ_GAIN_7);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 9, this.GRAPHICEQ_GAIN_8);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 10, this.GRAPHICEQ_GAIN_9);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 11, this.GRAPHICEQ_GAIN_10);
         }
 
         /// <summary>
@@ -2257,52 +2257,52 @@ namespace AlmeLia
                             this.GRAPHICEQ_ENABLE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_1);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_2);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_3);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_4);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_5);
                         break;
                     case 7:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_6);
                         break;
                     case 8:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_7);
                         break;
                     case 9:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_8);
                         break;
                     case 10:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_9);
                         break;
                     case 11:
-                        macrostring = string.Format("{0},{1}",
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             this.GRAPHICEQ_GAIN_10);
                         break;

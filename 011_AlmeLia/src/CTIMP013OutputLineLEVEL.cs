@@ -824,14 +824,14 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // The parameter numbers 1, 2, 3, 4, 7 and 8 match the _ParameterNumber properties and
-            // the cases in GetEPAMacroString. Decimals are formatted with the current culture
+            // the cases in GetEPAMacroString. Decimals are formatted with the invariant culture
             // and keep their scale, so the default gain 0.000m prints as "0.000".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)3, LEVEL_POLARITY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)4, LEVEL_MICLINE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)8, LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)8, LEVEL_MIN_GAIN);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
@@ -847,7 +847,7 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                         break;
 
                     case 2:
@@ -863,11 +863,11 @@ namespace AlmeLia
                         break;
 
                     case 7:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
                         break;
 
                     case 8:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
                         break;
                 }
             }

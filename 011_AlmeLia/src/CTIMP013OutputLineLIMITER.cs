@@ -437,7 +437,7 @@ namespace AlmeLia
                                             (ushort)7,
                                             (ushort)1, 
                                             LIMITER_ENABLE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", 
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
                                             configBeginning,
                                             (ushort)7,
                                             (ushort)2, 
@@ -474,7 +474,7 @@ namespace AlmeLia
                             macrostring = String.Format("{0},{1}", prefix, LIMITER_ENABLE);
                             break;
                         case 2:
-                            macrostring = String.Format("{0},{1}", prefix, LIMITER_THRESHOLD);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LIMITER_THRESHOLD);
                             break;
                     }
                     break;

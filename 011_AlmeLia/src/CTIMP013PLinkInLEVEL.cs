@@ -294,25 +294,25 @@ namespace AlmeLia
       {
          // append the data
             // SubBlock LEVEL
-               configString = configString + String.Format("{0}{1},{2},{3}\r\n",
+               configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                                       configBeginning,
                                                       (UInt16)1,
                                                       CTIMP013PLinkInLEVEL.TIMP013PLinkInLEVEL_LEVEL_GAIN_ParameterNumber,
                                                       TIMP013PLinkInLEVEL_LEVEL_GAIN);
-               // Mute is written as its byte, 0 to 2. String.Format uses the current culture, so
-               // the decimal separator in gain values follows the machine's settings. Decimal also
+               // Mute is written as its byte, 0 to 2. String.Format uses the invariant culture, so
+               // the decimal separator in gain values is always '.'. Decimal also
                // keeps its scale, so 0.000M prints as "0.000".
                configString = configString + String.Format("{0}{1},{2},{3}\r\n",
                                                       configBeginning,
                                                       (UInt16)1,
                                                       CTIMP013PLinkInLEVEL.TIMP013PLinkInLEVEL_LEVEL_MUTE_ParameterNumber,
                                                       TIMP013PLinkInLEVEL_LEVEL_MUTE);
-               configString = configString + String.Format("{0}{1},{2},{3}\r\n",
+               configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                                       configBeginning,
                                                       (UInt16)1,
                                                       CTIMP013PLinkInLEVEL.TIMP013PLinkInLEVEL_LEVEL_MAX_GAIN_ParameterNumber,
                                                       TIMP013PLinkInLEVEL_LEVEL_MAX_GAIN);
-               configString = configString + String.Format("{0}{1},{2},{3}\r\n",
+               configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                                       configBeginning,
                                                       (UInt16)1,
                                                       CTIMP013PLinkInLEVEL.TIMP013PLinkInLEVEL_LEVEL_MIN_GAIN_ParameterNumber,
@@ -365,7 +365,7 @@ namespace AlmeLia
                switch (parameterNumber)
                {
                   case 1:
-                     macrostring = String.Format("{0},{1}", 
+                     macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", 
                         prefix, 
                         TIMP013PLinkInLEVEL_LEVEL_GAIN);
                      break;
@@ -375,12 +375,12 @@ namespace AlmeLia
                         TIMP013PLinkInLEVEL_LEVEL_MUTE);
                      break;
                   case 5:
-                     macrostring = String.Format("{0},{1}", 
+                     macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", 
                         prefix, 
                         TIMP013PLinkInLEVEL_LEVEL_MAX_GAIN);
                      break;
                   case 6:
-                     macrostring = String.Format("{0},{1}", 
+                     macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", 
                         prefix, 
                         TIMP013PLinkInLEVEL_LEVEL_MIN_GAIN);
                      break;

@@ -636,10 +636,10 @@ namespace AlmeLia
 		{
 			// Only parameter numbers 1, 2, 5 and 6 are emitted. ID and label are never part of the
 			// config text.
-			configString += (String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, 1, TIMP013PLinkOutLEVEL_LEVEL_GAIN_ParameterNumber, TIMP013PLinkOutLEVEL_LEVEL_GAIN));
+			configString += (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}" + "\r\n", configBeginning, 1, TIMP013PLinkOutLEVEL_LEVEL_GAIN_ParameterNumber, TIMP013PLinkOutLEVEL_LEVEL_GAIN));
 			configString += (String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, 1, TIMP013PLinkOutLEVEL_LEVEL_MUTE_ParameterNumber, TIMP013PLinkOutLEVEL_LEVEL_MUTE));
-			configString += (String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, 1, TIMP013PLinkOutLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013PLinkOutLEVEL_LEVEL_MAX_GAIN));
-			configString += (String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, 1, TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN));
+			configString += (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}" + "\r\n", configBeginning, 1, TIMP013PLinkOutLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013PLinkOutLEVEL_LEVEL_MAX_GAIN));
+			configString += (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}" + "\r\n", configBeginning, 1, TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN));
 		}
 
 		virtual public void GetEPAGroupConfigString(ref string configString)
@@ -664,16 +664,16 @@ namespace AlmeLia
 					case 1:
 						// The output is "<prefix>,<value>". The sub-block and parameter number are
 						// not repeated in it.
-						macrostring = String.Format("{0},{1}",prefix, TIMP013PLinkOutLEVEL_LEVEL_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP013PLinkOutLEVEL_LEVEL_GAIN);
 						break;
 					case 2:
 						macrostring = String.Format("{0},{1}",prefix, TIMP013PLinkOutLEVEL_LEVEL_MUTE);
 						break;
 					case 5:
-						macrostring = String.Format("{0},{1}",prefix, TIMP013PLinkOutLEVEL_LEVEL_MAX_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP013PLinkOutLEVEL_LEVEL_MAX_GAIN);
 						break;
 					case 6:
-						macrostring = String.Format("{0},{1}",prefix, TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP013PLinkOutLEVEL_LEVEL_MIN_GAIN);
 						break;
 					default:
 						break;

@@ -782,18 +782,18 @@ namespace AlmeLia
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       // Each line is the prefix, sub-block 3, the parameter index and the value, ended by CRLF.
-      // Lines are appended, so configString keeps its earlier content. Values are formatted with
-      // the current culture, and a Decimal keeps its scale: the default attack prints "10.000",
+      // Lines are appended, so configString keeps its earlier content. Decimals are formatted with
+      // the invariant culture, and a Decimal keeps its scale: the default attack prints "10.000",
       // while one decoded from a packet prints "10".
       configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, COMPRESSOR_ENABLE));
       configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, COMPRESSOR_GROUP));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, COMPRESSOR_POST_GAIN));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, COMPRESSOR_THRESHOLD));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, COMPRESSOR_ATTACK));
+      configString = configString + (string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, COMPRESSOR_POST_GAIN));
+      configString = configString + (string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, COMPRESSOR_THRESHOLD));
+      configString = configString + (string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, COMPRESSOR_ATTACK));
       configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)6, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO));
       configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)7, COMPRESSOR_RELEASE));
       configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)8, COMPRESSOR_DELAY_ENABLE));
-      configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, COMPRESSOR_DELAY));
+      configString = configString + (string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, COMPRESSOR_DELAY));
     }
 
     /// <summary>
@@ -826,13 +826,13 @@ namespace AlmeLia
               macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_GROUP);
               break;
             case 3:
-              macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN);
+              macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_POST_GAIN);
               break;
             case 4:
-              macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD);
+              macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_THRESHOLD);
               break;
             case 5:
-              macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_ATTACK);
+              macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_ATTACK);
               break;
             case 6:
               macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
@@ -844,7 +844,7 @@ namespace AlmeLia
               macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY_ENABLE);
               break;
             case 9:
-              macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY);
+              macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_DELAY);
               break;
             default:
               //Nothing to do

@@ -612,7 +612,7 @@ namespace AlmeLia
                 1,
                 (DELAY_ENABLE
                 ));
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n",
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning,
                 (UInt16)2,
                 2,
@@ -643,7 +643,7 @@ namespace AlmeLia
                         }
                     case 2:
                         {
-                        macrostring = String.Format("{0},{1}", prefix, (TIMP013ProcessingDELAY_DELAY_VALUE));
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (TIMP013ProcessingDELAY_DELAY_VALUE));
                         break;
                         }
                     }

@@ -624,9 +624,9 @@ namespace AlmeLia
             // the value, ended by CRLF. With Id 7 and defaults, the first two lines are
             // "4,7,4,1,0" and "4,7,4,2,1000.000". ALL, parameter 6, is not written here.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)1, FILTER_1_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)2, FILTER_1_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)3, FILTER_1_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)4, FILTER_1_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)2, FILTER_1_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)3, FILTER_1_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)4, FILTER_1_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)5, FILTER_1_ENABLE);
         }
 
@@ -649,15 +649,15 @@ namespace AlmeLia
                         break;
 
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_1_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_FCY);
                         break;
 
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_1_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_GAIN);
                         break;
 
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_1_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_BW);
                         break;
 
                     case 5:

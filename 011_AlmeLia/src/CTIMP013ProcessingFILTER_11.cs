@@ -1078,9 +1078,9 @@ namespace AlmeLia
 			// Each line is the beginning text, then sub-block 14, the parameter number and the
 			// value. With ID 5 and the default TYPE, the first line is "14,5,14,1,0\r\n".
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_TYPE_ParameterNumber, FILTER_11_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_FCY_ParameterNumber, FILTER_11_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_GAIN_ParameterNumber, FILTER_11_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_BW_ParameterNumber, FILTER_11_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_FCY_ParameterNumber, FILTER_11_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_GAIN_ParameterNumber, FILTER_11_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_BW_ParameterNumber, FILTER_11_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_ENABLE_ParameterNumber, FILTER_11_ENABLE);
 		}
 
@@ -1105,15 +1105,15 @@ namespace AlmeLia
 				}
 				else if (parameterNumber == AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_FCY_ParameterNumber)
 				{
-					macrostring = string.Format("{0},{1}", prefix, FILTER_11_FCY);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_FCY);
 				}
 				else if (parameterNumber == AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_GAIN_ParameterNumber)
 				{
-					macrostring = string.Format("{0},{1}", prefix, FILTER_11_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_GAIN);
 				}
 				else if (parameterNumber == AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_BW_ParameterNumber)
 				{
-					macrostring = string.Format("{0},{1}", prefix, FILTER_11_BW);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_BW);
 				}
 				else if (parameterNumber == AlmeLia.CTIMP013ProcessingFILTER_11.FILTER_11_ENABLE_ParameterNumber)
 				{

@@ -914,13 +914,13 @@ namespace AlmeLia
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)1, FILTER_12_TYPE);
 			
 			// FILTER_12_FCY
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)2, FILTER_12_FCY);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)2, FILTER_12_FCY);
 			
 			// FILTER_12_GAIN
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)3, FILTER_12_GAIN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)3, FILTER_12_GAIN);
 			
 			// FILTER_12_BW
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)4, FILTER_12_BW);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)4, FILTER_12_BW);
 			
 			// FILTER_12_ENABLE
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)5, FILTER_12_ENABLE);
@@ -968,17 +968,17 @@ namespace AlmeLia
 				
 					case (uint)2:
 						// FILTER_12_FCY
-						macrostring = String.Format("{0},{1}", prefix, FILTER_12_FCY);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_12_FCY);
 						break;
 				
 					case (uint)3:
 						// FILTER_12_GAIN
-						macrostring = String.Format("{0},{1}", prefix, FILTER_12_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_12_GAIN);
 						break;
 				
 					case (uint)4:
 						// FILTER_12_BW
-						macrostring = String.Format("{0},{1}", prefix, FILTER_12_BW);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_12_BW);
 						break;
 				
 					case (uint)5:

@@ -1451,13 +1451,13 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)1, FILTER_13_TYPE);
 
 			/// FILTER_13_FCY Configuration String
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)2, FILTER_13_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)2, FILTER_13_FCY);
 
 			/// FILTER_13_GAIN Configuration String
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)3, FILTER_13_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)3, FILTER_13_GAIN);
 
 			/// FILTER_13_BW Configuration String
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)4, FILTER_13_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)4, FILTER_13_BW);
 
 			/// FILTER_13_ENABLE Configuration String
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)5, FILTER_13_ENABLE);
@@ -1485,15 +1485,15 @@ namespace AlmeLia
 					break;
 
 				case 2:
-					macrostring = string.Format("{0},{1}", prefix, FILTER_13_FCY);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_FCY);
 					break;
 
 				case 3:
-					macrostring = string.Format("{0},{1}", prefix, FILTER_13_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_GAIN);
 					break;
 
 				case 4:
-					macrostring = string.Format("{0},{1}", prefix, FILTER_13_BW);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_BW);
 					break;
 
 				case 5:

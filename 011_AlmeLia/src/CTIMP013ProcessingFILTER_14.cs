@@ -547,7 +547,7 @@ namespace AlmeLia
     public virtual void GetEPAConfigString(ref String configString)
     {
       // The prefix is "17,<ID>,", and each line below then reads prefix,17,parameterNumber,value.
-      // Example: ID 5 and FCY 1000.000 give "17,5,17,2,1000.000\r\n". Numbers use the current
+      // Example: ID 5 and FCY 1000.000 give "17,5,17,2,1000.000\r\n". Decimals use the invariant
       // culture's format.
       string temp = String.Format("{0},{1},", 17, ID);
       GetEPAConfigString(temp, ref configString);
@@ -562,9 +562,9 @@ namespace AlmeLia
       // Only TYPE, FCY, GAIN, BW and ENABLE are written. ALL, ID and Label have no line. Decimals
       // print with their stored scale, so 1000.000M appears as "1000.000".
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 17, FILTER_14_TYPE_ParameterNumber, FILTER_14_TYPE);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 17, FILTER_14_FCY_ParameterNumber, FILTER_14_FCY);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 17, FILTER_14_GAIN_ParameterNumber, FILTER_14_GAIN);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 17, FILTER_14_BW_ParameterNumber, FILTER_14_BW);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 17, FILTER_14_FCY_ParameterNumber, FILTER_14_FCY);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 17, FILTER_14_GAIN_ParameterNumber, FILTER_14_GAIN);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 17, FILTER_14_BW_ParameterNumber, FILTER_14_BW);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 17, FILTER_14_ENABLE_ParameterNumber, FILTER_14_ENABLE);
     }
     /// <summary>
@@ -596,13 +596,13 @@ namespace AlmeLia
             macrostring = String.Format("{0},{1}", prefix, FILTER_14_TYPE);
             break;
           case (UInt32)0x00000002:
-            macrostring = String.Format("{0},{1}", prefix, FILTER_14_FCY);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_14_FCY);
             break;
           case (UInt32)0x00000003:
-            macrostring = String.Format("{0},{1}", prefix, FILTER_14_GAIN);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_14_GAIN);
             break;
           case (UInt32)0x00000004:
-            macrostring = String.Format("{0},{1}", prefix, FILTER_14_BW);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_14_BW);
             break;
           case (UInt32)0x00000005:
             macrostring = String.Format("{0},{1}", prefix, FILTER_14_ENABLE);

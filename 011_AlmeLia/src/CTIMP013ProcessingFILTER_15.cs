@@ -440,9 +440,9 @@ namespace AlmeLia {
 			// Only parameters 1 to 5 are written. ALL (parameter 6) is not part of the config
 			// lines.
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 18, 1, this.FILTER_15_TYPE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 18, 2, this.FILTER_15_FCY);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 18, 3, this.FILTER_15_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 18, 4, this.FILTER_15_BW);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 18, 2, this.FILTER_15_FCY);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 18, 3, this.FILTER_15_GAIN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 18, 4, this.FILTER_15_BW);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 18, 5, this.FILTER_15_ENABLE);
 		}
 
@@ -463,13 +463,13 @@ namespace AlmeLia {
 					macrostring = String.Format("{0},{1}", prefix, this.FILTER_15_TYPE);
 					break;
 				case 2:
-					macrostring = String.Format("{0},{1}", prefix, this.FILTER_15_FCY);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_15_FCY);
 					break;
 				case 3:
-					macrostring = String.Format("{0},{1}", prefix, this.FILTER_15_GAIN);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_15_GAIN);
 					break;
 				case 4:
-					macrostring = String.Format("{0},{1}", prefix, this.FILTER_15_BW);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_15_BW);
 					break;
 				case 5:
 					macrostring = String.Format("{0},{1}", prefix, this.FILTER_15_ENABLE);

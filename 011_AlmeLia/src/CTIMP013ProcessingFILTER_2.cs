@@ -1195,9 +1195,9 @@ namespace AlmeLia
             // so a value read from a packet may print as "1000" instead. ALL, ID and Label produce
             // no lines.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)1, FILTER_2_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)2, FILTER_2_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)3, FILTER_2_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)4, FILTER_2_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)2, FILTER_2_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)3, FILTER_2_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)4, FILTER_2_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)5, FILTER_2_ENABLE);
             
         }
@@ -1228,17 +1228,17 @@ namespace AlmeLia
                     }
                     case 2:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_2_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_FCY);
                         break;
                     }
                     case 3:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_2_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_GAIN);
                         break;
                     }
                     case 4:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_2_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_BW);
                         break;
                     }
                     case 5:

@@ -896,9 +896,9 @@ namespace AlmeLia
             // and FCY 1000, the FCY line is "6,3,6,2,1000" followed by CR LF. Parameter numbers
             // match the ParameterNumber properties. ALL, ID and Label are not written.
             configString += string.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)6, 1, FILTER_3_TYPE, "\r\n");
-            configString += string.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)6, 2, FILTER_3_FCY, "\r\n");
-            configString += string.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)6, 3, FILTER_3_GAIN, "\r\n");
-            configString += string.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)6, 4, FILTER_3_BW, "\r\n");
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}{4}", configBeginning, (ushort)6, 2, FILTER_3_FCY, "\r\n");
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}{4}", configBeginning, (ushort)6, 3, FILTER_3_GAIN, "\r\n");
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}{4}", configBeginning, (ushort)6, 4, FILTER_3_BW, "\r\n");
             configString += string.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)6, 5, FILTER_3_ENABLE, "\r\n");
         }
 
@@ -922,13 +922,13 @@ namespace AlmeLia
                             macrostring = string.Format("{0},{1}", prefix, FILTER_3_TYPE);
                             break;
                         case 2: //FCY
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_3_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY);
                             break;
                         case 3: //GAIN
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_3_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN);
                             break;
                         case 4: //BW
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_3_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_BW);
                             break;
                         case 5: //ENABLE
                             macrostring = string.Format("{0},{1}", prefix, FILTER_3_ENABLE);

@@ -1654,13 +1654,13 @@ namespace AlmeLia
         {
             // Each line is the prefix, sub-block 8, the parameter number and the value, for
             // example "8,3,8,2,1000.000" followed by CRLF for Fcy 1000.000 on ID 3. Decimals keep
-            // their stored scale when formatted. Formatting uses the current culture, whose
-            // decimal separator can itself be a comma. All, ID and Label are not written. Lines
+            // their stored scale when formatted. Formatting uses the invariant culture, whose
+            // decimal separator is always a point. All, ID and Label are not written. Lines
             // are appended, and a null configString acts as empty.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, FILTER_5_TYPE_ParameterNumber, FILTER_5_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, FILTER_5_FCY_ParameterNumber, FILTER_5_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, FILTER_5_GAIN_ParameterNumber, FILTER_5_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, FILTER_5_BW_ParameterNumber, FILTER_5_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, FILTER_5_FCY_ParameterNumber, FILTER_5_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, FILTER_5_GAIN_ParameterNumber, FILTER_5_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, FILTER_5_BW_ParameterNumber, FILTER_5_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, FILTER_5_ENABLE_ParameterNumber, FILTER_5_ENABLE);
         }
 
@@ -1696,17 +1696,17 @@ namespace AlmeLia
                         }
                     case 2:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_5_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_FCY);
                             break;
                         }
                     case 3:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_5_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_GAIN);
                             break;
                         }
                     case 4:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_5_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_BW);
                             break;
                         }
                     case 5:

@@ -1293,18 +1293,18 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
-            // Only the five numeric parameters are appended. ALL, ID and Label are not. No format
-            // provider is passed, so decimals use the current culture's separator.
+            // Only the five numeric parameters are appended. ALL, ID and Label are not. The invariant
+            // culture is passed, so decimals always use '.' as the separator.
             configString += string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)9, (ushort)1,
                 this.FILTER_6_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)9, (ushort)2,
                 this.FILTER_6_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)9, (ushort)3,
                 this.FILTER_6_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)9, (ushort)4,
                 this.FILTER_6_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n",
@@ -1330,11 +1330,11 @@ namespace AlmeLia
                 if (parameterNumber == (ushort)1)
                     macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_TYPE);
                 else if (parameterNumber == (ushort)2)
-                    macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_FCY);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_6_FCY);
                 else if (parameterNumber == (ushort)3)
-                    macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_6_GAIN);
                 else if (parameterNumber == (ushort)4)
-                    macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_BW);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_6_BW);
                 else if (parameterNumber == (ushort)5)
                     macrostring = string.Format("{0},{1}", prefix, this.FILTER_6_ENABLE);
                 else if (parameterNumber == (ushort)6)

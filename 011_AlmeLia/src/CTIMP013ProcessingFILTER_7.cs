@@ -500,9 +500,9 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref String configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)1, FILTER_7_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)2, FILTER_7_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)3, FILTER_7_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)4, FILTER_7_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)2, FILTER_7_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)3, FILTER_7_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)4, FILTER_7_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)5, FILTER_7_ENABLE);
         }
         public virtual void GetEPAGroupConfigString(ref String configString)
@@ -521,9 +521,9 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                 case 1: macrostring = String.Format("{0},{1}", prefix, FILTER_7_TYPE); break;
-                case 2: macrostring = String.Format("{0},{1}", prefix, FILTER_7_FCY); break;
-                case 3: macrostring = String.Format("{0},{1}", prefix, FILTER_7_GAIN); break;
-                case 4: macrostring = String.Format("{0},{1}", prefix, FILTER_7_BW); break;
+                case 2: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_7_FCY); break;
+                case 3: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_7_GAIN); break;
+                case 4: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_7_BW); break;
                 case 5: macrostring = String.Format("{0},{1}", prefix, FILTER_7_ENABLE); break;
                 case 6: macrostring = String.Format("{0},{1}", prefix, FILTER_7_ALL); break;
                 }

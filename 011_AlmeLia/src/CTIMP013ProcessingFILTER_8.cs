@@ -1206,7 +1206,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(ref string configString)
         {
             // Example: ID 5 gives the prefix "11,5,". The default FCY line then reads
-            // "11,5,11,2,1000.000\r\n" in a culture that uses '.' as the decimal separator.
+            // "11,5,11,2,1000.000\r\n" in any culture, as decimals use the invariant one.
             string configBeginning = string.Format("{0},{1},", 11, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -1221,9 +1221,9 @@ namespace AlmeLia
             // Lines are appended, not assigned. The parameter numbers 1 to 5 match the
             // *_ParameterNumber values, and ALL (6) is not written.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 1, FILTER_8_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 2, FILTER_8_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 3, FILTER_8_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 4, FILTER_8_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 11, 2, FILTER_8_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 11, 3, FILTER_8_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 11, 4, FILTER_8_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 5, FILTER_8_ENABLE);
 
         }
@@ -1255,13 +1255,13 @@ namespace AlmeLia
                         macrostring = String.Format("{0},{1}", prefix, FILTER_8_TYPE);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_8_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_FCY);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_8_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_GAIN);
                         break;
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_8_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_BW);
                         break;
                     case 5:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_8_ENABLE);

@@ -514,7 +514,7 @@ namespace AlmeLia
             // Five lines are appended, one each for TYPE, FCY, GAIN, BW and ENABLE. ALL, ID and
             // Label are not emitted. Each line is the beginning, then subblock,parameter,value,
             // ending in CRLF. Decimals keep their scale, so 1000.000m prints as 1000.000.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)1).ToString(), FILTER_9_TYPE);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)2).ToString(), FILTER_9_FCY);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)3).ToString(), FILTER_9_GAIN);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)4).ToString(), FILTER_9_BW);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)5).ToString(), FILTER_9_ENABLE);}
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)1).ToString(), FILTER_9_TYPE);configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)2).ToString(), FILTER_9_FCY);configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)3).ToString(), FILTER_9_GAIN);configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)4).ToString(), FILTER_9_BW);configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)12).ToString(), ((ushort)5).ToString(), FILTER_9_ENABLE);}
 
         /// <summary>
         /// Gets an EPA configuration string for all group parameters in this object
@@ -545,13 +545,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_9_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_9_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_9_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_ENABLE);

@@ -1546,13 +1546,13 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN ); // LEVEL_GAIN, 
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN ); // LEVEL_GAIN, 
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE ); // LEVEL_MUTE, 
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, LEVEL_RAMP_RATE ); // LEVEL_RAMP_RATE, 
 			// Parameter numbers 6 and 7 match the static ParameterNumber values. ID and Label get
 			// no line.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, DRAVETRO013ProcessingLEVEL_LEVEL_MAX_GAIN ); // DRAVETRO013ProcessingLEVEL_LEVEL_MAX_GAIN, 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, DRAVETRO013ProcessingLEVEL_LEVEL_MIN_GAIN ); // DRAVETRO013ProcessingLEVEL_LEVEL_MIN_GAIN, 	
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 6, DRAVETRO013ProcessingLEVEL_LEVEL_MAX_GAIN ); // DRAVETRO013ProcessingLEVEL_LEVEL_MAX_GAIN, 
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, DRAVETRO013ProcessingLEVEL_LEVEL_MIN_GAIN ); // DRAVETRO013ProcessingLEVEL_LEVEL_MIN_GAIN, 	
             
         }
 
@@ -1585,7 +1585,7 @@ namespace AlmeLia
                         {
 							// The result is "<prefix>,<value>". Sub-block and parameter number are
 							// not included in it.
-							macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN ); // LEVEL_GAIN			
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN ); // LEVEL_GAIN			
 							break;
                         }
                     case 2:
@@ -1600,12 +1600,12 @@ namespace AlmeLia
                         }
                     case 6:
                         {
-							macrostring = string.Format("{0},{1}", prefix, DRAVETRO013ProcessingLEVEL_LEVEL_MAX_GAIN ); // DRAVETRO013ProcessingLEVEL_LEVEL_MAX_GAIN			
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DRAVETRO013ProcessingLEVEL_LEVEL_MAX_GAIN ); // DRAVETRO013ProcessingLEVEL_LEVEL_MAX_GAIN			
 							break;
                         }
                     case 7:
                         {
-							macrostring = string.Format("{0},{1}", prefix, DRAVETRO013ProcessingLEVEL_LEVEL_MIN_GAIN ); // DRAVETRO013ProcessingLEVEL_LEVEL_MIN_GAIN			
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DRAVETRO013ProcessingLEVEL_LEVEL_MIN_GAIN ); // DRAVETRO013ProcessingLEVEL_LEVEL_MIN_GAIN			
 							break;
                         }
                 } 

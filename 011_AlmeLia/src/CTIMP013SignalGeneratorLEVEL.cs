@@ -794,7 +794,7 @@ namespace AlmeLia
 			// A decimal keeps its scale, so the default gain prints with three decimals. A gain
 			// read back from a packet through Single prints without trailing zeros, for example
 			// -12.5.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)4, TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)4, TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
 		}
 
 
@@ -822,7 +822,7 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_ENABLE);
                         break;
                     case (UInt16)4:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
                         break;
                     default:
                         break;

@@ -763,18 +763,18 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
 			// Lines are appended, so the caller's string accumulates. Decimals print with their
-			// own scale and with the current culture's decimal separator. A default gain prints
+			// own scale and with the invariant culture's decimal separator. A default gain prints
 			// "0.000", but after a payload load the same value, converted back from Single, prints
 			// "0".
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, LEVEL_GAIN_ParameterNumber, LEVEL_GAIN );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, LEVEL_GAIN_ParameterNumber, LEVEL_GAIN );
 			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, TIMP013TelcoRxLEVEL_LEVEL_MUTE_ParameterNumber, TIMP013TelcoRxLEVEL_LEVEL_MUTE );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, LEVEL_DIAL_TONE_LEVEL_ParameterNumber, LEVEL_DIAL_TONE_LEVEL );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, LEVEL_DIAL_TONE_LEVEL_ParameterNumber, LEVEL_DIAL_TONE_LEVEL );
 			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, LEVEL_BOOST_LEVEL_ParameterNumber, LEVEL_BOOST_LEVEL );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, LEVEL_DTMF_LEVEL_ParameterNumber, LEVEL_DTMF_LEVEL );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, LEVEL_AUDIBLE_CONNECT_LEVEL_ParameterNumber, LEVEL_AUDIBLE_CONNECT_LEVEL );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, LEVEL_DTMF_LEVEL_ParameterNumber, LEVEL_DTMF_LEVEL );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, LEVEL_AUDIBLE_CONNECT_LEVEL_ParameterNumber, LEVEL_AUDIBLE_CONNECT_LEVEL );
 			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, LEVEL_REDUCTION_ENABLE_ParameterNumber, LEVEL_REDUCTION_ENABLE );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, TIMP013TelcoRxLEVEL_EPA_SUBID, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN );
 		}
 
 		/// <summary>
@@ -798,31 +798,31 @@ namespace AlmeLia
 				switch ( parameterNumber )
 				{
 					case 1:
-						macrostring = string.Format( "{0},{1}", prefix, LEVEL_GAIN );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN );
 						break;
 					case 2:
 						macrostring = string.Format( "{0},{1}", prefix, TIMP013TelcoRxLEVEL_LEVEL_MUTE );
 						break;
 					case 3:
-						macrostring = string.Format( "{0},{1}", prefix, LEVEL_DIAL_TONE_LEVEL );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_DIAL_TONE_LEVEL );
 						break;
 					case 4:
 						macrostring = string.Format( "{0},{1}", prefix, LEVEL_BOOST_LEVEL );
 						break;
 					case 5:
-						macrostring = string.Format( "{0},{1}", prefix, LEVEL_DTMF_LEVEL );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_DTMF_LEVEL );
 						break;
 					case 6:
-						macrostring = string.Format( "{0},{1}", prefix, LEVEL_AUDIBLE_CONNECT_LEVEL );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_AUDIBLE_CONNECT_LEVEL );
 						break;
 					case 7:
 						macrostring = string.Format( "{0},{1}", prefix, LEVEL_REDUCTION_ENABLE );
 						break;
 					case 10:
-						macrostring = string.Format( "{0},{1}", prefix, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN );
 						break;
 					case 11:
-						macrostring = string.Format( "{0},{1}", prefix, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN );
 						break;
 				}
 			}

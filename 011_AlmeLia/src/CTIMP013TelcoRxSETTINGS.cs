@@ -2536,16 +2536,16 @@ namespace AlmeLia
                 (ushort)2, (ushort)3, SETTINGS_RING_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 
                 (ushort)2, (ushort)4, SETTINGS_ADAPT);
-            // Decimals print with their stored scale in the current culture. The default 1007.000
+            // Decimals print with their stored scale in the invariant culture. The default 1007.000
             // prints as "1007.000", while the same duration read from a binary payload prints as
             // "1007".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
                 (ushort)2, (ushort)5, SETTINGS_HOOK_FLASH_DURATION);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
                 (ushort)2, (ushort)6, SETTINGS_RING_LEVEL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 
                 (ushort)2, (ushort)7, SETTINGS_HOOK_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
                 (ushort)2, (ushort)8, SETTINGS_HOOK_LEVEL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 
                 (ushort)2, (ushort)9, SETTINGS_RING_CAD_CUST);
@@ -2606,16 +2606,16 @@ namespace AlmeLia
 				case 5:
 					// Prints with the decimal's stored scale, so "1007.000" from the defaults and
 					// "1007" after a binary load.
-					macrostring = string.Format("{0},{1}", prefix, SETTINGS_HOOK_FLASH_DURATION);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SETTINGS_HOOK_FLASH_DURATION);
 					break;
 				case 6:
-					macrostring = string.Format("{0},{1}", prefix, SETTINGS_RING_LEVEL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SETTINGS_RING_LEVEL);
 					break;
 				case 7:
 					macrostring = string.Format("{0},{1}", prefix, SETTINGS_HOOK_ENABLE);
 					break;
 				case 8:
-					macrostring = string.Format("{0},{1}", prefix, SETTINGS_HOOK_LEVEL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SETTINGS_HOOK_LEVEL);
 					break;
 				case 9:
 					macrostring = string.Format("{0},{1}", prefix, SETTINGS_RING_CAD_CUST);

@@ -859,12 +859,12 @@ namespace AlmeLia
         
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_MUTE_ParameterNumber, LEVEL_MUTE);
             // Decimal keeps its scale when printed. The default 20000e-3M prints as "20.000",
             // while the same value read back from a packet as a float prints as "20".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013TelcoTxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013TelcoTxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013TelcoTxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013TelcoTxLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013TelcoTxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013TelcoTxLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013TelcoTxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013TelcoTxLEVEL_LEVEL_MIN_GAIN);
         }
 
         /// <summary>
@@ -887,16 +887,16 @@ namespace AlmeLia
                 {
                     case 1:
                         // Gives "<prefix>,<value>"; configBeginning is not part of the result.
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP013TelcoTxLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013TelcoTxLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP013TelcoTxLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013TelcoTxLEVEL_LEVEL_MIN_GAIN);
                         break;
                     default:
                         break;

@@ -700,10 +700,10 @@ namespace AlmeLia
         {
 
 // Decimal keeps its scale when formatted, so the default gain is written as "0.000", not "0".
-configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)CTIMP013USBRxLEVEL.LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
+configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)CTIMP013USBRxLEVEL.LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)CTIMP013USBRxLEVEL.LEVEL_MUTE_ParameterNumber, LEVEL_MUTE);
-configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)CTIMP013USBRxLEVEL.TIMP013USBRxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013USBRxLEVEL_LEVEL_MAX_GAIN);
-configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)CTIMP013USBRxLEVEL.TIMP013USBRxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013USBRxLEVEL_LEVEL_MIN_GAIN);
+configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)CTIMP013USBRxLEVEL.TIMP013USBRxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013USBRxLEVEL_LEVEL_MAX_GAIN);
+configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)CTIMP013USBRxLEVEL.TIMP013USBRxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013USBRxLEVEL_LEVEL_MIN_GAIN);
         }
 
         /// <summary>
@@ -725,16 +725,16 @@ configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, 
                 switch (parameterNumber)
                 {
                     case 1:
-                            macrostring = (new StringBuilder()).AppendFormat("{0},{1}", prefix, LEVEL_GAIN).ToString();
+                            macrostring = (new StringBuilder()).AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN).ToString();
                         break;
                     case 2:
                             macrostring = (new StringBuilder()).AppendFormat("{0},{1}", prefix, LEVEL_MUTE).ToString();
                         break;
                     case 5:
-                            macrostring = (new StringBuilder()).AppendFormat("{0},{1}", prefix, TIMP013USBRxLEVEL_LEVEL_MAX_GAIN).ToString();
+                            macrostring = (new StringBuilder()).AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013USBRxLEVEL_LEVEL_MAX_GAIN).ToString();
                         break;
                     case 6:
-                            macrostring = (new StringBuilder()).AppendFormat("{0},{1}", prefix, TIMP013USBRxLEVEL_LEVEL_MIN_GAIN).ToString();
+                            macrostring = (new StringBuilder()).AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013USBRxLEVEL_LEVEL_MIN_GAIN).ToString();
                         break;
                 }
             }

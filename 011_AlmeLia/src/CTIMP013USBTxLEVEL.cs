@@ -452,10 +452,10 @@ namespace AlmeLia
 		
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)1, LEVEL_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)1, LEVEL_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)2, LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)5, TIMP013USBTxLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)6, TIMP013USBTxLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)5, TIMP013USBTxLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)6, TIMP013USBTxLEVEL_LEVEL_MIN_GAIN);
 
 		}
 
@@ -482,7 +482,7 @@ namespace AlmeLia
 			{
 				if(parameterNumber == (ushort)1)
 				{
-					macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 					return;
 				}
 				if(parameterNumber == (ushort)2)
@@ -492,12 +492,12 @@ namespace AlmeLia
 				}
 				if(parameterNumber == (ushort)5)
 				{
-					macrostring = string.Format("{0},{1}", prefix, TIMP013USBTxLEVEL_LEVEL_MAX_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013USBTxLEVEL_LEVEL_MAX_GAIN);
 					return;
 				}
 				if(parameterNumber == (ushort)6)
 				{
-					macrostring = string.Format("{0},{1}", prefix, TIMP013USBTxLEVEL_LEVEL_MIN_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013USBTxLEVEL_LEVEL_MIN_GAIN);
 					return;
 				}
 			}

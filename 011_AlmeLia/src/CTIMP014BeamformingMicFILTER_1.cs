@@ -729,12 +729,12 @@ namespace AlmeLia {
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
             // Writes parameters 1 to 5 only, one CRLF-terminated line each; ALL is not written.
-            // Decimals follow the current culture and their stored scale, so a frequency set as
+            // Decimals follow the invariant culture and their stored scale, so a frequency set as
             // 1000.000m prints "1000.000" but one read from a packet prints "1000".
             configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,1,FILTER_1_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,2,TIMP014BeamformingMicFILTER_1_FILTER_1_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,3,TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,4,FILTER_1_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,2,TIMP014BeamformingMicFILTER_1_FILTER_1_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,3,TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,4,FILTER_1_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)10,5,FILTER_1_ENABLE);
         }
 
@@ -755,13 +755,13 @@ namespace AlmeLia {
                         macrostring = String.Format("{0},{1}",prefix,FILTER_1_TYPE);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}",prefix,TIMP014BeamformingMicFILTER_1_FILTER_1_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,TIMP014BeamformingMicFILTER_1_FILTER_1_FCY);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}",prefix,TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,TIMP014BeamformingMicFILTER_1_FILTER_1_GAIN);
                         break;
                     case 4:
-                        macrostring = String.Format("{0},{1}",prefix,FILTER_1_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FILTER_1_BW);
                         break;
                     case 5:
                         macrostring = String.Format("{0},{1}",prefix,FILTER_1_ENABLE);

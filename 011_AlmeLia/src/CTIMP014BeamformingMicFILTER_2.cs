@@ -540,12 +540,12 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
              // Each line is prefix, sub-block 11, parameter number and value. With ID 7 and type 3
-             // the first line is "11,7,11,1,3". Values use String.Format's default formatting for
-             // the current culture.
+             // the first line is "11,7,11,1,3". Decimals use String.Format's formatting for
+             // the invariant culture.
              configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, Convert.ToUInt16("11"), Convert.ToUInt16("1"), FILTER_2_TYPE);
-             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, Convert.ToUInt16("11"), Convert.ToUInt16("2"), TIMP014BeamformingMicFILTER_2_FILTER_2_FCY);
-             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, Convert.ToUInt16("11"), Convert.ToUInt16("3"), TIMP014BeamformingMicFILTER_2_FILTER_2_GAIN);
-             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, Convert.ToUInt16("11"), Convert.ToUInt16("4"), FILTER_2_BW);
+             configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, Convert.ToUInt16("11"), Convert.ToUInt16("2"), TIMP014BeamformingMicFILTER_2_FILTER_2_FCY);
+             configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, Convert.ToUInt16("11"), Convert.ToUInt16("3"), TIMP014BeamformingMicFILTER_2_FILTER_2_GAIN);
+             configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, Convert.ToUInt16("11"), Convert.ToUInt16("4"), FILTER_2_BW);
              configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, Convert.ToUInt16("11"), Convert.ToUInt16("5"), FILTER_2_ENABLE);
         }
 
@@ -574,13 +574,13 @@ namespace AlmeLia
                     macrostring = string.Format("{0},{1}", prefix, FILTER_2_TYPE);
                     break;
                 case 2:
-                    macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicFILTER_2_FILTER_2_FCY);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014BeamformingMicFILTER_2_FILTER_2_FCY);
                     break;
                 case 3:
-                    macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicFILTER_2_FILTER_2_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014BeamformingMicFILTER_2_FILTER_2_GAIN);
                     break;
                 case 4:
-                    macrostring = string.Format("{0},{1}", prefix, FILTER_2_BW);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_BW);
                     break;
                 case 5:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_2_ENABLE);

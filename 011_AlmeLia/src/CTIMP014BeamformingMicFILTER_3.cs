@@ -1186,12 +1186,12 @@ namespace AlmeLia
         {
             // This appends to the caller's string rather than replacing it. Each line is prefix,
             // sub-block, property number and value, ended by CRLF. Decimals keep their scale, so
-            // 1000.000m prints as "1000.000" in the current culture's format. Only five properties
+            // 1000.000m prints as "1000.000" in the invariant culture's format. Only five properties
             // are written; ALL, ID and Label are not.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)1, FILTER_3_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)2, TIMP014BeamformingMicFILTER_3_FILTER_3_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)3, TIMP014BeamformingMicFILTER_3_FILTER_3_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)4, FILTER_3_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)2, TIMP014BeamformingMicFILTER_3_FILTER_3_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)3, TIMP014BeamformingMicFILTER_3_FILTER_3_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)4, FILTER_3_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)5, FILTER_3_ENABLE);
         }
 
@@ -1213,13 +1213,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicFILTER_3_FILTER_3_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014BeamformingMicFILTER_3_FILTER_3_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicFILTER_3_FILTER_3_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014BeamformingMicFILTER_3_FILTER_3_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_3_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_ENABLE);

@@ -876,9 +876,9 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)1, FILTER_4_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)2, TIMP014BeamformingMicFILTER_4_FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)3, TIMP014BeamformingMicFILTER_4_FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)4, FILTER_4_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)2, TIMP014BeamformingMicFILTER_4_FILTER_4_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)3, TIMP014BeamformingMicFILTER_4_FILTER_4_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)4, FILTER_4_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, (UInt16)5, FILTER_4_ENABLE);
         }
         /// <summary>Get the EPA configuration string.</summary>
@@ -902,13 +902,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
                         break;
                     case (UInt32)2:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicFILTER_4_FILTER_4_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014BeamformingMicFILTER_4_FILTER_4_FCY);
                         break;
                     case (UInt32)3:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicFILTER_4_FILTER_4_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014BeamformingMicFILTER_4_FILTER_4_GAIN);
                         break;
                     case (UInt32)4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_BW);
                         break;
                     case (UInt32)5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);

@@ -2362,7 +2362,7 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the prefix, block 14, the parameter number and the value, ended by
-            // CRLF, and is appended to configString. Values are formatted with the current
+            // CRLF, and is appended to configString. Decimals are formatted with the invariant
             // culture, and a decimal keeps its scale. The default -40.000m prints as "-40.000",
             // while the same level read from a binary payload prints as "-40".
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 1, GATING_GROUP);
@@ -2371,10 +2371,10 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 4, GATING_CHAIRMAN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 5, GATING_PA_ADAPT);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 6, GATING_ADAPT_AMB);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 7, GATING_AMB_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 8, GATING_OFF_ATTEN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 9, GATING_GATE_RATIO);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 10, GATING_HOLD_TIME);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, 7, GATING_AMB_LEVEL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, 8, GATING_OFF_ATTEN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, 9, GATING_GATE_RATIO);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, 10, GATING_HOLD_TIME);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 11, GATING_DECAY_RATE);
         }
         /// <summary>
@@ -2423,16 +2423,16 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, GATING_ADAPT_AMB);
                         break;
                     case 7:
-                        macrostring = string.Format("{0},{1}", prefix, GATING_AMB_LEVEL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_AMB_LEVEL);
                         break;
                     case 8:
-                        macrostring = string.Format("{0},{1}", prefix, GATING_OFF_ATTEN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_OFF_ATTEN);
                         break;
                     case 9:
-                        macrostring = string.Format("{0},{1}", prefix, GATING_GATE_RATIO);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_GATE_RATIO);
                         break;
                     case 10:
-                        macrostring = string.Format("{0},{1}", prefix, GATING_HOLD_TIME);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_HOLD_TIME);
                         break;
                     case 11:
                         macrostring = string.Format("{0},{1}", prefix, GATING_DECAY_RATE);

@@ -1007,10 +1007,10 @@ namespace AlmeLia
             // Each line has the form prefix, sub-block, parameter number, value, ending in CRLF.
             // Parameter numbers 1, 2, 5 and 6 match the ParameterNumber metadata. ID and label are
             // not written as lines.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 1, TIMP014BeamformingMicLEVEL_LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 1, TIMP014BeamformingMicLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 2, LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 5, TIMP014BeamformingMicLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 6, TIMP014BeamformingMicLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 5, TIMP014BeamformingMicLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 6, TIMP014BeamformingMicLEVEL_LEVEL_MIN_GAIN);
         }
 
         /// <summary>
@@ -1044,16 +1044,16 @@ namespace AlmeLia
                     case 1:
                         // The macro line is the prefix and the current value only, with no
                         // sub-block or parameter number.
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014BeamformingMicLEVEL_LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014BeamformingMicLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014BeamformingMicLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014BeamformingMicLEVEL_LEVEL_MIN_GAIN);
                         break;
                     default:
                         break;

@@ -849,10 +849,10 @@ namespace AlmeLia
     {
       // Each line has the form block type, Id, sub-block, parameter number, value, followed by
       // CRLF. The lines are appended to whatever configString already holds.
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, LEVEL_MUTE);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP014FaderLEVEL_LEVEL_MAX_GAIN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP014FaderLEVEL_LEVEL_MIN_GAIN);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP014FaderLEVEL_LEVEL_MAX_GAIN);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP014FaderLEVEL_LEVEL_MIN_GAIN);
     }
       /// <summary>
       /// GetEPAGroupConfigString
@@ -882,16 +882,16 @@ namespace AlmeLia
           switch (parameterNumber)
           {
             case ((ushort)1):
-                macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+                macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                 break;
             case ((ushort)2):
                 macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
                 break;
             case ((ushort)6):
-                macrostring = string.Format("{0},{1}", prefix, TIMP014FaderLEVEL_LEVEL_MAX_GAIN);
+                macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014FaderLEVEL_LEVEL_MAX_GAIN);
                 break;
             case ((ushort)7):
-                macrostring = string.Format("{0},{1}", prefix, TIMP014FaderLEVEL_LEVEL_MIN_GAIN);
+                macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014FaderLEVEL_LEVEL_MIN_GAIN);
                 break;
           }
         }

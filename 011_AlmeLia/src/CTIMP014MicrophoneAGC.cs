@@ -564,11 +564,11 @@ namespace AlmeLia
 					switch(parameterNumber)
 					{
 						case 1:
-						macrostring	= String.Format("{0},{1}", prefix, AGC_GAIN);
+						macrostring	= String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_GAIN);
 						break;
 						
 						case 2:
-						macrostring	= String.Format("{0},{1}", prefix, AGC_TARGET_LEVEL);
+						macrostring	= String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_TARGET_LEVEL);
 						break;
 						
 						case 3:
@@ -576,7 +576,7 @@ namespace AlmeLia
 						break;
 						
 						case 4:
-						macrostring	= String.Format("{0},{1}", prefix, AGC_THRESHOLD);
+						macrostring	= String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_THRESHOLD);
 						break;
 
 					}

@@ -888,14 +888,14 @@ namespace AlmeLia
 
       public virtual void GetEPAConfigString(string configBeginning, ref string configString)
       {
-         // Values are formatted with the current culture, and a decimal keeps its scale, so the
+         // Decimals are formatted with the invariant culture and keep their scale, so the
          // default FCY is written as "1000.000". Each line is the prefix, the block type again,
          // the parameter number and the value, ended by CRLF. FILTER_1_ALL, ID and Label are not
          // written.
          configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1, FILTER_1_TYPE);
-         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, FILTER_1_FCY);
-         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, FILTER_1_GAIN);
-         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, FILTER_1_BW);
+         configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, FILTER_1_FCY);
+         configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, FILTER_1_GAIN);
+         configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, FILTER_1_BW);
          configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)5, FILTER_1_ENABLE);
       }
 
@@ -920,13 +920,13 @@ namespace AlmeLia
                   macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE);
                   break;
                case (uint)2:
-                  macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY);
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_FCY);
                   break;
                case (uint)3:
-                  macrostring = string.Format("{0},{1}", prefix, FILTER_1_GAIN);
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_GAIN);
                   break;
                case (uint)4:
-                  macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW);
+                  macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_BW);
                   break;
                case (uint)5:
                   macrostring = string.Format("{0},{1}", prefix, FILTER_1_ENABLE);

@@ -287,12 +287,12 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends one line for each of parameters 1 to 5; FILTER_3_ALL, parameter 6, is not
-            // written. Numbers use string.Format with the current culture, and decimals keep their
-            // scale, so the default FCY prints as 1000.000 where the culture uses a period.
+            // written. Decimals use string.Format with the invariant culture and keep their
+            // scale, so the default FCY prints as 1000.000.
             configString    +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)1, FILTER_3_TYPE);
-            configString    +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)2, FILTER_3_FCY);
-            configString    +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)3, FILTER_3_GAIN);
-            configString    +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)4, FILTER_3_BW);
+            configString    +=  string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)2, FILTER_3_FCY);
+            configString    +=  string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)3, FILTER_3_GAIN);
+            configString    +=  string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)4, FILTER_3_BW);
             configString    +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)5, FILTER_3_ENABLE);
         } // End GetEPAConfigString
 
@@ -326,13 +326,13 @@ namespace AlmeLia
                             macrostring =   string.Format("{0},{1}", prefix, FILTER_3_TYPE);
                             break; // End TYPE Case
                         case 2:
-                            macrostring =   string.Format("{0},{1}", prefix, FILTER_3_FCY);
+                            macrostring =   string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY);
                             break; // End FCY Case
                         case 3:
-                            macrostring =   string.Format("{0},{1}", prefix, FILTER_3_GAIN);
+                            macrostring =   string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN);
                             break; // End GAIN Case
                         case 4:
-                            macrostring =   string.Format("{0},{1}", prefix, FILTER_3_BW);
+                            macrostring =   string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_BW);
                             break; // End BW Case
                         case 5:
                             macrostring =   string.Format("{0},{1}", prefix, FILTER_3_ENABLE);

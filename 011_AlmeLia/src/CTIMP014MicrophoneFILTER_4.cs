@@ -1003,12 +1003,12 @@ namespace AlmeLia
         {
             // Add in all the parameters
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)1, FILTER_4_TYPE);
-            // Decimals print with their current scale and the current culture's separator.
+            // Decimals print with their current scale and the invariant culture's separator.
             // 1000.000M prints as 1000.000, but the same value read from a binary payload prints
             // as 1000. Only the five filter parameters are written. ALL, ID and Label are not.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)2, FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)3, FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)4, FILTER_4_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)2, FILTER_4_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)3, FILTER_4_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)4, FILTER_4_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)5, FILTER_4_ENABLE);
         }
 
@@ -1044,17 +1044,17 @@ namespace AlmeLia
                     }
                     case (ushort)2:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY);
                         break;
                     }
                     case (ushort)3:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN);
                         break;
                     }
                     case (ushort)4:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_BW);
                         break;
                     }
                     case (ushort)5:

@@ -389,7 +389,7 @@ namespace AlmeLia
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)1, GARDENIA_ENABLE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)2, GARDENIA_NLP);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)3, GARDENIA_PTT);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)4, GARDENIA_PTT_THR);        
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)4, GARDENIA_PTT_THR);        
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -421,7 +421,7 @@ namespace AlmeLia
                             macrostring = string.Format("{0},{1}", prefix, GARDENIA_PTT);
                             break;
                         case 4:
-                            macrostring = string.Format("{0},{1}", prefix, GARDENIA_PTT_THR);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GARDENIA_PTT_THR);
                             break;
                     }
                     break;

@@ -1782,25 +1782,25 @@ namespace AlmeLia
 										  (ushort)6,
 										  GATING_ADAPT_AMB);
 			// Add the GATING_AMB_LEVEL to the string
-			configString += string.Format("{0}{1},{2},{3}\r\n",
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 										  configBeginning,
 										  (ushort)6,
 										  (ushort)7,
 										  GATING_AMB_LEVEL);
 			// Add the GATING_OFF_ATTEN to the string
-			configString += string.Format("{0}{1},{2},{3}\r\n",
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 										  configBeginning,
 										  (ushort)6,
 										  (ushort)8,
 										  GATING_OFF_ATTEN);
 			// Add the GATING_GATE_RATIO to the string
-			configString += string.Format("{0}{1},{2},{3}\r\n",
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 										  configBeginning,
 										  (ushort)6,
 										  (ushort)9,
 										  GATING_GATE_RATIO);
 			// Add the GATING_HOLD_TIME to the string
-			configString += string.Format("{0}{1},{2},{3}\r\n",
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 										  configBeginning,
 										  (ushort)6,
 										  (ushort)10,
@@ -1883,25 +1883,25 @@ namespace AlmeLia
 						break;
 					//Add the visible ASCII string for the GATING_AMB_LEVEL to the macroString
 					case 7:
-						macrostring = string.Format("{0},{1}",
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
 														 prefix,
 														 GATING_AMB_LEVEL);
 						break;
 					//Add the visible ASCII string for the GATING_OFF_ATTEN to the macroString
 					case 8:
-						macrostring = string.Format("{0},{1}",
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
 														 prefix,
 														 GATING_OFF_ATTEN);
 						break;
 					//Add the visible ASCII string for the GATING_GATE_RATIO to the macroString
 					case 9:
-						macrostring = string.Format("{0},{1}",
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
 														 prefix,
 														 GATING_GATE_RATIO);
 						break;
 					//Add the visible ASCII string for the GATING_HOLD_TIME to the macroString
 					case 10:
-						macrostring = string.Format("{0},{1}",
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
 														 prefix,
 														 GATING_HOLD_TIME);
 						break;

@@ -1150,12 +1150,12 @@ namespace AlmeLia
 	
 		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
-			configString += System.String.Format( "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_GAIN_FINE_ParameterNumber, LEVEL_GAIN_FINE );
+			configString += System.String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_GAIN_FINE_ParameterNumber, LEVEL_GAIN_FINE );
 			configString += System.String.Format( "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_MUTE_ParameterNumber, LEVEL_MUTE );
 			configString += System.String.Format( "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_PHAN_PWR_ParameterNumber, LEVEL_PHAN_PWR );
 			configString += System.String.Format( "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_GAIN_COARSE_ParameterNumber, LEVEL_GAIN_COARSE );
-			configString += System.String.Format( "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_MAX_GAIN_ParameterNumber, LEVEL_MAX_GAIN );
-			configString += System.String.Format( "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_MIN_GAIN_ParameterNumber, LEVEL_MIN_GAIN );
+			configString += System.String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_MAX_GAIN_ParameterNumber, LEVEL_MAX_GAIN );
+			configString += System.String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, CTIMP014MicrophoneLEVEL.LEVEL_MIN_GAIN_ParameterNumber, LEVEL_MIN_GAIN );
 		}
 
 		public virtual void GetEPAGroupConfigString( ref string configString )
@@ -1174,7 +1174,7 @@ namespace AlmeLia
 				{
 					case 1:
 					{
-						macrostring = System.String.Format( "{0},{1}", prefix, LEVEL_GAIN_FINE );
+						macrostring = System.String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN_FINE );
 						break;
 					}
 					case 2:
@@ -1194,12 +1194,12 @@ namespace AlmeLia
 					}
 					case 7:
 					{
-						macrostring = System.String.Format( "{0},{1}", prefix, LEVEL_MAX_GAIN );
+						macrostring = System.String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN );
 						break;
 					}
 					case 8:
 					{
-						macrostring = System.String.Format( "{0},{1}", prefix, LEVEL_MIN_GAIN );
+						macrostring = System.String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN );
 						break;
 					}
 					default:

@@ -1846,13 +1846,13 @@ namespace AlmeLia
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_GROUP_ParameterNumber, COMPRESSOR_GROUP);
             // Decimals print with their current scale: the default 0.000 prints as "0.000", while
             // a value set from a payload float such as 0.5 prints as "0.5".
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_POST_GAIN_ParameterNumber, COMPRESSOR_POST_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_THRESHOLD_ParameterNumber, COMPRESSOR_THRESHOLD);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_ATTACK_ParameterNumber, COMPRESSOR_ATTACK);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_RATIO_ParameterNumber, COMPRESSOR_RATIO);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_POST_GAIN_ParameterNumber, COMPRESSOR_POST_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_THRESHOLD_ParameterNumber, COMPRESSOR_THRESHOLD);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_ATTACK_ParameterNumber, COMPRESSOR_ATTACK);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_RATIO_ParameterNumber, COMPRESSOR_RATIO);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_RELEASE_ParameterNumber, COMPRESSOR_RELEASE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_DELAY_ENABLE_ParameterNumber, COMPRESSOR_DELAY_ENABLE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_DELAY_ParameterNumber, COMPRESSOR_DELAY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, COMPRESSOR_DELAY_ParameterNumber, COMPRESSOR_DELAY);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -1877,16 +1877,16 @@ namespace AlmeLia
 					macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_GROUP) ;
 					break;
 				case 3 :
-					macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN) ;
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_POST_GAIN) ;
 					break;
 				case 4 :
-					macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD) ;
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_THRESHOLD) ;
 					break;
 				case 5 :
-					macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_ATTACK) ;
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_ATTACK) ;
 					break;
 				case 6 :
-					macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_RATIO) ;
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_RATIO) ;
 					break;
 				case 7 :
 					macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_RELEASE) ;
@@ -1895,7 +1895,7 @@ namespace AlmeLia
 					macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_DELAY_ENABLE) ;
 					break;
 				case 9 :
-					macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_DELAY) ;
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_DELAY) ;
 					break;
 				}
 			}

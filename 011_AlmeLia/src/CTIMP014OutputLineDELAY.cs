@@ -434,7 +434,7 @@ namespace AlmeLia
             // Appends and never resets. Each line is the prefix, the sub-block type, the parameter
             // number and the value, ended by CRLF: one line for ENABLE and one for DELAY.
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)1, DELAY_ENABLE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, DELAY_VALUE);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, DELAY_VALUE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -457,7 +457,7 @@ namespace AlmeLia
                 }
                 else if (parameterNumber == 2)
                 {
-                    macrostring = String.Format("{0},{1}", prefix, DELAY_VALUE);
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DELAY_VALUE);
                 }
             }
         }

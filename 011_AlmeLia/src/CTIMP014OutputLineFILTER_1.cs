@@ -1059,12 +1059,12 @@ namespace AlmeLia {
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line is the prefix, block number 2, the parameter number and the value, e.g.
-			// "2,5,2,1,0" for ID 5 and TYPE 0. Decimals are formatted with the current culture.
+			// "2,5,2,1,0" for ID 5 and TYPE 0. Decimals are formatted with the invariant culture.
 			// FILTER_1_ALL, ID and Label are not written.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP014OutputLineFILTER_1.FILTER_1_TYPE_ParameterNumber, FILTER_1_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP014OutputLineFILTER_1.FILTER_1_FCY_ParameterNumber, FILTER_1_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP014OutputLineFILTER_1.TIMP014OutputLineFILTER_1_FILTER_1_GAIN_ParameterNumber, TIMP014OutputLineFILTER_1_FILTER_1_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP014OutputLineFILTER_1.FILTER_1_BW_ParameterNumber, FILTER_1_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP014OutputLineFILTER_1.FILTER_1_FCY_ParameterNumber, FILTER_1_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP014OutputLineFILTER_1.TIMP014OutputLineFILTER_1_FILTER_1_GAIN_ParameterNumber, TIMP014OutputLineFILTER_1_FILTER_1_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP014OutputLineFILTER_1.FILTER_1_BW_ParameterNumber, FILTER_1_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, CTIMP014OutputLineFILTER_1.FILTER_1_ENABLE_ParameterNumber, FILTER_1_ENABLE);
 		}
 
@@ -1088,13 +1088,13 @@ namespace AlmeLia {
 						macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE);
 						break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_FCY);
 						break;
 					case 3:
-						macrostring = string.Format("{0},{1}", prefix, TIMP014OutputLineFILTER_1_FILTER_1_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014OutputLineFILTER_1_FILTER_1_GAIN);
 						break;
 					case 4:
-						macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_BW);
 						break;
 					case 5:
 						macrostring = string.Format("{0},{1}", prefix, FILTER_1_ENABLE);

@@ -851,14 +851,14 @@ namespace AlmeLia
         /// <summary>
         /// Appends one CRLF-terminated line per numeric field: prefix, sub-block 3, parameter
         /// number (1 to 5, matching the ParameterNumber descriptors), value. ALL and Label are not
-        /// written. Values use the current culture's number format.
+        /// written. Decimals use the invariant culture's number format.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)1, FILTER_2_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)2, FILTER_2_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)3, TIMP014OutputLineFILTER_2_FILTER_2_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)4, FILTER_2_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)2, FILTER_2_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)3, TIMP014OutputLineFILTER_2_FILTER_2_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)4, FILTER_2_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)5, FILTER_2_ENABLE);
         }
 
@@ -884,13 +884,13 @@ namespace AlmeLia
                             macrostring = string.Format("{0},{1}", prefix, FILTER_2_TYPE);
                             break;
                         case 2:
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_2_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_FCY);
                             break;
                         case 3:
-                            macrostring = string.Format("{0},{1}", prefix, TIMP014OutputLineFILTER_2_FILTER_2_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014OutputLineFILTER_2_FILTER_2_GAIN);
                             break;
                         case 4:
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_2_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_BW);
                             break;
                         case 5:
                             macrostring = string.Format("{0},{1}", prefix, FILTER_2_ENABLE);

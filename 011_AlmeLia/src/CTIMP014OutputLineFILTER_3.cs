@@ -258,9 +258,9 @@ namespace AlmeLia
             // and the ID appears only inside the prefix. A decimal keeps its stored scale when
             // formatted, so the default 1000.000M prints three decimal places.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, FILTER_3_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, FILTER_3_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, FILTER_3_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, TIMP014OutputLineFILTER_3_FILTER_3_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, FILTER_3_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, FILTER_3_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, TIMP014OutputLineFILTER_3_FILTER_3_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)5, FILTER_3_ENABLE);
         }
         //GetEPAGroupConfigString
@@ -292,17 +292,17 @@ namespace AlmeLia
                     }
                     case 2:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_3_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY);
                         break;
                     }
                     case 3:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_3_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN);
                         break;
                     }
                     case 4:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014OutputLineFILTER_3_FILTER_3_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014OutputLineFILTER_3_FILTER_3_BW);
                         break;
                     }
                     case 5:

@@ -1716,9 +1716,9 @@ namespace AlmeLia
 			// Appends to configString rather than replacing it, one line per numeric field for
 			// parameters 1 to 5. FILTER_4_ALL, ID and Label are not written here.
 			configString += string.Format( "{0}{1},{2},{3}" + System.Environment.NewLine, configBeginning, (ushort)5, (ushort)1, FILTER_4_TYPE );
-			configString += string.Format( "{0}{1},{2},{3}" + System.Environment.NewLine, configBeginning, (ushort)5, (ushort)2, FILTER_4_FCY );
-			configString += string.Format( "{0}{1},{2},{3}" + System.Environment.NewLine, configBeginning, (ushort)5, (ushort)3, FILTER_4_GAIN );
-			configString += string.Format( "{0}{1},{2},{3}" + System.Environment.NewLine, configBeginning, (ushort)5, (ushort)4, TIMP014OutputLineFILTER_4_FILTER_4_BW );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}" + System.Environment.NewLine, configBeginning, (ushort)5, (ushort)2, FILTER_4_FCY );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}" + System.Environment.NewLine, configBeginning, (ushort)5, (ushort)3, FILTER_4_GAIN );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}" + System.Environment.NewLine, configBeginning, (ushort)5, (ushort)4, TIMP014OutputLineFILTER_4_FILTER_4_BW );
 			configString += string.Format( "{0}{1},{2},{3}" + System.Environment.NewLine, configBeginning, (ushort)5, (ushort)5, FILTER_4_ENABLE );
 		}
 		
@@ -1752,13 +1752,13 @@ namespace AlmeLia
 						macrostring = string.Format( "{0},{1}", prefix, FILTER_4_TYPE );
 						break;
 					case 2:
-						macrostring = string.Format( "{0},{1}", prefix, FILTER_4_FCY );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY );
 						break;
 					case 3:
-						macrostring = string.Format( "{0},{1}", prefix, FILTER_4_GAIN );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN );
 						break;
 					case 4:
-						macrostring = string.Format( "{0},{1}", prefix, TIMP014OutputLineFILTER_4_FILTER_4_BW );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014OutputLineFILTER_4_FILTER_4_BW );
 						break;
 					case 5:
 						macrostring = string.Format( "{0},{1}", prefix, FILTER_4_ENABLE );

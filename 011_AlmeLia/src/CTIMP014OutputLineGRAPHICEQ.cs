@@ -1204,18 +1204,18 @@ namespace AlmeLia {
         /// </summary>
         public virtual void GetEPAConfigString(String configBeginning, ref String configString) {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 1, GRAPHICEQ_ENABLE);
-            // Gains are formatted with the current culture and keep their decimal scale, so the
+            // Gains are formatted with the invariant culture and keep their decimal scale, so the
             // default 0.000M is written as "0.000".
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 2, GRAPHICEQ_GAIN_1);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 3, GRAPHICEQ_GAIN_2);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 4, GRAPHICEQ_GAIN_3);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 5, GRAPHICEQ_GAIN_4);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 6, GRAPHICEQ_GAIN_5);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 7, GRAPHICEQ_GAIN_6);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 8, GRAPHICEQ_GAIN_7);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 9, GRAPHICEQ_GAIN_8);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 10, GRAPHICEQ_GAIN_9);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 11, GRAPHICEQ_GAIN_10);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 2, GRAPHICEQ_GAIN_1);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 3, GRAPHICEQ_GAIN_2);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 4, GRAPHICEQ_GAIN_3);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 5, GRAPHICEQ_GAIN_4);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 6, GRAPHICEQ_GAIN_5);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 7, GRAPHICEQ_GAIN_6);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 8, GRAPHICEQ_GAIN_7);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 9, GRAPHICEQ_GAIN_8);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 10, GRAPHICEQ_GAIN_9);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 11, GRAPHICEQ_GAIN_10);
         }
 
         public virtual void GetEPAGroupConfigString(ref String configString) {
@@ -1235,34 +1235,34 @@ namespace AlmeLia {
                         macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_ENABLE);
                         return;
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_1);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_1);
                         return;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_2);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_2);
                         return;
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_3);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_3);
                         return;
                     case 5:
-                        macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_4);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_4);
                         return;
                     case 6:
-                        macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_5);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_5);
                         return;
                     case 7:
-                        macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_6);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_6);
                         return;
                     case 8:
-                        macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_7);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_7);
                         return;
                     case 9:
-                        macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_8);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_8);
                         return;
                     case 10:
-                        macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_9);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_9);
                         return;
                     case 11:
-                        macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_10);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_10);
                         return;
                 }
             }

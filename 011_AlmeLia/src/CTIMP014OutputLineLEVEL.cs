@@ -1255,12 +1255,12 @@ namespace AlmeLia
             // Lines are appended, not replaced. Id 5 with gain -3.5 adds "1,5,1,1,-3.5\r\n". The
             // parameter numbers 1, 2, 3, 4, 7 and 8 are written out here and must match the
             // _ParameterNumber constants.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, LEVEL_POLARITY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, LEVEL_MICLINE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, LEVEL_MIN_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -1278,7 +1278,7 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
@@ -1290,10 +1290,10 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_MICLINE);
                         break;
                     case 7:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
                         break;
                     case 8:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
                         break;
                 }
             }

@@ -716,7 +716,7 @@ namespace AlmeLia
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0x0007, 0x01, LIMITER_ENABLE);
 			// The threshold is formatted from the decimal as stored, so the default 0.000M prints
 			// as "0.000". For example, ID 5 gives "7,5,7,2,0.000\r\n".
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0x0007, 0x02, LIMITER_THRESHOLD);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0x0007, 0x02, LIMITER_THRESHOLD);
 		}
 		/// <summary>
 		/// Gets the EPA group config string.
@@ -753,7 +753,7 @@ namespace AlmeLia
 						macrostring = String.Format("{0},{1}", prefix, LIMITER_ENABLE);
 						break;
 					case 0x02:
-						macrostring = String.Format("{0},{1}", prefix, LIMITER_THRESHOLD);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LIMITER_THRESHOLD);
 						break;
 					default:
 						break;

@@ -633,10 +633,10 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP014PLinkInLEVEL_LEVEL_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP014PLinkInLEVEL_LEVEL_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, TIMP014PLinkInLEVEL_LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, TIMP014PLinkInLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP014PLinkInLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, TIMP014PLinkInLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP014PLinkInLEVEL_LEVEL_MIN_GAIN);
         } 
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -654,10 +654,10 @@ namespace AlmeLia
 				// sub-block. For anything else it is left as passed in.
 				switch (parameterNumber)
 				{
-					case ((UInt16)1): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_GAIN); break; }
+					case ((UInt16)1): { macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_GAIN); break; }
 					case ((UInt16)2): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MUTE); break; }
-					case ((UInt16)5): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MAX_GAIN); break; }
-					case ((UInt16)6): { macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MIN_GAIN); break; }
+					case ((UInt16)5): { macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MAX_GAIN); break; }
+					case ((UInt16)6): { macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014PLinkInLEVEL_LEVEL_MIN_GAIN); break; }
 				}
 			}
 

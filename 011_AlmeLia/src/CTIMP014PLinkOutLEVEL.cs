@@ -636,12 +636,12 @@ namespace AlmeLia {
     /// <param name="configString"> Input string that contains prefix configuration, also outputs with configuration. </param>
     public virtual void GetEPAConfigString (string configBeginning, ref string configString) {
       // Appends one CRLF-terminated line per parameter. Decimals print with their stored scale and
-      // the current culture, so the default maximum prints as 20.000; after a payload round trip
+      // the invariant culture, so the default maximum prints as 20.000; after a payload round trip
       // it prints as 20.
-      configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP014PLinkOutLEVEL_LEVEL_GAIN);
+      configString += string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP014PLinkOutLEVEL_LEVEL_GAIN);
       configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, TIMP014PLinkOutLEVEL_LEVEL_MUTE);
-      configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, TIMP014PLinkOutLEVEL_LEVEL_MAX_GAIN);
-      configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP014PLinkOutLEVEL_LEVEL_MIN_GAIN);
+      configString += string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, TIMP014PLinkOutLEVEL_LEVEL_MAX_GAIN);
+      configString += string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP014PLinkOutLEVEL_LEVEL_MIN_GAIN);
     }
 
     /// <summary> Called to get the group configuration string. </summary>
@@ -663,10 +663,10 @@ namespace AlmeLia {
       // Any other pair leaves it as it was passed in.
       switch (subBlockNumber) {
         case 1: switch(parameterNumber) {
-          case 1: macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkOutLEVEL_LEVEL_GAIN); break;
+          case 1: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014PLinkOutLEVEL_LEVEL_GAIN); break;
           case 2: macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkOutLEVEL_LEVEL_MUTE); break;
-          case 5: macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkOutLEVEL_LEVEL_MAX_GAIN); break;
-          case 6: macrostring = string.Format("{0},{1}", prefix, TIMP014PLinkOutLEVEL_LEVEL_MIN_GAIN); break;
+          case 5: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014PLinkOutLEVEL_LEVEL_MAX_GAIN); break;
+          case 6: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014PLinkOutLEVEL_LEVEL_MIN_GAIN); break;
         }
         break;
       }

@@ -1170,18 +1170,18 @@ namespace AlmeLia
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       // Appends one CRLF-terminated line per parameter, in parameter order; ID and Label get no
-      // line of their own. Decimals are formatted with the current culture and keep their scale,
+      // line of their own. Decimals are formatted with the invariant culture and keep their scale,
       // so the default attack prints as 10.000, while the same value read from a packet prints as
       // 10.
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, COMPRESSOR_ENABLE);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, COMPRESSOR_GROUP);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, COMPRESSOR_POST_GAIN);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, COMPRESSOR_THRESHOLD);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, COMPRESSOR_ATTACK);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, COMPRESSOR_POST_GAIN);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, COMPRESSOR_THRESHOLD);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, COMPRESSOR_ATTACK);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)6, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)7, COMPRESSOR_RELEASE);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)8, COMPRESSOR_DELAY_ENABLE);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, COMPRESSOR_DELAY);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, COMPRESSOR_DELAY);
     }
 
     public virtual void GetEPAGroupConfigString(ref string configString)
@@ -1212,17 +1212,17 @@ namespace AlmeLia
 
           case (UInt32)3:
             // COMPRESSOR_POST_GAIN
-            macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_POST_GAIN);
             break;
 
           case (UInt32)4:
             // COMPRESSOR_THRESHOLD
-            macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_THRESHOLD);
             break;
 
           case (UInt32)5:
             // COMPRESSOR_ATTACK
-            macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_ATTACK);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_ATTACK);
             break;
 
           case (UInt32)6:
@@ -1242,7 +1242,7 @@ namespace AlmeLia
 
           case (UInt32)9:
             // COMPRESSOR_DELAY
-            macrostring = String.Format("{0},{1}", prefix, COMPRESSOR_DELAY);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_DELAY);
             break;
 
           // An unknown parameter number, or a subBlockNumber for another record type, leaves

@@ -416,7 +416,7 @@ namespace AlmeLia
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, /* Sub Block ID */2, /* Parameter ID */1, DELAY_ENABLE);
             
             /****************************** TIMP014ProcessingDELAY_DELAY_VALUE ***********************************/
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, /* Sub Block ID */2, /* Parameter ID */2, TIMP014ProcessingDELAY_DELAY_VALUE);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, /* Sub Block ID */2, /* Parameter ID */2, TIMP014ProcessingDELAY_DELAY_VALUE);
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace AlmeLia
                         break;
 
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014ProcessingDELAY_DELAY_VALUE);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014ProcessingDELAY_DELAY_VALUE);
                         break;
                 }
         }

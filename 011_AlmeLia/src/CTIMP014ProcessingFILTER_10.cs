@@ -535,14 +535,14 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Lines are appended to configString, not replacing it. Only parameters 1 to 5 are
-            // written; ALL and Label are not. Values use the current culture's number format.
+            // written; ALL and Label are not. Decimals use the invariant culture's number format.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort) 13),
                                                         ((ushort) 1), FILTER_10_TYPE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort) 13),
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort) 13),
                                                         ((ushort) 2), FILTER_10_FCY);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort) 13),
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort) 13),
                                                         ((ushort) 3), FILTER_10_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort) 13),
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort) 13),
                                                         ((ushort) 4), FILTER_10_BW);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort) 13),
                                                         ((ushort) 5), FILTER_10_ENABLE);
@@ -571,13 +571,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_10_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_10_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_10_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_10_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_10_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_10_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_10_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_10_ENABLE);

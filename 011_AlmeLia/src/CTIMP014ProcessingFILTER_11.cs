@@ -800,12 +800,12 @@ namespace AlmeLia
         {
             // This appends five CRLF-terminated lines, one each for type, frequency, gain,
             // bandwidth and enable. ALL, ID and Label are not written. Decimals print with their
-            // stored scale using current-culture formatting, so the default frequency appears as
+            // stored scale using invariant-culture formatting, so the default frequency appears as
             // 1000.000.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)1, FILTER_11_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)2, FILTER_11_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)3, FILTER_11_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)4, FILTER_11_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)2, FILTER_11_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)3, FILTER_11_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)4, FILTER_11_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)14, (ushort)5, FILTER_11_ENABLE);
         }
 
@@ -838,13 +838,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_TYPE);
                 break;
             case 2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_11_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_FCY);
                 break;
             case 3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_11_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_GAIN);
                 break;
             case 4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_11_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_BW);
                 break;
             case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_ENABLE);

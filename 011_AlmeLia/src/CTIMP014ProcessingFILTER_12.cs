@@ -1217,9 +1217,9 @@ namespace AlmeLia
             // so the default prints with three decimals. Parameter 6 is not written to the config
             // text.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)1, (byte)(FILTER_12_TYPE));
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)2, (decimal)(FILTER_12_FCY));
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)3, (decimal)(FILTER_12_GAIN));
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)4, (decimal)(FILTER_12_BW));
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)2, (decimal)(FILTER_12_FCY));
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)3, (decimal)(FILTER_12_GAIN));
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)4, (decimal)(FILTER_12_BW));
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)5, (byte)(FILTER_12_ENABLE));
         }
 
@@ -1250,9 +1250,9 @@ namespace AlmeLia
             {
                 // Cases 1 to 6 follow the ParameterNumber metadata of each field.
                 case 1: macrostring = string.Format("{0},{1}", prefix, (byte)(FILTER_12_TYPE)); break;
-                case 2: macrostring = string.Format("{0},{1}", prefix, (decimal)(FILTER_12_FCY)); break;
-                case 3: macrostring = string.Format("{0},{1}", prefix, (decimal)(FILTER_12_GAIN)); break;
-                case 4: macrostring = string.Format("{0},{1}", prefix, (decimal)(FILTER_12_BW)); break;
+                case 2: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)(FILTER_12_FCY)); break;
+                case 3: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)(FILTER_12_GAIN)); break;
+                case 4: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)(FILTER_12_BW)); break;
                 case 5: macrostring = string.Format("{0},{1}", prefix, (byte)(FILTER_12_ENABLE)); break;
                 case 6: macrostring = string.Format("{0},{1}", prefix, (string)(FILTER_12_ALL)); break;
                 default: break;

@@ -923,12 +923,12 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Writes one CRLF-terminated line per parameter: prefix, sub-block, parameter number,
-            // value. FILTER_13_ALL is not written. Decimals print with their scale and the current
+            // value. FILTER_13_ALL is not written. Decimals print with their scale and the invariant
             // culture's format, so the default frequency shows as 1000.000 with a point separator.
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)1, FILTER_13_TYPE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)2, FILTER_13_FCY);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)3, FILTER_13_GAIN);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)4, FILTER_13_BW);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)2, FILTER_13_FCY);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)3, FILTER_13_GAIN);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)4, FILTER_13_BW);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)5, FILTER_13_ENABLE);
         }
 
@@ -952,13 +952,13 @@ namespace AlmeLia
                         macrostring = String.Format("{0},{1}", prefix, FILTER_13_TYPE);
                         break;
                     case (uint)2:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_13_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_FCY);
                         break;
                     case (uint)3:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_13_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_GAIN);
                         break;
                     case (uint)4:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_13_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_BW);
                         break;
                     case (uint)5:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_13_ENABLE);

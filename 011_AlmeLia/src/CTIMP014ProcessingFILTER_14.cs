@@ -387,11 +387,11 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)1, this.FILTER_14_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)2, this.FILTER_14_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)2, this.FILTER_14_FCY);
             // A decimal prints with its stored scale, so a default GAIN of 0.000M prints as
             // "0.000".
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)3, this.FILTER_14_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)4, this.FILTER_14_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)3, this.FILTER_14_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)4, this.FILTER_14_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)5, this.FILTER_14_ENABLE);
         }
 
@@ -419,17 +419,17 @@ namespace AlmeLia
                     #endregion
                     #region Case: 2
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, this.FILTER_14_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_14_FCY);
                         break;
                     #endregion
                     #region Case: 3
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, this.FILTER_14_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_14_GAIN);
                         break;
                     #endregion
                     #region Case: 4
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, this.FILTER_14_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_14_BW);
                         break;
                     #endregion
                     #region Case: 5

@@ -601,9 +601,9 @@ namespace AlmeLia
             // This writes one CRLF-terminated line per numeric parameter, numbered 1 to 5,
             // appended to whatever configString already holds. ALL and Label are not written.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, (UInt16)1, FILTER_15_TYPE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, (UInt16)2, FILTER_15_FCY);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, (UInt16)3, FILTER_15_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, (UInt16)4, FILTER_15_BW);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, (UInt16)2, FILTER_15_FCY);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, (UInt16)3, FILTER_15_GAIN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, (UInt16)4, FILTER_15_BW);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, (UInt16)5, FILTER_15_ENABLE);
         }
 
@@ -626,13 +626,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_15_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_15_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_15_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_15_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_15_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_15_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_15_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_15_ENABLE);

@@ -930,15 +930,15 @@ namespace AlmeLia
 		/// <summary>
 		/// Writes one CRLF-terminated line per parameter 1..5 as prefix +
 		/// "5,&lt;n&gt;,&lt;value&gt;". For example, TYPE 3 with ID 7 gives "5,7,5,1,3".
-		/// FILTER_2_ALL and Label are not written. Decimals are formatted with the current
+		/// FILTER_2_ALL and Label are not written. Decimals are formatted with the invariant
 		/// culture's number format.
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 1, this.FILTER_2_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 2, this.FILTER_2_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 3, this.FILTER_2_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 4, this.FILTER_2_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 5, 2, this.FILTER_2_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 5, 3, this.FILTER_2_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 5, 4, this.FILTER_2_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 5, this.FILTER_2_ENABLE);
 		}
 
@@ -965,13 +965,13 @@ namespace AlmeLia
 						macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_TYPE);
 						break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_2_FCY);
 						break;
 					case 3:
-						macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_2_GAIN);
 						break;
 					case 4:
-						macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_BW);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_2_BW);
 						break;
 					case 5:
 						macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_ENABLE);

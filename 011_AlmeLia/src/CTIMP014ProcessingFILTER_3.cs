@@ -529,9 +529,9 @@ namespace AlmeLia
             // written; ALL, ID and Label are not. Decimals keep their stored scale, so the default
             // frequency writes as 1000.000.
             configString += string.Format("{0}{1},1,{2}\r\n", configBeginning, (int)6, FILTER_3_TYPE);
-            configString += string.Format("{0}{1},2,{2}\r\n", configBeginning, (int)6, FILTER_3_FCY);
-            configString += string.Format("{0}{1},3,{2}\r\n", configBeginning, (int)6, FILTER_3_GAIN);
-            configString += string.Format("{0}{1},4,{2}\r\n", configBeginning, (int)6, FILTER_3_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},2,{2}\r\n", configBeginning, (int)6, FILTER_3_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},3,{2}\r\n", configBeginning, (int)6, FILTER_3_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},4,{2}\r\n", configBeginning, (int)6, FILTER_3_BW);
             configString += string.Format("{0}{1},5,{2}\r\n", configBeginning, (int)6, FILTER_3_ENABLE);
 
         }
@@ -557,13 +557,13 @@ namespace AlmeLia
                             macrostring = string.Format("{0},{1}", prefix, (int)FILTER_3_TYPE);
                             break;
                         case 2:                                                             // FILTER_3_FCY
-                            macrostring = string.Format("{0},{1}", prefix, (decimal)FILTER_3_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)FILTER_3_FCY);
                             break;
                         case 3:                                                             // FILTER_3_GAIN
-                            macrostring = string.Format("{0},{1}", prefix, (decimal)FILTER_3_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)FILTER_3_GAIN);
                             break;
                         case 4:                                                             // FILTER_3_BW
-                            macrostring = string.Format("{0},{1}", prefix, (decimal)FILTER_3_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)FILTER_3_BW);
                             break;
                         case 5:                                                             // FILTER_3_ENABLE
                             macrostring = string.Format("{0},{1}", prefix, (int)FILTER_3_ENABLE);

@@ -621,9 +621,9 @@ namespace AlmeLia
 			// frequency the line is "7,3,7,2,1000.000\r\n". Only parameters 1 to 5 are written;
 			// FILTER_4_ALL, ID and Label are not.
 			configString += (configBeginning + (ushort)7 + "," + (ushort)1 + "," + FILTER_4_TYPE + "\r\n"); // Sub-Block, Parameter Number, Value as a string
-configString += (configBeginning + (ushort)7 + "," + (ushort)2 + "," + FILTER_4_FCY + "\r\n"); // Sub-Block, Parameter Number, Value as a string
-configString += (configBeginning + (ushort)7 + "," + (ushort)3 + "," + FILTER_4_GAIN + "\r\n"); // Sub-Block, Parameter Number, Value as a string
-configString += (configBeginning + (ushort)7 + "," + (ushort)4 + "," + FILTER_4_BW + "\r\n"); // Sub-Block, Parameter Number, Value as a string
+configString += (configBeginning + (ushort)7 + "," + (ushort)2 + "," + FILTER_4_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n"); // Sub-Block, Parameter Number, Value as a string
+configString += (configBeginning + (ushort)7 + "," + (ushort)3 + "," + FILTER_4_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n"); // Sub-Block, Parameter Number, Value as a string
+configString += (configBeginning + (ushort)7 + "," + (ushort)4 + "," + FILTER_4_BW.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n"); // Sub-Block, Parameter Number, Value as a string
 configString += (configBeginning + (ushort)7 + "," + (ushort)5 + "," + FILTER_4_ENABLE + "\r\n"); // Sub-Block, Parameter Number, Value as a string
 			}
 		
@@ -651,15 +651,15 @@ configString += (configBeginning + (ushort)7 + "," + (ushort)5 + "," + FILTER_4_
 						break;
 						
 						case 2: // Parameter 2
-							macrostring = prefix + "," + FILTER_4_FCY;
+							macrostring = prefix + "," + FILTER_4_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture);
 						break;
 						
 						case 3: // Parameter 3
-							macrostring = prefix + "," + FILTER_4_GAIN;
+							macrostring = prefix + "," + FILTER_4_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture);
 						break;
 						
 						case 4: // Parameter 4
-							macrostring = prefix + "," + FILTER_4_BW;
+							macrostring = prefix + "," + FILTER_4_BW.ToString(System.Globalization.CultureInfo.InvariantCulture);
 						break;
 						
 						case 5: // Parameter 5

@@ -889,9 +889,9 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 1, FILTER_5_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 2, FILTER_5_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 3, FILTER_5_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 4, FILTER_5_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 2, FILTER_5_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 3, FILTER_5_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 4, FILTER_5_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, 5, FILTER_5_ENABLE);
         }
         //get IXDEZO GROUP CONFIG string
@@ -921,17 +921,17 @@ namespace AlmeLia
                         break;
                         case 2:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_5_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_FCY);
                         }
                         break;
                         case 3:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_5_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_GAIN);
                         }
                         break;
                         case 4:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_5_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_BW);
                         }
                         break;
                         case 5:

@@ -1127,9 +1127,9 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 1, FILTER_6_TYPE.ToString());
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 2, FILTER_6_FCY.ToString());
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 3, FILTER_6_GAIN.ToString());
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 4, FILTER_6_BW.ToString());
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 2, FILTER_6_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 3, FILTER_6_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 4, FILTER_6_BW.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 5, FILTER_6_ENABLE.ToString());
 		}
 
@@ -1151,13 +1151,13 @@ namespace AlmeLia
 						macrostring = string.Format("{0},{1}", prefix, FILTER_6_TYPE);
 						break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, FILTER_6_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_6_FCY);
 						break;
 					case 3:
-						macrostring = string.Format("{0},{1}", prefix, FILTER_6_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_6_GAIN);
 						break;
 					case 4:
-						macrostring = string.Format("{0},{1}", prefix, FILTER_6_BW);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_6_BW);
 						break;
 					case 5:
 						macrostring = string.Format("{0},{1}", prefix, FILTER_6_ENABLE);

@@ -574,8 +574,8 @@ namespace AlmeLia
 
         /// <summary>
         /// Only TYPE, FCY, GAIN, BW and ENABLE are written, one line each, appended to
-        /// configString. Decimals are formatted with the current culture and keep their scale, so
-        /// 1000.000M prints as "1000.000" in an invariant-style culture.
+        /// configString. Decimals are formatted with the invariant culture and keep their scale, so
+        /// 1000.000M prints as "1000.000".
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
@@ -585,19 +585,19 @@ namespace AlmeLia
                                           (ushort)0x1,
                                           FILTER_7_TYPE
                                 );
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                           configBeginning,
                                           (ushort)10,
                                           (ushort)0x2,
                                           FILTER_7_FCY
                                 );
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                           configBeginning,
                                           (ushort)10,
                                           (ushort)0x3,
                                           FILTER_7_GAIN
                                 );
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                           configBeginning,
                                           (ushort)10,
                                           (ushort)0x4,
@@ -640,13 +640,13 @@ namespace AlmeLia
                         macrostring = String.Format("{0},{1}", prefix, FILTER_7_TYPE);
                         break;
                     case 0x2:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_7_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_7_FCY);
                         break;
                     case 0x3:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_7_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_7_GAIN);
                         break;
                     case 0x4:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_7_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_7_BW);
                         break;
                     case 0x5:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_7_ENABLE);

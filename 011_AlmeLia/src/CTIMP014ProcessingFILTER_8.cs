@@ -473,9 +473,9 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 1, FILTER_8_TYPE);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 2, FILTER_8_FCY);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 3, FILTER_8_GAIN);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 4, FILTER_8_BW);
+        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 11, 2, FILTER_8_FCY);
+        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 11, 3, FILTER_8_GAIN);
+        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 11, 4, FILTER_8_BW);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 11, 5, FILTER_8_ENABLE);
     }
 
@@ -507,9 +507,9 @@ public class CTIMP014ProcessingFILTER_8 : INotifyPropertyChanged
             switch (parameterNumber) 
             { 
                 case 1: macrostring = string.Format("{0},{1}", prefix, FILTER_8_TYPE); break;
-                case 2: macrostring = string.Format("{0},{1}", prefix, FILTER_8_FCY); break;
-                case 3: macrostring = string.Format("{0},{1}", prefix, FILTER_8_GAIN); break;
-                case 4: macrostring = string.Format("{0},{1}", prefix, FILTER_8_BW); break;
+                case 2: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_FCY); break;
+                case 3: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_GAIN); break;
+                case 4: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_BW); break;
                 case 5: macrostring = string.Format("{0},{1}", prefix, FILTER_8_ENABLE); break;
                 case 6: macrostring = string.Format("{0},{1}", prefix, FILTER_8_ALL); break;
             }

@@ -1263,12 +1263,12 @@ cnt += (uint)stringLabelPayload.Header.PayloadLength;
             // Each line is configBeginning, 12, the parameter number and the value, ending in
             // CRLF. With ID 5 and TYPE 3 the first line is "12,5,12,1,3\r\n". Only parameters 1 to
             // 5 are written; ALL, ID and Label are not. Decimal values are formatted with the
-            // current culture, so FCY 1000.000 prints as "1000.000" only where the decimal
-            // separator is a dot.
+            // invariant culture, so FCY 1000.000 prints as "1000.000" whatever the current
+            // culture.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, FILTER_9_TYPE_ParameterNumber, FILTER_9_TYPE);
-configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, FILTER_9_FCY_ParameterNumber, FILTER_9_FCY);
-configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, FILTER_9_GAIN_ParameterNumber, FILTER_9_GAIN);
-configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, FILTER_9_BW_ParameterNumber, FILTER_9_BW);
+configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, FILTER_9_FCY_ParameterNumber, FILTER_9_FCY);
+configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, FILTER_9_GAIN_ParameterNumber, FILTER_9_GAIN);
+configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, FILTER_9_BW_ParameterNumber, FILTER_9_BW);
 configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, FILTER_9_ENABLE_ParameterNumber, FILTER_9_ENABLE);
 
         }
@@ -1296,17 +1296,17 @@ configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, FILTER_
 
 case 2: // { convertString = FILTER_9_FCYConvertString, maxParameterSize = FILTER_9_FCYMax, min = 20000, max = 20000000, factoryDefault = 1000000 }
 
-                    macrostring = string.Format("{0},{1}",prefix,FILTER_9_FCY);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FILTER_9_FCY);
                     break;
 
 case 3: // { convertString = FILTER_9_GAINConvertString, maxParameterSize = FILTER_9_GAINMax, min = -15000, max = 15000, factoryDefault = 0 }
 
-                    macrostring = string.Format("{0},{1}",prefix,FILTER_9_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FILTER_9_GAIN);
                     break;
 
 case 4: // { convertString = FILTER_9_BWConvertString, maxParameterSize = FILTER_9_BWMax, min = 50, max = 5000, factoryDefault = 330 }
 
-                    macrostring = string.Format("{0},{1}",prefix,FILTER_9_BW);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FILTER_9_BW);
                     break;
 
 case 5: // { convertString = FILTER_9_ENABLEConvertString, maxParameterSize = FILTER_9_ENABLEMax, min = 0, max = 2, factoryDefault = 0 }

@@ -823,15 +823,15 @@ namespace AlmeLia
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       configString +=
-        configBeginning + 1 + "," + 1 + "," + LEVEL_GAIN + "\r\n";
+        configBeginning + 1 + "," + 1 + "," + LEVEL_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n";
       configString +=
         configBeginning + 1 + "," + 2 + "," + LEVEL_MUTE + "\r\n";
       configString +=
         configBeginning + 1 + "," + 3 + "," + LEVEL_RAMP_RATE + "\r\n";
       configString +=
-        configBeginning + 1 + "," + 6 + "," + TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN + "\r\n";
+        configBeginning + 1 + "," + 6 + "," + TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n";
       configString +=
-        configBeginning + 1 + "," + 7 + "," + TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN + "\r\n";
+        configBeginning + 1 + "," + 7 + "," + TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n";
     }
 
     public virtual void GetEPAGroupConfigString(ref string configString)
@@ -850,7 +850,7 @@ namespace AlmeLia
           switch (parameterNumber)
           {
             case 1:
-              macrostring = prefix + "," + LEVEL_GAIN;
+              macrostring = prefix + "," + LEVEL_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture);
               break;
             case 2:
               macrostring = prefix + "," + LEVEL_MUTE;
@@ -859,10 +859,10 @@ namespace AlmeLia
               macrostring = prefix + "," + LEVEL_RAMP_RATE;
               break;
             case 6:
-              macrostring = prefix + "," + TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN;
+              macrostring = prefix + "," + TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture);
               break;
             case 7:
-              macrostring = prefix + "," + TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN;
+              macrostring = prefix + "," + TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture);
               break;
           }
           break;

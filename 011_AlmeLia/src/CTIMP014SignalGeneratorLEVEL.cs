@@ -722,7 +722,7 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, LEVEL_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)3, LEVEL_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)4, TIMP014SignalGeneratorLEVEL_LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)4, TIMP014SignalGeneratorLEVEL_LEVEL_GAIN);
         }
         
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -750,7 +750,7 @@ namespace AlmeLia
             			macrostring = string.Format("{0},{1}", prefix, LEVEL_ENABLE);
             			break;
             		case 4:
-            			macrostring = string.Format("{0},{1}", prefix, TIMP014SignalGeneratorLEVEL_LEVEL_GAIN);
+            			macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014SignalGeneratorLEVEL_LEVEL_GAIN);
             			break;
             	}
         	}                        

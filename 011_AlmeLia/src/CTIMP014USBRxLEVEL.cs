@@ -763,10 +763,10 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // configuration string should start with group id
-            { configString += $"{configBeginning}1,1,{LEVEL_GAIN}" + "\r\n"; }
+            { configString += $"{configBeginning}1,1,{LEVEL_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture)}" + "\r\n"; }
             { configString += $"{configBeginning}1,2,{LEVEL_MUTE}" + "\r\n"; }
-            { configString += $"{configBeginning}1,5,{TIMP014USBRxLEVEL_LEVEL_MAX_GAIN}" + "\r\n"; }
-            { configString += $"{configBeginning}1,6,{TIMP014USBRxLEVEL_LEVEL_MIN_GAIN}" + "\r\n"; }
+            { configString += $"{configBeginning}1,5,{TIMP014USBRxLEVEL_LEVEL_MAX_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture)}" + "\r\n"; }
+            { configString += $"{configBeginning}1,6,{TIMP014USBRxLEVEL_LEVEL_MIN_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture)}" + "\r\n"; }
         }
 
 
@@ -799,10 +799,10 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case 1: { macrostring = $"{prefix},{LEVEL_GAIN}"; } break;
+                    case 1: { macrostring = $"{prefix},{LEVEL_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; } break;
                     case 2: { macrostring = $"{prefix},{LEVEL_MUTE}"; } break;
-                    case 5: { macrostring = $"{prefix},{TIMP014USBRxLEVEL_LEVEL_MAX_GAIN}"; } break;
-                    case 6: { macrostring = $"{prefix},{TIMP014USBRxLEVEL_LEVEL_MIN_GAIN}"; } break;
+                    case 5: { macrostring = $"{prefix},{TIMP014USBRxLEVEL_LEVEL_MAX_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; } break;
+                    case 6: { macrostring = $"{prefix},{TIMP014USBRxLEVEL_LEVEL_MIN_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; } break;
                 }
             }
         }

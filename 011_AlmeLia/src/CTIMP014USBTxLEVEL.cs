@@ -922,10 +922,10 @@ namespace AlmeLia
             // 2, 5 and 6 match the *_ParameterNumber properties. With ID 7 and gain -3.5 the first
             // line is "1,7,1,1,-3.5\r\n". Lines are appended, so one string can collect several
             // blocks.
-            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)1,LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)1,LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)2,LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)5,TIMP014USBTxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)6,TIMP014USBTxLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)5,TIMP014USBTxLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)6,TIMP014USBTxLEVEL_LEVEL_MIN_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -945,16 +945,16 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014USBTxLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014USBTxLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014USBTxLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014USBTxLEVEL_LEVEL_MIN_GAIN);
                         break;
                 }
             }

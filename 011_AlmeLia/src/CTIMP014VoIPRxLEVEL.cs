@@ -684,14 +684,14 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line is the prefix, then sub-block 1, the parameter number and the value. With
-			// ID 7 and a gain of -3.5 the line is "1,7,1,1,-3.5\r\n". Values are formatted with
-			// the current culture. Lines are appended, so the caller supplies the starting text.
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
+			// ID 7 and a gain of -3.5 the line is "1,7,1,1,-3.5\r\n". Decimals are formatted with
+			// the invariant culture. Lines are appended, so the caller supplies the starting text.
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
 			// Parameter numbers 1, 2, 5 and 6 match the _ParameterNumber properties and the cases
 			// in GetEPAMacroString.
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP014VoIPRxLEVEL_LEVEL_MAX_GAIN);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP014VoIPRxLEVEL_LEVEL_MIN_GAIN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP014VoIPRxLEVEL_LEVEL_MAX_GAIN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP014VoIPRxLEVEL_LEVEL_MIN_GAIN);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -711,16 +711,16 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 				case 1:
-					macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 					break;
 				case 2:
 					macrostring = String.Format("{0},{1}", prefix, LEVEL_MUTE);
 					break;
 				case 5:
-					macrostring = String.Format("{0},{1}", prefix, TIMP014VoIPRxLEVEL_LEVEL_MAX_GAIN);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014VoIPRxLEVEL_LEVEL_MAX_GAIN);
 					break;
 				case 6:
-					macrostring = String.Format("{0},{1}", prefix, TIMP014VoIPRxLEVEL_LEVEL_MIN_GAIN);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014VoIPRxLEVEL_LEVEL_MIN_GAIN);
 					break;
 				default:
 					break;

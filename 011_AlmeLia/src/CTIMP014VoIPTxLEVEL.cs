@@ -652,10 +652,10 @@ _TIMP014VoIPTxLEVEL.Label == ((CTIMP014VoIPTxLEVEL)other)._TIMP014VoIPTxLEVEL.La
             // The second and third numbers are sub-block 1 and parameter numbers 1, 2, 5 and 6.
             // These match the *_ParameterNumber constants and the cases in GetEPAMacroString. ID
             // and Label are not written here.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP014VoIPTxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP014VoIPTxLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP014VoIPTxLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP014VoIPTxLEVEL_LEVEL_MIN_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -674,7 +674,7 @@ _TIMP014VoIPTxLEVEL.Label == ((CTIMP014VoIPTxLEVEL)other)._TIMP014VoIPTxLEVEL.La
             {
                 if (parameterNumber == 1)
                 {
-                    macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                 }
                 else if (parameterNumber == 2)
                 {
@@ -682,11 +682,11 @@ _TIMP014VoIPTxLEVEL.Label == ((CTIMP014VoIPTxLEVEL)other)._TIMP014VoIPTxLEVEL.La
                 }
                 else if (parameterNumber == 5)
                 {
-                    macrostring = string.Format("{0},{1}", prefix, TIMP014VoIPTxLEVEL_LEVEL_MAX_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014VoIPTxLEVEL_LEVEL_MAX_GAIN);
                 }
                 else if (parameterNumber == 6)
                 {
-                    macrostring = string.Format("{0},{1}", prefix, TIMP014VoIPTxLEVEL_LEVEL_MIN_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014VoIPTxLEVEL_LEVEL_MIN_GAIN);
                 }
             }
         }

@@ -540,9 +540,9 @@ namespace AlmeLia
             // For ID 5 and the default FCY, the line is "10,5,10,2,1000.000\r\n". Only parameters
             // 1 to 5 get a line; ALL, ID and Label do not. Lines are appended to configString.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)1, FILTER_1_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)2, TIMP017BeamformingMicFILTER_1_FILTER_1_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)3, TIMP017BeamformingMicFILTER_1_FILTER_1_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)4, FILTER_1_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)2, TIMP017BeamformingMicFILTER_1_FILTER_1_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)3, TIMP017BeamformingMicFILTER_1_FILTER_1_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)4, FILTER_1_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)5, FILTER_1_ENABLE);
         }
 
@@ -580,15 +580,15 @@ namespace AlmeLia
                         break;
 
                     case 2:         
-                        macrostring = prefix + "," + TIMP017BeamformingMicFILTER_1_FILTER_1_FCY;
+                        macrostring = prefix + "," + TIMP017BeamformingMicFILTER_1_FILTER_1_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         break;
 
                     case 3:         
-                        macrostring = prefix + "," + TIMP017BeamformingMicFILTER_1_FILTER_1_GAIN;
+                        macrostring = prefix + "," + TIMP017BeamformingMicFILTER_1_FILTER_1_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         break;
 
                     case 4:         
-                        macrostring = prefix + "," + FILTER_1_BW;
+                        macrostring = prefix + "," + FILTER_1_BW.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         break;
 
                     case 5:         

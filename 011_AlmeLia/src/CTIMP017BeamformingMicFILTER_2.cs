@@ -1022,21 +1022,21 @@ namespace AlmeLia
 				1, 
 				this.FILTER_2_TYPE
 			});
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning, 
 				11, 
 				2, 
 				this.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY
 			});
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning, 
 				11, 
 				3, 
 				this.TIMP017BeamformingMicFILTER_2_FILTER_2_GAIN
 			});
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning, 
 				11, 
@@ -1073,13 +1073,13 @@ namespace AlmeLia
 					macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_TYPE);
 					break;
 				case 2u:
-					macrostring = string.Format("{0},{1}", prefix, this.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY);
 					break;
 				case 3u:
-					macrostring = string.Format("{0},{1}", prefix, this.TIMP017BeamformingMicFILTER_2_FILTER_2_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017BeamformingMicFILTER_2_FILTER_2_GAIN);
 					break;
 				case 4u:
-					macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_BW);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_2_BW);
 					break;
 				case 5u:
 					macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_ENABLE);

@@ -449,11 +449,11 @@ namespace AlmeLia
 			// and ID 5, TYPE 0 gives "12,5,12,1,0\r\n". Parameters 1 to 5 match the
 			// _ParameterNumber properties, and ALL (6) is not emitted.
 			configString += string.Format("{0}12,1,{1}\r\n", configBeginning, this.FILTER_3_TYPE);
-			// Decimals are formatted with the current culture and keep their scale, so the default
-			// 1000.000m prints as "1000.000". The separator follows the thread's culture.
-			configString += string.Format("{0}12,2,{1}\r\n", configBeginning, this.TIMP017BeamformingMicFILTER_3_FILTER_3_FCY);
-			configString += string.Format("{0}12,3,{1}\r\n", configBeginning, this.TIMP017BeamformingMicFILTER_3_FILTER_3_GAIN);
-			configString += string.Format("{0}12,4,{1}\r\n", configBeginning, this.FILTER_3_BW);
+			// Decimals are formatted with the invariant culture and keep their scale, so the default
+			// 1000.000m prints as "1000.000" whatever the thread's culture.
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}12,2,{1}\r\n", configBeginning, this.TIMP017BeamformingMicFILTER_3_FILTER_3_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}12,3,{1}\r\n", configBeginning, this.TIMP017BeamformingMicFILTER_3_FILTER_3_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}12,4,{1}\r\n", configBeginning, this.FILTER_3_BW);
 			configString += string.Format("{0}12,5,{1}\r\n", configBeginning, this.FILTER_3_ENABLE);
 		}
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -475,13 +475,13 @@ namespace AlmeLia
 						macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_TYPE);
 						break;
                     case 2:
-						macrostring = string.Format("{0},{1}", prefix, this.TIMP017BeamformingMicFILTER_3_FILTER_3_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017BeamformingMicFILTER_3_FILTER_3_FCY);
 						break;
                     case 3:
-						macrostring = string.Format("{0},{1}", prefix, this.TIMP017BeamformingMicFILTER_3_FILTER_3_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017BeamformingMicFILTER_3_FILTER_3_GAIN);
 						break;
                     case 4:
-						macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_BW);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_3_BW);
 						break;
                     case 5:
 						macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_ENABLE);

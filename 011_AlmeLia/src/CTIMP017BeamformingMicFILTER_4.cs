@@ -1050,17 +1050,17 @@ namespace AlmeLia
 				(ushort)13,
 				FILTER_4_TYPE_ParameterNumber,
 				FILTER_4_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n",
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning,
 				(ushort)13,
 				TIMP017BeamformingMicFILTER_4_FILTER_4_FCY_ParameterNumber,
 				TIMP017BeamformingMicFILTER_4_FILTER_4_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n",
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning,
 				(ushort)13,
 				TIMP017BeamformingMicFILTER_4_FILTER_4_GAIN_ParameterNumber,
 				TIMP017BeamformingMicFILTER_4_FILTER_4_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n",
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning,
 				(ushort)13,
 				FILTER_4_BW_ParameterNumber,
@@ -1097,13 +1097,13 @@ namespace AlmeLia
 					macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
 					break;
 				case 2:
-					macrostring = string.Format("{0},{1}", prefix, TIMP017BeamformingMicFILTER_4_FILTER_4_FCY);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017BeamformingMicFILTER_4_FILTER_4_FCY);
 					break;
 				case 3:
-					macrostring = string.Format("{0},{1}", prefix, TIMP017BeamformingMicFILTER_4_FILTER_4_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017BeamformingMicFILTER_4_FILTER_4_GAIN);
 					break;
 				case 4:
-					macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_BW);
 					break;
 				case 5:
 					macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);

@@ -808,10 +808,10 @@ namespace AlmeLia
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 4, GATING_CHAIRMAN);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 5, GATING_PA_ADAPT);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 6, GATING_ADAPT_AMB);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 7, GATING_AMB_LEVEL);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 8, GATING_OFF_ATTEN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 9, GATING_GATE_RATIO);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 10, GATING_HOLD_TIME);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, 7, GATING_AMB_LEVEL);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, 8, GATING_OFF_ATTEN);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, 9, GATING_GATE_RATIO);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 14, 10, GATING_HOLD_TIME);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 14, 11, GATING_DECAY_RATE);
 		}
 		
@@ -852,16 +852,16 @@ namespace AlmeLia
 					macrostring = string.Format("{0},{1}", prefix, GATING_ADAPT_AMB);
 					break;
 				case 7:
-					macrostring = string.Format("{0},{1}", prefix, GATING_AMB_LEVEL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_AMB_LEVEL);
 					break;
 				case 8:
-					macrostring = string.Format("{0},{1}", prefix, GATING_OFF_ATTEN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_OFF_ATTEN);
 					break;
 				case 9:
-					macrostring = string.Format("{0},{1}", prefix, GATING_GATE_RATIO);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_GATE_RATIO);
 					break;
 				case 10:
-					macrostring = string.Format("{0},{1}", prefix, GATING_HOLD_TIME);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_HOLD_TIME);
 					break;
 				case 11:
 					macrostring = string.Format("{0},{1}", prefix, GATING_DECAY_RATE);

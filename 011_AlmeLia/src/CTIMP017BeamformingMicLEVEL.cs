@@ -738,14 +738,14 @@ namespace AlmeLia
 		/// <summary>
 		/// Appends one CRLF-terminated line per level parameter in the form prefix, sub-block,
 		/// parameter number, value. For example ID 7 and gain -3.5 give "1,7,1,1,-3.5\r\n".
-		/// Decimals are formatted with the current culture.
+		/// Decimals are formatted with the invariant culture.
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{	//.SubBlockNumber.ParameterNumber
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP017BeamformingMicLEVEL_LEVEL_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP017BeamformingMicLEVEL_LEVEL_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN);
 		}
 		/// <summary>
 		/// Replaces configString rather than appending to it.
@@ -762,10 +762,10 @@ namespace AlmeLia
 			// parameterNumber must stay below 0x10000 or it spills into the sub-block half, and
 			// sub-block bits above 16 are shifted out.
 			switch ((subBlockNumber << 16) + parameterNumber)
-			{	case 0x00010001: macrostring = string.Format("{0},{1}", prefix, TIMP017BeamformingMicLEVEL_LEVEL_GAIN); break; //.1.1
+			{	case 0x00010001: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017BeamformingMicLEVEL_LEVEL_GAIN); break; //.1.1
 				case 0x00010002: macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE); break; //.1.2
-				case 0x00010005: macrostring = string.Format("{0},{1}", prefix, TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN); break; //.1.5
-				case 0x00010006: macrostring = string.Format("{0},{1}", prefix, TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN); break; //.1.6
+				case 0x00010005: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN); break; //.1.5
+				case 0x00010006: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN); break; //.1.6
 			}
 		}
 		/// <summary>

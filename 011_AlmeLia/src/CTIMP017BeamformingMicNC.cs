@@ -774,7 +774,7 @@ namespace AlmeLia {
 			// Appends one line per parameter: prefix, sub-block 2, parameter number, value. ID and
 			// Label are not written.
 			configString += string.Format ("{0}{1},{2},{3}\r\n",configBeginning, (byte)2, (byte)1, NC_ENABLE);
-			configString += string.Format ("{0}{1},{2},{3}\r\n",configBeginning, (byte)2, (byte)2, TIMP017BeamformingMicNC_NC_DEPTH);
+			configString += string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (byte)2, (byte)2, TIMP017BeamformingMicNC_NC_DEPTH);
 		}
 
 		/// <summary>
@@ -807,7 +807,7 @@ namespace AlmeLia {
 					case 1:	macrostring = string.Format ("{0},{1}",prefix, NC_ENABLE);
 					break;
 
-					case 2:	macrostring = string.Format ("{0},{1}",prefix, TIMP017BeamformingMicNC_NC_DEPTH);
+					case 2:	macrostring = string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP017BeamformingMicNC_NC_DEPTH);
 					break;
 				}
 			}

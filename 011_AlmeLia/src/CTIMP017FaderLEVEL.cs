@@ -1112,10 +1112,10 @@ namespace AlmeLia
             // Lines are appended, so any existing configString stays in front. Sub-block 1 and
             // parameter numbers 1, 2, 6 and 7 are literals that match the *_ParameterNumber
             // properties, so keep both in step. ID and Label get no parameter line.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP017FaderLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP017FaderLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP017FaderLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP017FaderLEVEL_LEVEL_MIN_GAIN);
         }
 
         /// <summary>
@@ -1145,16 +1145,16 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                         return;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
                         return;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_MAX_GAIN);
                         return;
                     case 7:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_MIN_GAIN);
                         return;
                 }
             }

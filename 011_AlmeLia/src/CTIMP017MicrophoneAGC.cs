@@ -905,16 +905,16 @@ namespace AlmeLia
                     switch (parameterNumber)
                     {
                         case (uint)1:
-                            macrostring = string.Format("{0},{1}", prefix, AGC_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_GAIN);
                             break;
                         case (uint)2:
-                            macrostring = string.Format("{0},{1}", prefix, AGC_TARGET_LEVEL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_TARGET_LEVEL);
                             break;
                         case (uint)3:
                             macrostring = string.Format("{0},{1}", prefix, AGC_RESPONSE_TIME);
                             break;
                         case (uint)4:
-                            macrostring = string.Format("{0},{1}", prefix, AGC_THRESHOLD);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_THRESHOLD);
                             break;
                     } break;
                 default: break;

@@ -149,9 +149,9 @@ namespace AlmeLia
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, 1, this.FILTER_1_TYPE);
 			// Decimals print with their stored scale. The default 1000.000M prints "1000.000", but
 			// the same value read back from a float payload prints "1000".
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, 2, this.FILTER_1_FCY);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, 3, this.FILTER_1_GAIN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, 4, this.FILTER_1_BW);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, 2, this.FILTER_1_FCY);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, 3, this.FILTER_1_GAIN);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, 4, this.FILTER_1_BW);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, 5, this.FILTER_1_ENABLE);
 		}
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -173,13 +173,13 @@ namespace AlmeLia
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_1_TYPE);
 							break;
 						case 2:
-							macrostring = string.Format("{0},{1}", prefix, this.FILTER_1_FCY);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_1_FCY);
 							break;
 						case 3:
-							macrostring = string.Format("{0},{1}", prefix, this.FILTER_1_GAIN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_1_GAIN);
 							break;
 						case 4:
-							macrostring = string.Format("{0},{1}", prefix, this.FILTER_1_BW);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_1_BW);
 							break;
 						case 5:
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_1_ENABLE);

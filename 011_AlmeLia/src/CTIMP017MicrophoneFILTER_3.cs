@@ -1147,12 +1147,12 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            // Values are formatted with the current culture. A decimal keeps its scale, so the
+            // Decimals are formatted with the invariant culture. A decimal keeps its scale, so the
             // default FCY prints as 1000.000.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, CTIMP017MicrophoneFILTER_3.FILTER_3_TYPE_ParameterNumber, this.FILTER_3_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, CTIMP017MicrophoneFILTER_3.FILTER_3_FCY_ParameterNumber, this.FILTER_3_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, CTIMP017MicrophoneFILTER_3.FILTER_3_GAIN_ParameterNumber, this.FILTER_3_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, CTIMP017MicrophoneFILTER_3.FILTER_3_BW_ParameterNumber, this.FILTER_3_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, CTIMP017MicrophoneFILTER_3.FILTER_3_FCY_ParameterNumber, this.FILTER_3_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, CTIMP017MicrophoneFILTER_3.FILTER_3_GAIN_ParameterNumber, this.FILTER_3_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, CTIMP017MicrophoneFILTER_3.FILTER_3_BW_ParameterNumber, this.FILTER_3_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, CTIMP017MicrophoneFILTER_3.FILTER_3_ENABLE_ParameterNumber, this.FILTER_3_ENABLE);
         }
 
@@ -1182,13 +1182,13 @@ namespace AlmeLia
                             macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_TYPE);
                             break;
                         case 2:
-                            macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_3_FCY);
                             break;
                         case 3:
-                            macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_3_GAIN);
                             break;
                         case 4:
-                            macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_3_BW);
                             break;
                         case 5:
                             macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_ENABLE);

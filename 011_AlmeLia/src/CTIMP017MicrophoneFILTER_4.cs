@@ -1197,9 +1197,9 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, 1, FILTER_4_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, 2, FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, 3, FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, 4, FILTER_4_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, 2, FILTER_4_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, 3, FILTER_4_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, 4, FILTER_4_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, 5, FILTER_4_ENABLE);
         }
 
@@ -1228,13 +1228,13 @@ namespace AlmeLia
                             macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
                             break;
                         case 2:
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY);
                             break;
                         case 3:
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN);
                             break;
                         case 4:
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_BW);
                             break;
                         case 5:
                             macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);

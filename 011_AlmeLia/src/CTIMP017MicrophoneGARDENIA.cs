@@ -657,7 +657,7 @@ namespace AlmeLia
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1, GARDENIA_ENABLE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, GARDENIA_NLP);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)3, GARDENIA_PTT);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)4, GARDENIA_PTT_THR);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)4, GARDENIA_PTT_THR);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -697,7 +697,7 @@ namespace AlmeLia
 						}
 						case 4: 
 						{
-							macrostring = String.Format("{0},{1}", prefix, GARDENIA_PTT_THR);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GARDENIA_PTT_THR);
 							break;
 						}
 					}

@@ -1064,12 +1064,12 @@ namespace AlmeLia
             configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)4, this.GATING_CHAIRMAN);
             configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)5, this.GATING_PA_ADAPT);
             configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)6, this.GATING_ADAPT_AMB);
-            // Decimals print with the scale they hold and with the current culture's decimal
-            // separator, so -40.000m prints as -40.000 under a culture that uses a point.
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)7, this.GATING_AMB_LEVEL);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)8, this.GATING_OFF_ATTEN);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)9, this.GATING_GATE_RATIO);
-            configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)10, this.GATING_HOLD_TIME);
+            // Decimals print with the scale they hold and with the invariant culture's decimal
+            // separator, so -40.000m prints as -40.000 under any culture.
+            configString = configString +  string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)7, this.GATING_AMB_LEVEL);
+            configString = configString +  string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)8, this.GATING_OFF_ATTEN);
+            configString = configString +  string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)9, this.GATING_GATE_RATIO);
+            configString = configString +  string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)10, this.GATING_HOLD_TIME);
             configString = configString +  string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)11, this.GATING_DECAY_RATE);
         }
         /// Method for Sets the command payload string for this group.
@@ -1114,16 +1114,16 @@ namespace AlmeLia
                     macrostring = string.Format("{0},{1}", prefix, this.GATING_ADAPT_AMB);
                     break;
                 case 7:
-                    macrostring = string.Format("{0},{1}", prefix, this.GATING_AMB_LEVEL);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATING_AMB_LEVEL);
                     break;
                 case 8:
-                    macrostring = string.Format("{0},{1}", prefix, this.GATING_OFF_ATTEN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATING_OFF_ATTEN);
                     break;
                 case 9:
-                    macrostring = string.Format("{0},{1}", prefix, this.GATING_GATE_RATIO);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATING_GATE_RATIO);
                     break;
                 case 10:
-                    macrostring = string.Format("{0},{1}", prefix, this.GATING_HOLD_TIME);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATING_HOLD_TIME);
                     break;
                 case 11:
                     macrostring = string.Format("{0},{1}", prefix, this.GATING_DECAY_RATE);

@@ -1665,13 +1665,13 @@ namespace AlmeLia
 		{
 		// Appends one line per parameter in the form prefix, block type, parameter number, value,
 		// each ending in CR LF. ID and Label are not written as parameters. Decimal values use the
-		// current culture's number format.
-		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_GAIN_FINE);
+		// invariant culture's number format.
+		configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_GAIN_FINE);
 		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, LEVEL_MUTE);
 		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)3, LEVEL_PHAN_PWR);
 		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)4, LEVEL_GAIN_COARSE);
-		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, LEVEL_MAX_GAIN);
-		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)8, LEVEL_MIN_GAIN);
+		configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, LEVEL_MAX_GAIN);
+		configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)8, LEVEL_MIN_GAIN);
 		}
 
 		/// <summary>
@@ -1706,7 +1706,7 @@ namespace AlmeLia
 			case (uint)1:
 			// The result holds only the prefix and the value; sub block and parameter number are
 			// not included.
-			macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN_FINE);
+			macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN_FINE);
 			break;
 			case (uint)2:
 			macrostring = String.Format("{0},{1}", prefix, LEVEL_MUTE);
@@ -1718,10 +1718,10 @@ namespace AlmeLia
 			macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN_COARSE);
 			break;
 			case (uint)7:
-			macrostring = String.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+			macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
 			break;
 			case (uint)8:
-			macrostring = String.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+			macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
 			break;
 			default:
 				break;

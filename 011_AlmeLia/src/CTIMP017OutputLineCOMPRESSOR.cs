@@ -642,18 +642,18 @@ namespace AlmeLia
         {
             // Each line is the prefix, sub-block 9 again, the parameter number and the value, then
             // CR LF, for example "9,12,9,1,0". Only the nine settings are written; ID appears only
-            // in the prefix and Label not at all. Decimals use the current culture and keep their
+            // in the prefix and Label not at all. Decimals use the invariant culture and keep their
             // stored scale: the default 0.000m prints as "0.000", while 0.5 read from a packet
             // prints as "0.5".
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_ENABLE_ParameterNumber, COMPRESSOR_ENABLE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_GROUP_ParameterNumber, COMPRESSOR_GROUP);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_POST_GAIN_ParameterNumber, COMPRESSOR_POST_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_THRESHOLD_ParameterNumber, COMPRESSOR_THRESHOLD);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_ATTACK_ParameterNumber, COMPRESSOR_ATTACK);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_RATIO_ParameterNumber, COMPRESSOR_RATIO);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_POST_GAIN_ParameterNumber, COMPRESSOR_POST_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_THRESHOLD_ParameterNumber, COMPRESSOR_THRESHOLD);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_ATTACK_ParameterNumber, COMPRESSOR_ATTACK);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_RATIO_ParameterNumber, COMPRESSOR_RATIO);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_RELEASE_ParameterNumber, COMPRESSOR_RELEASE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_DELAY_ENABLE_ParameterNumber, COMPRESSOR_DELAY_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_DELAY_ParameterNumber, COMPRESSOR_DELAY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)CTIMP017OutputLineCOMPRESSOR.COMPRESSOR_DELAY_ParameterNumber, COMPRESSOR_DELAY);
         }
 
         /// <summary>
@@ -683,16 +683,16 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_GROUP);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_POST_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_THRESHOLD);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_ATTACK);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_ATTACK);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_RATIO);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_RATIO);
                         break;
                     case 7:
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_RELEASE);
@@ -701,7 +701,7 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY_ENABLE);
                         break;
                     case 9:
-                        macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_DELAY);
                         break;
                 }
             }

@@ -340,7 +340,7 @@ namespace AlmeLia
             // Appends one line per parameter (1 = enable, 2 = value), each ended by CR LF, after
             // the caller's existing text.
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)1, DELAY_ENABLE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)2, DELAY_VALUE);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)2, DELAY_VALUE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -362,7 +362,7 @@ namespace AlmeLia
             }
             else if (subBlockNumber == (UInt16)8 && parameterNumber == 2)
             {
-                macrostring = String.Format("{0},{1}", prefix, DELAY_VALUE);
+                macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DELAY_VALUE);
             }
         }
 

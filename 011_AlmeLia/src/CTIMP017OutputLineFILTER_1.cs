@@ -1197,11 +1197,11 @@ namespace AlmeLia
 		{
 			//get enclosure info as a string
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)1, FILTER_1_TYPE);
-			// Decimals are formatted with the current culture, so the decimal separator follows
-			// it. Only parameters 1 to 5 are written; ALL and Label are not.
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)2, FILTER_1_FCY);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)3, TIMP017OutputLineFILTER_1_FILTER_1_GAIN);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)4, FILTER_1_BW);
+			// Decimals are formatted with the invariant culture, so the decimal separator is
+			// '.'. Only parameters 1 to 5 are written; ALL and Label are not.
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)2, FILTER_1_FCY);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)3, TIMP017OutputLineFILTER_1_FILTER_1_GAIN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)4, FILTER_1_BW);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)5, FILTER_1_ENABLE);
 		}
 
@@ -1235,13 +1235,13 @@ namespace AlmeLia
 							macrostring = String.Format("{0},{1}",prefix,FILTER_1_TYPE);
 							break;
 						case 2:
-							macrostring = String.Format("{0},{1}",prefix,FILTER_1_FCY);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FILTER_1_FCY);
 							break;
 						case 3:
-							macrostring = String.Format("{0},{1}",prefix,TIMP017OutputLineFILTER_1_FILTER_1_GAIN);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,TIMP017OutputLineFILTER_1_FILTER_1_GAIN);
 							break;
 						case 4:
-							macrostring = String.Format("{0},{1}",prefix,FILTER_1_BW);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FILTER_1_BW);
 							break;
 						case 5:
 							macrostring = String.Format("{0},{1}",prefix,FILTER_1_ENABLE);

@@ -1509,9 +1509,9 @@ namespace AlmeLia
             // parameters 1–5 are written; ALL, ID and Label are not part of the config lines.
             // Decimals keep their stored scale when formatted, so 1000.000m prints as "1000.000".
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)1, FILTER_2_TYPE);                                              
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)2, FILTER_2_FCY);                                          
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)3, TIMP017OutputLineFILTER_2_FILTER_2_GAIN);                                          
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)4, FILTER_2_BW);                                              
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)2, FILTER_2_FCY);                                          
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)3, TIMP017OutputLineFILTER_2_FILTER_2_GAIN);                                          
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)4, FILTER_2_BW);                                              
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)5, FILTER_2_ENABLE);                                          
         }
 
@@ -1544,13 +1544,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_2_TYPE);           
                             break;            
                         case 2:                                            
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_2_FCY);            
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_FCY);            
                             break;            
                         case 3:                                           
-                        macrostring = string.Format("{0},{1}", prefix, TIMP017OutputLineFILTER_2_FILTER_2_GAIN);           
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017OutputLineFILTER_2_FILTER_2_GAIN);           
                             break;            
                         case 4:                                           
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_2_BW);           
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_BW);           
                             break;            
                         case 5:                                           
                         macrostring = string.Format("{0},{1}", prefix, FILTER_2_ENABLE);           

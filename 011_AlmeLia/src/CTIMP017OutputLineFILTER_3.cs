@@ -1095,9 +1095,9 @@ Label = Encoding.UTF8.GetString(Label_payload.Payload);
             // Each call appends one CRLF-terminated line per parameter 1 to 5, numbered like the
             // matching ParameterNumber values. ALL and Label are not written.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, FILTER_3_TYPE);
-configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, FILTER_3_FCY);
-configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, FILTER_3_GAIN);
-configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, TIMP017OutputLineFILTER_3_FILTER_3_BW);
+configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, FILTER_3_FCY);
+configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, FILTER_3_GAIN);
+configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, TIMP017OutputLineFILTER_3_FILTER_3_BW);
 configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)5, FILTER_3_ENABLE);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -1121,17 +1121,17 @@ configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 
                         }
                     case 2:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_3_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY);
                             break;
                         }
                     case 3:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_3_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN);
                             break;
                         }
                     case 4:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, TIMP017OutputLineFILTER_3_FILTER_3_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017OutputLineFILTER_3_FILTER_3_BW);
                             break;
                         }
                     case 5:

@@ -522,9 +522,9 @@ namespace AlmeLia
             // _ParameterNumber values) and the value, ending in CRLF. With ID 7 and TYPE 3 the
             // first full line is "5,7,5,1,3\r\n". ALL, ID and Label are not written.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 1, this.FILTER_4_TYPE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 2, this.FILTER_4_FCY);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 3, this.FILTER_4_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 4, this.TIMP017OutputLineFILTER_4_FILTER_4_BW);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 5, 2, this.FILTER_4_FCY);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 5, 3, this.FILTER_4_GAIN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 5, 4, this.TIMP017OutputLineFILTER_4_FILTER_4_BW);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 5, this.FILTER_4_ENABLE);
         }
 
@@ -554,17 +554,17 @@ namespace AlmeLia
                         }
                         case 2:
                         {
-                             macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_FCY);
+                             macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_4_FCY);
                              break;
                         }
                         case 3:
                         {
-                             macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_GAIN);
+                             macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_4_GAIN);
                              break;
                         }
                         case 4:
                         {
-                             macrostring = string.Format("{0},{1}", prefix, this.TIMP017OutputLineFILTER_4_FILTER_4_BW);
+                             macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017OutputLineFILTER_4_FILTER_4_BW);
                              break;
                         }
                         case 5:

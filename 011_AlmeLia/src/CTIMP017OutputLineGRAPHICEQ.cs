@@ -2367,29 +2367,29 @@ namespace AlmeLia
             String parameterBeginning;
 
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)1));
-            // Values print with their stored decimal scale and the current culture. A default gain
+            // Gains print with their stored decimal scale and the invariant culture. A default gain
             // prints as "0.000", while one loaded from a packet prints as "0".
             configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_ENABLE);
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)2));
-            configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_1);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_1);
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)3));
-            configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_2);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_2);
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)4));
-            configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_3);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_3);
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)5));
-            configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_4);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_4);
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)6));
-            configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_5);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_5);
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)7));
-            configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_6);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_6);
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)8));
-            configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_7);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_7);
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)9));
-            configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_8);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_8);
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)10));
-            configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_9);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_9);
             parameterBeginning = String.Format("{0}{1},{2},", configBeginning, ((UInt16)6), ((UInt16)11));
-            configString += String.Format("{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_10);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}\r\n", parameterBeginning, this.GRAPHICEQ_GAIN_10);
         }
 
         /// <summary>
@@ -2420,34 +2420,34 @@ namespace AlmeLia
                         macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_ENABLE);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_GAIN_1);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_GAIN_1);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_GAIN_2);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_GAIN_2);
                         break;
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_GAIN_3);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_GAIN_3);
                         break;
                     case 5:
-                        macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_GAIN_4);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_GAIN_4);
                         break;
                     case 6:
-                        macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_GAIN_5);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_GAIN_5);
                         break;
                     case 7:
-                        macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_GAIN_6);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_GAIN_6);
                         break;
                     case 8:
-                        macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_GAIN_7);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_GAIN_7);
                         break;
                     case 9:
-                        macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_GAIN_8);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_GAIN_8);
                         break;
                     case 10:
-                        macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_GAIN_9);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_GAIN_9);
                         break;
                     case 11:
-                        macrostring = String.Format("{0},{1}", prefix, this.GRAPHICEQ_GAIN_10);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_GAIN_10);
                         break;
                 }
             }

@@ -671,12 +671,12 @@ namespace AlmeLia
 		}
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, LEVEL_POLARITY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 4, LEVEL_MICLINE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
         }
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -698,7 +698,7 @@ namespace AlmeLia
 				{
 					case 1:
 					{
-						macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 						break;
 					}
 					case 2:
@@ -718,12 +718,12 @@ namespace AlmeLia
 					}
 					case 7:
 					{
-						macrostring = string.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
 						break;
 					}
 					case 8:
 					{
-						macrostring = string.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
 						break;
 					}
 				}

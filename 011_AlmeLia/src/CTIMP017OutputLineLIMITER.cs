@@ -702,7 +702,7 @@ namespace AlmeLia
             // and CRLF. For example, prefix "B," with enable 1 gives "B,<sub-block>,<enable
             // parameter>,1".
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)1, LIMITER_ENABLE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)2, LIMITER_THRESHOLD);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)2, LIMITER_THRESHOLD);
         }
 
 
@@ -729,7 +729,7 @@ namespace AlmeLia
                         }
                     case (UInt32)2:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, LIMITER_THRESHOLD);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LIMITER_THRESHOLD);
                             break;
                         }
                 }

@@ -551,10 +551,10 @@ namespace AlmeLia
             // ParameterNumber (1, 2, 5, 6). For example, with ID 7 and mute 1 the mute line is
             // "1,7,1,2,1".
             configString +=
-                            string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP017PLinkInLEVEL_LEVEL_GAIN) +
+                            string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP017PLinkInLEVEL_LEVEL_GAIN) +
                             string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, TIMP017PLinkInLEVEL_LEVEL_MUTE) +
-                            string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, TIMP017PLinkInLEVEL_LEVEL_MAX_GAIN) +
-                            string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP017PLinkInLEVEL_LEVEL_MIN_GAIN);
+                            string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, TIMP017PLinkInLEVEL_LEVEL_MAX_GAIN) +
+                            string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP017PLinkInLEVEL_LEVEL_MIN_GAIN);
         }
 
         /// <summary>
@@ -580,7 +580,7 @@ namespace AlmeLia
                     {
                         case 1:
                             {
-                                macrostring = string.Format("{0},{1}", prefix, TIMP017PLinkInLEVEL_LEVEL_GAIN);
+                                macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017PLinkInLEVEL_LEVEL_GAIN);
                                 break;
                             }
                         case 2:
@@ -590,12 +590,12 @@ namespace AlmeLia
                             }
                         case 5:
                             {
-                                macrostring = string.Format("{0},{1}", prefix, TIMP017PLinkInLEVEL_LEVEL_MAX_GAIN);
+                                macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017PLinkInLEVEL_LEVEL_MAX_GAIN);
                                 break;
                             }
                         case 6:
                             {
-                                macrostring = string.Format("{0},{1}", prefix, TIMP017PLinkInLEVEL_LEVEL_MIN_GAIN);
+                                macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017PLinkInLEVEL_LEVEL_MIN_GAIN);
                                 break;
                             }
                     }

@@ -432,16 +432,16 @@ namespace AlmeLia
 
         /// <summary>
         /// Writes one line per parameter as prefix, sub-block 1, parameter number, value. With ID 7
-        /// and gain 0 the first line is "1,7,1,1,0.000" followed by CRLF. The current culture
-        /// decides the decimal separator.
+        /// and gain 0 the first line is "1,7,1,1,0.000" followed by CRLF. The invariant culture
+        /// gives the decimal separator.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // The parameter numbers 1, 2, 5 and 6 must match the *_ParameterNumber values.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP017PLinkOutLEVEL_LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP017PLinkOutLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, TIMP017PLinkOutLEVEL_LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, TIMP017PLinkOutLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP017PLinkOutLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, TIMP017PLinkOutLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP017PLinkOutLEVEL_LEVEL_MIN_GAIN);
         }
 
         /// <summary>
@@ -466,16 +466,16 @@ namespace AlmeLia
                 switch(parameterNumber)
                 {
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP017PLinkOutLEVEL_LEVEL_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017PLinkOutLEVEL_LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = String.Format("{0},{1}", prefix, TIMP017PLinkOutLEVEL_LEVEL_MUTE);
                         break;
                     case 5:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP017PLinkOutLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017PLinkOutLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 6:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP017PLinkOutLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017PLinkOutLEVEL_LEVEL_MIN_GAIN);
                         break;
                 }
             }

@@ -756,13 +756,13 @@ namespace AlmeLia
             // the prefix.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, COMPRESSOR_ENABLE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, COMPRESSOR_GROUP);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, COMPRESSOR_POST_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, COMPRESSOR_THRESHOLD);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, COMPRESSOR_ATTACK);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, COMPRESSOR_POST_GAIN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, COMPRESSOR_THRESHOLD);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, COMPRESSOR_ATTACK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)6, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)7, COMPRESSOR_RELEASE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)8, COMPRESSOR_DELAY_ENABLE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, COMPRESSOR_DELAY);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, COMPRESSOR_DELAY);
             
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -790,13 +790,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_GROUP);
                         break;
                     case (UInt32)3:
-                        macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_POST_GAIN);
                         break;
                     case (UInt32)4:
-                        macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_THRESHOLD);
                         break;
                     case (UInt32)5:
-                        macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_ATTACK);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_ATTACK);
                         break;
                     case (UInt32)6:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
@@ -808,7 +808,7 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY_ENABLE);
                         break;
                     case (UInt32)9:
-                        macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_DELAY);
                         break;
                 }
             }

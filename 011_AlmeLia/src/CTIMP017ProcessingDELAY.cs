@@ -566,7 +566,7 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1, this.DELAY_ENABLE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, this.TIMP017ProcessingDELAY_DELAY_VALUE);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, this.TIMP017ProcessingDELAY_DELAY_VALUE);
 		}
 		/// <summary>
 		/// Unlike the config string methods, this overwrites configString.
@@ -589,7 +589,7 @@ namespace AlmeLia
 						macrostring = String.Format("{0},{1}", prefix, this.DELAY_ENABLE);
 						break;
 					case 2:
-						macrostring = String.Format("{0},{1}", prefix, this.TIMP017ProcessingDELAY_DELAY_VALUE);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017ProcessingDELAY_DELAY_VALUE);
 						break;
 				}
 			}

@@ -971,17 +971,17 @@ namespace AlmeLia {
                                           FILTER_1_TYPE);
 
             // FILTER_1_FCY
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
 				(UInt16)4, (UInt16)2,
                                           FILTER_1_FCY);
 
             // FILTER_1_GAIN
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
 				(UInt16)4, (UInt16)3,
                                           FILTER_1_GAIN);
 
             // FILTER_1_BW
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
 				(UInt16)4, (UInt16)4,
                                           FILTER_1_BW);
 
@@ -1010,11 +1010,11 @@ namespace AlmeLia {
 				if ( parameterNumber == (UInt16)1 )
 					macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE);
 				else if ( parameterNumber == (UInt16)2 )
-					macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_FCY);
 				else if ( parameterNumber == (UInt16)3 )
-					macrostring = string.Format("{0},{1}", prefix, FILTER_1_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_GAIN);
 				else if ( parameterNumber == (UInt16)4 )
-					macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_BW);
 				else if ( parameterNumber == (UInt16)5 )
 					macrostring = string.Format("{0},{1}", prefix, FILTER_1_ENABLE);
 				else if ( parameterNumber == (UInt16)6 )

@@ -511,12 +511,12 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(String configBeginning, ref string configString)
 		{
 			// Each line reads beginning, sub-block, parameter number, value, then CRLF. Decimals
-			// keep their scale and use the current culture, so the default FCY prints as 1000.000
-			// where '.' is the separator. FILTER_10_ALL, ID and Label are not written.
+			// keep their scale and use the invariant culture, so the default FCY prints as 1000.000
+			// with a '.' separator. FILTER_10_ALL, ID and Label are not written.
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)1,FILTER_10_TYPE);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)2,FILTER_10_FCY);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)3,FILTER_10_GAIN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)4,FILTER_10_BW);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)2,FILTER_10_FCY);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)3,FILTER_10_GAIN);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)4,FILTER_10_BW);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)13,(ushort)5,FILTER_10_ENABLE);
 		}
 
@@ -542,17 +542,17 @@ namespace AlmeLia
 					}
 					case (uint)2:
 					{
-						macrostring = string.Format("{0},{1}",prefix,FILTER_10_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FILTER_10_FCY);
 						break;
 					}
 					case (uint)3:
 					{
-						macrostring = string.Format("{0},{1}",prefix,FILTER_10_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FILTER_10_GAIN);
 						break;
 					}
 					case (uint)4:
 					{
-						macrostring = string.Format("{0},{1}",prefix,FILTER_10_BW);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FILTER_10_BW);
 						break;
 					}
 					case (uint)5:

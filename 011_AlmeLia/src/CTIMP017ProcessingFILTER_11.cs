@@ -1082,9 +1082,9 @@ bufferIndex += payload_FILTER_11_ALL.Header.PayloadLength;
             // One line per parameter, numbered 1 to 5. ALL, ID and Label are not written to the
             // config text.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, "1", FILTER_11_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, "2", FILTER_11_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, "3", FILTER_11_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, "4", FILTER_11_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, "2", FILTER_11_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, "3", FILTER_11_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, "4", FILTER_11_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, "5", FILTER_11_ENABLE);
 		}
 
@@ -1109,13 +1109,13 @@ bufferIndex += payload_FILTER_11_ALL.Header.PayloadLength;
 						macrostring = String.Format( "{0},{1}", prefix, FILTER_11_TYPE);
 				        break;
 					case 2:	
-						macrostring = String.Format( "{0},{1}", prefix, FILTER_11_FCY);
+						macrostring = String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_FCY);
 				        break;
 					case 3:	
-						macrostring = String.Format( "{0},{1}", prefix, FILTER_11_GAIN);
+						macrostring = String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_GAIN);
 				        break;
 					case 4:	
-						macrostring = String.Format( "{0},{1}", prefix, FILTER_11_BW);
+						macrostring = String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_BW);
 				        break;
 					case 5:	
 						macrostring = String.Format( "{0},{1}", prefix, FILTER_11_ENABLE);

@@ -567,9 +567,9 @@ namespace AlmeLia
             // Parameter numbers 1–5 equal the *_ParameterNumber constants. FILTER_12_ALL and Label
             // are not written here.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)(1 + 0), FILTER_12_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)(1 + 1), FILTER_12_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)(1 + 2), FILTER_12_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)(1 + 3), FILTER_12_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)(1 + 1), FILTER_12_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)(1 + 2), FILTER_12_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)(1 + 3), FILTER_12_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, (ushort)(1 + 4), FILTER_12_ENABLE);
         }
 
@@ -586,9 +586,9 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 1: macrostring = string.Format("{0},{1}", prefix, FILTER_12_TYPE); break;
-                    case 2: macrostring = string.Format("{0},{1}", prefix, FILTER_12_FCY); break;
-                    case 3: macrostring = string.Format("{0},{1}", prefix, FILTER_12_GAIN); break;
-                    case 4: macrostring = string.Format("{0},{1}", prefix, FILTER_12_BW); break;
+                    case 2: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_12_FCY); break;
+                    case 3: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_12_GAIN); break;
+                    case 4: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_12_BW); break;
                     case 5: macrostring = string.Format("{0},{1}", prefix, FILTER_12_ENABLE); break;
                     case 6: macrostring = string.Format("{0},{1}", prefix, FILTER_12_ALL); break;
                 }

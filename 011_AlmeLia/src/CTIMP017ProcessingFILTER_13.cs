@@ -618,12 +618,12 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             // Each line is begin, sub-block 16, parameter number, value and CRLF. For example, ID
-            // 5 and FCY 1000.000 give "16,5,16,2,1000.000\r\n". Values are formatted with the
-            // current culture. ALL and Label are not written.
+            // 5 and FCY 1000.000 give "16,5,16,2,1000.000\r\n". Decimals are formatted with the
+            // invariant culture. ALL and Label are not written.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0010, (UInt16)0x0001, FILTER_13_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0010, (UInt16)0x0002, FILTER_13_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0010, (UInt16)0x0003, FILTER_13_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0010, (UInt16)0x0004, FILTER_13_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0010, (UInt16)0x0002, FILTER_13_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0010, (UInt16)0x0003, FILTER_13_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0010, (UInt16)0x0004, FILTER_13_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0010, (UInt16)0x0005, FILTER_13_ENABLE);
         }
 
@@ -645,13 +645,13 @@ namespace AlmeLia
                         macrostring = String.Format("{0},{1}", prefix, FILTER_13_TYPE);
                         break;
                     case (UInt32)0x0002:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_13_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_FCY);
                         break;
                     case (UInt32)0x0003:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_13_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_GAIN);
                         break;
                     case (UInt32)0x0004:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_13_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_BW);
                         break;
                     case (UInt32)0x0005:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_13_ENABLE);

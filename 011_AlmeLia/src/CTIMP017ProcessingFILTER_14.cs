@@ -854,13 +854,13 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends one line per parameter 1 to 5. ID 5 and FCY 1000.00 give "17,5,17,2,1000.00"
-			// followed by CRLF. Decimals keep their scale when formatted and use the current
+			// followed by CRLF. Decimals keep their scale when formatted and use the invariant
 			// culture. ALL and Label are not written. The parameter numbers match the
 			// ParameterNumber properties.
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 17, 1, this.FILTER_14_TYPE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 17, 2, this.FILTER_14_FCY);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 17, 3, this.FILTER_14_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 17, 4, this.FILTER_14_BW);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 17, 2, this.FILTER_14_FCY);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 17, 3, this.FILTER_14_GAIN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 17, 4, this.FILTER_14_BW);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 17, 5, this.FILTER_14_ENABLE);
 		}
 
@@ -884,13 +884,13 @@ namespace AlmeLia
 						macrostring = String.Format("{0},{1}", prefix, this.FILTER_14_TYPE);			
 					break;
 					case 2:
-						macrostring = String.Format("{0},{1}", prefix, this.FILTER_14_FCY);			
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_14_FCY);			
 					break;
 					case 3:
-						macrostring = String.Format("{0},{1}", prefix, this.FILTER_14_GAIN);			
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_14_GAIN);			
 					break;
 					case 4:
-						macrostring = String.Format("{0},{1}", prefix, this.FILTER_14_BW);			
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_14_BW);			
 					break;
 					case 5:
 						macrostring = String.Format("{0},{1}", prefix, this.FILTER_14_ENABLE);			

@@ -1289,9 +1289,9 @@ C1Packet.SPayload stringPayloadLabel = C1Packet.ByteArrayToPayload(payload.Paylo
             // values, the FCY line reads "18,7,18,2,1000.000", because a decimal keeps its scale
             // when formatted. A value decoded from a payload may print without trailing zeros.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, 1, FILTER_15_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, 2, FILTER_15_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, 3, FILTER_15_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, 4, FILTER_15_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, 2, FILTER_15_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, 3, FILTER_15_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, 4, FILTER_15_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)18, 5, FILTER_15_ENABLE);
         }
 
@@ -1327,13 +1327,13 @@ C1Packet.SPayload stringPayloadLabel = C1Packet.ByteArrayToPayload(payload.Paylo
                     macrostring = string.Format("{0},{1}", prefix, FILTER_15_TYPE);
                     break;
                 case 2:
-                    macrostring = string.Format("{0},{1}", prefix, FILTER_15_FCY);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_15_FCY);
                     break;
                 case 3:
-                    macrostring = string.Format("{0},{1}", prefix, FILTER_15_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_15_GAIN);
                     break;
                 case 4:
-                    macrostring = string.Format("{0},{1}", prefix, FILTER_15_BW);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_15_BW);
                     break;
                 case 5:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_15_ENABLE);

@@ -564,9 +564,9 @@ namespace AlmeLia
             // line is "5,7,5,1,0". Only parameters 1 to 5 are written, not FILTER_2_ALL, ID or
             // Label.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0005, (UInt16)0x0001, FILTER_2_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0005, (UInt16)0x0002, FILTER_2_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0005, (UInt16)0x0003, FILTER_2_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0005, (UInt16)0x0004, FILTER_2_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0005, (UInt16)0x0002, FILTER_2_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0005, (UInt16)0x0003, FILTER_2_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0005, (UInt16)0x0004, FILTER_2_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0005, (UInt16)0x0005, FILTER_2_ENABLE);
         }
 
@@ -594,19 +594,19 @@ namespace AlmeLia
                     
 
                         case 0x0002:
-                            macrostring = String.Format("{0},{1}", prefix, FILTER_2_FCY);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_FCY);
                         
                             break;
                     
 
                         case 0x0003:
-                            macrostring = String.Format("{0},{1}", prefix, FILTER_2_GAIN);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_GAIN);
                         
                             break;
                     
 
                         case 0x0004:
-                            macrostring = String.Format("{0},{1}", prefix, FILTER_2_BW);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_BW);
                         
                             break;
                     

@@ -961,13 +961,13 @@ namespace AlmeLia
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning
                 , (ushort)6, CTIMP017ProcessingFILTER_3.FILTER_3_TYPE_ParameterNumber
                 , this.FILTER_3_TYPE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning
                 , (ushort)6, CTIMP017ProcessingFILTER_3.FILTER_3_FCY_ParameterNumber
                 , this.FILTER_3_FCY);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning
                 , (ushort)6, CTIMP017ProcessingFILTER_3.FILTER_3_GAIN_ParameterNumber
                 , this.FILTER_3_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning
                 , (ushort)6, CTIMP017ProcessingFILTER_3.FILTER_3_BW_ParameterNumber
                 , this.FILTER_3_BW);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning
@@ -994,13 +994,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_3_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_3_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_3_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_ENABLE);

@@ -1330,9 +1330,9 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1, this.FILTER_4_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, this.FILTER_4_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, this.FILTER_4_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, this.FILTER_4_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, this.FILTER_4_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, this.FILTER_4_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, this.FILTER_4_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)5, this.FILTER_4_ENABLE);
 		}
 		
@@ -1364,13 +1364,13 @@ namespace AlmeLia
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_TYPE);
 							break;
 						case 2:
-							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_FCY);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_4_FCY);
 							break;
 						case 3:
-							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_GAIN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_4_GAIN);
 							break;
 						case 4:
-							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_BW);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_4_BW);
 							break;
 						case 5:
 							macrostring = string.Format("{0},{1}", prefix, this.FILTER_4_ENABLE);

@@ -767,11 +767,11 @@ namespace AlmeLia
             // Only parameters 1 to 5 are written; FILTER_5_ALL and Label never appear. Lines are
             // appended to whatever configString already holds.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 1, FILTER_5_TYPE);
-            // Decimals are formatted with the current culture and keep their scale, so the default
-            // FCY prints as 1000.000 where the culture uses a point.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 2, FILTER_5_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 3, FILTER_5_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 4, FILTER_5_BW);
+            // Decimals are formatted with the invariant culture and keep their scale, so the default
+            // FCY prints as 1000.000.
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 2, FILTER_5_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 3, FILTER_5_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 4, FILTER_5_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 5, FILTER_5_ENABLE);
          }
  
@@ -798,13 +798,13 @@ namespace AlmeLia
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_TYPE);
                     break;
                     case 2:
-                    macrostring = string.Format("{0},{1}", prefix, FILTER_5_FCY);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_FCY);
                     break;
                     case 3:
-                    macrostring = string.Format("{0},{1}", prefix, FILTER_5_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_GAIN);
                     break;
                     case 4:
-                    macrostring = string.Format("{0},{1}", prefix, FILTER_5_BW);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_BW);
                     break;
                     case 5:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_ENABLE);

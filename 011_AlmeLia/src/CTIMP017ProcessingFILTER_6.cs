@@ -1218,11 +1218,11 @@ namespace AlmeLia
         {
 			// This writes one line for each parameter number from 1 to 5. For example, FCY 1000
 			// with ID 3 gives "9,3,9,2,1000\r\n". FILTER_6_ALL, ID and Label are not written as
-			// parameter lines. Decimals are formatted with the current culture.
+			// parameter lines. Decimals are formatted with the invariant culture.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(9)), 1, FILTER_6_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(9)), 2, FILTER_6_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(9)), 3, FILTER_6_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(9)), 4, FILTER_6_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(9)), 2, FILTER_6_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(9)), 3, FILTER_6_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(9)), 4, FILTER_6_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(9)), 5, FILTER_6_ENABLE);
         }
 
@@ -1258,13 +1258,13 @@ namespace AlmeLia
 					macrostring = string.Format("{0},{1}", prefix, FILTER_6_TYPE);
 					break;
                     case 2:
-					macrostring = string.Format("{0},{1}", prefix, FILTER_6_FCY);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_6_FCY);
 					break;
                     case 3:
-					macrostring = string.Format("{0},{1}", prefix, FILTER_6_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_6_GAIN);
 					break;
                     case 4:
-					macrostring = string.Format("{0},{1}", prefix, FILTER_6_BW);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_6_BW);
 					break;
                     case 5:
 					macrostring = string.Format("{0},{1}", prefix, FILTER_6_ENABLE);

@@ -517,9 +517,9 @@ namespace AlmeLia
             // 7 and defaults, the FCY line is "11,7,11,2,1000.000", because decimal keeps the
             // scale of the value assigned. ALL (parameter 6) is not written.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(11), (UInt16)(1), FILTER_8_TYPE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(11), (UInt16)(2), FILTER_8_FCY);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(11), (UInt16)(3), FILTER_8_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(11), (UInt16)(4), FILTER_8_BW);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(11), (UInt16)(2), FILTER_8_FCY);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(11), (UInt16)(3), FILTER_8_GAIN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(11), (UInt16)(4), FILTER_8_BW);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(11), (UInt16)(5), FILTER_8_ENABLE);
         }
 
@@ -542,13 +542,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_8_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_8_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_8_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_ENABLE);

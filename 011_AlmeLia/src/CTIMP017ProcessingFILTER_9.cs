@@ -747,9 +747,9 @@ namespace AlmeLia
             // are not written. Decimals print with their stored scale: the default FCY 1000.000m
             // prints "1000.000", while a value read from a binary packet prints "1000".
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)1, FILTER_9_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)2, FILTER_9_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)3, FILTER_9_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)4, FILTER_9_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)2, FILTER_9_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)3, FILTER_9_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)4, FILTER_9_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)5, FILTER_9_ENABLE);
         }
 
@@ -772,13 +772,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_TYPE);
                         break;
                     case (UInt32)2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_9_FCY);
                         break;
                     case (UInt32)3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_9_GAIN);
                         break;
                     case (UInt32)4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_9_BW);
                         break;
                     case (UInt32)5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_9_ENABLE);

@@ -434,11 +434,11 @@ namespace AlmeLia
         }
         virtual public void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)3, LEVEL_RAMP_RATE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN);
         }
         virtual public void GetEPAGroupConfigString(ref string configString)
         {
@@ -456,7 +456,7 @@ namespace AlmeLia
 			    switch(parameterNumber)
 			    {
 			        case 1:
-				        macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+				        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 				        break;
 			        case 2:
 				        macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
@@ -465,10 +465,10 @@ namespace AlmeLia
 				        macrostring = string.Format("{0},{1}", prefix, LEVEL_RAMP_RATE);
 				        break;
 			        case 6:
-				        macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN);
+				        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN);
 				        break;
 			        case 7:
-				        macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN);
+				        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN);
 				        break;
 			    }
 		    }

@@ -881,12 +881,12 @@ namespace AlmeLia
         {
             // Lines are appended to configString, one per operational parameter. Each line holds
             // the beginning, the macro code, the parameter number and the value, and ends in CRLF.
-            // ID and Label produce no line. String.Format uses the current culture, so the decimal
-            // separator in the gain follows that culture.
+            // ID and Label produce no line. String.Format uses the invariant culture, so the decimal
+            // separator in the gain is always '.'.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_TYPE_ParameterNumber, this.LEVEL_TYPE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_FCY_ParameterNumber, this.LEVEL_FCY);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)LEVEL_ENABLE_ParameterNumber, this.LEVEL_ENABLE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017SignalGeneratorLEVEL_LEVEL_GAIN_ParameterNumber, this.TIMP017SignalGeneratorLEVEL_LEVEL_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017SignalGeneratorLEVEL_LEVEL_GAIN_ParameterNumber, this.TIMP017SignalGeneratorLEVEL_LEVEL_GAIN);
         }
 
         /// <summary>
@@ -934,7 +934,7 @@ namespace AlmeLia
                         }
                     case 4:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, TIMP017SignalGeneratorLEVEL_LEVEL_GAIN);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SignalGeneratorLEVEL_LEVEL_GAIN);
                             break;
                         }
                     default:

@@ -1164,17 +1164,17 @@ namespace AlmeLia
 
 			// Lines are appended and configString is never cleared. Each line is prefix, 9, the
 			// parameter number 1 to 9 (matching the _ParameterNumber values), the value, then
-			// CRLF. Values use the current culture. Decimals print with the scale they hold, so
+			// CRLF. Decimals use the invariant culture and print with the scale they hold, so
 			// the default 0.000M prints as "0.000".
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)1, COMPRESSOR_ENABLE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)2, COMPRESSOR_GROUP);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)3, COMPRESSOR_POST_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)4, COMPRESSOR_THRESHOLD);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)5, COMPRESSOR_ATTACK);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)6, COMPRESSOR_RATIO);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)3, COMPRESSOR_POST_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)4, COMPRESSOR_THRESHOLD);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)5, COMPRESSOR_ATTACK);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)6, COMPRESSOR_RATIO);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)7, COMPRESSOR_RELEASE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)8, COMPRESSOR_DELAY_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)9, COMPRESSOR_DELAY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)9, COMPRESSOR_DELAY);
 		}
 		
 		/// <summary>
@@ -1207,19 +1207,19 @@ namespace AlmeLia
 				}
 				else if (parameterNumber == COMPRESSOR_POST_GAIN_ParameterNumber)
 				{
-					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_POST_GAIN);
 				}
 				else if (parameterNumber == COMPRESSOR_THRESHOLD_ParameterNumber)
 				{
-					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_THRESHOLD);
 				}
 				else if (parameterNumber == COMPRESSOR_ATTACK_ParameterNumber)
 				{
-					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_ATTACK);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_ATTACK);
 				}
 				else if (parameterNumber == COMPRESSOR_RATIO_ParameterNumber)
 				{
-					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_RATIO);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_RATIO);
 				}
 				else if (parameterNumber == COMPRESSOR_RELEASE_ParameterNumber)
 				{
@@ -1231,7 +1231,7 @@ namespace AlmeLia
 				}
 				else if (parameterNumber == COMPRESSOR_DELAY_ParameterNumber)
 				{
-					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_DELAY);
 				}
 			}
 		}

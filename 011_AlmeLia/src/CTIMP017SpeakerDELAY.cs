@@ -536,7 +536,7 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			/*DELAY_ENABLE*/ configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0008 /*Module ID*/, 0x0001, DELAY_ENABLE);
-			/*DELAY_VALUE*/ configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0008 /*Module ID*/, 0x0002, DELAY_VALUE);
+			/*DELAY_VALUE*/ configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x0008 /*Module ID*/, 0x0002, DELAY_VALUE);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -555,7 +555,7 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 					/*DELAY_ENABLE*/		case 0x0001:	macrostring = String.Format("{0},{1}", prefix, DELAY_ENABLE);	break;
-					/*DELAY_VALUE*/		case 0x0002:	macrostring = String.Format("{0},{1}", prefix, DELAY_VALUE);	break;
+					/*DELAY_VALUE*/		case 0x0002:	macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DELAY_VALUE);	break;
 				}
 			}
 		}

@@ -643,9 +643,9 @@ namespace AlmeLia
             // string. With defaults the FCY line ends in ",2,1000.000\r\n", since the decimal
             // keeps its scale of three places.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0001, FILTER_1_TYPE );
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0002, FILTER_1_FCY );
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0003, TIMP017SpeakerFILTER_1_FILTER_1_GAIN );
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0004, FILTER_1_BW );
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0002, FILTER_1_FCY );
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0003, TIMP017SpeakerFILTER_1_FILTER_1_GAIN );
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0004, FILTER_1_BW );
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, 0x0005, FILTER_1_ENABLE );
         }
 
@@ -668,13 +668,13 @@ namespace AlmeLia
                         macrostring = string.Format( "{0},{1}", prefix, FILTER_1_TYPE);
                         break;
                     case (2):
-                        macrostring = string.Format( "{0},{1}", prefix, FILTER_1_FCY);
+                        macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_FCY);
                         break;
                     case (3):
-                        macrostring = string.Format( "{0},{1}", prefix, TIMP017SpeakerFILTER_1_FILTER_1_GAIN);
+                        macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerFILTER_1_FILTER_1_GAIN);
                         break;
                     case (4):
-                        macrostring = string.Format( "{0},{1}", prefix, FILTER_1_BW);
+                        macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_BW);
                         break;
                     case (5):
                         macrostring = string.Format( "{0},{1}", prefix, FILTER_1_ENABLE);

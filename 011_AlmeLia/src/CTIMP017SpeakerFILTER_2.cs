@@ -1187,7 +1187,7 @@ namespace AlmeLia
 			//      decimal FILTER_2_FCY
 			//
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
 				3,
 				2,
 				FILTER_2_FCY
@@ -1197,7 +1197,7 @@ namespace AlmeLia
 			//      decimal TIMP017SpeakerFILTER_2_FILTER_2_GAIN
 			//
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
 				3,
 				3,
 				TIMP017SpeakerFILTER_2_FILTER_2_GAIN
@@ -1207,7 +1207,7 @@ namespace AlmeLia
 			//      decimal FILTER_2_BW
 			//
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
 				3,
 				4,
 				FILTER_2_BW
@@ -1256,19 +1256,19 @@ namespace AlmeLia
 						break;
 
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, 
 							FILTER_2_FCY
 							);
 						break;
 
 					case 3:
-						macrostring = string.Format("{0},{1}", prefix, 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, 
 							TIMP017SpeakerFILTER_2_FILTER_2_GAIN
 							);
 						break;
 
 					case 4:
-						macrostring = string.Format("{0},{1}", prefix, 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, 
 							FILTER_2_BW
 							);
 						break;

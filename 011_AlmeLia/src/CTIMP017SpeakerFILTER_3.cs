@@ -706,11 +706,11 @@ namespace AlmeLia
             // configString already holds.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, CTIMP017SpeakerFILTER_3.FILTER_3_TYPE_ParameterNumber, FILTER_3_TYPE);
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, CTIMP017SpeakerFILTER_3.FILTER_3_FCY_ParameterNumber, FILTER_3_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 4, CTIMP017SpeakerFILTER_3.FILTER_3_FCY_ParameterNumber, FILTER_3_FCY);
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, CTIMP017SpeakerFILTER_3.FILTER_3_GAIN_ParameterNumber, FILTER_3_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 4, CTIMP017SpeakerFILTER_3.FILTER_3_GAIN_ParameterNumber, FILTER_3_GAIN);
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, CTIMP017SpeakerFILTER_3.TIMP017SpeakerFILTER_3_FILTER_3_BW_ParameterNumber, TIMP017SpeakerFILTER_3_FILTER_3_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 4, CTIMP017SpeakerFILTER_3.TIMP017SpeakerFILTER_3_FILTER_3_BW_ParameterNumber, TIMP017SpeakerFILTER_3_FILTER_3_BW);
 
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, CTIMP017SpeakerFILTER_3.FILTER_3_ENABLE_ParameterNumber, FILTER_3_ENABLE);
 
@@ -738,13 +738,13 @@ namespace AlmeLia
                             macrostring = String.Format("{0},{1}", prefix, FILTER_3_TYPE);
                             break;
                         case 2:
-                            macrostring = String.Format("{0},{1}", prefix, FILTER_3_FCY);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY);
                             break;
                         case 3:
-                            macrostring = String.Format("{0},{1}", prefix, FILTER_3_GAIN);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN);
                             break;
                         case 4:
-                            macrostring = String.Format("{0},{1}", prefix, TIMP017SpeakerFILTER_3_FILTER_3_BW);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerFILTER_3_FILTER_3_BW);
                             break;
                         case 5:
                             macrostring = String.Format("{0},{1}", prefix, FILTER_3_ENABLE);

@@ -962,9 +962,9 @@ namespace AlmeLia
             // Appends one CRLF-terminated line for each of parameters 1 to 5. ALL, ID and Label
             // are not written.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 1, FILTER_4_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 2, FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 3, FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 4, TIMP017SpeakerFILTER_4_FILTER_4_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 2, FILTER_4_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 3, FILTER_4_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 4, TIMP017SpeakerFILTER_4_FILTER_4_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 5, FILTER_4_ENABLE);
         }
         
@@ -996,15 +996,15 @@ namespace AlmeLia
                         break;
                     
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY );
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY );
                         break;
                     
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN );
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN );
                         break;
                     
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerFILTER_4_FILTER_4_BW );
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerFILTER_4_FILTER_4_BW );
                         break;
                     
                     case 5:

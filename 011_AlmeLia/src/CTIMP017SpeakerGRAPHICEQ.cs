@@ -289,16 +289,16 @@ namespace AlmeLia
 			// Only ENABLE and the ten gains are emitted. ID appears only through configBeginning,
 			// and Label not at all.
 			configString += $"{configBeginning}{(ushort)6},{(ushort)1},{GRAPHICEQ_ENABLE}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)2},{GRAPHICEQ_GAIN_1}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)3},{GRAPHICEQ_GAIN_2}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)4},{GRAPHICEQ_GAIN_3}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)5},{GRAPHICEQ_GAIN_4}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)6},{GRAPHICEQ_GAIN_5}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)7},{GRAPHICEQ_GAIN_6}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)8},{GRAPHICEQ_GAIN_7}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)9},{GRAPHICEQ_GAIN_8}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)10},{GRAPHICEQ_GAIN_9}\r\n";
-			configString += $"{configBeginning}{(ushort)6},{(ushort)11},{GRAPHICEQ_GAIN_10}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)2},{GRAPHICEQ_GAIN_1.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)3},{GRAPHICEQ_GAIN_2.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)4},{GRAPHICEQ_GAIN_3.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)5},{GRAPHICEQ_GAIN_4.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)6},{GRAPHICEQ_GAIN_5.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)7},{GRAPHICEQ_GAIN_6.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)8},{GRAPHICEQ_GAIN_7.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)9},{GRAPHICEQ_GAIN_8.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)10},{GRAPHICEQ_GAIN_9.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
+			configString += $"{configBeginning}{(ushort)6},{(ushort)11},{GRAPHICEQ_GAIN_10.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
 		}
 
 		/// <summary>
@@ -343,52 +343,52 @@ namespace AlmeLia
 						}
 						case 2:
 						{
-							macrostring = $"{prefix},{GRAPHICEQ_GAIN_1}";
+							macrostring = $"{prefix},{GRAPHICEQ_GAIN_1.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 							break;
 						}
 						case 3:
 						{
-							macrostring = $"{prefix},{GRAPHICEQ_GAIN_2}";
+							macrostring = $"{prefix},{GRAPHICEQ_GAIN_2.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 							break;
 						}
 						case 4:
 						{
-							macrostring = $"{prefix},{GRAPHICEQ_GAIN_3}";
+							macrostring = $"{prefix},{GRAPHICEQ_GAIN_3.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 							break;
 						}
 						case 5:
 						{
-							macrostring = $"{prefix},{GRAPHICEQ_GAIN_4}";
+							macrostring = $"{prefix},{GRAPHICEQ_GAIN_4.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 							break;
 						}
 						case 6:
 						{
-							macrostring = $"{prefix},{GRAPHICEQ_GAIN_5}";
+							macrostring = $"{prefix},{GRAPHICEQ_GAIN_5.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 							break;
 						}
 						case 7:
 						{
-							macrostring = $"{prefix},{GRAPHICEQ_GAIN_6}";
+							macrostring = $"{prefix},{GRAPHICEQ_GAIN_6.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 							break;
 						}
 						case 8:
 						{
-							macrostring = $"{prefix},{GRAPHICEQ_GAIN_7}";
+							macrostring = $"{prefix},{GRAPHICEQ_GAIN_7.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 							break;
 						}
 						case 9:
 						{
-							macrostring = $"{prefix},{GRAPHICEQ_GAIN_8}";
+							macrostring = $"{prefix},{GRAPHICEQ_GAIN_8.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 							break;
 						}
 						case 10:
 						{
-							macrostring = $"{prefix},{GRAPHICEQ_GAIN_9}";
+							macrostring = $"{prefix},{GRAPHICEQ_GAIN_9.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 							break;
 						}
 						case 11:
 						{
-							macrostring = $"{prefix},{GRAPHICEQ_GAIN_10}";
+							macrostring = $"{prefix},{GRAPHICEQ_GAIN_10.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 							break;
 						}
 					}

@@ -699,11 +699,11 @@ namespace AlmeLia
             // The sub-block is always 1, and the parameter numbers 1, 2, 3, 7 and 8 equal the
             // matching *_ParameterNumber values. The value text keeps the decimal's stored scale,
             // so 0.000M and 0.5M print as written.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP017SpeakerLEVEL_LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP017SpeakerLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, TIMP017SpeakerLEVEL_LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, LEVEL_POLARITY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
@@ -721,7 +721,7 @@ namespace AlmeLia
             switch (parameterNumber)
             {
                 case 1:
-                    macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerLEVEL_LEVEL_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerLEVEL_LEVEL_GAIN);
                     break;
                 case 2:
                     macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerLEVEL_LEVEL_MUTE);
@@ -730,10 +730,10 @@ namespace AlmeLia
                     macrostring = string.Format("{0},{1}", prefix, LEVEL_POLARITY);
                     break;
                 case 7:
-                    macrostring = string.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
                     break;
                 case 8:
-                    macrostring = string.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
                     break;
             } 
         } 

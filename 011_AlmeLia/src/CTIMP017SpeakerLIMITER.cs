@@ -728,10 +728,10 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends rather than replaces. With ID 3, enable 1 and threshold -12.5 it adds
-			// "7,3,7,1,1\r\n7,3,7,2,-12.5\r\n". The threshold is formatted with the current
+			// "7,3,7,1,1\r\n7,3,7,2,-12.5\r\n". The threshold is formatted with the invariant
 			// culture.
 			configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)7, (ushort)1, LIMITER_ENABLE);
-			configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)7, (ushort)2, LIMITER_THRESHOLD);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, @"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)7, (ushort)2, LIMITER_THRESHOLD);
 			return;
 		}
 
@@ -759,7 +759,7 @@ namespace AlmeLia
 						macrostring = string.Format(@"{0},{1}", prefix, LIMITER_ENABLE);
 						break;
 					case 2:
-						macrostring = string.Format(@"{0},{1}", prefix, LIMITER_THRESHOLD);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"{0},{1}", prefix, LIMITER_THRESHOLD);
 						break;
 				}
 			}

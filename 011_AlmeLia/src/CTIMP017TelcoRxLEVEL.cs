@@ -1521,23 +1521,23 @@ namespace AlmeLia
 			// Appends one line per parameter: prefix, sub-block number, parameter number and
 			// value, separated by commas and ended by CR LF. ID and Label are not written. The
 			// caller clears configString before the first call.
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 1, LEVEL_GAIN);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 2, TIMP017TelcoRxLEVEL_LEVEL_MUTE);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 3, LEVEL_DIAL_TONE_LEVEL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 4, LEVEL_BOOST_LEVEL);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 5, LEVEL_DTMF_LEVEL);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 6, LEVEL_AUDIBLE_CONNECT_LEVEL);
 			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 7, LEVEL_REDUCTION_ENABLE);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 10, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
-			configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
+			configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 1, 
 				(UInt16) 11, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
 		}
 
@@ -1560,7 +1560,7 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 				case (UInt32) 1:
-					macrostring = String.Format ("{0},{1}", prefix, LEVEL_GAIN);
+					macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 					break;
 
 				case (UInt32) 2:
@@ -1568,7 +1568,7 @@ namespace AlmeLia
 					break;
 
 				case (UInt32) 3:
-					macrostring = String.Format ("{0},{1}", prefix, LEVEL_DIAL_TONE_LEVEL);
+					macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_DIAL_TONE_LEVEL);
 					break;
 
 				case (UInt32) 4:
@@ -1576,11 +1576,11 @@ namespace AlmeLia
 					break;
 
 				case (UInt32) 5:
-					macrostring = String.Format ("{0},{1}", prefix, LEVEL_DTMF_LEVEL);
+					macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_DTMF_LEVEL);
 					break;
 
 				case (UInt32) 6:
-					macrostring = String.Format ("{0},{1}", prefix, LEVEL_AUDIBLE_CONNECT_LEVEL);
+					macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_AUDIBLE_CONNECT_LEVEL);
 					break;
 
 				case (UInt32) 7:
@@ -1588,11 +1588,11 @@ namespace AlmeLia
 					break;
 
 				case (UInt32) 10:
-					macrostring = String.Format ("{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
+					macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
 					break;
 
 				case (UInt32) 11:
-					macrostring = String.Format ("{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
+					macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
 					break;
 
 				}

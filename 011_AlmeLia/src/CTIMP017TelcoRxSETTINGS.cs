@@ -1876,13 +1876,13 @@ namespace AlmeLia
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, this.SETTINGS_AUTO_DISCONNECT_MODE);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)3, this.SETTINGS_RING_TYPE);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)4, this.SETTINGS_ADAPT);
-            // String.Format uses the current culture and keeps the decimal scale. The default
-            // prints as "1007.000" with a dot separator, and as "1007,000" where the separator is
-            // a comma, the same character as the field delimiter.
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)5, this.SETTINGS_HOOK_FLASH_DURATION);
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)6, this.SETTINGS_RING_LEVEL);
+            // String.Format uses the invariant culture and keeps the decimal scale. The default
+            // prints as "1007.000", with a dot separator whatever the current culture, so it never
+            // clashes with the comma that delimits the fields.
+            configString += System.String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)5, this.SETTINGS_HOOK_FLASH_DURATION);
+            configString += System.String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)6, this.SETTINGS_RING_LEVEL);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)7, this.SETTINGS_HOOK_ENABLE);
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)8, this.SETTINGS_HOOK_LEVEL);
+            configString += System.String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)8, this.SETTINGS_HOOK_LEVEL);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)9, this.SETTINGS_RING_CAD_CUST);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)10, this.SETTINGS_RING_ON_TIME);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)11, this.SETTINGS_RING_OFF_TIME);
@@ -1919,16 +1919,16 @@ namespace AlmeLia
                         macrostring = System.String.Format("{0},{1}", prefix, this. SETTINGS_ADAPT);
                         break;
                     case 5:
-                        macrostring = System.String.Format("{0},{1}", prefix, this. SETTINGS_HOOK_FLASH_DURATION);
+                        macrostring = System.String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this. SETTINGS_HOOK_FLASH_DURATION);
                         break;
                     case 6:
-                        macrostring = System.String.Format("{0},{1}", prefix, this. SETTINGS_RING_LEVEL);
+                        macrostring = System.String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this. SETTINGS_RING_LEVEL);
                         break;
                     case 7:
                         macrostring = System.String.Format("{0},{1}", prefix, this. SETTINGS_HOOK_ENABLE);
                         break;
                     case 8:
-                        macrostring = System.String.Format("{0},{1}", prefix, this. SETTINGS_HOOK_LEVEL);
+                        macrostring = System.String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this. SETTINGS_HOOK_LEVEL);
                         break;
                     case 9:
                         macrostring = System.String.Format("{0},{1}", prefix, this. SETTINGS_RING_CAD_CUST);

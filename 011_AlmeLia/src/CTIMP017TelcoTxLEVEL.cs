@@ -460,10 +460,10 @@ namespace AlmeLia
 			// Each line is configBeginning, sub-block 1, the parameter number and the value, ended
 			// by CR LF. With ID 7 and gain -10.5 the first line reads "1,7,1,1,-10.5". Parameter
 			// numbers 1, 2, 5 and 6 match the ParameterNumber properties.
-			configString = configString + String.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
 			configString = configString + String.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, (ushort)1, (ushort)2, LEVEL_MUTE);
-			configString = configString + String.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, (ushort)1, (ushort)5, TIMP017TelcoTxLEVEL_LEVEL_MAX_GAIN);
-			configString = configString + String.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, (ushort)1, (ushort)6, TIMP017TelcoTxLEVEL_LEVEL_MIN_GAIN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, (ushort)1, (ushort)5, TIMP017TelcoTxLEVEL_LEVEL_MAX_GAIN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, (ushort)1, (ushort)6, TIMP017TelcoTxLEVEL_LEVEL_MIN_GAIN);
 		}
 		
 		
@@ -486,16 +486,16 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 					case 1: // LEVEL_GAIN
-						macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 						break;
 					case 2: // LEVEL_MUTE
 						macrostring = String.Format("{0},{1}", prefix, LEVEL_MUTE);
 						break;
 					case 5: // TIMP017TelcoTxLEVEL_LEVEL_MAX_GAIN
-						macrostring = String.Format("{0},{1}", prefix, TIMP017TelcoTxLEVEL_LEVEL_MAX_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017TelcoTxLEVEL_LEVEL_MAX_GAIN);
 						break;
 					case 6: // TIMP017TelcoTxLEVEL_LEVEL_MIN_GAIN
-						macrostring = String.Format("{0},{1}", prefix, TIMP017TelcoTxLEVEL_LEVEL_MIN_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017TelcoTxLEVEL_LEVEL_MIN_GAIN);
 						break;
 				}
 			}

@@ -904,10 +904,10 @@ namespace AlmeLia
         {
             // Appends to configString, one CRLF-terminated line per parameter. The third field is
             // the ParameterNumber (1, 2, 5, 6). ID and label are not written.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0001, (UInt16)0x0001, LEVEL_GAIN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0001, (UInt16)0x0001, LEVEL_GAIN);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0001, (UInt16)0x0002, LEVEL_MUTE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0001, (UInt16)0x0005, TIMP017USBRxLEVEL_LEVEL_MAX_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0001, (UInt16)0x0006, TIMP017USBRxLEVEL_LEVEL_MIN_GAIN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0001, (UInt16)0x0005, TIMP017USBRxLEVEL_LEVEL_MAX_GAIN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0x0001, (UInt16)0x0006, TIMP017USBRxLEVEL_LEVEL_MIN_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -930,16 +930,16 @@ namespace AlmeLia
 					switch (parameterNumber)
 					{
 						case 1:
-							macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 							break;
 						case 2:
 							macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
 							break;
 						case 5:
-							macrostring = string.Format("{0},{1}", prefix, TIMP017USBRxLEVEL_LEVEL_MAX_GAIN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017USBRxLEVEL_LEVEL_MAX_GAIN);
 							break;
 						case 6:
-							macrostring = string.Format("{0},{1}", prefix, TIMP017USBRxLEVEL_LEVEL_MIN_GAIN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017USBRxLEVEL_LEVEL_MIN_GAIN);
 							break;
 						default:
 							break;

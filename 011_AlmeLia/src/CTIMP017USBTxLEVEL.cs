@@ -943,11 +943,11 @@ namespace AlmeLia
         {
             // Each line is prefix, "1,", parameter number, then value. With ID 7 and gain 1.5 it
             // reads "1,7,1,1,1.5\r\n". Decimals keep their scale, so a default gain prints as
-            // 0.000, and the current culture picks the decimal separator.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
+            // 0.000, and the invariant culture gives the decimal separator.
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, LEVEL_MUTE_ParameterNumber, LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, TIMP017USBTxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP017USBTxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, TIMP017USBTxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP017USBTxLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, TIMP017USBTxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP017USBTxLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, TIMP017USBTxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP017USBTxLEVEL_LEVEL_MIN_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -971,7 +971,7 @@ namespace AlmeLia
             {
                 case 1:
                 {
-                    macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                 }
                 break;
                 
@@ -983,13 +983,13 @@ namespace AlmeLia
                 
                 case 5:
                 {
-                    macrostring = string.Format("{0},{1}", prefix, TIMP017USBTxLEVEL_LEVEL_MAX_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017USBTxLEVEL_LEVEL_MAX_GAIN);
                 }
                 break;
                 
                 case 6:
                 {
-                    macrostring = string.Format("{0},{1}", prefix, TIMP017USBTxLEVEL_LEVEL_MIN_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017USBTxLEVEL_LEVEL_MIN_GAIN);
                 }
                 break;
             };

@@ -1084,11 +1084,11 @@ namespace AlmeLia
 		{
 			// The second number of each line is the ParameterNumber of that field (1 to 5). ALL
 			// (6) has no config line, but the macro string does include it. Decimals are formatted
-			// with the current culture and keep their scale, e.g. 1000.000.
+			// with the invariant culture and keep their scale, e.g. 1000.000.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 10, 1, FILTER_1_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 10, 2, TIMP018BeamformingMicFILTER_1_FILTER_1_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 10, 3, TIMP018BeamformingMicFILTER_1_FILTER_1_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 10, 4, FILTER_1_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 10, 2, TIMP018BeamformingMicFILTER_1_FILTER_1_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 10, 3, TIMP018BeamformingMicFILTER_1_FILTER_1_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 10, 4, FILTER_1_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 10, 5, FILTER_1_ENABLE);
 		}
 
@@ -1115,17 +1115,17 @@ namespace AlmeLia
 					}
 					case 2:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP018BeamformingMicFILTER_1_FILTER_1_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018BeamformingMicFILTER_1_FILTER_1_FCY);
 						break;
 					}
 					case 3:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP018BeamformingMicFILTER_1_FILTER_1_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018BeamformingMicFILTER_1_FILTER_1_GAIN);
 						break;
 					}
 					case 4:
 					{
-						macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_BW);
 						break;
 					}
 					case 5:

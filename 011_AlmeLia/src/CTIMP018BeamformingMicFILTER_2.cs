@@ -1035,13 +1035,13 @@ namespace AlmeLia
         {
             // Each line is prefix, sub-block 11, parameter number, value. With ID 5 and defaults,
             // the first two lines are "11,5,11,1,0" and "11,5,11,2,1000.000". Only parameters 1 to
-            // 5 are written; FILTER_2_ALL, ID and Label get no line. Numbers use the current
-            // culture and keep the decimal's scale, so a frequency read back from a binary payload
+            // 5 are written; FILTER_2_ALL, ID and Label get no line. Decimals use the invariant
+            // culture and keep their scale, so a frequency read back from a binary payload
             // may print as "1000".
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11, (UInt16)1, FILTER_2_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11, (UInt16)2, TIMP018BeamformingMicFILTER_2_FILTER_2_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11, (UInt16)3, TIMP018BeamformingMicFILTER_2_FILTER_2_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11, (UInt16)4, FILTER_2_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11, (UInt16)2, TIMP018BeamformingMicFILTER_2_FILTER_2_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11, (UInt16)3, TIMP018BeamformingMicFILTER_2_FILTER_2_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11, (UInt16)4, FILTER_2_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11, (UInt16)5, FILTER_2_ENABLE);
         }
 
@@ -1073,17 +1073,17 @@ namespace AlmeLia
                         break;
                     case (UInt32)2:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, TIMP018BeamformingMicFILTER_2_FILTER_2_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018BeamformingMicFILTER_2_FILTER_2_FCY);
                         }
                         break;
                     case (UInt32)3:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, TIMP018BeamformingMicFILTER_2_FILTER_2_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018BeamformingMicFILTER_2_FILTER_2_GAIN);
                         }
                         break;
                     case (UInt32)4:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_2_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_BW);
                         }
                         break;
                     case (UInt32)5:

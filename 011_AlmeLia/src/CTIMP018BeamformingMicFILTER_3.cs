@@ -1480,9 +1480,9 @@ namespace AlmeLia
             // stored scale. Lines are appended, so the caller decides what comes before them. Only
             // parameters 1–5 are written; FILTER_3_ALL, ID and Label are not.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 1, this.FILTER_3_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 2, this.TIMP018BeamformingMicFILTER_3_FILTER_3_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 3, this.TIMP018BeamformingMicFILTER_3_FILTER_3_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 4, this.FILTER_3_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, 2, this.TIMP018BeamformingMicFILTER_3_FILTER_3_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, 3, this.TIMP018BeamformingMicFILTER_3_FILTER_3_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, 4, this.FILTER_3_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 5, this.FILTER_3_ENABLE);
         } // GetEPAConfigString()
 
@@ -1522,17 +1522,17 @@ namespace AlmeLia
                     }
                     case 2:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP018BeamformingMicFILTER_3_FILTER_3_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP018BeamformingMicFILTER_3_FILTER_3_FCY);
                         break;
                     }
                     case 3:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP018BeamformingMicFILTER_3_FILTER_3_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP018BeamformingMicFILTER_3_FILTER_3_GAIN);
                         break;
                     }
                     case 4:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.FILTER_3_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_3_BW);
                         break;
                     }
                     case 5:

@@ -671,15 +671,15 @@ namespace AlmeLia
 
         /// <summary>
         /// Appends one line per numeric parameter; FILTER_4_ALL, ID and Label are not written.
-        /// Values are formatted with the current culture, so the decimal separator follows the
-        /// thread culture. Decimals keep their scale, so 1000.000m prints as "1000.000".
+        /// Decimals are formatted with the invariant culture, so the decimal separator is '.'
+        /// whatever the thread culture. Decimals keep their scale, so 1000.000m prints as "1000.000".
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)1, FILTER_4_TYPE); // FILTER_4_TYPE
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)2, TIMP018BeamformingMicFILTER_4_FILTER_4_FCY); // FILTER_4_FCY
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)3, TIMP018BeamformingMicFILTER_4_FILTER_4_GAIN); // FILTER_4_GAIN
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)4, FILTER_4_BW); // FILTER_4_BW
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)2, TIMP018BeamformingMicFILTER_4_FILTER_4_FCY); // FILTER_4_FCY
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)3, TIMP018BeamformingMicFILTER_4_FILTER_4_GAIN); // FILTER_4_GAIN
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)4, FILTER_4_BW); // FILTER_4_BW
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)13),  (ushort)5, FILTER_4_ENABLE); // FILTER_4_ENABLE
         }
 
@@ -708,15 +708,15 @@ namespace AlmeLia
                         break;
 
                     case 2: // FILTER_4_FCY
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018BeamformingMicFILTER_4_FILTER_4_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018BeamformingMicFILTER_4_FILTER_4_FCY);
                         break;
 
                     case 3: // FILTER_4_GAIN
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018BeamformingMicFILTER_4_FILTER_4_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018BeamformingMicFILTER_4_FILTER_4_GAIN);
                         break;
 
                     case 4: // FILTER_4_BW
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_BW);
                         break;
 
                     case 5: // FILTER_4_ENABLE

@@ -771,18 +771,18 @@ namespace AlmeLia
         {
 			// Writes one CR LF terminated line per parameter: the beginning, sub-block 14,
 			// parameter number 1 to 11, then the value. The numbers match the ParameterNumber
-			// constants. String.Format uses the current culture, so decimal values take that
-			// culture's decimal separator.
+			// constants. String.Format uses the invariant culture, so decimal values always take
+			// '.' as their decimal separator.
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)1, GATING_GROUP);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)2, GATING_NONE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)3, GATING_MODE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)4, GATING_CHAIRMAN);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)5, GATING_PA_ADAPT);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)6, GATING_ADAPT_AMB);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)7, GATING_AMB_LEVEL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)8, GATING_OFF_ATTEN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)9, GATING_GATE_RATIO);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)10, GATING_HOLD_TIME);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)7, GATING_AMB_LEVEL);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)8, GATING_OFF_ATTEN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)9, GATING_GATE_RATIO);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)10, GATING_HOLD_TIME);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)14, (UInt16)11, GATING_DECAY_RATE);
         }
 
@@ -810,10 +810,10 @@ namespace AlmeLia
 				case 4:	macrostring = String.Format("{0},{1}", prefix, GATING_CHAIRMAN);  break;
 				case 5:	macrostring = String.Format("{0},{1}", prefix, GATING_PA_ADAPT);  break;
 				case 6:	macrostring = String.Format("{0},{1}", prefix, GATING_ADAPT_AMB);  break;
-				case 7:	macrostring = String.Format("{0},{1}", prefix, GATING_AMB_LEVEL);  break;
-				case 8:	macrostring = String.Format("{0},{1}", prefix, GATING_OFF_ATTEN);  break;
-				case 9:	macrostring = String.Format("{0},{1}", prefix, GATING_GATE_RATIO);  break;
-				case 10:	macrostring = String.Format("{0},{1}", prefix, GATING_HOLD_TIME);  break;
+				case 7:	macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_AMB_LEVEL);  break;
+				case 8:	macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_OFF_ATTEN);  break;
+				case 9:	macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_GATE_RATIO);  break;
+				case 10:	macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_HOLD_TIME);  break;
 				case 11:	macrostring = String.Format("{0},{1}", prefix, GATING_DECAY_RATE);  break;
 			}
 //Doesn't have any Strings

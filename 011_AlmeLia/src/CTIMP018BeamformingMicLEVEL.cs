@@ -711,10 +711,10 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP018BeamformingMicLEVEL_LEVEL_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP018BeamformingMicLEVEL_LEVEL_GAIN);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, LEVEL_MUTE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP018BeamformingMicLEVEL_LEVEL_MAX_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP018BeamformingMicLEVEL_LEVEL_MIN_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP018BeamformingMicLEVEL_LEVEL_MAX_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP018BeamformingMicLEVEL_LEVEL_MIN_GAIN);
         }
         
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -733,16 +733,16 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP018BeamformingMicLEVEL_LEVEL_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018BeamformingMicLEVEL_LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = String.Format("{0},{1}", prefix, LEVEL_MUTE);
                         break;
                     case 5:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP018BeamformingMicLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018BeamformingMicLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 6:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP018BeamformingMicLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018BeamformingMicLEVEL_LEVEL_MIN_GAIN);
                         break;
                 }
             }

@@ -774,7 +774,7 @@ namespace AlmeLia
 			// "2,5,", NC_ENABLE 1 and depth 7.5, the lines are "2,5,2,1,1" and "2,5,2,2,7.5". The
 			// depth keeps the scale of the stored decimal, so the default prints as 6.000.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 1, NC_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 2, TIMP018BeamformingMicNC_NC_DEPTH);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 2, 2, TIMP018BeamformingMicNC_NC_DEPTH);
         }
 
         /// <summary>
@@ -803,7 +803,7 @@ namespace AlmeLia
 						macrostring = string.Format("{0},{1}", prefix, NC_ENABLE);
 						break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, TIMP018BeamformingMicNC_NC_DEPTH);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018BeamformingMicNC_NC_DEPTH);
 						break;
 
 				}

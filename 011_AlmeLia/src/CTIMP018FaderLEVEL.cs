@@ -701,10 +701,10 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP018FaderLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP018FaderLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP018FaderLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP018FaderLEVEL_LEVEL_MIN_GAIN);
 		}
 
 		/// <summary>
@@ -727,16 +727,16 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 					case 1:
-						macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 						break;
 					case 2:
 						macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
 						break;
 					case 6:
-						macrostring = string.Format("{0},{1}", prefix, TIMP018FaderLEVEL_LEVEL_MAX_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018FaderLEVEL_LEVEL_MAX_GAIN);
 						break;
 					case 7:
-						macrostring = string.Format("{0},{1}", prefix, TIMP018FaderLEVEL_LEVEL_MIN_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018FaderLEVEL_LEVEL_MIN_GAIN);
 						break;
 				}
 			}

@@ -1149,16 +1149,16 @@ namespace AlmeLia
         // Label are not written.
         configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,9,1,COMPRESSOR_ENABLE);
         configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,9,2,COMPRESSOR_GROUP);
-        // Decimals print with their stored scale and the current culture. The default POST_GAIN
+        // Decimals print with their stored scale and the invariant culture. The default POST_GAIN
         // prints "0.000", while a value read from a packet may print "2.5". The decimal separator
-        // follows the current culture.
-        configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,9,3,COMPRESSOR_POST_GAIN);
-        configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,9,4,COMPRESSOR_THRESHOLD);
-        configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,9,5,COMPRESSOR_ATTACK);
-        configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,9,6,COMPRESSOR_RATIO);
+        // is always '.'.
+        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,9,3,COMPRESSOR_POST_GAIN);
+        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,9,4,COMPRESSOR_THRESHOLD);
+        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,9,5,COMPRESSOR_ATTACK);
+        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,9,6,COMPRESSOR_RATIO);
         configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,9,7,COMPRESSOR_RELEASE);
         configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,9,8,COMPRESSOR_DELAY_ENABLE);
-        configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,9,9,COMPRESSOR_DELAY);
+        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,9,9,COMPRESSOR_DELAY);
         }
 
         /// <summary>
@@ -1199,16 +1199,16 @@ namespace AlmeLia
                          macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_GROUP);
                          break;
                      case 3:
-                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN);
+                         macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_POST_GAIN);
                          break;
                      case 4:
-                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD);
+                         macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_THRESHOLD);
                          break;
                      case 5:
-                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_ATTACK);
+                         macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_ATTACK);
                          break;
                      case 6:
-                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_RATIO);
+                         macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_RATIO);
                          break;
                      case 7:
                          macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_RELEASE);
@@ -1217,7 +1217,7 @@ namespace AlmeLia
                          macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY_ENABLE);
                          break;
                      case 9:
-                         macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY);
+                         macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_DELAY);
                          break;
                 }
             }

@@ -626,7 +626,7 @@ namespace AlmeLia
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 8, 1, DELAY_ENABLE);
 			// Only enable and delay are written: ID appears just in the prefix, and Label is left
 			// out. Text is appended, so the caller's string keeps growing.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 8, 2, DELAY_VALUE);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16) 8, 2, DELAY_VALUE);
 		}
 		/// <summary>
 		/// Gets the EPA Config String representing this class
@@ -653,7 +653,7 @@ namespace AlmeLia
 		    			macrostring = string.Format("{0},{1}", prefix, DELAY_ENABLE);
 		    			break;
     				case 2:
-		    			macrostring = string.Format("{0},{1}", prefix, DELAY_VALUE);
+		    			macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DELAY_VALUE);
 		    			break;
 				}
 			}

@@ -979,14 +979,14 @@ namespace AlmeLia
 
 		/// <summary>
 		/// Appends one line per parameter, formatted as "prefix sub,param,value\r\n". ALL, ID and
-		/// Label are not written. Values use the current culture's number format.
+		/// Label are not written. Decimals use the invariant culture's number format.
 		/// </summary>
 		public virtual void GetEPAConfigString (string configBeginning, ref string configString)
 		{
 			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)1, FILTER_1_TYPE);
-			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)2, FILTER_1_FCY);
-			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)3, TIMP018OutputLineFILTER_1_FILTER_1_GAIN);
-			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)4, FILTER_1_BW);
+			configString += string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)2, FILTER_1_FCY);
+			configString += string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)3, TIMP018OutputLineFILTER_1_FILTER_1_GAIN);
+			configString += string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)4, FILTER_1_BW);
 			configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)5, FILTER_1_ENABLE);
         }
 
@@ -1009,15 +1009,15 @@ namespace AlmeLia
 					    break;
 
 					    case (uint)2:
-					    macrostring = string.Format ("{0},{1}", prefix, FILTER_1_FCY);
+					    macrostring = string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_FCY);
 					    break;
 
 					    case (uint)3:
-					    macrostring = string.Format ("{0},{1}", prefix, TIMP018OutputLineFILTER_1_FILTER_1_GAIN);
+					    macrostring = string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018OutputLineFILTER_1_FILTER_1_GAIN);
 					    break;
 
 					    case (uint)4:
-					    macrostring = string.Format ("{0},{1}", prefix, FILTER_1_BW);
+					    macrostring = string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_BW);
 					    break;
 
 					    case (uint)5:

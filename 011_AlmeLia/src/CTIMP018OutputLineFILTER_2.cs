@@ -957,15 +957,15 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Only TYPE, FCY, GAIN, BW and ENABLE are written, one line each, ending in CRLF.
-            // string.Format uses the current culture, so the decimal separator in FCY, GAIN and BW
-            // follows it. Decimals keep their scale, so 1000.000m prints three decimals.
+            // string.Format uses the invariant culture, so the decimal separator in FCY, GAIN and BW
+            // is '.'. Decimals keep their scale, so 1000.000m prints three decimals.
             configString += string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)3, FILTER_2_TYPE_ParameterNumber, FILTER_2_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)3, FILTER_2_FCY_ParameterNumber, FILTER_2_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)3, TIMP018OutputLineFILTER_2_FILTER_2_GAIN_ParameterNumber, TIMP018OutputLineFILTER_2_FILTER_2_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)3, FILTER_2_BW_ParameterNumber, FILTER_2_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)3, FILTER_2_ENABLE_ParameterNumber, FILTER_2_ENABLE);
@@ -1004,13 +1004,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_2_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_2_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018OutputLineFILTER_2_FILTER_2_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018OutputLineFILTER_2_FILTER_2_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_2_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_2_ENABLE);

@@ -560,9 +560,9 @@ namespace AlmeLia
             // Only parameters 1 to 5 get a line. FILTER_3_ALL and Label are not written. Each line
             // ends in CRLF and is appended to configString.
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, 0x0001, FILTER_3_TYPE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, 0x0002, FILTER_3_FCY);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, 0x0003, FILTER_3_GAIN);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, 0x0004, TIMP018OutputLineFILTER_3_FILTER_3_BW);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 4, 0x0002, FILTER_3_FCY);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 4, 0x0003, FILTER_3_GAIN);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 4, 0x0004, TIMP018OutputLineFILTER_3_FILTER_3_BW);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 4, 0x0005, FILTER_3_ENABLE);
         }
 
@@ -588,17 +588,17 @@ namespace AlmeLia
                             FILTER_3_TYPE);
                         break;
                     case 0x0002:
-                        macrostring = String.Format("{0},{1}",
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             FILTER_3_FCY);
                         break;
                     case 0x0003:
-                        macrostring = String.Format("{0},{1}",
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             FILTER_3_GAIN);
                         break;
                     case 0x0004:
-                        macrostring = String.Format("{0},{1}",
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",
                             prefix,
                             TIMP018OutputLineFILTER_3_FILTER_3_BW);
                         break;

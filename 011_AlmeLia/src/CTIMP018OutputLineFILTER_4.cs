@@ -890,12 +890,12 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is "prefix,block,parameter,value" ending in CRLF. Only the five numeric
-            // fields are written; FILTER_4_ALL, ID and Label are not. Numbers are formatted with
-            // the current culture.
+            // fields are written; FILTER_4_ALL, ID and Label are not. Decimals are formatted with
+            // the invariant culture.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)1, (byte)FILTER_4_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)2, (decimal)FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)3, (decimal)FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)4, (decimal)TIMP018OutputLineFILTER_4_FILTER_4_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)2, (decimal)FILTER_4_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)3, (decimal)FILTER_4_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)4, (decimal)TIMP018OutputLineFILTER_4_FILTER_4_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)5, (byte)FILTER_4_ENABLE);
         }
 
@@ -917,13 +917,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
                         break;
                     case (uint)2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY);
                         break;
                     case (uint)3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN);
                         break;
                     case (uint)4:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018OutputLineFILTER_4_FILTER_4_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018OutputLineFILTER_4_FILTER_4_BW);
                         break;
                     case (uint)5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);

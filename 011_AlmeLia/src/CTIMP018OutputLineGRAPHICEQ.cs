@@ -1737,52 +1737,52 @@ namespace AlmeLia
         6,
         1,
         GRAPHICEQ_ENABLE);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
         configBeginning,
         6,
         2,
         GRAPHICEQ_GAIN_1);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
         configBeginning,
         6,
         3,
         GRAPHICEQ_GAIN_2);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
         configBeginning,
         6,
         4,
         GRAPHICEQ_GAIN_3);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
         configBeginning,
         6,
         5,
         GRAPHICEQ_GAIN_4);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
         configBeginning,
         6,
         6,
         GRAPHICEQ_GAIN_5);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
         configBeginning,
         6,
         7,
         GRAPHICEQ_GAIN_6);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
         configBeginning,
         6,
         8,
         GRAPHICEQ_GAIN_7);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
         configBeginning,
         6,
         9,
         GRAPHICEQ_GAIN_8);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
         configBeginning,
         6,
         10,
         GRAPHICEQ_GAIN_9);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
         configBeginning,
         6,
         11,
@@ -1816,52 +1816,52 @@ namespace AlmeLia
           }
           case 2:
           {
-            macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_1);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_1);
             break;
           }
           case 3:
           {
-            macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_2);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_2);
             break;
           }
           case 4:
           {
-            macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_3);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_3);
             break;
           }
           case 5:
           {
-            macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_4);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_4);
             break;
           }
           case 6:
           {
-            macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_5);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_5);
             break;
           }
           case 7:
           {
-            macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_6);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_6);
             break;
           }
           case 8:
           {
-            macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_7);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_7);
             break;
           }
           case 9:
           {
-            macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_8);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_8);
             break;
           }
           case 10:
           {
-            macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_9);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_9);
             break;
           }
           case 11:
           {
-            macrostring = String.Format("{0},{1}", prefix, GRAPHICEQ_GAIN_10);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_GAIN_10);
             break;
           }
         }

@@ -1062,13 +1062,13 @@ namespace AlmeLia
             // One line per parameter: sub-block 1, the parameter number from the matching
             // _ParameterNumber (1, 2, 3, 4, 7, 8), then the value. ID and Label are not written.
             // Decimals keep their scale, so the default gain prints as 0.000 and a gain read from
-            // a packet as 1.5. Values are formatted with the current culture.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
+            // a packet as 1.5. Decimals are formatted with the invariant culture.
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, LEVEL_POLARITY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, LEVEL_MICLINE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, LEVEL_MIN_GAIN);
 
         }
 
@@ -1090,7 +1090,7 @@ namespace AlmeLia
                     case 1:
                         // The result holds the prefix and the value only, without the sub-block
                         // and parameter numbers.
-                        macrostring = string.Format("{0},{1}", prefix, this.LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MUTE);
@@ -1102,10 +1102,10 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MICLINE);
                         break;
                     case 7:
-                        macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MAX_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_MAX_GAIN);
                         break;
                     case 8:
-                        macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MIN_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_MIN_GAIN);
                         break;
                 }
             }

@@ -772,7 +772,7 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, 1, LIMITER_ENABLE);
 
             // parameter 2
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, 2, LIMITER_THRESHOLD);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, 2, LIMITER_THRESHOLD);
 
         }
 
@@ -809,7 +809,7 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, LIMITER_ENABLE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, LIMITER_THRESHOLD);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LIMITER_THRESHOLD);
                         break;
                     default:
                         break;

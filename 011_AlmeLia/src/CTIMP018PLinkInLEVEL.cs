@@ -770,10 +770,10 @@ namespace AlmeLia
 			// The parameter numbers 1, 2, 5 and 6 are written here as literals. They must match
 			// the ParameterNumber statics and the cases in GetEPAMacroString. Each line is
 			// appended, so the caller's existing string is kept.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 1, TIMP018PLinkInLEVEL_LEVEL_GAIN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 1, TIMP018PLinkInLEVEL_LEVEL_GAIN);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 2, TIMP018PLinkInLEVEL_LEVEL_MUTE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 5, TIMP018PLinkInLEVEL_LEVEL_MAX_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 6, TIMP018PLinkInLEVEL_LEVEL_MIN_GAIN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 5, TIMP018PLinkInLEVEL_LEVEL_MAX_GAIN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 6, TIMP018PLinkInLEVEL_LEVEL_MIN_GAIN);
 		}
 		
 		/// <summary>
@@ -801,16 +801,16 @@ namespace AlmeLia
 				switch(parameterNumber)
 				{
 					case 1:
-						macrostring = String.Format("{0},{1}", prefix, TIMP018PLinkInLEVEL_LEVEL_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018PLinkInLEVEL_LEVEL_GAIN);
 						break;
 					case 2:
 							macrostring = String.Format("{0},{1}", prefix, TIMP018PLinkInLEVEL_LEVEL_MUTE);
 						break;
 					case 5:
-						macrostring = String.Format("{0},{1}", prefix, TIMP018PLinkInLEVEL_LEVEL_MAX_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018PLinkInLEVEL_LEVEL_MAX_GAIN);
 						break;
 					case 6:
-						macrostring = String.Format("{0},{1}", prefix, TIMP018PLinkInLEVEL_LEVEL_MIN_GAIN);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018PLinkInLEVEL_LEVEL_MIN_GAIN);
 						break;
 				}
 			}

@@ -531,10 +531,10 @@ namespace AlmeLia
 			// Each line has the form prefix, sub-block 1, parameter number, value. For example, ID
 			// 7 with MUTE 1 gives "1,7,1,2,1\r\n". The parameter numbers 1, 2, 5 and 6 must match
 			// the *_ParameterNumber constants.
-			configString += string.Format                                ("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP018PLinkOutLEVEL_LEVEL_GAIN);
+			configString += string.Format                                (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP018PLinkOutLEVEL_LEVEL_GAIN);
 			configString += string.Format                                ("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, TIMP018PLinkOutLEVEL_LEVEL_MUTE);
-			configString += string.Format                                ("{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP018PLinkOutLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format                                ("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP018PLinkOutLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format                                (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP018PLinkOutLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format                                (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP018PLinkOutLEVEL_LEVEL_MIN_GAIN);
 		}
 
         /// <summary>
@@ -557,10 +557,10 @@ namespace AlmeLia
 			{
 				switch (parameterNumber)
 				{
-                    case 1: macrostring = string.Format("{0},{1}", prefix, TIMP018PLinkOutLEVEL_LEVEL_GAIN); break;
+                    case 1: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018PLinkOutLEVEL_LEVEL_GAIN); break;
 					case 2: macrostring = string.Format("{0},{1}", prefix, TIMP018PLinkOutLEVEL_LEVEL_MUTE); break;
-					case 5: macrostring = string.Format("{0},{1}", prefix, TIMP018PLinkOutLEVEL_LEVEL_MAX_GAIN); break;
-					case 6: macrostring = string.Format("{0},{1}", prefix, TIMP018PLinkOutLEVEL_LEVEL_MIN_GAIN); break;
+					case 5: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018PLinkOutLEVEL_LEVEL_MAX_GAIN); break;
+					case 6: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018PLinkOutLEVEL_LEVEL_MIN_GAIN); break;
 				}
 			}
 		}

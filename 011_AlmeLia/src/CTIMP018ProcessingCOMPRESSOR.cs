@@ -1344,16 +1344,16 @@ namespace AlmeLia
 			// numbers match the *_ParameterNumber properties.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 1, COMPRESSOR_ENABLE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 2, COMPRESSOR_GROUP);
-			// Decimals print with their scale and the current culture: the default ATTACK 10000 *
+			// Decimals print with their scale and the invariant culture: the default ATTACK 10000 *
 			// 0.001M prints as 10.000, while the same value read back from a float payload prints
 			// as 10.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 3, COMPRESSOR_POST_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 4, COMPRESSOR_THRESHOLD);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 5, COMPRESSOR_ATTACK);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 3, COMPRESSOR_POST_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 4, COMPRESSOR_THRESHOLD);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 5, COMPRESSOR_ATTACK);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 6, TIMP018ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 7, COMPRESSOR_RELEASE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 8, COMPRESSOR_DELAY_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 9, COMPRESSOR_DELAY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 9, COMPRESSOR_DELAY);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -1380,13 +1380,13 @@ namespace AlmeLia
 					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_GROUP);
 					break;
 				case 3:
-					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_POST_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_POST_GAIN);
 					break;
 				case 4:
-					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_THRESHOLD);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_THRESHOLD);
 					break;
 				case 5:
-					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_ATTACK);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_ATTACK);
 					break;
 				case 6:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
@@ -1398,7 +1398,7 @@ namespace AlmeLia
 					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY_ENABLE);
 					break;
 				case 9:
-					macrostring = string.Format("{0},{1}", prefix, COMPRESSOR_DELAY);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, COMPRESSOR_DELAY);
 					break;
 				}
 			}

@@ -399,7 +399,7 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 1, DELAY_ENABLE);
             // Parameter 2 is the delay value, matching
             // TIMP018ProcessingDELAY_DELAY_VALUE_ParameterNumber.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 2, TIMP018ProcessingDELAY_DELAY_VALUE);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 2, 2, TIMP018ProcessingDELAY_DELAY_VALUE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -420,7 +420,7 @@ namespace AlmeLia
                         break;
 
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingDELAY_DELAY_VALUE);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018ProcessingDELAY_DELAY_VALUE);
                         break;
 
                     default:

@@ -881,9 +881,9 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_TYPE_ParameterNumber, FILTER_1_TYPE);
-            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_FCY_ParameterNumber, FILTER_1_FCY);
-            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_GAIN_ParameterNumber, FILTER_1_GAIN);
-            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_BW_ParameterNumber, FILTER_1_BW);
+            configString += string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_FCY_ParameterNumber, FILTER_1_FCY);
+            configString += string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_GAIN_ParameterNumber, FILTER_1_GAIN);
+            configString += string.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_BW_ParameterNumber, FILTER_1_BW);
             configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, FILTER_1_ENABLE_ParameterNumber, FILTER_1_ENABLE);
         }
 
@@ -906,13 +906,13 @@ namespace AlmeLia
                     macrostring = prefix + "," + FILTER_1_TYPE;
                     break;
                 case 2:
-                    macrostring = prefix + "," + FILTER_1_FCY;
+                    macrostring = prefix + "," + FILTER_1_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 3:
-                    macrostring = prefix + "," + FILTER_1_GAIN;
+                    macrostring = prefix + "," + FILTER_1_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 4:
-                    macrostring = prefix + "," + FILTER_1_BW;
+                    macrostring = prefix + "," + FILTER_1_BW.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 5:
                     macrostring = prefix + "," + FILTER_1_ENABLE;

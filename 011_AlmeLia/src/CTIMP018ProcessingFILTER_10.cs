@@ -829,15 +829,15 @@ namespace AlmeLia
 
         /// <summary>
         /// Appends to configString rather than replacing it. Only parameters 1–5 are written; ALL
-        /// is left out. string.Format uses the current culture, so the decimal separator follows
-        /// it.
+        /// is left out. string.Format uses the invariant culture, so the decimal separator is
+        /// '.'.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
     		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 13, 1, FILTER_10_TYPE);
-    		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 13, 2, FILTER_10_FCY);
-    		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 13, 3, FILTER_10_GAIN);
-    		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 13, 4, FILTER_10_BW);
+    		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 13, 2, FILTER_10_FCY);
+    		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 13, 3, FILTER_10_GAIN);
+    		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 13, 4, FILTER_10_BW);
     		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 13, 5, FILTER_10_ENABLE);
         }
 
@@ -863,15 +863,15 @@ namespace AlmeLia
         					break;	
     
                         case 2:
-        				    macrostring = string.Format("{0},{1}", prefix, FILTER_10_FCY);
+        				    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_10_FCY);
         					break;	
     
                         case 3:
-        				    macrostring = string.Format("{0},{1}", prefix, FILTER_10_GAIN);
+        				    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_10_GAIN);
         					break;	
     
                         case 4:
-        				    macrostring = string.Format("{0},{1}", prefix, FILTER_10_BW);
+        				    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_10_BW);
         					break;	
     
                         case 5:

@@ -1207,9 +1207,9 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)1, this.FILTER_11_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)2, this.FILTER_11_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)3, this.FILTER_11_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)4, this.FILTER_11_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)2, this.FILTER_11_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)3, this.FILTER_11_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)4, this.FILTER_11_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)5, this.FILTER_11_ENABLE);
         }
 
@@ -1234,9 +1234,9 @@ namespace AlmeLia
                 case (uint)1: switch (parameterNumber)
 					{
                          case (uint)1: macrostring = string.Format("{0},{1}", prefix, FILTER_11_TYPE); break;
-                         case (uint)2: macrostring = string.Format("{0},{1}", prefix, FILTER_11_FCY); break;
-                         case (uint)3: macrostring = string.Format("{0},{1}", prefix, FILTER_11_GAIN); break;
-                         case (uint)4: macrostring = string.Format("{0},{1}", prefix, FILTER_11_BW); break;
+                         case (uint)2: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_FCY); break;
+                         case (uint)3: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_GAIN); break;
+                         case (uint)4: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_11_BW); break;
                          case (uint)5: macrostring = string.Format("{0},{1}", prefix, FILTER_11_ENABLE); break;
                          case (uint)6: macrostring = string.Format("{0},{1}", prefix, FILTER_11_ALL); break;
                      }

@@ -1211,9 +1211,9 @@ namespace AlmeLia
             // configuration text. The text is appended, so existing content in configString is
             // kept.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)1, FILTER_12_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)2, FILTER_12_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)3, FILTER_12_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)4, FILTER_12_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)2, FILTER_12_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)3, FILTER_12_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)4, FILTER_12_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)15, (UInt16)5, FILTER_12_ENABLE);
         }
 
@@ -1237,13 +1237,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, _TIMP018ProcessingFILTER_12.FILTER_12_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, _TIMP018ProcessingFILTER_12.FILTER_12_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _TIMP018ProcessingFILTER_12.FILTER_12_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, _TIMP018ProcessingFILTER_12.FILTER_12_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _TIMP018ProcessingFILTER_12.FILTER_12_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, _TIMP018ProcessingFILTER_12.FILTER_12_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _TIMP018ProcessingFILTER_12.FILTER_12_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, _TIMP018ProcessingFILTER_12.FILTER_12_ENABLE);

@@ -956,12 +956,12 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // One line is written per parameter 1 to 5; parameter 6 (ALL) is not included. With ID
-            // 7 and TYPE 3 the first line is "16,7,16,1,3\r\n". The numbers use the current
+            // 7 and TYPE 3 the first line is "16,7,16,1,3\r\n". Decimals use the invariant
             // culture's format.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)0x0001, FILTER_13_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)0x0002, FILTER_13_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)0x0003, FILTER_13_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)0x0004, FILTER_13_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)0x0002, FILTER_13_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)0x0003, FILTER_13_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)0x0004, FILTER_13_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)0x0005, FILTER_13_ENABLE);
         }
 
@@ -985,13 +985,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_13_TYPE);
                         break;
                     case 0x0002:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_13_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_FCY);
                         break;
                     case 0x0003:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_13_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_GAIN);
                         break;
                     case 0x0004:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_13_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_13_BW);
                         break;
                     case 0x0005:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_13_ENABLE);

@@ -1090,13 +1090,13 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Only the five numeric parameters are written, one line each as
-			// "beginning,subblock,param,value". Decimals print with the current culture and their
+			// "beginning,subblock,param,value". Decimals print with the invariant culture and their
 			// stored scale, so 1000.000M gives "1000.000" but the same frequency read from a
 			// payload gives "1000".
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)1, FILTER_14_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)2, FILTER_14_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)3, FILTER_14_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)4, FILTER_14_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)2, FILTER_14_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)3, FILTER_14_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)4, FILTER_14_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)17, (UInt16)5, FILTER_14_ENABLE);
 		}
 
@@ -1135,17 +1135,17 @@ namespace AlmeLia
 					}
 					case (UInt32)2:
 					{
-						macrostring = string.Format("{0},{1}", prefix, FILTER_14_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_14_FCY);
 						break;
 					}
 					case (UInt32)3:
 					{
-						macrostring = string.Format("{0},{1}", prefix, FILTER_14_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_14_GAIN);
 						break;
 					}
 					case (UInt32)4:
 					{
-						macrostring = string.Format("{0},{1}", prefix, FILTER_14_BW);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_14_BW);
 						break;
 					}
 					case (UInt32)5:

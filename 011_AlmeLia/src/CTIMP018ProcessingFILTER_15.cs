@@ -564,15 +564,15 @@ namespace AlmeLia
         {
             // Each line is configBeginning, block ID, parameter number and value, ended by CRLF.
             // Only parameters 1–5 are written; ALL, ID and Label are not. string.Format uses the
-            // current culture, so the decimal separator of FCY, GAIN and BW follows it. Decimals
+            // invariant culture, so the decimal separator of FCY, GAIN and BW is '.'. Decimals
             // keep their scale, so the default FCY prints as 1000.000.
             configString += string.Format("{0}{1},{2},{3}\r\n"
                 , configBeginning, 18, FILTER_15_TYPE_ParameterNumber, this.FILTER_15_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n"
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
                 , configBeginning, 18, FILTER_15_FCY_ParameterNumber, this.FILTER_15_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n"
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
                 , configBeginning, 18, FILTER_15_GAIN_ParameterNumber, this.FILTER_15_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n"
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
                 , configBeginning, 18, FILTER_15_BW_ParameterNumber, this.FILTER_15_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n"
                 , configBeginning, 18, FILTER_15_ENABLE_ParameterNumber, this.FILTER_15_ENABLE);
@@ -603,15 +603,15 @@ namespace AlmeLia
                             return;
 
                         case 2:
-                            macrostring = string.Format("{0},{1}", prefix, this.FILTER_15_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_15_FCY);
                             return;
 
                         case 3:
-                            macrostring = string.Format("{0},{1}", prefix, this.FILTER_15_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_15_GAIN);
                             return;
 
                         case 4:
-                            macrostring = string.Format("{0},{1}", prefix, this.FILTER_15_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_15_BW);
                             return;
 
                         case 5:

@@ -930,16 +930,16 @@ namespace AlmeLia {
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
             // Only parameters 1 to 5 are emitted; ALL, ID and Label are not. string.Format uses
-            // the current culture, so the decimal separator in FCY, GAIN and BW follows the thread
+            // the invariant culture, so the decimal separator in FCY, GAIN and BW is '.' whatever the thread
             // culture, and the decimal scale shows, as in 1000.000.
             configString = (configString 
                         + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 1, this.FILTER_2_TYPE));
             configString = (configString 
-                        + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 2, this.FILTER_2_FCY));
+                        + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 5, 2, this.FILTER_2_FCY));
             configString = (configString 
-                        + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 3, this.FILTER_2_GAIN));
+                        + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 5, 3, this.FILTER_2_GAIN));
             configString = (configString 
-                        + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 4, this.FILTER_2_BW));
+                        + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 5, 4, this.FILTER_2_BW));
             configString = (configString 
                         + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, 5, this.FILTER_2_ENABLE));
         }
@@ -959,13 +959,13 @@ namespace AlmeLia {
                         macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_2_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_2_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FILTER_2_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, this.FILTER_2_ENABLE);

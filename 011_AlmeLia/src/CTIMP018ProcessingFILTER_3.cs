@@ -779,12 +779,12 @@ namespace AlmeLia
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Only TYPE, FCY, GAIN, BW and ENABLE are written; ALL, ID and Label are not.
-            // string.Format uses the current culture, so the decimal separator of FCY, GAIN and BW
-            // follows it. Each line ends in CRLF.
+            // string.Format uses the invariant culture, so the decimal separator of FCY, GAIN and BW
+            // is '.'. Each line ends in CRLF.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, FILTER_3_TYPE_ParameterNumber, FILTER_3_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, FILTER_3_FCY_ParameterNumber, FILTER_3_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, FILTER_3_GAIN_ParameterNumber, FILTER_3_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, FILTER_3_BW_ParameterNumber, FILTER_3_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, FILTER_3_FCY_ParameterNumber, FILTER_3_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, FILTER_3_GAIN_ParameterNumber, FILTER_3_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, FILTER_3_BW_ParameterNumber, FILTER_3_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, FILTER_3_ENABLE_ParameterNumber, FILTER_3_ENABLE);
         }
 
@@ -831,13 +831,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_3_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_3_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_3_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_BW);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_3_ENABLE);

@@ -888,11 +888,11 @@ namespace AlmeLia
             // the type id, parameter id and value, ending in CRLF. Only the five numeric fields
             // are written; ALL and Label are not.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1, FILTER_4_TYPE);
-            // Decimals print with their stored scale under the current culture, so 1000.000M
-            // prints as 1000.000 where the separator is a point.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, FILTER_4_BW);
+            // Decimals print with their stored scale under the invariant culture, so 1000.000M
+            // prints as 1000.000.
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, FILTER_4_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, FILTER_4_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, FILTER_4_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)5, FILTER_4_ENABLE);
         }
 
@@ -913,13 +913,13 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
                         break;
                     case (uint)2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY);
                         break;
                     case (uint)3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN);
                         break;
                     case (uint)4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_BW);
                         break;
                     case (uint)5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);

@@ -767,11 +767,11 @@ index = index + LabelService.Header.PayloadLength;
             // Each numeric parameter gets one line: block number, ID, 8, parameter number 1 to 5,
             // then value, ending in "\r\n". FILTER_5_ALL, ID and Label get no line of their own.
             // Text is appended, so one string can collect several blocks. Decimals are formatted
-            // with the current culture.
+            // with the invariant culture.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)8, (UInt16)1, FILTER_5_TYPE);
-configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)8, (UInt16)2, FILTER_5_FCY);
-configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)8, (UInt16)3, FILTER_5_GAIN);
-configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)8, (UInt16)4, FILTER_5_BW);
+configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (UInt16)8, (UInt16)2, FILTER_5_FCY);
+configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (UInt16)8, (UInt16)3, FILTER_5_GAIN);
+configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (UInt16)8, (UInt16)4, FILTER_5_BW);
 configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)8, (UInt16)5, FILTER_5_ENABLE);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -793,13 +793,13 @@ configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_TYPE);
                     break;
                 case 2:
-                    macrostring = string.Format("{0},{1}", prefix, FILTER_5_FCY);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_FCY);
                     break;
                 case 3:
-                    macrostring = string.Format("{0},{1}", prefix, FILTER_5_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_GAIN);
                     break;
                 case 4:
-                    macrostring = string.Format("{0},{1}", prefix, FILTER_5_BW);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_5_BW);
                     break;
                 case 5:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_5_ENABLE);

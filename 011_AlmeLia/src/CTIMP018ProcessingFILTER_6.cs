@@ -476,9 +476,9 @@ namespace AlmeLia
             // line is "9,3,9,2,1000\r\n". Only parameters 1 to 5 are written, and FILTER_6_ALL and
             // Label are not.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 1, FILTER_6_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 2, FILTER_6_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 3, FILTER_6_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 4, FILTER_6_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, 2, FILTER_6_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, 3, FILTER_6_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, 4, FILTER_6_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 5, FILTER_6_ENABLE);
         }
 
@@ -505,17 +505,17 @@ namespace AlmeLia
                     }
                     case 2:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_6_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_6_FCY);
                         break;
                     }
                     case 3:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_6_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_6_GAIN);
                         break;
                     }
                     case 4:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_6_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_6_BW);
                         break;
                     }
                     case 5:

@@ -1467,15 +1467,15 @@ namespace AlmeLia
             // This appends to configString, so the caller clears it first if a fresh string is
             // needed. Each line is the prefix, sub-block 10, parameter number 1..5 and the value.
             // For example, ID 7 with the default frequency gives "10,7,10,2,1000.000".
-            // String.Format uses the current culture, so decimals take that culture's decimal
+            // String.Format uses the invariant culture, so decimals take '.' as their decimal
             // separator. The setting and label are not written.
             configString += String.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)10, (ushort)1, FILTER_7_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)10, (ushort)2, FILTER_7_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)10, (ushort)3, FILTER_7_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)10, (ushort)4, FILTER_7_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)10, (ushort)5, FILTER_7_ENABLE);
@@ -1513,13 +1513,13 @@ namespace AlmeLia
                         macrostring = String.Format("{0},{1}", prefix, FILTER_7_TYPE);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_7_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_7_FCY);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_7_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_7_GAIN);
                         break;
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_7_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_7_BW);
                         break;
                     case 5:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_7_ENABLE);

@@ -1657,15 +1657,15 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            // Only parameters 1 to 5 are written. ALL, ID and Label produce no line. Values are
-            // formatted with the current culture.
+            // Only parameters 1 to 5 are written. ALL, ID and Label produce no line. Decimals are
+            // formatted with the invariant culture.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11 , FILTER_8_TYPE_ParameterNumber, FILTER_8_TYPE );
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11 , FILTER_8_FCY_ParameterNumber, FILTER_8_FCY );
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11 , FILTER_8_FCY_ParameterNumber, FILTER_8_FCY );
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11 , FILTER_8_GAIN_ParameterNumber, FILTER_8_GAIN );
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11 , FILTER_8_GAIN_ParameterNumber, FILTER_8_GAIN );
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11 , FILTER_8_BW_ParameterNumber, FILTER_8_BW );
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11 , FILTER_8_BW_ParameterNumber, FILTER_8_BW );
 
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)11 , FILTER_8_ENABLE_ParameterNumber, FILTER_8_ENABLE );
 
@@ -1704,17 +1704,17 @@ namespace AlmeLia
 		                break;
                     case 2:
 
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_8_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_FCY);
 
 		                break;
                     case 3:
 
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_8_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_GAIN);
 
 		                break;
                     case 4:
 
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_8_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_8_BW);
 
 		                break;
                     case 5:

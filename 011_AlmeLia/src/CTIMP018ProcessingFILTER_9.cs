@@ -515,13 +515,13 @@ namespace AlmeLia {
         public virtual void GetEPAConfigString ( string configBeginning, ref string configString)
         {
             // Each line is the prefix, 12, the parameter number and the value. With ID 7 and TYPE
-            // 3 the line is "12,7,12,1,3\r\n". Decimals keep their scale and use the current
-            // culture's format, so the default FCY prints 1000.000 where '.' is the separator.
+            // 3 the line is "12,7,12,1,3\r\n". Decimals keep their scale and use the invariant
+            // culture's format, so the default FCY prints 1000.000.
             // ALL, ID and Label get no line.
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 1, FILTER_9_TYPE);
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 2, FILTER_9_FCY);
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 3, FILTER_9_GAIN);
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 4, FILTER_9_BW);
+            configString += System.String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, 2, FILTER_9_FCY);
+            configString += System.String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, 3, FILTER_9_GAIN);
+            configString += System.String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 12, 4, FILTER_9_BW);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 5, FILTER_9_ENABLE);
         }
 
@@ -543,15 +543,15 @@ namespace AlmeLia {
                     return ;
                 }
                 if (parameterNumber == 2) {
-                    macrostring = string.Format ( "{0},{1}", prefix, FILTER_9_FCY);
+                    macrostring = string.Format ( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_9_FCY);
                     return ;
                 }
                 if (parameterNumber == 3) {
-                    macrostring = string.Format ( "{0},{1}", prefix, FILTER_9_GAIN);
+                    macrostring = string.Format ( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_9_GAIN);
                     return ;
                 }
                 if (parameterNumber == 4) {
-                    macrostring = string.Format ( "{0},{1}", prefix, FILTER_9_BW);
+                    macrostring = string.Format ( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_9_BW);
                     return ;
                 }
                 if (parameterNumber == 5) {

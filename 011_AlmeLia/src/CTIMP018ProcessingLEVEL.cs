@@ -912,11 +912,11 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, LEVEL_RAMP_RATE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN);
 		}
 		
 		/// <summary>
@@ -946,7 +946,7 @@ namespace AlmeLia
 		            switch(parameterNumber)
 		            {
 		                case 1:
-		                    macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+		                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 		                    break;
 		                case 2:
 		                    macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
@@ -955,10 +955,10 @@ namespace AlmeLia
 		                    macrostring = string.Format("{0},{1}", prefix, LEVEL_RAMP_RATE);
 		                    break;
 		                case 6:
-		                    macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN);
+		                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN);
 		                    break;
 		                case 7:
-		                    macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN);
+		                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN);
 		                    break;
 		            }
 		            break;

@@ -1115,16 +1115,16 @@ namespace AlmeLia
 					switch(parameterNumber)
 					{
 						case 1:
-							macrostring = String.Format("{0},{1}", prefix, AGC_GAIN);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_GAIN);
 							break;
 						case 2:
-							macrostring = String.Format("{0},{1}", prefix, AGC_TARGET_LEVEL);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_TARGET_LEVEL);
 							break;
 						case 3:
 							macrostring = String.Format("{0},{1}", prefix, AGC_RESPONSE_TIME);
 							break;
 						case 4:
-							macrostring = String.Format("{0},{1}", prefix, AGC_THRESHOLD);
+							macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_THRESHOLD);
 							break;
 					}
 					break;

@@ -622,9 +622,9 @@ namespace AlmeLia
           // Each line appends to the caller's string, which must not be null. Example: with ID 12
           // and TYPE 3 the first line is "7,12,7,1,3\r\n". Only parameters 1–5 are written.
           configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "7","1", FILTER_1_TYPE.ToString());
-          configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "7","2", FILTER_1_FCY.ToString());
-          configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "7","3", FILTER_1_GAIN.ToString());
-          configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "7","4", FILTER_1_BW.ToString());
+          configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "7","2", FILTER_1_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture));
+          configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "7","3", FILTER_1_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture));
+          configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "7","4", FILTER_1_BW.ToString(System.Globalization.CultureInfo.InvariantCulture));
           configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "7","5", FILTER_1_ENABLE.ToString());
 
 		}
@@ -652,9 +652,9 @@ namespace AlmeLia
                 {
 
                   case 1: macrostring = String.Format("{0},{1}", prefix, FILTER_1_TYPE.ToString()); break;
-                  case 2: macrostring = String.Format("{0},{1}", prefix, FILTER_1_FCY.ToString()); break;
-                  case 3: macrostring = String.Format("{0},{1}", prefix, FILTER_1_GAIN.ToString()); break;
-                  case 4: macrostring = String.Format("{0},{1}", prefix, FILTER_1_BW.ToString()); break;
+                  case 2: macrostring = String.Format("{0},{1}", prefix, FILTER_1_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture)); break;
+                  case 3: macrostring = String.Format("{0},{1}", prefix, FILTER_1_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture)); break;
+                  case 4: macrostring = String.Format("{0},{1}", prefix, FILTER_1_BW.ToString(System.Globalization.CultureInfo.InvariantCulture)); break;
                   case 5: macrostring = String.Format("{0},{1}", prefix, FILTER_1_ENABLE.ToString()); break;
                   // Unlike the config string, the macro can carry FILTER_1_ALL.
                   case 6: macrostring = String.Format("{0},{1}", prefix, FILTER_1_ALL.ToString()); break;

@@ -1096,17 +1096,17 @@ namespace AlmeLia
             configString = configString +
                 String.Format("{0}{1:D},{2:D},{3:D}\r\n", configBeginning, 9, 1, FILTER_3_TYPE);
 
-            // Decimals are formatted with the current culture and their stored scale. The default
+            // Decimals are formatted with the invariant culture and their stored scale. The default
             // 1000.000 therefore prints as "1000.000", but after a binary round trip it prints as
             // "1000".
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 2, FILTER_3_FCY);
+                String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, 2, FILTER_3_FCY);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 3, FILTER_3_GAIN);
+                String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, 3, FILTER_3_GAIN);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, 4, FILTER_3_BW);
+                String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, 4, FILTER_3_BW);
 
             configString = configString +
                 String.Format("{0}{1:D},{2:D},{3:D}\r\n", configBeginning, 9, 5, FILTER_3_ENABLE);
@@ -1145,13 +1145,13 @@ namespace AlmeLia
                         macrostring = String.Format("{0},{1}", prefix, FILTER_3_TYPE);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_3_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_3_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN);
                         break;
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_3_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_BW);
                         break;
                     case 5:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_3_ENABLE);

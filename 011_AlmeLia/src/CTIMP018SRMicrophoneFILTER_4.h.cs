@@ -1221,12 +1221,12 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends one line per parameter: prefix, sub-block 10, parameter number, value, CRLF.
-			// With ID 5 and defaults the first line is "10,5,10,1,0". Values are formatted with
-			// the current culture. ALL and Label are not written.
+			// With ID 5 and defaults the first line is "10,5,10,1,0". Decimals are formatted with
+			// the invariant culture. ALL and Label are not written.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)1, FILTER_4_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)2, FILTER_4_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)3, FILTER_4_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)4, FILTER_4_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)2, FILTER_4_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)3, FILTER_4_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)4, FILTER_4_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10, (ushort)5, FILTER_4_ENABLE);
 		}
 
@@ -1250,13 +1250,13 @@ namespace AlmeLia
 							macrostring = string.Format("{0},{1}", prefix, FILTER_4_TYPE);
 							break;
 						case 2:
-							macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY);
 							break;
 						case 3:
-							macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN);
 							break;
 						case 4:
-							macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_BW);
 							break;
 						case 5:
 							macrostring = string.Format("{0},{1}", prefix, FILTER_4_ENABLE);

@@ -627,7 +627,7 @@ namespace AlmeLia
         }
         /// <summary>
         /// This appends to configString, so the caller must start from an empty string. Decimals
-        /// print with their current scale and the current culture, so -40.0m gives "-40.0".
+        /// print with their current scale and the invariant culture, so -40.0m gives "-40.0".
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
@@ -637,10 +637,10 @@ namespace AlmeLia
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 4, this.GATING_CHAIRMAN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 5, this.GATING_PA_ADAPT);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 6, this.GATING_ADAPT_AMB);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 7, this.GATING_AMB_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 8, this.GATING_OFF_ATTEN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 9, this.GATING_GATE_RATIO);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 10, this.GATING_HOLD_TIME);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 7, this.GATING_AMB_LEVEL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 8, this.GATING_OFF_ATTEN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 9, this.GATING_GATE_RATIO);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 10, this.GATING_HOLD_TIME);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 11, this.GATING_DECAY_RATE);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -670,13 +670,13 @@ namespace AlmeLia
                 else if (parameterNumber == 6)
                     macrostring = string.Format("{0},{1}", prefix, this.GATING_ADAPT_AMB);
                 else if (parameterNumber == 7)
-                    macrostring = string.Format("{0},{1}", prefix, this.GATING_AMB_LEVEL);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATING_AMB_LEVEL);
                 else if (parameterNumber == 8)
-                    macrostring = string.Format("{0},{1}", prefix, this.GATING_OFF_ATTEN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATING_OFF_ATTEN);
                 else if (parameterNumber == 9)
-                    macrostring = string.Format("{0},{1}", prefix, this.GATING_GATE_RATIO);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATING_GATE_RATIO);
                 else if (parameterNumber == 10)
-                    macrostring = string.Format("{0},{1}", prefix, this.GATING_HOLD_TIME);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GATING_HOLD_TIME);
                 else if (parameterNumber == 11)
                     macrostring = string.Format("{0},{1}", prefix, this.GATING_DECAY_RATE);
             }

@@ -556,12 +556,12 @@ namespace AlmeLia
 		{
 			// Appends rather than replaces, and a null configString acts as empty. Decimals keep
 			// their stored scale, so the default max gain prints as 20.000.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN_FINE);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN_FINE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, LEVEL_PHAN_PWR);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 4, LEVEL_GAIN_COARSE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
 
 		}
 
@@ -587,7 +587,7 @@ namespace AlmeLia
                             {
                                 // The result is just "prefix,value". Sub-block and parameter
                                 // numbers are not included.
-                                macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN_FINE);	
+                                macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN_FINE);	
                             }
                             break;
 								
@@ -611,13 +611,13 @@ namespace AlmeLia
 								
 							case (uint)7:
                             {
-                                macrostring = string.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);	
+                                macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);	
                             }
                             break;
 								
 							case (uint)8:
                             {
-                                macrostring = string.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);	
+                                macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);	
                             }
                             break;
 								

@@ -977,13 +977,13 @@ namespace AlmeLia
         {
             // Appends four lines, one per parameter, each as beginning, sub-block 1, parameter
             // number, value. With prefix "1,7," and type 3 the first line is "1,7,1,1,3\r\n". ID
-            // and Label are not emitted. string.Format uses the current culture, so the gain's
-            // decimal separator follows it. The default gain 0.000M prints as "0.000" because
+            // and Label are not emitted. string.Format uses the invariant culture, so the gain's
+            // decimal separator is '.'. The default gain 0.000M prints as "0.000" because
             // decimal keeps its scale.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, LEVEL_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 4, TIMP018SignalGeneratorLEVEL_LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 4, TIMP018SignalGeneratorLEVEL_LEVEL_GAIN);
         }
 
         /// <summary>
@@ -1021,7 +1021,7 @@ namespace AlmeLia
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_ENABLE);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018SignalGeneratorLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018SignalGeneratorLEVEL_LEVEL_GAIN);
                         break;
                 }
             }

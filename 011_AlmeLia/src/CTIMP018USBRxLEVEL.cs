@@ -344,10 +344,10 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, 1, this.LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, 1, this.LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, 2, this.LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, 5, this.TIMP018USBRxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, 6, this.TIMP018USBRxLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, 5, this.TIMP018USBRxLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, 6, this.TIMP018USBRxLEVEL_LEVEL_MIN_GAIN);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
@@ -369,10 +369,10 @@ namespace AlmeLia
             // as it was. The output is "<prefix>,<value>".
             switch (parameterNumber)
             {
-                case 1: { macrostring = string.Format("{0},{1}", prefix, this.LEVEL_GAIN); break; }
+                case 1: { macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_GAIN); break; }
                 case 2: { macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MUTE); break; }
-                case 5: { macrostring = string.Format("{0},{1}", prefix, this.TIMP018USBRxLEVEL_LEVEL_MAX_GAIN); break; }
-                case 6: { macrostring = string.Format("{0},{1}", prefix, this.TIMP018USBRxLEVEL_LEVEL_MIN_GAIN); break; }
+                case 5: { macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP018USBRxLEVEL_LEVEL_MAX_GAIN); break; }
+                case 6: { macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP018USBRxLEVEL_LEVEL_MIN_GAIN); break; }
                 default: { break; }
             }
         }

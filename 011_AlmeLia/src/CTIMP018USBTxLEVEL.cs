@@ -417,19 +417,19 @@ namespace AlmeLia
         }
         /// <summary>
         /// The parameter numbers 1, 2, 5 and 6 match the _ParameterNumber constants. Decimals are
-        /// formatted with the current culture.
+        /// formatted with the invariant culture.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // The string is appended to, not replaced, so callers can accumulate several blocks
             // into one config.
-            configString += string.Format("{0}{1},{2},{3}\r\n"
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
                                          , configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n"
                                          , configBeginning, (ushort)1, (ushort)2, LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n"
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
                                          , configBeginning, (ushort)1, (ushort)5, TIMP018USBTxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n"
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
                                          , configBeginning, (ushort)1, (ushort)6, TIMP018USBTxLEVEL_LEVEL_MIN_GAIN);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -452,16 +452,16 @@ namespace AlmeLia
                     switch (parameterNumber)
                     {
                         case 0x01:
-                            macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                             break;
                         case 0x02:
                             macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
                             break;
                         case 0x05:
-                            macrostring = string.Format("{0},{1}", prefix, TIMP018USBTxLEVEL_LEVEL_MAX_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018USBTxLEVEL_LEVEL_MAX_GAIN);
                             break;
                         case 0x06:
-                            macrostring = string.Format("{0},{1}", prefix, TIMP018USBTxLEVEL_LEVEL_MIN_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018USBTxLEVEL_LEVEL_MIN_GAIN);
                             break;
                         default:
                             break;

@@ -545,9 +545,9 @@ namespace AlmeLia
 			// Appends one CRLF-terminated line per parameter, in the form
 			// prefix,4,parameterPID,value. ALL, ID and Label get no line.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, FILTER_1_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, FILTER_1_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, FILTER_1_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, FILTER_1_BW);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, FILTER_1_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, FILTER_1_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, FILTER_1_BW);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)5, FILTER_1_ENABLE);
 		}
 		
@@ -574,17 +574,17 @@ namespace AlmeLia
 					}
 					case (uint)2:
 					{
-						macrostring = string.Format("{0},{1}",prefix, FILTER_1_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, FILTER_1_FCY);
 						break;
 					}
 					case (uint)3:
 					{
-						macrostring = string.Format("{0},{1}",prefix, FILTER_1_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, FILTER_1_GAIN);
 						break;
 					}
 					case (uint)4:
 					{
-						macrostring = string.Format("{0},{1}",prefix, FILTER_1_BW);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, FILTER_1_BW);
 						break;
 					}
 					case (uint)5:

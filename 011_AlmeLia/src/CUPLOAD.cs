@@ -942,12 +942,12 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 0, UPLOAD_BXNL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 0, UPLOAD_BXNL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 1,  UPLOAD_BXN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 2, UPLOAD_FT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 3, UPLOAD_PVL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 2, UPLOAD_FT);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 3, UPLOAD_PVL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 4,  UPLOAD_PV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 5, UPLOAD_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 5, UPLOAD_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 0, (ushort) 6,  UPLOAD_MSG);
         }
 
@@ -971,22 +971,22 @@ namespace AlmeLia
                     switch (parameterNumber)
                     {
                         case (ushort) 0 :
-                            macrostring = string.Format("{0},{1}", prefix, UPLOAD_BXNL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, UPLOAD_BXNL);
                             break;
                         case (ushort) 1 :
                             macrostring = string.Format("{0},{1}", prefix, UPLOAD_BXN);
                             break;
                         case (ushort) 2 :
-                            macrostring = string.Format("{0},{1}", prefix, UPLOAD_FT);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, UPLOAD_FT);
                             break;
                         case (ushort) 3 :
-                            macrostring = string.Format("{0},{1}", prefix, UPLOAD_PVL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, UPLOAD_PVL);
                             break;
                         case (ushort) 4 :
                             macrostring = string.Format("{0},{1}", prefix, UPLOAD_PV);
                             break;
                         case (ushort) 5 :
-                            macrostring = string.Format("{0},{1}", prefix, UPLOAD_MSGL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, UPLOAD_MSGL);
                             break;
                         case (ushort) 6 :
                             macrostring = string.Format("{0},{1}", prefix, UPLOAD_MSG);

@@ -1435,13 +1435,13 @@ namespace AlmeLia
 			// Each line has the form prefix, then sub-block 0, then the parameter number, then the
 			// value, ending in CRLF. The parameter numbers 0–7 match the *_ParameterNumber
 			// properties.
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, VERSION_BXNL);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, VERSION_BXNL);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, VERSION_BXN);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, VERSION_DT);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, VERSION_DTN);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, VERSION_PVL);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, VERSION_DT);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 3, VERSION_DTN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 4, VERSION_PVL);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 5, VERSION_PV);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 6, VERSION_MSGL);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 6, VERSION_MSGL);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 7, VERSION_MSG);
 		}
 	
@@ -1461,7 +1461,7 @@ namespace AlmeLia
 			{
 				if (parameterNumber == 0)
 				{
-					macrostring = String.Format("{0},{1}", prefix, VERSION_BXNL);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VERSION_BXNL);
 				}
 				else if (parameterNumber == 1)
 				{
@@ -1469,15 +1469,15 @@ namespace AlmeLia
 				}
 				else if (parameterNumber == 2)
 				{
-					macrostring = String.Format("{0},{1}", prefix, VERSION_DT);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VERSION_DT);
 				}
 				else if (parameterNumber == 3)
 				{
-					macrostring = String.Format("{0},{1}", prefix, VERSION_DTN);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VERSION_DTN);
 				}
 				else if (parameterNumber == 4)
 				{
-					macrostring = String.Format("{0},{1}", prefix, VERSION_PVL);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VERSION_PVL);
 				}
 				else if (parameterNumber == 5)
 				{
@@ -1485,7 +1485,7 @@ namespace AlmeLia
 				}
 				else if (parameterNumber == 6)
 				{
-					macrostring = String.Format("{0},{1}", prefix, VERSION_MSGL);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VERSION_MSGL);
 				}
 				else if (parameterNumber == 7)
 				{

@@ -435,9 +435,9 @@ namespace AlmeLia
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, VOIPUPDATE_BXNL.ToString());
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, VOIPUPDATE_BXNL.ToString(System.Globalization.CultureInfo.InvariantCulture));
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, VOIPUPDATE_BXN.ToString());
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, VOIPUPDATE_MSGL.ToString());
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, VOIPUPDATE_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture));
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, VOIPUPDATE_MSG.ToString());
         }
 
@@ -456,9 +456,9 @@ namespace AlmeLia
             {
                 switch (parameterNumber)
                 {
-                    case 0: macrostring = string.Format("{0},{1}", prefix, VOIPUPDATE_BXNL); break;
+                    case 0: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VOIPUPDATE_BXNL); break;
                     case 1: macrostring = string.Format("{0},{1}", prefix, VOIPUPDATE_BXN); break;
-                    case 2: macrostring = string.Format("{0},{1}", prefix, VOIPUPDATE_MSGL); break;
+                    case 2: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VOIPUPDATE_MSGL); break;
                     case 3: macrostring = string.Format("{0},{1}", prefix, VOIPUPDATE_MSG); break;
                 }
             }

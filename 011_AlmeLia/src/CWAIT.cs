@@ -1147,9 +1147,9 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
             // line is "0,5,0,0,0.000", because a decimal keeps its scale. Only parameters 0 to 2
             // are written; ID and Label are not.
             configString = configString + configBeginning +
-                ((ushort)0).ToString() + "," + ((ushort)0) + "," + WAIT_DLY.ToString() + "\r\n";
+                ((ushort)0).ToString() + "," + ((ushort)0) + "," + WAIT_DLY.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n";
             configString = configString + configBeginning +
-                ((ushort)0).ToString() + "," + ((ushort)1) + "," + WAIT_MSGL.ToString() + "\r\n";
+                ((ushort)0).ToString() + "," + ((ushort)1) + "," + WAIT_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n";
             configString = configString + configBeginning +
                 ((ushort)0).ToString() + "," + ((ushort)2) + "," + WAIT_MSG + "\r\n";
         }
@@ -1182,11 +1182,11 @@ namespace AlmeLia                        // Namespace of IXDEZO's TIMP V2 Protoc
                 switch (parameterNumber)
                 {
                     case (0):
-                        macrostring = prefix + "," + WAIT_DLY.ToString();
+                        macrostring = prefix + "," + WAIT_DLY.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     
                     case (1):
-                        macrostring = prefix + "," + WAIT_MSGL.ToString();
+                        macrostring = prefix + "," + WAIT_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     
                     case (2):

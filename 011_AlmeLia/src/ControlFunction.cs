@@ -873,9 +873,9 @@ namespace AlmeLia
             // Appends rather than replaces, so the caller clears configString between objects.
             // Only parameters 0 to 3 are written. ID appears only in the prefix, and Label not at
             // all.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, EPCF_PVL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, EPCF_PVL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, EPCF_PV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, EPCF_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, EPCF_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, EPCF_MSG);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -890,7 +890,7 @@ namespace AlmeLia
             // "P,2.5".
             if (ControlFunction.EPCF_PVL_ParameterNumber == parameterNumber && 0 == subBlockNumber)
             {
-                macrostring = String.Format("{0},{1}", prefix, EPCF_PVL.ToString());
+                macrostring = String.Format("{0},{1}", prefix, EPCF_PVL.ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
             else if (ControlFunction.EPCF_PV_ParameterNumber == parameterNumber && 0 == subBlockNumber)
             {
@@ -898,7 +898,7 @@ namespace AlmeLia
             }
             else if (ControlFunction.EPCF_MSGL_ParameterNumber == parameterNumber && 0 == subBlockNumber)
             {
-                macrostring = String.Format("{0},{1}", prefix, EPCF_MSGL.ToString());
+                macrostring = String.Format("{0},{1}", prefix, EPCF_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
             else if (ControlFunction.EPCF_MSG_ParameterNumber == parameterNumber && 0 == subBlockNumber)
             {

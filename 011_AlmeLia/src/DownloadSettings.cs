@@ -1327,7 +1327,7 @@ this._DNLOAD.Label = string.Empty;
 			// Decimals print with their stored scale, so 2.50m prints as "2.50". ID and Label get
 			// no line of their own.
 			configString = configString + 
-			string.Format("{0}{1},{2},{3}\r\n", 
+			string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning,
 				0,
 				0,
@@ -1341,14 +1341,14 @@ this._DNLOAD.Label = string.Empty;
 				DNLOAD_BXN);
 			
 			configString = configString + 
-			string.Format("{0}{1},{2},{3}\r\n", 
+			string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning,
 				0,
 				2,
 				DNLOAD_FT);
 			
 			configString = configString + 
-			string.Format("{0}{1},{2},{3}\r\n", 
+			string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning,
 				0,
 				3,
@@ -1362,7 +1362,7 @@ this._DNLOAD.Label = string.Empty;
 				DNLOAD_PV);
 			
 			configString = configString + 
-			string.Format("{0}{1},{2},{3}\r\n", 
+			string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning,
 				0,
 				5,
@@ -1398,7 +1398,7 @@ this._DNLOAD.Label = string.Empty;
 				
 				case 0:
 				{
-					macrostring = string.Format("{0},{1}", 
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", 
 						prefix,
 						DNLOAD_BXNL);
 					break;
@@ -1412,14 +1412,14 @@ this._DNLOAD.Label = string.Empty;
 				}
 				case 2:
 				{
-					macrostring = string.Format("{0},{1}", 
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", 
 						prefix,
 						DNLOAD_FT);
 					break;
 				}
 				case 3:
 				{
-					macrostring = string.Format("{0},{1}", 
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", 
 						prefix,
 						DNLOAD_PVL);
 					break;
@@ -1433,7 +1433,7 @@ this._DNLOAD.Label = string.Empty;
 				}
 				case 5:
 				{
-					macrostring = string.Format("{0},{1}", 
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", 
 						prefix,
 						DNLOAD_MSGL);
 					break;

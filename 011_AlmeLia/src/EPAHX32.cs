@@ -560,7 +560,7 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning,
 				0,
@@ -592,7 +592,7 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 				case 0u:
-					macrostring = string.Format("{0},{1}", prefix, this.CLRMATRIX_MSGL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.CLRMATRIX_MSGL);
 					return;
 				case 1u:
 					macrostring = string.Format("{0},{1}", prefix, this.CLRMATRIX_MSG);

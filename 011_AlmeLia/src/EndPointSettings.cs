@@ -1354,15 +1354,15 @@ namespace AlmeLia {
 			}
 		
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, EP_EPT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, EP_EPN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, EP_GNL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, EP_EPT);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, EP_EPN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, EP_GNL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, EP_GN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, EP_BN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, EP_PN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, EP_PVL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, EP_BN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, EP_PN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, EP_PVL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, EP_PV);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, EP_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, EP_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)9, EP_MSG);
 			}
 		
@@ -1384,15 +1384,15 @@ namespace AlmeLia {
 				case 0: // This is a Parameter
 					switch (parameterNumber) {
 						case 0:
-							macrostring = string.Format("{0},{1}", prefix,EP_EPT);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix,EP_EPT);
 							break;
 						
 						case 1:
-							macrostring = string.Format("{0},{1}", prefix,EP_EPN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix,EP_EPN);
 							break;
 						
 						case 2:
-							macrostring = string.Format("{0},{1}", prefix,EP_GNL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix,EP_GNL);
 							break;
 						
 						case 3:
@@ -1400,15 +1400,15 @@ namespace AlmeLia {
 							break;
 						
 						case 4:
-							macrostring = string.Format("{0},{1}", prefix,EP_BN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix,EP_BN);
 							break;
 						
 						case 5:
-							macrostring = string.Format("{0},{1}", prefix,EP_PN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix,EP_PN);
 							break;
 						
 						case 6:
-							macrostring = string.Format("{0},{1}", prefix,EP_PVL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix,EP_PVL);
 							break;
 						
 						case 7:
@@ -1416,7 +1416,7 @@ namespace AlmeLia {
 							break;
 						
 						case 8:
-							macrostring = string.Format("{0},{1}", prefix,EP_MSGL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix,EP_MSGL);
 							break;
 						
 						case 9:

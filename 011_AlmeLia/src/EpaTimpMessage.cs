@@ -1442,13 +1442,13 @@ namespace AlmeLia
             // prefix, a 0 sub-block, the parameter number, then the value. ID and Label are not
             // written. Lines are appended to configString. For example, with the prefix "X,5," and
             // BoxName "abc", the second line is "X,5,0,1,abc".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_BXNL_ParameterNumber, BoxNameLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_BXNL_ParameterNumber, BoxNameLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_BXN_ParameterNumber, BoxName);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_PNL_ParameterNumber, ParameterNameLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_PNL_ParameterNumber, ParameterNameLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_PN_ParameterNumber, ParameterName);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_PVL_ParameterNumber, ParameterValueLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_PVL_ParameterNumber, ParameterValueLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_PV_ParameterNumber, ParameterValue);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_MSGL_ParameterNumber, MessageLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_MSGL_ParameterNumber, MessageLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MFG_MSG_ParameterNumber, MFG_MSG);
         }
 
@@ -1471,25 +1471,25 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, BoxNameLength);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, BoxNameLength);
                         break;
                     case 1:
                         macrostring = string.Format("{0},{1}", prefix, BoxName);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, ParameterNameLength);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, ParameterNameLength);
                         break;
                     case 3:
                         macrostring = string.Format("{0},{1}", prefix, ParameterName);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, ParameterValueLength);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, ParameterValueLength);
                         break;
                     case 5:
                         macrostring = string.Format("{0},{1}", prefix, ParameterValue);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, MessageLength);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MessageLength);
                         break;
                     case 7:
                         macrostring = string.Format("{0},{1}", prefix, MFG_MSG);

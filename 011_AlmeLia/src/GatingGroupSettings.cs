@@ -745,13 +745,13 @@ namespace AlmeLia
 			// The parameter numbers match the *_ParameterNumber constants. With ID 5 and the
 			// default prefix, GatingGroupNumber 1.5 gives "0,5,0,0,1.5\r\n". ID and Label are not
 			// written.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, GatingGroupNumber);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, EndPointType);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, EndPointNumber);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, ParameterNumber);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, ParameterValueLength);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, GatingGroupNumber);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 1, EndPointType);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, EndPointNumber);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 3, ParameterNumber);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 4, ParameterValueLength);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 5, ParameterValue);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 6, MessageLength);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 6, MessageLength);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 7, GGMU_MSG);
 		}
 
@@ -783,25 +783,25 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 					case 0:
-						macrostring = string.Format("{0},{1}", prefix, GatingGroupNumber);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GatingGroupNumber);
 					break;
 					case 1:
-						macrostring = string.Format("{0},{1}", prefix, EndPointType);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, EndPointType);
 					break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, EndPointNumber);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, EndPointNumber);
 					break;
 					case 3:
-						macrostring = string.Format("{0},{1}", prefix, ParameterNumber);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, ParameterNumber);
 					break;
 					case 4:
-						macrostring = string.Format("{0},{1}", prefix, ParameterValueLength);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, ParameterValueLength);
 					break;
 					case 5:
 						macrostring = string.Format("{0},{1}", prefix, ParameterValue);
 						break;
 					case 6:
-						macrostring = string.Format("{0},{1}", prefix, MessageLength);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MessageLength);
 					break;
 					case 7:
 						macrostring = string.Format("{0},{1}", prefix, GGMU_MSG);

@@ -742,9 +742,9 @@ namespace AlmeLia
 			// Appends rather than replaces. Each line holds the prefix, sub block 0, a parameter
 			// number 0 to 3 matching the *_ParameterNumber values, then the value. For ID 1 and
 			// the default length the first line is "0,1,0,0,0.000". ID and Label are not emitted.
-			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, 0, 0, FileNameLength);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}" + "\r\n", configBeginning, 0, 0, FileNameLength);
 			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, 0, 1, FileName);
-			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, 0, 2, MessageLength);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}" + "\r\n", configBeginning, 0, 2, MessageLength);
 			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, 0, 3, Message);
 		}
 
@@ -775,7 +775,7 @@ namespace AlmeLia
 				{
 					case 0:
 						{
-							macrostring = string.Format("{0},{1}", prefix, FileNameLength);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FileNameLength);
 							break;
 						}
 					case 1:
@@ -785,7 +785,7 @@ namespace AlmeLia
 						}
 					case 2:
 						{
-							macrostring = string.Format("{0},{1}", prefix, MessageLength);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MessageLength);
 							break;
 						}
 					case 3:

@@ -798,14 +798,14 @@ public string Label;
         {
             // Each line reads sub-block, ID, sub-block, parameter, value. With the one-argument
             // overload, ID 5 and the default gating group number, this gives "0,5,0,0,0.000\r\n",
-            // because decimal keeps the scale of 0.000M. Numbers are formatted with the current
+            // because decimal keeps the scale of 0.000M. Decimals are formatted with the invariant
             // culture, and lines are appended to configString.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Gating_Group_Number, GGMIC_GGN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Block_Number, GGMIC_BN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Parameter_Number, GGMIC_PN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Parameter_Value_Length, GGMIC_PVL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Gating_Group_Number, GGMIC_GGN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Block_Number, GGMIC_BN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Parameter_Number, GGMIC_PN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Parameter_Value_Length, GGMIC_PVL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Parameter_Value, GGMIC_PV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Message_Length, GGMIC_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Message_Length, GGMIC_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Direction, Param_Message, GGMIC_MSG);
         }
         
@@ -834,22 +834,22 @@ public string Label;
                     case Param_Gating_Group_Number:
                         // The result is the prefix, a comma and the value, for example
                         // "prefix,0.000" for the default.
-                        macrostring = string.Format("{0},{1}", prefix, GGMIC_GGN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GGMIC_GGN);
                         break;
                     case Param_Block_Number:
-                        macrostring = string.Format("{0},{1}", prefix, GGMIC_BN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GGMIC_BN);
                         break;
                     case Param_Parameter_Number:
-                        macrostring = string.Format("{0},{1}", prefix, GGMIC_PN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GGMIC_PN);
                         break;
                     case Param_Parameter_Value_Length:
-                        macrostring = string.Format("{0},{1}", prefix, GGMIC_PVL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GGMIC_PVL);
                         break;
                     case Param_Parameter_Value:
                         macrostring = string.Format("{0},{1}", prefix, GGMIC_PV);
                         break;
                     case Param_Message_Length:
-                        macrostring = string.Format("{0},{1}", prefix, GGMIC_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GGMIC_MSGL);
                         break;
                     case Param_Message:
                         macrostring = string.Format("{0},{1}", prefix, GGMIC_MSG);

@@ -1763,21 +1763,21 @@ namespace AlmeLia
 		/// <param name="configString">This variable will contain the configuration information.</param>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, EndpointNumber);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, EndpointNumber);
 			
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, Transition);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 1, Transition);
 			
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, CommandLength);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, CommandLength);
 			
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, GPIOATU_IN_CMD);
 			
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, FileNameLength);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 4, FileNameLength);
 			
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 5, FileName);
 			
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 6, Mode);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 6, Mode);
 			
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 7, MessageLength);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 7, MessageLength);
 			
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 8, GPIOATU_IN_MSG);
 			
@@ -1814,19 +1814,19 @@ namespace AlmeLia
 					{
 						case 0: // GPIOATU_IN_EPN
 						{
-							macrostring = string.Format("{0},{1}", prefix, EndpointNumber);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, EndpointNumber);
 							break;
 						}
 						
 						case 1: // GPIOATU_IN_TRN
 						{
-							macrostring = string.Format("{0},{1}", prefix, Transition);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, Transition);
 							break;
 						}
 						
 						case 2: // GPIOATU_IN_CMDL
 						{
-							macrostring = string.Format("{0},{1}", prefix, CommandLength);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, CommandLength);
 							break;
 						}
 						
@@ -1838,7 +1838,7 @@ namespace AlmeLia
 						
 						case 4: // GPIOATU_IN_FNL
 						{
-							macrostring = string.Format("{0},{1}", prefix, FileNameLength);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FileNameLength);
 							break;
 						}
 						
@@ -1850,13 +1850,13 @@ namespace AlmeLia
 						
 						case 6: // GPIOATU_IN_MD
 						{
-							macrostring = string.Format("{0},{1}", prefix, Mode);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, Mode);
 							break;
 						}
 						
 						case 7: // GPIOATU_IN_MSGL
 						{
-							macrostring = string.Format("{0},{1}", prefix, MessageLength);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MessageLength);
 							break;
 						}
 						

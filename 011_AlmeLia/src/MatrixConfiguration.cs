@@ -2372,21 +2372,21 @@ namespace AlmeLia
 
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, MTX_EPTI );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, MTX_EPNI );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, MTX_IGL );
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, MTX_EPTI );
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, MTX_EPNI );
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, MTX_IGL );
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, MTX_IG );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, MTX_EPTO );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, MTX_EPNO );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, MTX_OGL );
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, MTX_EPTO );
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, MTX_EPNO );
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, MTX_OGL );
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, MTX_OG );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, MTX_CPEL );
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, MTX_CPEL );
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)9, MTX_CPE );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)10, MTX_CPATL );
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)10, MTX_CPATL );
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)11, MTX_CPAT );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)12, MTX_CPAVL );
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)12, MTX_CPAVL );
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)13, MTX_CPAV );
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)14, MTX_MSGL );
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)14, MTX_MSGL );
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)15, MTX_MSG );
 		}
 
@@ -2411,49 +2411,49 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 					case (UInt32)0:
-						macrostring = String.Format("{0},{1}", prefix, MTX_EPTI);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPTI);
 						break;
 					case (UInt32)1:
-						macrostring = String.Format("{0},{1}", prefix, MTX_EPNI);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPNI);
 						break;
 					case (UInt32)2:
-						macrostring = String.Format("{0},{1}", prefix, MTX_IGL);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_IGL);
 						break;
 					case (UInt32)3:
 						macrostring = String.Format("{0},{1}", prefix, MTX_IG);
 						break;
 					case (UInt32)4:
-						macrostring = String.Format("{0},{1}", prefix, MTX_EPTO);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPTO);
 						break;
 					case (UInt32)5:
-						macrostring = String.Format("{0},{1}", prefix, MTX_EPNO);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPNO);
 						break;
 					case (UInt32)6:
-						macrostring = String.Format("{0},{1}", prefix, MTX_OGL);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_OGL);
 						break;
 					case (UInt32)7:
 						macrostring = String.Format("{0},{1}", prefix, MTX_OG);
 						break;
 					case (UInt32)8:
-						macrostring = String.Format("{0},{1}", prefix, MTX_CPEL);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_CPEL);
 						break;
 					case (UInt32)9:
 						macrostring = String.Format("{0},{1}", prefix, MTX_CPE);
 						break;
 					case (UInt32)10:
-						macrostring = String.Format("{0},{1}", prefix, MTX_CPATL);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_CPATL);
 						break;
 					case (UInt32)11:
 						macrostring = String.Format("{0},{1}", prefix, MTX_CPAT);
 						break;
 					case (UInt32)12:
-						macrostring = String.Format("{0},{1}", prefix, MTX_CPAVL);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_CPAVL);
 						break;
 					case (UInt32)13:
 						macrostring = String.Format("{0},{1}", prefix, MTX_CPAV);
 						break;
 					case (UInt32)14:
-						macrostring = String.Format("{0},{1}", prefix, MTX_MSGL);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_MSGL);
 						break;
 					case (UInt32)15:
 						macrostring = String.Format("{0},{1}", prefix, MTX_MSG);
@@ -2471,7 +2471,7 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void GetEPAMatrixString(ref string configString)
 		{
-			configString += String.Format("{0},{1},{2},{3},{4},{5},{6}\r\n", MTX_EPTI, MTX_EPNI, MTX_EPTO, MTX_EPNO, MTX_CPE, MTX_CPAT, MTX_CPAV);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6}\r\n", MTX_EPTI, MTX_EPNI, MTX_EPTO, MTX_EPNO, MTX_CPE, MTX_CPAT, MTX_CPAV);
 		}
 
 		/// <summary>

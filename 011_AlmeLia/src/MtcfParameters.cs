@@ -444,10 +444,10 @@ namespace AlmeLia
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// This appends rather than assigns, so the caller must clear configString for a fresh
-			// result. Decimals are formatted with the current culture.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_PVL_ParameterNumber, MTCF_PVL);
+			// result. Decimals are formatted with the invariant culture.
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_PVL_ParameterNumber, MTCF_PVL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_PV_ParameterNumber, MTCF_PV);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_MSGL_ParameterNumber, MTCF_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_MSGL_ParameterNumber, MTCF_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)MtcfParameters.MTCF_MSG_ParameterNumber, MTCF_MSG);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -464,13 +464,13 @@ namespace AlmeLia
 				switch (parameterNumber)
 				{
 					case 0:	// MTCF_PVL
-						macrostring = string.Format("{0},{1}", prefix, MTCF_PVL);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTCF_PVL);
 						break;
 					case 1:	// MTCF_PV
 						macrostring = string.Format("{0},{1}", prefix, MTCF_PV);
 						break;
 					case 2:	// MTCF_MSGL
-						macrostring = string.Format("{0},{1}", prefix, MTCF_MSGL);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTCF_MSGL);
 						break;
 					case 3:	// MTCF_MSG
 						macrostring = string.Format("{0},{1}", prefix, MTCF_MSG);

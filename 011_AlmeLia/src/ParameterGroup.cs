@@ -533,19 +533,19 @@ namespace AlmeLia
             // Lines are appended to configString, each ending in "\r\n", and text values are
             // written as they stand. ID and Label get no line of their own.
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, GP_BXNL);
+                String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, GP_BXNL);
 
             configString = configString +
                 String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, GP_BXN);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, GP_PVL);
+                String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, GP_PVL);
 
             configString = configString +
                 String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, GP_PV);
 
             configString = configString +
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, GP_MSGL);
+                String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, GP_MSGL);
 
             configString = configString +
                 String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, GP_MSG);
@@ -572,19 +572,19 @@ namespace AlmeLia
                 switch (parameterNumber)
                 {
                     case (uint)0:
-                        macrostring = String.Format("{0},{1}", prefix, GP_BXNL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GP_BXNL);
                         break;
                     case (uint)1:
                         macrostring = String.Format("{0},{1}", prefix, GP_BXN);
                         break;
                     case (uint)2:
-                        macrostring = String.Format("{0},{1}", prefix, GP_PVL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GP_PVL);
                         break;
                     case (uint)3:
                         macrostring = String.Format("{0},{1}", prefix, GP_PV);
                         break;
                     case (uint)4:
-                        macrostring = String.Format("{0},{1}", prefix, GP_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GP_MSGL);
                         break;
                     case (uint)5:
                         macrostring = String.Format("{0},{1}", prefix, GP_MSG);

@@ -745,13 +745,13 @@ namespace AlmeLia {
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
 			configString += string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, MCCF_PVL);
+				System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, MCCF_PVL);
 
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, MCCF_PV);
 
 			configString += string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, MCCF_MSGL);
+				System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, MCCF_MSGL);
 
 			configString += string.Format(
 				"{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, MCCF_MSG);
@@ -772,13 +772,13 @@ namespace AlmeLia {
 			if (subBlockNumber == 0) {
 				switch (parameterNumber) {
 					case 0:
-						macrostring = string.Format("{0},{1}", prefix, MCCF_PVL);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MCCF_PVL);
 						break;
 					case 1:
 						macrostring = string.Format("{0},{1}", prefix, MCCF_PV);
 						break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, MCCF_MSGL);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MCCF_MSGL);
 						break;
 					case 3:
 						macrostring = string.Format("{0},{1}", prefix, MCCF_MSG);

@@ -1503,17 +1503,17 @@ namespace AlmeLia
         /// <summary>
         /// Appends one CRLF-terminated line per field: prefix, device type, parameter number,
         /// value. ID and Label get no line of their own. Decimals print with their scale in the
-        /// current culture's format, so the default 0.000m appears as "0.000".
+        /// invariant culture's format, so the default 0.000m appears as "0.000".
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)0, this.SerialNumberLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)0, this.SerialNumberLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)1, this.SerialNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)2, this.BlockNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)3, this.ParameterNumber);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)4, this.ParameterValueLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)2, this.BlockNumber);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)3, this.ParameterNumber);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)4, this.ParameterValueLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)5, this.ParameterValue);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)6, this.MessageLength);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)6, this.MessageLength);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (byte)7, this.SWD_MSG);
         }
 
@@ -1536,7 +1536,7 @@ namespace AlmeLia
                 {
                     case (uint)0:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, this.SerialNumberLength);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.SerialNumberLength);
                             break;
                         }
                     case (uint)1:
@@ -1546,17 +1546,17 @@ namespace AlmeLia
                         }
                     case (uint)2:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, this.BlockNumber);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.BlockNumber);
                             break;
                         }
                     case (uint)3:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, this.ParameterNumber);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.ParameterNumber);
                             break;
                         }
                     case (uint)4:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, this.ParameterValueLength);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.ParameterValueLength);
                             break;
                         }
                     case (uint)5:
@@ -1566,7 +1566,7 @@ namespace AlmeLia
                         }
                     case (uint)6:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, this.MessageLength);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.MessageLength);
                             break;
                         }
                     case (uint)7:

@@ -513,7 +513,7 @@ namespace AlmeLia
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)0, (object)this.METERPRESENT_BXNL) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)1, (object)this.METERPRESENT_BXN) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)2, (object)this.METERPRESENT_TOV) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)3, (object)this.METERPRESENT_RN) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)4, (object)this.METERPRESENT_MSGL) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)5, (object)this.METERPRESENT_MSG);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)0, (object)this.METERPRESENT_BXNL) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)1, (object)this.METERPRESENT_BXN) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)2, (object)this.METERPRESENT_TOV) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)3, (object)this.METERPRESENT_RN) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)4, (object)this.METERPRESENT_MSGL) + string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)0, (object)(ushort)5, (object)this.METERPRESENT_MSG);
         }
 
         /// <summary>
@@ -541,19 +541,19 @@ namespace AlmeLia
                 case 0:
                     // The result holds only the prefix and the value, without the sub-block or
                     // parameter number.
-                    macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_BXNL);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", (object)prefix, (object)this.METERPRESENT_BXNL);
                     break;
                 case 1:
                     macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_BXN);
                     break;
                 case 2:
-                    macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_TOV);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", (object)prefix, (object)this.METERPRESENT_TOV);
                     break;
                 case 3:
-                    macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_RN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", (object)prefix, (object)this.METERPRESENT_RN);
                     break;
                 case 4:
-                    macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_MSGL);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", (object)prefix, (object)this.METERPRESENT_MSGL);
                     break;
                 case 5:
                     macrostring = string.Format("{0},{1}", (object)prefix, (object)this.METERPRESENT_MSG);
