@@ -372,9 +372,9 @@ namespace AlmeLia
 				}
 				else
 				{
-					// Without hex letters the field goes through Convert.ToDecimal, which uses the
-					// current culture.
-					result				= Convert.ToDecimal( trimmedNumber );
+					// Without hex letters the field goes through Convert.ToDecimal, read as en-US like
+					// the writer's.
+					result				= Convert.ToDecimal( trimmedNumber, new CultureInfo( "en-US" ) );
 				}
 			} 
 

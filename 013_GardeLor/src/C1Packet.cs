@@ -328,7 +328,7 @@ namespace GardeLor
         /// </summary>
         public static string ConvertNumberToString(decimal number, uint padding, int numberLength)
         {
-            String str = string.Format("{0}", number);
+            String str = string.Format(new CultureInfo("en-US"), "{0}", number);
 
             //Remove decimal places
             str = str.Substring(0, (int)Math.Min(str.Length, Math.Min(padding, numberLength)));
@@ -369,7 +369,7 @@ namespace GardeLor
             }
             else
             {
-                number = Convert.ToDecimal(strNumber);
+                number = Convert.ToDecimal(strNumber, new CultureInfo("en-US"));
             }
 
             return number;

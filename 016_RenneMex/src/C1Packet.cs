@@ -344,7 +344,7 @@ namespace RenneMex
 						number = Convert.ToDecimal(intNumber);
 				}
 				else
-					number = Convert.ToDecimal(strNumber);
+					number = Convert.ToDecimal(strNumber, new System.Globalization.CultureInfo("en-US"));
 				
 			}
 			return number;

@@ -59,22 +59,26 @@ namespace AlmeLia.Tests
         }
 
         [Fact]
-        public void ConfigLines_KeepTheDecimalPointUnderACommaCulture()
+        public void ConfigLinesAndCommands_KeepTheDecimalPointUnderACommaCulture()
         {
             System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
-            string config = "";
+            string config = "", command = "";
+            CTIMP013MicrophoneAGC received = new CTIMP013MicrophoneAGC();
             try
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
                 CTIMP013MicrophoneAGC agc = new CTIMP013MicrophoneAGC();
                 agc.AGC_GAIN = 6.5m;
                 agc.GetEPAConfigString(ref config);
+                agc.GetEPACommandPayload(ref command);
+                received.SetEPACommandPayload(command);
             }
             finally
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = saved;
             }
             Assert.StartsWith("4,0,4,1,6.5\r\n", config);
+            Assert.Equal(6.5m, received.AGC_GAIN);
         }
 
         [Fact]
