@@ -891,8 +891,8 @@ namespace GardeLor
             // Each parameter becomes its own CRLF line of the form
             // "0,ID,sub-block,parameter,value". For example, ID 1 and length 12.5 give
             // "0,1,0,0,12.5". Lines are appended, so callers pass an empty string for a fresh
-            // block. Values use the current culture's format, and the message is written as is.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n",
+            // block. Values use the invariant culture's format, and the message is written as is.
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning,
                 (UInt16)0,
                 (UInt16)0,
@@ -924,7 +924,7 @@ namespace GardeLor
                 {
                     case 0:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.AUTHENTICATION_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.AUTHENTICATION_MSGL);
                         break;
                     }
                     case 1:

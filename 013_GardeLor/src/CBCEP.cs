@@ -1393,13 +1393,13 @@ namespace GardeLor
             // Each line is the prefix, the BASIC sub-block number, the parameter number and the
             // value, ending in CRLF. Decimals print with their stored scale, so a default 0.00M
             // prints "0.00" and a decoded 12.5M prints "12.5".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_BXN_ParameterNumber, this._BCEP.BCEP_BXN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_EPT_ParameterNumber, this._BCEP.BCEP_EPT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_EPN_ParameterNumber, this._BCEP.BCEP_EPN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_BN_ParameterNumber, this._BCEP.BCEP_BN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_PN_ParameterNumber, this._BCEP.BCEP_PN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_PV_ParameterNumber, this._BCEP.BCEP_PV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_MSGL_ParameterNumber, this._BCEP.BCEP_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_BXN_ParameterNumber, this._BCEP.BCEP_BXN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_EPT_ParameterNumber, this._BCEP.BCEP_EPT);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_EPN_ParameterNumber, this._BCEP.BCEP_EPN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_BN_ParameterNumber, this._BCEP.BCEP_BN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_PN_ParameterNumber, this._BCEP.BCEP_PN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_PV_ParameterNumber, this._BCEP.BCEP_PV);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_MSGL_ParameterNumber, this._BCEP.BCEP_MSGL);
             // The message is written as is after the last comma, with no quoting.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Packet.SBC_SUB_BLOCK_NUMBER.BASIC, CBCEP.BCEP_MSG_ParameterNumber, this._BCEP.BCEP_MSG);
 
@@ -1434,37 +1434,37 @@ namespace GardeLor
                 {
                     case (UInt32)C1Packet.BC_NO_PARAMETER_NUMBER.BOX_NUMBER:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this._BCEP.BCEP_BXN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this._BCEP.BCEP_BXN);
                         break;
                     }
                     case (UInt32)C1Packet.BC_NO_PARAMETER_NUMBER.ENDPOINT_TYPE:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this._BCEP.BCEP_EPT);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this._BCEP.BCEP_EPT);
                         break;
                     }
                     case (UInt32)C1Packet.BC_NO_PARAMETER_NUMBER.ENDPOINT_NUMBER:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this._BCEP.BCEP_EPN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this._BCEP.BCEP_EPN);
                         break;
                     }
                     case (UInt32)C1Packet.BC_NO_PARAMETER_NUMBER.BLOCK_NUMBER:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this._BCEP.BCEP_BN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this._BCEP.BCEP_BN);
                         break;
                     }
                     case (UInt32)C1Packet.BC_NO_PARAMETER_NUMBER.PARAMETER_NUMBER:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this._BCEP.BCEP_PN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this._BCEP.BCEP_PN);
                         break;
                     }
                     case (UInt32)C1Packet.BC_NO_PARAMETER_NUMBER.PARAMETER_VALUE:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this._BCEP.BCEP_PV);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this._BCEP.BCEP_PV);
                         break;
                     }
                     case (UInt32)C1Packet.BC_NO_PARAMETER_NUMBER.MESSAGE_LENGTH:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this._BCEP.BCEP_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this._BCEP.BCEP_MSGL);
                         break;
                     }
                     case (UInt32)C1Packet.BC_NO_PARAMETER_NUMBER.MESSAGE:

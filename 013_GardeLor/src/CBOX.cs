@@ -391,10 +391,10 @@ namespace GardeLor
     /// </summary>
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, this.BOX_BXN.ToString());
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, this.BOX_BN.ToString());
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, this.BOX_PN.ToString());
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, this.BOX_MSGL.ToString());
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, this.BOX_BXN.ToString(System.Globalization.CultureInfo.InvariantCulture));
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, this.BOX_BN.ToString(System.Globalization.CultureInfo.InvariantCulture));
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, this.BOX_PN.ToString(System.Globalization.CultureInfo.InvariantCulture));
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, this.BOX_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture));
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, this.BOX_MSG);
     }
 
@@ -423,10 +423,10 @@ namespace GardeLor
       {
         switch (parameterNumber)
         {
-          case 0: macrostring = String.Format("{0},{1}", prefix, this.BOX_BXN); break;
-          case 1: macrostring = String.Format("{0},{1}", prefix, this.BOX_BN); break;
-          case 2: macrostring = String.Format("{0},{1}", prefix, this.BOX_PN); break;
-          case 3: macrostring = String.Format("{0},{1}", prefix, this.BOX_MSGL); break;
+          case 0: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.BOX_BXN); break;
+          case 1: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.BOX_BN); break;
+          case 2: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.BOX_PN); break;
+          case 3: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.BOX_MSGL); break;
           case 4: macrostring = String.Format("{0},{1}", prefix, this.BOX_MSG); break;
           default: break;
         }

@@ -337,7 +337,7 @@ namespace GardeLor
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, /*subblock*/0, /*parameter*/0, BXCF_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, /*subblock*/0, /*parameter*/0, BXCF_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, /*subblock*/0, /*parameter*/1, BXCF_MSG);
         }
 
@@ -362,7 +362,7 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case 0: /*BXCF_MSGL*/
-                        macrostring = string.Format("{0},{1}", prefix, BXCF_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, BXCF_MSGL);
                         break;
                     case 1: /*BXCF_MSG*/
                         macrostring = string.Format("{0},{1}", prefix, BXCF_MSG);

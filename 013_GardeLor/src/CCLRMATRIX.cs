@@ -376,7 +376,7 @@ namespace GardeLor
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, CLRMATRIX_MSGL_ParameterNumber, 0, CLRMATRIX_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, CLRMATRIX_MSGL_ParameterNumber, 0, CLRMATRIX_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, CLRMATRIX_MSG_ParameterNumber, CLRMATRIX_MSG);
         }
 
@@ -398,7 +398,7 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, CLRMATRIX_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, CLRMATRIX_MSGL);
                         break;
                     case 1:
                         macrostring = string.Format("{0},{1}", prefix, CLRMATRIX_MSG);

@@ -1045,13 +1045,13 @@ namespace GardeLor
 
                 if (parameterNumber == 2)
                 {
-                    macrostring = String.Format("{0},{1}", prefix, AGC_GAIN);
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_GAIN);
                     return;
                 }
 
                 if (parameterNumber == 3)
                 {
-                    macrostring = String.Format("{0},{1}", prefix, AGC_TARGET_LEVEL);
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_TARGET_LEVEL);
                     return;
                 }
 
@@ -1063,7 +1063,7 @@ namespace GardeLor
 
                 if (parameterNumber == 5)
                 {
-                    macrostring = String.Format("{0},{1}", prefix, AGC_THRESHOLD);
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_THRESHOLD);
                 }
             }
         }

@@ -835,9 +835,9 @@ namespace GardeLor
             // the line is "7,5,7,1,0". Only parameters 1 to 5 are written; ALL and ID get no line
             // of their own.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)(0x07)), (UInt16)(0x01), FILTER_1_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)(0x07)), (UInt16)(0x02), FILTER_1_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)(0x07)), (UInt16)(0x03), FILTER_1_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)(0x07)), (UInt16)(0x04), FILTER_1_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)(0x07)), (UInt16)(0x02), FILTER_1_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)(0x07)), (UInt16)(0x03), FILTER_1_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)(0x07)), (UInt16)(0x04), FILTER_1_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)(0x07)), (UInt16)(0x05), FILTER_1_ENABLE);
         }
 
@@ -869,13 +869,13 @@ namespace GardeLor
                         macrostring = string.Format("{0},{1}", prefix, FILTER_1_TYPE);
                         break;
                     case ((UInt16)(0x02)):
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_FCY);
                         break;
                     case ((UInt16)(0x03)):
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_1_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_GAIN);
                         break;
                     case ((UInt16)(0x04)):
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_BW);
                         break;
                     case ((UInt16)(0x05)):
                         macrostring = string.Format("{0},{1}", prefix, FILTER_1_ENABLE);

@@ -679,7 +679,7 @@ namespace GardeLor
             configBeginning = string.Format("{0},{1},", 9, ID);
             // The overload appends to configString instead of replacing it. It writes one line for
             // each of parameters 1 to 5 and leaves out ALL and ID. Decimals keep their scale and
-            // use the current culture, so FCY 1000.00 prints as "1000.00" but as "1000" after a
+            // use the invariant culture, so FCY 1000.00 prints as "1000.00" but as "1000" after a
             // binary round trip.
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -693,11 +693,11 @@ namespace GardeLor
             // FILTER_3 Filter Type
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, CCM1MicrophoneFILTER_3.FILTER_3_TYPE_ParameterNumber, FILTER_3_TYPE);
             // FILTER_3 Filter Frequency FCY
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, CCM1MicrophoneFILTER_3.FILTER_3_FCY_ParameterNumber, FILTER_3_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, CCM1MicrophoneFILTER_3.FILTER_3_FCY_ParameterNumber, FILTER_3_FCY);
             // FILTER_3 Filter Gain
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, CCM1MicrophoneFILTER_3.FILTER_3_GAIN_ParameterNumber, FILTER_3_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, CCM1MicrophoneFILTER_3.FILTER_3_GAIN_ParameterNumber, FILTER_3_GAIN);
             // FILTER_3 Filter Bandwidth (OCT)
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, CCM1MicrophoneFILTER_3.FILTER_3_BW_ParameterNumber, FILTER_3_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 9, CCM1MicrophoneFILTER_3.FILTER_3_BW_ParameterNumber, FILTER_3_BW);
             // FILTER_3 Filter Enable
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 9, CCM1MicrophoneFILTER_3.FILTER_3_ENABLE_ParameterNumber, FILTER_3_ENABLE);
         }
@@ -733,15 +733,15 @@ namespace GardeLor
                             break;
                         // FILTER_3 Filter Frequency FCY
                         case 2:
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_3_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY);
                             break;
                         // FILTER_3 Filter Gain
                         case 3:
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_3_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN);
                             break;
                         // FILTER_3 Filter Bandwidth (OCT)
                         case 4:
-                            macrostring = string.Format("{0},{1}", prefix, FILTER_3_BW);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_BW);
                             break;
                         // FILTER_3 Filter Enable
                         case 5:

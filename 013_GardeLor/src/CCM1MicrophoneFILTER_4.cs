@@ -379,9 +379,9 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)1, FILTER_4_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)2, FILTER_4_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)3, FILTER_4_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)4, FILTER_4_BW);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)2, FILTER_4_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)3, FILTER_4_GAIN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)4, FILTER_4_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)5, FILTER_4_ENABLE);
         }
 
@@ -405,13 +405,13 @@ namespace GardeLor
                         macrostring = String.Format("{0},{1}", prefix, FILTER_4_TYPE);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_4_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_4_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN);
                         break;
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, FILTER_4_BW);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_BW);
                         break;
                     case 5:
                         macrostring = String.Format("{0},{1}", prefix, FILTER_4_ENABLE);

@@ -1165,9 +1165,9 @@ namespace GardeLor
         {
             // Each line is the prefix, sub-block 1, the parameter number and the value, ending in
             // CRLF. With ID 7 and default values the first line is "1,7,1,1,0.00", because decimal
-            // keeps its scale and 0.00M prints two decimals. Values are formatted with the current
+            // keeps its scale and 0.00M prints two decimals. Values are formatted with the invariant
             // culture. Parameter 4 is never written, and ID has no line of its own.
-            configString += String.Format( "{0}{1},{2},{3}\r\n" , configBeginning, ( ushort )1, ( ushort )1, LEVEL_GAIN_FINE );
+            configString += String.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n" , configBeginning, ( ushort )1, ( ushort )1, LEVEL_GAIN_FINE );
             configString += String.Format( "{0}{1},{2},{3}\r\n" , configBeginning, ( ushort )1, ( ushort )2, LEVEL_MUTE );
             configString += String.Format( "{0}{1},{2},{3}\r\n" , configBeginning, ( ushort )1, ( ushort )3, LEVEL_PHAN_PWR );
             configString += String.Format( "{0}{1},{2},{3}\r\n" , configBeginning, ( ushort )1, ( ushort )5, LEVEL_GAIN_COARSE );
@@ -1214,7 +1214,7 @@ namespace GardeLor
                 switch( parameterNumber )
                 {
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN_FINE );
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN_FINE );
                         break;
                     case 2:
                         macrostring = String.Format("{0},{1}", prefix, LEVEL_MUTE );

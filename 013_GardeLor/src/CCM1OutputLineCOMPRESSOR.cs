@@ -690,16 +690,16 @@ namespace GardeLor
             // of its own.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)1, COMPRESSOR_ENABLE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)2, COMPRESSOR_GROUP);
-            // string.Format uses the current culture, and decimal keeps its scale. The default
+            // string.Format uses the invariant culture, and decimal keeps its scale. The default
             // 500.00m prints as "500.00". The same value read from a payload float prints as
             // "500".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)3, COMPRESSOR_POST_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)4, COMPRESSOR_THRESHOLD);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)5, COMPRESSOR_ATTACK);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)6, COMPRESSOR_RATIO);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)7, COMPRESSOR_RELEASE);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)3, COMPRESSOR_POST_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)4, COMPRESSOR_THRESHOLD);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)5, COMPRESSOR_ATTACK);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)6, COMPRESSOR_RATIO);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)7, COMPRESSOR_RELEASE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)8, COMPRESSOR_DELAY_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)9, COMPRESSOR_DELAY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)69, (ushort)9, COMPRESSOR_DELAY);
         }
 
         /// <summary>
@@ -732,7 +732,7 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case 1:
-                    // The value is formatted with the current culture, the same way as in
+                    // The value is formatted the same way as in
                     // GetEPAConfigString.
                     macrostring = string.Format("{0},{1}", prefix, (COMPRESSOR_ENABLE));
                     break;
@@ -740,25 +740,25 @@ namespace GardeLor
                     macrostring = string.Format("{0},{1}", prefix, (COMPRESSOR_GROUP));
                     break;
                     case 3:
-                    macrostring = string.Format("{0},{1}", prefix, (COMPRESSOR_POST_GAIN));
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (COMPRESSOR_POST_GAIN));
                     break;
                     case 4:
-                    macrostring = string.Format("{0},{1}", prefix, (COMPRESSOR_THRESHOLD));
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (COMPRESSOR_THRESHOLD));
                     break;
                     case 5:
-                    macrostring = string.Format("{0},{1}", prefix, (COMPRESSOR_ATTACK));
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (COMPRESSOR_ATTACK));
                     break;
                     case 6:
-                    macrostring = string.Format("{0},{1}", prefix, (COMPRESSOR_RATIO));
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (COMPRESSOR_RATIO));
                     break;
                     case 7:
-                    macrostring = string.Format("{0},{1}", prefix, (COMPRESSOR_RELEASE));
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (COMPRESSOR_RELEASE));
                     break;
                     case 8:
                     macrostring = string.Format("{0},{1}", prefix, (COMPRESSOR_DELAY_ENABLE));
                     break;
                     case 9:
-                    macrostring = string.Format("{0},{1}", prefix, (COMPRESSOR_DELAY));
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (COMPRESSOR_DELAY));
                     break;
                     default:
                     break;

@@ -272,7 +272,7 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)68, (ushort)1, DELAY_ENABLE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)68, (ushort)2, DELAY_VALUE);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)68, (ushort)2, DELAY_VALUE);
         }
 
  
@@ -295,7 +295,7 @@ namespace GardeLor
 						macrostring = String.Format("{0},{1}", prefix, DELAY_ENABLE);
 						break;
 					case 2:
-						macrostring = String.Format("{0},{1}", prefix, DELAY_VALUE);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DELAY_VALUE);
 						break;
 				}
 			}

@@ -729,11 +729,11 @@ namespace GardeLor
       // "3,7,3,2,1000.00\r\n".
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, 1, FILTER_1_TYPE);
 
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, 2, FILTER_1_FCY);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, 2, FILTER_1_FCY);
 
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, 3, FILTER_1_GAIN);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, 3, FILTER_1_GAIN);
 
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, 4, FILTER_1_BW);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, 4, FILTER_1_BW);
 
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, 5, FILTER_1_ENABLE);
 
@@ -758,15 +758,15 @@ namespace GardeLor
             break;
 
           case 2:
-            macrostring = string.Format("{0},{1}", prefix, FILTER_1_FCY);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_FCY);
             break;
 
           case 3:
-            macrostring = string.Format("{0},{1}", prefix, FILTER_1_GAIN);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_GAIN);
             break;
 
           case 4:
-            macrostring = string.Format("{0},{1}", prefix, FILTER_1_BW);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_1_BW);
             break;
 
           case 5:

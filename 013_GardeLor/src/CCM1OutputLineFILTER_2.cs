@@ -810,12 +810,12 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Only parameters 1 to 5 get a line. FILTER_2_ALL is never written to the
-            // configuration string. Decimals print with their stored scale and in the current
+            // configuration string. Decimals print with their stored scale and in the invariant
             // culture.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, "1", FILTER_2_TYPE); 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, "2", FILTER_2_FCY); 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, "3", FILTER_2_GAIN); 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, "4", FILTER_2_BW); 
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, "2", FILTER_2_FCY); 
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, "3", FILTER_2_GAIN); 
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, "4", FILTER_2_BW); 
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, "5", FILTER_2_ENABLE); 
         }
 
@@ -841,13 +841,13 @@ namespace GardeLor
                             macrostring = String.Format("{0},{1}", prefix, FILTER_2_TYPE); 
                             break;
                         case 2:
-                            macrostring = String.Format("{0},{1}", prefix, FILTER_2_FCY); 
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_FCY); 
                             break;
                         case 3:
-                            macrostring = String.Format("{0},{1}", prefix, FILTER_2_GAIN); 
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_GAIN); 
                             break;
                         case 4:
-                            macrostring = String.Format("{0},{1}", prefix, FILTER_2_BW); 
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_2_BW); 
                             break;
                         case 5:
                             macrostring = String.Format("{0},{1}", prefix, FILTER_2_ENABLE); 

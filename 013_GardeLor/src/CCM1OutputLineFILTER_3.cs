@@ -611,9 +611,9 @@ namespace GardeLor
         {
             // Only parameters 1 to 5 are written; ALL and the ID get no line of their own.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)1, FILTER_3_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)2, FILTER_3_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)3, FILTER_3_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)4, FILTER_3_BW);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)2, FILTER_3_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)3, FILTER_3_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)4, FILTER_3_BW);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)5, FILTER_3_ENABLE);
         }
 
@@ -651,17 +651,17 @@ namespace GardeLor
                     
                     //Parameter - FCY
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_3_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_FCY);
                         break;
                     
                     //Parameter - GAIN
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_3_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_GAIN);
                         break;
                     
                     //Parameter - BW
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, FILTER_3_BW);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_3_BW);
                         break;
                     
                     //Parameter - ENABLE

@@ -771,9 +771,9 @@ public class CCM1OutputLineFILTER_4 : INotifyPropertyChanged
 		// Appends one "block,parameter,value" line per numeric field. FILTER_4_ALL and ID are not
 		// written as parameter lines.
 		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EParameterBlock.eFILTER_4, (ushort)EParameterBlockParameterNumber.eFILTER_4_TYPE, FILTER_4_TYPE);
-		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EParameterBlock.eFILTER_4, (ushort)EParameterBlockParameterNumber.eFILTER_4_FCY, FILTER_4_FCY);
-		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EParameterBlock.eFILTER_4, (ushort)EParameterBlockParameterNumber.eFILTER_4_GAIN, FILTER_4_GAIN);
-		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EParameterBlock.eFILTER_4, (ushort)EParameterBlockParameterNumber.eFILTER_4_BW, FILTER_4_BW);
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)EParameterBlock.eFILTER_4, (ushort)EParameterBlockParameterNumber.eFILTER_4_FCY, FILTER_4_FCY);
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)EParameterBlock.eFILTER_4, (ushort)EParameterBlockParameterNumber.eFILTER_4_GAIN, FILTER_4_GAIN);
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)EParameterBlock.eFILTER_4, (ushort)EParameterBlockParameterNumber.eFILTER_4_BW, FILTER_4_BW);
 		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EParameterBlock.eFILTER_4, (ushort)EParameterBlockParameterNumber.eFILTER_4_ENABLE, FILTER_4_ENABLE);
 	}
 	
@@ -802,17 +802,17 @@ public class CCM1OutputLineFILTER_4 : INotifyPropertyChanged
 					}
 					case EParameterBlockParameterNumber.eFILTER_4_FCY:
 					{
-						macrostring = string.Format("{0},{1}", prefix, FILTER_4_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_FCY);
 						break;
 					}
 					case EParameterBlockParameterNumber.eFILTER_4_GAIN:
 					{
-						macrostring = string.Format("{0},{1}", prefix, FILTER_4_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_GAIN);
 						break;
 					}
 					case EParameterBlockParameterNumber.eFILTER_4_BW:
 					{
-						macrostring = string.Format("{0},{1}", prefix, FILTER_4_BW);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_4_BW);
 						break;
 					}
 					case EParameterBlockParameterNumber.eFILTER_4_ENABLE:

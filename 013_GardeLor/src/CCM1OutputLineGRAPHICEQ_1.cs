@@ -546,7 +546,7 @@ namespace GardeLor
             // Each line is appended to what configString already holds and ends in CRLF. Parameter
             // numbers 1 and 2 match the ParameterNumber properties.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 35, 1, GRAPHICEQ_1_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 35, 2, GRAPHICEQ_1_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 35, 2, GRAPHICEQ_1_GAIN);
         }
 
         // gets the epa string
@@ -572,7 +572,7 @@ namespace GardeLor
                         macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_1_ENABLE);
                         return;
                     case 0x2:
-                        macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_1_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_1_GAIN);
                         return;
                 }
             }

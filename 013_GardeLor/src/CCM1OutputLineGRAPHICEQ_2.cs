@@ -473,10 +473,10 @@ namespace GardeLor
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends rather than replaces, so callers can gather several blocks into one string.
-			// Numbers follow the current culture, so the gain's decimal separator can differ
-			// between machines.
+			// Decimals follow the invariant culture, so the gain's decimal separator is the same
+			// on every machine.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)36, (UInt16)1, this.GRAPHICEQ_2_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)36, (UInt16)2, this.GRAPHICEQ_2_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)36, (UInt16)2, this.GRAPHICEQ_2_GAIN);
 		}
 
 		/// <summary>
@@ -509,7 +509,7 @@ namespace GardeLor
 					macrostring = string.Format("{0},{1}", prefix, this.GRAPHICEQ_2_ENABLE);
 					break;
 				case 2:
-					macrostring = string.Format("{0},{1}", prefix, this.GRAPHICEQ_2_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.GRAPHICEQ_2_GAIN);
 					break;
 			}
 		}

@@ -332,7 +332,7 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockEnum.GRAPHICEQ_4, GRAPHICEQ_4_ENABLE_ParameterNumber, GRAPHICEQ_4_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockEnum.GRAPHICEQ_4, GRAPHICEQ_4_GAIN_ParameterNumber, GRAPHICEQ_4_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockEnum.GRAPHICEQ_4, GRAPHICEQ_4_GAIN_ParameterNumber, GRAPHICEQ_4_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -351,7 +351,7 @@ namespace GardeLor
 				switch (parameterNumber)
 				{
 					case 1: macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_4_ENABLE); break;
-					case 2: macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_4_GAIN); break;
+					case 2: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_4_GAIN); break;
 				}
 			}
         }

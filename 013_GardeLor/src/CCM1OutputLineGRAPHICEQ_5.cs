@@ -330,7 +330,7 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockEnum.GRAPHICEQ_5, GRAPHICEQ_5_ENABLE_ParameterNumber, GRAPHICEQ_5_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockEnum.GRAPHICEQ_5, GRAPHICEQ_5_GAIN_ParameterNumber, GRAPHICEQ_5_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockEnum.GRAPHICEQ_5, GRAPHICEQ_5_GAIN_ParameterNumber, GRAPHICEQ_5_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -349,7 +349,7 @@ namespace GardeLor
 				switch (parameterNumber)
 				{
 					case 1: macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_5_ENABLE); break;
-					case 2: macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_5_GAIN); break;
+					case 2: macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_5_GAIN); break;
 				}
 			}
         }

@@ -567,7 +567,7 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)40, (ushort)1, GRAPHICEQ_6_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)40, (ushort)2, GRAPHICEQ_6_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)40, (ushort)2, GRAPHICEQ_6_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -589,7 +589,7 @@ namespace GardeLor
                         macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_6_ENABLE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_6_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_6_GAIN);
                         break;
                 }                                                    
             }

@@ -567,7 +567,7 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)41, (ushort)1, GRAPHICEQ_7_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)41, (ushort)2, GRAPHICEQ_7_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)41, (ushort)2, GRAPHICEQ_7_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -589,7 +589,7 @@ namespace GardeLor
                         macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_7_ENABLE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_7_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_7_GAIN);
                         break;
                 }                                                    
             }

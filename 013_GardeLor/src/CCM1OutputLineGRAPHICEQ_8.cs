@@ -379,7 +379,7 @@ namespace GardeLor
             // Each parameter gets one CRLF-terminated line. With ID 5 and enable 1 this gives
             // "42,5,42,1,1".
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)42, (ushort)1, GRAPHICEQ_8_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)42, (ushort)2, GRAPHICEQ_8_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)42, (ushort)2, GRAPHICEQ_8_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -401,7 +401,7 @@ namespace GardeLor
                             macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_8_ENABLE);
                             break;
                         case 2:
-                            macrostring = string.Format("{0},{1}", prefix, GRAPHICEQ_8_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GRAPHICEQ_8_GAIN);
                             break;
                     }
                     break;

@@ -362,7 +362,7 @@ namespace GardeLor
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)LEVEL_MUTE_ParameterNumber, LEVEL_MUTE);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)LEVEL_POLARITY_ParameterNumber, LEVEL_POLARITY);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)LEVEL_MICLINE_ParameterNumber, LEVEL_MICLINE);
@@ -385,7 +385,7 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = String.Format("{0},{1}", prefix, LEVEL_MUTE);

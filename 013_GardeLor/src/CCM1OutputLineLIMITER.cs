@@ -845,7 +845,7 @@ namespace GardeLor
 
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)67, 1, LIMITER_ENABLE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)67, 2, LIMITER_SOFT_CLIP);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)67, 3, LIMITER_THRESHOLD);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)67, 3, LIMITER_THRESHOLD);
         }
 
         //*****************************************************************
@@ -879,7 +879,7 @@ namespace GardeLor
                      macrostring = string.Format("{0},{1}", prefix, LIMITER_SOFT_CLIP);
                      break;
                  case 3 :
-                     macrostring = string.Format("{0},{1}", prefix, LIMITER_THRESHOLD);
+                     macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LIMITER_THRESHOLD);
                      break;
                 default :
                    break;

@@ -840,10 +840,10 @@ namespace GardeLor
             // Appends one line per parameter in the form prefix, sub block 0, parameter number,
             // value. The parameter numbers match the _ParameterNumber properties. With ID 5 and
             // DNLOAD_BXN 12.50 the line is "0,5,0,0,12.50". Numbers keep their decimal scale and
-            // use the current culture's format.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, this.DNLOAD_BXN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, this.DNLOAD_FT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, this.DNLOAD_MSGL);
+            // use the invariant culture's format.
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, this.DNLOAD_BXN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, this.DNLOAD_FT);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, this.DNLOAD_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, this.DNLOAD_MSG);
         }
 
@@ -872,17 +872,17 @@ namespace GardeLor
                 {
                     case 0:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, this.DNLOAD_BXN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.DNLOAD_BXN);
                         break;
                     }
                     case 1:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, this.DNLOAD_FT);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.DNLOAD_FT);
                         break;
                     }
                     case 2:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, this.DNLOAD_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.DNLOAD_MSGL);
                         break;
                     }
                     case 3:

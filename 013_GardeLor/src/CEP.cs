@@ -460,12 +460,12 @@ IsValidID(_EP.ID)
       /// </summary>
       public virtual void GetEPAConfigString(String configBeginning, ref string configString)
       {
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, EP_EPT);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, EP_EPN);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, EP_BN);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, EP_PN);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, EP_PV);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 5, EP_MSGL);
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, EP_EPT);
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 1, EP_EPN);
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, EP_BN);
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 3, EP_PN);
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 4, EP_PV);
+         configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 5, EP_MSGL);
          configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 6, EP_MSG);
       }
 
@@ -485,22 +485,22 @@ IsValidID(_EP.ID)
             switch(parameterNumber)
             {
                case 0:
-               macrostring = String.Format("{0},{1}", prefix, EP_EPT);
+               macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, EP_EPT);
                break;
                case 1:
-               macrostring = String.Format("{0},{1}", prefix, EP_EPN);
+               macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, EP_EPN);
                break;
                case 2:
-               macrostring = String.Format("{0},{1}", prefix, EP_BN);
+               macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, EP_BN);
                break;
                case 3:
-               macrostring = String.Format("{0},{1}", prefix, EP_PN);
+               macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, EP_PN);
                break;
                case 4:
-               macrostring = String.Format("{0},{1}", prefix, EP_PV);
+               macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, EP_PV);
                break;
                case 5:
-               macrostring = String.Format("{0},{1}", prefix, EP_MSGL);
+               macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, EP_MSGL);
                break;
                case 6:
                macrostring = String.Format("{0},{1}", prefix, EP_MSG);

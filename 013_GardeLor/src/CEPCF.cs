@@ -467,7 +467,7 @@ namespace GardeLor
             // Appends rather than replaces, with one CRLF-terminated line per parameter: prefix,
             // 0, parameter number, value. With prefix "P," and a length of 3.50, the first line is
             // "P,0,0,3.50". The ID gets no line of its own.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 0, this.EPCF_MSGL);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 0, this.EPCF_MSGL);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 1, this.EPCF_MSG);
         }
         /// <summary>
@@ -495,7 +495,7 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = String.Format("{0},{1}", prefix, EPCF_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, EPCF_MSGL);
                         break;
                     case 1:
                         macrostring = String.Format("{0},{1}", prefix, EPCF_MSG);

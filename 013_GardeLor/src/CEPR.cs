@@ -866,18 +866,18 @@ namespace GardeLor
         }
 
         /// <summary>
-        /// Decimals are formatted with the current culture, so a culture with a comma decimal
-        /// separator adds an extra comma to the line. ID is not written here; it travels only in
+        /// Decimals are formatted with the invariant culture, so a culture with a comma decimal
+        /// separator adds no extra comma to the line. ID is not written here; it travels only in
         /// configBeginning.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_ept, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_EPT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_epn, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_EPN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_bn, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_BN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_pn, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_PN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_pv, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_PV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_msgl, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_ept, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_EPT);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_epn, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_EPN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_bn, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_BN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_pn, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_PN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_pv, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_PV);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_msgl, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EMoL_EPP_EPR_Param_Nums.epr_msg, (UInt16)EMoL_EPP_EPR_Sub_Change.Value, this.EPR_MSG);
         }
 
@@ -903,22 +903,22 @@ namespace GardeLor
                 switch(parameterNumber)
                 {
                     case (UInt16)EMoL_EPP_EPR_Param_Nums.epr_ept:
-                        macrostring = String.Format("{0},{1}", prefix, this.EPR_EPT);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_EPT);
                         break;
                     case (UInt16)EMoL_EPP_EPR_Param_Nums.epr_epn:
-                        macrostring = String.Format("{0},{1}", prefix, this.EPR_EPN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_EPN);
                         break;
                     case (UInt16)EMoL_EPP_EPR_Param_Nums.epr_bn:
-                        macrostring = String.Format("{0},{1}", prefix, this.EPR_BN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_BN);
                         break;
                     case (UInt16)EMoL_EPP_EPR_Param_Nums.epr_pn:
-                        macrostring = String.Format("{0},{1}", prefix, this.EPR_PN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_PN);
                         break;
                     case (UInt16)EMoL_EPP_EPR_Param_Nums.epr_pv:
-                        macrostring = String.Format("{0},{1}", prefix, this.EPR_PV);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_PV);
                         break;
                     case (UInt16)EMoL_EPP_EPR_Param_Nums.epr_msgl:
-                        macrostring = String.Format("{0},{1}", prefix, this.EPR_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.EPR_MSGL);
                         break;
                     case (UInt16)EMoL_EPP_EPR_Param_Nums.epr_msg:
                         macrostring = String.Format("{0},{1}", prefix, this.EPR_MSG);

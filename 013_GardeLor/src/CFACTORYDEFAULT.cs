@@ -435,8 +435,8 @@ public class CFACTORYDEFAULT : INotifyPropertyChanged
     {
         // One line per parameter: prefix, sub-block 0, parameter number, value. With ID 1 and box
         // number 5 this gives "0,1,0,0,5\r\n". The ID gets no line of its own.
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, this.FACTORYDEFAULT_BXN);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, this.FACTORYDEFAULT_MSGL);
+        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, this.FACTORYDEFAULT_BXN);
+        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 1, this.FACTORYDEFAULT_MSGL);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, this.FACTORYDEFAULT_MSG);
     }
     public virtual void GetEPAGroupConfigString(ref string configString)
@@ -453,10 +453,10 @@ public class CFACTORYDEFAULT : INotifyPropertyChanged
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, this.FACTORYDEFAULT_BXN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FACTORYDEFAULT_BXN);
                         break;
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, this.FACTORYDEFAULT_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FACTORYDEFAULT_MSGL);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, this.FACTORYDEFAULT_MSG);

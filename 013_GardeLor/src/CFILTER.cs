@@ -804,19 +804,19 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                    case 0:
-                        macrostring = string.Format("{0},{1}", prefix, _FILTER.FILTER_EPT);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _FILTER.FILTER_EPT);
                         break;
 
                    case 1:
-                        macrostring = string.Format("{0},{1}", prefix, _FILTER.FILTER_EPN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _FILTER.FILTER_EPN);
                         break;
 
                    case 2:
-                        macrostring = string.Format("{0},{1}", prefix, _FILTER.FILTER_FN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _FILTER.FILTER_FN);
                         break;
 
                    case 3:
-                        macrostring = string.Format("{0},{1}", prefix, _FILTER.FILTER_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _FILTER.FILTER_MSGL);
                         break;
 
                    case 4:

@@ -405,15 +405,15 @@ namespace GardeLor
 
         /// <summary>
         /// This appends to configString, so the caller clears it. Values are formatted with the
-        /// current culture.
+        /// invariant culture.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // 	CGP.GP_EN
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ePPT_GPSubBlockID.GP, (ushort)ePPT_GPPropertyID.GP_EN, GP_EN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)ePPT_GPSubBlockID.GP, (ushort)ePPT_GPPropertyID.GP_EN, GP_EN);
 
             // 	CGP.GP_MSGL
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ePPT_GPSubBlockID.GP, (ushort)ePPT_GPPropertyID.GP_MSGL, GP_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)ePPT_GPSubBlockID.GP, (ushort)ePPT_GPPropertyID.GP_MSGL, GP_MSGL);
 
             // 	CGP.GP_MSG
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ePPT_GPSubBlockID.GP, (ushort)ePPT_GPPropertyID.GP_MSG, GP_MSG);
@@ -441,12 +441,12 @@ namespace GardeLor
                 {
                     case ePPT_GPPropertyID.GP_EN:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, GP_EN);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GP_EN);
                             break;
                         }
                     case ePPT_GPPropertyID.GP_MSGL:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, GP_MSGL);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GP_MSGL);
                             break;
                         }
                     case ePPT_GPPropertyID.GP_MSG:

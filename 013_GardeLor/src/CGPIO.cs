@@ -1027,11 +1027,11 @@ namespace GardeLor
             // The fourth number on each line is the parameter number, 0 to 5, matching the
             // _ParameterNumber properties. ID appears only in the prefix, never as a parameter
             // line. Decimal values keep their stored scale, so 0.00m is written as "0.00".
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, GPIO_BXN );
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, GPIO_OPC );
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, GPIO_OPN );
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, GPIO_OPS );
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, GPIO_MSGL );
+            configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, GPIO_BXN );
+            configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, GPIO_OPC );
+            configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, GPIO_OPN );
+            configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, GPIO_OPS );
+            configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, GPIO_MSGL );
             configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, GPIO_MSG );
 		}
 
@@ -1074,19 +1074,19 @@ namespace GardeLor
 				switch( parameterNumber )
 				{
 					case 0:
-						macrostring = string.Format( "{0},{1}", prefix, GPIO_BXN );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIO_BXN );
 						break;
 					case 1:
-						macrostring = string.Format( "{0},{1}", prefix, GPIO_OPC );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIO_OPC );
 						break;
 					case 2:
-						macrostring = string.Format( "{0},{1}", prefix, GPIO_OPN );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIO_OPN );
 						break;
 					case 3:
-						macrostring = string.Format( "{0},{1}", prefix, GPIO_OPS );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIO_OPS );
 						break;
 					case 4:
-						macrostring = string.Format( "{0},{1}", prefix, GPIO_MSGL );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIO_MSGL );
 						break;
 					case 5:
 						macrostring = string.Format( "{0},{1}", prefix, GPIO_MSG );

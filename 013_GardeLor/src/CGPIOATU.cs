@@ -400,7 +400,7 @@ namespace GardeLor
         {
             // Appends and never clears configString. For example, ID 5 and MSGL 12.5 give
             // "0,5,0,0,12.5\r\n" followed by "0,5,0,1,<message>\r\n".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, GPIOATU_MSGL_ParameterNumber, GPIOATU_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, GPIOATU_MSGL_ParameterNumber, GPIOATU_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, GPIOATU_MSG_ParameterNumber, GPIOATU_MSG);
         }
 
@@ -430,7 +430,7 @@ namespace GardeLor
                     switch (parameterNumber)
                     {
                         case 0:
-                            macrostring = string.Format("{0},{1}", prefix, GPIOATU_MSGL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_MSGL);
                             break;
                         case 1:
                             macrostring = string.Format("{0},{1}", prefix, GPIOATU_MSG);

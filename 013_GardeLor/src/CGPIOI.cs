@@ -420,18 +420,18 @@ namespace GardeLor
         {
             // Appends one CRLF-terminated line per parameter: prefix, group 0, parameter number 0
             // to 3, value. Callers must clear configString if they want only these lines. Decimals
-            // are formatted with the current culture.
-            configString += string.Format( "{0}{1},{2},{3}\r\n",
+            // are formatted with the invariant culture.
+            configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                             configBeginning,
                                             (UInt16)0,
                                             (UInt16)0,
                                             GPIOI_BXN );
-            configString += string.Format( "{0}{1},{2},{3}\r\n",
+            configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                             configBeginning,
                                             (UInt16)0,
                                             (UInt16)1,
                                             GPIOI_IC );
-            configString += string.Format( "{0}{1},{2},{3}\r\n",
+            configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                             configBeginning,
                                             (UInt16)0,
                                             (UInt16)2,
@@ -468,9 +468,9 @@ namespace GardeLor
             {
                 switch ( parameterNumber )
                 {
-                    case 0: macrostring = string.Format( "{0},{1}", prefix, GPIOI_BXN ); break;
-                    case 1: macrostring = string.Format( "{0},{1}", prefix, GPIOI_IC ); break;
-                    case 2: macrostring = string.Format( "{0},{1}", prefix, GPIOI_MSGL ); break;
+                    case 0: macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOI_BXN ); break;
+                    case 1: macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOI_IC ); break;
+                    case 2: macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOI_MSGL ); break;
                     case 3: macrostring = string.Format( "{0},{1}", prefix, GPIOI_MSG ); break;
                     default: break;
                 }

@@ -492,8 +492,8 @@ namespace GardeLor
         { 
             // One line per parameter: sub-block 0, then parameter numbers 0, 1 and 2, matching the
             // *_ParameterNumber values. The ID gets no line of its own.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, HEARTBEAT_BXN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, HEARTBEAT_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, HEARTBEAT_BXN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, HEARTBEAT_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, HEARTBEAT_MSG);
         }
 
@@ -518,10 +518,10 @@ namespace GardeLor
                 switch (parameterNumber) 
                 { 
                     case 0:
-                        macrostring = String.Format("{0},{1}", prefix, HEARTBEAT_BXN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, HEARTBEAT_BXN);
                         break;
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, HEARTBEAT_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, HEARTBEAT_MSGL);
                         break;
                     case 2:
                         macrostring = String.Format("{0},{1}", prefix, HEARTBEAT_MSG);

@@ -404,8 +404,8 @@ namespace GardeLor
             // Appends rather than replaces. Each line is the beginning, sub-block 0, the parameter
             // number matching *_ParameterNumber, and the value. A beginning of "m,5," yields
             // "m,5,0,1,<MSGL>" for the length.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, INTERNALHANDLERPING_TN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, INTERNALHANDLERPING_MSGL);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, INTERNALHANDLERPING_TN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 1, INTERNALHANDLERPING_MSGL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, INTERNALHANDLERPING_MSG);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -426,10 +426,10 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, INTERNALHANDLERPING_TN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, INTERNALHANDLERPING_TN);
                         break;
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, INTERNALHANDLERPING_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, INTERNALHANDLERPING_MSGL);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, INTERNALHANDLERPING_MSG);

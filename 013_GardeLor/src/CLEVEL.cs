@@ -1033,29 +1033,29 @@ namespace GardeLor
       // configString is appended to, not replaced, so a caller can collect several objects into
       // one string. Each line is configBeginning, sub-block 0, the parameter number and the value,
       // ending in CR LF. For ID 5 with defaults, the first line is "0,5,0,0,0.00". string.Format
-      // uses the current culture for the decimal separator. The ID has no line of its own and
+      // uses the invariant culture for the decimal separator. The ID has no line of its own and
       // appears only in configBeginning.
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
         (ushort)0,
         (ushort)LEVEL_TOV_ParameterNumber,
         this.LEVEL_TOV);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
         (ushort)0,
         (ushort)LEVEL_EPT_ParameterNumber,
         this.LEVEL_EPT);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
         (ushort)0,
         (ushort)LEVEL_EPN_ParameterNumber,
         this.LEVEL_EPN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
         (ushort)0,
         (ushort)LEVEL_MT_ParameterNumber,
         this.LEVEL_MT);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
         (ushort)0,
         (ushort)LEVEL_LV_ParameterNumber,
         this.LEVEL_LV);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
         (ushort)0,
         (ushort)LEVEL_MSGL_ParameterNumber,
         this.LEVEL_MSGL);
@@ -1102,22 +1102,22 @@ namespace GardeLor
           case 0: //LEVEL_TOV
             // The result is the prefix, a comma and the value, so prefix "P" with 12.50 gives
             // "P,12.50".
-            macrostring = string.Format("{0},{1}", prefix, this.LEVEL_TOV);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_TOV);
             break;
           case 1: //LEVEL_EPT
-            macrostring = string.Format("{0},{1}", prefix, this.LEVEL_EPT);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_EPT);
             break;
           case 2: //LEVEL_EPN
-            macrostring = string.Format("{0},{1}", prefix, this.LEVEL_EPN);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_EPN);
             break;
           case 3: //LEVEL_MT
-            macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MT);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_MT);
             break;
           case 4: //LEVEL_LV
-            macrostring = string.Format("{0},{1}", prefix, this.LEVEL_LV);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_LV);
             break;
           case 5: //LEVEL_MSGL
-            macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MSGL);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_MSGL);
             break;
           case 6: //LEVEL_MSG
             macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MSG);

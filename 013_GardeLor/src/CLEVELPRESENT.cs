@@ -606,9 +606,9 @@ namespace GardeLor
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)LevelPresentBlock.LEVELPRESENT, (ushort)0, LEVELPRESENT_TOV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)LevelPresentBlock.LEVELPRESENT, (ushort)1, LEVELPRESENT_RN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)LevelPresentBlock.LEVELPRESENT, (ushort)2, LEVELPRESENT_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)LevelPresentBlock.LEVELPRESENT, (ushort)0, LEVELPRESENT_TOV);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)LevelPresentBlock.LEVELPRESENT, (ushort)1, LEVELPRESENT_RN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)LevelPresentBlock.LEVELPRESENT, (ushort)2, LEVELPRESENT_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)LevelPresentBlock.LEVELPRESENT, (ushort)3, LEVELPRESENT_MSG);
         }
 
@@ -628,13 +628,13 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_TOV);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_TOV);
                         break;
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_RN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_RN);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_MSGL);
                         break;
                     case 3:
                         macrostring = string.Format("{0},{1}", prefix, LEVELPRESENT_MSG);

@@ -1326,22 +1326,22 @@ namespace GardeLor
     public virtual void GetEPAConfigString(String configBeginning, ref String configString)
     {
       // Writes one line per field in parameter-number order: prefix, 0, parameter number, value,
-      // CRLF. With ID 5 and NLQ 12.5, the first line is "0,5,0,0,12.5". Values use the current
+      // CRLF. With ID 5 and NLQ 12.5, the first line is "0,5,0,0,12.5". Values use the invariant
       // culture's number format. The ID appears only in the prefix. configString is appended to,
       // not replaced.
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                         configBeginning, (UInt16) 0, (UInt16) CLEVELQUERY.LEVELQUERY_NLQ_ParameterNumber, this.LEVELQUERY_NLQ);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                         configBeginning, (UInt16) 0, (UInt16) CLEVELQUERY.LEVELQUERY_BXN_ParameterNumber, this.LEVELQUERY_BXN);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                         configBeginning, (UInt16) 0, (UInt16) CLEVELQUERY.LEVELQUERY_EPT_ParameterNumber, this.LEVELQUERY_EPT);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                         configBeginning, (UInt16) 0, (UInt16) CLEVELQUERY.LEVELQUERY_EPN_ParameterNumber, this.LEVELQUERY_EPN);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                         configBeginning, (UInt16) 0, (UInt16) CLEVELQUERY.LEVELQUERY_MT_ParameterNumber, this.LEVELQUERY_MT);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                         configBeginning, (UInt16) 0, (UInt16) CLEVELQUERY.LEVELQUERY_MV_ParameterNumber, this.LEVELQUERY_MV);
-      configString += String.Format("{0}{1},{2},{3}\r\n",
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                         configBeginning, (UInt16) 0, (UInt16) CLEVELQUERY.LEVELQUERY_MSGL_ParameterNumber, this.LEVELQUERY_MSGL);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                         configBeginning, (UInt16) 0, (UInt16) CLEVELQUERY.LEVELQUERY_MSG_ParameterNumber, this.LEVELQUERY_MSG);
@@ -1363,25 +1363,25 @@ namespace GardeLor
         switch (parameterNumber)
         {
           case 0:
-            macrostring = String.Format("{0},{1}", prefix, this.LEVELQUERY_NLQ);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVELQUERY_NLQ);
             break;
           case 1:
-            macrostring = String.Format("{0},{1}", prefix, this.LEVELQUERY_BXN);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVELQUERY_BXN);
             break;
           case 2:
-            macrostring = String.Format("{0},{1}", prefix, this.LEVELQUERY_EPT);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVELQUERY_EPT);
             break;
           case 3:
-            macrostring = String.Format("{0},{1}", prefix, this.LEVELQUERY_EPN);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVELQUERY_EPN);
             break;
           case 4:
-            macrostring = String.Format("{0},{1}", prefix, this.LEVELQUERY_MT);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVELQUERY_MT);
             break;
           case 5:
-            macrostring = String.Format("{0},{1}", prefix, this.LEVELQUERY_MV);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVELQUERY_MV);
             break;
           case 6:
-            macrostring = String.Format("{0},{1}", prefix, this.LEVELQUERY_MSGL);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVELQUERY_MSGL);
             break;
           case 7:
             macrostring = String.Format("{0},{1}", prefix, this.LEVELQUERY_MSG);

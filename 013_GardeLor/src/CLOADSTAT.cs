@@ -1018,9 +1018,9 @@ namespace GardeLor
             // Lines carry the parameter numbers 0 to 3 from the *_ParameterNumber properties. With
             // prefix "0,5," and box number 12 the first line is "0,5,0,0,12" followed by CR LF.
             // The ID gets no line of its own.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, LOADSTAT_BXN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, LOADSTAT_FT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, LOADSTAT_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, LOADSTAT_BXN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 1, LOADSTAT_FT);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, LOADSTAT_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, LOADSTAT_MSG);
         }
 
@@ -1052,13 +1052,13 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = String.Format("{0},{1}", prefix, LOADSTAT_BXN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LOADSTAT_BXN);
                         break;
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, LOADSTAT_FT);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LOADSTAT_FT);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, LOADSTAT_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LOADSTAT_MSGL);
                         break;
                     case 3:
                         macrostring = String.Format("{0},{1}", prefix, LOADSTAT_MSG);

@@ -757,7 +757,7 @@ namespace GardeLor
         {
             // This appends to configString, so the caller must clear it first to get a fresh
             // string. Sub-block 0 with parameters 0 and 1 matches the macro string numbering.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, MCCF_MSGL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, MCCF_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, MCCF_MSG);
         }
 
@@ -788,7 +788,7 @@ namespace GardeLor
 		        switch (parameterNumber)
 		        {
 			        case 0:
-                        macrostring = string.Format("{0},{1}", prefix, MCCF_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MCCF_MSGL);
 				        break;
 
 			        case 1:

@@ -506,23 +506,23 @@ namespace GardeLor
 		{
 			/* Produce timeout_value Line */
 			configString = configString +
-										String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 0, METER_TOV);
+										String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 0, METER_TOV);
 
 			/* Produce end_point_type Line */
 			configString = configString +
-										String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 1, METER_EPT);
+										String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 1, METER_EPT);
 
 			/* Produce end_point_number Line */
 			configString = configString +
-										String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 2, METER_EPN);
+										String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 2, METER_EPN);
 
 			/* Produce meter_type Line */
 			configString = configString +
-										String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 3, METER_MT);
+										String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 3, METER_MT);
 
 			/* Produce message_length Line */
 			configString = configString +
-										String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 4, METER_MSGL);
+										String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, 4, METER_MSGL);
 
 			/* Produce message Line */
 			configString = configString +
@@ -551,11 +551,11 @@ namespace GardeLor
 				switch (parameterNumber)
 				{
 					default: { break; }
-					case 0: { macrostring = String.Format("{0},{1}", prefix, METER_TOV); break; }
-					case 1: { macrostring = String.Format("{0},{1}", prefix, METER_EPT); break; }
-					case 2: { macrostring = String.Format("{0},{1}", prefix, METER_EPN); break; }
-					case 3: { macrostring = String.Format("{0},{1}", prefix, METER_MT); break; }
-					case 4: { macrostring = String.Format("{0},{1}", prefix, METER_MSGL); break; }
+					case 0: { macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, METER_TOV); break; }
+					case 1: { macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, METER_EPT); break; }
+					case 2: { macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, METER_EPN); break; }
+					case 3: { macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, METER_MT); break; }
+					case 4: { macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, METER_MSGL); break; }
 					case 5: { macrostring = String.Format("{0},{1}", prefix, METER_MSG); break; }
 				}
 			}

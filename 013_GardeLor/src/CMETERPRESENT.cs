@@ -302,11 +302,11 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Argument {3} is printed before {2}, so each line is prefix, 0, parameter number,
-            // value. With ID 7 and TOV 5 the first line is "0,7,0,0,5". Numbers use the current
+            // value. With ID 7 and TOV 5 the first line is "0,7,0,0,5". Numbers use the invariant
             // culture, and the message is written unescaped.
-            configString += string.Format("{0}{1},{3},{2}\r\n", configBeginning, 0, METERPRESENT_TOV, 0);
-            configString += string.Format("{0}{1},{3},{2}\r\n", configBeginning, 0, METERPRESENT_RN, 1);
-            configString += string.Format("{0}{1},{3},{2}\r\n", configBeginning, 0, METERPRESENT_MSGL, 2);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{3},{2}\r\n", configBeginning, 0, METERPRESENT_TOV, 0);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{3},{2}\r\n", configBeginning, 0, METERPRESENT_RN, 1);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{3},{2}\r\n", configBeginning, 0, METERPRESENT_MSGL, 2);
             configString += string.Format("{0}{1},{3},{2}\r\n", configBeginning, 0, METERPRESENT_MSG, 3);
 
         }
@@ -328,13 +328,13 @@ namespace GardeLor
                     switch (parameterNumber)
                     {
                         case 0:
-                            macrostring = string.Format("{0},{1}", prefix, METERPRESENT_TOV);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, METERPRESENT_TOV);
                             return;
                         case 1:
-                            macrostring = string.Format("{0},{1}", prefix, METERPRESENT_RN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, METERPRESENT_RN);
                             return;
                         case 2:
-                            macrostring = string.Format("{0},{1}", prefix, METERPRESENT_MSGL);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, METERPRESENT_MSGL);
                             return;
                         case 3:
                             macrostring = string.Format("{0},{1}", prefix, METERPRESENT_MSG);

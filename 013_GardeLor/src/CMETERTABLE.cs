@@ -1146,17 +1146,17 @@ namespace GardeLor
                         {
                             case 0:
                                 {
-                                    macrostring = string.Format("{0},{1}", prefix, _METERTABLE.METERTABLE_TOV);
+                                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _METERTABLE.METERTABLE_TOV);
                                     break;
                                 }
                             case 1:
                                 {
-                                    macrostring = string.Format("{0},{1}", prefix, _METERTABLE.METERTABLE_TN);
+                                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _METERTABLE.METERTABLE_TN);
                                     break;
                                 }
                             case 2:
                                 {
-                                    macrostring = string.Format("{0},{1}", prefix, _METERTABLE.METERTABLE_MSGL);
+                                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, _METERTABLE.METERTABLE_MSGL);
                                     break;
                                 }
                             case 3:

@@ -516,8 +516,8 @@ namespace GardeLor
 
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,0,MFG_BXN );
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,1,MFG_MSGL );
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,0,0,MFG_BXN );
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,0,1,MFG_MSGL );
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,2,MFG_MSG );
 		}
 
@@ -541,10 +541,10 @@ namespace GardeLor
 			switch(parameterNumber)
 			{
 				case 0x0000 :
-  					macrostring = string.Format("{0},{1}", prefix, MFG_BXN );
+  					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MFG_BXN );
 					break;
 				case 0x0001 :
-  					macrostring = string.Format("{0},{1}", prefix, MFG_MSGL );
+  					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MFG_MSGL );
 					break;
 				case 0x0002 :
   					macrostring = string.Format("{0},{1}", prefix, MFG_MSG );

@@ -562,7 +562,7 @@ namespace GardeLor
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, MTCF_MSGL);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, MTCF_MSGL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, MTCF_MSG);
         }
 
@@ -584,7 +584,7 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, MTCF_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTCF_MSGL);
                         break;
 
                     case 1:

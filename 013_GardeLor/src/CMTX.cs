@@ -661,18 +661,18 @@ namespace GardeLor
 		
 		/// <summary>
 		/// Each line is the prefix, then sub-block 0, the parameter number, and the value, ended by
-		/// CRLF. ID is not written as a parameter line. string.Format uses the current culture, so
-		/// the decimal separator follows it.
+		/// CRLF. ID is not written as a parameter line. string.Format uses the invariant culture, so
+		/// the decimal separator is a point.
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_EPTI_ParameterNumber, MTX_EPTI);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_EPNI_ParameterNumber, MTX_EPNI);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_EPTO_ParameterNumber, MTX_EPTO);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_EPNO_ParameterNumber, MTX_EPNO);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_CPAT_ParameterNumber, MTX_CPAT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_CPAV_ParameterNumber, MTX_CPAV);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_MSGL_ParameterNumber, MTX_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_EPTI_ParameterNumber, MTX_EPTI);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_EPNI_ParameterNumber, MTX_EPNI);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_EPTO_ParameterNumber, MTX_EPTO);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_EPNO_ParameterNumber, MTX_EPNO);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_CPAT_ParameterNumber, MTX_CPAT);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_CPAV_ParameterNumber, MTX_CPAV);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_MSGL_ParameterNumber, MTX_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTX_MSG_ParameterNumber, MTX_MSG);
 		}
 		
@@ -696,43 +696,43 @@ namespace GardeLor
 				{
 					case 0:
 					{
-						macrostring = string.Format("{0},{1}", prefix, MTX_EPTI);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPTI);
 						break;
 					}
 					
 					case 1:
 					{
-						macrostring = string.Format("{0},{1}", prefix, MTX_EPNI);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPNI);
 						break;
 					}
 					
 					case 2:
 					{
-						macrostring = string.Format("{0},{1}", prefix, MTX_EPTO);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPTO);
 						break;
 					}
 					
 					case 3:
 					{
-						macrostring = string.Format("{0},{1}", prefix, MTX_EPNO);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPNO);
 						break;
 					}
 					
 					case 4:
 					{
-						macrostring = string.Format("{0},{1}", prefix, MTX_CPAT);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_CPAT);
 						break;
 					}
 					
 					case 5:
 					{
-						macrostring = string.Format("{0},{1}", prefix, MTX_CPAV);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_CPAV);
 						break;
 					}
 					
 					case 6:
 					{
-						macrostring = string.Format("{0},{1}", prefix, MTX_MSGL);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_MSGL);
 						break;
 					}
 					
@@ -749,7 +749,7 @@ namespace GardeLor
 		public virtual void GetEPAMatrixString(ref string configString)
 		{
 			// Only the six routing values are written. The message fields and ID are left out.
-			configString += string.Format("{0},{1},{2},{3},{4},{5}\r\n", MTX_EPTI, MTX_EPNI, MTX_EPTO, MTX_EPNO, MTX_CPAT, MTX_CPAV);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5}\r\n", MTX_EPTI, MTX_EPNI, MTX_EPTO, MTX_EPNO, MTX_CPAT, MTX_CPAV);
 		}
 
 		public virtual void GetEPAPayloadLength(ref string payloadLength)

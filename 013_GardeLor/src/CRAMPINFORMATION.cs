@@ -1154,11 +1154,11 @@ namespace GardeLor
     {
       // Appends one line per parameter. The third field matches that parameter's
       // *_ParameterNumber, and the ID gets no line of its own.
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, RAMPINFORMATION_EPT);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, RAMPINFORMATION_EPN);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, RAMPINFORMATION_PVG);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, RAMPINFORMATION_PVR);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, RAMPINFORMATION_MSGL);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, RAMPINFORMATION_EPT);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 1, RAMPINFORMATION_EPN);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, RAMPINFORMATION_PVG);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 3, RAMPINFORMATION_PVR);
+      configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 4, RAMPINFORMATION_MSGL);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 5, RAMPINFORMATION_MSG);
     }
 
@@ -1190,19 +1190,19 @@ namespace GardeLor
         switch (parameterNumber)
         {
           case 0:
-            macrostring = String.Format("{0},{1}", prefix, RAMPINFORMATION_EPT);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMPINFORMATION_EPT);
             break;
           case 1:
-            macrostring = String.Format("{0},{1}", prefix, RAMPINFORMATION_EPN);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMPINFORMATION_EPN);
             break;
           case 2:
-            macrostring = String.Format("{0},{1}", prefix, RAMPINFORMATION_PVG);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMPINFORMATION_PVG);
             break;
           case 3:
-            macrostring = String.Format("{0},{1}", prefix, RAMPINFORMATION_PVR);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMPINFORMATION_PVR);
             break;
           case 4:
-            macrostring = String.Format("{0},{1}", prefix, RAMPINFORMATION_MSGL);
+            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RAMPINFORMATION_MSGL);
             break;
           case 5:
             macrostring = String.Format("{0},{1}", prefix, RAMPINFORMATION_MSG);

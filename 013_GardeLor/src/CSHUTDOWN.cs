@@ -646,11 +646,11 @@ namespace GardeLor
         {
             // Writes one CRLF-terminated line per parameter number 0, 1 and 2. The ID gets no line
             // of its own and only appears in the prefix. Decimal ToString keeps the scale and
-            // follows the current culture, e.g. 0.00M prints "0.00".
+            // follows the invariant culture, e.g. 0.00M prints "0.00".
             configString +=
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, EPaintPayloadType.PAYLOAD_TYPE_NULL, SHUTDOWN_BXN_ParameterNumber, SHUTDOWN_BXN.ToString());
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, EPaintPayloadType.PAYLOAD_TYPE_NULL, SHUTDOWN_BXN_ParameterNumber, SHUTDOWN_BXN.ToString(System.Globalization.CultureInfo.InvariantCulture));
             configString +=
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning, EPaintPayloadType.PAYLOAD_TYPE_NULL, SHUTDOWN_MSGL_ParameterNumber, SHUTDOWN_MSGL.ToString());
+                String.Format("{0}{1},{2},{3}\r\n", configBeginning, EPaintPayloadType.PAYLOAD_TYPE_NULL, SHUTDOWN_MSGL_ParameterNumber, SHUTDOWN_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture));
             // The message is written as is, so a comma or CR/LF inside it also appears inside the
             // line.
             configString +=
@@ -684,12 +684,12 @@ namespace GardeLor
                 {
                     case 0:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, SHUTDOWN_BXN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SHUTDOWN_BXN);
                         return;
                     }
                     case 1:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, SHUTDOWN_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, SHUTDOWN_MSGL);
                         return;
                     }
                     case 2:

@@ -787,15 +787,15 @@ namespace GardeLor
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
-		/// Appends to configString and never clears it. Values are formatted with the current
+		/// Appends to configString and never clears it. Values are formatted with the invariant
 		/// culture.
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, TELNET_BXN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, TELNET_PN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, TELNET_PV);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, TELNET_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, TELNET_BXN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, TELNET_PN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, TELNET_PV);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, TELNET_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, TELNET_MSG);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -817,22 +817,22 @@ namespace GardeLor
                         break;
 					case 0:
 						{
-							macrostring = string.Format("{0},{1}", prefix, TELNET_BXN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TELNET_BXN);
 							break;
 						}
 					case 1:
 						{
-							macrostring = string.Format("{0},{1}", prefix, TELNET_PN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TELNET_PN);
 							break;
 						}
 					case 2:
 						{
-							macrostring = string.Format("{0},{1}", prefix, TELNET_PV);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TELNET_PV);
 							break;
 						}
 					case 3:
 						{
-							macrostring = string.Format("{0},{1}", prefix, TELNET_MSGL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TELNET_MSGL);
 							break;
 						}
 					case 4:

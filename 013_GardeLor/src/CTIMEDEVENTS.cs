@@ -377,7 +377,7 @@ namespace GardeLor
                 {
                     // TIMEDEVENTS_MSGL
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTS_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMEDEVENTS_MSGL);
                         break;
                     // TIMEDEVENTS_MSG
                     case 1:

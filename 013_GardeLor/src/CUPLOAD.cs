@@ -334,9 +334,9 @@ static public uint    ID_PropertyID { get {return (uint)322;} }
 		// There is one line per parameter: the begin string, sub-block 0, the parameter number and
 		// the value. With CUPLOADCmd's default ID of 1 and BXN at 0.00, the first line is
 		// "0,1,0,0,0.00".
-		configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,0,0,UPLOAD_BXN);
-		configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,0,1,UPLOAD_FT);
-		configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,0,2,UPLOAD_MSGL);
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,0,0,UPLOAD_BXN);
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,0,1,UPLOAD_FT);
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,0,2,UPLOAD_MSGL);
 		configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,0,3,UPLOAD_MSG);
 	}
 	public virtual void GetEPAGroupConfigString(ref string configString)
@@ -353,9 +353,9 @@ static public uint    ID_PropertyID { get {return (uint)322;} }
 			// unchanged.
 			switch(parameterNumber)
 			{
-				case 0:	macrostring = string.Format("{0},{1}",prefix,UPLOAD_BXN);break;
-				case 1:	macrostring = string.Format("{0},{1}",prefix,UPLOAD_FT);break;
-				case 2:	macrostring = string.Format("{0},{1}",prefix,UPLOAD_MSGL);break;
+				case 0:	macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,UPLOAD_BXN);break;
+				case 1:	macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,UPLOAD_FT);break;
+				case 2:	macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,UPLOAD_MSGL);break;
 				case 3:	macrostring = string.Format("{0},{1}",prefix,UPLOAD_MSG);break;
 			}
 		}

@@ -739,10 +739,10 @@ namespace GardeLor
             // gives "0,5,0,0,12.5\r\n". Parameter numbers 0 to 4 match the _ParameterNumber
             // properties. ID gets no line of its own. Decimals print with their stored scale, so a
             // default of 0.00m prints "0.00".
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, VBOXTABLE_BT);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, VBOXTABLE_DID);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, VBOXTABLE_BL);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, VBOXTABLE_MSGL);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, VBOXTABLE_BT);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, VBOXTABLE_DID);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, VBOXTABLE_BL);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, VBOXTABLE_MSGL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, VBOXTABLE_MSG);
         }
         
@@ -763,16 +763,16 @@ namespace GardeLor
                  switch (parameterNumber)
                 {
                     case 0: //VBOXTABLE.VBOXTABLE_BT
-                        macrostring = string.Format("{0},{1}", prefix, VBOXTABLE_BT);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VBOXTABLE_BT);
                         break;
                     case 1: //VBOXTABLE.VBOXTABLE_DID
-                        macrostring = string.Format("{0},{1}", prefix, VBOXTABLE_DID);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VBOXTABLE_DID);
                         break;
                     case 2: //VBOXTABLE.VBOXTABLE_BL
-                        macrostring = string.Format("{0},{1}", prefix, VBOXTABLE_BL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VBOXTABLE_BL);
                         break;
                     case 3: //VBOXTABLE.VBOXTABLE_MSGL
-                        macrostring = string.Format("{0},{1}", prefix, VBOXTABLE_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VBOXTABLE_MSGL);
                         break;
                     case 4: //VBOXTABLE.VBOXTABLE_MSG
                         macrostring = string.Format("{0},{1}", prefix, VBOXTABLE_MSG);

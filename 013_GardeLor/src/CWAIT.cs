@@ -265,10 +265,10 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // This appends, so the caller clears configString first. Each line reads prefix,
-            // sub-block 0, parameter number, then value, e.g. "0,5,0,0,250.00" in a culture whose
-            // decimal mark is a point. ID appears only in the prefix.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, WAIT_DLY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, WAIT_MSGL);
+            // sub-block 0, parameter number, then value, e.g. "0,5,0,0,250.00" under any
+            // culture. ID appears only in the prefix.
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, WAIT_DLY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, WAIT_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, WAIT_MSG);
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -285,11 +285,11 @@ namespace GardeLor
                 {
                     // WAIT_DLY
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, WAIT_DLY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, WAIT_DLY);
                         break;
                     // WAIT_MSGL
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, WAIT_MSGL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, WAIT_MSGL);
                         break;
                     // WAIT_MSG
                     case 2:

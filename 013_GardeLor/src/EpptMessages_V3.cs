@@ -1172,8 +1172,8 @@ namespace GardeLor
 			// appears only in this prefix, never as its own line.
 			beginning = string.Format( "{0},{1},", CEPPTProtocol.CCommands.CMD_RESET, this.ID );
 
-			// The values are formatted with the current culture. In a culture whose decimal
-			// separator is a comma, a value like 2.5 adds an extra comma to the line.
+			// The values are formatted with the invariant culture, so in a culture whose decimal
+			// separator is a comma, a value like 2.5 still adds no extra comma to the line.
 			GetEPAConfigString( beginning, ref configString );
 		}
 
@@ -1185,9 +1185,9 @@ namespace GardeLor
 		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
 			// Add the RESET_BXN macro line
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, CEPPTProtocol.CCommands.CMD_RESET, (ushort) 0, RESET_BXN );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, CEPPTProtocol.CCommands.CMD_RESET, (ushort) 0, RESET_BXN );
 			// Add the RESET_MSGL macro line
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, CEPPTProtocol.CCommands.CMD_RESET, (ushort) 1, RESET_MSGL );
+			configString += string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, CEPPTProtocol.CCommands.CMD_RESET, (ushort) 1, RESET_MSGL );
 			// Add the RESET_MSG macro line
 			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, CEPPTProtocol.CCommands.CMD_RESET, (ushort) 2, RESET_MSG );
 		}
@@ -1222,12 +1222,12 @@ namespace GardeLor
 					// macrostring is left exactly as passed in.
 					case 0x00:		// RESET_BXN
 									// Append the RESET_BXN macro information
-						macrostring = string.Format( "{0},{1}", prefix, RESET_BXN );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RESET_BXN );
 						return;
 
 					case 0x01:		// RESET_MSGL
 									// Append the RESET_MSGL macro information
-						macrostring = string.Format( "{0},{1}", prefix, RESET_MSGL );
+						macrostring = string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, RESET_MSGL );
 						return;
 
 					case 0x02:		// RESET_MSG

@@ -1420,7 +1420,7 @@ namespace GardeLor
             // Every line starts with the LEVEL block number and this table's ID. With an ID of 3,
             // each line starts "<block>,3," and then the parameter block, parameter number and
             // value, ending in CR LF. Lines are appended to whatever configString already holds.
-            // Numbers use the current culture's format, and the message is written as it stands.
+            // Numbers use the invariant culture's format, and the message is written as it stands.
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -1433,15 +1433,15 @@ namespace GardeLor
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Create and append a line for this structure
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.PARAMETERBLOCKNUMBERS.LEVEL,
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.PARAMETERBLOCKNUMBERS.LEVEL,
                 (ushort)C1Packet.SCommand.COMMANDPARAMETERNUMBERS.LEVELTABLE_TOVPARAMETERNUMBER, LEVELTABLE_TOV);
 
             // Create and append a line for this structure
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.PARAMETERBLOCKNUMBERS.LEVEL,
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.PARAMETERBLOCKNUMBERS.LEVEL,
                 (ushort)C1Packet.SCommand.COMMANDPARAMETERNUMBERS.LEVELTABLE_TNPARAMETERNUMBER, LEVELTABLE_TN);
 
             // Create and append a line for this structure
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.PARAMETERBLOCKNUMBERS.LEVEL,
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.PARAMETERBLOCKNUMBERS.LEVEL,
                 (ushort)C1Packet.SCommand.COMMANDPARAMETERNUMBERS.LEVELTABLE_MSGLPARAMETERNUMBER, LEVELTABLE_MSGL);
 
             // Create and append a line for this structure
@@ -1484,13 +1484,13 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case (uint)C1Packet.SCommand.COMMANDPARAMETERNUMBERS.LEVELTABLE_TOVPARAMETERNUMBER:
-                        macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_TOV);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELTABLE_TOV);
                         break;
                     case (uint)C1Packet.SCommand.COMMANDPARAMETERNUMBERS.LEVELTABLE_TNPARAMETERNUMBER:
-                        macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_TN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELTABLE_TN);
                         break;
                     case (uint)C1Packet.SCommand.COMMANDPARAMETERNUMBERS.LEVELTABLE_MSGLPARAMETERNUMBER:
-                        macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELTABLE_MSGL);
                         break;
                     case (uint)C1Packet.SCommand.COMMANDPARAMETERNUMBERS.LEVELTABLE_MSGPARAMETERNUMBER:
                         macrostring = String.Format("{0},{1}", prefix, LEVELTABLE_MSG);

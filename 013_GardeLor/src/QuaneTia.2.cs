@@ -763,29 +763,29 @@ namespace GardeLor
 		{
 			// This appends one line per field in the form "prefix,0,parameterNumber,value". With
 			// ID 5 and VERSION_BXN 12.5, the first line is "0,5,0,0,12.5\r\n". Number formatting
-			// follows the current culture.
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			// follows the invariant culture.
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning,
 				0,
 				0,
 				this.VERSION_BXN
 			});
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning,
 				0,
 				1,
 				this.VERSION_DT
 			});
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning,
 				0,
 				2,
 				this.VERSION_DTN
 			});
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning,
 				0,
@@ -816,16 +816,16 @@ namespace GardeLor
 				// These case numbers match the *_ParameterNumber values and the indices written by
 				// GetEPAConfigString.
 				case 0u:
-					macrostring = string.Format("{0},{1}", prefix, this.VERSION_BXN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.VERSION_BXN);
 					return;
 				case 1u:
-					macrostring = string.Format("{0},{1}", prefix, this.VERSION_DT);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.VERSION_DT);
 					return;
 				case 2u:
-					macrostring = string.Format("{0},{1}", prefix, this.VERSION_DTN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.VERSION_DTN);
 					return;
 				case 3u:
-					macrostring = string.Format("{0},{1}", prefix, this.VERSION_MSGL);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.VERSION_MSGL);
 					return;
 				case 4u:
 					macrostring = string.Format("{0},{1}", prefix, this.VERSION_MSG);

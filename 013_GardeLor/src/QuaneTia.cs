@@ -607,8 +607,8 @@ public class CDEFAULTCMD : INotifyPropertyChanged
 	{
 		// Each call appends three lines, one per parameter number 0 to 2. With prefix "0,1," and
 		// the default box number, the first line is "0,1,0,0,0.00" followed by CR LF.
-		configString = configString + configBeginning + ((UInt16)0).ToString() + "," + ((UInt16)0).ToString() + "," + DEFAULTCMD_BXN + "\r\n";
-		configString = configString + configBeginning + ((UInt16)0).ToString() + "," + ((UInt16)1).ToString() + "," + DEFAULTCMD_MSGL + "\r\n";
+		configString = configString + configBeginning + ((UInt16)0).ToString() + "," + ((UInt16)0).ToString() + "," + DEFAULTCMD_BXN.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n";
+		configString = configString + configBeginning + ((UInt16)0).ToString() + "," + ((UInt16)1).ToString() + "," + DEFAULTCMD_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n";
 		configString = configString + configBeginning + ((UInt16)0).ToString() + "," + ((UInt16)2).ToString() + "," + DEFAULTCMD_MSG + "\r\n";
 	}	
 	/// <summary>
@@ -646,10 +646,10 @@ public class CDEFAULTCMD : INotifyPropertyChanged
 			switch(parameterNumber)
 			{
 				case 0:
-					macrostring = prefix + "," + DEFAULTCMD_BXN;
+					macrostring = prefix + "," + DEFAULTCMD_BXN.ToString(System.Globalization.CultureInfo.InvariantCulture);
 					break;
 				case 1:
-					macrostring = prefix + "," + DEFAULTCMD_MSGL;
+					macrostring = prefix + "," + DEFAULTCMD_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture);
 					break;
 				case 2:
 					macrostring = prefix + "," + DEFAULTCMD_MSG;

@@ -834,10 +834,10 @@ namespace GardeLor
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, DISCOVERY_PA);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, DISCOVERY_PA);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, DISCOVERY_ST);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, DISCOVERY_VDID);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, DISCOVERY_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, DISCOVERY_VDID);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 3, DISCOVERY_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, DISCOVERY_MSG);
         }
 
@@ -857,16 +857,16 @@ namespace GardeLor
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = String.Format("{0},{1}", prefix, DISCOVERY_PA);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DISCOVERY_PA);
                         break;
                     case 1:
                         macrostring = String.Format("{0},{1}", prefix, DISCOVERY_ST);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, DISCOVERY_VDID);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DISCOVERY_VDID);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, DISCOVERY_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, DISCOVERY_MSGL);
                         break;
                     case 4:
                         macrostring = String.Format("{0},{1}", prefix, DISCOVERY_MSG);

@@ -464,11 +464,11 @@ namespace GardeLor
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)0), (decimal)RAMP_EPT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)1), (decimal)RAMP_EPN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)2), (decimal)RAMP_PVG);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)3), (decimal)RAMP_PVR);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)4), (decimal)RAMP_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)0), (decimal)RAMP_EPT);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)1), (decimal)RAMP_EPN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)2), (decimal)RAMP_PVG);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)3), (decimal)RAMP_PVR);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)4), (decimal)RAMP_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, ((ushort)5), (string)RAMP_MSG);
         }
 
@@ -491,11 +491,11 @@ namespace GardeLor
                 case 0:
                     switch (parameterNumber)
                     {
-                        case 0: macrostring = String.Format("{0},{1}", prefix, (decimal)RAMP_EPT); break;
-                        case 1: macrostring = String.Format("{0},{1}", prefix, (decimal)RAMP_EPN); break;
-                        case 2: macrostring = String.Format("{0},{1}", prefix, (decimal)RAMP_PVG); break;
-                        case 3: macrostring = String.Format("{0},{1}", prefix, (decimal)RAMP_PVR); break;
-                        case 4: macrostring = String.Format("{0},{1}", prefix, (decimal)RAMP_MSGL); break;
+                        case 0: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)RAMP_EPT); break;
+                        case 1: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)RAMP_EPN); break;
+                        case 2: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)RAMP_PVG); break;
+                        case 3: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)RAMP_PVR); break;
+                        case 4: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (decimal)RAMP_MSGL); break;
                         case 5: macrostring = String.Format("{0},{1}", prefix, (string)RAMP_MSG); break;
                     }
                     break;

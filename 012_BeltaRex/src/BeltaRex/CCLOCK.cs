@@ -490,19 +490,19 @@ namespace BeltaRex
 				// matching the _ParameterNumber properties, and the value. Decimals keep their
 				// scale: with ID 7 and the default 0.000M, the first line reads "0,7,0,0,0.000".
 				// Lines are appended, so the caller clears configString when it wants only these.
-				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, CLOCK_MONL);
+				configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, CLOCK_MONL);
 				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, CLOCK_MON);
-				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, CLOCK_DAYL);
+				configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, CLOCK_DAYL);
 				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, CLOCK_DAY);
-				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, CLOCK_YRL);
+				configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, CLOCK_YRL);
 				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, CLOCK_YR);
-				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, CLOCK_SECL);
+				configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, CLOCK_SECL);
 				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, CLOCK_SEC);
-				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, CLOCK_MNL);
+				configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, CLOCK_MNL);
 				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)9, CLOCK_MN);
-				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)10, CLOCK_HRL);
+				configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)10, CLOCK_HRL);
 				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)11, CLOCK_HR);
-				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)12, CLOCK_MSGL);
+				configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)12, CLOCK_MSGL);
 				configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)13, CLOCK_MSG);
 			}
 
@@ -525,43 +525,43 @@ namespace BeltaRex
 					switch(parameterNumber)
 					{
 						case 0:
-							macrostring = string.Format("{0},{1}", prefix, CLOCK_MONL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, CLOCK_MONL);
 							break;
 						case 1:
 							macrostring = string.Format("{0},{1}", prefix, CLOCK_MON);
 							break;
 						case 2:
-							macrostring = string.Format("{0},{1}", prefix, CLOCK_DAYL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, CLOCK_DAYL);
 							break;
 						case 3:
 							macrostring = string.Format("{0},{1}", prefix, CLOCK_DAY);
 							break;
 						case 4:
-							macrostring = string.Format("{0},{1}", prefix, CLOCK_YRL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, CLOCK_YRL);
 							break;
 						case 5:
 							macrostring = string.Format("{0},{1}", prefix, CLOCK_YR);
 							break;
 						case 6:
-							macrostring = string.Format("{0},{1}", prefix, CLOCK_SECL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, CLOCK_SECL);
 							break;
 						case 7:
 							macrostring = string.Format("{0},{1}", prefix, CLOCK_SEC);
 							break;
 						case 8:
-							macrostring = string.Format("{0},{1}", prefix, CLOCK_MNL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, CLOCK_MNL);
 							break;
 						case 9:
 							macrostring = string.Format("{0},{1}", prefix, CLOCK_MN);
 							break;
 						case 10:
-							macrostring = string.Format("{0},{1}", prefix, CLOCK_HRL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, CLOCK_HRL);
 							break;
 						case 11:
 							macrostring = string.Format("{0},{1}", prefix, CLOCK_HR);
 							break;
 						case 12:
-							macrostring = string.Format("{0},{1}", prefix, CLOCK_MSGL);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, CLOCK_MSGL);
 							break;
 						case 13:
 							macrostring = string.Format("{0},{1}", prefix, CLOCK_MSG);

@@ -573,30 +573,30 @@ namespace BeltaRex
 		{
 			// Appends to configString, so the caller clears it first. Each line is prefix,
 			// command, parameter, value and CRLF. There are nine lines, one per parameter; ID
-			// appears only in the prefix. Decimals are formatted with the current culture and keep
+			// appears only in the prefix. Decimals are formatted with the invariant culture and keep
 			// their stored scale.
-			configString += (String.Format("{0}{1},{2},{3}\r\n",
+			configString += (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning, (ushort)0, (ushort)0, FBE_FBEO));
 
-			configString += (String.Format("{0}{1},{2},{3}\r\n",
+			configString += (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning, (ushort)0, (ushort)1, FBE_EPT));
 
-			configString += (String.Format("{0}{1},{2},{3}\r\n",
+			configString += (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning, (ushort)0, (ushort)2, FBE_EPN));
 
-			configString += (String.Format("{0}{1},{2},{3}\r\n",
+			configString += (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning, (ushort)0, (ushort)3, FBE_GNL));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
 				configBeginning, (ushort)0, (ushort)4, FBE_GN));
 
-			configString += (String.Format("{0}{1},{2},{3}\r\n",
+			configString += (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning, (ushort)0, (ushort)5, FBE_PVL));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
 				configBeginning, (ushort)0, (ushort)6, FBE_PV));
 
-			configString += (String.Format("{0}{1},{2},{3}\r\n",
+			configString += (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
 				configBeginning, (ushort)0, (ushort)7, FBE_MSGL));
 
 			configString += (String.Format("{0}{1},{2},{3}\r\n",
@@ -626,28 +626,28 @@ namespace BeltaRex
                     case 0:
                         // The result is the prefix and the value only; the sub-block and parameter
                         // number do not appear in it.
-                        macrostring = String.Format("{0},{1}", prefix, FBE_FBEO);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_FBEO);
                         break;
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, FBE_EPT);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_EPT);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}", prefix, FBE_EPN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_EPN);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, FBE_GNL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_GNL);
                         break;
                     case 4:
                         macrostring = String.Format("{0},{1}", prefix, FBE_GN);
                         break;
                     case 5:
-                        macrostring = String.Format("{0},{1}", prefix, FBE_PVL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_PVL);
                         break;
                     case 6:
                         macrostring = String.Format("{0},{1}", prefix, FBE_PV);
                         break;
                     case 7:
-                        macrostring = String.Format("{0},{1}", prefix, FBE_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_MSGL);
                         break;
                     case 8:
                         macrostring = String.Format("{0},{1}", prefix, FBE_MSG);

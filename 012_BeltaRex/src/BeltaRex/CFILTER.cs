@@ -1358,82 +1358,82 @@ namespace BeltaRex
 					case 0:
 						// The result replaces macrostring rather than appending to it. For
 						// example, prefix "P" and an EPT of 1.5m give "P,1.5".
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_EPT);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_EPT);
 						break;
 					case 1:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_EPN);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_EPN);
 						break;
 					case 2:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_GNL);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_GNL);
 						break;
 					case 3:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_GN);
 						break;
 					case 4:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_FN);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_FN);
 						break;
 					case 5:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_FEL);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_FEL);
 						break;
 					case 6:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_FE);
 						break;
 					case 7:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_FTL);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_FTL);
 						break;
 					case 8:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_FT);
 						break;
 					case 9:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_FCYL);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_FCYL);
 						break;
 					case 10:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_FCY);
 						break;
 					case 11:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_GAINL);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_GAINL);
 						break;
 					case 12:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_GAIN);
 						break;
 					case 13:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_SLOPEL);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_SLOPEL);
 						break;
 					case 14:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_SLOPE);
 						break;
 					case 15:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_SFTL);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_SFTL);
 						break;
 					case 16:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_SFT);
 						break;
 					case 17:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_BWL);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_BWL);
 						break;
 					case 18:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_BW);
 						break;
 					case 19:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_P1L);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_P1L);
 						break;
 					case 20:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_P1);
 						break;
 					case 21:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_P2L);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_P2L);
 						break;
 					case 22:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_P2);
 						break;
 					case 23:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_P3L);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_P3L);
 						break;
 					case 24:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_P3);
 						break;
 					case 25:
-						macrostring = String.Format ("{0},{1}", prefix, FILTER_MSGL);
+						macrostring = String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FILTER_MSGL);
 						break;
 					case 26:
 						macrostring = String.Format ("{0},{1}", prefix, FILTER_MSG);

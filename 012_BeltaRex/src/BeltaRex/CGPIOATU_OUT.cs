@@ -605,24 +605,24 @@ namespace BeltaRex
 
 		/// <summary>
 		/// Appends thirteen lines numbered 0 to 12, matching the *_ParameterNumber constants. The
-		/// string is never cleared here, so callers reset it. Values use ToString with the current
+		/// string is never cleared here, so callers reset it. Values use ToString with the invariant
 		/// culture, and decimals keep their scale, so the default 0.000m prints "0.000". ID and
 		/// RmrLabel are not written.
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 			{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, GPIOATU_OUT_EPT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, GPIOATU_OUT_EPN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, GPIOATU_OUT_GNL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, GPIOATU_OUT_EPT);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, GPIOATU_OUT_EPN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, GPIOATU_OUT_GNL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, GPIOATU_OUT_GN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, GPIOATU_OUT_BN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, GPIOATU_OUT_PN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)6, GPIOATU_OUT_PVL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, GPIOATU_OUT_BN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, GPIOATU_OUT_PN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)6, GPIOATU_OUT_PVL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)7, GPIOATU_OUT_PV);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)8, GPIOATU_OUT_GEPN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)9, GPIOATU_OUT_OPS);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)10, GPIOATU_OUT_MD);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)11, GPIOATU_OUT_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)8, GPIOATU_OUT_GEPN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)9, GPIOATU_OUT_OPS);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)10, GPIOATU_OUT_MD);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)11, GPIOATU_OUT_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)12, GPIOATU_OUT_MSG);
 			}
 
@@ -647,40 +647,40 @@ namespace BeltaRex
 				switch (parameterNumber)
 					{
 					case 0:
-						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_EPT); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_OUT_EPT); 
 						break;
 					case 1:
-						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_EPN); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_OUT_EPN); 
 						break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_GNL); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_OUT_GNL); 
 						break;
 					case 3:
 						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_GN); 
 						break;
 					case 4:
-						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_BN); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_OUT_BN); 
 						break;
 					case 5:
-						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_PN); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_OUT_PN); 
 						break;
 					case 6:
-						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_PVL); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_OUT_PVL); 
 						break;
 					case 7:
 						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_PV); 
 						break;
 					case 8:
-						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_GEPN); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_OUT_GEPN); 
 						break;
 					case 9:
-						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_OPS); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_OUT_OPS); 
 						break;
 					case 10:
-						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_MD); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_OUT_MD); 
 						break;
 					case 11:
-						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_MSGL); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIOATU_OUT_MSGL); 
 						break;
 					case 12:
 						macrostring = string.Format("{0},{1}", prefix, GPIOATU_OUT_MSG); 

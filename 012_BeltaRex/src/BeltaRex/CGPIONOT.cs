@@ -422,7 +422,7 @@ namespace BeltaRex
 
 		/// <summary>
 		/// Writes one line per parameter in the form "0,ID,0,param,value\r\n". With ID 5 and
-		/// GPIONOT_BXNL 3.000, the first line is "0,5,0,0,3.000\r\n". Values use the current
+		/// GPIONOT_BXNL 3.000, the first line is "0,5,0,0,3.000\r\n". Values use the invariant
 		/// culture's formatting.
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
@@ -437,15 +437,15 @@ namespace BeltaRex
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString = configString + string.Format	("{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)0, GPIONOT_BXNL);
+			configString = configString + string.Format	(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)0, GPIONOT_BXNL);
 
 			configString = configString + string.Format	("{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)1, GPIONOT_BXN);
 
-			configString = configString + string.Format	("{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)2, GPIONOT_PVL);
+			configString = configString + string.Format	(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)2, GPIONOT_PVL);
 
 			configString = configString + string.Format	("{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)3, GPIONOT_PV);
 
-			configString = configString + string.Format	("{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)4, GPIONOT_MSGL);
+			configString = configString + string.Format	(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)4, GPIONOT_MSGL);
 
 			configString = configString + string.Format	("{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)5, GPIONOT_MSG);
 
@@ -468,19 +468,19 @@ namespace BeltaRex
 				switch(parameterNumber)
 				{
 					case 0:
-						macrostring = string.Format("{0},{1}", prefix, GPIONOT_BXNL); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIONOT_BXNL); 
 						return;	
 					case 1:
 						macrostring = string.Format("{0},{1}", prefix, GPIONOT_BXN); 
 						return;	
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, GPIONOT_PVL); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIONOT_PVL); 
 						return;	
 					case 3:
 						macrostring = string.Format("{0},{1}", prefix, GPIONOT_PV); 
 						return;	
 					case 4:
-						macrostring = string.Format("{0},{1}", prefix, GPIONOT_MSGL); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, GPIONOT_MSGL); 
 						return;	
 					case 5:
 						macrostring = string.Format("{0},{1}", prefix, GPIONOT_MSG); 

@@ -259,7 +259,7 @@ namespace BeltaRex
 
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString = configString + string.Format	("{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)0, HEARTBEAT_MSGL);
+			configString = configString + string.Format	(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)0, HEARTBEAT_MSGL);
 
 			configString = configString + string.Format	("{0}{1},{2},{3}\r\n",	configBeginning, (UInt16)0, (UInt16)1, HEARTBEAT_MSG);
 
@@ -281,7 +281,7 @@ namespace BeltaRex
 				switch(parameterNumber)
 				{
 					case 0:
-						macrostring = string.Format("{0},{1}", prefix, HEARTBEAT_MSGL); 
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, HEARTBEAT_MSGL); 
 						return;	
 					case 1:
 						macrostring = string.Format("{0},{1}", prefix, HEARTBEAT_MSG); 

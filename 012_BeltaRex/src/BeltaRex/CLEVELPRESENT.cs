@@ -522,14 +522,14 @@ namespace BeltaRex
             
             // Appends to configString rather than replacing it, so clear it first when a fresh
             // string is wanted. Writes one CRLF-terminated line per payload field in parameter
-            // order 0..7. Numbers are formatted with the current culture.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, LEVELPRESENT_BXNL);
+            // order 0..7. Numbers are formatted with the invariant culture.
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, LEVELPRESENT_BXNL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, LEVELPRESENT_BXN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, LEVELPRESENT_TOV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, LEVELPRESENT_RN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, LEVELPRESENT_PVL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, LEVELPRESENT_TOV);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, LEVELPRESENT_RN);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, LEVELPRESENT_PVL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, LEVELPRESENT_PV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, LEVELPRESENT_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, LEVELPRESENT_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, LEVELPRESENT_MSG);
             
         }
@@ -558,7 +558,7 @@ namespace BeltaRex
             {
             
             case 0:
-                macrostring = String.Format("{0},{1}", prefix, LEVELPRESENT_BXNL);
+                macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_BXNL);
                 break;
 
             case 1:
@@ -566,15 +566,15 @@ namespace BeltaRex
                 break;
 
             case 2:
-                macrostring = String.Format("{0},{1}", prefix, LEVELPRESENT_TOV);
+                macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_TOV);
                 break;
 
             case 3:
-                macrostring = String.Format("{0},{1}", prefix, LEVELPRESENT_RN);
+                macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_RN);
                 break;
 
             case 4:
-                macrostring = String.Format("{0},{1}", prefix, LEVELPRESENT_PVL);
+                macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_PVL);
                 break;
 
             case 5:
@@ -582,7 +582,7 @@ namespace BeltaRex
                 break;
 
             case 6:
-                macrostring = String.Format("{0},{1}", prefix, LEVELPRESENT_MSGL);
+                macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVELPRESENT_MSGL);
                 break;
 
             case 7:

@@ -472,19 +472,19 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += configBeginning
-             + string.Format("{0},{1},{2}\r\n", (ushort)0, (ushort)0, MEMBER_UPDATE_NML);
+             + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}\r\n", (ushort)0, (ushort)0, MEMBER_UPDATE_NML);
             configString += configBeginning
              + string.Format("{0},{1},{2}\r\n", (ushort)0, (ushort)1, MEMBER_UPDATE_NM);
             configString += configBeginning
-             + string.Format("{0},{1},{2}\r\n", (ushort)0, (ushort)2, MEMBER_UPDATE_O1);
+             + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}\r\n", (ushort)0, (ushort)2, MEMBER_UPDATE_O1);
             configString += configBeginning
-             + string.Format("{0},{1},{2}\r\n", (ushort)0, (ushort)3, MEMBER_UPDATE_EPT);
+             + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}\r\n", (ushort)0, (ushort)3, MEMBER_UPDATE_EPT);
             configString += configBeginning
-             + string.Format("{0},{1},{2}\r\n", (ushort)0, (ushort)4, MEMBER_UPDATE_EPNI);
+             + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}\r\n", (ushort)0, (ushort)4, MEMBER_UPDATE_EPNI);
             configString += configBeginning
-             + string.Format("{0},{1},{2}\r\n", (ushort)0, (ushort)5, MEMBER_UPDATE_EPNF);
+             + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}\r\n", (ushort)0, (ushort)5, MEMBER_UPDATE_EPNF);
             configString += configBeginning
-             + string.Format("{0},{1},{2}\r\n", (ushort)0, (ushort)6, MEMBER_UPDATE_MSGL);
+             + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}\r\n", (ushort)0, (ushort)6, MEMBER_UPDATE_MSGL);
             configString += configBeginning
              + string.Format("{0},{1},{2}\r\n", (ushort)0, (ushort)7, MEMBER_UPDATE_MSG);
         }
@@ -502,25 +502,25 @@ namespace BeltaRex
             switch (parameterNumber)
             {
                 case 0:
-                    macrostring = String.Format("{0},{1}", prefix, MEMBER_UPDATE_NML);
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_NML);
                     break;
                 case 1:
                     macrostring = String.Format("{0},{1}", prefix, MEMBER_UPDATE_NM);
                     break;
                 case 2:
-                    macrostring = String.Format("{0},{1}", prefix, MEMBER_UPDATE_O1);
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_O1);
                     break;
                 case 3:
-                    macrostring = String.Format("{0},{1}", prefix, MEMBER_UPDATE_EPT);
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_EPT);
                     break;
                 case 4:
-                    macrostring = String.Format("{0},{1}", prefix, MEMBER_UPDATE_EPNI);
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_EPNI);
                     break;
                 case 5:
-                    macrostring = String.Format("{0},{1}", prefix, MEMBER_UPDATE_EPNF);
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_EPNF);
                     break;
                 case 6:
-                    macrostring = String.Format("{0},{1}", prefix, MEMBER_UPDATE_MSGL);
+                    macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MEMBER_UPDATE_MSGL);
                     break;
                 case 7:
                     macrostring = String.Format("{0},{1}", prefix, MEMBER_UPDATE_MSG);

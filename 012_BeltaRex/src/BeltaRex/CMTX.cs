@@ -794,26 +794,26 @@ namespace BeltaRex
         /// Writes one CRLF-terminated line per parameter, 0 through 15, in that order. With ID 5
         /// and defaults, the first line is "0,5,0,0,0.000". configBeginning already holds the
         /// sub-block and ID, and the sub-block number is repeated after it. Decimals are formatted
-        /// with the current culture.
+        /// with the invariant culture.
         /// </summary>
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             UInt32 subBlockNo = CMTX_SUBBLOCK_NUMBER;
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_EPTI_CPARAMETERNO, this.MTX_EPTI);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_EPNI_CPARAMETERNO, this.MTX_EPNI);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_IGL_CPARAMETERNO, this.MTX_IGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_EPTI_CPARAMETERNO, this.MTX_EPTI);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_EPNI_CPARAMETERNO, this.MTX_EPNI);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_IGL_CPARAMETERNO, this.MTX_IGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_IG_CPARAMETERNO, this.MTX_IG);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_EPTO_CPARAMETERNO, this.MTX_EPTO);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_EPNO_CPARAMETERNO, this.MTX_EPNO);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_OGL_CPARAMETERNO, this.MTX_OGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_EPTO_CPARAMETERNO, this.MTX_EPTO);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_EPNO_CPARAMETERNO, this.MTX_EPNO);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_OGL_CPARAMETERNO, this.MTX_OGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_OG_CPARAMETERNO, this.MTX_OG);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_CPEL_CPARAMETERNO, this.MTX_CPEL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_CPEL_CPARAMETERNO, this.MTX_CPEL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_CPE_CPARAMETERNO, this.MTX_CPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_CPATL_CPARAMETERNO, this.MTX_CPATL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_CPATL_CPARAMETERNO, this.MTX_CPATL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_CPAT_CPARAMETERNO, this.MTX_CPAT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_CPAVL_CPARAMETERNO, this.MTX_CPAVL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_CPAVL_CPARAMETERNO, this.MTX_CPAVL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_CPAV_CPARAMETERNO, this.MTX_CPAV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_MSGL_CPARAMETERNO, this.MTX_MSGL);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_MSGL_CPARAMETERNO, this.MTX_MSGL);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNo, MTX_MSG_CPARAMETERNO, this.MTX_MSG);
             return;
         }
@@ -838,49 +838,49 @@ namespace BeltaRex
                 switch (parameterNumber)
                 {
                     case MTX_EPTI_CPARAMETERNO:
-                        macrostring = String.Format("{0},{1}", prefix, MTX_EPTI);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPTI);
                         break;
                     case MTX_EPNI_CPARAMETERNO:
-                        macrostring = String.Format("{0},{1}", prefix, MTX_EPNI);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPNI);
                         break;
                     case MTX_IGL_CPARAMETERNO:
-                        macrostring = String.Format("{0},{1}", prefix, MTX_IGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_IGL);
                         break;
                     case MTX_IG_CPARAMETERNO:
                         macrostring = String.Format("{0},{1}", prefix, MTX_IG);
                         break;
                     case MTX_EPTO_CPARAMETERNO:
-                        macrostring = String.Format("{0},{1}", prefix, MTX_EPTO);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPTO);
                         break;
                     case MTX_EPNO_CPARAMETERNO:
-                        macrostring = String.Format("{0},{1}", prefix, MTX_EPNO);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_EPNO);
                         break;
                     case MTX_OGL_CPARAMETERNO:
-                        macrostring = String.Format("{0},{1}", prefix, MTX_OGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_OGL);
                         break;
                     case MTX_OG_CPARAMETERNO:
                         macrostring = String.Format("{0},{1}", prefix, MTX_OG);
                         break;
                     case MTX_CPEL_CPARAMETERNO:
-                        macrostring = String.Format("{0},{1}", prefix, MTX_CPEL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_CPEL);
                         break;
                     case MTX_CPE_CPARAMETERNO:
                         macrostring = String.Format("{0},{1}", prefix, MTX_CPE);
                         break;
                     case MTX_CPATL_CPARAMETERNO:
-                        macrostring = String.Format("{0},{1}", prefix, MTX_CPATL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_CPATL);
                         break;
                     case MTX_CPAT_CPARAMETERNO:
                         macrostring = String.Format("{0},{1}", prefix, MTX_CPAT);
                         break;
                     case MTX_CPAVL_CPARAMETERNO:
-                        macrostring = String.Format("{0},{1}", prefix, MTX_CPAVL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_CPAVL);
                         break;
                     case MTX_CPAV_CPARAMETERNO:
                         macrostring = String.Format("{0},{1}", prefix, MTX_CPAV);
                         break;
                     case MTX_MSGL_CPARAMETERNO:
-                        macrostring = String.Format("{0},{1}", prefix, MTX_MSGL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, MTX_MSGL);
                         break;
                     case MTX_MSG_CPARAMETERNO:
                         macrostring = String.Format("{0},{1}", prefix, MTX_MSG);
@@ -895,7 +895,7 @@ namespace BeltaRex
             // Appends one CRLF-terminated line of seven fields: the EPTI, EPNI, EPTO and EPNO
             // values, then the three crosspoint strings. The level fields and MTX_IG, MTX_OG and
             // MTX_MSG are left out.
-            configString += String.Format("{0},{1},{2},{3},{4},{5},{6}\r\n", MTX_EPTI, MTX_EPNI, MTX_EPTO, MTX_EPNO, MTX_CPE, MTX_CPAT, MTX_CPAV);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6}\r\n", MTX_EPTI, MTX_EPNI, MTX_EPTO, MTX_EPNO, MTX_CPE, MTX_CPAT, MTX_CPAV);
             return;
         }
 

@@ -373,13 +373,13 @@ namespace BeltaRex
 				switch (parameterNumber)
 				{
 					case 0:
-						macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTS_BXNL);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMEDEVENTS_BXNL);
 						break;
 					case 1:
 						macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTS_BXN);
 						break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTS_MSGL);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMEDEVENTS_MSGL);
 						break;
 					case 3:
 						macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTS_MSG);

@@ -345,10 +345,10 @@ namespace BeltaRex
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// One line per parameter 0..3, each ended by CRLF. RmrLabel is not written, and
-			// decimals are formatted with the current culture and their own scale.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, TIMEDEVENTSCHECK_BXNL);
+			// decimals are formatted with the invariant culture and their own scale.
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, TIMEDEVENTSCHECK_BXNL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, TIMEDEVENTSCHECK_BXN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, TIMEDEVENTSCHECK_MSGL);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, TIMEDEVENTSCHECK_MSGL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, TIMEDEVENTSCHECK_MSG);
 		}
 
@@ -371,13 +371,13 @@ namespace BeltaRex
 				switch (parameterNumber)
 				{
 					case 0:
-						macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTSCHECK_BXNL);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMEDEVENTSCHECK_BXNL);
 						break;
 					case 1:
 						macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTSCHECK_BXN);
 						break;
 					case 2:
-						macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTSCHECK_MSGL);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMEDEVENTSCHECK_MSGL);
 						break;
 					case 3:
 						macrostring = string.Format("{0},{1}", prefix, TIMEDEVENTSCHECK_MSG);

@@ -513,12 +513,12 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0001, LEVEL_GAIN_FINE);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0001, LEVEL_GAIN_FINE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0002, LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0003, LEVEL_PHAN_PWR);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0004, LEVEL_GAIN_COARSE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0007, LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0008, LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0007, LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0008, LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0009, LEVEL_TYPE);
         }
 
@@ -540,7 +540,7 @@ namespace BeltaRex
             if (subBlockNumber == 0x0001)
             {
                 if (parameterNumber == 0x0001)
-                    macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN_FINE);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN_FINE);
                 else if (parameterNumber == 0x0002)
                     macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
                 else if (parameterNumber == 0x0003)
@@ -548,9 +548,9 @@ namespace BeltaRex
                 else if (parameterNumber == 0x0004)
                     macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN_COARSE);
                 else if (parameterNumber == 0x0007)
-                    macrostring = string.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
                 else if (parameterNumber == 0x0008)
-                    macrostring = string.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
                 else if (parameterNumber == 0x0009)
                     macrostring = string.Format("{0},{1}", prefix, LEVEL_TYPE);
             }

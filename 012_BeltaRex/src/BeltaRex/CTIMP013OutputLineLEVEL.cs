@@ -970,12 +970,12 @@ namespace BeltaRex
 			// "1,42,1,1,0.000". The caller's string is appended to, not replaced, and ID and
 			// RmrLabel get no line. The parameter numbers here must stay in step with the
 			// *_ParameterNumber properties.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, LEVEL_POLARITY);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 4, LEVEL_MICLINE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 9, LEVEL_TYPE);
 		}
 
@@ -1010,7 +1010,7 @@ namespace BeltaRex
                     {
                         // The result holds the prefix and the value only, without subblock or
                         // parameter numbers, and it replaces the caller's string.
-                        macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                     }
                      else if (parameterNumber == 2)
                     {
@@ -1026,11 +1026,11 @@ namespace BeltaRex
                     }
                      else if (parameterNumber == 7)
                     {
-                        macrostring = String.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
                     }
                      else if (parameterNumber == 8)
                     {
-                        macrostring = String.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
                     }
                      else if (parameterNumber == 9)
                     {

@@ -316,10 +316,10 @@ namespace BeltaRex {
         
         /// <summary>
         /// Appends three lines in parameter order 1, 2, 3 to whatever configString already holds.
-        /// string.Format uses the current culture, so the frequency's decimal separator follows it.
+        /// string.Format uses the invariant culture, so the frequency's decimal separator is a point.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
-            configString = (configString + string.Format("{0}{1},{2},{3}{4}", new object[] {
+            configString = (configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}{4}", new object[] {
                         configBeginning,
                         21,
                         1,
@@ -354,7 +354,7 @@ namespace BeltaRex {
             string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if ((subBlockNumber == 21)) {
                 if ((parameterNumber == 1)) {
-                    macrostring = string.Format("{0},{1}", prefix, this.FBE_NODE_1_FCY);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FBE_NODE_1_FCY);
                 }
                 else {
                     if ((parameterNumber == 2)) {

@@ -296,10 +296,10 @@ namespace BeltaRex {
         
         /// <summary>
         /// Appends to existing text, one line per parameter in order 1, 2, 3. The frequency is
-        /// formatted with the current culture's decimal separator.
+        /// formatted with the invariant culture's decimal separator.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
-            configString = (configString + string.Format("{0}{1},{2},{3}{4}", new object[] {
+            configString = (configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}{4}", new object[] {
                         configBeginning,
                         30,
                         1,
@@ -334,7 +334,7 @@ namespace BeltaRex {
             string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if ((subBlockNumber == 30)) {
                 if ((parameterNumber == 1)) {
-                    macrostring = string.Format("{0},{1}", prefix, this.FBE_NODE_10_FCY);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FBE_NODE_10_FCY);
                 }
                 else {
                     if ((parameterNumber == 2)) {

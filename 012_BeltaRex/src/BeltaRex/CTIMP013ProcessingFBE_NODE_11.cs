@@ -331,7 +331,7 @@ namespace BeltaRex
 
         /// <summary>
         /// The prefix is "31,&lt;ID&gt;,", so the group number appears twice on each line. With ID
-        /// 0 and the defaults, and a period as decimal separator, the first line is
+        /// 0 and the defaults, the first line is
         /// 31,0,31,1,1000.000 followed by CR LF.
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
@@ -346,7 +346,7 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, GroupNumber, FBE_NODE_11_FCY_ParameterNumber, FBE_NODE_11_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, GroupNumber, FBE_NODE_11_FCY_ParameterNumber, FBE_NODE_11_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, GroupNumber, FBE_NODE_11_Q_ParameterNumber, FBE_NODE_11_Q);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, GroupNumber, FBE_NODE_11_DEPTH_ParameterNumber, FBE_NODE_11_DEPTH);
         }
@@ -365,7 +365,7 @@ namespace BeltaRex
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, FBE_NODE_11_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_11_FCY);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, FBE_NODE_11_Q);

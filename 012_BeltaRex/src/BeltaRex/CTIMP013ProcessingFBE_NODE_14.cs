@@ -268,7 +268,7 @@ namespace BeltaRex
         {
             // The decimal prints with its stored scale: 1000.000 stays "1000.000", and 1000.01
             // prints "1000.01".
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 34, 1, this.FBE_NODE_14_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 34, 1, this.FBE_NODE_14_FCY);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 34, 2, this.FBE_NODE_14_Q);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 34, 3, this.FBE_NODE_14_DEPTH);
         }// GetEPAConfigString(string configBeginning, ref string configString)
@@ -293,7 +293,7 @@ namespace BeltaRex
                 switch(parameterNumber)
                 {
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, this.FBE_NODE_14_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FBE_NODE_14_FCY);
                         break;
                     case 2:
                         macrostring = String.Format("{0},{1}", prefix, this.FBE_NODE_14_Q);

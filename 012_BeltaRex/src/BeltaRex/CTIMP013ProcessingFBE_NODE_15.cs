@@ -324,7 +324,7 @@ namespace BeltaRex
     /// </summary>
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
-	configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning, 35, 1, FBE_NODE_15_FCY);
+	configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, 35, 1, FBE_NODE_15_FCY);
 	configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning, 35, 2, FBE_NODE_15_Q);
 	configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning, 35, 3, FBE_NODE_15_DEPTH);
     }
@@ -350,7 +350,7 @@ namespace BeltaRex
         {
        	    switch (parameterNumber)
 	        {
-		    case 1: macrostring = String.Format("{0},{1}",prefix, FBE_NODE_15_FCY); break;
+		    case 1: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, FBE_NODE_15_FCY); break;
 		    case 2: macrostring = String.Format("{0},{1}",prefix, FBE_NODE_15_Q); break;
 		    case 3: macrostring = String.Format("{0},{1}",prefix, FBE_NODE_15_DEPTH); break;
 	        }

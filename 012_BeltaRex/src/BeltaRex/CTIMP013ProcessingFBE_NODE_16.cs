@@ -320,7 +320,7 @@ namespace BeltaRex
     /// </summary>
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
-	configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning, 36, 1, FBE_NODE_16_FCY);
+	configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, 36, 1, FBE_NODE_16_FCY);
 	configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning, 36, 2, FBE_NODE_16_Q);
 	configString = configString + String.Format("{0}{1},{2},{3}\r\n",configBeginning, 36, 3, FBE_NODE_16_DEPTH);
     }
@@ -346,7 +346,7 @@ namespace BeltaRex
         {
        	    switch (parameterNumber)
 	        {
-		    case 1: macrostring = String.Format("{0},{1}",prefix, FBE_NODE_16_FCY); break;
+		    case 1: macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, FBE_NODE_16_FCY); break;
 		    case 2: macrostring = String.Format("{0},{1}",prefix, FBE_NODE_16_Q); break;
 		    case 3: macrostring = String.Format("{0},{1}",prefix, FBE_NODE_16_DEPTH); break;
 	        }

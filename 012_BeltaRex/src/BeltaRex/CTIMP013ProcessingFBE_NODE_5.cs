@@ -318,11 +318,11 @@ namespace BeltaRex
         /// <summary>
         /// Appends parameters 1, 2 and 3 as "&lt;prefix&gt;25,&lt;param&gt;,&lt;value&gt;" plus
         /// CRLF. With defaults and ID 0 the first line is "25,0,25,1,1000.000", because the decimal
-        /// keeps the scale it was assigned. Values use the current culture.
+        /// keeps the scale it was assigned. Values use the invariant culture.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)25, (UInt16)1, this.FBE_NODE_5_FCY);
+            configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)25, (UInt16)1, this.FBE_NODE_5_FCY);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)25, (UInt16)2, this.FBE_NODE_5_Q);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)25, (UInt16)3, this.FBE_NODE_5_DEPTH);
         }
@@ -349,7 +349,7 @@ namespace BeltaRex
                 {
 					
 					case 1:
-                        macrostring = String.Format("{0},{1}", prefix, this.FBE_NODE_5_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FBE_NODE_5_FCY);
 						break;
 					case 2:
 						macrostring = String.Format("{0},{1}", prefix, this.FBE_NODE_5_Q);

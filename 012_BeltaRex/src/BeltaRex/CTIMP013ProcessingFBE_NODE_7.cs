@@ -332,7 +332,7 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             configString +=
-                String.Format("{0}{1},{2},{3}\r\n", configBeginning,
+                String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 27, 1, FBE_NODE_7_FCY);
 
             configString +=
@@ -369,7 +369,7 @@ namespace BeltaRex
                 {
                     case 1:
                         // FBE_NODE_7_FCY
-                        macrostring = String.Format("{0},{1}", prefix, FBE_NODE_7_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_7_FCY);
                     break;
 
                     case 2:

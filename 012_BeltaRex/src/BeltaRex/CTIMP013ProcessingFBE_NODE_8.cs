@@ -289,7 +289,7 @@ namespace BeltaRex
         {
             // Appends, so the caller's string accumulates. Writes one CRLF-ended line per
             // parameter, in parameter order 1, 2, 3.
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
             configBeginning,
             (UInt16)28,
             (UInt16)1,
@@ -334,7 +334,7 @@ namespace BeltaRex
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, FBE_NODE_8_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_8_FCY);
                         break;
                     case 2:
                         macrostring = String.Format("{0},{1}", prefix, FBE_NODE_8_Q);

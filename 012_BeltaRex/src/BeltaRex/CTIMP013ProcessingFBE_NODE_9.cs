@@ -282,7 +282,7 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             // Appends three CRLF-ended lines, one per parameter, in order 1, 2, 3.
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
             configBeginning,
             (UInt16)29,
             (UInt16)1,
@@ -330,7 +330,7 @@ namespace BeltaRex
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = String.Format("{0},{1}", prefix, FBE_NODE_9_FCY);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_9_FCY);
                         break;
                     case 2:
                         macrostring = String.Format("{0},{1}", prefix, FBE_NODE_9_Q);

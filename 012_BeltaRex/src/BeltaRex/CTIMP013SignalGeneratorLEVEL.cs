@@ -527,9 +527,9 @@ namespace BeltaRex
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, this.TIMP013SignalGeneratorLEVEL_LEVEL_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, this.LEVEL_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, this.LEVEL_ENABLE);
-            // string.Format uses the current culture and keeps the decimal's scale. The default
-            // gain 0.000M is written as "0.000", and the decimal separator follows the culture.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, this.TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
+            // string.Format uses the invariant culture and keeps the decimal's scale. The default
+            // gain 0.000M is written as "0.000".
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, this.TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
         }
 
         /// <summary>
@@ -573,7 +573,7 @@ namespace BeltaRex
                         macrostring = string.Format("{0},{1}", prefix, this.LEVEL_ENABLE);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013SignalGeneratorLEVEL_LEVEL_GAIN);
                         break;
                     default:
                         break;

@@ -633,15 +633,15 @@ namespace BeltaRex
             // sub-block, parameter number, value. With ID 5, the default beginning and a gain of
             // -6.5, the first line is "1,5,1,1,-6.5". ID and RmrLabel are not written, and the
             // label is written as is.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, TIMP013TelcoRxLEVEL_LEVEL_MUTE_ParameterNumber, TIMP013TelcoRxLEVEL_LEVEL_MUTE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_DIAL_TONE_LEVEL_ParameterNumber, LEVEL_DIAL_TONE_LEVEL);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_DIAL_TONE_LEVEL_ParameterNumber, LEVEL_DIAL_TONE_LEVEL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_BOOST_LEVEL_ParameterNumber, LEVEL_BOOST_LEVEL);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_DTMF_LEVEL_ParameterNumber, LEVEL_DTMF_LEVEL);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_AUDIBLE_CONNECT_LEVEL_ParameterNumber, LEVEL_AUDIBLE_CONNECT_LEVEL);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_DTMF_LEVEL_ParameterNumber, LEVEL_DTMF_LEVEL);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_AUDIBLE_CONNECT_LEVEL_ParameterNumber, LEVEL_AUDIBLE_CONNECT_LEVEL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_REDUCTION_ENABLE_ParameterNumber, LEVEL_REDUCTION_ENABLE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK1_CLASS_ID, LEVEL_LABEL_ParameterNumber, LEVEL_LABEL);
         }
 
@@ -668,31 +668,31 @@ namespace BeltaRex
                     // The case labels must stay equal to the matching *_ParameterNumber values.
                     // They are written as literals here and are not tied to those properties.
                     case 1: // LEVEL_GAIN
-                        macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                         break;
                     case 2: // TIMP013TelcoRxLEVEL_LEVEL_MUTE
                         macrostring = String.Format("{0},{1}", prefix, TIMP013TelcoRxLEVEL_LEVEL_MUTE);
                         break;
                     case 3: // LEVEL_DIAL_TONE_LEVEL
-                        macrostring = String.Format("{0},{1}", prefix, LEVEL_DIAL_TONE_LEVEL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_DIAL_TONE_LEVEL);
                         break;
                     case 4: // LEVEL_BOOST_LEVEL
                         macrostring = String.Format("{0},{1}", prefix, LEVEL_BOOST_LEVEL);
                         break;
                     case 5: // LEVEL_DTMF_LEVEL
-                        macrostring = String.Format("{0},{1}", prefix, LEVEL_DTMF_LEVEL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_DTMF_LEVEL);
                         break;
                     case 6: // LEVEL_AUDIBLE_CONNECT_LEVEL
-                        macrostring = String.Format("{0},{1}", prefix, LEVEL_AUDIBLE_CONNECT_LEVEL);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_AUDIBLE_CONNECT_LEVEL);
                         break;
                     case 7: // LEVEL_REDUCTION_ENABLE
                         macrostring = String.Format("{0},{1}", prefix, LEVEL_REDUCTION_ENABLE);
                         break;
                     case 10: // TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN
-                        macrostring = String.Format("{0},{1}", prefix, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013TelcoRxLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 11: // TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN
-                        macrostring = String.Format("{0},{1}", prefix, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013TelcoRxLEVEL_LEVEL_MIN_GAIN);
                         break;
                     case 12: // LEVEL_LABEL
                         macrostring = String.Format("{0},{1}", prefix, LEVEL_LABEL);

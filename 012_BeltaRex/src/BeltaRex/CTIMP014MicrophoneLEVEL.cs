@@ -376,12 +376,12 @@ namespace BeltaRex
         virtual public void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0001, LEVEL_GAIN_FINE);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0001, LEVEL_GAIN_FINE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0002, LEVEL_MUTE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0003, LEVEL_PHAN_PWR);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0004, LEVEL_GAIN_COARSE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0007, LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0008, LEVEL_MIN_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0007, LEVEL_MAX_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0008, LEVEL_MIN_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0009, LEVEL_TYPE);
         } // End GetEPAConfigString															
 
@@ -407,7 +407,7 @@ namespace BeltaRex
 				switch (parameterNumber)
 				{
 					case 1:
-						macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN_FINE);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN_FINE);
 						break;
 					case 2:
 						macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
@@ -419,10 +419,10 @@ namespace BeltaRex
 						macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN_COARSE);
 						break;
 					case 7:
-						macrostring = string.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
 						break;
 					case 8:
-						macrostring = string.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
 						break;
 					case 9:
 						macrostring = string.Format("{0},{1}", prefix, LEVEL_TYPE);

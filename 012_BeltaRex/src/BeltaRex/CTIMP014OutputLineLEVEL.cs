@@ -584,12 +584,12 @@ namespace BeltaRex
 		/// </summary>
 		public virtual void GetEPAConfigString(String configBeginning, ref String configString)
 		{
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_GAIN_ParameterNumber, LEVEL_GAIN);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_MUTE_ParameterNumber, LEVEL_MUTE);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_POLARITY_ParameterNumber, LEVEL_POLARITY);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_MICLINE_ParameterNumber, LEVEL_MICLINE);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_MAX_GAIN_ParameterNumber, LEVEL_MAX_GAIN);
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_MIN_GAIN_ParameterNumber, LEVEL_MIN_GAIN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_MAX_GAIN_ParameterNumber, LEVEL_MAX_GAIN);
+			configString = configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_MIN_GAIN_ParameterNumber, LEVEL_MIN_GAIN);
 			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, _TIMP014OUTPUTLINELEVEL_SUBBLOCK_ID, LEVEL_TYPE_ParameterNumber, LEVEL_TYPE);
 		}
 
@@ -615,7 +615,7 @@ namespace BeltaRex
 			{
 				switch (parameterNumber)
 				{
-					case 1:	macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN);
+					case 1:	macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 					break;
 					case 2:	macrostring = String.Format("{0},{1}", prefix, LEVEL_MUTE);
 					break;
@@ -623,9 +623,9 @@ namespace BeltaRex
 					break;
 					case 4:	macrostring = String.Format("{0},{1}", prefix, LEVEL_MICLINE);
 					break;
-					case 7:	macrostring = String.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+					case 7:	macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
 					break;
-					case 8:	macrostring = String.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+					case 8:	macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
 					break;
 					case 9:	macrostring = String.Format("{0},{1}", prefix, LEVEL_TYPE);
 					break;

@@ -286,7 +286,7 @@ namespace BeltaRex
 				1,
 				this.DELAY_ENABLE
 			});
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning,
 				2,
@@ -313,7 +313,7 @@ namespace BeltaRex
 					macrostring = string.Format("{0},{1}", prefix, this.DELAY_ENABLE);
 					break;
 				case 2:
-					macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingDELAY_DELAY_VALUE);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP014ProcessingDELAY_DELAY_VALUE);
 					break;
 				}
 			}

@@ -372,8 +372,8 @@ namespace BeltaRex
 		{
 
 			// Appends. With ID 0 and defaults the lines read "21,0,21,1,1000.000", "21,0,21,2,10"
-			// and "21,0,21,3,-3". The decimal separator follows the current culture.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)21, (ushort)1, FBE_NODE_1_FCY);
+			// and "21,0,21,3,-3". The decimal separator follows the invariant culture.
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)21, (ushort)1, FBE_NODE_1_FCY);
 
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)21, (ushort)2, FBE_NODE_1_Q);
 
@@ -399,7 +399,7 @@ namespace BeltaRex
 					switch(parameterNumber)
 					{
 						case 1:
-							macrostring = (String.Format("{0},{1}", prefix, FBE_NODE_1_FCY));
+							macrostring = (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_1_FCY));
 							break;
 						case 2:
 							macrostring = (String.Format("{0},{1}", prefix, FBE_NODE_1_Q));

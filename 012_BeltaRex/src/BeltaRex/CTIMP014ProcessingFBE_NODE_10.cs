@@ -376,8 +376,8 @@ namespace BeltaRex
 		{
 
 			// Appends. With ID 0 and defaults the lines read "30,0,30,1,1000.000", "30,0,30,2,10"
-			// and "30,0,30,3,-3". The decimal separator follows the current culture.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)30, (ushort)1, FBE_NODE_10_FCY);
+			// and "30,0,30,3,-3". The decimal separator follows the invariant culture.
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)30, (ushort)1, FBE_NODE_10_FCY);
 
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)30, (ushort)2, FBE_NODE_10_Q);
 
@@ -403,7 +403,7 @@ namespace BeltaRex
 					switch(parameterNumber)
 					{
 						case 1:
-							macrostring = (String.Format("{0},{1}", prefix, FBE_NODE_10_FCY));
+							macrostring = (String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_10_FCY));
 							break;
 						case 2:
 							macrostring = (String.Format("{0},{1}", prefix, FBE_NODE_10_Q));

@@ -399,7 +399,7 @@ namespace BeltaRex
 		{
 			// Appends to configString, so the caller must pass an initialised string. Only FCY, Q
 			// and DEPTH are written, one line each ending in CRLF.
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 31,(ushort) 1,FBE_NODE_11_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort) 31,(ushort) 1,FBE_NODE_11_FCY);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 31,(ushort) 2,FBE_NODE_11_Q);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 31,(ushort) 3,FBE_NODE_11_DEPTH);
 		}
@@ -433,7 +433,7 @@ namespace BeltaRex
 				{
 
 					case (ushort) 1:
-						macrostring = String.Format("{0},{1}",prefix,FBE_NODE_11_FCY);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FBE_NODE_11_FCY);
 						break;
 					case (ushort) 2:
 						macrostring = String.Format("{0},{1}",prefix,FBE_NODE_11_Q);

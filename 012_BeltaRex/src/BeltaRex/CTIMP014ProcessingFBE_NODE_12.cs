@@ -397,7 +397,7 @@ namespace BeltaRex
 		{
 			// Appends to configString, so the caller must pass an initialised string. Only FCY, Q
 			// and DEPTH are written, one CRLF-terminated line each.
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 32,(ushort) 1,FBE_NODE_12_FCY);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort) 32,(ushort) 1,FBE_NODE_12_FCY);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 32,(ushort) 2,FBE_NODE_12_Q);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort) 32,(ushort) 3,FBE_NODE_12_DEPTH);
 		}
@@ -431,7 +431,7 @@ namespace BeltaRex
 				{
 
 					case (ushort) 1:
-						macrostring = String.Format("{0},{1}",prefix,FBE_NODE_12_FCY);
+						macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,FBE_NODE_12_FCY);
 						break;
 					case (ushort) 2:
 						macrostring = String.Format("{0},{1}",prefix,FBE_NODE_12_Q);

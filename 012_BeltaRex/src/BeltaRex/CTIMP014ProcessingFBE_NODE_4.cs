@@ -342,7 +342,7 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(String configBeginning, ref string configString)
         {
             
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)1, FBE_NODE_4_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)1, FBE_NODE_4_FCY);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)2, FBE_NODE_4_Q);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)3, FBE_NODE_4_DEPTH);
             
@@ -367,7 +367,7 @@ namespace BeltaRex
                     {
                         case 1:
                             {
-                                macrostring = String.Format("{0},{1}", prefix, FBE_NODE_4_FCY);
+                                macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_4_FCY);
                             }
                             break;
                         case 2:

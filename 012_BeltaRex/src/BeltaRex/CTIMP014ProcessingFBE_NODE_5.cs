@@ -342,7 +342,7 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(String configBeginning, ref string configString)
         {
             
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)25, (ushort)1, FBE_NODE_5_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)25, (ushort)1, FBE_NODE_5_FCY);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)25, (ushort)2, FBE_NODE_5_Q);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)25, (ushort)3, FBE_NODE_5_DEPTH);
             
@@ -368,7 +368,7 @@ namespace BeltaRex
                     {
                         case 1:
                             {
-                                macrostring = String.Format("{0},{1}", prefix, FBE_NODE_5_FCY);
+                                macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_5_FCY);
                             }
                             break;
                         case 2:

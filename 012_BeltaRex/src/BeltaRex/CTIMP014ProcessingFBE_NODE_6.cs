@@ -283,8 +283,8 @@ namespace BeltaRex
     public virtual void  GetEPAConfigString(ref string configString)
     {
       // Example: with ID 5 and the defaults, this appends
-      // "26,5,26,1,1000.000\r\n26,5,26,2,10\r\n26,5,26,3,-3\r\n" when '.' is the decimal
-      // separator.
+      // "26,5,26,1,1000.000\r\n26,5,26,2,10\r\n26,5,26,3,-3\r\n" under any
+      // culture.
       string configBeginning = string.Format("{0},{1},", (ushort)26, ID);
       GetEPAConfigString(configBeginning, ref configString);
     }
@@ -292,7 +292,7 @@ namespace BeltaRex
     public virtual void  GetEPAConfigString(string configBeginning, ref string configString)
     {
       // This appends to configString, one line per parameter, rather than replacing it.
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)26, FBE_NODE_6_FCY_ParameterNumber, FBE_NODE_6_FCY);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)26, FBE_NODE_6_FCY_ParameterNumber, FBE_NODE_6_FCY);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)26, FBE_NODE_6_Q_ParameterNumber, FBE_NODE_6_Q);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)26, FBE_NODE_6_DEPTH_ParameterNumber, FBE_NODE_6_DEPTH);
     }
@@ -312,7 +312,7 @@ namespace BeltaRex
         switch (parameterNumber)
         {
           // The output is "prefix,value", e.g. "P,1000.000" for the default frequency.
-          case 1: {macrostring = string.Format("{0},{1}", prefix, FBE_NODE_6_FCY);} break;
+          case 1: {macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_6_FCY);} break;
           case 2: {macrostring = string.Format("{0},{1}", prefix, FBE_NODE_6_Q);} break;
           case 3: {macrostring = string.Format("{0},{1}", prefix, FBE_NODE_6_DEPTH);} break;
           default: break;

@@ -278,9 +278,9 @@ IsValidRmrLabel(_TIMP014ProcessingFBE_NODE_9.RmrLabel)
         {
             
 // Appends one CRLF line per parameter, for example "29,0,29,1,1000.000\r\n" for the defaults.
-// Decimals print with their stored scale and the current culture's separator. A null configString
+// Decimals print with their stored scale and the invariant culture's separator. A null configString
 // counts as empty.
-configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, timp014processingfbe_node_9ID, FBE_NODE_9_FCY_ParameterNumber, FBE_NODE_9_FCY);
+configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, timp014processingfbe_node_9ID, FBE_NODE_9_FCY_ParameterNumber, FBE_NODE_9_FCY);
 configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, timp014processingfbe_node_9ID, FBE_NODE_9_Q_ParameterNumber, FBE_NODE_9_Q);
 configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, timp014processingfbe_node_9ID, FBE_NODE_9_DEPTH_ParameterNumber, FBE_NODE_9_DEPTH);
         }
@@ -303,7 +303,7 @@ configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, timp014proc
                     
 case 1:
     // The result is the prefix and the value, for example "P,1000.000" for prefix "P".
-    macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_FCY);
+    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_9_FCY);
     break;
 case 2:
     macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_Q);

@@ -412,12 +412,12 @@ namespace BeltaRex
 		/// <summary>
 		/// Appends one CRLF-terminated line for each of parameters 1, 2, 6, 7 and 8, as
 		/// "{prefix}1,{parameter},{value}". The caller supplies the prefix, so a containing block
-		/// can put its own block type and ID in front. Numbers are formatted with the current
+		/// can put its own block type and ID in front. Numbers are formatted with the invariant
 		/// culture.
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning,
 				1,
@@ -431,14 +431,14 @@ namespace BeltaRex
 				2,
 				this.LEVEL_MUTE
 			});
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning,
 				1,
 				6,
 				this.TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN
 			});
-			configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", new object[]
 			{
 				configBeginning,
 				1,
@@ -468,7 +468,7 @@ namespace BeltaRex
 				{
 				case 1u:
 					// Produces "{prefix},{value}", e.g. "P,-10.5" for prefix "P".
-					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_GAIN);
 					break;
 				case 2u:
 					macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MUTE);
@@ -478,10 +478,10 @@ namespace BeltaRex
 				case 5u:
 					break;
 				case 6u:
-					macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN);
 					break;
 				case 7u:
-					macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN);
+					macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN);
 					break;
 				case 8u:
 					macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingLEVEL_LEVEL_LABEL);

@@ -377,7 +377,7 @@ namespace BeltaRex
             configString += (configBeginning + 1 + "," + TIMP014SignalGeneratorLEVEL_LEVEL_TYPE_ParameterNumber + "," + TIMP014SignalGeneratorLEVEL_LEVEL_TYPE + "\r\n");
             configString += (configBeginning + 1 + "," + LEVEL_FCY_ParameterNumber + "," + LEVEL_FCY + "\r\n");
             configString += (configBeginning + 1 + "," + LEVEL_ENABLE_ParameterNumber + "," + LEVEL_ENABLE + "\r\n");
-            configString += (configBeginning + 1 + "," + TIMP014SignalGeneratorLEVEL_LEVEL_GAIN_ParameterNumber + "," + TIMP014SignalGeneratorLEVEL_LEVEL_GAIN + "\r\n");
+            configString += (configBeginning + 1 + "," + TIMP014SignalGeneratorLEVEL_LEVEL_GAIN_ParameterNumber + "," + TIMP014SignalGeneratorLEVEL_LEVEL_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n");
         }
         /// <summary>
         /// Gets a string containing group ID and subblock ID in comma separated format.
@@ -425,7 +425,7 @@ namespace BeltaRex
 				break;
             				case 4:
 				{
-                    macrostring = prefix + "," + TIMP014SignalGeneratorLEVEL_LEVEL_GAIN;
+                    macrostring = prefix + "," + TIMP014SignalGeneratorLEVEL_LEVEL_GAIN.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				}
 				break;
             default:

@@ -450,10 +450,10 @@ namespace BeltaRex
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, this.TIMP017BeamformingMicLEVEL_LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, this.TIMP017BeamformingMicLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, this.LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, this.TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, this.TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, this.TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, this.TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, this.TIMP017BeamformingMicLEVEL_LEVEL_LABEL);
         }
 
@@ -474,16 +474,16 @@ namespace BeltaRex
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP017BeamformingMicLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017BeamformingMicLEVEL_LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, this.LEVEL_MUTE);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN);
                         break;
                     case 7:
                         macrostring = string.Format("{0},{1}", prefix, this.TIMP017BeamformingMicLEVEL_LEVEL_LABEL);

@@ -434,12 +434,12 @@ namespace BeltaRex
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)1,LEVEL_GAIN_FINE);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)1,LEVEL_GAIN_FINE);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)2,LEVEL_MUTE);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)3,LEVEL_PHAN_PWR);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)4,LEVEL_GAIN_COARSE);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)7,LEVEL_MAX_GAIN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)8,LEVEL_MIN_GAIN);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)7,LEVEL_MAX_GAIN);
+			configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)8,LEVEL_MIN_GAIN);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)1,(ushort)9,LEVEL_TYPE);
 		}
 		/// <summary>
@@ -460,12 +460,12 @@ namespace BeltaRex
 			{
 				switch( parameterNumber )
 				{
-				case 1 : macrostring = string.Format("{0},{1}",prefix,LEVEL_GAIN_FINE); break;
+				case 1 : macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,LEVEL_GAIN_FINE); break;
 				case 2 : macrostring = string.Format("{0},{1}",prefix,LEVEL_MUTE); break;
 				case 3 : macrostring = string.Format("{0},{1}",prefix,LEVEL_PHAN_PWR); break;
 				case 4 : macrostring = string.Format("{0},{1}",prefix,LEVEL_GAIN_COARSE); break;
-				case 7 : macrostring = string.Format("{0},{1}",prefix,LEVEL_MAX_GAIN); break;
-				case 8 : macrostring = string.Format("{0},{1}",prefix,LEVEL_MIN_GAIN); break;
+				case 7 : macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,LEVEL_MAX_GAIN); break;
+				case 8 : macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix,LEVEL_MIN_GAIN); break;
 				case 9 : macrostring = string.Format("{0},{1}",prefix,LEVEL_TYPE); break;
 				default : break;
 				}

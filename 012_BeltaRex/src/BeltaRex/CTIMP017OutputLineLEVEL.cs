@@ -382,7 +382,7 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + string.Format(
-                "{0}{1},{2},{3}\r\n"
+                System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
                 , configBeginning
                 , (1)//SubBlockNumber;
                 , 1//ParameterNumber;
@@ -410,14 +410,14 @@ namespace BeltaRex
                 , LEVEL_MICLINE//Value;
             );
             configString = configString + string.Format(
-                "{0}{1},{2},{3}\r\n"
+                System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
                 , configBeginning
                 , (1)//SubBlockNumber;
                 , 7//ParameterNumber;
                 , LEVEL_MAX_GAIN//Value;
             );
             configString = configString + string.Format(
-                "{0}{1},{2},{3}\r\n"
+                System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n"
                 , configBeginning
                 , (1)//SubBlockNumber;
                 , 8//ParameterNumber;
@@ -464,7 +464,7 @@ namespace BeltaRex
                 {
                     case 1://ParameterNumber;
                         macrostring = string.Format(
-                            "{0},{1}"
+                            System.Globalization.CultureInfo.InvariantCulture, "{0},{1}"
                             , prefix//Prefix;
                             , LEVEL_GAIN//Value;
                         );
@@ -492,14 +492,14 @@ namespace BeltaRex
                         break;
                     case 7://ParameterNumber;
                         macrostring = string.Format(
-                            "{0},{1}"
+                            System.Globalization.CultureInfo.InvariantCulture, "{0},{1}"
                             , prefix//Prefix;
                             , LEVEL_MAX_GAIN//Value;
                         );
                         break;
                     case 8://ParameterNumber;
                         macrostring = string.Format(
-                            "{0},{1}"
+                            System.Globalization.CultureInfo.InvariantCulture, "{0},{1}"
                             , prefix//Prefix;
                             , LEVEL_MIN_GAIN//Value;
                         );

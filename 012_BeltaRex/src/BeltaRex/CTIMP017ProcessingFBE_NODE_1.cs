@@ -249,7 +249,7 @@ IsValidFBE_NODE_1_FCY(this._TIMP017ProcessingFBE_NODE_1.FBE_NODE_1_FCY) ||    Is
   }
   public virtual void GetEPAConfigString(String configBeginning, ref string configString)
   {
-   configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, ((int)21), ((int)1), FBE_NODE_1_FCY);
+   configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, ((int)21), ((int)1), FBE_NODE_1_FCY);
    configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, ((int)21), ((int)2), FBE_NODE_1_Q);
    configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, ((int)21), ((int)3), FBE_NODE_1_DEPTH);
   }
@@ -272,7 +272,7 @@ IsValidFBE_NODE_1_FCY(this._TIMP017ProcessingFBE_NODE_1.FBE_NODE_1_FCY) ||    Is
       {
       case ((uint)1):
         {
-         macrostring = String.Format("{0},{1}",prefix, FBE_NODE_1_FCY);      
+         macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, FBE_NODE_1_FCY);      
          break;
         }
       case ((uint)2):

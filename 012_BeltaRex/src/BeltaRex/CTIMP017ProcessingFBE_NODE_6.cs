@@ -238,7 +238,7 @@ IsValidRmrLabel(_TIMP017ProcessingFBE_NODE_6.RmrLabel));
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)26, (ushort)FBE_NODE_6_FCY_ParameterNumber, FBE_NODE_6_FCY);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)26, (ushort)FBE_NODE_6_FCY_ParameterNumber, FBE_NODE_6_FCY);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)26, (ushort)FBE_NODE_6_Q_ParameterNumber, FBE_NODE_6_Q);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)26, (ushort)FBE_NODE_6_DEPTH_ParameterNumber, FBE_NODE_6_DEPTH);
         }
@@ -260,7 +260,7 @@ IsValidRmrLabel(_TIMP017ProcessingFBE_NODE_6.RmrLabel));
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, FBE_NODE_6_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_6_FCY);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, FBE_NODE_6_Q);

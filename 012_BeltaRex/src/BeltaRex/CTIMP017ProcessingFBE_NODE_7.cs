@@ -238,7 +238,7 @@ IsValidRmrLabel(_TIMP017ProcessingFBE_NODE_7.RmrLabel));
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)27, (ushort)FBE_NODE_7_FCY_ParameterNumber, FBE_NODE_7_FCY);
+            configString = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)27, (ushort)FBE_NODE_7_FCY_ParameterNumber, FBE_NODE_7_FCY);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)27, (ushort)FBE_NODE_7_Q_ParameterNumber, FBE_NODE_7_Q);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)27, (ushort)FBE_NODE_7_DEPTH_ParameterNumber, FBE_NODE_7_DEPTH);
         }
@@ -260,7 +260,7 @@ IsValidRmrLabel(_TIMP017ProcessingFBE_NODE_7.RmrLabel));
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, FBE_NODE_7_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_7_FCY);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, FBE_NODE_7_Q);

@@ -571,9 +571,9 @@ namespace BeltaRex
             // The lines are appended, not replaced, so the caller supplies the starting text. Each
             // of the three lines repeats the sub-block number after the prefix and ends in CRLF.
             // The default corner frequency prints as 1000.000 because the decimal keeps its
-            // three-digit scale. Values use the current culture, so the comma-separated layout
-            // assumes a decimal separator other than a comma.
-            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)28, (ushort)1,FBE_NODE_8_FCY); 
+            // three-digit scale. Values use the invariant culture, so the decimal separator is
+            // never a comma.
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)28, (ushort)1,FBE_NODE_8_FCY); 
                   
             configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)28, (ushort)2,FBE_NODE_8_Q); 
                   
@@ -621,7 +621,7 @@ namespace BeltaRex
                 switch (parameterNumber)
                 {
                     case (ushort)1: // "FBE_NODE_8_FCY"
-                        macrostring = string.Format("{0},{1}", prefix, FBE_NODE_8_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_8_FCY);
                      break;
 
                     case (ushort)2: // "FBE_NODE_8_Q"

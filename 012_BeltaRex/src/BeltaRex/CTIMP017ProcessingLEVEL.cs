@@ -445,7 +445,7 @@ namespace BeltaRex
 
 		/// <summary>
 		/// Block type 1. With ID 0 and default gain this yields lines such as "1,0,1,1,0.000\r\n".
-		/// Decimals keep their scale and use the current culture's separator.
+		/// Decimals keep their scale and use the invariant culture's separator.
 		/// </summary>
 		virtual public void GetEPAConfigString(ref string configString)
 		{
@@ -458,10 +458,10 @@ namespace BeltaRex
 		/// </summary>
 		virtual public void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, this.LEVEL_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, this.LEVEL_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, this.LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, this.TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, this.TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 6, this.TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, this.TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, this.TIMP017ProcessingLEVEL_LEVEL_LABEL);
 		}		
 
@@ -487,16 +487,16 @@ namespace BeltaRex
 				switch (parameterNumber)
 				{
 					case 1:
-						macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 						break;
 					case 2:
 						macrostring = string.Format("{0},{1}", prefix, LEVEL_MUTE);
 						break;
 					case 6:
-						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017ProcessingLEVEL_LEVEL_MAX_GAIN);
 						break;
 					case 7:
-						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017ProcessingLEVEL_LEVEL_MIN_GAIN);
 						break;
 					case 8:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingLEVEL_LEVEL_LABEL);

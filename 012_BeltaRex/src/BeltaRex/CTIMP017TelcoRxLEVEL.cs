@@ -417,17 +417,17 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP017TelcoRxLEVEL_LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, LEVEL_DIAL_TONE_LEVEL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, LEVEL_DIAL_TONE_LEVEL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, LEVEL_BOOST_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, LEVEL_DTMF_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, LEVEL_AUDIBLE_CONNECT_LEVEL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, LEVEL_DTMF_LEVEL);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, LEVEL_AUDIBLE_CONNECT_LEVEL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, LEVEL_REDUCTION_ENABLE);
             // The parameter numbers here must match the *_ParameterNumber constants. 8 and 9 are
             // not used by this block.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)10, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)11, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)10, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)11, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)12, LEVEL_LABEL);
         }
         /// <summary>
@@ -450,31 +450,31 @@ namespace BeltaRex
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MUTE);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_DIAL_TONE_LEVEL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_DIAL_TONE_LEVEL);
                         break;
                     case 4:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_BOOST_LEVEL);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_DTMF_LEVEL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_DTMF_LEVEL);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_AUDIBLE_CONNECT_LEVEL);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_AUDIBLE_CONNECT_LEVEL);
                         break;
                     case 7:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_REDUCTION_ENABLE);
                         break;
                     case 10:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 11:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017TelcoRxLEVEL_LEVEL_MIN_GAIN);
                         break;
                     case 12:
                         macrostring = string.Format("{0},{1}", prefix, LEVEL_LABEL);

@@ -720,9 +720,9 @@ namespace BeltaRex
             // This appends to configString instead of replacing it, and a null configString acts
             // as empty in the concatenation. Each line holds the prefix, sub-block 1, the
             // parameter number, the value and CRLF. The parameter numbers 1, 2, 3, 4, 7, 8 and 9
-            // match the *_ParameterNumber properties. Values are formatted with the current
-            // culture, so the decimal separator follows the thread's culture.
-            configString += String.Format ("{0}{1},{2},{3}\r\n",
+            // match the *_ParameterNumber properties. Values are formatted with the invariant
+            // culture, whatever the thread's culture.
+            configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                                 configBeginning,
                                                 (UInt16) 1,
                                                 (UInt16) 1,
@@ -742,12 +742,12 @@ namespace BeltaRex
                                                 (UInt16) 1,
                                                 (UInt16) 4,
                                                 LEVEL_MICLINE);
-            configString += String.Format ("{0}{1},{2},{3}\r\n",
+            configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                                 configBeginning,
                                                 (UInt16) 1,
                                                 (UInt16) 7,
                                                 LEVEL_MAX_GAIN);
-            configString += String.Format ("{0}{1},{2},{3}\r\n",
+            configString += String.Format (System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                                 configBeginning,
                                                 (UInt16) 1,
                                                 (UInt16) 8,
@@ -790,7 +790,7 @@ namespace BeltaRex
                     switch(parameterNumber)
                     {
                         case 1:
-                            macrostring = String.Format("{0},{1}", prefix, LEVEL_GAIN);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
                             break;
                         case 2:
                             macrostring = String.Format("{0},{1}", prefix, LEVEL_MUTE);
@@ -802,10 +802,10 @@ namespace BeltaRex
                             macrostring = String.Format("{0},{1}", prefix, LEVEL_MICLINE);
                             break;
                         case 7:
-                            macrostring = String.Format("{0},{1}", prefix, LEVEL_MAX_GAIN);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MAX_GAIN);
                             break;
                         case 8:
-                            macrostring = String.Format("{0},{1}", prefix, LEVEL_MIN_GAIN);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_MIN_GAIN);
                             break;
                         case 9:
                             macrostring = String.Format("{0},{1}", prefix, LEVEL_TYPE);

@@ -275,12 +275,12 @@ namespace BeltaRex
          GetEPAConfigString(configBeginning, ref configString);
       }
       /// <summary>
-      /// This appends rather than replaces. Values use current-culture formatting, and a decimal
+      /// This appends rather than replaces. Values use invariant-culture formatting, and a decimal
       /// keeps its scale, so 1000.000m prints as "1000.000".
       /// </summary>
       public virtual void GetEPAConfigString(string configBeginning,ref string configString)
       {
-         configString += $"{configBeginning}{21},{1},{FBE_NODE_1_FCY}\r\n";
+         configString += $"{configBeginning}{21},{1},{FBE_NODE_1_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
          configString += $"{configBeginning}{21},{2},{FBE_NODE_1_Q}\r\n";
          configString += $"{configBeginning}{21},{3},{FBE_NODE_1_DEPTH}\r\n";
       }
@@ -307,7 +307,7 @@ namespace BeltaRex
          {
             case 1:
                {
-                macrostring = $"{prefix},{FBE_NODE_1_FCY}";
+                macrostring = $"{prefix},{FBE_NODE_1_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
                   break;
                }
             case 2:

@@ -274,12 +274,12 @@ namespace BeltaRex
          GetEPAConfigString(configBeginning, ref configString);
       }
       /// <summary>
-      /// This appends rather than replaces. Values use current-culture formatting, and a decimal
+      /// This appends rather than replaces. Values use invariant-culture formatting, and a decimal
       /// keeps its scale, so 1000.000m prints as "1000.000".
       /// </summary>
       public virtual void GetEPAConfigString(string configBeginning,ref string configString)
       {
-         configString += $"{configBeginning}{30},{1},{FBE_NODE_10_FCY}\r\n";
+         configString += $"{configBeginning}{30},{1},{FBE_NODE_10_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture)}\r\n";
          configString += $"{configBeginning}{30},{2},{FBE_NODE_10_Q}\r\n";
          configString += $"{configBeginning}{30},{3},{FBE_NODE_10_DEPTH}\r\n";
       }
@@ -306,7 +306,7 @@ namespace BeltaRex
          {
             case 1:
                {
-                macrostring = $"{prefix},{FBE_NODE_10_FCY}";
+                macrostring = $"{prefix},{FBE_NODE_10_FCY.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
                   break;
                }
             case 2:

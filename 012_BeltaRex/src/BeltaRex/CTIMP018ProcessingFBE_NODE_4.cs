@@ -386,8 +386,8 @@ namespace BeltaRex
             // Appends to configString; a null string acts as empty. With defaults the three lines
             // are "24,0,24,1,1000", "24,0,24,2,10" and "24,0,24,3,-3", each ending in CRLF. The 1,
             // 2 and 3 match the ParameterNumber properties. The frequency is formatted with the
-            // current culture.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)1, FBE_NODE_4_FCY);
+            // invariant culture.
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)1, FBE_NODE_4_FCY);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)2, FBE_NODE_4_Q);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)3, FBE_NODE_4_DEPTH);
         }
@@ -421,7 +421,7 @@ namespace BeltaRex
                 {
                     case 1:
                         {
-                            macrostring = String.Format("{0},{1}",  prefix, FBE_NODE_4_FCY);
+                            macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",  prefix, FBE_NODE_4_FCY);
                             break;
                         }
                     case 2:

@@ -516,7 +516,7 @@ namespace BeltaRex
         {
             // This appends and never clears, so the caller must reset configString between uses.
             // Concatenation treats a null configString as empty.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)27, (ushort)1, this.FBE_NODE_7_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)27, (ushort)1, this.FBE_NODE_7_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)27, (ushort)2, this.FBE_NODE_7_Q);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)27, (ushort)3, this.FBE_NODE_7_DEPTH);
         }
@@ -547,7 +547,7 @@ namespace BeltaRex
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, this.FBE_NODE_7_FCY);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, this.FBE_NODE_7_FCY);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, this.FBE_NODE_7_Q);

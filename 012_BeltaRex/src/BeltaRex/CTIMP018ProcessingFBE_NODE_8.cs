@@ -441,11 +441,11 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Build the string, and return
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)1, FBE_NODE_8_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)1, FBE_NODE_8_FCY);
             // The text is appended with +=, so whatever the caller already holds is kept. The
             // result is three lines ending in CRLF, in FCY, Q, DEPTH order, with the sub-block
             // number repeated after the prefix. The decimal keeps its scale, so the default FCY is
-            // written as 1000.000, using the current culture.
+            // written as 1000.000, using the invariant culture.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)2, FBE_NODE_8_Q);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)3, FBE_NODE_8_DEPTH);
         }
@@ -485,7 +485,7 @@ namespace BeltaRex
                         {
                             // The result is just "prefix,value". The sub-block and parameter
                             // numbers are not repeated in it.
-                            macrostring = string.Format("{0},{1}",prefix, FBE_NODE_8_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}",prefix, FBE_NODE_8_FCY);
                             break;
                         }
                         case (UInt16)2:

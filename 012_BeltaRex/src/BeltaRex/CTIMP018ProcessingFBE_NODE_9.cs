@@ -440,11 +440,11 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Build the string, and return
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)29, (UInt16)1, FBE_NODE_9_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)29, (UInt16)1, FBE_NODE_9_FCY);
             // The output is appended with += to whatever the caller already holds. It is three
             // CRLF lines in FCY, Q, DEPTH order, each repeating the sub-block number after the
             // prefix. The decimal keeps its scale, so the default FCY prints as 1000.000,
-            // formatted with the current culture.
+            // formatted with the invariant culture.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)29, (UInt16)2, FBE_NODE_9_Q);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)29, (UInt16)3, FBE_NODE_9_DEPTH);
         }
@@ -484,7 +484,7 @@ namespace BeltaRex
                         {
                             // The output is only "prefix,value". The sub-block and parameter
                             // numbers do not appear in it.
-                            macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_9_FCY);
                             break;
                         }
                         case (UInt16)2:

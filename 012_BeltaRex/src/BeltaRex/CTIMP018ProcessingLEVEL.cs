@@ -673,13 +673,13 @@ namespace BeltaRex
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 	        // Do config for property LEVEL_GAIN
-	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0001, LEVEL_GAIN);
+	        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0001, LEVEL_GAIN);
 	        // Do config for property LEVEL_MUTE
 	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0002, LEVEL_MUTE);
 	        // Do config for property TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN
-	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0006, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN);
+	        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0006, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN);
 	        // Do config for property TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN
-	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0007, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN);
+	        configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0007, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN);
 	        // Do config for property TIMP018ProcessingLEVEL_LEVEL_LABEL
 	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x0001, 0x0008, TIMP018ProcessingLEVEL_LEVEL_LABEL);
         }
@@ -708,14 +708,14 @@ namespace BeltaRex
 	        
         	// Only sub-block 1 with parameters 1, 2, 6, 7 or 8 produces a result. Any other
         	// combination leaves macrostring as the caller passed it. The output is the prefix, a
-        	// comma and the value, with decimals formatted in the current culture.
+        	// comma and the value, with decimals formatted in the invariant culture.
         	switch (subBlockNumber)
             {
                 case 1:  //  CTIMP018ProcessingLEVEL
                     switch (parameterNumber)
                     {
 			            case 1:
-				            macrostring = string.Format("{0},{1}", prefix, LEVEL_GAIN);
+				            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, LEVEL_GAIN);
 				            break;
 
 			            case 2:
@@ -723,11 +723,11 @@ namespace BeltaRex
 				            break;
 
 			            case 6:
-				            macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN);
+				            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN);
 				            break;
 
 			            case 7:
-				            macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN);
+				            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN);
 				            break;
 
 			            case 8:

@@ -691,13 +691,13 @@ namespace BeltaRex
             // Lines are appended, not replaced, and a null configString counts as empty for
             // concatenation. Each line is header, sub-block 1, parameter number and value. For
             // example, a gain of -3.5 with ID 5 gives "1,5,1,1,-3.5" plus CRLF. Decimals are
-            // formatted with the current culture.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN_FINE); 
+            // formatted with the invariant culture.
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, LEVEL_GAIN_FINE); 
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, LEVEL_MUTE); 
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, LEVEL_PHAN_PWR); 
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 4, LEVEL_GAIN_COARSE); 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN); 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN); 
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, LEVEL_MAX_GAIN); 
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 8, LEVEL_MIN_GAIN); 
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 9, LEVEL_TYPE); 
         }
 
@@ -734,7 +734,7 @@ namespace BeltaRex
                     case 1:
                         // The macro is the prefix, a comma and the value. For example, prefix "P"
                         // with gain 12.5 gives "P,12.5".
-                        macrostring = String.Format("{0},{1}", prefix, (Decimal) LEVEL_GAIN_FINE);                         
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (Decimal) LEVEL_GAIN_FINE);                         
                         break; 
                     case 2:
                         macrostring = String.Format("{0},{1}", prefix, (Byte) LEVEL_MUTE);                         
@@ -746,10 +746,10 @@ namespace BeltaRex
                         macrostring = String.Format("{0},{1}", prefix, (Byte) LEVEL_GAIN_COARSE);                         
                         break; 
                     case 7:
-                        macrostring = String.Format("{0},{1}", prefix, (Decimal) LEVEL_MAX_GAIN);                         
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (Decimal) LEVEL_MAX_GAIN);                         
                         break; 
                     case 8:
-                        macrostring = String.Format("{0},{1}", prefix, (Decimal) LEVEL_MIN_GAIN);                         
+                        macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, (Decimal) LEVEL_MIN_GAIN);                         
                         break; 
                     case 9:
                         macrostring = String.Format("{0},{1}", prefix, (Byte) LEVEL_TYPE);                         

@@ -452,7 +452,7 @@ namespace BeltaRex
 			lconfigString = string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, LEVEL_ENABLE );
 			configString = configString + lconfigString;  
 
-			lconfigString = string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, TIMP018SignalGeneratorLEVEL_LEVEL_GAIN );
+			lconfigString = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, TIMP018SignalGeneratorLEVEL_LEVEL_GAIN );
 			configString = configString + lconfigString;  
 		}
 
@@ -492,7 +492,7 @@ namespace BeltaRex
 						}
 						case 4:
 						{
-							macrostring = string.Format("{0},{1}", prefix, TIMP018SignalGeneratorLEVEL_LEVEL_GAIN);
+							macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018SignalGeneratorLEVEL_LEVEL_GAIN);
 							break;
 						}
 					}

@@ -779,15 +779,15 @@ namespace BeltaRex
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       // Each line appends block prefix, sub-block 0, parameter number and value to configString
-      // without clearing it. Decimals keep their scale and use the current culture's formatting,
+      // without clearing it. Decimals keep their scale and use the invariant culture's formatting,
       // so 0.000M prints with three decimals.
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0u, 0u, VERSION_BXNL);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0u, 0u, VERSION_BXNL);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0u, 1u, VERSION_BXN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0u, 2u, VERSION_DT);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0u, 3u, VERSION_DTN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0u, 4u, VERSION_PVL);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0u, 2u, VERSION_DT);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0u, 3u, VERSION_DTN);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0u, 4u, VERSION_PVL);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0u, 5u, VERSION_PV);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0u, 6u, VERSION_MSGL);
+      configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0u, 6u, VERSION_MSGL);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0u, 7u, VERSION_MSG);
     }
 
@@ -817,7 +817,7 @@ namespace BeltaRex
           case 0u:
             // The macro text holds only the prefix and the value, not the sub-block or parameter
             // numbers.
-            macrostring = string.Format("{0},{1}", prefix, VERSION_BXNL);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VERSION_BXNL);
             break;
 
           case 1u:
@@ -825,15 +825,15 @@ namespace BeltaRex
             break;
 
           case 2u:
-            macrostring = string.Format("{0},{1}", prefix, VERSION_DT);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VERSION_DT);
             break;
 
           case 3u:
-            macrostring = string.Format("{0},{1}", prefix, VERSION_DTN);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VERSION_DTN);
             break;
 
           case 4u:
-            macrostring = string.Format("{0},{1}", prefix, VERSION_PVL);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VERSION_PVL);
             break;
 
           case 5u:
@@ -841,7 +841,7 @@ namespace BeltaRex
             break;
 
           case 6u:
-            macrostring = string.Format("{0},{1}", prefix, VERSION_MSGL);
+            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, VERSION_MSGL);
             break;
 
           case 7u:

@@ -210,8 +210,8 @@ namespace BeltaRex {
 			// Each line is prefix, sub-block 0, parameter number, value. With ID 1 and WAIT_DLY
 			// 2.5 the first line is "0,1,0,0,2.5\r\n". Lines are appended, so the caller's string
 			// is extended.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, WAIT_DLY_ParameterNumber, WAIT_DLY);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, WAIT_MSGL_ParameterNumber, WAIT_MSGL);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, WAIT_DLY_ParameterNumber, WAIT_DLY);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, WAIT_MSGL_ParameterNumber, WAIT_MSGL);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, WAIT_MSG_ParameterNumber, WAIT_MSG);
 		}
 
@@ -229,10 +229,10 @@ namespace BeltaRex {
 			if (subBlockNumber == 0) {
 			    switch (parameterNumber) {
 				case 0: 
-					macrostring = String.Format("{0},{1}", prefix, WAIT_DLY);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, WAIT_DLY);
 					break;
 				case 1: 
-					macrostring = String.Format("{0},{1}", prefix, WAIT_MSGL);
+					macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, WAIT_MSGL);
 					break;
 				case 2: 
 					macrostring = String.Format("{0},{1}", prefix, WAIT_MSG);

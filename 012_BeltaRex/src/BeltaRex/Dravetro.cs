@@ -884,13 +884,13 @@ namespace BeltaRex
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 0.ToString(), LEVEL_TOV.ToString());
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 1.ToString(), LEVEL_EPT.ToString());
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 2.ToString(), LEVEL_EPN.ToString());
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 3.ToString(), LEVEL_MT.ToString());
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 4.ToString(), LEVEL_PVL.ToString());
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 0.ToString(), LEVEL_TOV.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 1.ToString(), LEVEL_EPT.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 2.ToString(), LEVEL_EPN.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 3.ToString(), LEVEL_MT.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 4.ToString(), LEVEL_PVL.ToString(System.Globalization.CultureInfo.InvariantCulture));
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 5.ToString(), LEVEL_PV.ToString());
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 6.ToString(), LEVEL_MSGL.ToString());
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 6.ToString(), LEVEL_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture));
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0.ToString(), 7.ToString(), LEVEL_MSG.ToString());
         }
         
@@ -914,23 +914,23 @@ namespace BeltaRex
                 switch (parameterNumber)
                 {
                     case 0:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_TOV.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, LEVEL_TOV.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         break;
 
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_EPT.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, LEVEL_EPT.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         break;
 
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_EPN.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, LEVEL_EPN.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         break;
 
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_MT.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, LEVEL_MT.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         break;
 
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_PVL.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, LEVEL_PVL.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         break;
 
                     case 5:
@@ -938,7 +938,7 @@ namespace BeltaRex
                         break;
 
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, LEVEL_MSGL.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, LEVEL_MSGL.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         break;
 
                     case 7:

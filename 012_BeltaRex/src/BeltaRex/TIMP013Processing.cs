@@ -401,7 +401,7 @@ namespace BeltaRex
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString = configString +
-				string.Format("{0}{1},{2},{3}\r\n", configBeginning, 22, 1, FBE_NODE_2_FCY);
+				string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 22, 1, FBE_NODE_2_FCY);
 			configString = configString +
 				string.Format("{0}{1},{2},{3}\r\n", configBeginning, 22, 2, FBE_NODE_2_Q);
 			configString = configString +
@@ -425,7 +425,7 @@ namespace BeltaRex
 				{
 					// Cases 1 to 3 are the ParameterNumber values declared for FCY, Q and DEPTH.
 					case 1:
-						macrostring = string.Format("{0},{1}", prefix, FBE_NODE_2_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_2_FCY);
 						break;
 					case 2:
 						macrostring = string.Format("{0},{1}", prefix, FBE_NODE_2_Q);
@@ -937,7 +937,7 @@ namespace BeltaRex
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString = configString +
-				string.Format("{0}{1},{2},{3}\r\n", configBeginning, 23, 1, FBE_NODE_3_FCY);
+				string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 23, 1, FBE_NODE_3_FCY);
 			configString = configString +
 				string.Format("{0}{1},{2},{3}\r\n", configBeginning, 23, 2, FBE_NODE_3_Q);
 			configString = configString +
@@ -957,7 +957,7 @@ namespace BeltaRex
 				switch (parameterNumber)
 				{
 					case 1:
-						macrostring = string.Format("{0},{1}", prefix, FBE_NODE_3_FCY);
+						macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_3_FCY);
 						break;
 					case 2:
 						macrostring = string.Format("{0},{1}", prefix, FBE_NODE_3_Q);

@@ -386,9 +386,9 @@ namespace BeltaRex
        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
        {
             // Appends rather than replaces. With defaults and ID 0 the first line is
-            // "24,0,24,1,1000.000\r\n". Numbers follow the current culture, and only parameters
+            // "24,0,24,1,1000.000\r\n". Numbers follow the invariant culture, and only parameters
             // 1..3 are written.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)24, (UInt16)1, FBE_NODE_4_FCY);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)24, (UInt16)1, FBE_NODE_4_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)24, (UInt16)2, FBE_NODE_4_Q);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)24, (UInt16)3, FBE_NODE_4_DEPTH);
        }
@@ -412,7 +412,7 @@ namespace BeltaRex
                     {
 							case 1:
 							{																
-								macrostring = string.Format("{0},{1}", prefix, FBE_NODE_4_FCY);																			
+								macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_4_FCY);																			
 								break;
 							}
 							case 2:
@@ -933,8 +933,8 @@ namespace BeltaRex
 
        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
        {
-            // Appends with the current culture, e.g. "25,0,25,1,1000.000\r\n" for defaults.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)25, (UInt16)1, FBE_NODE_5_FCY);
+            // Appends with the invariant culture, e.g. "25,0,25,1,1000.000\r\n" for defaults.
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)25, (UInt16)1, FBE_NODE_5_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)25, (UInt16)2, FBE_NODE_5_Q);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)25, (UInt16)3, FBE_NODE_5_DEPTH);
        }
@@ -957,7 +957,7 @@ namespace BeltaRex
                     {
 							case 1:
 							{																
-								macrostring = string.Format("{0},{1}", prefix, FBE_NODE_5_FCY);																			
+								macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_5_FCY);																			
 								break;
 							}
 							case 2:
