@@ -285,7 +285,13 @@ namespace AlmeLia
 		//     Returns the hashcode for this instance.
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = _TIMP014BeamformingMicGARDENIA.GARDENIA_ENABLE.GetHashCode();
+				hash = hash * 31 + _TIMP014BeamformingMicGARDENIA.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP014BeamformingMicGARDENIA.Label == null ? 0 : _TIMP014BeamformingMicGARDENIA.Label.GetHashCode());
+				return hash;
+			}
 		}
 		// Summary:
 		//     determine if the TIMP014BeamformingMicGARDENIA is valid. Returns true if any of
