@@ -230,7 +230,15 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014GPIOPIN.PIN_MODE.GetHashCode();
+                hash = hash * 31 + _TIMP014GPIOPIN.PIN_STATE.GetHashCode();
+                hash = hash * 31 + _TIMP014GPIOPIN.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014GPIOPIN.Label == null ? 0 : _TIMP014GPIOPIN.Label.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
