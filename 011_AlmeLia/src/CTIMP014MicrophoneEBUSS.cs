@@ -368,7 +368,7 @@ namespace AlmeLia
          */
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP014MicrophoneEBUSS.EBUSS_CHAN.GetHashCode() ^ _TIMP014MicrophoneEBUSS.ID.GetHashCode() ^ (_TIMP014MicrophoneEBUSS.Label == null ? 0 : _TIMP014MicrophoneEBUSS.Label.GetHashCode());
         }
 
         /**
