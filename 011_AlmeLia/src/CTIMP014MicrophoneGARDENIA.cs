@@ -266,7 +266,17 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014MicrophoneGARDENIA.GARDENIA_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneGARDENIA.GARDENIA_NLP.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneGARDENIA.GARDENIA_PTT.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneGARDENIA.GARDENIA_PTT_THR.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneGARDENIA.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014MicrophoneGARDENIA.Label == null ? 0 : _TIMP014MicrophoneGARDENIA.Label.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
