@@ -289,7 +289,14 @@ namespace AlmeLia
         // Give a Hash Code for this instance.
         public override int GetHashCode()
         {
-            int hash = base.GetHashCode();
+            int hash = 17;
+            unchecked
+            {
+                hash = hash * 31 + _TIMP014OutputLineDELAY.DELAY_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP014OutputLineDELAY.DELAY_VALUE.GetHashCode();
+                hash = hash * 31 + _TIMP014OutputLineDELAY.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014OutputLineDELAY.Label == null ? 0 : _TIMP014OutputLineDELAY.Label.GetHashCode());
+            }
 
             return hash;
         }
