@@ -227,7 +227,13 @@ namespace AlmeLia
         // Give a Hash Code for this instance.
         public override int GetHashCode()
         {
-            int hash = base.GetHashCode();
+            int hash = _TIMP014OutputLineEBUSS.EBUSS_REF_CHAN.GetHashCode();
+
+            unchecked
+            {
+                hash = hash * 31 + _TIMP014OutputLineEBUSS.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014OutputLineEBUSS.Label == null ? 0 : _TIMP014OutputLineEBUSS.Label.GetHashCode());
+            }
 
             return hash;
         }
