@@ -169,7 +169,8 @@ namespace AlmeLia
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			string label = _DRAVETRO014SignalGenerator.Label;
+			return unchecked((int)_DRAVETRO014SignalGenerator.ID * 397) ^ (label == null ? 0 : label.GetHashCode());
 		}
 
         public virtual Boolean IsValid()
