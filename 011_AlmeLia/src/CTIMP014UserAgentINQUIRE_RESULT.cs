@@ -985,6 +985,7 @@ namespace AlmeLia
                     // Any exception gives false, but fields assigned before the failure keep their
                     // new values, because nothing is rolled back.
                     isOK = false;
+                    _SendNotification = true;
                 }
             }
             else
