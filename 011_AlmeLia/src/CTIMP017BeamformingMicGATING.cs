@@ -764,8 +764,8 @@ namespace AlmeLia
 					// to Label_Max characters; a longer label is ignored and the old one kept.
 					Label = Encoding.UTF8.GetString(Labelpayload.Payload);
 					
-					// The flag is restored only on this path, and the combined event uses the
-					// class name rather than any single property name.
+					// The combined event is raised only on this path and uses the class name
+					// rather than any single property name.
 					if (sendNotifications == false)
                     {
 						_SendNotification = true;
