@@ -995,7 +995,16 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = (hash * 31) + this._TIMP017MicrophoneFILTER_3.FILTER_3_TYPE.GetHashCode();
+                hash = (hash * 31) + this._TIMP017MicrophoneFILTER_3.FILTER_3_ENABLE.GetHashCode();
+                hash = (hash * 31) + this._TIMP017MicrophoneFILTER_3.ID.GetHashCode();
+                hash = (hash * 31) + this._TIMP017MicrophoneFILTER_3.FILTER_3_ALL.GetHashCode();
+                hash = (hash * 31) + this._TIMP017MicrophoneFILTER_3.Label.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
