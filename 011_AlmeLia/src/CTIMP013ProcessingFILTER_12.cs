@@ -699,7 +699,19 @@ namespace AlmeLia
         /// <remarks>This method is part of the generated product files.</remarks>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013ProcessingFILTER_12.FILTER_12_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFILTER_12.FILTER_12_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFILTER_12.FILTER_12_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFILTER_12.FILTER_12_BW.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFILTER_12.FILTER_12_ENABLE.GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFILTER_12.FILTER_12_ALL ?? String.Empty).GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFILTER_12.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFILTER_12.Label ?? String.Empty).GetHashCode();
+                return hash;
+            }
         }
 
 		/// <summary>
