@@ -306,7 +306,18 @@ namespace AlmeLia
 		
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode ();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (_TIMP013TelcoRxINQUIRE.INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK == null ? 0 : _TIMP013TelcoRxINQUIRE.INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK.GetHashCode());
+				hash = hash * 31 + (_TIMP013TelcoRxINQUIRE.INQUIRE_CALLER_ID == null ? 0 : _TIMP013TelcoRxINQUIRE.INQUIRE_CALLER_ID.GetHashCode());
+				hash = hash * 31 + _TIMP013TelcoRxINQUIRE.INQUIRE_DIRECTION.GetHashCode();
+				hash = hash * 31 + _TIMP013TelcoRxINQUIRE.INQUIRE_OFF_HOOK_DURATION.GetHashCode();
+				hash = hash * 31 + _TIMP013TelcoRxINQUIRE.INQUIRE_HOOK.GetHashCode();
+				hash = hash * 31 + _TIMP013TelcoRxINQUIRE.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP013TelcoRxINQUIRE.Label == null ? 0 : _TIMP013TelcoRxINQUIRE.Label.GetHashCode());
+				return hash;
+			}
 		}
 		
 		// IsValid
