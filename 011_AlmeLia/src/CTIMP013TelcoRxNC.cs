@@ -212,7 +212,14 @@ namespace AlmeLia
 
 				public override int GetHashCode()
 				{
-				    return base.GetHashCode();
+				    unchecked
+				    {
+				        int hash = _TIMP013TelcoRxNC.NC_ENABLE.GetHashCode();
+				        hash = hash * 31 + _TIMP013TelcoRxNC.TIMP013TelcoRxNC_NC_DEPTH.GetHashCode();
+				        hash = hash * 31 + _TIMP013TelcoRxNC.ID.GetHashCode();
+				        hash = hash * 31 + (_TIMP013TelcoRxNC.Label == null ? 0 : _TIMP013TelcoRxNC.Label.GetHashCode());
+				        return hash;
+				    }
 				}
 
 				public virtual bool IsValid()
