@@ -651,9 +651,9 @@ namespace AlmeLia
                     TIMP014BeamformingMicGATING.SetPayloadData(timp014beamformingmicgatingPayload, isCopy, sendNotifications);
                     C1Packet.SPayload timp014beamformingmicebussPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                     TIMP014BeamformingMicEBUSS.SetPayloadData(timp014beamformingmicebussPayload, isCopy, sendNotifications);
-                    // The flag is only restored here, on the path where every sub-payload was
-                    // read. One notification named after the whole block replaces the per-field
-                    // events that were held back.
+                    // On the path where every sub-payload was read, the flag is restored here. One
+                    // notification named after the whole block replaces the per-field events that
+                    // were held back.
                     if (!sendNotifications)
                     {
                         _SendNotification = true;
