@@ -463,7 +463,7 @@ namespace AlmeLia
 
         /// <summary>
         /// Instance flag read by OnPropertyChanged. SetPayloadData clears it when sendNotifications
-        /// is false and sets it again at the end of a successful read.
+        /// is false and sets it again when the read ends, whether or not it succeeded.
         /// </summary>
         private bool _SendNotification = true;
         /// <summary>
