@@ -1772,7 +1772,7 @@ namespace AlmeLia
 				    if ( sendNotifications == false )
 				    {
 				        // Only SetPayloadData turns this flag off, and it turns it back on at the
-				        // end of a successful load.
+				        // end of the load, whether it succeeds or fails.
 				        _SendNotification = false;
 				    }                    
                     
