@@ -277,7 +277,8 @@ namespace AlmeLia
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return (_TIMP014PLinkReference.ID.GetHashCode() ^
+        (_TIMP014PLinkReference.Label == null ? 0 : _TIMP014PLinkReference.Label.GetHashCode()));
     }
 
     /// <summary>
