@@ -686,7 +686,18 @@ namespace AlmeLia
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + _TIMP014ProcessingLEVEL.LEVEL_GAIN.GetHashCode();
+        hash = hash * 31 + _TIMP014ProcessingLEVEL.LEVEL_MUTE.GetHashCode();
+        hash = hash * 31 + _TIMP014ProcessingLEVEL.LEVEL_RAMP_RATE.GetHashCode();
+        hash = hash * 31 + _TIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN.GetHashCode();
+        hash = hash * 31 + _TIMP014ProcessingLEVEL.TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN.GetHashCode();
+        hash = hash * 31 + _TIMP014ProcessingLEVEL.ID.GetHashCode();
+        hash = hash * 31 + (_TIMP014ProcessingLEVEL.Label == null ? 0 : _TIMP014ProcessingLEVEL.Label.GetHashCode());
+        return hash;
+      }
     }
 
     public virtual bool IsValid()
