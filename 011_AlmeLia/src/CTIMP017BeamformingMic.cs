@@ -569,7 +569,7 @@ namespace AlmeLia
                 parameterNumber);
 
             // Any sub-block number that reaches no case below leaves macrostring unchanged.
-            if (subBlockNumber != 13)
+            if (subBlockNumber != 0)
             {
                 switch ((uint)subBlockNumber)
                 {
