@@ -234,7 +234,13 @@ namespace AlmeLia
 
     public override int GetHashCode ()
       {
-      return base.GetHashCode () ;
+      unchecked
+        {
+        int hash = _TIMP017BeamformingMicEBUSS.EBUSS_CHAN.GetHashCode () ;
+        hash = ( hash * 397 ) ^ _TIMP017BeamformingMicEBUSS.ID.GetHashCode () ;
+        hash = ( hash * 397 ) ^ ( _TIMP017BeamformingMicEBUSS.Label == null ? 0 : _TIMP017BeamformingMicEBUSS.Label.GetHashCode () ) ;
+        return hash ;
+        }
       }
 
     //========================================
