@@ -360,7 +360,19 @@ namespace AlmeLia
         /// </returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                var hash = 17;
+                hash = hash * 31 + _TIMP017BeamformingMicFILTER_1.FILTER_1_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP017BeamformingMicFILTER_1.TIMP017BeamformingMicFILTER_1_FILTER_1_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP017BeamformingMicFILTER_1.TIMP017BeamformingMicFILTER_1_FILTER_1_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP017BeamformingMicFILTER_1.FILTER_1_BW.GetHashCode();
+                hash = hash * 31 + _TIMP017BeamformingMicFILTER_1.FILTER_1_ENABLE.GetHashCode();
+                hash = hash * 31 + (_TIMP017BeamformingMicFILTER_1.FILTER_1_ALL == null ? 0 : _TIMP017BeamformingMicFILTER_1.FILTER_1_ALL.GetHashCode());
+                hash = hash * 31 + _TIMP017BeamformingMicFILTER_1.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP017BeamformingMicFILTER_1.Label == null ? 0 : _TIMP017BeamformingMicFILTER_1.Label.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
