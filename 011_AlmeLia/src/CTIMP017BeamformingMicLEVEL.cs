@@ -639,7 +639,15 @@ namespace AlmeLia
 		{	return  (other is CTIMP017BeamformingMicLEVEL) && (_TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_GAIN == ((CTIMP017BeamformingMicLEVEL)other)._TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_GAIN) && (_TIMP017BeamformingMicLEVEL.LEVEL_MUTE == ((CTIMP017BeamformingMicLEVEL)other)._TIMP017BeamformingMicLEVEL.LEVEL_MUTE) && (_TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN == ((CTIMP017BeamformingMicLEVEL)other)._TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN) && (_TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN == ((CTIMP017BeamformingMicLEVEL)other)._TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN) && (_TIMP017BeamformingMicLEVEL.ID == ((CTIMP017BeamformingMicLEVEL)other)._TIMP017BeamformingMicLEVEL.ID) && (_TIMP017BeamformingMicLEVEL.Label == ((CTIMP017BeamformingMicLEVEL)other)._TIMP017BeamformingMicLEVEL.Label);
 		}
 		public override int GetHashCode()
-		{	return base.GetHashCode();
+		{	unchecked
+			{	int hash = _TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP017BeamformingMicLEVEL.LEVEL_MUTE.GetHashCode();
+				hash = hash * 31 + _TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP017BeamformingMicLEVEL.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP017BeamformingMicLEVEL.Label == null ? 0 : _TIMP017BeamformingMicLEVEL.Label.GetHashCode());
+				return hash;
+			}
 		}
 		#endregion
 		#region Member Functions
