@@ -484,7 +484,9 @@ namespace AlmeLia {
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _TIMP017BeamformingMicNLP.NLP_SETTING.GetHashCode ()
+			^ _TIMP017BeamformingMicNLP.ID.GetHashCode ()
+			^ (_TIMP017BeamformingMicNLP.Label == null ? 0 : _TIMP017BeamformingMicNLP.Label.GetHashCode ());
 		}
 
 		/// <summary>
