@@ -138,7 +138,7 @@ namespace AlmeLia
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP017GARDENIAReference.ID.GetHashCode() ^ (_TIMP017GARDENIAReference.Label ?? string.Empty).GetHashCode();
         }
         public virtual bool IsValid()
         {
