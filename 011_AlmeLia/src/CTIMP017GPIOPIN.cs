@@ -198,7 +198,14 @@ namespace AlmeLia
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                var hash = _TIMP017GPIOPIN.PIN_MODE.GetHashCode();
+                hash = (hash * 397) ^ _TIMP017GPIOPIN.PIN_STATE.GetHashCode();
+                hash = (hash * 397) ^ _TIMP017GPIOPIN.ID.GetHashCode();
+                hash = (hash * 397) ^ (_TIMP017GPIOPIN.Label != null ? _TIMP017GPIOPIN.Label.GetHashCode() : 0);
+                return hash;
+            }
         }
         public virtual bool IsValid()
         {
