@@ -918,7 +918,24 @@ namespace AlmeLia
         // Returns: Hash code
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_GROUP.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_NONE.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_MODE.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_CHAIRMAN.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_PA_ADAPT.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_ADAPT_AMB.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_AMB_LEVEL.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_OFF_ATTEN.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_GATE_RATIO.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_HOLD_TIME.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.GATING_DECAY_RATE.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneGATING.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP017MicrophoneGATING.Label == null ? 0 : _TIMP017MicrophoneGATING.Label.GetHashCode());
+                return hash;
+            }
         }
         /// This method can be used to check the validity of the class. A class is valid when any of its parameters is valid
         /// <Returns>Returns true if any paramter is valid</Returns>	
