@@ -1215,8 +1215,8 @@ public string Label;
         private STIMP017OutputLineFILTER_3 _TIMP017OutputLineFILTER_3;
 
         /// <summary>
-        /// Only SetPayloadData turns this off, and it turns it back on when sendNotifications is
-        /// false and the read completes.
+        /// Only SetPayloadData turns this off, and it turns it back on when the read completes or
+        /// fails.
         /// </summary>
         private bool _SendNotification = true;
 
