@@ -247,7 +247,7 @@ namespace AlmeLia
 
         public override int GetHashCode()
         { 
-            return base.GetHashCode();
+            return _TIMP017PLinkOut.ID.GetHashCode() ^ (_TIMP017PLinkOut.Label ?? string.Empty).GetHashCode();
         }
 
         public virtual bool IsValid()
