@@ -707,6 +707,7 @@ namespace AlmeLia
 				}
 				catch
 				{
+					_SendNotification				= true;
 					returnValue = false;
 				}
 			}

@@ -352,6 +352,7 @@ namespace GardeLor
                 }
                 catch
                 {
+                    _SendNotification=true;
                     myResult = false;
                 }
             }

@@ -113,7 +113,7 @@ C1Packet.SPayload kernelroomchannelFutureData=C1Packet.ByteArrayToPayload(payloa
 FutureDataLength=BitConverter.ToUInt32(payload.Payload,(int)currentByteIndex);currentByteIndex+=sizeof(uint);
 KernelRoomChannelID=BitConverter.ToUInt32(payload.Payload,(int)currentByteIndex);currentByteIndex+=sizeof(uint);
 PhysRoomID=BitConverter.ToUInt32(payload.Payload,(int)currentByteIndex);currentByteIndex+=sizeof(uint);
-C1Packet.SPayload kernelroomchannelLocationID=C1Packet.ByteArrayToPayload(payload.Payload,ref currentByteIndex);if(!isCopy){LocationID.SetPayloadData(kernelroomchannelLocationID,isCopy,sendNotifications);}if(!sendNotifications){_SendNotification=true;OnPropertyChanged("KernelRoomChannel");}}catch{retVal=false;}}else{retVal=false;}return retVal;}
+C1Packet.SPayload kernelroomchannelLocationID=C1Packet.ByteArrayToPayload(payload.Payload,ref currentByteIndex);if(!isCopy){LocationID.SetPayloadData(kernelroomchannelLocationID,isCopy,sendNotifications);}if(!sendNotifications){_SendNotification=true;OnPropertyChanged("KernelRoomChannel");}}catch{_SendNotification=true;retVal=false;}}else{retVal=false;}return retVal;}
 /// <summary>
 /// Appends a node for this object, with its current ID and type 79, to the parent's path. Set ID
 /// before calling this. When addNode is false, nothing changes.

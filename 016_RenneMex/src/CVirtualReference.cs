@@ -670,6 +670,7 @@ public class CVirtualReference:IRRoomRObj,INotifyPropertyChanged
 			}
 			catch
 			{
+				_SendNotification=true;
 				returnvalue=false;
 			}
 		}
