@@ -457,7 +457,7 @@ namespace AlmeLia
                 {
                     // When notices are off, the setters run silently and one combined
                     // "TIMP017ProcessingFILTER_8" notice is raised after all fields are applied.
-                    // Notices are switched back on only on the success path.
+                    // The catch also switches notices back on.
                     if (!sendNotifications)
                         _SendNotification = false;
                     UInt32 i = 0;

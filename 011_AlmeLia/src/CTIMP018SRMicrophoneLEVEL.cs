@@ -487,8 +487,8 @@ namespace AlmeLia
 			{
 				try
 				{	
-					// While this is false, setters store values silently. On an exception it is
-					// not restored.
+					// While this is false, setters store values silently. On an exception the catch
+					// restores it.
 					if (!sendNotifications)
 					{
 						_SendNotification = false;

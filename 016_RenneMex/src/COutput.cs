@@ -1314,7 +1314,8 @@ namespace RenneMex
                     {
                         LocationID.SetPayloadData(LocationIDPayload, isCopy, sendNotifications);
                     }
-                    // Notifications come back on only here, after every field has been read.
+                    // Notifications come back on here, after every field has been read, or in the
+                    // catch.
                     if (!sendNotifications)
                     {
                         _SendNotification = true;

@@ -1059,8 +1059,8 @@ namespace RenneMex {
 					if (!isCopy) {
 						LocationID.SetPayloadData(tempLocationID, isCopy, sendNotifications);
 					}
-					// Notifications are turned back on only on the success path. They stay off
-					// when parsing throws before reaching this line.
+					// Notifications are turned back on here, or in the catch when parsing throws
+					// before reaching this line.
 					if (!sendNotifications) {
 						_SendNotification = true;
 						OnPropertyChanged("SignalGenerator");

@@ -1246,8 +1246,8 @@ namespace RenneMex{//namespace open
 			}	
                     if (!sendNotifications)
                     {
-                        // The flag is only restored on this path, just before the single aggregate
-                        // event.
+                        // The flag is restored here, just before the single aggregate event, or in
+                        // the catch.
                         _SendNotification = true;
                         OnPropertyChanged("TelcoConfig");
                     }
