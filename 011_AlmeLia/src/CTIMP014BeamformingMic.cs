@@ -720,13 +720,13 @@ namespace AlmeLia
 
         /// <summary>
         /// Sends the request to the sub-block with the given number. For example, prefix "P",
-        /// sub-block 3 and parameter 7 give "P,3,7,", which goes to ALC. Number 13, and any number
-        /// without a case, leaves macrostring unchanged.
+        /// sub-block 3 and parameter 7 give "P,3,7,", which goes to ALC. Any number without a case
+        /// leaves macrostring unchanged.
         /// </summary>
         public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             String beginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber != 13)
+            if (subBlockNumber != 0)
             {
                 switch (subBlockNumber)
                 {
@@ -765,6 +765,9 @@ namespace AlmeLia
                         break;
                     case 12:
                         _TIMP014BeamformingMicFILTER_3.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                        break;
+                    case 13:
+                        _TIMP014BeamformingMicFILTER_4.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
                     case 14:
                         _TIMP014BeamformingMicGATING.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
