@@ -100,5 +100,31 @@ namespace AlmeLia.Tests
             Assert.Equal(12, received.TIMP014BeamformingMicREFGAIN.REFGAIN_GAIN);
             Assert.Equal(3, received.TIMP014BeamformingMicOUTPUT_CHANNEL.OUTPUT_CHANNEL_START);
         }
+
+        [Fact]
+        public void BeamformingMicBlock_BuildsTheFourthFiltersMacro()
+        {
+            string macro017 = "", macro014 = "";
+            new CTIMP017BeamformingMic().GetEPAMacroString("P", 13, 1, ref macro017);
+            new CTIMP014BeamformingMic().GetEPAMacroString("P", 13, 1, ref macro014);
+
+            Assert.StartsWith("P,13,1,", macro017);
+            Assert.StartsWith("P,13,1,", macro014);
+        }
+
+        [Fact]
+        public void QuietLoadOfATruncatedPayload_LeavesNotificationsOn()
+        {
+            C1Packet.SPayload payload;
+            Assert.True(new CTIMP014UserAgentINQUIRE_RESULT().GetPayloadData(out payload));
+            payload.Payload = new byte[] { payload.Payload[0], payload.Payload[1] };
+
+            CTIMP014UserAgentINQUIRE_RESULT received = new CTIMP014UserAgentINQUIRE_RESULT();
+            Assert.False(received.SetPayloadData(payload, false, false));
+            string raised = null;
+            received.PropertyChanged += (sender, e) => raised = e.PropertyName;
+            received.ID = 7;
+            Assert.Equal("ID", raised);
+        }
     }
 }
