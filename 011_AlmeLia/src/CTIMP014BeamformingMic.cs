@@ -726,56 +726,53 @@ namespace AlmeLia
         public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             String beginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber != 0)
+            switch (subBlockNumber)
             {
-                switch (subBlockNumber)
-                {
-                    case 1:
-                        _TIMP014BeamformingMicLEVEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 2:
-                        _TIMP014BeamformingMicNC.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 3:
-                        _TIMP014BeamformingMicALC.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 4:
-                        _TIMP014BeamformingMicNLP.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 5:
-                        _TIMP014BeamformingMicGARDENIA.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 6:
-                        _TIMP014BeamformingMicREFGAIN.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 7:
-                        _TIMP014BeamformingMicBF.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 8:
-                        _TIMP014BeamformingMicINPUT_CHANNEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 9:
-                        _TIMP014BeamformingMicOUTPUT_CHANNEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 10:
-                        _TIMP014BeamformingMicFILTER_1.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 11:
-                        _TIMP014BeamformingMicFILTER_2.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 12:
-                        _TIMP014BeamformingMicFILTER_3.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 13:
-                        _TIMP014BeamformingMicFILTER_4.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 14:
-                        _TIMP014BeamformingMicGATING.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 15:
-                        _TIMP014BeamformingMicEBUSS.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                }
+                case 1:
+                    _TIMP014BeamformingMicLEVEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 2:
+                    _TIMP014BeamformingMicNC.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 3:
+                    _TIMP014BeamformingMicALC.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 4:
+                    _TIMP014BeamformingMicNLP.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 5:
+                    _TIMP014BeamformingMicGARDENIA.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 6:
+                    _TIMP014BeamformingMicREFGAIN.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 7:
+                    _TIMP014BeamformingMicBF.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 8:
+                    _TIMP014BeamformingMicINPUT_CHANNEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 9:
+                    _TIMP014BeamformingMicOUTPUT_CHANNEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 10:
+                    _TIMP014BeamformingMicFILTER_1.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 11:
+                    _TIMP014BeamformingMicFILTER_2.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 12:
+                    _TIMP014BeamformingMicFILTER_3.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 13:
+                    _TIMP014BeamformingMicFILTER_4.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 14:
+                    _TIMP014BeamformingMicGATING.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 15:
+                    _TIMP014BeamformingMicEBUSS.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
             }
         }
 

@@ -569,56 +569,53 @@ namespace AlmeLia
                 parameterNumber);
 
             // Any sub-block number that reaches no case below leaves macrostring unchanged.
-            if (subBlockNumber != 0)
+            switch ((uint)subBlockNumber)
             {
-                switch ((uint)subBlockNumber)
-                {
-                    case 1:
-                        _TIMP017BeamformingMicLEVEL.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 2:
-                        _TIMP017BeamformingMicNC.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 3:
-                        _TIMP017BeamformingMicALC.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 4:
-                        _TIMP017BeamformingMicNLP.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 5:
-                        _TIMP017BeamformingMicGARDENIA.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 6:
-                        _TIMP017BeamformingMicREFGAIN.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 7:
-                        _TIMP017BeamformingMicBF.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 8:
-                        _TIMP017BeamformingMicINPUT_CHANNEL.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 9:
-                        _TIMP017BeamformingMicOUTPUT_CHANNEL.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 10:
-                        _TIMP017BeamformingMicFILTER_1.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 11:
-                        _TIMP017BeamformingMicFILTER_2.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 12:
-                        _TIMP017BeamformingMicFILTER_3.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 13:
-                        _TIMP017BeamformingMicFILTER_4.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 14:
-                        _TIMP017BeamformingMicGATING.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 15:
-                        _TIMP017BeamformingMicEBUSS.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                }
+                case 1:
+                    _TIMP017BeamformingMicLEVEL.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 2:
+                    _TIMP017BeamformingMicNC.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 3:
+                    _TIMP017BeamformingMicALC.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 4:
+                    _TIMP017BeamformingMicNLP.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 5:
+                    _TIMP017BeamformingMicGARDENIA.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 6:
+                    _TIMP017BeamformingMicREFGAIN.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 7:
+                    _TIMP017BeamformingMicBF.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 8:
+                    _TIMP017BeamformingMicINPUT_CHANNEL.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 9:
+                    _TIMP017BeamformingMicOUTPUT_CHANNEL.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 10:
+                    _TIMP017BeamformingMicFILTER_1.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 11:
+                    _TIMP017BeamformingMicFILTER_2.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 12:
+                    _TIMP017BeamformingMicFILTER_3.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 13:
+                    _TIMP017BeamformingMicFILTER_4.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 14:
+                    _TIMP017BeamformingMicGATING.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 15:
+                    _TIMP017BeamformingMicEBUSS.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
             }
         }
 
