@@ -596,7 +596,19 @@ namespace AlmeLia
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017ProcessingFILTER_5.FILTER_5_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_5.FILTER_5_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_5.FILTER_5_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_5.FILTER_5_BW.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_5.FILTER_5_ENABLE.GetHashCode();
+                hash = hash * 31 + (_TIMP017ProcessingFILTER_5.FILTER_5_ALL ?? string.Empty).GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_5.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP017ProcessingFILTER_5.Label ?? string.Empty).GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
