@@ -659,55 +659,52 @@ namespace AlmeLia
             String tempMacroString = String.Format("{0},{1},{2},",
                 prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber != 8)
+            // Sub-block numbers select the blocks in the same order as the packet layout. A
+            // number with no matching case leaves macrostring as it was passed in.
+            switch (subBlockNumber)
             {
-                // Sub-block numbers select the blocks in the same order as the packet layout. A
-                // number with no matching case leaves macrostring as it was passed in.
-                switch (subBlockNumber)
-                {
-                    case 1:
-                        _TIMP017SpeakerLEVEL.GetEPAMacroString(
-                            tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 2:
-                        _TIMP017SpeakerFILTER_1.GetEPAMacroString(
-                            tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 3:
-                        _TIMP017SpeakerFILTER_2.GetEPAMacroString(
-                            tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 4:
-                        _TIMP017SpeakerFILTER_3.GetEPAMacroString(
-                            tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 5:
-                        _TIMP017SpeakerFILTER_4.GetEPAMacroString(
-                            tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 6:
-                        _TIMP017SpeakerGRAPHICEQ.GetEPAMacroString(
-                            tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 7:
-                        _TIMP017SpeakerLIMITER.GetEPAMacroString(
-                            tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 8:
-                        _TIMP017SpeakerDELAY.GetEPAMacroString(
-                            tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 9:
-                        _TIMP017SpeakerCOMPRESSOR.GetEPAMacroString(
-                            tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 10:
-                        _TIMP017SpeakerEBUSS.GetEPAMacroString(
-                            tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    default:
-                        break;
-                }
+                case 1:
+                    _TIMP017SpeakerLEVEL.GetEPAMacroString(
+                        tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 2:
+                    _TIMP017SpeakerFILTER_1.GetEPAMacroString(
+                        tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 3:
+                    _TIMP017SpeakerFILTER_2.GetEPAMacroString(
+                        tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 4:
+                    _TIMP017SpeakerFILTER_3.GetEPAMacroString(
+                        tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 5:
+                    _TIMP017SpeakerFILTER_4.GetEPAMacroString(
+                        tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 6:
+                    _TIMP017SpeakerGRAPHICEQ.GetEPAMacroString(
+                        tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 7:
+                    _TIMP017SpeakerLIMITER.GetEPAMacroString(
+                        tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 8:
+                    _TIMP017SpeakerDELAY.GetEPAMacroString(
+                        tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 9:
+                    _TIMP017SpeakerCOMPRESSOR.GetEPAMacroString(
+                        tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 10:
+                    _TIMP017SpeakerEBUSS.GetEPAMacroString(
+                        tempMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                default:
+                    break;
             }
         }
 
