@@ -370,7 +370,8 @@ namespace AlmeLia
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP018GARDENIAReference.Id.GetHashCode() ^
+                (_TIMP018GARDENIAReference.Label == null ? 0 : _TIMP018GARDENIAReference.Label.GetHashCode());
         }
         /// <summary>
         /// IsValid()
