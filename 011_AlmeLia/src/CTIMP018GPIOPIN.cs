@@ -519,7 +519,10 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP018GPIOPIN.PIN_MODE.GetHashCode() ^
+                   (_TIMP018GPIOPIN.PIN_STATE.GetHashCode() << 8) ^
+                   _TIMP018GPIOPIN.ID.GetHashCode() ^
+                   (_TIMP018GPIOPIN.Label == null ? 0 : _TIMP018GPIOPIN.Label.GetHashCode());
         }
 
         public virtual bool IsValid()
