@@ -483,7 +483,15 @@ namespace AlmeLia
 		/// </summary>
     	public override int GetHashCode()
     	{
-        	return base.GetHashCode();
+        	unchecked
+        	{
+        		int hash = 17;
+        		hash = hash * 31 + _TIMP018OutputLineDELAY.DELAY_ENABLE.GetHashCode();
+        		hash = hash * 31 + _TIMP018OutputLineDELAY.DELAY_VALUE.GetHashCode();
+        		hash = hash * 31 + _TIMP018OutputLineDELAY.ID.GetHashCode();
+        		hash = hash * 31 + (_TIMP018OutputLineDELAY.Label == null ? 0 : _TIMP018OutputLineDELAY.Label.GetHashCode());
+        		return hash;
+        	}
     	}
   		/// <summary>
 		/// Check the values of _TIMP018OutputLineDELAY for validity
