@@ -380,7 +380,9 @@ namespace AlmeLia
 		/// </summary>
     	public override int GetHashCode()
     	{
-        	return base.GetHashCode();
+        	return _TIMP018OutputLineEBUSS.EBUSS_REF_CHAN.GetHashCode() ^
+        		_TIMP018OutputLineEBUSS.ID.GetHashCode() ^
+        		(_TIMP018OutputLineEBUSS.Label == null ? 0 : _TIMP018OutputLineEBUSS.Label.GetHashCode());
     	}
   		/// <summary>
 		/// Check the values of _TIMP018OutputLineEBUSS for validity
