@@ -108,7 +108,7 @@ namespace AlmeLia
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP018USBTx.ID.GetHashCode() ^ (_TIMP018USBTx.Label == null ? 0 : _TIMP018USBTx.Label.GetHashCode());
         }
         public virtual bool IsValid()
         {
