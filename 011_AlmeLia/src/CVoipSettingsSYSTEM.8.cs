@@ -127,7 +127,7 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VoipSettingsSYSTEM.ID.GetHashCode() ^ (_VoipSettingsSYSTEM.Label == null ? 0 : _VoipSettingsSYSTEM.Label.GetHashCode());
         }
     }
 }
