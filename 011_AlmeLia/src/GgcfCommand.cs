@@ -58,7 +58,7 @@ namespace AlmeLia
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _GGCF.GetHashCode();
 		}
 
         /// <summary>
