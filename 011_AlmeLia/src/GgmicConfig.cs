@@ -642,12 +642,25 @@ public string Label;
         }
 
         /// <summary>
-        /// This function is used to bypass a compiler warning
-        /// about overridding Equals and not overridding GetHashCode
+        /// This function returns a hash code that is consistent
+        /// with Equals
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _GGMIC.GGMIC_GGN.GetHashCode();
+                hash = hash * 31 + _GGMIC.GGMIC_BN.GetHashCode();
+                hash = hash * 31 + _GGMIC.GGMIC_PN.GetHashCode();
+                hash = hash * 31 + _GGMIC.GGMIC_PVL.GetHashCode();
+                hash = hash * 31 + (_GGMIC.GGMIC_PV == null ? 0 : _GGMIC.GGMIC_PV.GetHashCode());
+                hash = hash * 31 + _GGMIC.GGMIC_MSGL.GetHashCode();
+                hash = hash * 31 + (_GGMIC.GGMIC_MSG == null ? 0 : _GGMIC.GGMIC_MSG.GetHashCode());
+                hash = hash * 31 + _GGMIC.ID.GetHashCode();
+                hash = hash * 31 + (_GGMIC.Label == null ? 0 : _GGMIC.Label.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
