@@ -54,7 +54,7 @@ namespace AlmeLia
         {
             //!!!!!!!!!!!!!!! Must override GetHashCode to use as keys in HashTables Sets
             //!!!!!!!!!!!!!!! so override virtual function of base class here
-            return base.GetHashCode();
+            return _GP.GetHashCode();
         }
         //Region returns whether given command is valid
         public virtual bool IsValid()
