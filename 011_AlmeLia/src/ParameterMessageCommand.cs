@@ -54,7 +54,7 @@ namespace AlmeLia {
 
 		public override int GetHashCode(
 			) {
-			return base.GetHashCode();
+			return _MCCF.GetHashCode();
 		}
 
 		public virtual bool IsValid() {
