@@ -212,7 +212,14 @@ namespace BeltaRex
         }
         public override int GetHashCode()
         {
-            return (base.GetHashCode());
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_TIMP014UserAgentERROR.ERROR_ERR_INFO == null ? 0 : _TIMP014UserAgentERROR.ERROR_ERR_INFO.GetHashCode());
+                hash = hash * 31 + _TIMP014UserAgentERROR.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014UserAgentERROR.RmrLabel == null ? 0 : _TIMP014UserAgentERROR.RmrLabel.GetHashCode());
+                return (hash);
+            }
         }
         public virtual bool IsValid()
         {
@@ -653,7 +660,17 @@ namespace BeltaRex
         }
         public override int GetHashCode()
         {
-            return (base.GetHashCode());
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_TIMP014UserAgentINQUIRE.INQUIRE_REG_STATUS == null ? 0 : _TIMP014UserAgentINQUIRE.INQUIRE_REG_STATUS.GetHashCode());
+                hash = hash * 31 + (_TIMP014UserAgentINQUIRE.INQUIRE_ACTIVE_PARTIES == null ? 0 : _TIMP014UserAgentINQUIRE.INQUIRE_ACTIVE_PARTIES.GetHashCode());
+                hash = hash * 31 + (_TIMP014UserAgentINQUIRE.INQUIRE_CFW_STATUS == null ? 0 : _TIMP014UserAgentINQUIRE.INQUIRE_CFW_STATUS.GetHashCode());
+                hash = hash * 31 + (_TIMP014UserAgentINQUIRE.INQUIRE_DND_STATUS == null ? 0 : _TIMP014UserAgentINQUIRE.INQUIRE_DND_STATUS.GetHashCode());
+                hash = hash * 31 + _TIMP014UserAgentINQUIRE.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014UserAgentINQUIRE.RmrLabel == null ? 0 : _TIMP014UserAgentINQUIRE.RmrLabel.GetHashCode());
+                return (hash);
+            }
         }
         public virtual bool IsValid()
         {
