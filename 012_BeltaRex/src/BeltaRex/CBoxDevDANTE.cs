@@ -437,7 +437,21 @@ namespace BeltaRex
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (_BoxDevDANTE.DANTE_MAC_ADDRESS1 == null ? 0 : _BoxDevDANTE.DANTE_MAC_ADDRESS1.GetHashCode());
+				hash = hash * 31 + (_BoxDevDANTE.DANTE_MAC_ADDRESS2 == null ? 0 : _BoxDevDANTE.DANTE_MAC_ADDRESS2.GetHashCode());
+				hash = hash * 31 + (_BoxDevDANTE.DANTE_IP_ADDRESS1 == null ? 0 : _BoxDevDANTE.DANTE_IP_ADDRESS1.GetHashCode());
+				hash = hash * 31 + (_BoxDevDANTE.DANTE_IP_ADDRESS2 == null ? 0 : _BoxDevDANTE.DANTE_IP_ADDRESS2.GetHashCode());
+				hash = hash * 31 + (_BoxDevDANTE.DANTE_LINK_STATUS1 == null ? 0 : _BoxDevDANTE.DANTE_LINK_STATUS1.GetHashCode());
+				hash = hash * 31 + (_BoxDevDANTE.DANTE_LINK_STATUS2 == null ? 0 : _BoxDevDANTE.DANTE_LINK_STATUS2.GetHashCode());
+				hash = hash * 31 + (_BoxDevDANTE.DANTE_BDNAME1 == null ? 0 : _BoxDevDANTE.DANTE_BDNAME1.GetHashCode());
+				hash = hash * 31 + (_BoxDevDANTE.DANTE_CHANNELS == null ? 0 : _BoxDevDANTE.DANTE_CHANNELS.GetHashCode());
+				hash = hash * 31 + _BoxDevDANTE.ID.GetHashCode();
+				hash = hash * 31 + (_BoxDevDANTE.RmrLabel == null ? 0 : _BoxDevDANTE.RmrLabel.GetHashCode());
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
