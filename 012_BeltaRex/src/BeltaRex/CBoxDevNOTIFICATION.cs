@@ -167,7 +167,7 @@ namespace BeltaRex
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return _BoxDevNOTIFICATION.NOTIFICATION_BUTTON.GetHashCode() ^ _BoxDevNOTIFICATION.ID.GetHashCode() ^ (_BoxDevNOTIFICATION.RmrLabel == null ? 0 : _BoxDevNOTIFICATION.RmrLabel.GetHashCode());
     }
     #endregion
 
