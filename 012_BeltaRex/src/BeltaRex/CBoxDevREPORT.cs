@@ -170,7 +170,15 @@ namespace BeltaRex
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + (_BoxDevREPORT.REPORT_BSTATUS == null ? 0 : _BoxDevREPORT.REPORT_BSTATUS.GetHashCode());
+        hash = hash * 31 + (_BoxDevREPORT.REPORT_BCLOCK == null ? 0 : _BoxDevREPORT.REPORT_BCLOCK.GetHashCode());
+        hash = hash * 31 + _BoxDevREPORT.ID.GetHashCode();
+        hash = hash * 31 + (_BoxDevREPORT.RmrLabel == null ? 0 : _BoxDevREPORT.RmrLabel.GetHashCode());
+        return hash;
+      }
     }
     #endregion
 
