@@ -613,7 +613,19 @@ namespace AlmeLia
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017ProcessingFILTER_9.FILTER_9_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_9.FILTER_9_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_9.FILTER_9_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_9.FILTER_9_BW.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_9.FILTER_9_ENABLE.GetHashCode();
+                hash = hash * 31 + (_TIMP017ProcessingFILTER_9.FILTER_9_ALL ?? string.Empty).GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_9.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP017ProcessingFILTER_9.Label ?? string.Empty).GetHashCode();
+                return hash;
+            }
         }
         public virtual Boolean IsValid()
         {
