@@ -793,7 +793,19 @@ namespace AlmeLia
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017SpeakerFILTER_4.FILTER_4_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP017SpeakerFILTER_4.FILTER_4_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP017SpeakerFILTER_4.FILTER_4_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP017SpeakerFILTER_4.TIMP017SpeakerFILTER_4_FILTER_4_BW.GetHashCode();
+                hash = hash * 31 + _TIMP017SpeakerFILTER_4.FILTER_4_ENABLE.GetHashCode();
+                hash = hash * 31 + (_TIMP017SpeakerFILTER_4.FILTER_4_ALL == null ? 0 : _TIMP017SpeakerFILTER_4.FILTER_4_ALL.GetHashCode());
+                hash = hash * 31 + _TIMP017SpeakerFILTER_4.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP017SpeakerFILTER_4.Label == null ? 0 : _TIMP017SpeakerFILTER_4.Label.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
