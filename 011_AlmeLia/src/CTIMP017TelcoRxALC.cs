@@ -99,7 +99,9 @@ namespace AlmeLia
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP017TelcoRxALC.ALC_ENABLE.GetHashCode() ^
+                _TIMP017TelcoRxALC.ID.GetHashCode() ^
+                (_TIMP017TelcoRxALC.Label == null ? 0 : _TIMP017TelcoRxALC.Label.GetHashCode());
         }
         /// <summary>
         /// <para>Checks to see if the properties are all valid</para>
