@@ -461,7 +461,15 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                var hash = 17;
+                hash = (hash * 31) + _TIMP018BeamformingMicEBUSS.EBUSS_CHAN.GetHashCode();
+                hash = (hash * 31) + _TIMP018BeamformingMicEBUSS.ID.GetHashCode();
+                hash = (hash * 31) + (_TIMP018BeamformingMicEBUSS.Label == null ? 0 :
+                    _TIMP018BeamformingMicEBUSS.Label.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
