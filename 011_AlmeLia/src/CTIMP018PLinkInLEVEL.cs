@@ -606,7 +606,17 @@ namespace AlmeLia
 		/// <returns></returns>
         public override int GetHashCode()
         {
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP018PLinkInLEVEL.TIMP018PLinkInLEVEL_LEVEL_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP018PLinkInLEVEL.TIMP018PLinkInLEVEL_LEVEL_MUTE.GetHashCode();
+				hash = hash * 31 + _TIMP018PLinkInLEVEL.TIMP018PLinkInLEVEL_LEVEL_MAX_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP018PLinkInLEVEL.TIMP018PLinkInLEVEL_LEVEL_MIN_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP018PLinkInLEVEL.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP018PLinkInLEVEL.Label == null ? 0 : _TIMP018PLinkInLEVEL.Label.GetHashCode());
+				return hash;
+			}
         } 
 
 		/// <summary>
