@@ -284,7 +284,7 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP018PLinkReference.ID.GetHashCode() ^ (_TIMP018PLinkReference.Label == null ? 0 : _TIMP018PLinkReference.Label.GetHashCode());
         }
 
         public virtual bool IsValid()
