@@ -219,7 +219,17 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + this._TIMP018USBRxLEVEL.LEVEL_GAIN.GetHashCode();
+                hash = hash * 31 + this._TIMP018USBRxLEVEL.LEVEL_MUTE.GetHashCode();
+                hash = hash * 31 + this._TIMP018USBRxLEVEL.TIMP018USBRxLEVEL_LEVEL_MAX_GAIN.GetHashCode();
+                hash = hash * 31 + this._TIMP018USBRxLEVEL.TIMP018USBRxLEVEL_LEVEL_MIN_GAIN.GetHashCode();
+                hash = hash * 31 + this._TIMP018USBRxLEVEL.ID.GetHashCode();
+                hash = hash * 31 + (this._TIMP018USBRxLEVEL.Label == null ? 0 : this._TIMP018USBRxLEVEL.Label.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
