@@ -1231,7 +1231,21 @@ namespace AlmeLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _MFG.BoxNameLength.GetHashCode();
+                hash = hash * 31 + (_MFG.BoxName == null ? 0 : _MFG.BoxName.GetHashCode());
+                hash = hash * 31 + _MFG.ParameterNameLength.GetHashCode();
+                hash = hash * 31 + (_MFG.ParameterName == null ? 0 : _MFG.ParameterName.GetHashCode());
+                hash = hash * 31 + _MFG.ParameterValueLength.GetHashCode();
+                hash = hash * 31 + (_MFG.ParameterValue == null ? 0 : _MFG.ParameterValue.GetHashCode());
+                hash = hash * 31 + _MFG.MessageLength.GetHashCode();
+                hash = hash * 31 + (_MFG.MFG_MSG == null ? 0 : _MFG.MFG_MSG.GetHashCode());
+                hash = hash * 31 + _MFG.ID.GetHashCode();
+                hash = hash * 31 + (_MFG.Label == null ? 0 : _MFG.Label.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
