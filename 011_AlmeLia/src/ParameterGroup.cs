@@ -358,7 +358,19 @@ namespace AlmeLia
         {
             //!!!!!!!!!!!!!!! Must override GetHashCode to use as keys in HashTables Sets
             //!!!!!!!!!!!!!!! so override virtual function of base class here
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _GP.GP_BXNL.GetHashCode();
+                hash = hash * 31 + _GP.GP_BXN.GetHashCode();
+                hash = hash * 31 + _GP.GP_PVL.GetHashCode();
+                hash = hash * 31 + _GP.GP_PV.GetHashCode();
+                hash = hash * 31 + _GP.GP_MSGL.GetHashCode();
+                hash = hash * 31 + _GP.GP_MSG.GetHashCode();
+                hash = hash * 31 + _GP.ID.GetHashCode();
+                hash = hash * 31 + _GP.Label.GetHashCode();
+                return hash;
+            }
         }
 
         //Region returns whether given command is valid
