@@ -556,7 +556,7 @@ namespace AlmeLia
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _GGMU.ID.GetHashCode() ^ (_GGMU.Label == null ? 0 : _GGMU.Label.GetHashCode());
 		}
 
 		public virtual bool IsValid()

@@ -581,7 +581,7 @@ namespace AlmeLia
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _GGCF.ID.GetHashCode() ^ (_GGCF.Label == null ? 0 : _GGCF.Label.GetHashCode());
 		}
 
 		public virtual bool IsValid()

@@ -603,7 +603,7 @@ namespace AlmeLia {
 		}
 
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return _MCCF.ID.GetHashCode() ^ (_MCCF.Label == null ? 0 : _MCCF.Label.GetHashCode());
 		}
 
 		public virtual bool IsValid() {
