@@ -1205,8 +1205,8 @@ namespace AlmeLia
         private STIMP017USBTxLEVEL _TIMP017USBTxLEVEL;
 
         /// <summary>
-        /// Only SetPayloadData sets this to false, and it restores it to true after a successful
-        /// parse.
+        /// Only SetPayloadData sets this to false, and it restores it to true when the parse
+        /// ends, whether or not it succeeds.
         /// </summary>
         private bool _SendNotification = true;
     }

@@ -1011,8 +1011,7 @@ namespace AlmeLia
 				{
                     // With notifications off, each setter stays silent and one event named after
                     // the whole block fires at the end. If an exception is thrown first, the
-                    // closing event is skipped, and so is the line that turns notifications back
-                    // on.
+                    // closing event is skipped, but the catch still turns notifications back on.
                     if (!sendNotifications)
                     {
                         _SendNotification = false;
