@@ -113,6 +113,15 @@ namespace AlmeLia.Tests
         }
 
         [Fact]
+        public void SpeakerBlock_BuildsTheDelayMacro()
+        {
+            string macro = "";
+            new CTIMP017Speaker().GetEPAMacroString("P", 8, 1, ref macro);
+
+            Assert.StartsWith("P,8,1,", macro);
+        }
+
+        [Fact]
         public void QuietLoadOfATruncatedPayload_LeavesNotificationsOn()
         {
             C1Packet.SPayload payload;
