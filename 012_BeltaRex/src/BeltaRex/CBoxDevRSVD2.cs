@@ -145,7 +145,7 @@ namespace BeltaRex
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return (_BoxDevRSVD2.RSVD2_RESERVED ?? string.Empty).GetHashCode() ^ _BoxDevRSVD2.ID.GetHashCode() ^ (_BoxDevRSVD2.RmrLabel ?? string.Empty).GetHashCode();
     }
     #endregion
 
