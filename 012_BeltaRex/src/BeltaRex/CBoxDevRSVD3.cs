@@ -145,7 +145,14 @@ namespace BeltaRex
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + (_BoxDevRSVD3.RSVD3_RESERVED == null ? 0 : _BoxDevRSVD3.RSVD3_RESERVED.GetHashCode());
+        hash = hash * 31 + _BoxDevRSVD3.ID.GetHashCode();
+        hash = hash * 31 + (_BoxDevRSVD3.RmrLabel == null ? 0 : _BoxDevRSVD3.RmrLabel.GetHashCode());
+        return hash;
+      }
     }
     #endregion
 
