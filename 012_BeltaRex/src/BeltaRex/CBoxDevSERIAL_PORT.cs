@@ -405,7 +405,19 @@ namespace BeltaRex
         #region GetHashCode
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_BAUD_RATE.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_DATA_BITS.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_STOP_BITS.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_PARITY.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_FLOW_CONTROL.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.SERIAL_PORT_ECHO.GetHashCode();
+                hash = hash * 31 + _BoxDevSERIAL_PORT.ID.GetHashCode();
+                hash = hash * 31 + (_BoxDevSERIAL_PORT.RmrLabel == null ? 0 : _BoxDevSERIAL_PORT.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
         #endregion // GetHashCode
         #region IsValid
