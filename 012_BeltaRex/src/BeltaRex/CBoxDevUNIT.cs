@@ -460,7 +460,21 @@ namespace BeltaRex
         // Hash code.
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_BoxDevUNIT.UNIT_IP == null ? 0 : _BoxDevUNIT.UNIT_IP.GetHashCode());
+                hash = hash * 31 + (_BoxDevUNIT.UNIT_MODEL == null ? 0 : _BoxDevUNIT.UNIT_MODEL.GetHashCode());
+                hash = hash * 31 + (_BoxDevUNIT.UNIT_SN == null ? 0 : _BoxDevUNIT.UNIT_SN.GetHashCode());
+                hash = hash * 31 + (_BoxDevUNIT.UNIT_MAC == null ? 0 : _BoxDevUNIT.UNIT_MAC.GetHashCode());
+                hash = hash * 31 + _BoxDevUNIT.UNIT_DID.GetHashCode();
+                hash = hash * 31 + (_BoxDevUNIT.UNIT_NAME == null ? 0 : _BoxDevUNIT.UNIT_NAME.GetHashCode());
+                hash = hash * 31 + _BoxDevUNIT.UNIT_LED.GetHashCode();
+                hash = hash * 31 + _BoxDevUNIT.UNIT_UNCFG_DID_OFFSET.GetHashCode();
+                hash = hash * 31 + _BoxDevUNIT.ID.GetHashCode();
+                hash = hash * 31 + (_BoxDevUNIT.RmrLabel == null ? 0 : _BoxDevUNIT.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
 
 
