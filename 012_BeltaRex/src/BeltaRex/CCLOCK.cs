@@ -454,7 +454,7 @@ namespace BeltaRex
             }
             public override int GetHashCode()
             {
-                return base.GetHashCode();
+                return _CLOCK.GetHashCode();
             }
             public virtual bool IsValid()
             {
