@@ -535,7 +535,17 @@ namespace BeltaRex
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			// Built only from fields that Equals compares, so equal objects hash alike.
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _FBE.ID.GetHashCode();
+				hash = hash * 31 + (_FBE.FBE_GN == null ? 0 : _FBE.FBE_GN.GetHashCode());
+				hash = hash * 31 + (_FBE.FBE_PV == null ? 0 : _FBE.FBE_PV.GetHashCode());
+				hash = hash * 31 + (_FBE.FBE_MSG == null ? 0 : _FBE.FBE_MSG.GetHashCode());
+				hash = hash * 31 + (_FBE.RmrLabel == null ? 0 : _FBE.RmrLabel.GetHashCode());
+				return hash;
+			}
 		}
 
 		/// <summary>
