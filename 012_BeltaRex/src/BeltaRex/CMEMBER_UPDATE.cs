@@ -446,7 +446,21 @@ namespace BeltaRex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_NML.GetHashCode();
+                hash = hash * 31 + (_MEMBER_UPDATE.MEMBER_UPDATE_NM ?? String.Empty).GetHashCode();
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_O1.GetHashCode();
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_EPT.GetHashCode();
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_EPNI.GetHashCode();
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_EPNF.GetHashCode();
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_MSGL.GetHashCode();
+                hash = hash * 31 + (_MEMBER_UPDATE.MEMBER_UPDATE_MSG ?? String.Empty).GetHashCode();
+                hash = hash * 31 + _MEMBER_UPDATE.ID.GetHashCode();
+                hash = hash * 31 + (_MEMBER_UPDATE.RmrLabel ?? String.Empty).GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
