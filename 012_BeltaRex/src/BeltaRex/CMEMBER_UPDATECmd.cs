@@ -57,7 +57,7 @@ namespace BeltaRex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _MEMBER_UPDATE.GetHashCode();
         }
 
         public virtual bool IsValid()
