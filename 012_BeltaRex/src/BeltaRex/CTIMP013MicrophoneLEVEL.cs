@@ -466,8 +466,20 @@ namespace BeltaRex
 
         public override int GetHashCode()
         {
-            //Set the return value of GetHashCode() to the GetHashCode() method of base class.
-            int hash = base.GetHashCode();
+            //Combine the hash codes of the same stored fields that Equals compares.
+            int hash = 17;
+            unchecked
+            {
+                hash = hash * 31 + _TIMP013MicrophoneLEVEL.LEVEL_GAIN_FINE.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneLEVEL.LEVEL_MUTE.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneLEVEL.LEVEL_PHAN_PWR.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneLEVEL.LEVEL_GAIN_COARSE.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneLEVEL.LEVEL_MAX_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneLEVEL.LEVEL_MIN_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneLEVEL.LEVEL_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneLEVEL.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013MicrophoneLEVEL.RmrLabel == null ? 0 : _TIMP013MicrophoneLEVEL.RmrLabel.GetHashCode());
+            }
 
             return hash;
         }
