@@ -442,7 +442,20 @@ namespace BeltaRex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013OutputLineFILTER_1.FILTER_1_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP013OutputLineFILTER_1.FILTER_1_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP013OutputLineFILTER_1.FILTER_1_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP013OutputLineFILTER_1.FILTER_1_SLOPE.GetHashCode();
+                hash = hash * 31 + _TIMP013OutputLineFILTER_1.FILTER_1_SFT.GetHashCode();
+                hash = hash * 31 + _TIMP013OutputLineFILTER_1.FILTER_1_BW.GetHashCode();
+                hash = hash * 31 + _TIMP013OutputLineFILTER_1.FILTER_1_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP013OutputLineFILTER_1.ID.GetHashCode();
+                hash = hash * 31 + _TIMP013OutputLineFILTER_1.RmrLabel.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
