@@ -200,7 +200,10 @@ namespace BeltaRex
       }
       public override int GetHashCode()
       {
-         return base.GetHashCode();
+         int hash = _TIMP013ProcessingFBE_INIT.FBE_INIT_ACTUAL_FIXED_NODES.GetHashCode();
+         hash = (hash * 397) ^ _TIMP013ProcessingFBE_INIT.ID.GetHashCode();
+         hash = (hash * 397) ^ (_TIMP013ProcessingFBE_INIT.RmrLabel == null ? 0 : _TIMP013ProcessingFBE_INIT.RmrLabel.GetHashCode());
+         return hash;
       }
 
       #endregion Public Overriden Methods
