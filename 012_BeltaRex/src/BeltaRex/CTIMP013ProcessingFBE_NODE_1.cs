@@ -294,7 +294,14 @@ namespace BeltaRex {
         }
         
         public override int GetHashCode() {
-            return base.GetHashCode();
+            unchecked {
+                int hash = this._TIMP013ProcessingFBE_NODE_1.FBE_NODE_1_FCY.GetHashCode();
+                hash = ((hash * 31) + this._TIMP013ProcessingFBE_NODE_1.FBE_NODE_1_Q.GetHashCode());
+                hash = ((hash * 31) + this._TIMP013ProcessingFBE_NODE_1.FBE_NODE_1_DEPTH.GetHashCode());
+                hash = ((hash * 31) + this._TIMP013ProcessingFBE_NODE_1.ID.GetHashCode());
+                hash = ((hash * 31) + ((this._TIMP013ProcessingFBE_NODE_1.RmrLabel == null) ? 0 : this._TIMP013ProcessingFBE_NODE_1.RmrLabel.GetHashCode()));
+                return hash;
+            }
         }
         
         public virtual bool IsValid() {
