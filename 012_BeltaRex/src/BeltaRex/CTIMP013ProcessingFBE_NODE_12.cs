@@ -317,7 +317,16 @@ namespace BeltaRex
 
         public override int GetHashCode() // override object.GetHashCode
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_12.FBE_NODE_12_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_12.FBE_NODE_12_Q.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_12.FBE_NODE_12_DEPTH.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_12.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFBE_NODE_12.RmrLabel == null ? 0 : _TIMP013ProcessingFBE_NODE_12.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
