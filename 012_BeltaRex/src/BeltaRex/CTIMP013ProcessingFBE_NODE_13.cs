@@ -241,7 +241,16 @@ namespace BeltaRex
         }// Equals(Object other)
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_13.FBE_NODE_13_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_13.FBE_NODE_13_Q.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_13.FBE_NODE_13_DEPTH.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_13.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFBE_NODE_13.RmrLabel == null ? 0 : _TIMP013ProcessingFBE_NODE_13.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
