@@ -263,7 +263,16 @@ namespace BeltaRex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_8.FBE_NODE_8_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_8.FBE_NODE_8_Q.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_8.FBE_NODE_8_DEPTH.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_8.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFBE_NODE_8.RmrLabel == null ? 0 : _TIMP013ProcessingFBE_NODE_8.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
