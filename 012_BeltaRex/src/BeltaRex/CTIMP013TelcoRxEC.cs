@@ -181,7 +181,9 @@ namespace BeltaRex
         /// Returns a hash code for the current CTIMP013TelcoRxEC object. /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP013TelcoRxEC.EC_ENABLE.GetHashCode()
+                ^ _TIMP013TelcoRxEC.ID.GetHashCode()
+                ^ (_TIMP013TelcoRxEC.RmrLabel == null ? 0 : _TIMP013TelcoRxEC.RmrLabel.GetHashCode());
         }
         /// <summary>
         /// Tests if any parameter value of the current object is valid. /// </summary>
