@@ -352,7 +352,15 @@ namespace BeltaRex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = _TIMP014ProcessingFBE_NODE_10.FBE_NODE_10_FCY.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFBE_NODE_10.FBE_NODE_10_Q.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFBE_NODE_10.FBE_NODE_10_DEPTH.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFBE_NODE_10.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP014ProcessingFBE_NODE_10.RmrLabel == null ? 0 : _TIMP014ProcessingFBE_NODE_10.RmrLabel.GetHashCode());
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
