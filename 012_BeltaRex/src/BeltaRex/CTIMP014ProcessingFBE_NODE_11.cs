@@ -358,7 +358,11 @@ namespace BeltaRex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode ();
+			return m_TIMP014ProcessingFBE_NODE_11.FBE_NODE_11_FCY.GetHashCode() ^
+				m_TIMP014ProcessingFBE_NODE_11.FBE_NODE_11_Q.GetHashCode() ^
+				m_TIMP014ProcessingFBE_NODE_11.FBE_NODE_11_DEPTH.GetHashCode() ^
+				m_TIMP014ProcessingFBE_NODE_11.ID.GetHashCode() ^
+				m_TIMP014ProcessingFBE_NODE_11.RmrLabel.GetHashCode();
 		}
 
 		/// <summary>
