@@ -268,7 +268,7 @@ namespace BeltaRex
     
     public override int GetHashCode()
     {
-      return base.GetHashCode(); 
+      return _TIMP014ProcessingFBE_NODE_7.FBE_NODE_7_FCY.GetHashCode() ^ _TIMP014ProcessingFBE_NODE_7.FBE_NODE_7_Q.GetHashCode() ^ _TIMP014ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH.GetHashCode() ^ _TIMP014ProcessingFBE_NODE_7.ID.GetHashCode() ^ (_TIMP014ProcessingFBE_NODE_7.RmrLabel == null ? 0 : _TIMP014ProcessingFBE_NODE_7.RmrLabel.GetHashCode()); 
     }
     
     public virtual bool IsValid()
