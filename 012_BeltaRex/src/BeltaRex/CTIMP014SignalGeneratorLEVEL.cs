@@ -336,7 +336,17 @@ namespace BeltaRex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014SignalGeneratorLEVEL.TIMP014SignalGeneratorLEVEL_LEVEL_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP014SignalGeneratorLEVEL.LEVEL_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP014SignalGeneratorLEVEL.LEVEL_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP014SignalGeneratorLEVEL.TIMP014SignalGeneratorLEVEL_LEVEL_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP014SignalGeneratorLEVEL.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014SignalGeneratorLEVEL.RmrLabel == null ? 0 : _TIMP014SignalGeneratorLEVEL.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
         /// <summary>
         /// Tests the parameters for valid values
