@@ -402,7 +402,20 @@ namespace BeltaRex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP017MicrophoneLEVEL.LEVEL_GAIN_FINE.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneLEVEL.LEVEL_MUTE.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneLEVEL.LEVEL_PHAN_PWR.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneLEVEL.LEVEL_GAIN_COARSE.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneLEVEL.LEVEL_MAX_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneLEVEL.LEVEL_MIN_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneLEVEL.LEVEL_TYPE.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneLEVEL.ID.GetHashCode();
+				hash = hash * 31 + ( _TIMP017MicrophoneLEVEL.RmrLabel == null ? 0 : _TIMP017MicrophoneLEVEL.RmrLabel.GetHashCode() );
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
