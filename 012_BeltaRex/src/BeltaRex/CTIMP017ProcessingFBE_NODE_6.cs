@@ -212,7 +212,16 @@ namespace BeltaRex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017ProcessingFBE_NODE_6.FBE_NODE_6_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE_NODE_6.FBE_NODE_6_Q.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE_NODE_6.FBE_NODE_6_DEPTH.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE_NODE_6.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP017ProcessingFBE_NODE_6.RmrLabel == null ? 0 : _TIMP017ProcessingFBE_NODE_6.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
