@@ -171,7 +171,7 @@ namespace BeltaRex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _TIMP017SignalGenerator.ID.GetHashCode() ^ (_TIMP017SignalGenerator.RmrLabel ?? string.Empty).GetHashCode();
 		}
 
 		virtual public bool IsValid()
