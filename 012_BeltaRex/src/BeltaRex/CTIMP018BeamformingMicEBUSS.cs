@@ -267,7 +267,13 @@ namespace BeltaRex
 		///////////////////////////////////////////////////////////////////////
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = _TIMP018BeamformingMicEBUSS.EBUSS_CHAN.GetHashCode();
+				hash = hash * 31 + _TIMP018BeamformingMicEBUSS.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP018BeamformingMicEBUSS.RmrLabel == null ? 0 : _TIMP018BeamformingMicEBUSS.RmrLabel.GetHashCode());
+				return hash;
+			}
 		}
 		
 				
