@@ -675,7 +675,20 @@ namespace BeltaRex
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP018OutputLineLEVEL.LEVEL_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP018OutputLineLEVEL.LEVEL_MUTE.GetHashCode();
+                hash = hash * 31 + _TIMP018OutputLineLEVEL.LEVEL_POLARITY.GetHashCode();
+                hash = hash * 31 + _TIMP018OutputLineLEVEL.LEVEL_MICLINE.GetHashCode();
+                hash = hash * 31 + _TIMP018OutputLineLEVEL.LEVEL_MAX_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP018OutputLineLEVEL.LEVEL_MIN_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP018OutputLineLEVEL.LEVEL_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP018OutputLineLEVEL.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP018OutputLineLEVEL.RmrLabel == null ? 0 : _TIMP018OutputLineLEVEL.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
