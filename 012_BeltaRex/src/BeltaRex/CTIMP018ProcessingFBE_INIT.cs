@@ -150,7 +150,14 @@ namespace BeltaRex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP018ProcessingFBE_INIT.FBE_INIT_ACTUAL_FIXED_NODES.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFBE_INIT.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP018ProcessingFBE_INIT.RmrLabel == null ? 0 : _TIMP018ProcessingFBE_INIT.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
         #endregion
 
