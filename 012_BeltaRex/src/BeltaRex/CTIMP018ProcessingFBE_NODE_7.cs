@@ -475,7 +475,16 @@ namespace BeltaRex
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + this._TIMP018ProcessingFBE_NODE_7.FBE_NODE_7_FCY.GetHashCode();
+                hash = hash * 31 + this._TIMP018ProcessingFBE_NODE_7.FBE_NODE_7_Q.GetHashCode();
+                hash = hash * 31 + this._TIMP018ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH.GetHashCode();
+                hash = hash * 31 + this._TIMP018ProcessingFBE_NODE_7.ID.GetHashCode();
+                hash = hash * 31 + (this._TIMP018ProcessingFBE_NODE_7.RmrLabel == null ? 0 : this._TIMP018ProcessingFBE_NODE_7.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
         #endregion
 
