@@ -405,7 +405,15 @@ namespace BeltaRex
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _TIMP018ProcessingFBE_NODE_8.FBE_NODE_8_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFBE_NODE_8.FBE_NODE_8_Q.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFBE_NODE_8.FBE_NODE_8_DEPTH.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFBE_NODE_8.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP018ProcessingFBE_NODE_8.RmrLabel == null ? 0 : _TIMP018ProcessingFBE_NODE_8.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
         /// <summary>
         /// Validity Check
