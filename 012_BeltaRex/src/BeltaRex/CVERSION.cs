@@ -740,7 +740,21 @@ namespace BeltaRex
 
     public override int GetHashCode()
     {
-      return (base.GetHashCode());
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + _VERSION.VERSION_BXNL.GetHashCode();
+        hash = hash * 31 + (_VERSION.VERSION_BXN ?? string.Empty).GetHashCode();
+        hash = hash * 31 + _VERSION.VERSION_DT.GetHashCode();
+        hash = hash * 31 + _VERSION.VERSION_DTN.GetHashCode();
+        hash = hash * 31 + _VERSION.VERSION_PVL.GetHashCode();
+        hash = hash * 31 + (_VERSION.VERSION_PV ?? string.Empty).GetHashCode();
+        hash = hash * 31 + _VERSION.VERSION_MSGL.GetHashCode();
+        hash = hash * 31 + (_VERSION.VERSION_MSG ?? string.Empty).GetHashCode();
+        hash = hash * 31 + _VERSION.ID.GetHashCode();
+        hash = hash * 31 + (_VERSION.RmrLabel ?? string.Empty).GetHashCode();
+        return (hash);
+      }
     }
 
     // IsValid
