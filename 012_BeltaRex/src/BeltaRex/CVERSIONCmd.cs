@@ -82,7 +82,7 @@ namespace BeltaRex
 
     public override int GetHashCode()
     {
-      return (base.GetHashCode());
+      return (_VERSION.GetHashCode());
     }
 
     // IsValid
