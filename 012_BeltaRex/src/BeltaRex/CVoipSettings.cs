@@ -224,7 +224,7 @@ namespace BeltaRex
 
     public override int GetHashCode()
     {
-      return (base.GetHashCode());
+      return (_VoipSettings.ID.GetHashCode() ^ (_VoipSettings.RmrLabel == null ? 0 : _VoipSettings.RmrLabel.GetHashCode()));
     }
 
     // IsValid
