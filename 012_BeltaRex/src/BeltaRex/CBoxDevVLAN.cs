@@ -375,7 +375,24 @@ namespace BeltaRex
 
     public override int GetHashCode()
     {
-    	return base.GetHashCode();
+    	unchecked
+    	{
+    		int hash = 17;
+    		hash = hash * 31 + _BoxDevVLAN.VLAN_ENABLE.GetHashCode();
+    		hash = hash * 31 + _BoxDevVLAN.VLAN_LLDP_ENABLE.GetHashCode();
+    		hash = hash * 31 + _BoxDevVLAN.VLAN_ID.GetHashCode();
+    		hash = hash * 31 + _BoxDevVLAN.VLAN_PRIORITY.GetHashCode();
+    		hash = hash * 31 + (_BoxDevVLAN.VLAN_STATIC_IP ?? "").GetHashCode();
+    		hash = hash * 31 + (_BoxDevVLAN.VLAN_SUBNET_MASK ?? "").GetHashCode();
+    		hash = hash * 31 + (_BoxDevVLAN.VLAN_GATEWAY_IP ?? "").GetHashCode();
+    		hash = hash * 31 + (_BoxDevVLAN.VLAN_DNS_IP ?? "").GetHashCode();
+    		hash = hash * 31 + (_BoxDevVLAN.VLAN_ALT_DNS_IP ?? "").GetHashCode();
+    		hash = hash * 31 + _BoxDevVLAN.VLAN_DHCP_ENABLE.GetHashCode();
+    		hash = hash * 31 + (_BoxDevVLAN.VLAN_VLAN_IP ?? "").GetHashCode();
+    		hash = hash * 31 + _BoxDevVLAN.ID.GetHashCode();
+    		hash = hash * 31 + (_BoxDevVLAN.RmrLabel ?? "").GetHashCode();
+    		return hash;
+    	}
     }
 
     public virtual bool IsValid()
