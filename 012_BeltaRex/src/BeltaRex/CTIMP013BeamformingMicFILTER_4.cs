@@ -415,7 +415,19 @@ namespace BeltaRex {
         	return result;
         }
         public override int GetHashCode() {
-            return base.GetHashCode();
+            unchecked {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013BeamformingMicFILTER_4.FILTER_4_TYPE.GetHashCode();
+                hash = hash * 31 + (_TIMP013BeamformingMicFILTER_4.FILTER_4_FCY ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP013BeamformingMicFILTER_4.FILTER_4_GAIN ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP013BeamformingMicFILTER_4.FILTER_4_SLOPE ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP013BeamformingMicFILTER_4.FILTER_4_SFT ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP013BeamformingMicFILTER_4.FILTER_4_BW ?? string.Empty).GetHashCode();
+                hash = hash * 31 + _TIMP013BeamformingMicFILTER_4.FILTER_4_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP013BeamformingMicFILTER_4.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013BeamformingMicFILTER_4.RmrLabel ?? string.Empty).GetHashCode();
+                return hash;
+            }
         }
         #endregion
         #region IS VALID
