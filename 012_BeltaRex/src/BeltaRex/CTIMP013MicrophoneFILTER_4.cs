@@ -301,7 +301,20 @@ namespace BeltaRex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_4.FILTER_4_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_4.FILTER_4_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_4.FILTER_4_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_4.FILTER_4_SLOPE.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_4.FILTER_4_SFT.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_4.FILTER_4_BW.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_4.FILTER_4_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_4.ID.GetHashCode();
+                hash = hash * 31 + _TIMP013MicrophoneFILTER_4.RmrLabel.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
