@@ -104,7 +104,20 @@ namespace BeltaRex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013ProcessingFILTER_2.FILTER_2_TYPE.GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFILTER_2.FILTER_2_FCY ?? String.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFILTER_2.FILTER_2_GAIN ?? String.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFILTER_2.FILTER_2_SLOPE ?? String.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFILTER_2.FILTER_2_SFT ?? String.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFILTER_2.FILTER_2_BW ?? String.Empty).GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFILTER_2.FILTER_2_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFILTER_2.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013ProcessingFILTER_2.RmrLabel ?? String.Empty).GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
