@@ -444,7 +444,19 @@ namespace BeltaRex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _TIMP014MicrophoneFILTER_1.FILTER_1_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneFILTER_1.FILTER_1_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneFILTER_1.FILTER_1_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneFILTER_1.FILTER_1_SLOPE.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneFILTER_1.FILTER_1_SFT.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneFILTER_1.FILTER_1_BW.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneFILTER_1.FILTER_1_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneFILTER_1.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014MicrophoneFILTER_1.RmrLabel.GetHashCode();
+                return hash;
+            }
         }
         #endregion
 
