@@ -427,7 +427,20 @@ namespace BeltaRex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014OutputLineFILTER_4.FILTER_4_TYPE.GetHashCode();
+                hash = hash * 31 + (_TIMP014OutputLineFILTER_4.FILTER_4_FCY ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP014OutputLineFILTER_4.FILTER_4_GAIN ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP014OutputLineFILTER_4.FILTER_4_SLOPE ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP014OutputLineFILTER_4.FILTER_4_SFT ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (_TIMP014OutputLineFILTER_4.FILTER_4_BW ?? string.Empty).GetHashCode();
+                hash = hash * 31 + _TIMP014OutputLineFILTER_4.FILTER_4_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP014OutputLineFILTER_4.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014OutputLineFILTER_4.RmrLabel ?? string.Empty).GetHashCode();
+                return hash;
+            }
         }
         /// <summary>
         /// Check to see that atleast one parameter has valid data
