@@ -470,7 +470,20 @@ namespace BeltaRex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014ProcessingFILTER_11.FILTER_11_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFILTER_11.FILTER_11_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFILTER_11.FILTER_11_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFILTER_11.FILTER_11_SLOPE.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFILTER_11.FILTER_11_SFT.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFILTER_11.FILTER_11_BW.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFILTER_11.FILTER_11_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFILTER_11.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFILTER_11.RmrLabel.GetHashCode();
+                return hash;
+            }
         }
         
         public virtual bool IsValid()
