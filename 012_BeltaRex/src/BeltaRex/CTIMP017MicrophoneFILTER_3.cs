@@ -608,7 +608,20 @@ namespace BeltaRex
         // GetHashCode() method returns hash code for the object
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017MicrophoneFILTER_3.FILTER_3_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneFILTER_3.FILTER_3_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneFILTER_3.FILTER_3_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneFILTER_3.FILTER_3_SLOPE.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneFILTER_3.FILTER_3_SFT.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneFILTER_3.FILTER_3_BW.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneFILTER_3.FILTER_3_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneFILTER_3.ID.GetHashCode();
+                hash = hash * 31 + _TIMP017MicrophoneFILTER_3.RmrLabel.GetHashCode();
+                return hash;
+            }
         }
 
         // IsValid() method indicates whether or not the attributes are valid
