@@ -411,8 +411,21 @@ namespace BeltaRex
         /// </summary>
         public override int GetHashCode()
         {
-            // use base class
-            return base.GetHashCode();
+            // combine the same fields that Equals compares
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017OutputLineFILTER_4.FILTER_4_TYPE.GetHashCode();
+                hash = hash * 31 + (_TIMP017OutputLineFILTER_4.FILTER_4_FCY == null ? 0 : _TIMP017OutputLineFILTER_4.FILTER_4_FCY.GetHashCode());
+                hash = hash * 31 + (_TIMP017OutputLineFILTER_4.FILTER_4_GAIN == null ? 0 : _TIMP017OutputLineFILTER_4.FILTER_4_GAIN.GetHashCode());
+                hash = hash * 31 + (_TIMP017OutputLineFILTER_4.FILTER_4_SLOPE == null ? 0 : _TIMP017OutputLineFILTER_4.FILTER_4_SLOPE.GetHashCode());
+                hash = hash * 31 + (_TIMP017OutputLineFILTER_4.FILTER_4_SFT == null ? 0 : _TIMP017OutputLineFILTER_4.FILTER_4_SFT.GetHashCode());
+                hash = hash * 31 + (_TIMP017OutputLineFILTER_4.FILTER_4_BW == null ? 0 : _TIMP017OutputLineFILTER_4.FILTER_4_BW.GetHashCode());
+                hash = hash * 31 + _TIMP017OutputLineFILTER_4.FILTER_4_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP017OutputLineFILTER_4.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP017OutputLineFILTER_4.RmrLabel == null ? 0 : _TIMP017OutputLineFILTER_4.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
         /// <summary>
         /// Is Valid function..
