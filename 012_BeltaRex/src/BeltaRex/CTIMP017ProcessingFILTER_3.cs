@@ -255,7 +255,20 @@ namespace BeltaRex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017ProcessingFILTER_3.FILTER_3_TYPE.GetHashCode();
+                hash = hash * 31 + (_TIMP017ProcessingFILTER_3.FILTER_3_FCY == null ? 0 : _TIMP017ProcessingFILTER_3.FILTER_3_FCY.GetHashCode());
+                hash = hash * 31 + (_TIMP017ProcessingFILTER_3.FILTER_3_GAIN == null ? 0 : _TIMP017ProcessingFILTER_3.FILTER_3_GAIN.GetHashCode());
+                hash = hash * 31 + (_TIMP017ProcessingFILTER_3.FILTER_3_SLOPE == null ? 0 : _TIMP017ProcessingFILTER_3.FILTER_3_SLOPE.GetHashCode());
+                hash = hash * 31 + (_TIMP017ProcessingFILTER_3.FILTER_3_SFT == null ? 0 : _TIMP017ProcessingFILTER_3.FILTER_3_SFT.GetHashCode());
+                hash = hash * 31 + (_TIMP017ProcessingFILTER_3.FILTER_3_BW == null ? 0 : _TIMP017ProcessingFILTER_3.FILTER_3_BW.GetHashCode());
+                hash = hash * 31 + _TIMP017ProcessingFILTER_3.FILTER_3_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_3.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP017ProcessingFILTER_3.RmrLabel == null ? 0 : _TIMP017ProcessingFILTER_3.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
 
         virtual public bool IsValid()
