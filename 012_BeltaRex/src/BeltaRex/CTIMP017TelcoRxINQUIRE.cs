@@ -446,7 +446,18 @@ namespace BeltaRex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode() ;
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (_TIMP017TelcoRxINQUIRE.INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK == null ? 0 : _TIMP017TelcoRxINQUIRE.INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK.GetHashCode());
+				hash = hash * 31 + (_TIMP017TelcoRxINQUIRE.INQUIRE_CALLER_ID == null ? 0 : _TIMP017TelcoRxINQUIRE.INQUIRE_CALLER_ID.GetHashCode());
+				hash = hash * 31 + _TIMP017TelcoRxINQUIRE.INQUIRE_DIRECTION.GetHashCode();
+				hash = hash * 31 + _TIMP017TelcoRxINQUIRE.INQUIRE_OFF_HOOK_DURATION.GetHashCode();
+				hash = hash * 31 + _TIMP017TelcoRxINQUIRE.INQUIRE_HOOK.GetHashCode();
+				hash = hash * 31 + _TIMP017TelcoRxINQUIRE.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP017TelcoRxINQUIRE.RmrLabel == null ? 0 : _TIMP017TelcoRxINQUIRE.RmrLabel.GetHashCode());
+				return hash;
+			}
 		}
 
 		//Validate
