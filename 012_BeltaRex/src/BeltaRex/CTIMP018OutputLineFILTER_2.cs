@@ -505,7 +505,20 @@ namespace BeltaRex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP018OutputLineFILTER_2.FILTER_2_TYPE.GetHashCode();
+                hash = hash * 31 + (_TIMP018OutputLineFILTER_2.FILTER_2_FCY == null ? 0 : _TIMP018OutputLineFILTER_2.FILTER_2_FCY.GetHashCode());
+                hash = hash * 31 + (_TIMP018OutputLineFILTER_2.FILTER_2_GAIN == null ? 0 : _TIMP018OutputLineFILTER_2.FILTER_2_GAIN.GetHashCode());
+                hash = hash * 31 + (_TIMP018OutputLineFILTER_2.FILTER_2_SLOPE == null ? 0 : _TIMP018OutputLineFILTER_2.FILTER_2_SLOPE.GetHashCode());
+                hash = hash * 31 + (_TIMP018OutputLineFILTER_2.FILTER_2_SFT == null ? 0 : _TIMP018OutputLineFILTER_2.FILTER_2_SFT.GetHashCode());
+                hash = hash * 31 + (_TIMP018OutputLineFILTER_2.FILTER_2_BW == null ? 0 : _TIMP018OutputLineFILTER_2.FILTER_2_BW.GetHashCode());
+                hash = hash * 31 + _TIMP018OutputLineFILTER_2.FILTER_2_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP018OutputLineFILTER_2.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP018OutputLineFILTER_2.RmrLabel == null ? 0 : _TIMP018OutputLineFILTER_2.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
 
         virtual public bool IsValid()
