@@ -413,7 +413,20 @@ namespace BeltaRex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP018ProcessingFILTER_7.FILTER_7_TYPE.GetHashCode();
+                hash = hash * 31 + (_TIMP018ProcessingFILTER_7.FILTER_7_FCY == null ? 0 : _TIMP018ProcessingFILTER_7.FILTER_7_FCY.GetHashCode());
+                hash = hash * 31 + (_TIMP018ProcessingFILTER_7.FILTER_7_GAIN == null ? 0 : _TIMP018ProcessingFILTER_7.FILTER_7_GAIN.GetHashCode());
+                hash = hash * 31 + (_TIMP018ProcessingFILTER_7.FILTER_7_SLOPE == null ? 0 : _TIMP018ProcessingFILTER_7.FILTER_7_SLOPE.GetHashCode());
+                hash = hash * 31 + (_TIMP018ProcessingFILTER_7.FILTER_7_SFT == null ? 0 : _TIMP018ProcessingFILTER_7.FILTER_7_SFT.GetHashCode());
+                hash = hash * 31 + (_TIMP018ProcessingFILTER_7.FILTER_7_BW == null ? 0 : _TIMP018ProcessingFILTER_7.FILTER_7_BW.GetHashCode());
+                hash = hash * 31 + _TIMP018ProcessingFILTER_7.FILTER_7_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFILTER_7.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP018ProcessingFILTER_7.RmrLabel == null ? 0 : _TIMP018ProcessingFILTER_7.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
