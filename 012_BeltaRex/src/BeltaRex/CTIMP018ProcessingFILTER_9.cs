@@ -354,7 +354,20 @@ public class CTIMP018ProcessingFILTER_9 : INotifyPropertyChanged
 
 	public override int GetHashCode()
     {
-        return base.GetHashCode();
+        unchecked
+        {
+            int hash = 17;
+            hash = hash * 31 + _TIMP018ProcessingFILTER_9.FILTER_9_TYPE.GetHashCode();
+            hash = hash * 31 + _TIMP018ProcessingFILTER_9.FILTER_9_FCY.GetHashCode();
+            hash = hash * 31 + _TIMP018ProcessingFILTER_9.FILTER_9_GAIN.GetHashCode();
+            hash = hash * 31 + _TIMP018ProcessingFILTER_9.FILTER_9_SLOPE.GetHashCode();
+            hash = hash * 31 + _TIMP018ProcessingFILTER_9.FILTER_9_SFT.GetHashCode();
+            hash = hash * 31 + _TIMP018ProcessingFILTER_9.FILTER_9_BW.GetHashCode();
+            hash = hash * 31 + _TIMP018ProcessingFILTER_9.FILTER_9_ENABLE.GetHashCode();
+            hash = hash * 31 + _TIMP018ProcessingFILTER_9.ID.GetHashCode();
+            hash = hash * 31 + _TIMP018ProcessingFILTER_9.RmrLabel.GetHashCode();
+            return hash;
+        }
     }
 
     #endregion
