@@ -623,12 +623,23 @@ namespace BeltaRex
 
         /// <summary>
         /// This function helps when using a hash table.<br />
-        /// Return the base's GetHasCode result as the hash code of this object.
+        /// Combines the hash codes of the fields compared by Equals.
         /// </summary>
-        /// <returns>Result of base.GetHashCode</returns>
+        /// <returns>A hash code consistent with Equals</returns>
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP018ProcessingLEVEL.LEVEL_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingLEVEL.LEVEL_MUTE.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingLEVEL.TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingLEVEL.TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN.GetHashCode();
+                hash = hash * 31 + (_TIMP018ProcessingLEVEL.TIMP018ProcessingLEVEL_LEVEL_LABEL ?? string.Empty).GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingLEVEL.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP018ProcessingLEVEL.RmrLabel ?? string.Empty).GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
