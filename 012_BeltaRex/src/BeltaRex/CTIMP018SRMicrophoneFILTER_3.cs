@@ -283,7 +283,20 @@ namespace BeltaRex
  
     public override int GetHashCode() 
     {
-      return base.GetHashCode();
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + _DRAVETRO018SRMicrophoneFILTER_3.FILTER_3_TYPE.GetHashCode();
+        hash = hash * 31 + (_DRAVETRO018SRMicrophoneFILTER_3.FILTER_3_FCY ?? string.Empty).GetHashCode();
+        hash = hash * 31 + (_DRAVETRO018SRMicrophoneFILTER_3.FILTER_3_GAIN ?? string.Empty).GetHashCode();
+        hash = hash * 31 + (_DRAVETRO018SRMicrophoneFILTER_3.FILTER_3_SLOPE ?? string.Empty).GetHashCode();
+        hash = hash * 31 + (_DRAVETRO018SRMicrophoneFILTER_3.FILTER_3_SFT ?? string.Empty).GetHashCode();
+        hash = hash * 31 + (_DRAVETRO018SRMicrophoneFILTER_3.FILTER_3_BW ?? string.Empty).GetHashCode();
+        hash = hash * 31 + _DRAVETRO018SRMicrophoneFILTER_3.FILTER_3_ENABLE.GetHashCode();
+        hash = hash * 31 + _DRAVETRO018SRMicrophoneFILTER_3.ID.GetHashCode();
+        hash = hash * 31 + (_DRAVETRO018SRMicrophoneFILTER_3.RmrLabel ?? string.Empty).GetHashCode();
+        return hash;
+      }
     }
 
     public virtual bool IsValid()
