@@ -705,7 +705,7 @@ namespace BeltaRex
             // The third argument is the digit count of the current value, for example 1 for a TYPE
             // of 5 and 2 for a TYPE of 11.
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length);            
-            // String fields are appended at their stored length, with no separator between fields.
+            // String fields are padded with '\0' to their fixed widths, with no separator between fields.
             // The setters keep them within 10, 7, 7, 3 and 7 characters.
             payload += FILTER_1_FCY.PadRight(10, '\0');
             payload += FILTER_1_GAIN.PadRight(7, '\0');

@@ -382,7 +382,7 @@ namespace BeltaRex
     public virtual void GetEPACommandPayload(ref string payload)
     {
       // Only the two byte fields go through C1Packet with their maximum sizes. The string fields
-      // are appended at whatever length they currently have.
+      // are padded with NUL characters to their maximum sizes.
       payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
       payload += FILTER_3_FCY.PadRight(10, '\0');
       payload += FILTER_3_GAIN.PadRight(7, '\0');
