@@ -716,19 +716,25 @@ namespace BrineLor
             eobj.BOX.BOX_BXNL = AdjustStringLength((decimal)eobj.BOX.BOX_BXN.Length);
 
             var lastNodeId = robj.LocationID.IDNode[robj.LocationID.Count - 1];
-            // Both start at the last node, so the type passed as the second argument below is the
-            // last node's type.
+            // Both start at the last node, so unless the branch below picks the parent, the type
+            // passed as the second argument below is the last node's type.
             var secondLastNodeId = robj.LocationID.IDNode[robj.LocationID.Count - 1];
 
             int index = robj.LocationID.Count - 2;
 
             if (lastNodeId.Type == 24 && index > 0 && robj.LocationID.IDNode[index].Type == 94)
             {
-                secondLastNodeId = robj.LocationID.IDNode[robj.LocationID.Count - 1];
+                secondLastNodeId = robj.LocationID.IDNode[index];
             }
 
             // params is a tuple<endpoint type, buss, property>
             var param = this.GetEPAParameterNumberFromRoomr(lastNodeId.Type, robj.PropertyID, secondLastNodeId.Type, lastNodeId.ObjectID);
+
+            // return if not valid
+            if (param == null)
+            {
+                return;
+            }
 
             eobj.BOX.BOX_BN = (decimal)param.Item2;
             eobj.BOX.BOX_PN = (decimal)param.Item3;
