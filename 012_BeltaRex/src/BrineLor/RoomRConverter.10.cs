@@ -482,8 +482,8 @@ namespace BrineLor
         }
 
         /// <summary>
-        /// Unlike the output lists, _ProcBlocks uses Add. A second run for the same configuration
-        /// name throws outside the per-item try, and the exception leaves this method.
+        /// Unlike the output lists, _ProcBlocks is not replaced. A second run for the same
+        /// configuration name appends its blocks to the stored list.
         /// </summary>
         private bool ParseProcBlocks(string subroomName, string configName, CProcBlock[] procBlocks, ref EErrorCodes error)
         {
@@ -517,7 +517,17 @@ namespace BrineLor
 
             if (procBlocks_epa.Count > 0)
             {
-                _ProcBlocks.Add(configName, procBlocks_epa);
+                if (!_ProcBlocks.ContainsKey(configName))
+                {
+                    _ProcBlocks.Add(configName, procBlocks_epa);
+                }
+                else
+                {
+                    foreach (var pbitem in procBlocks_epa)
+                    {
+                        _ProcBlocks[configName].Add(pbitem);
+                    }
+                }
             }
 
             return rc;
@@ -860,8 +870,8 @@ namespace BrineLor
         }
 
         /// <summary>
-        /// Telephone receivers get a group but no link index. _TelcoRxs uses Add, so a repeated
-        /// configuration name throws outside the per-item try.
+        /// Telephone receivers get a group but no link index. A repeated configuration name
+        /// appends its receivers to the list stored in _TelcoRxs.
         /// </summary>
         private bool ParseTelcoReceives(string subroomName, string configName, CTelcoReceive[] telcoReceives, ref EErrorCodes error)
         {
@@ -888,7 +898,17 @@ namespace BrineLor
 
             if (telcorxs_epa.Count > 0)
             {
-                _TelcoRxs.Add(configName, telcorxs_epa);
+                if (!_TelcoRxs.ContainsKey(configName))
+                {
+                    _TelcoRxs.Add(configName, telcorxs_epa);
+                }
+                else
+                {
+                    foreach (var rxitem in telcorxs_epa)
+                    {
+                        _TelcoRxs[configName].Add(rxitem);
+                    }
+                }
             }
 
             return rc;
