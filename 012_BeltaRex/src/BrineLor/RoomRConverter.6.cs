@@ -303,9 +303,9 @@ namespace BrineLor
                             // leaves the string empty but still returns true.
                             if (robj.GroupID == 0 && robj.GroupType == 0)
                             {
-                                // The endpoint number is written one higher here than in set-value
-                                // lines, which write EP_EPN as is.
-                                macrostring = E2RCommon.MyFormat("{0},{1},{2},{3},{4}", _EndPointPrefix, eCmd.EP.EP_EPT, eCmd.EP.EP_EPN + 1, eCmd.EP.EP_BN, eCmd.EP.EP_PN);
+                                // The endpoint number is written as in set-value lines, which
+                                // write EP_EPN as is.
+                                macrostring = E2RCommon.MyFormat("{0},{1},{2},{3},{4}", _EndPointPrefix, eCmd.EP.EP_EPT, eCmd.EP.EP_EPN, eCmd.EP.EP_BN, eCmd.EP.EP_PN);
                             }
                             else
                             {
