@@ -54,12 +54,16 @@ namespace BrineLor
                 }
             }
 
-            // Add throws if configName is already a key. Unlike the beam-forming, crosspoint and
-            // ParseMicrophones paths, an existing entry is not removed first, so this must run
-            // before any other microphone list is stored for the same configuration. An empty
+            // If configName is already a key, these records are appended to the existing list, so
+            // basic and other microphones of the same configuration are kept together. An empty
             // result stores nothing.
             if (microphones.Count > 0)
-                E2RCommon._Microphones.Add(configName, microphones);
+            {
+                if (E2RCommon._Microphones.ContainsKey(configName))
+                    E2RCommon._Microphones[configName].AddRange(microphones);
+                else
+                    E2RCommon._Microphones.Add(configName, microphones);
+            }
 
             return ret;
         }
@@ -963,14 +967,15 @@ namespace BrineLor
             if (eMicrophones.Count > 0)
             {
                 if (E2RCommon._Microphones.ContainsKey(configName))
-                    E2RCommon._Microphones.Remove(configName);
-                E2RCommon._Microphones.Add(configName, eMicrophones);
+                    E2RCommon._Microphones[configName].AddRange(eMicrophones);
+                else
+                    E2RCommon._Microphones.Add(configName, eMicrophones);
             }
 
             if (sigGens.Count > 0)
             {
-                // Generators are appended to an existing configuration list, while microphones
-                // replace it. So parsing the same configuration twice duplicates the generators.
+                // Generators are appended to an existing configuration list, as microphones are.
+                // So parsing the same configuration twice duplicates them.
                 if (!E2RCommon._SignalGenerators.ContainsKey(configName))
                     E2RCommon._SignalGenerators.Add(configName, sigGens);
                 else
