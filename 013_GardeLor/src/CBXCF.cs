@@ -212,7 +212,9 @@ namespace GardeLor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _BXCF.BXCF_MSGL.GetHashCode()
+                ^ (_BXCF.BXCF_MSG == null ? 0 : _BXCF.BXCF_MSG.GetHashCode())
+                ^ _BXCF.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
