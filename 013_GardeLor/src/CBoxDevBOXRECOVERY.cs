@@ -186,7 +186,7 @@ namespace GardeLor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _BoxDevBOXRECOVERY.BOXRECOVERY_MODE.GetHashCode() ^ (_BoxDevBOXRECOVERY.ID.GetHashCode() * 31);
         }
         #endregion
 
