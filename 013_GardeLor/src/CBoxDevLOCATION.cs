@@ -169,7 +169,22 @@ namespace GardeLor
 		/// <returns>the hash code</returns>
 		override public int GetHashCode()
 		{
-			return (base.GetHashCode());		
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _BoxDevLOCATION.LOCATION_COUNTRY.GetHashCode();
+				hash = hash * 31 + _BoxDevLOCATION.LOCATION_STATE.GetHashCode();
+				hash = hash * 31 + _BoxDevLOCATION.LOCATION_CITY.GetHashCode();
+				hash = hash * 31 + _BoxDevLOCATION.LOCATION_COMPANY.GetHashCode();
+				hash = hash * 31 + _BoxDevLOCATION.LOCATION_BUILDING.GetHashCode();
+				hash = hash * 31 + _BoxDevLOCATION.LOCATION_ROOM.GetHashCode();
+				hash = hash * 31 + _BoxDevLOCATION.LOCATION_REGION.GetHashCode();
+				hash = hash * 31 + _BoxDevLOCATION.LOCATION_SITE_NAME.GetHashCode();
+				hash = hash * 31 + _BoxDevLOCATION.LOCATION_DISCOVERY_ID.GetHashCode();
+				hash = hash * 31 + _BoxDevLOCATION.LOCATION_VIRTUAL_DID.GetHashCode();
+				hash = hash * 31 + _BoxDevLOCATION.ID.GetHashCode();
+				return hash;
+			}
 		}
 
 		/// <summary>
