@@ -456,7 +456,18 @@ namespace GardeLor
         /// <returns>Returns the hash code as an int.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _CM1OutputLineFILTER_3.FILTER_3_TYPE.GetHashCode();
+                hash = hash * 31 + _CM1OutputLineFILTER_3.FILTER_3_FCY.GetHashCode();
+                hash = hash * 31 + _CM1OutputLineFILTER_3.FILTER_3_GAIN.GetHashCode();
+                hash = hash * 31 + _CM1OutputLineFILTER_3.FILTER_3_BW.GetHashCode();
+                hash = hash * 31 + _CM1OutputLineFILTER_3.FILTER_3_ENABLE.GetHashCode();
+                hash = hash * 31 + (_CM1OutputLineFILTER_3.FILTER_3_ALL == null ? 0 : _CM1OutputLineFILTER_3.FILTER_3_ALL.GetHashCode());
+                hash = hash * 31 + _CM1OutputLineFILTER_3.ID.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
