@@ -354,7 +354,9 @@ namespace GardeLor
 		/// <returns></returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _CM1OutputLineGRAPHICEQ_2.GRAPHICEQ_2_ENABLE.GetHashCode()
+				^ _CM1OutputLineGRAPHICEQ_2.GRAPHICEQ_2_GAIN.GetHashCode()
+				^ _CM1OutputLineGRAPHICEQ_2.ID.GetHashCode();
 		}
 
 		/// <summary>
