@@ -250,7 +250,15 @@ namespace GardeLor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _CM1OutputLineLEVEL.LEVEL_GAIN.GetHashCode();
+                hash = hash * 31 + _CM1OutputLineLEVEL.LEVEL_MUTE;
+                hash = hash * 31 + _CM1OutputLineLEVEL.LEVEL_POLARITY;
+                hash = hash * 31 + _CM1OutputLineLEVEL.LEVEL_MICLINE;
+                hash = hash * 31 + _CM1OutputLineLEVEL.ID.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
