@@ -93,7 +93,7 @@ namespace GardeLor
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._EP.GetHashCode();
         }
 
         /// <summary>
