@@ -612,7 +612,17 @@ namespace GardeLor
         }
         public override int GetHashCode()
         {
-            return (base.GetHashCode());
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _FILTER.FILTER_EPT.GetHashCode();
+                hash = hash * 31 + _FILTER.FILTER_EPN.GetHashCode();
+                hash = hash * 31 + _FILTER.FILTER_FN.GetHashCode();
+                hash = hash * 31 + _FILTER.FILTER_MSGL.GetHashCode();
+                hash = hash * 31 + (_FILTER.FILTER_MSG == null ? 0 : _FILTER.FILTER_MSG.GetHashCode());
+                hash = hash * 31 + _FILTER.ID.GetHashCode();
+                return (hash);
+            }
         }
 
         #endregion
