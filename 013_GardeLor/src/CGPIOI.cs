@@ -276,7 +276,16 @@ namespace GardeLor
         /// </returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _GPIOI.GPIOI_BXN.GetHashCode();
+                hash = hash * 31 + _GPIOI.GPIOI_IC.GetHashCode();
+                hash = hash * 31 + _GPIOI.GPIOI_MSGL.GetHashCode();
+                hash = hash * 31 + ( _GPIOI.GPIOI_MSG != null ? _GPIOI.GPIOI_MSG.GetHashCode() : 0 );
+                hash = hash * 31 + _GPIOI.ID.GetHashCode();
+                return ( hash );
+            }
         }
 
         public virtual bool IsValid()
