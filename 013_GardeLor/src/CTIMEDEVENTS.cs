@@ -210,7 +210,13 @@ namespace GardeLor
 
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _TIMEDEVENTS.TIMEDEVENTS_MSGL.GetHashCode();
+                hash = (hash * 397) ^ (_TIMEDEVENTS.TIMEDEVENTS_MSG == null ? 0 : _TIMEDEVENTS.TIMEDEVENTS_MSG.GetHashCode());
+                hash = (hash * 397) ^ _TIMEDEVENTS.ID.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual Boolean IsValid()
