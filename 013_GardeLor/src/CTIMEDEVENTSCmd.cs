@@ -72,7 +72,7 @@ namespace GardeLor
 
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            return (_TIMEDEVENTS != null) ? _TIMEDEVENTS.GetHashCode() : 0;
         }
 
         public virtual Boolean IsValid()
