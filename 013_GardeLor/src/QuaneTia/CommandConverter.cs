@@ -839,6 +839,8 @@ namespace QuaneTia
             {
                 robj.GroupName = messageParts[count++];
             }
+            // skip type
+            count++;
             robj.Frequency = Convert.ToUInt16(messageParts[count++]);
         }
 
@@ -882,6 +884,8 @@ namespace QuaneTia
             {
                 robj.GroupName = messageParts[count++];
             }
+            // skip type
+            count++;
             robj.Frequency = Convert.ToUInt16(messageParts[count++]);
             robj.Bandwidth = Convert.ToUInt16(messageParts[count++]);
         }
@@ -970,6 +974,8 @@ namespace QuaneTia
             {
                 robj.GroupName = messageParts[count++];
             }
+            // skip type
+            count++;
             robj.Frequency = Convert.ToUInt16(messageParts[count++]);
             robj.FilterGain = Convert.ToUInt16(messageParts[count++]);
             robj.Bandwidth = Convert.ToUInt16(messageParts[count++]);
