@@ -453,7 +453,7 @@ namespace QuaneTia
                     }
                     break;
                 case Constants.EDataType.LimiterProcessor:
-                    bn = 7;
+                    bn = 67;
                     switch (propertyId)
                     {
                         case (uint)Constants.EProperties.cMODULE_STATUS:
@@ -3167,8 +3167,8 @@ namespace QuaneTia
             }
             bool isInput = epNodeTemp.Type == (ushort)Constants.EDataType.BasicMicrophone ? true : false;
             eobj.EP.EP_EPT = GetEPAEndPointTypeFromRoomr(epNodeTemp.Type);
-            // The endpoint number is the ObjectID as stored, with no + 1.
-            eobj.EP.EP_EPN = epNodeTemp.ObjectID;
+            // Room object IDs are 0-based and endpoint numbers are 1-based.
+            eobj.EP.EP_EPN = epNodeTemp.ObjectID + 1;
             GetEpaBlockNumberFromRoomR(robj.PropertyID, ref eobj, temp, epNodeTemp);
             eobj.EP.EP_PN = GetEPAParameterNumberFromRoomr(temp.Type, robj.PropertyID, isInput, epNodeTemp.Type);
             eobj.EP.EP_MSG = "";

@@ -2442,10 +2442,11 @@ namespace QuaneTia
                             EPPT2RoomRCommon.CopyRoomRCmdToEPACmd(robj, ref cmdobj);
                             if (robj.GroupID == 0 && robj.GroupType == 0)
                             {
-                                // Endpoint numbers are one-based in the macro line, so one is
-                                // added. Commands aimed at a group, meaning GroupID or GroupType
-                                // is not zero, produce no line, and ParseMacros then drops them.
-                                macrostring = String.Format("{0},{1},{2},{3},{4}", _EndPointPrefix, cmdobj.EP.EP_EPT, cmdobj.EP.EP_EPN + 1, cmdobj.EP.EP_BN, cmdobj.EP.EP_PN);
+                                // EP_EPN is already one-based, so it is written as is, as in
+                                // set-value lines. Commands aimed at a group, meaning GroupID or
+                                // GroupType is not zero, produce no line, and ParseMacros then
+                                // drops them.
+                                macrostring = String.Format("{0},{1},{2},{3},{4}", _EndPointPrefix, cmdobj.EP.EP_EPT, cmdobj.EP.EP_EPN, cmdobj.EP.EP_BN, cmdobj.EP.EP_PN);
                             }
                             else
                             {
