@@ -292,11 +292,13 @@ namespace QuaneTia
                     }
                     else
                     {
+                        retVal = false;
                         error = EErrorCodes.PayloadCreationFailed;
                     }
                 }
                 else
                 {
+                    retVal = false;
                     error = EErrorCodes.FileReadFailed;
                 }
             }
@@ -3527,7 +3529,7 @@ namespace QuaneTia
                                 // lines gets "_Run" appended to the text instead.
                                 if (macrostring.IndexOf(Environment.NewLine) == macrostring.LastIndexOf(Environment.NewLine))
                                 {
-                                    line += macrostring;
+                                    line += macrostring.TrimEnd(new char[] { '\r', '\n' }) + Environment.NewLine;
                                 }
                                 else
                                 {
@@ -4359,7 +4361,7 @@ namespace QuaneTia
             // comes from the next quoted text.
             int startIdx = row.IndexOf("\"") + 1;
             int stopIdx = row.IndexOf("\"", startIdx + 1) - 1;
-            string name = row.Substring(startIdx, (stopIdx - startIdx));
+            string name = row.Substring(startIdx, (stopIdx - startIdx + 1));
             robj.GRDevice.DanteCardInfo[(Int32)EnumDanteCard.Main].Name = name;
             CSetValue setName = new CSetValue();
             setName.ID = robj.GRDevice.DanteCardInfo[(Int32)EnumDanteCard.Main].ID;
@@ -4376,7 +4378,7 @@ namespace QuaneTia
             {
                 startIdx = row.IndexOf("\"", (stopIdx + 2)) + 1;
                 stopIdx = row.IndexOf("\"", startIdx + 1) - 1;
-                name = row.Substring(startIdx, (stopIdx - startIdx));
+                name = row.Substring(startIdx, (stopIdx - startIdx + 1));
                 robj.GRDevice.DanteCardInfo[(Int32)EnumDanteCard.Expansion].Name = name;
                 setName = new CSetValue();
                 setName.ID = robj.GRDevice.DanteCardInfo[(Int32)EnumDanteCard.Expansion].ID;
