@@ -24,6 +24,6 @@ namespace Common
         public static readonly RoutedUICommand Open = new RoutedUICommand(Properties.Resources.CustomCommand_Open, COMMAND_NAME_OPEN, typeof(CustomCommands), new InputGestureCollection() { new KeyGesture(Key.O, ModifierKeys.Control) });
         public static readonly RoutedUICommand Save = new RoutedUICommand(Properties.Resources.CustomCommand_Save, COMMAND_NAME_SAVE, typeof(CustomCommands), new InputGestureCollection() { new KeyGesture(Key.S, ModifierKeys.Control) });
 
-        public static readonly RoutedUICommand SaveAs = new RoutedUICommand(Properties.Resources.CustomCommand_SaveAs, COMMAND_NAME_SAVEAS, typeof(CustomCommands), new InputGestureCollection() { new KeyGesture(Key.S, ModifierKeys.Control) });
+        public static readonly RoutedUICommand SaveAs = new RoutedUICommand(Properties.Resources.CustomCommand_SaveAs, COMMAND_NAME_SAVEAS, typeof(CustomCommands), new InputGestureCollection() { new KeyGesture(Key.S, ModifierKeys.Control | ModifierKeys.Shift) });
     }
 }
