@@ -122,10 +122,12 @@ namespace LocatorUtils
 				catch (System.InvalidOperationException)
 				{
 					// controller might throw an execption if we have no permission to stop the service
+					throw;
 				}
 				catch (Exception)
 				{
 					// when exceptions are throw, e.g. failed com
+					throw;
 				}
 
 				// This is safe since windows will know if the operation has timed out and reject the operation request
@@ -149,10 +151,12 @@ namespace LocatorUtils
 				catch (System.InvalidOperationException)
 				{
 					// controller might throw an execption if we have no permission to start the service
+					throw;
 				}
 				catch (Exception)
 				{
 					// when exceptions are throw, e.g. failed com
+					throw;
 				}
 
 				// This is safe since windows will know if the operation has timed out and reject the operation request
