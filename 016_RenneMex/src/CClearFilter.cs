@@ -130,7 +130,17 @@ namespace RenneMex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _ClearFilter.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _ClearFilter.ID.GetHashCode();
+                hash = hash * 31 + (_ClearFilter.Message == null ? 0 : _ClearFilter.Message.GetHashCode());
+                hash = hash * 31 + (_ClearFilter.GroupName == null ? 0 : _ClearFilter.GroupName.GetHashCode());
+                hash = hash * 31 + _ClearFilter.GroupID.GetHashCode();
+                hash = hash * 31 + _ClearFilter.GroupType.GetHashCode();
+                return hash;
+            }
         }
 
         #endregion Object Utility
