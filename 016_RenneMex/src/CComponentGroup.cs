@@ -1262,7 +1262,7 @@ namespace RenneMex
                 bool nodesmatch = true;
                 for (UInt16 i = 0; i < locallocationid.Count; i++)
                 {
-                    if ((object)locallocationid.IDNode[i] != (object)locationid.IDNode[i])
+                    if (locallocationid.IDNode[i].Equals(locationid.IDNode[i]) == false)
                     {
                         nodesmatch = false;
                         break;
