@@ -59,8 +59,8 @@ namespace RenneMex // V7.0
             // FutureData starts as an empty array rather than null, because IsValidFutureData and
             // SetValues read its Length.
             _Connection.FutureData = new byte[_Connection.FutureDataLength];
-            // SetDefaultValues assigns "" through setters that reject empty strings. These
-            // assignments are therefore what keep UsrName and Password non-null.
+            // SetDefaultValues also writes "" to these fields directly, since the setters reject
+            // empty strings. These assignments keep UsrName and Password non-null.
             _Connection.UsrName = String.Empty; 
             _Connection.Password = String.Empty;
 
@@ -473,8 +473,10 @@ namespace RenneMex // V7.0
             // always takes effect.
             FutureData = new byte[0];
             FutureDataLength = 0;
-            UsrName = "";
-            Password = "";
+            _Connection.UsrName = "";
+            OnPropertyChanged("UsrName");
+            _Connection.Password = "";
+            OnPropertyChanged("Password");
             CommandPort = 0;
             MeterPort = 0;
             FirmwarePort = 0;
@@ -531,12 +533,17 @@ namespace RenneMex // V7.0
         }
 
         /// <summary>
-        /// Returns the base class hash code.
+        /// Returns a hash code built from the fields compared in Equals.
         /// </summary>
         /// <returns>int</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Connection.SuccessStatus.GetHashCode() ^ _Connection.FutureDataLength.GetHashCode() ^
+                   (_Connection.UsrName == null ? 0 : _Connection.UsrName.GetHashCode()) ^
+                   (_Connection.Password == null ? 0 : _Connection.Password.GetHashCode()) ^
+                   _Connection.CommandPort.GetHashCode() ^ (_Connection.MeterPort.GetHashCode() << 8) ^
+                   (_Connection.FirmwarePort.GetHashCode() << 16) ^ _Connection.DeviceID.GetHashCode() ^
+                   (_Connection.DeviceType.GetHashCode() << 4);
         }
 
         /// <summary>
