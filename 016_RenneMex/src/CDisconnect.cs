@@ -150,7 +150,8 @@ namespace RenneMex
         /// <returns>hashcode</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Disconnect.SuccessStatus.GetHashCode()
+                ^ (_Disconnect.Message == null ? 0 : _Disconnect.Message.GetHashCode());
         }
 
         /// <summary>
