@@ -279,7 +279,20 @@ namespace RenneMex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = (hash * 31) + _Discovery.SuccessStatus.GetHashCode();
+				hash = (hash * 31) + _Discovery.Enable.GetHashCode();
+				hash = (hash * 31) + _Discovery.DeviceType.GetHashCode();
+				hash = (hash * 31) + (_Discovery.Message == null ? 0 : _Discovery.Message.GetHashCode());
+				hash = (hash * 31) + _Discovery.DiscoveryLevel.GetHashCode();
+				hash = (hash * 31) + _Discovery.DirectedIP.GetHashCode();
+				hash = (hash * 31) + _Discovery.DiscoveryStrategies.GetHashCode();
+				hash = (hash * 31) + (_Discovery.StatusMessage == null ? 0 : _Discovery.StatusMessage.GetHashCode());
+				hash = (hash * 31) + (_Discovery.VirtualDID == null ? 0 : _Discovery.VirtualDID.GetHashCode());
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
