@@ -159,7 +159,14 @@ namespace GardeLor
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (_BoxDevCREDENTIALS.CREDENTIALS_USERNAME == null ? 0 : _BoxDevCREDENTIALS.CREDENTIALS_USERNAME.GetHashCode());
+				hash = hash * 31 + (_BoxDevCREDENTIALS.CREDENTIALS_PASSWORD == null ? 0 : _BoxDevCREDENTIALS.CREDENTIALS_PASSWORD.GetHashCode());
+				hash = hash * 31 + _BoxDevCREDENTIALS.ID.GetHashCode();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
