@@ -412,7 +412,7 @@ namespace GardeLor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked(this._BoxDevLOCATE_BUTTON.LOCATE_BUTTON_HOLD_TIME ^ (this._BoxDevLOCATE_BUTTON.LOCATE_BUTTON_BLINKS << 8) ^ (int)this._BoxDevLOCATE_BUTTON.ID);
         }
 
         public virtual bool IsValid()
