@@ -232,7 +232,17 @@ namespace GardeLor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _CM1MicrophoneFILTER_4.FILTER_4_TYPE.GetHashCode();
+                hash = (hash * 31) + _CM1MicrophoneFILTER_4.FILTER_4_FCY.GetHashCode();
+                hash = (hash * 31) + _CM1MicrophoneFILTER_4.FILTER_4_GAIN.GetHashCode();
+                hash = (hash * 31) + _CM1MicrophoneFILTER_4.FILTER_4_BW.GetHashCode();
+                hash = (hash * 31) + _CM1MicrophoneFILTER_4.FILTER_4_ENABLE.GetHashCode();
+                hash = (hash * 31) + (_CM1MicrophoneFILTER_4.FILTER_4_ALL == null ? 0 : _CM1MicrophoneFILTER_4.FILTER_4_ALL.GetHashCode());
+                hash = (hash * 31) + _CM1MicrophoneFILTER_4.ID.GetHashCode();
+                return hash;
+            }
         }
 
         #endregion
