@@ -690,7 +690,16 @@ namespace GardeLor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _DNLOAD.DNLOAD_BXN.GetHashCode();
+                hash = hash * 31 + _DNLOAD.DNLOAD_FT.GetHashCode();
+                hash = hash * 31 + _DNLOAD.DNLOAD_MSGL.GetHashCode();
+                hash = hash * 31 + (_DNLOAD.DNLOAD_MSG == null ? 0 : _DNLOAD.DNLOAD_MSG.GetHashCode());
+                hash = hash * 31 + _DNLOAD.ID.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
