@@ -716,7 +716,19 @@ namespace GardeLor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = (hash * 31) + this._EPR.EPR_EPT.GetHashCode();
+                hash = (hash * 31) + this._EPR.EPR_EPN.GetHashCode();
+                hash = (hash * 31) + this._EPR.EPR_BN.GetHashCode();
+                hash = (hash * 31) + this._EPR.EPR_PN.GetHashCode();
+                hash = (hash * 31) + this._EPR.EPR_PV.GetHashCode();
+                hash = (hash * 31) + this._EPR.EPR_MSGL.GetHashCode();
+                hash = (hash * 31) + (this._EPR.EPR_MSG == null ? 0 : this._EPR.EPR_MSG.GetHashCode());
+                hash = (hash * 31) + this._EPR.ID.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual Boolean IsValid()
