@@ -330,7 +330,15 @@ public class CFACTORYDEFAULT : INotifyPropertyChanged
     }
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        unchecked
+        {
+            int hash = 17;
+            hash = hash * 31 + _FACTORYDEFAULT.FACTORYDEFAULT_BXN.GetHashCode();
+            hash = hash * 31 + _FACTORYDEFAULT.FACTORYDEFAULT_MSGL.GetHashCode();
+            hash = hash * 31 + (_FACTORYDEFAULT.FACTORYDEFAULT_MSG == null ? 0 : _FACTORYDEFAULT.FACTORYDEFAULT_MSG.GetHashCode());
+            hash = hash * 31 + _FACTORYDEFAULT.ID.GetHashCode();
+            return hash;
+        }
     }
     public virtual bool IsValid()
     {
