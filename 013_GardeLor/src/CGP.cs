@@ -283,7 +283,15 @@ namespace GardeLor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _GP.GP_EN.GetHashCode();
+                hash = hash * 31 + _GP.GP_MSGL.GetHashCode();
+                hash = hash * 31 + (_GP.GP_MSG == null ? 0 : _GP.GP_MSG.GetHashCode());
+                hash = hash * 31 + _GP.ID.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
