@@ -215,7 +215,7 @@ namespace GardeLor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _IDNode.ObjectID.GetHashCode() ^ _IDNode.Type.GetHashCode();
         }
 
         public virtual bool IsValid()
