@@ -307,7 +307,14 @@ namespace GardeLor
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _INTERNALHANDLERPING.INTERNALHANDLERPING_TN.GetHashCode();
+                hash = hash * 31 + _INTERNALHANDLERPING.INTERNALHANDLERPING_MSGL.GetHashCode();
+                hash = hash * 31 + (_INTERNALHANDLERPING.INTERNALHANDLERPING_MSG == null ? 0 : _INTERNALHANDLERPING.INTERNALHANDLERPING_MSG.GetHashCode());
+                hash = hash * 31 + _INTERNALHANDLERPING.ID.GetHashCode();
+                return hash;
+            }
         }
         public virtual bool IsValid()
         {
