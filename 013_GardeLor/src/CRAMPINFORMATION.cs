@@ -973,7 +973,18 @@ namespace GardeLor
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + _RAMPINFORMATION.RAMPINFORMATION_EPT.GetHashCode();
+        hash = hash * 31 + _RAMPINFORMATION.RAMPINFORMATION_EPN.GetHashCode();
+        hash = hash * 31 + _RAMPINFORMATION.RAMPINFORMATION_PVG.GetHashCode();
+        hash = hash * 31 + _RAMPINFORMATION.RAMPINFORMATION_PVR.GetHashCode();
+        hash = hash * 31 + _RAMPINFORMATION.RAMPINFORMATION_MSGL.GetHashCode();
+        hash = hash * 31 + (_RAMPINFORMATION.RAMPINFORMATION_MSG == null ? 0 : _RAMPINFORMATION.RAMPINFORMATION_MSG.GetHashCode());
+        hash = hash * 31 + _RAMPINFORMATION.ID.GetHashCode();
+        return hash;
+      }
     }
 
     /// <summary>
