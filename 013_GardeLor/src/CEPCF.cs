@@ -341,7 +341,14 @@ namespace GardeLor
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + this._EPCF.EPCF_MSGL.GetHashCode();
+                hash = hash * 31 + (this._EPCF.EPCF_MSG == null ? 0 : this._EPCF.EPCF_MSG.GetHashCode());
+                hash = hash * 31 + this._EPCF.ID.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
