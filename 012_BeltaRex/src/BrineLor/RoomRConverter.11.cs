@@ -740,6 +740,12 @@ namespace BrineLor
                     }
                 }
 
+                // Flushes whatever is left under the threshold, including everything when the
+                // matrix is small.
+                if (outString.Length > 0)
+                {
+                    WriteToFile(fileStream, outString, false);
+                }
                 FinishFile(fileStream, _MatrixTableEnd, ref error);
             }
 
