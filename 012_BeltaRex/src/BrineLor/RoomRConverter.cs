@@ -384,9 +384,9 @@ namespace BrineLor
                         }
                         else { error = EPAT2RoomR.EErrorCodes.SetPayloadFailed; }
                     }
-                    else { error = EPAT2RoomR.EErrorCodes.PayloadCreationFailed; }
+                    else { res = false; error = EPAT2RoomR.EErrorCodes.PayloadCreationFailed; }
                 }
-                else { error = EPAT2RoomR.EErrorCodes.FileReadFailed; }
+                else { res = false; error = EPAT2RoomR.EErrorCodes.FileReadFailed; }
             }
 
             return res;
