@@ -1472,7 +1472,7 @@ namespace GardeLor
                 bool found = true;
                 for (ushort index = 0; index < thislocationid.Count; index++)
                 {
-                    if (thislocationid.IDNode[index] != locationid.IDNode[index])
+                    if (!thislocationid.IDNode[index].Equals(locationid.IDNode[index]))
                     {
                         found = false;
                         break;

@@ -1228,7 +1228,7 @@ namespace RenneMex
                 bool match = true;
                 for (ushort i = 0; i < locID.Count; ++i)
                 {
-                    if (locID.IDNode[i] != locationid.IDNode[i])
+                    if (!locID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         match = false;
                         break;

@@ -433,7 +433,7 @@ namespace RenneMex
         bool isMatch = true;
         for (ushort i = 0; i < currentlocationid.Count; i++)
         {
-          if (currentlocationid.IDNode[i] != locationid.IDNode[i])
+          if (!currentlocationid.IDNode[i].Equals(locationid.IDNode[i]))
           {
             isMatch = false;
             break;

@@ -404,7 +404,7 @@ namespace RenneMex
 				bool bEquals = true;
 				for(ushort i = 0; i < myLocationID.Count; i++)
 				{
-					if(myLocationID.IDNode[i] != locationid.IDNode[i])
+					if(!myLocationID.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						bEquals = false;
 						break;

@@ -1050,7 +1050,7 @@ if(parentlocationid.Count <= locationid.Count)
 bool validlocation = true;
 for(UInt16 i = 0; i < parentlocationid.Count; i++)
 {
-if(parentlocationid.IDNode[i] != locationid.IDNode[i])
+if(!parentlocationid.IDNode[i].Equals(locationid.IDNode[i]))
 {
 validlocation = false;
 break;

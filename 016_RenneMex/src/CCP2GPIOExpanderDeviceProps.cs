@@ -1040,7 +1040,7 @@ namespace RenneMex {
             if (locid.Count <= locationid.Count) {
                 bool same = true;
                 for (int i = 0; i < locid.Count; i++) {
-                    if (locid.IDNode[i] != locationid.IDNode[i]) {
+                    if (!locid.IDNode[i].Equals(locationid.IDNode[i])) {
                         same = false;
                         break;
                     }

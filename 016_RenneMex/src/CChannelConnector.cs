@@ -791,7 +791,7 @@ namespace RenneMex
                 // Compare the nodes with the new locationid to see if they match
                 for(ushort i=0; i<itsLocationID.Count; i++)
                 {
-                    if(itsLocationID.IDNode[i] != locationid.IDNode[i])
+                    if(!itsLocationID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         isMatch = false;
                         break;                                        

@@ -1155,7 +1155,7 @@ namespace RenneMex
                 bool sameLocationID = true;
                 for(UInt16 inc=0; inc<myLocationID.Count; inc++)
                 {
-                    if (myLocationID.IDNode[inc] != locationid.IDNode[inc])
+                    if (!myLocationID.IDNode[inc].Equals(locationid.IDNode[inc]))
                     {
                         sameLocationID = false;
                         break;

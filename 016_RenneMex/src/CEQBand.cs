@@ -688,7 +688,7 @@ namespace RenneMex {
             if(thislocation.Count <= locationid.Count) {
                 bool valid = true;
                 for(ushort i=0;i<thislocation.Count;i++) {
-                    if(thislocation.IDNode[i] != locationid.IDNode[i]) {
+                    if(!thislocation.IDNode[i].Equals(locationid.IDNode[i])) {
                         valid = false;
                         break;
                     }

@@ -453,7 +453,7 @@ namespace RenneMex
                 bool uptohere = true;
                 for (ushort index = 0; index < myCID.Count; index++)
                 {
-                    if (myCID.IDNode[index] != (locationid.IDNode[index]))
+                    if (!myCID.IDNode[index].Equals(locationid.IDNode[index]))
                     {
                         uptohere = false;
                         break;

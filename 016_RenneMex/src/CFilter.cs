@@ -637,7 +637,7 @@ namespace RenneMex
                 bool searching = true;
                 for (ushort i = 0; i < tempid.Count; i++)
                 {
-                    if (!((object)tempid.IDNode[i] == (object)locationid.IDNode[i]))
+                    if (!tempid.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         searching = false;
                         break;

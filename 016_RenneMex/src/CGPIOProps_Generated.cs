@@ -313,7 +313,7 @@ namespace RenneMex
                 // Scan through IDNode
                 for (UInt16 i = 0; i < LocationID.Count; i++)
                 {
-                    if(LocationID.IDNode[i] != locationid.IDNode[i])
+                    if(!LocationID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         found = false;
                         break;

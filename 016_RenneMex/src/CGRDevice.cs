@@ -4021,7 +4021,7 @@ namespace RenneMex
                 // if successful set the local object
                 for (ushort i = 0; i < thisLocID.Count; i++)
                 {
-                    if (thisLocID.IDNode[i] != locationid.IDNode[i])
+                    if (!thisLocID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         searchsuccessful = false;
                         break;

@@ -945,7 +945,7 @@ namespace RenneMex
 				bool validid = true;
 				for(ushort i = 0; i < myid.Count; ++i)
 				{
-					if(myid.IDNode[i] != locationid.IDNode[i])
+					if(!myid.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						validid = false;
 						break;

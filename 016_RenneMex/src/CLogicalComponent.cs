@@ -2280,7 +2280,7 @@ namespace RenneMex
                 possibleMatch = true;
                 for (UInt16 lcv = 0; lcv < id.Count; lcv++)
                 {
-                    if (id.IDNode[lcv] != locationid.IDNode[lcv])
+                    if (!id.IDNode[lcv].Equals(locationid.IDNode[lcv]))
                     {
                         possibleMatch = false;
                         break;

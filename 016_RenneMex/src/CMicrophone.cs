@@ -2828,7 +2828,7 @@ namespace RenneMex
 				bool flag = true;
 				for (ushort i = 0; i < locationid2.Count; i++)
 				{
-					if ((object)locationid2.IDNode[i] != (object)locationid.IDNode[i])
+					if (!locationid2.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						flag = false;
 						break;

@@ -1437,7 +1437,7 @@ namespace RenneMex
                 bool foundObject = true;
                 for (UInt16 i = 0; i < myID.Count; i++)
                 {
-                    if (myID.IDNode[i] != locationid.IDNode[i])
+                    if (!myID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         foundObject = false;
                         break;

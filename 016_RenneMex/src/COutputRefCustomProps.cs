@@ -562,7 +562,7 @@ SetDefaultValues();
 
                 for(UInt16 i = 0;i<currentLocationID.Count;i++)
                 {
-                    if(currentLocationID.IDNode[i] != locationid.IDNode[i])
+                    if(!currentLocationID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         found = false;
                         break;

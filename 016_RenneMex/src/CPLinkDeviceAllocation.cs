@@ -397,7 +397,7 @@ namespace RenneMex
                 bool locationfound = true;
                 for (UInt16 i = 0; i < templocation.Count; i++)
                 {
-                    if (templocation.IDNode[i] != locationid.IDNode[i])
+                    if (!templocation.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         locationfound = false;
                         break;

@@ -1542,7 +1542,7 @@ namespace RenneMex {
 				bool equal = true;
 				for(ushort index = 0; index < localLocationID.Count; index++)
 				{
-					if(localLocationID.IDNode[index] != locationid.IDNode[index])
+					if(!localLocationID.IDNode[index].Equals(locationid.IDNode[index]))
 					{
 						equal = false;
 						break;

@@ -2593,7 +2593,7 @@ namespace RenneMex
                 // Loop through all nodes to validate that the ID's match
                 for(ushort i = 0; i < localid.Count; ++i)
                 {
-                    if(localid.IDNode[i] != locationid.IDNode[i])
+                    if(!localid.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         match = false;
                         break;

@@ -2410,7 +2410,7 @@ namespace RenneMex
                 bool notThis = false;
                 for (ushort i = 0; i < objectid.Count; i++)
                 {
-                    if ((object)objectid.IDNode[i] != (object)locationid.IDNode[i])
+                    if (!objectid.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         notThis = true;
                         break;

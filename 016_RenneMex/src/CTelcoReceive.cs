@@ -1878,7 +1878,7 @@ namespace RenneMex
                 bool IsCorrectObject = true;
                 for (UInt16 i = 0; i < MyLocationID.Count; i++)
                 {
-                    if (MyLocationID.IDNode[i] != locationid.IDNode[i])
+                    if (!MyLocationID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         IsCorrectObject = false;
                         break;

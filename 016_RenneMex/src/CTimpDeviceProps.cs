@@ -2882,7 +2882,7 @@ namespace RenneMex
                 bool isEqual = true;
                 for (UInt16 ii = 0; ii < localLocationID.Count; ii++)
                 {
-                    if ((object)localLocationID.IDNode[ii] != (object)locationid.IDNode[ii])
+                    if (!localLocationID.IDNode[ii].Equals(locationid.IDNode[ii]))
                     {
                         isEqual = false;
                         break;

@@ -3794,7 +3794,7 @@ namespace RenneMex
             	bool inset = true;
         		for(ushort i = 0;i < locationinfo.Count;i++)
         		{
-        			if(locationinfo.IDNode[i] != locationid.IDNode[i])
+        			if(!locationinfo.IDNode[i].Equals(locationid.IDNode[i]))
         			{
         				inset = false;
         				break;

@@ -914,7 +914,7 @@ namespace RenneMex
                 bool bEqual = true;
                 for (UInt16 i = 0; i < locationid2.Count; ++i)
                 {
-                    if (locationid2.IDNode[i] != locationid.IDNode[i])
+                    if (!locationid2.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         bEqual = false;
                         break;

@@ -53,6 +53,29 @@ namespace RenneMex.Tests
         }
 
         [Fact]
+        public void SubroomIsFoundByALocationReadFromBytes()
+        {
+            CKernel kernel = new CKernel();
+            CPhysicalRoom room = new CPhysicalRoom();
+            room.ID = 3;
+            CSubroom subroom = new CSubroom();
+            subroom.ID = 4;
+            room.Subrooms = new CSubroom[] { subroom };
+            kernel.PhysicalRooms = new CPhysicalRoom[] { room };
+            kernel.SetLocationNodes(new CIDNode[0]);
+
+            // The nodes of a location read from a packet are new objects with the same values.
+            CSetValue sent = new CSetValue();
+            sent.LocationID = subroom.LocationID;
+            CSetValue received = new CSetValue();
+            Assert.True(received.SetPacketData(ThroughBytes(sent.GetPacketData())));
+            CSubroom renamed = new CSubroom();
+            renamed.Name = "West";
+            Assert.True(kernel.SetLocalObject(received.LocationID, renamed));
+            Assert.Equal("West", subroom.Name);
+        }
+
+        [Fact]
         public void DiscoveryWithTwoDevicesIsFramedAndParsedBack()
         {
             CDiscovery sent = new CDiscovery();
