@@ -353,15 +353,14 @@ namespace BrineLor
                 catch (Exception e) { error = EErrorCodes.PartialConversionFailed; }
             }
 
-            // An empty input leaves an earlier list for this configuration in place rather than
-            // clearing it.
+            // The outputs are appended to the lines ParseOutputGRs stored for this configuration.
+            // An empty input leaves an earlier list in place rather than clearing it.
             if (outputs_epa.Count > 0)
             {
                 if (E2RCommon._Outputs.ContainsKey(configName))
-                {
-                    E2RCommon._Outputs.Remove(configName);
-                }
-                E2RCommon._Outputs.Add(configName, outputs_epa);
+                    E2RCommon._Outputs[configName].AddRange(outputs_epa);
+                else
+                    E2RCommon._Outputs.Add(configName, outputs_epa);
             }
             return rc;
         }

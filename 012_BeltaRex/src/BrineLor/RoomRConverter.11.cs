@@ -125,9 +125,12 @@ namespace BrineLor
             }
             if (telcoTxs.Count > 0)
             {
-                // This Add is outside the try, so a repeated configuration name throws out of the
-                // method. An empty result adds no entry at all.
-                _TelcoTxs.Add(configName, telcoTxs);
+                // A repeated configuration name appends to the stored list. An empty result adds
+                // no entry at all.
+                if (_TelcoTxs.ContainsKey(configName))
+                    _TelcoTxs[configName].AddRange(telcoTxs);
+                else
+                    _TelcoTxs.Add(configName, telcoTxs);
             }
             return rv;
         }
@@ -243,8 +246,11 @@ namespace BrineLor
             }
             if (usbRxs.Count > 0)
             {
-                // A repeated configuration name throws here, outside the try.
-                _UsbRxs.Add(configName, usbRxs);
+                // A repeated configuration name appends to the stored list.
+                if (_UsbRxs.ContainsKey(configName))
+                    _UsbRxs[configName].AddRange(usbRxs);
+                else
+                    _UsbRxs.Add(configName, usbRxs);
             }
             return rv;
         }
@@ -284,7 +290,10 @@ namespace BrineLor
             }
             if (usbTxs.Count > 0)
             {
-                _UsbTxs.Add(configName, usbTxs);
+                if (_UsbTxs.ContainsKey(configName))
+                    _UsbTxs[configName].AddRange(usbTxs);
+                else
+                    _UsbTxs.Add(configName, usbTxs);
             }
             return rv;
         }
@@ -375,7 +384,10 @@ namespace BrineLor
             }
             if (VoipRxs.Count > 0)
             {
-                _VoipRxs.Add(configName, VoipRxs);
+                if (_VoipRxs.ContainsKey(configName))
+                    _VoipRxs[configName].AddRange(VoipRxs);
+                else
+                    _VoipRxs.Add(configName, VoipRxs);
             }
             return rv;
         }
@@ -472,8 +484,11 @@ namespace BrineLor
             }
             if (VoipTxs.Count > 0)
             {
-                // A repeated configuration name throws here, outside the try.
-                _VoipTxs.Add(configName, VoipTxs);
+                // A repeated configuration name appends to the stored list.
+                if (_VoipTxs.ContainsKey(configName))
+                    _VoipTxs[configName].AddRange(VoipTxs);
+                else
+                    _VoipTxs.Add(configName, VoipTxs);
             }
             return rv;
         }

@@ -509,19 +509,39 @@ namespace BrineLor
                 }
             }
 
-            // These Add calls throw if configName is already present. The exception is not caught
-            // here, so each configuration must be parsed only once.
+            // A configuration name that is already stored gets these actions appended to its
+            // lists.
             if (gpioLogicInp.Count > 0)
-                _GpioLogicInputActions.Add(configName, gpioLogicInp);
+            {
+                if (_GpioLogicInputActions.ContainsKey(configName))
+                    _GpioLogicInputActions[configName].AddRange(gpioLogicInp);
+                else
+                    _GpioLogicInputActions.Add(configName, gpioLogicInp);
+            }
 
             if (gpioOpenCol.Count > 0)
-                _GpioOpenControllerActions.Add(configName, gpioOpenCol);
+            {
+                if (_GpioOpenControllerActions.ContainsKey(configName))
+                    _GpioOpenControllerActions[configName].AddRange(gpioOpenCol);
+                else
+                    _GpioOpenControllerActions.Add(configName, gpioOpenCol);
+            }
 
             if (gpioPoweredLogic.Count > 0)
-                _GpioPoweredLogicActions.Add(configName, gpioPoweredLogic);
+            {
+                if (_GpioPoweredLogicActions.ContainsKey(configName))
+                    _GpioPoweredLogicActions[configName].AddRange(gpioPoweredLogic);
+                else
+                    _GpioPoweredLogicActions.Add(configName, gpioPoweredLogic);
+            }
 
             if (timerActions.Count > 0)
-                _TimerActions.Add(configName, timerActions);
+            {
+                if (_TimerActions.ContainsKey(configName))
+                    _TimerActions[configName].AddRange(timerActions);
+                else
+                    _TimerActions.Add(configName, timerActions);
+            }
 
             return ret;
         }
@@ -561,7 +581,12 @@ namespace BrineLor
             }
 
             if (eFaders.Count > 0)
-                _Faders.Add(configName, eFaders);
+            {
+                if (_Faders.ContainsKey(configName))
+                    _Faders[configName].AddRange(eFaders);
+                else
+                    _Faders.Add(configName, eFaders);
+            }
 
             return ret;
         }
@@ -706,7 +731,12 @@ namespace BrineLor
             }
 
             if (gggm.Count > 0)
-                _GatingGroups.Add(configName, gggm);
+            {
+                if (_GatingGroups.ContainsKey(configName))
+                    _GatingGroups[configName].AddRange(gggm);
+                else
+                    _GatingGroups.Add(configName, gggm);
+            }
 
             return ret;
         }
@@ -989,8 +1019,8 @@ namespace BrineLor
         }
 
         /// <summary>
-        /// Converts output lines for one configuration. Add throws if configName is already stored,
-        /// and that throw is not caught here.
+        /// Converts output lines for one configuration. If configName is already stored, the lines
+        /// are appended to its list.
         /// </summary>
         private bool ParseOutputGRs(string subroomName, string configName,
             RenneMex.COutputGR[] outputGRs,
@@ -1022,7 +1052,12 @@ namespace BrineLor
             }
 
             if (lines.Count > 0)
-                E2RCommon._Outputs.Add(configName, lines);
+            {
+                if (E2RCommon._Outputs.ContainsKey(configName))
+                    E2RCommon._Outputs[configName].AddRange(lines);
+                else
+                    E2RCommon._Outputs.Add(configName, lines);
+            }
 
             return ret;
         }
