@@ -317,12 +317,11 @@ namespace ValbeLia
             var locId = robj.LocationID.IDNode[robj.LocationID.Count - 1];
             var endpoint = robj.LocationID.IDNode[robj.LocationID.Count - 1];
             var parentCount = robj.LocationID.Count - 2;
-            // The replacement below takes the same last node, so the endpoint still ends up as the
-            // last node.
+            // For a type 24 node under a type 94 parent, the endpoint is the parent node.
             if (locId.Type == 24 && parentCount > 0 &&
                 robj.LocationID.IDNode[parentCount].Type == 94)
             {
-                endpoint = robj.LocationID.IDNode[robj.LocationID.Count - 1];
+                endpoint = robj.LocationID.IDNode[parentCount];
             }
 
             // This call and the one in the STACK overload do not check for a null result, unlike
@@ -433,7 +432,7 @@ namespace ValbeLia
             if (locId.Type == 24 && parentCount > 0 &&
                 robj.LocationID.IDNode[parentCount].Type == 94)
             {
-                endpoint = robj.LocationID.IDNode[robj.LocationID.Count - 1];
+                endpoint = robj.LocationID.IDNode[parentCount];
             }
 
             var boxdata = GetEPAParameterNumberFromRoomr(locId.Type, robj.PropertyID, endpoint.Type, locId.ObjectID);
