@@ -330,7 +330,7 @@ namespace BrineLor
                 cmd.SetEPACommandPayload(packet.PayloadData);
 
                 // DNLOAD_FT is cast straight to the enum. A value with no named member reaches the
-                // default branch, and rc stays true there.
+                // default branch, and rc is set to false there.
                 EUploadDownloadFileTypes dnloadType = (EUploadDownloadFileTypes)cmd.DNLOAD.DNLOAD_FT;
                 switch (dnloadType)
                 {
@@ -406,12 +406,13 @@ namespace BrineLor
                             }
                         }
                         break;
-                    // Only a report is made here. The return value is not set to false in this
+                    // A report is made here and the return value is set to false in this
                     // branch.
                     default:
                         {
                             E2RCommon.ThrowNotImplementedException(@"GetSPacketForDNLOADCmd", 
                                                 E2RCommon.MyFormat("EUploadDownloadFileTypes {0} not implemented",dnloadType.ToString()));
+                            rc = false;
                         }
                         break;
                 }
