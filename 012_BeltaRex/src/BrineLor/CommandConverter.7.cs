@@ -806,10 +806,11 @@ namespace BrineLor
                         break;
 
                     default:
-                        // An unknown file type is only logged here. res and commandNotSupported
-                        // keep the values set at the top of the method, and roomrPacket stays
-                        // empty.
+                        // An unknown file type is logged here and res becomes false.
+                        // commandNotSupported keeps the value set at the top of the method, and
+                        // roomrPacket stays empty.
                         this.E2RCommon.ThrowNotImplementedException("GetSPacketForUPLOADCmd", E2RCommon.MyFormat("EUploadDownloadFileTypes {0} not implemented", ((EUploadDownloadFileTypes)cmd.UPLOAD.UPLOAD_FT).ToString()), LogLevel.Error);
+                        res = false;
                         break;
                 }
 
