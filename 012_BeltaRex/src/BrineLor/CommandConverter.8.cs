@@ -283,12 +283,19 @@ namespace BrineLor
                 case EDataType.DTYPE_BSRF_START_TEXT:
                     {
                         CBOXCmd eobj = new CBOXCmd();
-                        // Here the first node's object id is used directly as an index into the
-                        // device list, not looked up by matching id as in the get path. A missing
-                        // index throws instead of being reported.
-                        E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, Kernel.TimpDevicePropObjs[(int)robj.LocationID.IDNode[0].ObjectID].Name);
-                        eobj.GetEPACommandPayload(ref payload);
-                        commandType = 12;
+                        // The device is looked up by matching the first node's object id, as in
+                        // the get path. A missing device is reported.
+                        CTimpDeviceProps eobj_TimpDeviceProps = GetDeviceFromRoomR(robj.LocationID);
+                        if (eobj_TimpDeviceProps != null)
+                        {
+                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, eobj_TimpDeviceProps.Name);
+                            eobj.GetEPACommandPayload(ref payload);
+                            commandType = 12;
+                        }
+                        else
+                        {
+                            E2RCommon.ThrowNotImplementedException("GetSetValuePayloadFomPacket", "could not find device for box translation", LogLevel.ERROR);
+                        }
                         break;
                 }
                 case EDataType.DTYPE_GSTACK:
