@@ -358,10 +358,9 @@ namespace BrineLor
                             #region ACP_DATA_TYPE_TELCO_TRANSMIT
                             foreach (CTelcoTransmit tt in ((CConfig)sr.AudioConfigurations[0]).TelcoTransmits)
                             {
-                                // Unlike the other types, epn 0 matches nothing here. A wildcard
-                                // address for telco transmit returns null, because epn - 1 is -1
-                                // and never equals an unsigned-range ID.
-                                if ((long)tt.ID == epn - 1 && dev.LocationID.IDNode[0].ObjectID == tt.LocationID.IDNode[0].ObjectID)
+                                // As for the other types, epn 0 matches the first element without
+                                // checking IDs or the device node.
+                                if (epn == 0 || ((long)tt.ID == epn - 1 && dev.LocationID.IDNode[0].ObjectID == tt.LocationID.IDNode[0].ObjectID))
                                 {
                                     rLocId = tt.LocationID;
                                     match = true;
