@@ -526,7 +526,7 @@ namespace BrineLor
                                                     dStartTime.Hour,
                                                     day,
                                                     "*",
-                                                    dayOfWeek,
+                                                    evt.MonthlyRecurrenceType == (int)MonthEndType.kDayX ? "*" : dayOfWeek,
                                                     "*",
                                                     macroStr,
                                                     evt.Name);
