@@ -673,8 +673,10 @@ namespace ValbeLia
                         break;
                     default:
                         // Any other file type, including values outside the enum, is reported here
-                        // and no packet is built, so roomrPacket stays the empty SPacket.
+                        // and no packet is built, so roomrPacket stays the empty SPacket and false
+                        // is returned.
                         E2RCommon.ThrowNotImplementedException(MethodBase.GetCurrentMethod().Name, string.Format("EUploadDownloadFileTypes {0} not implemented", ((EUploadDownloadFileTypes)(int)epaDnLoad.DNLOAD.DNLOAD_FT).ToString()));
+                        retVal = false;
                         break;
                 }
             }

@@ -636,10 +636,10 @@ namespace ValbeLia
 
                     default:
                        // An unlisted file type is reported to the shared error handler with its
-                       // enum text. The return status is not changed here, so the out packet
-                       // remains the empty one.
+                       // enum text and returns false; the out packet remains the empty one.
                        this.E2RCommon.ThrowNotImplementedException("GetSPacketForUPLOADCmd", 
                            string.Format("EUploadDownloadFileTypes {0} not implemented", ((EUploadDownloadFileTypes)epaPacket.UPLOAD.UPLOAD_FT).ToString()));
+                        rtnStatus = false;
                         break;
                 }
                 

@@ -3298,7 +3298,7 @@ namespace QuaneTia
 
                 // The file type chooses the Room command: firmware types become a firmware update,
                 // Config a file transfer, Software a system file set, Live a live-values fetch and
-                // Syslog a log fetch. Other types leave an empty packet and still report success.
+                // Syslog a log fetch. Other types leave an empty packet and report failure.
                 EPPT2RoomRCommon.EUploadDownloadFileTypes fileType =
                     (EPPT2RoomRCommon.EUploadDownloadFileTypes)eobj.DNLOAD.DNLOAD_FT;
                 switch (fileType) {
@@ -3349,6 +3349,11 @@ namespace QuaneTia
 
                             robj.SuccessStatus = (packet.Status == 1);
                             roomrPacket = robj.GetPacketData();
+                            break;
+                        }
+                    default:
+                        {
+                            success = false;
                             break;
                         }
                 }
@@ -4082,7 +4087,7 @@ namespace QuaneTia
                     (EPPT2RoomRCommon.EUploadDownloadFileTypes)eobj.UPLOAD.UPLOAD_FT;
 
                 // Uploads differ from downloads: Config has no case here and VBOX becomes a file
-                // transfer. Unlisted types return an empty packet with success.
+                // transfer. Unlisted types return an empty packet and report failure.
                 switch (fileType)
                 {
                     case EPPT2RoomRCommon.EUploadDownloadFileTypes.Application:
@@ -4130,6 +4135,11 @@ namespace QuaneTia
                             robj.SuccessStatus = (packet.Status == 1);
 
                             roomrPacket = robj.GetPacketData();
+                            break;
+                        }
+                    default:
+                        {
+                            success = false;
                             break;
                         }
                 }
