@@ -282,11 +282,10 @@ namespace ValbeLia
                             case Constants.EDataType.DATA_TYPE_TELCOTRANSMIT:
                                 foreach (RenneMex.CTelcoTransmit telcoTx in ((RenneMex.CConfig)subroom.AudioConfigurations[0]).TelcoTransmits)
                                 {
-                                    // Unlike the other branches, epn 0 is not a wildcard here. A
-                                    // telco transmit matches only on its zero-based ID and the
-                                    // device's first location node. Because epn - 1 is int
-                                    // arithmetic, epn 0 gives -1 instead of throwing.
-                                    if (telcoTx.ID == epn - 1 && device.LocationID.IDNode[0].ObjectID == telcoTx.LocationID.IDNode[0].ObjectID)
+                                    // As in the other branches, epn 0 takes the first telco
+                                    // transmit; otherwise it matches on its zero-based ID and the
+                                    // device's first location node.
+                                    if (epn == 0 || (telcoTx.ID == epn - 1 && device.LocationID.IDNode[0].ObjectID == telcoTx.LocationID.IDNode[0].ObjectID))
                                     {
                                         roomrLocationId = telcoTx.LocationID;
                                         foundmatch = true;

@@ -330,10 +330,8 @@ namespace BraveRex
                         case EDataType.kTelcoOutput:
                             foreach (var telcoOutput in ((CConfig)subroom.AudioConfigurations[0]).TelcoTransmits)
                             {
-                                // Unlike the other kinds, telco outputs do not accept epn 0 as a
-                                // wildcard. epn 0 gives -1, which matches no ID unless an ID is
-                                // -1, so nothing is found.
-                                if ((telcoOutput.ID == epn - 1) && dev.LocationID.IDNode[0].ObjectID == telcoOutput.LocationID.IDNode[0].ObjectID)
+                                // As for the other kinds, epn 0 takes the first telco output.
+                                if (epn == 0 || ((telcoOutput.ID == epn - 1) && dev.LocationID.IDNode[0].ObjectID == telcoOutput.LocationID.IDNode[0].ObjectID))
                                 {
                                     locationId = telcoOutput.LocationID;
                                     found = true;
