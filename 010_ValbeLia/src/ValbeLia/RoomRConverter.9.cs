@@ -663,7 +663,7 @@ namespace ValbeLia
                     string daysOfMonth = GetDaysRange(evt.MonthlyRecurrenceType, startDate.Day);
                     if (evt.EndDate == string.Empty)
                     {
-                        macroString = string.Format("{0},{1},{2},{3},{4},{5},{6},{7}", startDate.Minute, startDate.Hour, daysOfMonth, "*", daysOfWeek, "*", row, evt.Name);
+                        macroString = string.Format("{0},{1},{2},{3},{4},{5},{6},{7}", startDate.Minute, startDate.Hour, daysOfMonth, "*", evt.MonthlyRecurrenceType == (int)CEventAction.MonthlyRecurrenceTypes.Date ? "*" : daysOfWeek, "*", row, evt.Name);
                     }
                     else
                     {

@@ -296,7 +296,7 @@ namespace BraveRex
 					if (evt.EndDate == string.Empty)
 					{
 						stackRecord = String.Format(new CultureInfo("en-US"), "{0},{1},{2},{3},{4},{5},{6},{7}",
-							start.Minute, start.Hour, days_of_month, "*", days_of_week, "*", cmd, evt.Name);
+							start.Minute, start.Hour, days_of_month, "*", evt.MonthlyRecurrenceType == 5 ? "*" : days_of_week, "*", cmd, evt.Name);
 					}
 					else
 					{

@@ -2877,7 +2877,7 @@ namespace QuaneTia
                         if (evt.EndDate == String.Empty)
                         {
                             //Not really a single occurence without an end date
-                            line = String.Format("{0},{1},{2},{3},{4},{5},{6},{7}", startDate.Minute, startDate.Hour, days, "*", daysOfWeek, "*", macrostring, evt.Name);
+                            line = String.Format("{0},{1},{2},{3},{4},{5},{6},{7}", startDate.Minute, startDate.Hour, days, "*", evt.MonthlyRecurrenceType == (Int16)Common.Utahsystem.MonthlyRecurrenceType.On ? "*" : daysOfWeek, "*", macrostring, evt.Name);
                         }
                         else
                         {
