@@ -77,9 +77,9 @@ namespace ValbeLia
                 case EDataType.reg_eBOXSTRUCT_param:
                     {
                         CBOXCmd epobj = new CBOXCmd();
-                        // Box commands need the device name, taken from the object ID of the first
-                        // location node; that ID must be a valid index into TimpDevicePropObjs.
-                        this.E2RCommon.CopyRoomRCmdToEPACmd(robj, ref epobj, this.Kernel.TimpDevicePropObjs[(int)robj.LocationID.IDNode[0].ObjectID].Name);
+                        // Box commands need the device name, taken from the TimpDevicePropObjs
+                        // entry with the object ID of the first location node.
+                        this.E2RCommon.CopyRoomRCmdToEPACmd(robj, ref epobj, Array.Find(this.Kernel.TimpDevicePropObjs, t => t.LocationID.IDNode[0].ObjectID == robj.LocationID.IDNode[0].ObjectID).Name);
                         epobj.GetEPACommandPayload(ref payload);
                         commandType = 12;
                     }
@@ -212,7 +212,7 @@ namespace ValbeLia
                 case EDataType.reg_eBOXSTRUCT_param:
                     {
                         CBOXCmd epobj = new CBOXCmd();
-                        this.E2RCommon.CopyRoomRCmdToEPACmd(robj, ref epobj, this.Kernel.TimpDevicePropObjs[(int)robj.LocationID.IDNode[0].ObjectID].Name);
+                        this.E2RCommon.CopyRoomRCmdToEPACmd(robj, ref epobj, Array.Find(this.Kernel.TimpDevicePropObjs, t => t.LocationID.IDNode[0].ObjectID == robj.LocationID.IDNode[0].ObjectID).Name);
                         epobj.GetEPACommandPayload(ref payload);
                         commandType = 12;
                     }

@@ -289,9 +289,9 @@ namespace BrineLor
                     case BeltaRex.Constants.EPayloadType.BOXCmd:
                         {
                             CBOXCmd eCmd = new CBOXCmd();
-                            // BOX commands are named by the device properties entry indexed by the
-                            // first LocationID node, so that node must be a valid index.
-                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eCmd, Kernel.TimpDevicePropObjs[(int)robj.LocationID.IDNode[0].ObjectID].Name);
+                            // BOX commands are named by the device properties entry whose first
+                            // location node has the object id of the first LocationID node.
+                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eCmd, Array.Find(Kernel.TimpDevicePropObjs, t => t.LocationID.IDNode[0].ObjectID == robj.LocationID.IDNode[0].ObjectID).Name);
                             eCmd.BOX.GetEPAMacroString("BOX," + eCmd.BOX.BOX_BXN, (uint)eCmd.BOX.BOX_BN, (uint)eCmd.BOX.BOX_PN, ref macrostring);
                         }
                         break;
@@ -653,9 +653,9 @@ namespace BrineLor
                     case BeltaRex.Constants.EPayloadType.BOXCmd:
                         {
                             CBOXCmd eCmd = new CBOXCmd();
-                            // As in get-value, the first LocationID node must index an entry of
-                            // the device property list.
-                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eCmd, Kernel.TimpDevicePropObjs[(int)robj.LocationID.IDNode[0].ObjectID].Name);
+                            // As in get-value, the device property entry is found by the object id
+                            // of the first LocationID node.
+                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eCmd, Array.Find(Kernel.TimpDevicePropObjs, t => t.LocationID.IDNode[0].ObjectID == robj.LocationID.IDNode[0].ObjectID).Name);
                             eCmd.BOX.GetEPAMacroString("BOX," + eCmd.BOX.BOX_BXN, (uint)eCmd.BOX.BOX_BN, (uint)eCmd.BOX.BOX_PN, ref macrostring);
                         }
                         break;
