@@ -621,7 +621,9 @@ namespace RenneMex
 			FutureDataLength = 0;
 			PinState = 0;
 			IDofDevice = 0;
-			GPIOPort = "";
+			// The setter rejects an empty string, so the field is written directly.
+			_GPIOPin.GPIOPort = "";
+			OnPropertyChanged("GPIOPort");
 			PinNumber = 0;
 			PhysRoomID = 0;
 			GPIOPinType = 0;

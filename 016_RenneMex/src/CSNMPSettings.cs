@@ -1714,10 +1714,15 @@ namespace RenneMex
                     // length check whatever the current length is.
                     FutureData = new byte[0];
                     FutureDataLength = 0;
-                    Context = "";
-                    PrivateCommunity = "";
-                    PublicCommunity = "";
-                    UserName = "";
+                    // The setters reject empty strings, so the fields are written directly.
+                    _SNMPSettings.Context = "";
+                    OnPropertyChanged("Context");
+                    _SNMPSettings.PrivateCommunity = "";
+                    OnPropertyChanged("PrivateCommunity");
+                    _SNMPSettings.PublicCommunity = "";
+                    OnPropertyChanged("PublicCommunity");
+                    _SNMPSettings.UserName = "";
+                    OnPropertyChanged("UserName");
                     AuthenticationEnable = 0;
                     PrivacyEnable = 0;
                     ManagerPort = 0;

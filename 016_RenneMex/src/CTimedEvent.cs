@@ -1265,16 +1265,19 @@ namespace RenneMex
 			StartTime = 0;
 			NumberOccurrences = 0;
 			RepeatCount = 0;
-			// The string setters reject empty strings, so these four assignments leave the current
-			// values unchanged. A fresh object keeps the String.Empty set in the constructor.
-			StartDate ="";
-			EndDate ="";
-			Description ="";
+			// The string setters reject empty strings, so these four fields are written directly.
+			_TimedEvent.StartDate ="";
+			OnPropertyChanged("StartDate");
+			_TimedEvent.EndDate ="";
+			OnPropertyChanged("EndDate");
+			_TimedEvent.Description ="";
+			OnPropertyChanged("Description");
 			EventType = 0;
 			WeekdayRecurrence = 0;
 			MonthlyRecurrenceType = 0;
 			HasExpirationTime = false;
-			Name ="";
+			_TimedEvent.Name ="";
+			OnPropertyChanged("Name");
 			WeeklyRecurrence = 0;
 			LocationID.SetDefaultValues();
 		}
