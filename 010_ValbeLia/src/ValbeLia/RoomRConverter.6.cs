@@ -453,10 +453,9 @@ namespace ValbeLia
             if (epaMics.Count > 0)
             {
                 if (E2RCommon._Microphones.ContainsKey(subroomName + configName))
-                {
-                    E2RCommon._Microphones.Remove(subroomName + configName);
-                }
-                E2RCommon._Microphones.Add(subroomName + configName, epaMics);
+                    E2RCommon._Microphones[subroomName + configName].AddRange(epaMics);
+                else
+                    E2RCommon._Microphones.Add(subroomName + configName, epaMics);
             }
             return returnValue;
         }
@@ -754,14 +753,14 @@ namespace ValbeLia
                 }
             }
 
-            // Replacing the list here lets ParseOutputRefProps find the latest outputs by key.
+            // The outputs join the lines ParseOutputGRs stored under the same key, which
+            // ParseOutputRefProps then searches.
             if (epaOutputs.Count > 0)
             {
                 if (E2RCommon._Outputs.ContainsKey(subroomName + configName))
-                {
-                    E2RCommon._Outputs.Remove(subroomName + configName);
-                }
-                E2RCommon._Outputs.Add(subroomName + configName, epaOutputs);
+                    E2RCommon._Outputs[subroomName + configName].AddRange(epaOutputs);
+                else
+                    E2RCommon._Outputs.Add(subroomName + configName, epaOutputs);
             }
             return returnValue;
         }

@@ -600,14 +600,12 @@ namespace BraveRex
 
             if (ctimpMicrophones.Count > 0)
             {
-                // A repeated subroom + config replaces the earlier microphone list, and gating and
-                // link tagging then act on the new objects.
+                // The microphones are appended to the basic microphones already stored for this
+                // subroom + config.
                 if (this.E2RCommon._Microphones.ContainsKey(subroomName + configName))
-                {
-                    this.E2RCommon._Microphones.Remove(subroomName + configName);
-                }
-
-                this.E2RCommon._Microphones.Add(subroomName + configName, ctimpMicrophones);
+                    this.E2RCommon._Microphones[subroomName + configName].AddRange(ctimpMicrophones);
+                else
+                    this.E2RCommon._Microphones.Add(subroomName + configName, ctimpMicrophones);
             }
 
             return ret;

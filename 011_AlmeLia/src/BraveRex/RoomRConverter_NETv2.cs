@@ -56,12 +56,12 @@ namespace BraveRex
             if (timpOutputs.Count > 0)
             {
                 // The key joins subroom and preset names with no separator. A later parse of the
-                // same pair replaces the earlier list instead of throwing on a duplicate key.
+                // same pair, or the lines ParseOutputGRs stored, keep their place and the outputs
+                // are appended.
                 if (E2RCommon._Outputs.ContainsKey(subroomName + configName))
-                {
-                    E2RCommon._Outputs.Remove(subroomName + configName);
-                }
-                E2RCommon._Outputs.Add(subroomName + configName, timpOutputs);
+                    E2RCommon._Outputs[subroomName + configName].AddRange(timpOutputs);
+                else
+                    E2RCommon._Outputs.Add(subroomName + configName, timpOutputs);
             }
 
             return returnVal;
