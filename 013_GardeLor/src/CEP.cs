@@ -340,7 +340,7 @@ _EP.ID == ((CEP)other)._EP.ID  );
             hash = hash * 31 + _EP.EP_EPN.GetHashCode();
             hash = hash * 31 + _EP.EP_BN.GetHashCode();
             hash = hash * 31 + _EP.EP_PN.GetHashCode();
-            hash = hash * 31 + (_EP.EP_PV == null ? 0 : _EP.EP_PV.GetHashCode());
+            hash = hash * 31 + _EP.EP_PV.GetHashCode();
             hash = hash * 31 + _EP.EP_MSGL.GetHashCode();
             hash = hash * 31 + (_EP.EP_MSG == null ? 0 : _EP.EP_MSG.GetHashCode());
             hash = hash * 31 + _EP.ID.GetHashCode();
