@@ -276,7 +276,16 @@ namespace RenneMex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_FirmwareUpdate.Name == null ? 0 : _FirmwareUpdate.Name.GetHashCode());
+                hash = hash * 31 + _FirmwareUpdate.SuccessStatus.GetHashCode();
+                hash = hash * 31 + (_FirmwareUpdate.Message == null ? 0 : _FirmwareUpdate.Message.GetHashCode());
+                hash = hash * 31 + _FirmwareUpdate.FirmwareLength.GetHashCode();
+                hash = hash * 31 + _FirmwareUpdate.FirmwareType.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
