@@ -167,7 +167,13 @@ namespace RenneMex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _FirmwareUpgradeStatus.SuccessStatus.GetHashCode();
+                hash = hash * 31 + (_FirmwareUpgradeStatus.Message == null ? 0 : _FirmwareUpgradeStatus.Message.GetHashCode());
+                hash = hash * 31 + _FirmwareUpgradeStatus.PercentComplete.GetHashCode();
+                return hash;
+            }
         }
         /// <summary>
         /// Verifies that the data contained in an instance of this class is valid.
