@@ -152,7 +152,14 @@ namespace RenneMex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _GatePresenceCmd.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _GatePresenceCmd.Enable;
+                hash = hash * 31 + (_GatePresenceCmd.Message != null ? _GatePresenceCmd.Message.GetHashCode() : 0);
+                hash = hash * 31 + (_GatePresence != null ? _GatePresence.Length : 0);
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
