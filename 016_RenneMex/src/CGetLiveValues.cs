@@ -206,7 +206,15 @@ namespace RenneMex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (_GetLiveValues.Name == null ? 0 : _GetLiveValues.Name.GetHashCode());
+				hash = hash * 31 + _GetLiveValues.SuccessStatus.GetHashCode();
+				hash = hash * 31 + _GetLiveValues.ID.GetHashCode();
+				hash = hash * 31 + (_GetLiveValues.Message == null ? 0 : _GetLiveValues.Message.GetHashCode());
+				return hash;
+			}
 		}
 
 		public override string ToString()
