@@ -232,7 +232,15 @@ namespace RenneMex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _GetSystemFileCmd.SuccessStatus.GetHashCode();
+				hash = hash * 31 + _GetSystemFileCmd.BinaryFilename.GetHashCode();
+				hash = hash * 31 + _GetSystemFileCmd.Message.GetHashCode();
+				hash = hash * 31 + _GetSystemFileCmd.SystemFileLength.GetHashCode();
+				return hash;
+			}
 		}
 
 		/*! 
