@@ -332,7 +332,21 @@ namespace RenneMex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Built from the same fields Equals compares, except LocationID.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _GetValue.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _GetValue.ID.GetHashCode();
+                hash = hash * 31 + _GetValue.PropertyID.GetHashCode();
+                hash = hash * 31 + _GetValue.PropertyTypeID.GetHashCode();
+                hash = hash * 31 + (_GetValue.Message == null ? 0 : _GetValue.Message.GetHashCode());
+                hash = hash * 31 + _GetValue.PropertyIndex.GetHashCode();
+                hash = hash * 31 + _GetValue.ValueArrayLength.GetHashCode();
+                hash = hash * 31 + _GetValue.GroupID.GetHashCode();
+                hash = hash * 31 + _GetValue.GroupType.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
