@@ -298,8 +298,8 @@ namespace RenneMex
         /// </summary>
         public override int GetHashCode()
         {
-            // This returns whatever the base class produces.
-            return base.GetHashCode();
+            // This is derived from the identifier, which Equals compares, so equal records hash alike.
+            return _GlobalSystem.ID.GetHashCode();
         }
 
         /// <summary>
