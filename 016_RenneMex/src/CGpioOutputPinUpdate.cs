@@ -192,7 +192,16 @@ namespace RenneMex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _GpioOutputPinUpdate.SuccessStatus.GetHashCode();
+				hash = hash * 31 + _GpioOutputPinUpdate.OutputConnector;
+				hash = hash * 31 + _GpioOutputPinUpdate.OutputPinNumber;
+				hash = hash * 31 + _GpioOutputPinUpdate.OutputPinState;
+				hash = hash * 31 + (_GpioOutputPinUpdate.Message == null ? 0 : _GpioOutputPinUpdate.Message.GetHashCode());
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
