@@ -445,7 +445,16 @@ namespace RenneMex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _MatrixCmd.ID.GetHashCode();
+                hash = hash * 31 + _MatrixCmd.InputGroupID.GetHashCode();
+                hash = hash * 31 + _MatrixCmd.OutputGroupID.GetHashCode();
+                hash = hash * 31 + _MatrixCmd.MatrixCmdType.GetHashCode();
+                hash = hash * 31 + (_MatrixCmd.Message ?? string.Empty).GetHashCode();
+                return hash;
+            }
         }
 
         #region === method: IsValid ===
