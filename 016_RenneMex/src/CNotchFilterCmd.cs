@@ -409,7 +409,20 @@ namespace RenneMex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _NotchFilterCmd.Frequency.GetHashCode();
+                hash = hash * 31 + _NotchFilterCmd.Bandwidth.GetHashCode();
+                hash = hash * 31 + _NotchFilterCmd.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _NotchFilterCmd.ID.GetHashCode();
+                hash = hash * 31 + _NotchFilterCmd.Enable.GetHashCode();
+                hash = hash * 31 + (_NotchFilterCmd.Message == null ? 0 : _NotchFilterCmd.Message.GetHashCode());
+                hash = hash * 31 + (_NotchFilterCmd.GroupName == null ? 0 : _NotchFilterCmd.GroupName.GetHashCode());
+                hash = hash * 31 + _NotchFilterCmd.GroupID.GetHashCode();
+                hash = hash * 31 + _NotchFilterCmd.GroupType.GetHashCode();
+                return hash;
+            }
         }
 
 
