@@ -1858,6 +1858,10 @@ namespace RenneMex
                 {
                     retval = ((CGraphicEqualizer)subobj).GetValue(locationid, propertyid);
                 }
+                if (subobj is CEQBand)
+                {
+                    retval = ((CEQBand)subobj).GetValue(locationid, propertyid);
+                }
                 if (subobj is CLimiter)
                 {
                     retval = ((CLimiter)subobj).GetValue(locationid, propertyid);
