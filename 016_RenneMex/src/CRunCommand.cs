@@ -204,7 +204,16 @@ namespace RenneMex
         {
             #region GetHashCode
 
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _RunCommand.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _RunCommand.ID.GetHashCode();
+                hash = hash * 31 + _RunCommand.CommandType.GetHashCode();
+                hash = hash * 31 + (_RunCommand.Message == null ? 0 : _RunCommand.Message.GetHashCode());
+                hash = hash * 31 + (_RunCommand.CommandName == null ? 0 : _RunCommand.CommandName.GetHashCode());
+                return hash;
+            }
 
             #endregion
         }
