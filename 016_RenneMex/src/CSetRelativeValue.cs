@@ -561,6 +561,7 @@ namespace RenneMex
                (_SetRelativeValue.GroupType == ((CSetRelativeValue)other)._SetRelativeValue.GroupType) &&
                (_SetRelativeValue.PropertyIndex == ((CSetRelativeValue)other)._SetRelativeValue.PropertyIndex) &&
                (_SetRelativeValue.ValueArrayLength == ((CSetRelativeValue)other)._SetRelativeValue.ValueArrayLength) &&
+               System.Linq.Enumerable.SequenceEqual(_SetRelativeValue.ValueArray, ((CSetRelativeValue)other)._SetRelativeValue.ValueArray) &&
                (_LocationID.Equals(((CSetRelativeValue)other)._LocationID)));
         }
 
