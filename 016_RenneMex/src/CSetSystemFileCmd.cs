@@ -305,7 +305,10 @@ namespace RenneMex
 		//--------------------------------------------------------------------------------------------------
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _SetSystemFileCmd.SuccessStatus.GetHashCode() ^
+				(_SetSystemFileCmd.BinaryFilename == null ? 0 : _SetSystemFileCmd.BinaryFilename.GetHashCode()) ^
+				(_SetSystemFileCmd.Message == null ? 0 : _SetSystemFileCmd.Message.GetHashCode()) ^
+				_SetSystemFileCmd.SDFValueArrayLength.GetHashCode();
 		}
 
         //--------------------------------------------------------------------------------------------------
