@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Text;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 
@@ -411,6 +412,7 @@ namespace RenneMex
                         (_SetValue.GroupType == ((CSetValue)other)._SetValue.GroupType) &&
                         (_SetValue.PropertyIndex == ((CSetValue)other)._SetValue.PropertyIndex) &&
                         (_SetValue.ValueArrayLength == ((CSetValue)other)._SetValue.ValueArrayLength) &&
+                        (_SetValue.ValueArray.SequenceEqual(((CSetValue)other)._SetValue.ValueArray)) &&
                         (_LocationID.Equals(((CSetValue)other)._LocationID))));
         }
         public override int GetHashCode()
