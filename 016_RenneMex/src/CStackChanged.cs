@@ -258,7 +258,15 @@ namespace RenneMex
         // Gets the hashvalue of the object
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _StackChanged.SuccessStatus.GetHashCode();
+                hash = (hash * 31) + _StackChanged.ID.GetHashCode();
+                hash = (hash * 31) + _StackChanged.DeviceType.GetHashCode();
+                hash = (hash * 31) + ((_StackChanged.Message == null) ? 0 : _StackChanged.Message.GetHashCode());
+                hash = (hash * 31) + _StackChanged.StackChangedEvent.GetHashCode();
+                return hash;
+            }
         }
         
         // Verifies that a CStackChanged object is valid.
