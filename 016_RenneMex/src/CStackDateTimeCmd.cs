@@ -206,7 +206,14 @@ namespace RenneMex
         // Gets the hashvalue of the object
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _StackDateTimeCmd.Time.GetHashCode();
+                hash = (hash * 31) + _StackDateTimeCmd.SuccessStatus.GetHashCode();
+                hash = (hash * 31) + _StackDateTimeCmd.ToDevice.GetHashCode();
+                hash = (hash * 31) + ((_StackDateTimeCmd.Message == null) ? 0 : _StackDateTimeCmd.Message.GetHashCode());
+                return hash;
+            }
         }
         
         // Verifies that a CStackDateTimeCmd object is valid.
