@@ -521,12 +521,8 @@ namespace RenneMex
 
                         if (!Microphone[i].SetPayloadData(tempPayload5, false, true))
                         {
-                            // Stops filling this list. Later entries of the array stay null and
-                            // the call returns false, while reading of the following sections goes
-                            // on from the current position.
+                            // The call returns false, and the later entries are still read.
                             packetFormatAccepted = false;
-
-                            break;
                         }
                     }
 
@@ -543,8 +539,6 @@ namespace RenneMex
                         if (!TelcoReceive[i].SetPayloadData(tempPayload10, false, true))
                         {
                             packetFormatAccepted = false;
-
-                            break;
                         }
                     }
 
@@ -561,8 +555,6 @@ namespace RenneMex
                         if (!BasicMicrophone[i].SetPayloadData(tempPayload13, false, true))
                         {
                             packetFormatAccepted = false;
-
-                            break;
                         }
                     }
 
@@ -579,8 +571,6 @@ namespace RenneMex
                         if (!StandardMicrophone[i].SetPayloadData(tempPayload16, false, true))
                         {
                             packetFormatAccepted = false;
-
-                            break;
                         }
                     }
                 }
