@@ -131,7 +131,13 @@ namespace RenneMex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _SystemDefault.SuccessStatus.GetHashCode();
+                hash = (hash * 397) ^ _SystemDefault.ID.GetHashCode();
+                hash = (hash * 397) ^ (_SystemDefault.Message == null ? 0 : _SystemDefault.Message.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
