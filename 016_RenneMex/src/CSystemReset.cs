@@ -126,7 +126,10 @@ namespace RenneMex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			int hash = this._SystemReset.SuccessStatus.GetHashCode();
+			hash = (hash * 397) ^ this._SystemReset.ID.GetHashCode();
+			hash = (hash * 397) ^ (this._SystemReset.Message == null ? 0 : this._SystemReset.Message.GetHashCode());
+			return hash;
 		}
 
 		public virtual bool IsValid()
