@@ -126,7 +126,9 @@ namespace RenneMex
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._SystemShutdown.SuccessStatus.GetHashCode() ^
+				(this._SystemShutdown.ID.GetHashCode() * 31) ^
+				(this._SystemShutdown.Message == null ? 0 : this._SystemShutdown.Message.GetHashCode());
 		}
 
 		public virtual bool IsValid()
