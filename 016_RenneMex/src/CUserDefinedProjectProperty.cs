@@ -215,7 +215,7 @@ namespace RenneMex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _UserDefinedProjectProperty.ID.GetHashCode() ^ (_UserDefinedProjectProperty.Index.GetHashCode() * 31) ^ (_UserDefinedProjectProperty.PropertyName ?? String.Empty).GetHashCode() ^ ((_UserDefinedProjectProperty.PropertyValue ?? String.Empty).GetHashCode() * 17);
         }
 
         public virtual bool IsValid() { return IsValidID(_UserDefinedProjectProperty.ID) || IsValidIndex(_UserDefinedProjectProperty.Index) || IsValidPropertyName(_UserDefinedProjectProperty.PropertyName) || IsValidPropertyValue(_UserDefinedProjectProperty.PropertyValue); }
