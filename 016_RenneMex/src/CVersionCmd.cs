@@ -264,10 +264,20 @@ public class CVersionCmd:IRCommand,INotifyPropertyChanged
 	/// <summary>
 	/// This method returns a hash code for this object.
 	/// </summary>
-	/// <returns>The function returns a unique hash code for this instance.</returns>
+	/// <returns>The function returns a hash code based on the stored values.</returns>
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		unchecked
+		{
+			int hash=17;
+			hash=hash*31+_VersionCmd.SuccessStatus.GetHashCode();
+			hash=hash*31+(_VersionCmd.Message==null?0:_VersionCmd.Message.GetHashCode());
+			hash=hash*31+_VersionCmd.DeviceID.GetHashCode();
+			hash=hash*31+_VersionCmd.DeviceType.GetHashCode();
+			hash=hash*31+_VersionCmd.DeviceTypeNumber.GetHashCode();
+			hash=hash*31+(_VersionCmd.VersionString==null?0:_VersionCmd.VersionString.GetHashCode());
+			return hash;
+		}
 	}
 
 	/// <summary>
