@@ -400,8 +400,8 @@ namespace AlmeLia
                     else
                     {
                         _IDNodeCount = idNodeCount;
-                        // The old nodes are dropped before parsing. If a node fails, the loop
-                        // stops and the later slots stay null.
+                        // The old nodes are dropped before parsing. If a node fails, the result is
+                        // false and the later nodes are still read.
                         _IDNode = new CIDNode[_IDNodeCount];
                         for (System.UInt32 i = 0; i < _IDNodeCount; i++)
                         {
@@ -412,7 +412,6 @@ namespace AlmeLia
                             if (!IDNode[i].SetPayloadData(IDNodePayload, isCopy,sendNotifications))
                             {
                                 isValid = false;
-                                break;
                             }
                         }
                     }

@@ -798,14 +798,13 @@ namespace GardeLor
                             // Put the bits from the byte buffer into the nested object inside the payload.
                             C1Packet.SPayload tempbuffer = C1Packet.ByteArrayToPayload(payload.Payload, ref MemoryLocation);
                             // Each slot gets a fresh node before its data is applied. If one node
-                            // fails, reading stops there and the later slots stay null.
+                            // fails, the later nodes are still read.
                             IDNode[index] = new CIDNode();
                             // isCopy and sendNotifications are passed through unchanged to every
                             // nested node.
                             if(IDNode[index].SetPayloadData(tempbuffer, isCopy, sendNotifications) == false)
                             {
                                 returnvalue = false;
-                                break;
                             }
                         }
                     }

@@ -260,7 +260,6 @@ namespace RenneMex
             if (!AudioPresence[i].SetPayloadData(payload))
             {
               successfulConversion = false;
-              break;
             }
           }
         }

@@ -1135,15 +1135,14 @@ namespace RenneMex
                     _MemberIDs = new CIDList[_MemberIDsCount];
                     for (int i = 0; (long)(UInt32)i < (long)_MemberIDsCount; i++)
                     {
-                        // A member that fails to load ends the loop and makes the method return
-                        // false, and entries after it stay null. Fields set earlier in this method
+                        // A member that fails to load makes the method return false, and the
+                        // entries after it are still read. Fields set earlier in this method
                         // keep their new values; nothing is rolled back.
                         C1Packet.SPayload payloadMemberIDs = C1Packet.ByteArrayToPayload(payload.Payload, ref offset);
                         MemberIDs[i] = new CIDList();
                         if (!MemberIDs[i].SetPayloadData(payloadMemberIDs, isCopy, sendNotifications))
                         {
                             success = false;
-                            break;
                         }
                     }
                     if (sendNotifications == false)

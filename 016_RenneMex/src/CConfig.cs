@@ -2119,9 +2119,8 @@ namespace RenneMex
                         if( !Inputs[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             // A failing element makes the whole call return false. The rest of
-                            // this group is not read, but parsing moves on to the next group.
+                            // this group is still read.
                             retval = false;
-                            break;
                         }
                     }
                     _MicrophonesCount = ReadElementCount(payload.Payload, index);
@@ -2135,7 +2134,6 @@ namespace RenneMex
                         if( !Microphones[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _OutputsCount = ReadElementCount(payload.Payload, index);
@@ -2149,7 +2147,6 @@ namespace RenneMex
                         if( !Outputs[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _TelcoReceivesCount = ReadElementCount(payload.Payload, index);
@@ -2163,7 +2160,6 @@ namespace RenneMex
                         if( !TelcoReceives[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _TelcoTransmitsCount = ReadElementCount(payload.Payload, index);
@@ -2177,7 +2173,6 @@ namespace RenneMex
                         if( !TelcoTransmits[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _VoipTransmitsCount = ReadElementCount(payload.Payload, index);
@@ -2191,7 +2186,6 @@ namespace RenneMex
                         if (!VoipTransmits[i].SetPayloadData(temp_Payload, isCopy, sendNotifications))
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _UsbTransmitsCount = ReadElementCount(payload.Payload, index);
@@ -2205,7 +2199,6 @@ namespace RenneMex
                         if( !UsbTransmits[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _ProcBlocksCount = ReadElementCount(payload.Payload, index);
@@ -2219,7 +2212,6 @@ namespace RenneMex
                         if( !ProcBlocks[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _FadersCount = ReadElementCount(payload.Payload, index);
@@ -2233,7 +2225,6 @@ namespace RenneMex
                         if( !Faders[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _UsbReceivesCount = ReadElementCount(payload.Payload, index);
@@ -2247,7 +2238,6 @@ namespace RenneMex
                         if( !UsbReceives[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _VoipReceivesCount = ReadElementCount(payload.Payload, index);
@@ -2261,7 +2251,6 @@ namespace RenneMex
                         if( !VoipReceives[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _SpeakerOutputCount = ReadElementCount(payload.Payload, index);
@@ -2275,7 +2264,6 @@ namespace RenneMex
                         if( !SpeakerOutput[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _BeamFormingMicrophonesCount = ReadElementCount(payload.Payload, index);
@@ -2289,7 +2277,6 @@ namespace RenneMex
                         if( !BeamFormingMicrophones[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _GatingGroupPropsObjsCount = ReadElementCount(payload.Payload, index);
@@ -2303,7 +2290,6 @@ namespace RenneMex
                         if( !GatingGroupPropsObjs[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _CrosspointsCount = ReadElementCount(payload.Payload, index);
@@ -2317,7 +2303,6 @@ namespace RenneMex
                         if( !Crosspoints[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _BasicMicrophonesCount = ReadElementCount(payload.Payload, index);
@@ -2331,7 +2316,6 @@ namespace RenneMex
                         if( !BasicMicrophones[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     // Always read, even with isCopy, so the index moves past the location data
@@ -2354,7 +2338,6 @@ namespace RenneMex
                         if( !DanteInput[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _GARDENIARefsCount = ReadElementCount(payload.Payload, index);
@@ -2368,7 +2351,6 @@ namespace RenneMex
                         if( !GARDENIARefs[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _EventActionsCount = ReadElementCount(payload.Payload, index);
@@ -2382,7 +2364,6 @@ namespace RenneMex
                         if( !EventActions[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _OutputGRsCount = ReadElementCount(payload.Payload, index);
@@ -2396,7 +2377,6 @@ namespace RenneMex
                         if( !OutputGRs[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _ConvergeMatrixEventsCount = ReadElementCount(payload.Payload, index);
@@ -2410,7 +2390,6 @@ namespace RenneMex
                         if( !ConvergeMatrixEvents[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _DanteOutputCount = ReadElementCount(payload.Payload, index);
@@ -2424,7 +2403,6 @@ namespace RenneMex
                         if( !DanteOutput[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _StandardMicrophoneCount = ReadElementCount(payload.Payload, index);
@@ -2438,7 +2416,6 @@ namespace RenneMex
                         if( !StandardMicrophone[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _OutputRefCustomPropsArrayCount = ReadElementCount(payload.Payload, index);
@@ -2452,7 +2429,6 @@ namespace RenneMex
                         if( !OutputRefCustomPropsArray[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _OutputRefPropsArrayCount = ReadElementCount(payload.Payload, index);
@@ -2466,7 +2442,6 @@ namespace RenneMex
                         if( !OutputRefPropsArray[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _DialogMicrophonesCount = ReadElementCount(payload.Payload, index);
@@ -2480,7 +2455,6 @@ namespace RenneMex
                         if( !DialogMicrophones[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _SkypeReceivesCount = ReadElementCount( payload.Payload, index );
@@ -2494,7 +2468,6 @@ namespace RenneMex
                         if( !SkypeReceives[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     _SkypeTransmitsCount = ReadElementCount( payload.Payload, index );
@@ -2508,7 +2481,6 @@ namespace RenneMex
                         if( !SkypeTransmits[ i ].SetPayloadData( temp_Payload, isCopy, sendNotifications ) )
                         {
                             retval = false;
-                            break;
                         }
                     }
                     // Restores notifications and raises a single "Config" change instead of one

@@ -446,9 +446,7 @@ namespace RenneMex
                             C1Packet.SPayload feedbackNotchPayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
                             // Extract feedback notch
                             FeedbackNotch[i] = new CFeedbackNotch();
-                            // On a failed notch the loop stops and the later entries stay null,
-                            // while _FeedbackNotchCount still holds the full count.
-                            if (!FeedbackNotch[i].SetPayloadData(feedbackNotchPayload, false, true)) { success = false; break; }
+                            if (!FeedbackNotch[i].SetPayloadData(feedbackNotchPayload, false, true)) { success = false; }
                         } // for (int i = 0; i < _FeedbackNotchCount; ++i)
                     } // else
                 } // try

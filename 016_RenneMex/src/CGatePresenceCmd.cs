@@ -239,12 +239,10 @@ namespace RenneMex
 
                         GatePresence[i] = new CGatePresence();
                         // Entries are loaded with isCopy false, so each keeps the ID and
-                        // LocationID carried on the wire. Parsing stops at the first entry that
-                        // fails.
+                        // LocationID carried on the wire.
                         if (!GatePresence[i].SetPayloadData(_gatepresence_payload, false, true))
                         {
                             success = false;
-                            break;
                         }
                     }
                 }

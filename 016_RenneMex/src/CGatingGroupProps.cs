@@ -1405,7 +1405,6 @@ namespace RenneMex
                             if (MicIDs[index].SetPayloadData(_MicIDsPayload, isCopy, sendNotifications) == false)
                             {
                                 Result = false;
-                                break;
                             }
                         }
                     }

@@ -347,12 +347,11 @@ namespace RenneMex
                     {
                         C1Packet.SPayload payloadNewTimpDeviceProps = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref arrPosition);
                         this.NewTimpDeviceProps[i] = new CTimpDeviceProps();
-                        // A failed entry stops this loop and leaves later entries null. Decoding
-                        // still goes on to the old list, but the result stays false.
+                        // A failed entry makes the result false. Decoding still goes on to the
+                        // later entries and the old list.
                         if (this.NewTimpDeviceProps[i].SetPayloadData(payloadNewTimpDeviceProps, false, true) == false)
                         {
                             returnError = false;
-                            break; // Exit for loop
                         }
                     }
                     uint oldTimpDevicePropsCount = BitConverter.ToUInt32(packet.Payload.Payload, (int)arrPosition); arrPosition += 4;
@@ -371,7 +370,6 @@ namespace RenneMex
                         if (this.OldTimpDeviceProps[i].SetPayloadData(payloadOldTimpDeviceProps, false, true) == false)
                         {
                             returnError = false;
-                            break; // Exit for loop
                         }
                     }
                 }

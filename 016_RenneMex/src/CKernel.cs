@@ -2196,9 +2196,9 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempBeamFormingMicrophonesPayload; 
                         tempBeamFormingMicrophonesPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         BeamFormingMicrophones[j] = new CBeamFormingMicrophone(); 
-                        // A failing child makes the result false and leaves the remaining slots of
-                        // this array null.
-                        if (BeamFormingMicrophones[j].SetPayloadData(tempBeamFormingMicrophonesPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        // A failing child makes the result false; the remaining children are still
+                        // read.
+                        if (BeamFormingMicrophones[j].SetPayloadData(tempBeamFormingMicrophonesPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _DevicesCount = ReadCount(payload.Payload, ref i);
                     _Devices = new CGRDevice[_DevicesCount]; 
@@ -2207,7 +2207,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempDevicesPayload; 
                         tempDevicesPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         Devices[j] = new CGRDevice(); 
-                        if (Devices[j].SetPayloadData(tempDevicesPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (Devices[j].SetPayloadData(tempDevicesPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     RenneMex.C1Packet.SPayload tempLocationIDPayload; 
                     tempLocationIDPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
@@ -2225,7 +2225,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempPhysicalRoomsPayload; 
                         tempPhysicalRoomsPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         PhysicalRooms[j] = new CPhysicalRoom(); 
-                        if (PhysicalRooms[j].SetPayloadData(tempPhysicalRoomsPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (PhysicalRooms[j].SetPayloadData(tempPhysicalRoomsPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     RenneMex.C1Packet.SPayload tempSystemRoomPayload; 
                     tempSystemRoomPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
@@ -2239,7 +2239,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempDanteBoxesPayload; 
                         tempDanteBoxesPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         DanteBoxes[j] = new CDanteInput(); 
-                        if (DanteBoxes[j].SetPayloadData(tempDanteBoxesPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (DanteBoxes[j].SetPayloadData(tempDanteBoxesPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _ConnectorsInUseArrayCount = ReadCount(payload.Payload, ref i);
                     _ConnectorsInUseArray = new CConnectorsInUse[_ConnectorsInUseArrayCount]; 
@@ -2248,7 +2248,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempConnectorsInUseArrayPayload; 
                         tempConnectorsInUseArrayPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         ConnectorsInUseArray[j] = new CConnectorsInUse(); 
-                        if (ConnectorsInUseArray[j].SetPayloadData(tempConnectorsInUseArrayPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (ConnectorsInUseArray[j].SetPayloadData(tempConnectorsInUseArrayPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _DevicePoolResourcesCount = ReadCount(payload.Payload, ref i);
                     _DevicePoolResources = new CDevicePoolResource[_DevicePoolResourcesCount]; 
@@ -2257,7 +2257,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempDevicePoolResourcesPayload; 
                         tempDevicePoolResourcesPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         DevicePoolResources[j] = new CDevicePoolResource(); 
-                        if (DevicePoolResources[j].SetPayloadData(tempDevicePoolResourcesPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (DevicePoolResources[j].SetPayloadData(tempDevicePoolResourcesPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _AllocatedConnectorsCount = ReadCount(payload.Payload, ref i);
                     _AllocatedConnectors = new CChannelConnector[_AllocatedConnectorsCount]; 
@@ -2266,7 +2266,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempAllocatedConnectorsPayload; 
                         tempAllocatedConnectorsPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         AllocatedConnectors[j] = new CChannelConnector(); 
-                        if (AllocatedConnectors[j].SetPayloadData(tempAllocatedConnectorsPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (AllocatedConnectors[j].SetPayloadData(tempAllocatedConnectorsPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _PLinkDeviceAllocationsCount = ReadCount(payload.Payload, ref i);
                     _PLinkDeviceAllocations = new CPLinkDeviceAllocation[_PLinkDeviceAllocationsCount]; 
@@ -2275,7 +2275,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempPLinkDeviceAllocationsPayload; 
                         tempPLinkDeviceAllocationsPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         PLinkDeviceAllocations[j] = new CPLinkDeviceAllocation(); 
-                        if (PLinkDeviceAllocations[j].SetPayloadData(tempPLinkDeviceAllocationsPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (PLinkDeviceAllocations[j].SetPayloadData(tempPLinkDeviceAllocationsPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _GPIOPinsCount = ReadCount(payload.Payload, ref i);
                     _GPIOPins = new CGPIOPin[_GPIOPinsCount]; 
@@ -2284,7 +2284,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempGPIOPinsPayload; 
                         tempGPIOPinsPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         GPIOPins[j] = new CGPIOPin(); 
-                        if (GPIOPins[j].SetPayloadData(tempGPIOPinsPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (GPIOPins[j].SetPayloadData(tempGPIOPinsPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _KernelRoomChannelsCount = ReadCount(payload.Payload, ref i);
                     _KernelRoomChannels = new CKernelRoomChannel[_KernelRoomChannelsCount]; 
@@ -2293,7 +2293,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempKernelRoomChannelsPayload; 
                         tempKernelRoomChannelsPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         KernelRoomChannels[j] = new CKernelRoomChannel(); 
-                        if (KernelRoomChannels[j].SetPayloadData(tempKernelRoomChannelsPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (KernelRoomChannels[j].SetPayloadData(tempKernelRoomChannelsPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     RenneMex.C1Packet.SPayload tempStackSettingsObjPayload; 
                     tempStackSettingsObjPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
@@ -2306,7 +2306,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempControllerAllocationObjArrayPayload; 
                         tempControllerAllocationObjArrayPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         ControllerAllocationObjArray[j] = new CControllerAllocationObj(); 
-                        if (ControllerAllocationObjArray[j].SetPayloadData(tempControllerAllocationObjArrayPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (ControllerAllocationObjArray[j].SetPayloadData(tempControllerAllocationObjArrayPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _DeviceCardPairArrayCount = ReadCount(payload.Payload, ref i);
                     _DeviceCardPairArray = new CDeviceCardPair[_DeviceCardPairArrayCount]; 
@@ -2315,7 +2315,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempDeviceCardPairArrayPayload; 
                         tempDeviceCardPairArrayPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         DeviceCardPairArray[j] = new CDeviceCardPair(); 
-                        if (DeviceCardPairArray[j].SetPayloadData(tempDeviceCardPairArrayPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (DeviceCardPairArray[j].SetPayloadData(tempDeviceCardPairArrayPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _DevCardArrayCount = ReadCount(payload.Payload, ref i);
                     _DevCardArray = new CDevCard[_DevCardArrayCount]; 
@@ -2324,7 +2324,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempDevCardArrayPayload; 
                         tempDevCardArrayPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         DevCardArray[j] = new CDevCard(); 
-                        if (DevCardArray[j].SetPayloadData(tempDevCardArrayPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (DevCardArray[j].SetPayloadData(tempDevCardArrayPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _TimpDevicePropObjsCount = ReadCount(payload.Payload, ref i);
                     _TimpDevicePropObjs = new CTimpDeviceProps[_TimpDevicePropObjsCount]; 
@@ -2333,7 +2333,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempTimpDevicePropObjsPayload; 
                         tempTimpDevicePropObjsPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         TimpDevicePropObjs[j] = new CTimpDeviceProps(); 
-                        if (TimpDevicePropObjs[j].SetPayloadData(tempTimpDevicePropObjsPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (TimpDevicePropObjs[j].SetPayloadData(tempTimpDevicePropObjsPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _SystemPoolResourcesCount = ReadCount(payload.Payload, ref i);
                     _SystemPoolResources = new CSystemPoolResource[_SystemPoolResourcesCount]; 
@@ -2342,7 +2342,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempSystemPoolResourcesPayload; 
                         tempSystemPoolResourcesPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         SystemPoolResources[j] = new CSystemPoolResource(); 
-                        if (SystemPoolResources[j].SetPayloadData(tempSystemPoolResourcesPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (SystemPoolResources[j].SetPayloadData(tempSystemPoolResourcesPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _BeamForm2DevicePropsCount = ReadCount(payload.Payload, ref i);
                     _BeamForm2DeviceProps = new CBeamForm2DeviceProps[_BeamForm2DevicePropsCount]; 
@@ -2351,7 +2351,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempBeamForm2DevicePropsPayload; 
                         tempBeamForm2DevicePropsPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         BeamForm2DeviceProps[j] = new CBeamForm2DeviceProps(); 
-                        if (BeamForm2DeviceProps[j].SetPayloadData(tempBeamForm2DevicePropsPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (BeamForm2DeviceProps[j].SetPayloadData(tempBeamForm2DevicePropsPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _UserDefinedProjectPropertiesCount = ReadCount(payload.Payload, ref i);
                     _UserDefinedProjectProperties = new CUserDefinedProjectProperty[_UserDefinedProjectPropertiesCount]; 
@@ -2360,7 +2360,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempUserDefinedProjectPropertiesPayload; 
                         tempUserDefinedProjectPropertiesPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         UserDefinedProjectProperties[j] = new CUserDefinedProjectProperty(); 
-                        if (UserDefinedProjectProperties[j].SetPayloadData(tempUserDefinedProjectPropertiesPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (UserDefinedProjectProperties[j].SetPayloadData(tempUserDefinedProjectPropertiesPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _ProjectNotesCount = ReadCount(payload.Payload, ref i);
                     _ProjectNotes = new CProjectNote[_ProjectNotesCount]; 
@@ -2369,7 +2369,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempProjectNotesPayload; 
                         tempProjectNotesPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         ProjectNotes[j] = new CProjectNote(); 
-                        if (ProjectNotes[j].SetPayloadData(tempProjectNotesPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (ProjectNotes[j].SetPayloadData(tempProjectNotesPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _OutputRefCustomTrackersCount = ReadCount(payload.Payload, ref i);
                     _OutputRefCustomTrackers = new COutputRefCustomTracker[_OutputRefCustomTrackersCount]; 
@@ -2378,7 +2378,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempOutputRefCustomTrackersPayload; 
                         tempOutputRefCustomTrackersPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         OutputRefCustomTrackers[j] = new COutputRefCustomTracker(); 
-                        if (OutputRefCustomTrackers[j].SetPayloadData(tempOutputRefCustomTrackersPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (OutputRefCustomTrackers[j].SetPayloadData(tempOutputRefCustomTrackersPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _Dialog20DevicePropsArrayCount = ReadCount(payload.Payload, ref i);
                     _Dialog20DevicePropsArray = new CDialog20DeviceProps[_Dialog20DevicePropsArrayCount]; 
@@ -2387,7 +2387,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempDialog20DevicePropsArrayPayload; 
                         tempDialog20DevicePropsArrayPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         Dialog20DevicePropsArray[j] = new CDialog20DeviceProps(); 
-                        if (Dialog20DevicePropsArray[j].SetPayloadData(tempDialog20DevicePropsArrayPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (Dialog20DevicePropsArray[j].SetPayloadData(tempDialog20DevicePropsArrayPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _CP2USBExpanderDevicePropsArrayCount = ReadCount(payload.Payload, ref i);
                     _CP2USBExpanderDevicePropsArray = new CCP2USBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount]; 
@@ -2396,7 +2396,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempCP2USBExpanderDevicePropsArrayPayload; 
                         tempCP2USBExpanderDevicePropsArrayPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         CP2USBExpanderDevicePropsArray[j] = new CCP2USBExpanderDeviceProps(); 
-                        if (CP2USBExpanderDevicePropsArray[j].SetPayloadData(tempCP2USBExpanderDevicePropsArrayPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (CP2USBExpanderDevicePropsArray[j].SetPayloadData(tempCP2USBExpanderDevicePropsArrayPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     _CP2GPIOExpanderDevicePropsArrayCount = ReadCount(payload.Payload, ref i);
                     _CP2GPIOExpanderDevicePropsArray = new CCP2GPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount]; 
@@ -2405,7 +2405,7 @@ namespace RenneMex
                         RenneMex.C1Packet.SPayload tempCP2GPIOExpanderDevicePropsArrayPayload; 
                         tempCP2GPIOExpanderDevicePropsArrayPayload = RenneMex.C1Packet.ByteArrayToPayload(payload.Payload, ref i);
                         CP2GPIOExpanderDevicePropsArray[j] = new CCP2GPIOExpanderDeviceProps(); 
-                        if (CP2GPIOExpanderDevicePropsArray[j].SetPayloadData(tempCP2GPIOExpanderDevicePropsArrayPayload, isCopy, sendNotifications) == false){success = false;break;} 
+                        if (CP2GPIOExpanderDevicePropsArray[j].SetPayloadData(tempCP2GPIOExpanderDevicePropsArrayPayload, isCopy, sendNotifications) == false){success = false;} 
                     }
                     // Notifications are switched back on, and one "Kernel" event stands for all
                     // the changes made during the load.

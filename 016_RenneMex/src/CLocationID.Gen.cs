@@ -757,9 +757,8 @@ namespace RenneMex
                     {
                         _IDNodeCount = idNodeCount;
                         _IDNode = new CIDNode[_IDNodeCount];
-                        // Nodes are read in order, each advancing ptr past its own block. On the
-                        // first node that fails, the loop stops, and the remaining entries of the
-                        // new array stay null.
+                        // Nodes are read in order, each advancing ptr past its own block. A node
+                        // that fails makes the result false, and the remaining nodes are still read.
                         for (int x = 0; x < _IDNodeCount; x++)
                         {
                             C1Packet.SPayload IDNodepayload = C1Packet.ByteArrayToPayload(payload.Payload, ref ptr);
@@ -767,7 +766,6 @@ namespace RenneMex
                             if (!IDNode[x].SetPayloadData(IDNodepayload, isCopy, sendNotifications))
                             {
                                 success = false;
-                                break;
                             }
                         }
                     }

@@ -809,8 +809,6 @@ namespace RenneMex
                         throw new ArgumentOutOfRangeException("payload");
                     }
                     // The array is replaced directly, so no notification is raised for the list.
-                    // If a command fails, the loop stops and the later slots stay null while the
-                    // count still covers them.
                     _BinaryCommandsCount = BinaryCommandsCount;
                     _BinaryCommands = new CCommand[_BinaryCommandsCount];
                     for (int i = 0; i < _BinaryCommandsCount; i++)
@@ -820,7 +818,6 @@ namespace RenneMex
                         if (!BinaryCommands[i].SetPayloadData(BinaryCommandPayload, isCopy, sendNotifications))
                         {
                             Success = false;
-                            break;
                         }
                     }
                     // Parsed even with isCopy to keep Index aligned with the command-string count
@@ -847,11 +844,10 @@ namespace RenneMex
                         if (!CommandStrings[i].SetPayloadData(CommandStringPayload, isCopy, sendNotifications))
                         {
                             Success = false;
-                            break;
                         }
                     }
-                    // Also reached after a child failure ends a loop early, so listeners hear of
-                    // the change even when the result is false.
+                    // Also reached after a child failure, so listeners hear of the change even
+                    // when the result is false.
                     if (!sendNotifications)
                     {
                         _SendNotification = true;

@@ -278,12 +278,9 @@ public virtual bool SetPacketData(C1Packet.SPacket packet)
                 {
                     C1Packet.SPayload payload_Meter = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref payload_offset);
                     this.Meter[i] = new CMeter();
-                    // Stops at the first meter that fails to parse. Meters already read stay in
-                    // place, and the later array entries remain null.
                     if (!this.Meter[i].SetPayloadData(payload_Meter))
                     {
                         success = false;
-                        break;
                     }
                 }
             }

@@ -421,12 +421,11 @@ SetDefaultValues();
                     {
                     	C1Packet.SPayload ExclusionOutputRefCptsPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref countToRetrieve);
                         ExclusionOutputRefCpts[i] = new COutputRefCpt();
-                    	// A failing entry ends the loop and makes the result false. The remaining
-                    	// slots stay null.
+                    	// A failing entry makes the result false. The remaining entries are still
+                    	// read.
                     	if(!ExclusionOutputRefCpts[i].SetPayloadData(ExclusionOutputRefCptsPayload, isCopy, sendNotifications))
                     	{
                         	retVal = false;
-                        	break;
                     	}
                     }
  
@@ -445,7 +444,6 @@ SetDefaultValues();
                     	if(!MicRefOutputRefCpts[i].SetPayloadData(MicRefOutputRefCptsPayload, isCopy, sendNotifications))
                     	{
                         	retVal = false;
-                        	break;
                     	}
                     }
 

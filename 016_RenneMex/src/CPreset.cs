@@ -353,13 +353,12 @@ namespace RenneMex
                     {
                         C1Packet.SPayload localPayloadDeviceResourceIDs = C1Packet.ByteArrayToPayload(payload.Payload, ref nTotalCount);
                         DeviceResourceIDs[i] = new CIDList();
-                        // On a failed element the loop stops, but later blocks are still read from
-                        // the current offset. An exception from a short or malformed buffer leaves
+                        // A failed element makes the result false, and the later elements and
+                        // blocks are still read. An exception from a short or malformed buffer leaves
                         // the fields partly replaced and returns false.
                         if (!DeviceResourceIDs[i].SetPayloadData(localPayloadDeviceResourceIDs, isCopy,sendNotifications))
                         {
                             retval = false;
-                            break;
                         }
 
                     }
@@ -372,7 +371,6 @@ namespace RenneMex
                         if (!GatingGroupIDs[i].SetPayloadData(localPayloadGatingGroupIDs, isCopy,sendNotifications))
                         {
                             retval = false;
-                            break;
                         }
 
                     }
@@ -385,7 +383,6 @@ namespace RenneMex
                         if (!GPIOIDs[i].SetPayloadData(localPayloadGPIOIDs, isCopy,sendNotifications))
                         {
                             retval = false;
-                            break;
                         }
 
                     }
@@ -398,7 +395,6 @@ namespace RenneMex
                         if (!LogicalComponentIDs[i].SetPayloadData(localPayloadLogicalComponentIDs, isCopy,sendNotifications))
                         {
                             retval = false;
-                            break;
                         }
 
                     }
@@ -411,7 +407,6 @@ namespace RenneMex
                         if (!TimerIDs[i].SetPayloadData(localPayloadTimerIDs, isCopy,sendNotifications))
                         {
                             retval = false;
-                            break;
                         }
 
                     }

@@ -828,9 +828,6 @@ namespace RenneMex
                         if (RoomState[i].SetPayloadData(RoomStatePayload, isCopy, sendNotifications) == false)
                         {
                             result = false;
-                            // Parsing stops at the first entry that fails, and the entries after
-                            // it stay null.
-                            break;
                         }
                     }
 

@@ -2238,12 +2238,10 @@ namespace RenneMex
                         // whole element whatever the child does with its bytes.
                         C1Packet.SPayload audioConfigurationsPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                         AudioConfigurations[i] = new CAudioConfiguration();
-                        // The first child that fails to load stops this list and makes the method
-                        // return false.
+                        // A child that fails to load makes the method return false.
                         if (!AudioConfigurations[i].SetPayloadData(audioConfigurationsPayload, isCopy, sendNotifications))
                         {
                             success = false;
-                            break;
                         }
                     }
                     _PresetsCount = ReadElementCount(payload.Payload, ref index);
@@ -2255,7 +2253,6 @@ namespace RenneMex
                         if (!Presets[i].SetPayloadData(presetsPayload, isCopy, sendNotifications))
                         {
                             success = false;
-                            break;
                         }
                     }
                     _FlowViewDataObjsCount = ReadElementCount(payload.Payload, ref index);
@@ -2267,7 +2264,6 @@ namespace RenneMex
                         if (!FlowViewDataObjs[i].SetPayloadData(flowViewDataObjsPayload, isCopy, sendNotifications))
                         {
                             success = false;
-                            break;
                         }
                     }
                     if (!sendNotifications)

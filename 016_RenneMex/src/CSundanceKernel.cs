@@ -999,7 +999,7 @@ namespace RenneMex
                     {
                         C1Packet.SPayload basicmicrophone = C1Packet.ByteArrayToPayload(payload.Payload, ref offset);
                         this.BasicMicrophone[i] = new global::RenneMex.CBasicMicrophone();
-                        if(!BasicMicrophone[i].SetPayloadData(basicmicrophone, isCopy, sendNotifications)) { replace = false; break; }
+                        if(!BasicMicrophone[i].SetPayloadData(basicmicrophone, isCopy, sendNotifications)) { replace = false;  }
                     }
                     
                     // The location payload is always parsed to move the offset forward, even when
@@ -1020,7 +1020,7 @@ namespace RenneMex
                     {
                         C1Packet.SPayload gpiopin = C1Packet.ByteArrayToPayload(payload.Payload, ref offset);
                         this.GPIOPin[i] = new global::RenneMex.CGPIOPin();
-                        if(!GPIOPin[i].SetPayloadData(gpiopin, isCopy, sendNotifications)) { replace = false; break; }
+                        if(!GPIOPin[i].SetPayloadData(gpiopin, isCopy, sendNotifications)) { replace = false;  }
                     }
                     
                     this._MacroCount = ReadElementCount(payload.Payload, offset);
@@ -1030,7 +1030,7 @@ namespace RenneMex
                     {
                         C1Packet.SPayload macro = C1Packet.ByteArrayToPayload(payload.Payload, ref offset);
                         this.Macro[i] = new global::RenneMex.CMacro();
-                        if(!Macro[i].SetPayloadData(macro, isCopy, sendNotifications)) { replace = false; break; }
+                        if(!Macro[i].SetPayloadData(macro, isCopy, sendNotifications)) { replace = false;  }
                     }
                     
                     this._OutputGRCount = ReadElementCount(payload.Payload, offset);
@@ -1040,7 +1040,7 @@ namespace RenneMex
                     {
                         C1Packet.SPayload outputgr = C1Packet.ByteArrayToPayload(payload.Payload, ref offset);
                         this.OutputGR[i] = new global::RenneMex.COutputGR();
-                        if(!OutputGR[i].SetPayloadData(outputgr, isCopy, sendNotifications)) { replace = false; break; }
+                        if(!OutputGR[i].SetPayloadData(outputgr, isCopy, sendNotifications)) { replace = false;  }
                     }
                     
 

@@ -526,12 +526,11 @@ namespace RenneMex
                     {
                         C1Packet.SPayload Payload__VTable_VTableDevice = C1Packet.ByteArrayToPayload(payload.Payload, ref curr);
                         VTableDevice[i] = new CVTableDevice();
-                        // If an entry fails, the loop stops. The later entries stay null, and the
-                        // method returns false.
+                        // If an entry fails, the method returns false; the later entries are still
+                        // read.
                         if (!VTableDevice[i].SetPayloadData(Payload__VTable_VTableDevice, isCopy, sendNotifications))
                         {
                             isSuccess = false;
-                            break;
                         }
                     }
                     if (!sendNotifications) 

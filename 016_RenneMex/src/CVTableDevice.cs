@@ -2586,7 +2586,7 @@ namespace RenneMex
                     }
                     this._VTablePlinkCount = vtableplinkcount;
                     // The previous plink objects are dropped and fresh ones are filled from the
-                    // payload. If one fails, reading stops there and the later slots stay null.
+                    // payload. If one fails, the later ones are still read.
                     this._VTablePlink = new CVTablePlink[_VTablePlinkCount];
                     for (int i = 0; i < _VTablePlinkCount; i++)
                     {
@@ -2595,7 +2595,6 @@ namespace RenneMex
                         if (this._VTablePlink[i].SetPayloadData(svtableplink, isCopy, sendNotifications) == false)
                         {
                             returnValue = false;
-                            break;
                         }
                     }
                     // The muted per-field events are replaced by a single "VTableDevice" event

@@ -535,7 +535,7 @@ namespace RenneMex
                     {
                         _MicRefOutputRefCptsCount = micRefOutputRefCptsCount;
                         // The old array is replaced before any component is decoded. If one
-                        // component fails, the loop stops and status is false.
+                        // component fails, status is false and the later ones are still read.
                         _MicRefOutputRefCpts = new COutputRefCpt[_MicRefOutputRefCptsCount];
                         for (int idx = 0; idx < _MicRefOutputRefCptsCount; idx++)
                         {
@@ -544,7 +544,6 @@ namespace RenneMex
                             if (!MicRefOutputRefCpts[idx].SetPayloadData(tmpPayload, isCopy, sendNotifications))
                             {
                                 status = false;
-                                break;
                             }
                         }
                     }
