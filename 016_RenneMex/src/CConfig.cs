@@ -2903,6 +2903,62 @@ namespace RenneMex
                     {
                         retval = ( (CSkypeTransmit)localobj ).GetValue( locationid, propertyid );
                     }
+                    if (localobj is CAutomaticGainControl)
+                    {
+                        retval = ((CAutomaticGainControl)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CFilter)
+                    {
+                        retval = ((CFilter)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CSignalGenerator)
+                    {
+                        retval = ((CSignalGenerator)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CGate)
+                    {
+                        retval = ((CGate)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CNoiseCancellation)
+                    {
+                        retval = ((CNoiseCancellation)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CCompressor)
+                    {
+                        retval = ((CCompressor)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CDelay)
+                    {
+                        retval = ((CDelay)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CGraphicEqualizer)
+                    {
+                        retval = ((CGraphicEqualizer)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CEQBand)
+                    {
+                        retval = ((CEQBand)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CLimiter)
+                    {
+                        retval = ((CLimiter)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CFeedbackElimination)
+                    {
+                        retval = ((CFeedbackElimination)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CBFZone)
+                    {
+                        retval = ((CBFZone)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CIDList)
+                    {
+                        retval = ((CIDList)localobj).GetValue(locationid, propertyid);
+                    }
+                    if (localobj is CCommand)
+                    {
+                        retval = ((CCommand)localobj).GetValue(locationid, propertyid);
+                    }
                 }
             }
             return retval;

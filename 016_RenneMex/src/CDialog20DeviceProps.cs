@@ -1849,6 +1849,7 @@ namespace RenneMex
 				// When the path leads to a child, the lookup is handed to that child with the same
 				// path and property ID.
 				if(data is CDialogMicrophone) { rtval = ((CDialogMicrophone)data).GetValue(locationid, propertyid); }
+				if(data is CGate) { rtval = ((CGate)data).GetValue(locationid, propertyid); }
 				if(data is CDialog20Transmitter) { rtval = ((CDialog20Transmitter)data).GetValue(locationid, propertyid); }
 			}
 

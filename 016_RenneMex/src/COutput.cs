@@ -1524,6 +1524,7 @@ namespace RenneMex
                 if (foundObj is CCompressor) { result = ((CCompressor)foundObj).GetValue(locationid, propertyid); }
                 if (foundObj is CDelay) { result = ((CDelay)foundObj).GetValue(locationid, propertyid); }
                 if (foundObj is CGraphicEqualizer) { result = ((CGraphicEqualizer)foundObj).GetValue(locationid, propertyid); }
+                if (foundObj is CEQBand) { result = ((CEQBand)foundObj).GetValue(locationid, propertyid); }
                 if (foundObj is CLimiter) { result = ((CLimiter)foundObj).GetValue(locationid, propertyid); }
             }
 

@@ -1616,6 +1616,7 @@ namespace RenneMex
                 if (myobj is CCompressor) { ret = ((CCompressor)myobj).GetValue(locationid, propertyid); }
                 if (myobj is CDelay) { ret = ((CDelay)myobj).GetValue(locationid, propertyid); }
                 if (myobj is CGraphicEqualizer) { ret = ((CGraphicEqualizer)myobj).GetValue(locationid, propertyid); }
+                if (myobj is CEQBand) { ret = ((CEQBand)myobj).GetValue(locationid, propertyid); }
                 if (myobj is CLimiter) { ret = ((CLimiter)myobj).GetValue(locationid, propertyid); }
             }
             return ret;

@@ -2502,6 +2502,10 @@ namespace RenneMex
                 {
                     myValue = ((CPreset)myObject).GetValue(locationid, propertyid);
                 }
+                else if (myObject is CIDList)
+                {
+                    myValue = ((CIDList)myObject).GetValue(locationid, propertyid);
+                }
             }
             return myValue;
         }

@@ -1274,13 +1274,45 @@ namespace RenneMex
                 {
                     returnedValue = ((CGRDevice)returnedObject).GetValue(locationid, propertyid);
                 }
+                if (returnedObject is CEthernetValues)
+                {
+                    returnedValue = ((CEthernetValues)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CSerialPort)
+                {
+                    returnedValue = ((CSerialPort)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CDanteCardInfo)
+                {
+                    returnedValue = ((CDanteCardInfo)returnedObject).GetValue(locationid, propertyid);
+                }
                 if (returnedObject is CBasicMicrophone)
                 {
                     returnedValue = ((CBasicMicrophone)returnedObject).GetValue(locationid, propertyid);
                 }
+                if (returnedObject is CAutomaticGainControl)
+                {
+                    returnedValue = ((CAutomaticGainControl)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CFilter)
+                {
+                    returnedValue = ((CFilter)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CGate)
+                {
+                    returnedValue = ((CGate)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CNoiseCancellation)
+                {
+                    returnedValue = ((CNoiseCancellation)returnedObject).GetValue(locationid, propertyid);
+                }
                 if (returnedObject is CTimedEvents)
                 {
                     returnedValue = ((CTimedEvents)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CTimedEvent)
+                {
+                    returnedValue = ((CTimedEvent)returnedObject).GetValue(locationid, propertyid);
                 }
                 if (returnedObject is CGPIOPin)
                 {
@@ -1290,9 +1322,37 @@ namespace RenneMex
                 {
                     returnedValue = ((CMacro)returnedObject).GetValue(locationid, propertyid);
                 }
+                if (returnedObject is CCommand)
+                {
+                    returnedValue = ((CCommand)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CCommandString)
+                {
+                    returnedValue = ((CCommandString)returnedObject).GetValue(locationid, propertyid);
+                }
                 if (returnedObject is COutputGR)
                 {
                     returnedValue = ((COutputGR)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CCompressor)
+                {
+                    returnedValue = ((CCompressor)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CDelay)
+                {
+                    returnedValue = ((CDelay)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CGraphicEqualizer)
+                {
+                    returnedValue = ((CGraphicEqualizer)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CEQBand)
+                {
+                    returnedValue = ((CEQBand)returnedObject).GetValue(locationid, propertyid);
+                }
+                if (returnedObject is CLimiter)
+                {
+                    returnedValue = ((CLimiter)returnedObject).GetValue(locationid, propertyid);
                 }
             }
 

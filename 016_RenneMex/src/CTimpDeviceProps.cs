@@ -3073,6 +3073,18 @@ namespace RenneMex
                 {
                     retVal = ((CVoipBase)localobject).GetValue(locationid, propertyid);
                 }//end if
+                if (localobject is CVoipPhone)
+                {
+                    retVal = ((CVoipPhone)localobject).GetValue(locationid, propertyid);
+                }//end if
+                if (localobject is CVoipTransport)
+                {
+                    retVal = ((CVoipTransport)localobject).GetValue(locationid, propertyid);
+                }//end if
+                if (localobject is CVoipConnection)
+                {
+                    retVal = ((CVoipConnection)localobject).GetValue(locationid, propertyid);
+                }//end if
                 //TelcoConfig
                 if (localobject is CTelcoConfig)
                 {
@@ -3082,6 +3094,10 @@ namespace RenneMex
                 if (localobject is CVoipSkypeBase)
                 {
                     retVal = ((CVoipSkypeBase)localobject).GetValue(locationid, propertyid);
+                }//end if
+                if (localobject is CVoipSkypePhone)
+                {
+                    retVal = ((CVoipSkypePhone)localobject).GetValue(locationid, propertyid);
                 }//end if
             }//end if
 

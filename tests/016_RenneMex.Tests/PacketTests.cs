@@ -76,6 +76,21 @@ namespace RenneMex.Tests
         }
 
         [Fact]
+        public void EqualizerBandIsReadByItsLocation()
+        {
+            CConfig config = new CConfig();
+            COutput output = new COutput();
+            output.ID = 2;
+            config.Outputs = new COutput[] { output };
+            config.SetLocationNodes(new CIDNode[0]);
+            CEQBand band = output.GraphicEqualizer.EQBand[1];
+
+            Assert.True(config.SetValue(band.LocationID, CEQBand.FutureDataLength_PropertyID, 6u));
+            Assert.Equal((object)6u, config.GetValue(band.LocationID, CEQBand.FutureDataLength_PropertyID));
+            Assert.Equal((object)6u, output.GetValue(band.LocationID, CEQBand.FutureDataLength_PropertyID));
+        }
+
+        [Fact]
         public void DiscoveryWithTwoDevicesIsFramedAndParsedBack()
         {
             CDiscovery sent = new CDiscovery();
