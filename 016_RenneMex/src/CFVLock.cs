@@ -263,7 +263,13 @@ namespace RenneMex
 		
 		public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _FVLock.ObjectID.GetHashCode();
+                hash = hash * 31 + _FVLock.IsLocked.GetHashCode();
+                return hash;
+            }
         }
 		
 		/// <summary>

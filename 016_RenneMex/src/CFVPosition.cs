@@ -370,7 +370,14 @@ namespace RenneMex
 		
 		public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _FVPosition.X.GetHashCode();
+                hash = hash * 31 + _FVPosition.Y.GetHashCode();
+                hash = hash * 31 + _FVPosition.PositionObjectID.GetHashCode();
+                return hash;
+            }
         }
 		
 		/// <summary>

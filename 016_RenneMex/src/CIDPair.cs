@@ -313,7 +313,13 @@ namespace RenneMex
         /// <returns>A hash value that represents this object.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _IDPair.ID_One.GetHashCode();
+                hash = hash * 31 + _IDPair.ID_Two.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>

@@ -405,7 +405,15 @@ namespace RenneMex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _ProjectNote.ID.GetHashCode();
+                hash = hash * 31 + (_ProjectNote.Author == null ? 0 : _ProjectNote.Author.GetHashCode());
+                hash = hash * 31 + (_ProjectNote.NoteText == null ? 0 : _ProjectNote.NoteText.GetHashCode());
+                hash = hash * 31 + (_ProjectNote.NoteDateTime == null ? 0 : _ProjectNote.NoteDateTime.GetHashCode());
+                return hash;
+            }
         }
         /// <summary>
         /// Checks all of the member variables to see whether or not they have been set.

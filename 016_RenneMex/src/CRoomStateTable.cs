@@ -644,7 +644,15 @@ namespace RenneMex
         {
             #region GetHashCode
 
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_RoomStateTable.Name == null ? 0 : _RoomStateTable.Name.GetHashCode());
+                hash = hash * 31 + _RoomStateTable.Status.GetHashCode();
+                hash = hash * 31 + _RoomStateTable.FutureDataLength.GetHashCode();
+                hash = hash * 31 + _RoomStateTable.Count.GetHashCode();
+                return hash;
+            }
 
             #endregion
         }
