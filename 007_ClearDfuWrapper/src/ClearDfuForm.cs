@@ -58,14 +58,14 @@ namespace ClearDfuWrapper
 
 
 		[SpecialName]
-		protected void raise_DeviceArrival(string value0, string value1)
+		protected void raise_DeviceArrival(string port, string linkInfo)
 		{
 			// Copying to a local keeps a handler removed on another thread after the null check
 			// from turning this into a null call.
 			DeviceArrivalDelegate deviceArrivalEvent = DeviceArrivalEvent;
 			if (deviceArrivalEvent != null)
 			{
-				deviceArrivalEvent(value0, value1);
+				deviceArrivalEvent(port, linkInfo);
 			}
 		}
 
@@ -86,12 +86,12 @@ namespace ClearDfuWrapper
 
 
 		[SpecialName]
-		protected void raise_DeviceRemoval(string value0, string value1)
+		protected void raise_DeviceRemoval(string port, string linkInfo)
 		{
 			DeviceRemovalDelegate deviceRemovalEvent = DeviceRemovalEvent;
 			if (deviceRemovalEvent != null)
 			{
-				deviceRemovalEvent(value0, value1);
+				deviceRemovalEvent(port, linkInfo);
 			}
 		}
 
@@ -113,12 +113,12 @@ namespace ClearDfuWrapper
 		}
 
 		[SpecialName]
-		protected void raise_CustomEvent(uint value0, string value1)
+		protected void raise_CustomEvent(uint value, string message)
 		{
 			CustomEventDelegate customEventEvent = CustomEventEvent;
 			if (customEventEvent != null)
 			{
-				customEventEvent(value0, value1);
+				customEventEvent(value, message);
 			}
 		}
 
@@ -137,12 +137,12 @@ namespace ClearDfuWrapper
 		}
 
 		[SpecialName]
-		protected void raise_AudioEvent(uint value0, uint value1)
+		protected void raise_AudioEvent(uint id, uint value)
 		{
 			AudioEventDelegate audioEventEvent = AudioEventEvent;
 			if (audioEventEvent != null)
 			{
-				audioEventEvent(value0, value1);
+				audioEventEvent(id, value);
 			}
 		}
 

@@ -57,12 +57,12 @@ namespace ClearDfuWrapper
 			}
 		}
 		[SpecialName]
-		protected void raise_DeviceArrival(string value0, string value1)
+		protected void raise_DeviceArrival(string port, string linkInfo)
 		{
 			DeviceArrivalDelegate deviceArrivalEvent = DeviceArrivalEvent;
 			if (deviceArrivalEvent != null)
 			{
-				deviceArrivalEvent(value0, value1);
+				deviceArrivalEvent(port, linkInfo);
 			}
 		}
 		public event DeviceRemovalDelegate DeviceRemoval
@@ -79,12 +79,12 @@ namespace ClearDfuWrapper
 			}
 		}
 		[SpecialName]
-		protected void raise_DeviceRemoval(string value0, string value1)
+		protected void raise_DeviceRemoval(string port, string linkInfo)
 		{
 			DeviceRemovalDelegate deviceRemovalEvent = DeviceRemovalEvent;
 			if (deviceRemovalEvent != null)
 			{
-				deviceRemovalEvent(value0, value1);
+				deviceRemovalEvent(port, linkInfo);
 			}
 		}
 		public event CustomEventDelegate CustomEvent
@@ -101,12 +101,12 @@ namespace ClearDfuWrapper
 			}
 		}
 		[SpecialName]
-		protected void raise_CustomEvent(uint value0, string value1)
+		protected void raise_CustomEvent(uint value, string message)
 		{
 			CustomEventDelegate customEventEvent = CustomEventEvent;
 			if (customEventEvent != null)
 			{
-				customEventEvent(value0, value1);
+				customEventEvent(value, message);
 			}
 		}
 		public event AudioEventDelegate AudioEvent
@@ -123,12 +123,12 @@ namespace ClearDfuWrapper
 			}
 		}
 		[SpecialName]
-		protected void raise_AudioEvent(uint value0, uint value1)
+		protected void raise_AudioEvent(uint id, uint value)
 		{
 			AudioEventDelegate audioEventEvent = AudioEventEvent;
 			if (audioEventEvent != null)
 			{
-				audioEventEvent(value0, value1);
+				audioEventEvent(id, value);
 			}
 		}
 		/// <summary>
