@@ -94,16 +94,16 @@ namespace RenneMex
             {
                 return flag;
             }
-            var flag2 = true;
+            var isMatch = true;
             for (ushort i = 0; i < locationID.Count; i = (ushort) (i + 1))
             {
                 if (!locationID.IDNode[i].Equals((object) locationid.IDNode[i]))
                 {
-                    flag2 = false;
+                    isMatch = false;
                     break;
                 }
             }
-            if (!flag2)
+            if (!isMatch)
             {
                 return flag;
             }
@@ -522,43 +522,43 @@ namespace RenneMex
                 C1Packet.CalculatePayloadLength(ref payload4);
                 C1Packet.SPayload payload5;
                 this._LocationID.GetPayloadData(out payload5);
-                uint num2 = 0;
+                uint index = 0;
                 // Size of the body. Gain, GainMin and GainMax each take a 16-byte slot, ID takes
                 // 4, Mute 1 and FutureDataLength 4, so the fixed part is 20 + 1 + 16 + 16 + 4 = 57
                 // bytes. The encoded lengths of the two names, the FutureData payload and the
                 // location payload are added to that. If those are 10, 10, 8 and 30 bytes, the
-                // body is 115 bytes. Each write below must advance num2 by exactly the amount
+                // body is 115 bytes. Each write below must advance index by exactly the amount
                 // counted here, and SetPayloadData must skip the same amounts in the same order.
-                uint num = 20u + payload2.Header.PayloadLength + payload3.Header.PayloadLength + 1u + 0x10u + 0x10u + payload4.Header.PayloadLength + 4u + payload5.Header.PayloadLength;
-                payload.Payload = new byte[num];
+                uint payloadLength = 20u + payload2.Header.PayloadLength + payload3.Header.PayloadLength + 1u + 0x10u + 0x10u + payload4.Header.PayloadLength + 4u + payload5.Header.PayloadLength;
+                payload.Payload = new byte[payloadLength];
                 // BitConverter.GetBytes on a float yields 4 bytes in machine byte order, yet the
                 // offset moves by 16. The other 12 bytes of the slot stay zero because the new
                 // array is zero-filled. The decimal is narrowed to float here. Every multiple of
                 // 0.5 from -65 to 20 is exact in float, so such gains read back unchanged.
-                BitConverter.GetBytes((float) this._Channel.Gain).CopyTo(payload.Payload, (long) ((ulong) num2));
-                num2 += 0x10;
-                BitConverter.GetBytes(this._Channel.ID).CopyTo(payload.Payload, (long) ((ulong) num2));
-                num2 = num2 + 4;
+                BitConverter.GetBytes((float) this._Channel.Gain).CopyTo(payload.Payload, index);
+                index += 0x10;
+                BitConverter.GetBytes(this._Channel.ID).CopyTo(payload.Payload, index);
+                index = index + 4;
                 // Embedded payloads are skipped by Header.PayloadLength, so this layout relies on
                 // that length matching the number of bytes PayloadToByteArray returns.
-                C1Packet.PayloadToByteArray(payload2).CopyTo(payload.Payload, (long) ((ulong) num2));
-                num2 += payload2.Header.PayloadLength;
-                C1Packet.PayloadToByteArray(payload3).CopyTo(payload.Payload, (long) ((ulong) num2));
-                num2 += payload3.Header.PayloadLength;
-                payload.Payload[(int) (num2++)] = this._Channel.Mute;
-                BitConverter.GetBytes((float) this._Channel.GainMin).CopyTo(payload.Payload, (long) ((ulong) num2));
-                num2 += 0x10;
-                BitConverter.GetBytes((float) this._Channel.GainMax).CopyTo(payload.Payload, (long) ((ulong) num2));
-                num2 += 0x10;
-                C1Packet.PayloadToByteArray(payload4).CopyTo(payload.Payload, (long) ((ulong) num2));
-                num2 += payload4.Header.PayloadLength;
+                C1Packet.PayloadToByteArray(payload2).CopyTo(payload.Payload, index);
+                index += payload2.Header.PayloadLength;
+                C1Packet.PayloadToByteArray(payload3).CopyTo(payload.Payload, index);
+                index += payload3.Header.PayloadLength;
+                payload.Payload[index++] = this._Channel.Mute;
+                BitConverter.GetBytes((float) this._Channel.GainMin).CopyTo(payload.Payload, index);
+                index += 0x10;
+                BitConverter.GetBytes((float) this._Channel.GainMax).CopyTo(payload.Payload, index);
+                index += 0x10;
+                C1Packet.PayloadToByteArray(payload4).CopyTo(payload.Payload, index);
+                index += payload4.Header.PayloadLength;
                 // The length is written again as a plain uint after the FutureData payload.
                 // SetPayloadData takes the final FutureDataLength from this field, not from the
                 // embedded array.
-                BitConverter.GetBytes(this._Channel.FutureDataLength).CopyTo(payload.Payload, (long) ((ulong) num2));
-                num2 = num2 + 4;
-                C1Packet.PayloadToByteArray(payload5).CopyTo(payload.Payload, (long) ((ulong) num2));
-                num2 += payload5.Header.PayloadLength;
+                BitConverter.GetBytes(this._Channel.FutureDataLength).CopyTo(payload.Payload, index);
+                index = index + 4;
+                C1Packet.PayloadToByteArray(payload5).CopyTo(payload.Payload, index);
+                index += payload5.Header.PayloadLength;
                 C1Packet.CalculatePayloadLength(ref payload);
             }
             catch
@@ -585,38 +585,38 @@ namespace RenneMex
                 {
                     this._SendNotification = false;
                 }
-                uint num = 0;
+                uint index = 0;
                 // Offsets mirror GetPayloadData: 16 bytes per gain slot, although only the first 4
                 // hold the float. A value read here that is off the 0.5 step is ignored by the
                 // setter, and the old gain stays.
-                this.Gain = (decimal) BitConverter.ToSingle(payload.Payload, (int) num);
-                num += 0x10;
+                this.Gain = (decimal) BitConverter.ToSingle(payload.Payload, (int) index);
+                index += 0x10;
                 if (!isCopy)
                 {
-                    this.ID = BitConverter.ToUInt32(payload.Payload, (int) num);
+                    this.ID = BitConverter.ToUInt32(payload.Payload, (int) index);
                 }
-                num = num + 4;
+                index = index + 4;
                 // The names are parsed even when isCopy is set, because ByteArrayToPayload moves
-                // num past them and every later field depends on that offset. With isCopy, the
+                // index past them and every later field depends on that offset. With isCopy, the
                 // existing ID, names and location are kept, and only gains, mute and future data
                 // are taken.
-                C1Packet.SPayload payload2 = C1Packet.ByteArrayToPayload(payload.Payload, ref num);
+                C1Packet.SPayload payload2 = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                 if (!isCopy)
                 {
                     this.ChannelName = Encoding.UTF8.GetString(payload2.Payload);
                 }
-                C1Packet.SPayload payload3 = C1Packet.ByteArrayToPayload(payload.Payload, ref num);
+                C1Packet.SPayload payload3 = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                 if (!isCopy)
                 {
                     this.ChannelSecondaryName = Encoding.UTF8.GetString(payload3.Payload);
                 }
                 // A mute byte above 1 is clamped to 1 by the setter.
-                this.Mute = payload.Payload[(int) (num++)];
-                this.GainMin = (decimal) BitConverter.ToSingle(payload.Payload, (int) num);
-                num += 0x10;
-                this.GainMax = (decimal) BitConverter.ToSingle(payload.Payload, (int) num);
-                num += 0x10;
-                C1Packet.SPayload payload4 = C1Packet.ByteArrayToPayload(payload.Payload, ref num);
+                this.Mute = payload.Payload[index++];
+                this.GainMin = (decimal) BitConverter.ToSingle(payload.Payload, (int) index);
+                index += 0x10;
+                this.GainMax = (decimal) BitConverter.ToSingle(payload.Payload, (int) index);
+                index += 0x10;
+                C1Packet.SPayload payload4 = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                 // Set the length from the array first, because the FutureData setter rejects an
                 // array longer than the current FutureDataLength. Without this, a non-empty array
                 // arriving while the length is still 0 would be dropped.
@@ -624,9 +624,9 @@ namespace RenneMex
                 this.FutureData = payload4.Payload;
                 // The stored uint then replaces the length taken from the array, clamped by the
                 // setter to FutureDataLength_Max.
-                this.FutureDataLength = BitConverter.ToUInt32(payload.Payload, (int) num);
-                num = num + 4;
-                C1Packet.SPayload locationIDPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref num);
+                this.FutureDataLength = BitConverter.ToUInt32(payload.Payload, (int) index);
+                index = index + 4;
+                C1Packet.SPayload locationIDPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
                 if (!isCopy)
                 {
                     this.LocationID.SetPayloadData(locationIDPayload, isCopy, sendNotifications);
