@@ -674,25 +674,25 @@ namespace GardeLor
 			try
 			{
 				C1Packet.SPayload sPayload = C1Packet.CreateStringPayload(this._VERSION.VERSION_MSG, 0);
-				uint num = 0u;
+				uint idx = 0u;
 				// Each number goes out as a 4-byte float at the start of a 16-byte slot, so the
 				// slots sit at offsets 0, 16, 32 and 48 and their last 12 bytes stay zero. The
 				// message follows at 64, then the 4-byte ID. With a message payload length of 10,
 				// the buffer is 64 + 10 + 4 = 78 bytes.
-				uint num2 = 64u + sPayload.Header.PayloadLength + 4u;
-				payload.Payload = new byte[(int)num2];
-				BitConverter.GetBytes((float)this._VERSION.VERSION_BXN).CopyTo(payload.Payload, (long)((ulong)num));
-				num += 16u;
-				BitConverter.GetBytes((float)this._VERSION.VERSION_DT).CopyTo(payload.Payload, (long)((ulong)num));
-				num += 16u;
-				BitConverter.GetBytes((float)this._VERSION.VERSION_DTN).CopyTo(payload.Payload, (long)((ulong)num));
-				num += 16u;
-				BitConverter.GetBytes((float)this._VERSION.VERSION_MSGL).CopyTo(payload.Payload, (long)((ulong)num));
-				num += 16u;
-				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, (long)((ulong)num));
-				num += sPayload.Header.PayloadLength;
-				BitConverter.GetBytes(this._VERSION.ID).CopyTo(payload.Payload, (long)((ulong)num));
-				num += 4u;
+				uint payloadLength = 64u + sPayload.Header.PayloadLength + 4u;
+				payload.Payload = new byte[payloadLength];
+				BitConverter.GetBytes((float)this._VERSION.VERSION_BXN).CopyTo(payload.Payload, idx);
+				idx += 16u;
+				BitConverter.GetBytes((float)this._VERSION.VERSION_DT).CopyTo(payload.Payload, idx);
+				idx += 16u;
+				BitConverter.GetBytes((float)this._VERSION.VERSION_DTN).CopyTo(payload.Payload, idx);
+				idx += 16u;
+				BitConverter.GetBytes((float)this._VERSION.VERSION_MSGL).CopyTo(payload.Payload, idx);
+				idx += 16u;
+				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, idx);
+				idx += sPayload.Header.PayloadLength;
+				BitConverter.GetBytes(this._VERSION.ID).CopyTo(payload.Payload, idx);
+				idx += 4u;
 				C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch
@@ -714,28 +714,28 @@ namespace GardeLor
 					{
 						this._SendNotification = false;
 					}
-					uint num = 0u;
+					uint idx = 0u;
 					// Offsets must match GetPayloadData exactly. Values go through the setters, so
 					// a float that is out of range is clamped, and one that is not a multiple of
 					// 0.01 is dropped, keeping the old value.
-					this.VERSION_BXN = (decimal)BitConverter.ToSingle(payload.Payload, (int)num);
-					num += 16u;
-					this.VERSION_DT = (decimal)BitConverter.ToSingle(payload.Payload, (int)num);
-					num += 16u;
-					this.VERSION_DTN = (decimal)BitConverter.ToSingle(payload.Payload, (int)num);
-					num += 16u;
-					this.VERSION_MSGL = (decimal)BitConverter.ToSingle(payload.Payload, (int)num);
-					num += 16u;
-					// This reads the embedded message payload starting at offset 64 and moves num
+					this.VERSION_BXN = (decimal)BitConverter.ToSingle(payload.Payload, (int)idx);
+					idx += 16u;
+					this.VERSION_DT = (decimal)BitConverter.ToSingle(payload.Payload, (int)idx);
+					idx += 16u;
+					this.VERSION_DTN = (decimal)BitConverter.ToSingle(payload.Payload, (int)idx);
+					idx += 16u;
+					this.VERSION_MSGL = (decimal)BitConverter.ToSingle(payload.Payload, (int)idx);
+					idx += 16u;
+					// This reads the embedded message payload starting at offset 64 and moves idx
 					// past it, so the ID is read from wherever the message ends.
-					C1Packet.SPayload sPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref num);
+					C1Packet.SPayload sPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref idx);
 					this.VERSION_MSG = System.Text.Encoding.UTF8.GetString(sPayload.Payload);
 					// A copy keeps this object's own ID and takes only the data fields.
 					if (!isCopy)
 					{
-						this.ID = BitConverter.ToUInt32(payload.Payload, (int)num);
+						this.ID = BitConverter.ToUInt32(payload.Payload, (int)idx);
 					}
-					num += 4u;
+					idx += 4u;
 					if (!sendNotifications)
 					{
 						this._SendNotification = true;
@@ -839,8 +839,8 @@ namespace GardeLor
 		{
 			// This sums the fixed widths 4 + 2 + 2 + 4 + 0 + 0 = 12. The variable-length message
 			// and the ID add nothing.
-			uint num = CVERSION.VERSION_BXN_MaxParameterSize + CVERSION.VERSION_DT_MaxParameterSize + CVERSION.VERSION_DTN_MaxParameterSize + CVERSION.VERSION_MSGL_MaxParameterSize + CVERSION.VERSION_MSG_MaxParameterSize + CVERSION.ID_MaxParameterSize;
-			payloadLength = string.Format("{0}", num);
+			uint length = CVERSION.VERSION_BXN_MaxParameterSize + CVERSION.VERSION_DT_MaxParameterSize + CVERSION.VERSION_DTN_MaxParameterSize + CVERSION.VERSION_MSGL_MaxParameterSize + CVERSION.VERSION_MSG_MaxParameterSize + CVERSION.ID_MaxParameterSize;
+			payloadLength = string.Format("{0}", length);
 		}
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
@@ -857,14 +857,14 @@ namespace GardeLor
 		}
 		public virtual void SetEPACommandPayload(string payload)
 		{
-			int num = 0;
-			this.VERSION_BXN = C1Packet.ConvertStringToNumber(payload, ref num, CVERSION.VERSION_BXN_MaxParameterSize);
-			this.VERSION_DT = C1Packet.ConvertStringToNumber(payload, ref num, CVERSION.VERSION_DT_MaxParameterSize);
-			this.VERSION_DTN = C1Packet.ConvertStringToNumber(payload, ref num, CVERSION.VERSION_DTN_MaxParameterSize);
-			this.VERSION_MSGL = C1Packet.ConvertStringToNumber(payload, ref num, CVERSION.VERSION_MSGL_MaxParameterSize);
+			int idx = 0;
+			this.VERSION_BXN = C1Packet.ConvertStringToNumber(payload, ref idx, CVERSION.VERSION_BXN_MaxParameterSize);
+			this.VERSION_DT = C1Packet.ConvertStringToNumber(payload, ref idx, CVERSION.VERSION_DT_MaxParameterSize);
+			this.VERSION_DTN = C1Packet.ConvertStringToNumber(payload, ref idx, CVERSION.VERSION_DTN_MaxParameterSize);
+			this.VERSION_MSGL = C1Packet.ConvertStringToNumber(payload, ref idx, CVERSION.VERSION_MSGL_MaxParameterSize);
 			// The rest of the string is the message. new char[1] holds a single '\0', so this
 			// trims leading and trailing NUL characters only.
-			this.VERSION_MSG = payload.Substring(num).Trim(new char[1]);
+			this.VERSION_MSG = payload.Substring(idx).Trim(new char[1]);
 		}
 		protected bool IsValidVERSION_BXN(decimal version_bxn)
 		{
@@ -1012,13 +1012,13 @@ namespace GardeLor
 			// value.
 			C1Packet.InitPacket(out var packet, 13, 3);
 			this._VERSION.GetPayloadData(out var payload);
-			uint num = 0u;
-			uint num2 = payload.Header.PayloadLength;
-			packet.Payload.Payload = new byte[num2];
+			uint idx = 0u;
+			uint payloadLength = payload.Header.PayloadLength;
+			packet.Payload.Payload = new byte[payloadLength];
 			// The whole serialized version payload, header included, becomes the packet's payload
 			// bytes.
-			C1Packet.PayloadToByteArray(payload).CopyTo(packet.Payload.Payload, (long)((ulong)num));
-			num += payload.Header.PayloadLength;
+			C1Packet.PayloadToByteArray(payload).CopyTo(packet.Payload.Payload, idx);
+			idx += payload.Header.PayloadLength;
 			C1Packet.CalculatePacketLength(ref packet);
 			return packet;
 		}
@@ -1029,10 +1029,10 @@ namespace GardeLor
 			{
 				try
 				{
-					uint num = 0u;
+					uint idx = 0u;
 					// The inner payload is decoded from offset 0 of the packet payload. A packet
 					// whose type is not 13 is refused and leaves the data unchanged.
-					C1Packet.SPayload payload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref num);
+					C1Packet.SPayload payload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref idx);
 					this.VERSION.SetPayloadData(payload);
 				}
 				catch
