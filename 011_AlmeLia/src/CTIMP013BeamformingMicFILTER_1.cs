@@ -997,31 +997,31 @@ namespace AlmeLia
             {
                 C1Packet.SPayload payload2 = C1Packet.CreateStringPayload(this._TIMP013BeamformingMicFILTER_1.FILTER_1_ALL, 0);
                 C1Packet.SPayload payload3 = C1Packet.CreateStringPayload(this._TIMP013BeamformingMicFILTER_1.Label, 0);
-                uint num2 = 0;
+                uint index = 0;
                 // The buffer size mirrors the offsets written below: 1 byte TYPE, three 16-byte
                 // float slots and 1 byte ENABLE (1 + 48 + 1 = 50), then the ALL sub-payload, 4
                 // bytes of ID and the Label sub-payload. If the two PayloadLength values are 7 and
                 // 9, the buffer is 50 + 7 + 4 + 9 = 70 bytes.
-                uint num3 = (50 + payload2.Header.PayloadLength) + 4 + payload3.Header.PayloadLength;
-                payload.Payload = new byte[num3];
-                payload.Payload[(int) num2++] = this._TIMP013BeamformingMicFILTER_1.FILTER_1_TYPE;
+                uint length = (50 + payload2.Header.PayloadLength) + 4 + payload3.Header.PayloadLength;
+                payload.Payload = new byte[length];
+                payload.Payload[index++] = this._TIMP013BeamformingMicFILTER_1.FILTER_1_TYPE;
                 // Each float takes 4 bytes at the start of a 16-byte slot, and the other 12 bytes
                 // stay zero from the array allocation. FCY lands at offset 1, GAIN at 17, BW at 33
                 // and ENABLE at 49. SetPayloadData steps by the same 16 (0x10), so both sides must
                 // change together.
-                BitConverter.GetBytes((float) this._TIMP013BeamformingMicFILTER_1.TIMP013BeamformingMicFILTER_1_FILTER_1_FCY).CopyTo(payload.Payload, (int) num2);
-                num2 += 16;
-                BitConverter.GetBytes((float) this._TIMP013BeamformingMicFILTER_1.TIMP013BeamformingMicFILTER_1_FILTER_1_GAIN).CopyTo(payload.Payload, (int) num2);
-                num2 += 16;
-                BitConverter.GetBytes((float) this._TIMP013BeamformingMicFILTER_1.FILTER_1_BW).CopyTo(payload.Payload, (int) num2);
-                num2 += 16;
-                payload.Payload[(int) num2++] = this._TIMP013BeamformingMicFILTER_1.FILTER_1_ENABLE;
-                C1Packet.PayloadToByteArray(payload2).CopyTo(payload.Payload, (int) num2);
-                num2 += payload2.Header.PayloadLength;
-                BitConverter.GetBytes(this._TIMP013BeamformingMicFILTER_1.ID).CopyTo(payload.Payload, (int) num2);
-                num2 += 4;
-                C1Packet.PayloadToByteArray(payload3).CopyTo(payload.Payload, (int) num2);
-                num2 += payload3.Header.PayloadLength;
+                BitConverter.GetBytes((float) this._TIMP013BeamformingMicFILTER_1.TIMP013BeamformingMicFILTER_1_FILTER_1_FCY).CopyTo(payload.Payload, (int) index);
+                index += 16;
+                BitConverter.GetBytes((float) this._TIMP013BeamformingMicFILTER_1.TIMP013BeamformingMicFILTER_1_FILTER_1_GAIN).CopyTo(payload.Payload, (int) index);
+                index += 16;
+                BitConverter.GetBytes((float) this._TIMP013BeamformingMicFILTER_1.FILTER_1_BW).CopyTo(payload.Payload, (int) index);
+                index += 16;
+                payload.Payload[index++] = this._TIMP013BeamformingMicFILTER_1.FILTER_1_ENABLE;
+                C1Packet.PayloadToByteArray(payload2).CopyTo(payload.Payload, (int) index);
+                index += payload2.Header.PayloadLength;
+                BitConverter.GetBytes(this._TIMP013BeamformingMicFILTER_1.ID).CopyTo(payload.Payload, (int) index);
+                index += 4;
+                C1Packet.PayloadToByteArray(payload3).CopyTo(payload.Payload, (int) index);
+                index += payload3.Header.PayloadLength;
                 C1Packet.CalculatePayloadLength(ref payload);
             }
             catch

@@ -284,8 +284,8 @@ namespace AlmeLia
 				// Buffer size is 4 bytes of ID plus both sub-payload lengths. For example, a
 				// 12-byte label sub-payload and a 20-byte level sub-payload give 4 + 12 + 20 = 36
 				// bytes.
-				uint num2 = 4u + sPayload.Header.PayloadLength + sPayload2.Header.PayloadLength;
-				payload.Payload = new byte[num2];
+				uint payloadLength = 4u + sPayload.Header.PayloadLength + sPayload2.Header.PayloadLength;
+				payload.Payload = new byte[payloadLength];
 				// Layout is ID, then label, then level. SetPayloadData reads the fields back in
 				// this same order. The ID uses BitConverter's host byte order.
 				BitConverter.GetBytes(this._TIMP013SignalGenerator.ID).CopyTo(payload.Payload, num);

@@ -440,8 +440,8 @@ namespace AlmeLia
                 uint destinationIndex = 0;
                 // The 6 bytes are the 2-byte channel plus the 4-byte ID, and the nested label
                 // payload follows them; a 10-byte label payload gives a 16-byte buffer.
-                uint num2 = 6 + payload2.Header.PayloadLength;
-                payload.Payload = new byte[num2];
+                uint length = 6 + payload2.Header.PayloadLength;
+                payload.Payload = new byte[length];
                 // BitConverter writes in host byte order, and SetPayloadData reads it back the
                 // same way.
                 BitConverter.GetBytes(this._TIMP014BeamformingMicEBUSS.EBUSS_CHAN).CopyTo(payload.Payload, destinationIndex);

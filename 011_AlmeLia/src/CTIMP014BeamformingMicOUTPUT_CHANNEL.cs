@@ -565,8 +565,8 @@ namespace AlmeLia
             {
                 C1Packet.SPayload spayload = C1Packet.CreateStringPayload(this._TIMP014BeamformingMicOUTPUT_CHANNEL.Label, 0);
                 uint num = 0U;
-                uint num2 = 6U + spayload.Header.PayloadLength;
-                payload.Payload = new byte[num2];
+                uint size = 6U + spayload.Header.PayloadLength;
+                payload.Payload = new byte[size];
                 payload.Payload[(int)num++] = this._TIMP014BeamformingMicOUTPUT_CHANNEL.OUTPUT_CHANNEL_START;
                 payload.Payload[(int)num++] = this._TIMP014BeamformingMicOUTPUT_CHANNEL.OUTPUT_CHANNEL_COUNT;
                 BitConverter.GetBytes(this._TIMP014BeamformingMicOUTPUT_CHANNEL.ID).CopyTo(payload.Payload, (int)num);

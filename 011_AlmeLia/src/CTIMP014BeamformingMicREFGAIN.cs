@@ -434,8 +434,8 @@ namespace AlmeLia
             {
                 C1Packet.SPayload spayload = C1Packet.CreateStringPayload(this._TIMP014BeamformingMicREFGAIN.Label, 0);
                 uint num = 0U;
-                uint num2 = 5U + spayload.Header.PayloadLength;
-                payload.Payload = new byte[num2];
+                uint size = 5U + spayload.Header.PayloadLength;
+                payload.Payload = new byte[size];
                 payload.Payload[(int)num++] = this._TIMP014BeamformingMicREFGAIN.REFGAIN_GAIN;
                 BitConverter.GetBytes(this._TIMP014BeamformingMicREFGAIN.ID).CopyTo(payload.Payload, (int)num);
                 num += 4U;

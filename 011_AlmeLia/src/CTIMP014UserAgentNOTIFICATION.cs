@@ -982,11 +982,11 @@ namespace AlmeLia
 				// The buffer size is the sum of the eight string payload lengths plus 4 bytes for
 				// ID. For example, with eight 10-byte string payloads the buffer is 84 bytes and
 				// ID sits at offset 70.
-				uint num2 = sPayload.Header.PayloadLength + sPayload2.Header.PayloadLength + sPayload3.Header.PayloadLength + sPayload4.Header.PayloadLength + sPayload5.Header.PayloadLength + sPayload6.Header.PayloadLength + sPayload7.Header.PayloadLength + 4u + sPayload8.Header.PayloadLength;
+				uint payloadLength = sPayload.Header.PayloadLength + sPayload2.Header.PayloadLength + sPayload3.Header.PayloadLength + sPayload4.Header.PayloadLength + sPayload5.Header.PayloadLength + sPayload6.Header.PayloadLength + sPayload7.Header.PayloadLength + 4u + sPayload8.Header.PayloadLength;
 				// Each copy below assumes PayloadToByteArray returns exactly Header.PayloadLength
 				// bytes. A longer array makes CopyTo throw, which the catch turns into a false
 				// result.
-				payload.Payload = new byte[(int)num2];
+				payload.Payload = new byte[payloadLength];
 				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, (long)((ulong)num));
 				num += sPayload.Header.PayloadLength;
 				C1Packet.PayloadToByteArray(sPayload2).CopyTo(payload.Payload, (long)((ulong)num));

@@ -914,8 +914,8 @@ namespace AlmeLia
 				// enable byte, giving 50. The ALL string payload, 4 ID bytes and the Label string
 				// payload follow. With string payload lengths of 3 and 5 that is 50 + 3 + 4 + 5 =
 				// 62 bytes.
-				uint num2 = 50u + sPayload.Header.PayloadLength + 4u + sPayload2.Header.PayloadLength;
-				payload.Payload = new byte[(int)num2];
+				uint length = 50u + sPayload.Header.PayloadLength + 4u + sPayload2.Header.PayloadLength;
+				payload.Payload = new byte[length];
 				payload.Payload[(int)(num++)] = this._TIMP017BeamformingMicFILTER_2.FILTER_2_TYPE;
 				// Only the 4 bytes of the float are written, and the 16-byte stride leaves the
 				// other 12 bytes of each slot zero. This puts FCY at offset 1, gain at 17, BW at

@@ -156,20 +156,20 @@ namespace AlmeLia
                 var label = C1Packet.CreateStringPayload(_TIMP017GPIO.Label, 0);
                 C1Packet.SPayload timp017gpiopin;
                 _TIMP017GPIOPIN.GetPayloadData(out timp017gpiopin);
-                uint num1 = 0u;
+                uint index = 0u;
                 // The layout is a 4-byte ID, then the label sub-payload, then the pin sub-payload.
                 // For example, a label payload of length 12 and a pin payload of length 19 give 4
                 // + 12 + 19 = 35 bytes.
-                var num2 = 4u + label.Header.PayloadLength + timp017gpiopin.Header.PayloadLength;
-                payload.Payload = new byte[num2];
+                var payloadLength = 4u + label.Header.PayloadLength + timp017gpiopin.Header.PayloadLength;
+                payload.Payload = new byte[payloadLength];
                 // BitConverter writes in the machine's byte order. SetPayloadData reads the ID
                 // back the same way.
-                BitConverter.GetBytes(_TIMP017GPIO.ID).CopyTo(payload.Payload, (long)num1);
-                num1 += 4u;
-                C1Packet.PayloadToByteArray(label).CopyTo(payload.Payload, (long)num1);
-                num1 += label.Header.PayloadLength;
-                C1Packet.PayloadToByteArray(timp017gpiopin).CopyTo(payload.Payload, (long)num1);
-                num1 += timp017gpiopin.Header.PayloadLength;
+                BitConverter.GetBytes(_TIMP017GPIO.ID).CopyTo(payload.Payload, index);
+                index += 4u;
+                C1Packet.PayloadToByteArray(label).CopyTo(payload.Payload, index);
+                index += label.Header.PayloadLength;
+                C1Packet.PayloadToByteArray(timp017gpiopin).CopyTo(payload.Payload, index);
+                index += timp017gpiopin.Header.PayloadLength;
                 C1Packet.CalculatePayloadLength(ref payload);
             }
             catch

@@ -219,20 +219,20 @@ namespace AlmeLia
             try
             {
                 var label = C1Packet.CreateStringPayload(_TIMP017GPIOPIN.Label, 0);
-                uint num1 = 0u;
+                uint index = 0u;
                 // There is a fixed 7-byte head: 1 mode byte, 2 state bytes and 4 ID bytes,
                 // followed by the label sub-payload. A label payload of length 10 gives 17 bytes.
-                var num2 = 7u + label.Header.PayloadLength;
-                payload.Payload = new byte[num2];
+                var payloadLength = 7u + label.Header.PayloadLength;
+                payload.Payload = new byte[payloadLength];
                 // Offsets: mode at 0, state at 1–2, ID at 3–6, label from 7. SetPayloadData reads
                 // them in this same order.
-                payload.Payload[(int)num1++] = _TIMP017GPIOPIN.PIN_MODE;
-                BitConverter.GetBytes(_TIMP017GPIOPIN.PIN_STATE).CopyTo(payload.Payload, (long)num1);
-                num1 += 2u;
-                BitConverter.GetBytes(_TIMP017GPIOPIN.ID).CopyTo(payload.Payload, (long)num1);
-                num1 += 4u;
-                C1Packet.PayloadToByteArray(label).CopyTo(payload.Payload, (long)num1);
-                num1 += label.Header.PayloadLength;
+                payload.Payload[index++] = _TIMP017GPIOPIN.PIN_MODE;
+                BitConverter.GetBytes(_TIMP017GPIOPIN.PIN_STATE).CopyTo(payload.Payload, index);
+                index += 2u;
+                BitConverter.GetBytes(_TIMP017GPIOPIN.ID).CopyTo(payload.Payload, index);
+                index += 4u;
+                C1Packet.PayloadToByteArray(label).CopyTo(payload.Payload, index);
+                index += label.Header.PayloadLength;
                 C1Packet.CalculatePayloadLength(ref payload);
             }
             catch

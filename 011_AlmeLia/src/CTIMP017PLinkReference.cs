@@ -301,8 +301,8 @@ namespace AlmeLia
 				// Packet layout is the 4-byte ID in host byte order, followed by the label as a
 				// nested string payload. For example, a nested PayloadLength of 10 gives a 14-byte
 				// array.
-				uint num2 = 4u + sPayload.Header.PayloadLength;
-				payload.Payload = new byte[num2];
+				uint payloadLength = 4u + sPayload.Header.PayloadLength;
+				payload.Payload = new byte[payloadLength];
 				BitConverter.GetBytes(_TIMP017PLinkReference.ID).CopyTo(payload.Payload, num);
 				num += 4u;
 				AlmeLia.C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, num);

@@ -474,8 +474,8 @@ namespace AlmeLia
 				uint num = 0u;
 				// Total size is the sum of the slots, e.g. 10-byte message and 6-byte label
 				// sub-payloads give 16 + 10 + 4 + 6 = 36 bytes.
-				uint num2 = 16u + sPayload.Header.PayloadLength + 4u + sPayload2.Header.PayloadLength;
-				payload.Payload = new byte[(int)num2];
+				uint payloadLength = 16u + sPayload.Header.PayloadLength + 4u + sPayload2.Header.PayloadLength;
+				payload.Payload = new byte[payloadLength];
 				BitConverter.GetBytes((float)this._CLRMATRIX.CLRMATRIX_MSGL).CopyTo(payload.Payload, (long)num);
 				num += 16u;
 				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, (long)num);
@@ -630,10 +630,10 @@ namespace AlmeLia
 		{
 			int num = 0;
 			this.CLRMATRIX_MSGL = C1Packet.ConvertStringToNumber(payload, ref num, CCLRMATRIX.CLRMATRIX_MSGL_MaxParameterSize);
-			int num2 = 0;
-			num2 = Convert.ToInt32(this.CLRMATRIX_MSGL);
-			this.CLRMATRIX_MSG = payload.Substring(num, num2).Trim(new char[1]);
-			num += num2;
+			int length = 0;
+			length = Convert.ToInt32(this.CLRMATRIX_MSGL);
+			this.CLRMATRIX_MSG = payload.Substring(num, length).Trim(new char[1]);
+			num += length;
 		}
 		
 		[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Pack = 1, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
@@ -784,8 +784,8 @@ namespace AlmeLia
 			C1Packet.SPayload sPayload;
 			this._CLRMATRIX.GetPayloadData(out sPayload);
 			uint num = 0u;
-			uint num2 = sPayload.Header.PayloadLength;
-			result.Payload.Payload = new byte[(int)num2];
+			uint payloadLength = sPayload.Header.PayloadLength;
+			result.Payload.Payload = new byte[payloadLength];
 			C1Packet.PayloadToByteArray(sPayload).CopyTo(result.Payload.Payload, (long)num);
 			num += sPayload.Header.PayloadLength;
 			C1Packet.CalculatePacketLength(ref result);
