@@ -179,20 +179,20 @@ namespace ClearDfuWrapper
 		}
 
 		/// <summary>
-		/// num becomes true only once InitializeComponent returns. If it throws, the partly built
+		/// constructed becomes true only once InitializeComponent returns. If it throws, the partly built
 		/// form is disposed before the exception escapes.
 		/// </summary>
 		public ClearDfuForm()
 		{
-			var num = false;
+			var constructed = false;
 			try
 			{
 				InitializeComponent();
-				num = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!num)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
