@@ -343,11 +343,11 @@ namespace CalsaFen
                             // effect. The int value is never read by the callers shown.
                             if (!networkInterface.Description.ToLower().Contains("lornedex"))
                             {
-                                dic.Add(add, 3602);
+                                dic.Add(add, C1LocatorCommon.TimpanogosListenPort);
                             }
                             else
                             {
-                                dic.Add(add, 3602);
+                                dic.Add(add, C1LocatorCommon.TimpanogosUSBListenPort);
                             }
                         }
                     }

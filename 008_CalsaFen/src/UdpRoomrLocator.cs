@@ -12,7 +12,7 @@ namespace CalsaFen
     class UdpRoomrLocator : UdpLocatorBase, IDisposable
     {
         internal UdpRoomrLocator()
-            : base(3605, 0)
+            : base(C1LocatorCommon.RoomrListenPort, 0)
         {    
             // Adds a default discovery query at construction. Queries from SetDiscoveryData are
             // sent in addition to it.

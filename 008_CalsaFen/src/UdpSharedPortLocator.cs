@@ -12,7 +12,7 @@ namespace CalsaFen
         private const ushort GR_PRODUCTID = 3;
 
         internal UdpSharedPortLocator()
-            : base(3602, 0)
+            : base(C1LocatorCommon.TimpanogosListenPort, 0)
         {
 #if CONVERTERS
             _Converter = new ValbeLia.EPAT2RoomR();

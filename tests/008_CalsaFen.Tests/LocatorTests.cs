@@ -129,7 +129,7 @@ namespace CalsaFen.Tests
             using (Locator locator = new Locator())
             {
                 junk.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-                junk.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), 3605));
+                junk.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), C1LocatorCommon.RoomrListenPort));
                 junk.Client.ReceiveTimeout = 15000;
                 locator.DeviceArrival += (type, id, data, ticks) => arrived |= id.IPAddress.Equals(junkAddress) || id.SerialNumber == "S008O";
                 locator.StartLocating(Common.Enumerations.EActiveProduct.None);
