@@ -634,7 +634,7 @@ namespace BrineLor
         }
         #endregion
 
-        #region BUGFIX2
+        #region Microphone lists
 
         private string GetMicrophoneList(CBasicMicrophone[] microphones, CKernel kernel)
         {
