@@ -60,19 +60,19 @@ namespace AlmeLia
         get { return _TIMP014FaderLEVEL.LEVEL_GAIN; }
         set
         {
-          decimal lEVEL_GAIN = value;
+          decimal value2 = value;
           // The decimal 20000 * 0.001 keeps three decimal places, giving 20.000. A clamped value
           // therefore prints as "20.000" in the config and macro strings.
-          if (lEVEL_GAIN > (decimal)20000 * (decimal)0.001)
-              lEVEL_GAIN = (decimal)20000 * (decimal)0.001;
-          if (lEVEL_GAIN < (decimal)(-65000) * (decimal)0.001)
-              lEVEL_GAIN = (decimal)(-65000) * (decimal)0.001;
+          if (value2 > (decimal)20000 * (decimal)0.001)
+              value2 = (decimal)20000 * (decimal)0.001;
+          if (value2 < (decimal)(-65000) * (decimal)0.001)
+              value2 = (decimal)(-65000) * (decimal)0.001;
           // Clamping first means an out-of-range input lands on a limit instead of being dropped:
           // 25 becomes 20.000 and -80 becomes -65.000. An in-range value off the 0.5 grid fails
           // validation, so the setter keeps the old gain and raises no event.
-          if (IsValidLEVEL_GAIN(lEVEL_GAIN))
+          if (IsValidLEVEL_GAIN(value2))
           {
-            _TIMP014FaderLEVEL.LEVEL_GAIN = lEVEL_GAIN;
+            _TIMP014FaderLEVEL.LEVEL_GAIN = value2;
             OnPropertyChanged("LEVEL_GAIN");
           }
         }
@@ -85,15 +85,15 @@ namespace AlmeLia
         get { return _TIMP014FaderLEVEL.LEVEL_MUTE; }
         set
         {
-          byte lEVEL_MUTE = value;
+          byte value2 = value;
           // Mute values above 2 become 2.
-          if (lEVEL_MUTE > 2)
-              lEVEL_MUTE = 2;
-          if (lEVEL_MUTE < 0)
-              lEVEL_MUTE = 0;
-          if (IsValidLEVEL_MUTE(lEVEL_MUTE))
+          if (value2 > 2)
+              value2 = 2;
+          if (value2 < 0)
+              value2 = 0;
+          if (IsValidLEVEL_MUTE(value2))
           {
-            _TIMP014FaderLEVEL.LEVEL_MUTE = lEVEL_MUTE;
+            _TIMP014FaderLEVEL.LEVEL_MUTE = value2;
             OnPropertyChanged("LEVEL_MUTE");
           }
         }
@@ -106,14 +106,14 @@ namespace AlmeLia
         get { return _TIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_MAX_GAIN; }
         set
         {
-          decimal tIMP014FaderLEVEL_LEVEL_MAX_GAIN = value;
-          if (tIMP014FaderLEVEL_LEVEL_MAX_GAIN > (decimal)20000 * (decimal)0.001)
-              tIMP014FaderLEVEL_LEVEL_MAX_GAIN = (decimal)20000 * (decimal)0.001;
-          if (tIMP014FaderLEVEL_LEVEL_MAX_GAIN < (decimal)(-65000) * (decimal)0.001)
-              tIMP014FaderLEVEL_LEVEL_MAX_GAIN = (decimal)(-65000) * (decimal)0.001;
-          if (IsValidTIMP014FaderLEVEL_LEVEL_MAX_GAIN(tIMP014FaderLEVEL_LEVEL_MAX_GAIN))
+          decimal value2 = value;
+          if (value2 > (decimal)20000 * (decimal)0.001)
+              value2 = (decimal)20000 * (decimal)0.001;
+          if (value2 < (decimal)(-65000) * (decimal)0.001)
+              value2 = (decimal)(-65000) * (decimal)0.001;
+          if (IsValidTIMP014FaderLEVEL_LEVEL_MAX_GAIN(value2))
           {
-            _TIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_MAX_GAIN = tIMP014FaderLEVEL_LEVEL_MAX_GAIN;
+            _TIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_MAX_GAIN = value2;
             OnPropertyChanged("TIMP014FaderLEVEL_LEVEL_MAX_GAIN");
           }
         }
@@ -126,14 +126,14 @@ namespace AlmeLia
         get { return _TIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_MIN_GAIN; }
         set
         {
-          decimal tIMP014FaderLEVEL_LEVEL_MIN_GAIN = value;
-          if (tIMP014FaderLEVEL_LEVEL_MIN_GAIN > (decimal)20000 * (decimal)0.001)
-              tIMP014FaderLEVEL_LEVEL_MIN_GAIN = (decimal)20000 * (decimal)0.001;
-          if (tIMP014FaderLEVEL_LEVEL_MIN_GAIN < (decimal)(-65000) * (decimal)0.001)
-              tIMP014FaderLEVEL_LEVEL_MIN_GAIN = (decimal)(-65000) * (decimal)0.001;
-          if (IsValidTIMP014FaderLEVEL_LEVEL_MIN_GAIN(tIMP014FaderLEVEL_LEVEL_MIN_GAIN))
+          decimal value2 = value;
+          if (value2 > (decimal)20000 * (decimal)0.001)
+              value2 = (decimal)20000 * (decimal)0.001;
+          if (value2 < (decimal)(-65000) * (decimal)0.001)
+              value2 = (decimal)(-65000) * (decimal)0.001;
+          if (IsValidTIMP014FaderLEVEL_LEVEL_MIN_GAIN(value2))
           {
-            _TIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_MIN_GAIN = tIMP014FaderLEVEL_LEVEL_MIN_GAIN;
+            _TIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_MIN_GAIN = value2;
             OnPropertyChanged("TIMP014FaderLEVEL_LEVEL_MIN_GAIN");
           }
         }
@@ -146,15 +146,15 @@ namespace AlmeLia
         get { return _TIMP014FaderLEVEL.ID; }
         set
         {
-          uint iD = value;
+          uint value2 = value;
           // IDs above 0xFFFFFF00 are capped to 0xFFFFFF00.
-          if ((ulong)iD > 0xFFFFFF00)
-              iD = 0xFFFFFF00;
-          if ((ulong)iD < 0x00000000)
-              iD = 0x00000000;
-          if (IsValidID(iD))
+          if ((ulong)value2 > 0xFFFFFF00)
+              value2 = 0xFFFFFF00;
+          if ((ulong)value2 < 0x00000000)
+              value2 = 0x00000000;
+          if (IsValidID(value2))
           {
-            _TIMP014FaderLEVEL.ID = iD;
+            _TIMP014FaderLEVEL.ID = value2;
             OnPropertyChanged("Id");
           }
         }

@@ -65,14 +65,14 @@ namespace AlmeLia
 			// The value is clamped into range first and only then checked against the step.
 			// Out-of-range input is pulled to the limit, e.g. 30 becomes 20 and -100 becomes -65.
 			set
-			{	decimal tIMP017BeamformingMicLEVEL_LEVEL_GAIN = value;
-				if (tIMP017BeamformingMicLEVEL_LEVEL_GAIN > TIMP017BeamformingMicLEVEL_LEVEL_GAIN_Max) { tIMP017BeamformingMicLEVEL_LEVEL_GAIN = TIMP017BeamformingMicLEVEL_LEVEL_GAIN_Max; }
-				if (tIMP017BeamformingMicLEVEL_LEVEL_GAIN < TIMP017BeamformingMicLEVEL_LEVEL_GAIN_Min) { tIMP017BeamformingMicLEVEL_LEVEL_GAIN = TIMP017BeamformingMicLEVEL_LEVEL_GAIN_Min; }
+			{	decimal value2 = value;
+				if (value2 > TIMP017BeamformingMicLEVEL_LEVEL_GAIN_Max) { value2 = TIMP017BeamformingMicLEVEL_LEVEL_GAIN_Max; }
+				if (value2 < TIMP017BeamformingMicLEVEL_LEVEL_GAIN_Min) { value2 = TIMP017BeamformingMicLEVEL_LEVEL_GAIN_Min; }
 				// An off-step value is dropped silently: the old value stays and no event fires.
 				// For example 1.3 is ignored, while 1.5 is stored. An event fires on every
 				// accepted write, even if the value is unchanged.
-				if (IsValidTIMP017BeamformingMicLEVEL_LEVEL_GAIN(tIMP017BeamformingMicLEVEL_LEVEL_GAIN))
-				{	_TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_GAIN = tIMP017BeamformingMicLEVEL_LEVEL_GAIN;
+				if (IsValidTIMP017BeamformingMicLEVEL_LEVEL_GAIN(value2))
+				{	_TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_GAIN = value2;
 					OnPropertyChanged("TIMP017BeamformingMicLEVEL_LEVEL_GAIN");
 				}
 			}
@@ -85,11 +85,11 @@ namespace AlmeLia
 		public byte LEVEL_MUTE
 		{	get { return _TIMP017BeamformingMicLEVEL.LEVEL_MUTE; }
 			set
-			{	decimal lEVEL_MUTE = value;
-				if (lEVEL_MUTE > LEVEL_MUTE_Max) { lEVEL_MUTE = LEVEL_MUTE_Max; }
-				if (lEVEL_MUTE < LEVEL_MUTE_Min) { lEVEL_MUTE = LEVEL_MUTE_Min; }
-				if (IsValidLEVEL_MUTE(Convert.ToByte(lEVEL_MUTE)))
-				{	_TIMP017BeamformingMicLEVEL.LEVEL_MUTE = Convert.ToByte(lEVEL_MUTE);
+			{	decimal value2 = value;
+				if (value2 > LEVEL_MUTE_Max) { value2 = LEVEL_MUTE_Max; }
+				if (value2 < LEVEL_MUTE_Min) { value2 = LEVEL_MUTE_Min; }
+				if (IsValidLEVEL_MUTE(Convert.ToByte(value2)))
+				{	_TIMP017BeamformingMicLEVEL.LEVEL_MUTE = Convert.ToByte(value2);
 					OnPropertyChanged("LEVEL_MUTE");
 				}
 			}
@@ -104,11 +104,11 @@ namespace AlmeLia
 			// Same clamp-then-step rule as the gain. Nothing here compares the value against
 			// TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN or the current gain.
 			set
-			{	decimal tIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN = value;
-				if (tIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN > TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN_Max) { tIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN = TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN_Max; }
-				if (tIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN < TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN_Min) { tIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN = TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN_Min; }
-				if (IsValidTIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN(tIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN))
-				{	_TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN = tIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN;
+			{	decimal value2 = value;
+				if (value2 > TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN_Max) { value2 = TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN_Max; }
+				if (value2 < TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN_Min) { value2 = TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN_Min; }
+				if (IsValidTIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN(value2))
+				{	_TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN = value2;
 					OnPropertyChanged("TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN");
 				}
 			}
@@ -123,11 +123,11 @@ namespace AlmeLia
 			// Same clamp-then-step rule as the gain. Nothing here compares the value against
 			// TIMP017BeamformingMicLEVEL_LEVEL_MAX_GAIN.
 			set
-			{	decimal tIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN = value;
-				if (tIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN > TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN_Max) { tIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN = TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN_Max; }
-				if (tIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN < TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN_Min) { tIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN = TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN_Min; }
-				if (IsValidTIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN(tIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN))
-				{	_TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN = tIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN;
+			{	decimal value2 = value;
+				if (value2 > TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN_Max) { value2 = TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN_Max; }
+				if (value2 < TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN_Min) { value2 = TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN_Min; }
+				if (IsValidTIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN(value2))
+				{	_TIMP017BeamformingMicLEVEL.TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN = value2;
 					OnPropertyChanged("TIMP017BeamformingMicLEVEL_LEVEL_MIN_GAIN");
 				}
 			}
@@ -140,11 +140,11 @@ namespace AlmeLia
 		public UInt32 ID
 		{	get { return _TIMP017BeamformingMicLEVEL.ID; }
 			set
-			{	decimal iD = value;
-				if (iD > ID_Max) { iD = ID_Max; }
-				if (iD < ID_Min) { iD = ID_Min; }
-				if (IsValidID(Convert.ToUInt32(iD)))
-				{	_TIMP017BeamformingMicLEVEL.ID = Convert.ToUInt32(iD);
+			{	decimal value2 = value;
+				if (value2 > ID_Max) { value2 = ID_Max; }
+				if (value2 < ID_Min) { value2 = ID_Min; }
+				if (IsValidID(Convert.ToUInt32(value2)))
+				{	_TIMP017BeamformingMicLEVEL.ID = Convert.ToUInt32(value2);
 					OnPropertyChanged("ID");
 				}
 			}

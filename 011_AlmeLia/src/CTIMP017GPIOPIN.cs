@@ -43,20 +43,20 @@ namespace AlmeLia
             }
             set
             {
-                var pIN_MODE = value;
+                var value2 = value;
                 // Mode is clamped into 1–4 rather than rejected: 0 becomes 1 and 9 becomes 4. The
                 // validity check after it therefore always passes.
-                if (pIN_MODE > 4)
+                if (value2 > 4)
                 {
-                    pIN_MODE = 4;
+                    value2 = 4;
                 }
-                if (pIN_MODE < 1)
+                if (value2 < 1)
                 {
-                    pIN_MODE = 1;
+                    value2 = 1;
                 }
-                if (IsValidPIN_MODE(pIN_MODE))
+                if (IsValidPIN_MODE(value2))
                 {
-                    this._TIMP017GPIOPIN.PIN_MODE = pIN_MODE;
+                    this._TIMP017GPIOPIN.PIN_MODE = value2;
                     OnPropertyChanged("PIN_MODE");
                 }
             }
@@ -69,20 +69,20 @@ namespace AlmeLia
             }
             set
             {
-                var pIN_STATE = value;
+                var value2 = value;
                 // State is clamped to 7 at most, so 12 becomes 7. The type is unsigned, so it can
                 // never be below 0.
-                if (pIN_STATE > 7)
+                if (value2 > 7)
                 {
-                    pIN_STATE = 7;
+                    value2 = 7;
                 }
-                if (pIN_STATE < 0)
+                if (value2 < 0)
                 {
-                    pIN_STATE = 0;
+                    value2 = 0;
                 }
-                if (IsValidPIN_STATE(pIN_STATE))
+                if (IsValidPIN_STATE(value2))
                 {
-                    this._TIMP017GPIOPIN.PIN_STATE = pIN_STATE;
+                    this._TIMP017GPIOPIN.PIN_STATE = value2;
                     OnPropertyChanged("PIN_STATE");
                 }
             }

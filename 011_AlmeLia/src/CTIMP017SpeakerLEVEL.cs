@@ -56,20 +56,20 @@ namespace AlmeLia
                 return _TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_GAIN;
             } 
             set { 
-                decimal tIMP017SpeakerLEVEL_LEVEL_GAIN = value;
+                decimal value2 = value;
 
                 // Clamping runs before validation, so 25 is stored as 21 rather than rejected. An
                 // in-range value off the 0.5 step, such as 2.2, is still rejected by the
                 // validator.
-                if (tIMP017SpeakerLEVEL_LEVEL_GAIN > 21.000M) {
-                    tIMP017SpeakerLEVEL_LEVEL_GAIN = 21.000M; 
+                if (value2 > 21.000M) {
+                    value2 = 21.000M; 
                 } 
-                if (tIMP017SpeakerLEVEL_LEVEL_GAIN < -65.000M) {
-                    tIMP017SpeakerLEVEL_LEVEL_GAIN = -65.000M; 
+                if (value2 < -65.000M) {
+                    value2 = -65.000M; 
                 } 
 
-                if (IsValidTIMP017SpeakerLEVEL_LEVEL_GAIN(tIMP017SpeakerLEVEL_LEVEL_GAIN)) {
-                    _TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_GAIN = tIMP017SpeakerLEVEL_LEVEL_GAIN; 
+                if (IsValidTIMP017SpeakerLEVEL_LEVEL_GAIN(value2)) {
+                    _TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_GAIN = value2; 
 
                     OnPropertyChanged("TIMP017SpeakerLEVEL_LEVEL_GAIN");
                 } 
@@ -136,18 +136,18 @@ namespace AlmeLia
                 return _TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_MUTE;
             } 
             set { 
-                byte tIMP017SpeakerLEVEL_LEVEL_MUTE = value;
+                byte value2 = value;
 
                 // Any mute value above 1 is stored as 1.
-                if (tIMP017SpeakerLEVEL_LEVEL_MUTE > 1) {
-                    tIMP017SpeakerLEVEL_LEVEL_MUTE = 1; 
+                if (value2 > 1) {
+                    value2 = 1; 
                 } 
-                if (tIMP017SpeakerLEVEL_LEVEL_MUTE < 0) {
-                    tIMP017SpeakerLEVEL_LEVEL_MUTE = 0; 
+                if (value2 < 0) {
+                    value2 = 0; 
                 } 
 
-                if (IsValidTIMP017SpeakerLEVEL_LEVEL_MUTE(tIMP017SpeakerLEVEL_LEVEL_MUTE)) {
-                    _TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_MUTE = tIMP017SpeakerLEVEL_LEVEL_MUTE; 
+                if (IsValidTIMP017SpeakerLEVEL_LEVEL_MUTE(value2)) {
+                    _TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_MUTE = value2; 
 
                     OnPropertyChanged("TIMP017SpeakerLEVEL_LEVEL_MUTE");
                 } 
@@ -204,18 +204,18 @@ namespace AlmeLia
                 return _TIMP017SpeakerLEVEL.LEVEL_POLARITY;
             } 
             set { 
-                byte lEVEL_POLARITY = value;
+                byte value2 = value;
 
                 // Any polarity value above 2 is stored as 2.
-                if (lEVEL_POLARITY > 2) {
-                    lEVEL_POLARITY = 2; 
+                if (value2 > 2) {
+                    value2 = 2; 
                 } 
-                if (lEVEL_POLARITY < 0) {
-                    lEVEL_POLARITY = 0; 
+                if (value2 < 0) {
+                    value2 = 0; 
                 } 
 
-                if (IsValidLEVEL_POLARITY(lEVEL_POLARITY)) {
-                    _TIMP017SpeakerLEVEL.LEVEL_POLARITY = lEVEL_POLARITY; 
+                if (IsValidLEVEL_POLARITY(value2)) {
+                    _TIMP017SpeakerLEVEL.LEVEL_POLARITY = value2; 
 
                     OnPropertyChanged("LEVEL_POLARITY");
                 } 
@@ -272,19 +272,19 @@ namespace AlmeLia
                 return _TIMP017SpeakerLEVEL.LEVEL_MAX_GAIN;
             } 
             set { 
-                decimal lEVEL_MAX_GAIN = value;
+                decimal value2 = value;
 
                 // The maximum-gain limit has a ceiling of 20, one below the gain's own ceiling of
                 // 21.
-                if (lEVEL_MAX_GAIN > 20.000M) {
-                    lEVEL_MAX_GAIN = 20.000M; 
+                if (value2 > 20.000M) {
+                    value2 = 20.000M; 
                 } 
-                if (lEVEL_MAX_GAIN < -65.000M) {
-                    lEVEL_MAX_GAIN = -65.000M; 
+                if (value2 < -65.000M) {
+                    value2 = -65.000M; 
                 } 
 
-                if (IsValidLEVEL_MAX_GAIN(lEVEL_MAX_GAIN)) {
-                    _TIMP017SpeakerLEVEL.LEVEL_MAX_GAIN = lEVEL_MAX_GAIN; 
+                if (IsValidLEVEL_MAX_GAIN(value2)) {
+                    _TIMP017SpeakerLEVEL.LEVEL_MAX_GAIN = value2; 
 
                     OnPropertyChanged("LEVEL_MAX_GAIN");
                 } 
@@ -344,17 +344,17 @@ namespace AlmeLia
                 return _TIMP017SpeakerLEVEL.LEVEL_MIN_GAIN;
             } 
             set { 
-                decimal lEVEL_MIN_GAIN = value;
+                decimal value2 = value;
 
-                if (lEVEL_MIN_GAIN > 20.000M) {
-                    lEVEL_MIN_GAIN = 20.000M; 
+                if (value2 > 20.000M) {
+                    value2 = 20.000M; 
                 } 
-                if (lEVEL_MIN_GAIN < -65.000M) {
-                    lEVEL_MIN_GAIN = -65.000M; 
+                if (value2 < -65.000M) {
+                    value2 = -65.000M; 
                 } 
 
-                if (IsValidLEVEL_MIN_GAIN(lEVEL_MIN_GAIN)) {
-                    _TIMP017SpeakerLEVEL.LEVEL_MIN_GAIN = lEVEL_MIN_GAIN; 
+                if (IsValidLEVEL_MIN_GAIN(value2)) {
+                    _TIMP017SpeakerLEVEL.LEVEL_MIN_GAIN = value2; 
 
                     OnPropertyChanged("LEVEL_MIN_GAIN");
                 } 
@@ -411,18 +411,18 @@ namespace AlmeLia
                 return _TIMP017SpeakerLEVEL.ID;
             } 
             set { 
-                UInt32 iD = value;
+                UInt32 value2 = value;
 
                 // IDs above 0xFFFFFF00 are clamped down to it.
-                if (iD > 0xFFFFFF00) {
-                    iD = 0xFFFFFF00; 
+                if (value2 > 0xFFFFFF00) {
+                    value2 = 0xFFFFFF00; 
                 } 
-                if (iD < 0x00000000) {
-                    iD = 0x00000000; 
+                if (value2 < 0x00000000) {
+                    value2 = 0x00000000; 
                 } 
 
-                if (IsValidID(iD)) {
-                    _TIMP017SpeakerLEVEL.ID = iD; 
+                if (IsValidID(value2)) {
+                    _TIMP017SpeakerLEVEL.ID = value2; 
 
                     OnPropertyChanged("ID");
                 } 

@@ -23,20 +23,20 @@ namespace GardeLor
 			}
 			set
 			{
-				decimal vERSION_BXN = value;
+				decimal value2 = value;
 				// The value is clamped first, then validated. If validation fails, the stored
 				// value stays unchanged and no change event is raised.
-				if (vERSION_BXN > 9999.00m)
+				if (value2 > 9999.00m)
 				{
-					vERSION_BXN = 9999.00m;
+					value2 = 9999.00m;
 				}
-				if (vERSION_BXN < -999.00m)
+				if (value2 < -999.00m)
 				{
-					vERSION_BXN = -999.00m;
+					value2 = -999.00m;
 				}
-				if (this.IsValidVERSION_BXN(vERSION_BXN))
+				if (this.IsValidVERSION_BXN(value2))
 				{
-					this._VERSION.VERSION_BXN = vERSION_BXN;
+					this._VERSION.VERSION_BXN = value2;
 					this.OnPropertyChanged("VERSION_BXN");
 				}
 			}
@@ -49,18 +49,18 @@ namespace GardeLor
 			}
 			set
 			{
-				decimal vERSION_DT = value;
-				if (vERSION_DT > 99.00m)
+				decimal value2 = value;
+				if (value2 > 99.00m)
 				{
-					vERSION_DT = 99.00m;
+					value2 = 99.00m;
 				}
-				if (vERSION_DT < -9.00m)
+				if (value2 < -9.00m)
 				{
-					vERSION_DT = -9.00m;
+					value2 = -9.00m;
 				}
-				if (this.IsValidVERSION_DT(vERSION_DT))
+				if (this.IsValidVERSION_DT(value2))
 				{
-					this._VERSION.VERSION_DT = vERSION_DT;
+					this._VERSION.VERSION_DT = value2;
 					this.OnPropertyChanged("VERSION_DT");
 				}
 			}
@@ -73,18 +73,18 @@ namespace GardeLor
 			}
 			set
 			{
-				decimal vERSION_DTN = value;
-				if (vERSION_DTN > 99.00m)
+				decimal value2 = value;
+				if (value2 > 99.00m)
 				{
-					vERSION_DTN = 99.00m;
+					value2 = 99.00m;
 				}
-				if (vERSION_DTN < -9.00m)
+				if (value2 < -9.00m)
 				{
-					vERSION_DTN = -9.00m;
+					value2 = -9.00m;
 				}
-				if (this.IsValidVERSION_DTN(vERSION_DTN))
+				if (this.IsValidVERSION_DTN(value2))
 				{
-					this._VERSION.VERSION_DTN = vERSION_DTN;
+					this._VERSION.VERSION_DTN = value2;
 					this.OnPropertyChanged("VERSION_DTN");
 				}
 			}
@@ -97,18 +97,18 @@ namespace GardeLor
 			}
 			set
 			{
-				decimal vERSION_MSGL = value;
-				if (vERSION_MSGL > 9999.00m)
+				decimal value2 = value;
+				if (value2 > 9999.00m)
 				{
-					vERSION_MSGL = 9999.00m;
+					value2 = 9999.00m;
 				}
-				if (vERSION_MSGL < -999.00m)
+				if (value2 < -999.00m)
 				{
-					vERSION_MSGL = -999.00m;
+					value2 = -999.00m;
 				}
-				if (this.IsValidVERSION_MSGL(vERSION_MSGL))
+				if (this.IsValidVERSION_MSGL(value2))
 				{
-					this._VERSION.VERSION_MSGL = vERSION_MSGL;
+					this._VERSION.VERSION_MSGL = value2;
 					this.OnPropertyChanged("VERSION_MSGL");
 				}
 			}
@@ -121,10 +121,10 @@ namespace GardeLor
 			}
 			set
 			{
-				string vERSION_MSG = value;
-				if (this.IsValidVERSION_MSG(vERSION_MSG))
+				string value2 = value;
+				if (this.IsValidVERSION_MSG(value2))
 				{
-					this._VERSION.VERSION_MSG = vERSION_MSG;
+					this._VERSION.VERSION_MSG = value2;
 					this.OnPropertyChanged("VERSION_MSG");
 				}
 			}
@@ -137,19 +137,19 @@ namespace GardeLor
 			}
 			set
 			{
-				uint iD = value;
+				uint value2 = value;
 				// IDs above 4294967040 are clamped down to that maximum.
-				if (iD > 4294967040u)
+				if (value2 > 4294967040u)
 				{
-					iD = 4294967040u;
+					value2 = 4294967040u;
 				}
-				if (iD < 0u)
+				if (value2 < 0u)
 				{
-					iD = 0u;
+					value2 = 0u;
 				}
-				if (this.IsValidID(iD))
+				if (this.IsValidID(value2))
 				{
-					this._VERSION.ID = iD;
+					this._VERSION.ID = value2;
 					this.OnPropertyChanged("ID");
 				}
 			}

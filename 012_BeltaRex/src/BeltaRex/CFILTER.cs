@@ -68,18 +68,18 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_EPT = value;
+				decimal value2 = value;
 				// Out-of-range input is clamped to the nearest limit rather than rejected, so
 				// 12000 is stored as 9999.000 and -5000 as -999.000.
-				if (fILTER_EPT > 9999.000m)
-					fILTER_EPT = 9999.000m;
-				if (fILTER_EPT < -999.000m)
-					fILTER_EPT = -999.000m;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
 				// After clamping, only the two-decimal check can fail. A rejected value leaves the
 				// field unchanged and raises no notification.
-				if (IsValidFILTER_EPT (fILTER_EPT))
+				if (IsValidFILTER_EPT (value2))
 				{
-					_FILTER.FILTER_EPT = fILTER_EPT; 
+					_FILTER.FILTER_EPT = value2; 
 					// This is raised on every accepted assignment, even when the new value equals
 					// the old one.
 					OnPropertyChanged ("FILTER_EPT"); 
@@ -95,14 +95,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_EPN = value;
-				if (fILTER_EPN > 9999.000m)
-					fILTER_EPN = 9999.000m;
-				if (fILTER_EPN < -999.000m)
-					fILTER_EPN = -999.000m;
-				if (IsValidFILTER_EPN (fILTER_EPN))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_EPN (value2))
 				{
-					_FILTER.FILTER_EPN = fILTER_EPN; 
+					_FILTER.FILTER_EPN = value2; 
 					OnPropertyChanged ("FILTER_EPN"); 
 				}
 			} 
@@ -116,14 +116,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_GNL = value;
-				if (fILTER_GNL > 9999.000m)
-					fILTER_GNL = 9999.000m;
-				if (fILTER_GNL < -999.000m)
-					fILTER_GNL = -999.000m;
-				if (IsValidFILTER_GNL (fILTER_GNL))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_GNL (value2))
 				{
-					_FILTER.FILTER_GNL = fILTER_GNL; 
+					_FILTER.FILTER_GNL = value2; 
 					OnPropertyChanged ("FILTER_GNL"); 
 				}
 			} 
@@ -137,11 +137,11 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_GN = value;
+				string value2 = value;
 				// A null or over-long string is ignored without error, and the old text stays.
-				if (IsValidFILTER_GN (fILTER_GN))
+				if (IsValidFILTER_GN (value2))
 				{
-					_FILTER.FILTER_GN = fILTER_GN; 
+					_FILTER.FILTER_GN = value2; 
 					OnPropertyChanged ("FILTER_GN"); 
 				}
 			} 
@@ -155,15 +155,15 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_FN = value;
+				decimal value2 = value;
 				// FN is clamped to -9..99, the same range IsValidFILTER_FN accepts.
-				if (fILTER_FN > 99.000m)
-					fILTER_FN = 99.000m;
-				if (fILTER_FN < -9.000m)
-					fILTER_FN = -9.000m;
-				if (IsValidFILTER_FN (fILTER_FN))
+				if (value2 > 99.000m)
+					value2 = 99.000m;
+				if (value2 < -9.000m)
+					value2 = -9.000m;
+				if (IsValidFILTER_FN (value2))
 				{
-					_FILTER.FILTER_FN = fILTER_FN; 
+					_FILTER.FILTER_FN = value2; 
 					OnPropertyChanged ("FILTER_FN"); 
 				}
 			} 
@@ -177,14 +177,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_FEL = value;
-				if (fILTER_FEL > 9999.000m)
-					fILTER_FEL = 9999.000m;
-				if (fILTER_FEL < -999.000m)
-					fILTER_FEL = -999.000m;
-				if (IsValidFILTER_FEL (fILTER_FEL))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_FEL (value2))
 				{
-					_FILTER.FILTER_FEL = fILTER_FEL; 
+					_FILTER.FILTER_FEL = value2; 
 					OnPropertyChanged ("FILTER_FEL"); 
 				}
 			} 
@@ -198,10 +198,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_FE = value;
-				if (IsValidFILTER_FE (fILTER_FE))
+				string value2 = value;
+				if (IsValidFILTER_FE (value2))
 				{
-					_FILTER.FILTER_FE = fILTER_FE; 
+					_FILTER.FILTER_FE = value2; 
 					OnPropertyChanged ("FILTER_FE"); 
 				}
 			} 
@@ -215,14 +215,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_FTL = value;
-				if (fILTER_FTL > 9999.000m)
-					fILTER_FTL = 9999.000m;
-				if (fILTER_FTL < -999.000m)
-					fILTER_FTL = -999.000m;
-				if (IsValidFILTER_FTL (fILTER_FTL))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_FTL (value2))
 				{
-					_FILTER.FILTER_FTL = fILTER_FTL; 
+					_FILTER.FILTER_FTL = value2; 
 					OnPropertyChanged ("FILTER_FTL"); 
 				}
 			} 
@@ -236,10 +236,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_FT = value;
-				if (IsValidFILTER_FT (fILTER_FT))
+				string value2 = value;
+				if (IsValidFILTER_FT (value2))
 				{
-					_FILTER.FILTER_FT = fILTER_FT; 
+					_FILTER.FILTER_FT = value2; 
 					OnPropertyChanged ("FILTER_FT"); 
 				}
 			} 
@@ -253,14 +253,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_FCYL = value;
-				if (fILTER_FCYL > 9999.000m)
-					fILTER_FCYL = 9999.000m;
-				if (fILTER_FCYL < -999.000m)
-					fILTER_FCYL = -999.000m;
-				if (IsValidFILTER_FCYL (fILTER_FCYL))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_FCYL (value2))
 				{
-					_FILTER.FILTER_FCYL = fILTER_FCYL; 
+					_FILTER.FILTER_FCYL = value2; 
 					OnPropertyChanged ("FILTER_FCYL"); 
 				}
 			} 
@@ -274,10 +274,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_FCY = value;
-				if (IsValidFILTER_FCY (fILTER_FCY))
+				string value2 = value;
+				if (IsValidFILTER_FCY (value2))
 				{
-					_FILTER.FILTER_FCY = fILTER_FCY; 
+					_FILTER.FILTER_FCY = value2; 
 					OnPropertyChanged ("FILTER_FCY"); 
 				}
 			} 
@@ -291,14 +291,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_GAINL = value;
-				if (fILTER_GAINL > 9999.000m)
-					fILTER_GAINL = 9999.000m;
-				if (fILTER_GAINL < -999.000m)
-					fILTER_GAINL = -999.000m;
-				if (IsValidFILTER_GAINL (fILTER_GAINL))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_GAINL (value2))
 				{
-					_FILTER.FILTER_GAINL = fILTER_GAINL; 
+					_FILTER.FILTER_GAINL = value2; 
 					OnPropertyChanged ("FILTER_GAINL"); 
 				}
 			} 
@@ -312,10 +312,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_GAIN = value;
-				if (IsValidFILTER_GAIN (fILTER_GAIN))
+				string value2 = value;
+				if (IsValidFILTER_GAIN (value2))
 				{
-					_FILTER.FILTER_GAIN = fILTER_GAIN; 
+					_FILTER.FILTER_GAIN = value2; 
 					OnPropertyChanged ("FILTER_GAIN"); 
 				}
 			} 
@@ -329,14 +329,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_SLOPEL = value;
-				if (fILTER_SLOPEL > 9999.000m)
-					fILTER_SLOPEL = 9999.000m;
-				if (fILTER_SLOPEL < -999.000m)
-					fILTER_SLOPEL = -999.000m;
-				if (IsValidFILTER_SLOPEL (fILTER_SLOPEL))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_SLOPEL (value2))
 				{
-					_FILTER.FILTER_SLOPEL = fILTER_SLOPEL; 
+					_FILTER.FILTER_SLOPEL = value2; 
 					OnPropertyChanged ("FILTER_SLOPEL"); 
 				}
 			} 
@@ -350,10 +350,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_SLOPE = value;
-				if (IsValidFILTER_SLOPE (fILTER_SLOPE))
+				string value2 = value;
+				if (IsValidFILTER_SLOPE (value2))
 				{
-					_FILTER.FILTER_SLOPE = fILTER_SLOPE; 
+					_FILTER.FILTER_SLOPE = value2; 
 					OnPropertyChanged ("FILTER_SLOPE"); 
 				}
 			} 
@@ -367,14 +367,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_SFTL = value;
-				if (fILTER_SFTL > 9999.000m)
-					fILTER_SFTL = 9999.000m;
-				if (fILTER_SFTL < -999.000m)
-					fILTER_SFTL = -999.000m;
-				if (IsValidFILTER_SFTL (fILTER_SFTL))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_SFTL (value2))
 				{
-					_FILTER.FILTER_SFTL = fILTER_SFTL; 
+					_FILTER.FILTER_SFTL = value2; 
 					OnPropertyChanged ("FILTER_SFTL"); 
 				}
 			} 
@@ -388,10 +388,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_SFT = value;
-				if (IsValidFILTER_SFT (fILTER_SFT))
+				string value2 = value;
+				if (IsValidFILTER_SFT (value2))
 				{
-					_FILTER.FILTER_SFT = fILTER_SFT; 
+					_FILTER.FILTER_SFT = value2; 
 					OnPropertyChanged ("FILTER_SFT"); 
 				}
 			} 
@@ -405,14 +405,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_BWL = value;
-				if (fILTER_BWL > 9999.000m)
-					fILTER_BWL = 9999.000m;
-				if (fILTER_BWL < -999.000m)
-					fILTER_BWL = -999.000m;
-				if (IsValidFILTER_BWL (fILTER_BWL))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_BWL (value2))
 				{
-					_FILTER.FILTER_BWL = fILTER_BWL; 
+					_FILTER.FILTER_BWL = value2; 
 					OnPropertyChanged ("FILTER_BWL"); 
 				}
 			} 
@@ -426,10 +426,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_BW = value;
-				if (IsValidFILTER_BW (fILTER_BW))
+				string value2 = value;
+				if (IsValidFILTER_BW (value2))
 				{
-					_FILTER.FILTER_BW = fILTER_BW; 
+					_FILTER.FILTER_BW = value2; 
 					OnPropertyChanged ("FILTER_BW"); 
 				}
 			} 
@@ -443,14 +443,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_P1L = value;
-				if (fILTER_P1L > 9999.000m)
-					fILTER_P1L = 9999.000m;
-				if (fILTER_P1L < -999.000m)
-					fILTER_P1L = -999.000m;
-				if (IsValidFILTER_P1L (fILTER_P1L))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_P1L (value2))
 				{
-					_FILTER.FILTER_P1L = fILTER_P1L; 
+					_FILTER.FILTER_P1L = value2; 
 					OnPropertyChanged ("FILTER_P1L"); 
 				}
 			} 
@@ -464,10 +464,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_P1 = value;
-				if (IsValidFILTER_P1 (fILTER_P1))
+				string value2 = value;
+				if (IsValidFILTER_P1 (value2))
 				{
-					_FILTER.FILTER_P1 = fILTER_P1; 
+					_FILTER.FILTER_P1 = value2; 
 					OnPropertyChanged ("FILTER_P1"); 
 				}
 			} 
@@ -481,14 +481,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_P2L = value;
-				if (fILTER_P2L > 9999.000m)
-					fILTER_P2L = 9999.000m;
-				if (fILTER_P2L < -999.000m)
-					fILTER_P2L = -999.000m;
-				if (IsValidFILTER_P2L (fILTER_P2L))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_P2L (value2))
 				{
-					_FILTER.FILTER_P2L = fILTER_P2L; 
+					_FILTER.FILTER_P2L = value2; 
 					OnPropertyChanged ("FILTER_P2L"); 
 				}
 			} 
@@ -502,10 +502,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_P2 = value;
-				if (IsValidFILTER_P2 (fILTER_P2))
+				string value2 = value;
+				if (IsValidFILTER_P2 (value2))
 				{
-					_FILTER.FILTER_P2 = fILTER_P2; 
+					_FILTER.FILTER_P2 = value2; 
 					OnPropertyChanged ("FILTER_P2"); 
 				}
 			} 
@@ -519,14 +519,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_P3L = value;
-				if (fILTER_P3L > 9999.000m)
-					fILTER_P3L = 9999.000m;
-				if (fILTER_P3L < -999.000m)
-					fILTER_P3L = -999.000m;
-				if (IsValidFILTER_P3L (fILTER_P3L))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_P3L (value2))
 				{
-					_FILTER.FILTER_P3L = fILTER_P3L; 
+					_FILTER.FILTER_P3L = value2; 
 					OnPropertyChanged ("FILTER_P3L"); 
 				}
 			} 
@@ -540,10 +540,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_P3 = value;
-				if (IsValidFILTER_P3 (fILTER_P3))
+				string value2 = value;
+				if (IsValidFILTER_P3 (value2))
 				{
-					_FILTER.FILTER_P3 = fILTER_P3; 
+					_FILTER.FILTER_P3 = value2; 
 					OnPropertyChanged ("FILTER_P3"); 
 				}
 			} 
@@ -557,14 +557,14 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				decimal fILTER_MSGL = value;
-				if (fILTER_MSGL > 9999.000m)
-					fILTER_MSGL = 9999.000m;
-				if (fILTER_MSGL < -999.000m)
-					fILTER_MSGL = -999.000m;
-				if (IsValidFILTER_MSGL (fILTER_MSGL))
+				decimal value2 = value;
+				if (value2 > 9999.000m)
+					value2 = 9999.000m;
+				if (value2 < -999.000m)
+					value2 = -999.000m;
+				if (IsValidFILTER_MSGL (value2))
 				{
-					_FILTER.FILTER_MSGL = fILTER_MSGL; 
+					_FILTER.FILTER_MSGL = value2; 
 					OnPropertyChanged ("FILTER_MSGL"); 
 				}
 			} 
@@ -578,10 +578,10 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				string fILTER_MSG = value;
-				if (IsValidFILTER_MSG (fILTER_MSG))
+				string value2 = value;
+				if (IsValidFILTER_MSG (value2))
 				{
-					_FILTER.FILTER_MSG = fILTER_MSG; 
+					_FILTER.FILTER_MSG = value2; 
 					OnPropertyChanged ("FILTER_MSG"); 
 				}
 			} 
@@ -596,15 +596,15 @@ namespace BeltaRex
 			} 
 			set 
 			{ 
-				uint iD = value;
+				uint value2 = value;
 				// Values above 0xffffff00 are clamped to it rather than rejected.
-				if (iD > 0xffffff00)
-					iD = 0xffffff00;
-				if (iD < 0)
-					iD = 0;
-				if (IsValidID (iD))
+				if (value2 > 0xffffff00)
+					value2 = 0xffffff00;
+				if (value2 < 0)
+					value2 = 0;
+				if (IsValidID (value2))
 				{
-					_FILTER.ID = iD; 
+					_FILTER.ID = value2; 
 					OnPropertyChanged ("ID"); 
 				}
 			} 
