@@ -5,7 +5,7 @@ using AlmeLia;
 namespace Example
 {
     /// <summary>
-    /// Carries endpoint commands between the device's text protocol and 011_AlmeLia's binary
+    /// Carries endpoint commands between the device's text protocol and AlmeLia's binary
     /// packets: each line of the file named in args is an EP command payload in the device's text
     /// form; it is read into a CEPCmd, framed as a C1Packet, read back from the bytes and printed
     /// with its group, block, parameter and value.

@@ -5,7 +5,7 @@ using BeltaRex;
 namespace Example
 {
     /// <summary>
-    /// Reads microphone level blocks in the device's text protocol with 012_BeltaRex: each line of
+    /// Reads microphone level blocks in the device's text protocol with BeltaRex: each line of
     /// the file named in args is a CTIMP013MicrophoneLEVEL payload; it is read into the block and
     /// printed as the configuration lines the device takes.
     /// </summary>

@@ -5,7 +5,7 @@ using CalsaFen;
 namespace Example
 {
     /// <summary>
-    /// Classifies and prints device packets with 008_CalsaFen's C1LocatorCommon (IsDataEPA,
+    /// Classifies and prints device packets with CalsaFen's C1LocatorCommon (IsDataEPA,
     /// IsMeterData, PrintEpaPacket), a job no other part calls. The file named in args holds one
     /// whole packet a line in hex, as ValbeLia.CommPacketStructure.GetDataStream writes it, e.g. one
     /// starting 01 "0000" "0001" (Timpanogos revision 1). Each is printed with its family, revision

@@ -5,7 +5,7 @@ using GardeLor;
 namespace Example
 {
     /// <summary>
-    /// Frames device settings with 013_GardeLor: each line of the file named in args is an EP
+    /// Frames device settings with GardeLor: each line of the file named in args is an EP
     /// (endpoint parameter) command payload in the device's text form, e.g.
     /// 01000200030400000000050004gain (type 1, number 2, block 3, parameter 4, value 5, message
     /// "gain"). Each is framed as a C1Packet, read back from the bytes, and printed as the

@@ -7,7 +7,7 @@ using PrivaRix.Graphs;
 namespace Example
 {
     /// <summary>
-    /// Opens a window with the controls of 001_PrivaRix (on Windows; WPF does not run under Mono).
+    /// Opens a window with the controls of PrivaRix (on Windows; WPF does not run under Mono).
     /// </summary>
     internal static class PrivaRixExample
     {

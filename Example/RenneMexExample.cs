@@ -5,7 +5,7 @@ using RenneMex;
 namespace Example
 {
     /// <summary>
-    /// Looks up the value type of property ids in the table of 016_RenneMex
+    /// Looks up the value type of property ids in the table of RenneMex
     /// (Constants.InitPropertyTypeMapping), a job no other part calls. The file named in args holds
     /// one property id a line, e.g. 66010; each is printed with its type, e.g. "66010 IPCFloat".
     /// </summary>

@@ -1,5 +1,5 @@
 // Stand-in for the native speakerphone control and firmware-update library that the managed
-// wrapper 007_ClearDfuWrapper (ClearDfuW) calls: the entry points it calls (Module1), the handler
+// wrapper ClearDfuWrapper (ClearDfuW) calls: the entry points it calls (Module1), the handler
 // object (ClearDfu_Handler.ClearDfuHandler), the window handle and status types. They drive the
 // one simulated speakerphone of Speakerphone.cs.
 

@@ -1,5 +1,5 @@
 // Stand-in for Xceed.Wpf.Toolkit.DoubleUpDown (Extended WPF Toolkit), which no registry here serves. It holds only
-// what 001_PrivaRix's MyDoubleUpDown and its XAML use: Value, Minimum, Maximum, Increment, FormatString and the
+// what PrivaRix's MyDoubleUpDown and its XAML use: Value, Minimum, Maximum, Increment, FormatString and the
 // ValueChanged routed event, shown as a text box with up and down buttons.
 using System;
 using System.Globalization;
