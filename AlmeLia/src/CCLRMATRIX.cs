@@ -471,19 +471,19 @@ namespace AlmeLia
 			{
 				C1Packet.SPayload sPayload = C1Packet.CreateStringPayload(this._CLRMATRIX.CLRMATRIX_MSG, 0u);
 				C1Packet.SPayload sPayload2 = C1Packet.CreateStringPayload(this._CLRMATRIX.Label, 0u);
-				uint num = 0u;
+				uint index = 0u;
 				// Total size is the sum of the slots, e.g. 10-byte message and 6-byte label
 				// sub-payloads give 16 + 10 + 4 + 6 = 36 bytes.
 				uint payloadLength = 16u + sPayload.Header.PayloadLength + 4u + sPayload2.Header.PayloadLength;
 				payload.Payload = new byte[payloadLength];
-				BitConverter.GetBytes((float)this._CLRMATRIX.CLRMATRIX_MSGL).CopyTo(payload.Payload, (long)num);
-				num += 16u;
-				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, (long)num);
-				num += sPayload.Header.PayloadLength;
-				BitConverter.GetBytes(this._CLRMATRIX.ID).CopyTo(payload.Payload, (long)num);
-				num += 4u;
-				C1Packet.PayloadToByteArray(sPayload2).CopyTo(payload.Payload, (long)num);
-				num += sPayload2.Header.PayloadLength;
+				BitConverter.GetBytes((float)this._CLRMATRIX.CLRMATRIX_MSGL).CopyTo(payload.Payload, index);
+				index += 16u;
+				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, index);
+				index += sPayload.Header.PayloadLength;
+				BitConverter.GetBytes(this._CLRMATRIX.ID).CopyTo(payload.Payload, index);
+				index += 4u;
+				C1Packet.PayloadToByteArray(sPayload2).CopyTo(payload.Payload, index);
+				index += sPayload2.Header.PayloadLength;
 				C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch
@@ -628,12 +628,11 @@ namespace AlmeLia
 		/// </summary>
 		public virtual void SetEPACommandPayload(string payload)
 		{
-			int num = 0;
-			this.CLRMATRIX_MSGL = C1Packet.ConvertStringToNumber(payload, ref num, CCLRMATRIX.CLRMATRIX_MSGL_MaxParameterSize);
-			int length = 0;
-			length = Convert.ToInt32(this.CLRMATRIX_MSGL);
-			this.CLRMATRIX_MSG = payload.Substring(num, length).Trim(new char[1]);
-			num += length;
+			int index = 0;
+			this.CLRMATRIX_MSGL = C1Packet.ConvertStringToNumber(payload, ref index, CCLRMATRIX.CLRMATRIX_MSGL_MaxParameterSize);
+			int length = Convert.ToInt32(this.CLRMATRIX_MSGL);
+			this.CLRMATRIX_MSG = payload.Substring(index, length).Trim(new char[1]);
+			index += length;
 		}
 		
 		[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Pack = 1, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
@@ -783,11 +782,11 @@ namespace AlmeLia
 			C1Packet.InitPacket(out result, 8, 2);
 			C1Packet.SPayload sPayload;
 			this._CLRMATRIX.GetPayloadData(out sPayload);
-			uint num = 0u;
+			uint index = 0u;
 			uint payloadLength = sPayload.Header.PayloadLength;
 			result.Payload.Payload = new byte[payloadLength];
-			C1Packet.PayloadToByteArray(sPayload).CopyTo(result.Payload.Payload, (long)num);
-			num += sPayload.Header.PayloadLength;
+			C1Packet.PayloadToByteArray(sPayload).CopyTo(result.Payload.Payload, index);
+			index += sPayload.Header.PayloadLength;
 			C1Packet.CalculatePacketLength(ref result);
 			return result;
 		}

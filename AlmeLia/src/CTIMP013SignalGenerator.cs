@@ -280,7 +280,7 @@ namespace AlmeLia
 				C1Packet.SPayload sPayload = C1Packet.CreateStringPayload(this._TIMP013SignalGenerator.Label, 0);
 				C1Packet.SPayload sPayload2;
 				this._TIMP013SignalGeneratorLEVEL.GetPayloadData(out sPayload2);
-				uint num = 0u;
+				uint index = 0u;
 				// Buffer size is 4 bytes of ID plus both sub-payload lengths. For example, a
 				// 12-byte label sub-payload and a 20-byte level sub-payload give 4 + 12 + 20 = 36
 				// bytes.
@@ -288,12 +288,12 @@ namespace AlmeLia
 				payload.Payload = new byte[payloadLength];
 				// Layout is ID, then label, then level. SetPayloadData reads the fields back in
 				// this same order. The ID uses BitConverter's host byte order.
-				BitConverter.GetBytes(this._TIMP013SignalGenerator.ID).CopyTo(payload.Payload, num);
-				num += 4u;
-				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, num);
-				num += sPayload.Header.PayloadLength;
-				C1Packet.PayloadToByteArray(sPayload2).CopyTo(payload.Payload, num);
-				num += sPayload2.Header.PayloadLength;
+				BitConverter.GetBytes(this._TIMP013SignalGenerator.ID).CopyTo(payload.Payload, index);
+				index += 4u;
+				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, index);
+				index += sPayload.Header.PayloadLength;
+				C1Packet.PayloadToByteArray(sPayload2).CopyTo(payload.Payload, index);
+				index += sPayload2.Header.PayloadLength;
 				C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch

@@ -978,7 +978,7 @@ namespace AlmeLia
 				C1Packet.SPayload sPayload6 = C1Packet.CreateStringPayload(this._TIMP014UserAgentNOTIFICATION.NOTIFICATION_REG_SUCCEED, 0);
 				C1Packet.SPayload sPayload7 = C1Packet.CreateStringPayload(this._TIMP014UserAgentNOTIFICATION.NOTIFICATION_UNREG_SUCCEED, 0);
 				C1Packet.SPayload sPayload8 = C1Packet.CreateStringPayload(this._TIMP014UserAgentNOTIFICATION.Label, 0);
-				uint num = 0u;
+				uint index = 0u;
 				// The buffer size is the sum of the eight string payload lengths plus 4 bytes for
 				// ID. For example, with eight 10-byte string payloads the buffer is 84 bytes and
 				// ID sits at offset 70.
@@ -987,27 +987,27 @@ namespace AlmeLia
 				// bytes. A longer array makes CopyTo throw, which the catch turns into a false
 				// result.
 				payload.Payload = new byte[payloadLength];
-				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, (long)((ulong)num));
-				num += sPayload.Header.PayloadLength;
-				C1Packet.PayloadToByteArray(sPayload2).CopyTo(payload.Payload, (long)((ulong)num));
-				num += sPayload2.Header.PayloadLength;
-				C1Packet.PayloadToByteArray(sPayload3).CopyTo(payload.Payload, (long)((ulong)num));
-				num += sPayload3.Header.PayloadLength;
-				C1Packet.PayloadToByteArray(sPayload4).CopyTo(payload.Payload, (long)((ulong)num));
-				num += sPayload4.Header.PayloadLength;
-				C1Packet.PayloadToByteArray(sPayload5).CopyTo(payload.Payload, (long)((ulong)num));
-				num += sPayload5.Header.PayloadLength;
-				C1Packet.PayloadToByteArray(sPayload6).CopyTo(payload.Payload, (long)((ulong)num));
-				num += sPayload6.Header.PayloadLength;
-				C1Packet.PayloadToByteArray(sPayload7).CopyTo(payload.Payload, (long)((ulong)num));
-				num += sPayload7.Header.PayloadLength;
+				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, index);
+				index += sPayload.Header.PayloadLength;
+				C1Packet.PayloadToByteArray(sPayload2).CopyTo(payload.Payload, index);
+				index += sPayload2.Header.PayloadLength;
+				C1Packet.PayloadToByteArray(sPayload3).CopyTo(payload.Payload, index);
+				index += sPayload3.Header.PayloadLength;
+				C1Packet.PayloadToByteArray(sPayload4).CopyTo(payload.Payload, index);
+				index += sPayload4.Header.PayloadLength;
+				C1Packet.PayloadToByteArray(sPayload5).CopyTo(payload.Payload, index);
+				index += sPayload5.Header.PayloadLength;
+				C1Packet.PayloadToByteArray(sPayload6).CopyTo(payload.Payload, index);
+				index += sPayload6.Header.PayloadLength;
+				C1Packet.PayloadToByteArray(sPayload7).CopyTo(payload.Payload, index);
+				index += sPayload7.Header.PayloadLength;
 				// ID goes between UNREG_SUCCEED and Label as 4 raw bytes in BitConverter's machine
 				// byte order. SetPayloadData reads the fields back in this exact order, so both
 				// methods must change together.
-				BitConverter.GetBytes(this._TIMP014UserAgentNOTIFICATION.ID).CopyTo(payload.Payload, (long)((ulong)num));
-				num += 4u;
-				C1Packet.PayloadToByteArray(sPayload8).CopyTo(payload.Payload, (long)((ulong)num));
-				num += sPayload8.Header.PayloadLength;
+				BitConverter.GetBytes(this._TIMP014UserAgentNOTIFICATION.ID).CopyTo(payload.Payload, index);
+				index += 4u;
+				C1Packet.PayloadToByteArray(sPayload8).CopyTo(payload.Payload, index);
+				index += sPayload8.Header.PayloadLength;
 				C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch

@@ -909,30 +909,30 @@ namespace AlmeLia
 			{
 				C1Packet.SPayload sPayload = C1Packet.CreateStringPayload(this._TIMP017BeamformingMicFILTER_2.FILTER_2_ALL, 0);
 				C1Packet.SPayload sPayload2 = C1Packet.CreateStringPayload(this._TIMP017BeamformingMicFILTER_2.Label, 0);
-				uint num = 0u;
+				uint index = 0u;
 				// Buffer size is 1 type byte, three 16-byte slots for FCY, gain and BW, and 1
 				// enable byte, giving 50. The ALL string payload, 4 ID bytes and the Label string
 				// payload follow. With string payload lengths of 3 and 5 that is 50 + 3 + 4 + 5 =
 				// 62 bytes.
 				uint length = 50u + sPayload.Header.PayloadLength + 4u + sPayload2.Header.PayloadLength;
 				payload.Payload = new byte[length];
-				payload.Payload[(int)(num++)] = this._TIMP017BeamformingMicFILTER_2.FILTER_2_TYPE;
+				payload.Payload[index++] = this._TIMP017BeamformingMicFILTER_2.FILTER_2_TYPE;
 				// Only the 4 bytes of the float are written, and the 16-byte stride leaves the
 				// other 12 bytes of each slot zero. This puts FCY at offset 1, gain at 17, BW at
 				// 33, enable at 49 and the ALL string from 50.
-				BitConverter.GetBytes((float)this._TIMP017BeamformingMicFILTER_2.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY).CopyTo(payload.Payload, (int)num);
-				num += 16u;
-				BitConverter.GetBytes((float)this._TIMP017BeamformingMicFILTER_2.TIMP017BeamformingMicFILTER_2_FILTER_2_GAIN).CopyTo(payload.Payload, (int)num);
-				num += 16u;
-				BitConverter.GetBytes((float)this._TIMP017BeamformingMicFILTER_2.FILTER_2_BW).CopyTo(payload.Payload, (int)num);
-				num += 16u;
-				payload.Payload[(int)(num++)] = this._TIMP017BeamformingMicFILTER_2.FILTER_2_ENABLE;
-				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, (int)num);
-				num += sPayload.Header.PayloadLength;
-				BitConverter.GetBytes(this._TIMP017BeamformingMicFILTER_2.ID).CopyTo(payload.Payload, (int)num);
-				num += 4u;
-				C1Packet.PayloadToByteArray(sPayload2).CopyTo(payload.Payload, (int)num);
-				num += sPayload2.Header.PayloadLength;
+				BitConverter.GetBytes((float)this._TIMP017BeamformingMicFILTER_2.TIMP017BeamformingMicFILTER_2_FILTER_2_FCY).CopyTo(payload.Payload, (int)index);
+				index += 16u;
+				BitConverter.GetBytes((float)this._TIMP017BeamformingMicFILTER_2.TIMP017BeamformingMicFILTER_2_FILTER_2_GAIN).CopyTo(payload.Payload, (int)index);
+				index += 16u;
+				BitConverter.GetBytes((float)this._TIMP017BeamformingMicFILTER_2.FILTER_2_BW).CopyTo(payload.Payload, (int)index);
+				index += 16u;
+				payload.Payload[index++] = this._TIMP017BeamformingMicFILTER_2.FILTER_2_ENABLE;
+				C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, (int)index);
+				index += sPayload.Header.PayloadLength;
+				BitConverter.GetBytes(this._TIMP017BeamformingMicFILTER_2.ID).CopyTo(payload.Payload, (int)index);
+				index += 4u;
+				C1Packet.PayloadToByteArray(sPayload2).CopyTo(payload.Payload, (int)index);
+				index += sPayload2.Header.PayloadLength;
 				C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch

@@ -297,16 +297,16 @@ namespace AlmeLia
 			try
 			{
 				AlmeLia.C1Packet.SPayload sPayload = AlmeLia.C1Packet.CreateStringPayload(_TIMP017PLinkReference.Label, 0);
-				uint num = 0u;
+				uint index = 0u;
 				// Packet layout is the 4-byte ID in host byte order, followed by the label as a
 				// nested string payload. For example, a nested PayloadLength of 10 gives a 14-byte
 				// array.
 				uint payloadLength = 4u + sPayload.Header.PayloadLength;
 				payload.Payload = new byte[payloadLength];
-				BitConverter.GetBytes(_TIMP017PLinkReference.ID).CopyTo(payload.Payload, num);
-				num += 4u;
-				AlmeLia.C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, num);
-				num += sPayload.Header.PayloadLength;
+				BitConverter.GetBytes(_TIMP017PLinkReference.ID).CopyTo(payload.Payload, index);
+				index += 4u;
+				AlmeLia.C1Packet.PayloadToByteArray(sPayload).CopyTo(payload.Payload, index);
+				index += sPayload.Header.PayloadLength;
 				AlmeLia.C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch

@@ -564,15 +564,15 @@ namespace AlmeLia
             try
             {
                 C1Packet.SPayload spayload = C1Packet.CreateStringPayload(this._TIMP018BeamformingMicOUTPUT_CHANNEL.Label, 0);
-                uint num = 0U;
+                uint index = 0U;
                 uint size = 6U + spayload.Header.PayloadLength;
                 payload.Payload = new byte[size];
-                payload.Payload[(int)num++] = this._TIMP018BeamformingMicOUTPUT_CHANNEL.OUTPUT_CHANNEL_START;
-                payload.Payload[(int)num++] = this._TIMP018BeamformingMicOUTPUT_CHANNEL.OUTPUT_CHANNEL_COUNT;
-                BitConverter.GetBytes(this._TIMP018BeamformingMicOUTPUT_CHANNEL.ID).CopyTo(payload.Payload, (int)num);
-                num += 4U;
-                C1Packet.PayloadToByteArray(spayload).CopyTo(payload.Payload, num);
-                num += spayload.Header.PayloadLength;
+                payload.Payload[index++] = this._TIMP018BeamformingMicOUTPUT_CHANNEL.OUTPUT_CHANNEL_START;
+                payload.Payload[index++] = this._TIMP018BeamformingMicOUTPUT_CHANNEL.OUTPUT_CHANNEL_COUNT;
+                BitConverter.GetBytes(this._TIMP018BeamformingMicOUTPUT_CHANNEL.ID).CopyTo(payload.Payload, (int)index);
+                index += 4U;
+                C1Packet.PayloadToByteArray(spayload).CopyTo(payload.Payload, index);
+                index += spayload.Header.PayloadLength;
                 C1Packet.CalculatePayloadLength(ref payload);
             }
             catch
