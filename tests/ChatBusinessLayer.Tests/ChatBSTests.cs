@@ -94,7 +94,8 @@ namespace ChatBusinessLayer.Tests
             Assert.Equal(0, Speakerphone.Mix);
             Assert.Equal(70, ChatRepository.Instance.GetSystemVolume());
             Assert.Equal(30, _device.Chat.ConnectedDeviceConfig.LineAudio.Output.Value);
-            Assert.Throws<OverflowException>(() => ChatBS.Instance.SetSystemMicLevel(77));
+            Assert.False(ChatBS.Instance.SetSystemMicLevel(77));
+            Assert.False(ChatBS.Instance.SetSystemVolumeLevel(77));
         }
 
         [Fact]
@@ -128,6 +129,10 @@ namespace ChatBusinessLayer.Tests
             Assert.True(bs.IsUserConfig(config));
             Assert.True(config.LineEC);
             Assert.Contains(bs.GetLocalConfigs(), g => g.GroupName == group.GroupName);
+            repo.FactoryConfigs.Add(new GroupConfigs { GroupName = group.GroupName, Configs = { new Config { ConfigName = "Factory" } } });
+            Assert.Equal(2, bs.GetLocalConfigs().Single(g => g.GroupName == group.GroupName).Configs.Count);
+            repo.FactoryConfigs.RemoveAt(repo.FactoryConfigs.Count - 1);
+            Assert.Single(read.Configs);
 
             bs.DeleteUserConfig(read, config);
             repo.UserConfigs.Remove(read);

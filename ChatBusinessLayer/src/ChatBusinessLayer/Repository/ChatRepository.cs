@@ -83,9 +83,9 @@ namespace ChatBusinessLayer.Repository
                 // Integer division truncates, so a set followed by a get may not round-trip
                 // exactly: 10 becomes 33, which reads back as 10, but 11 becomes 36, which reads
                 // back as 11 (10.8 rounded).
-                Byte level1 = Convert.ToByte((value * 10) / 3);
                 try
                 {
+                    Byte level1 = Convert.ToByte((value * 10) / 3);
                     return _clearDfu.SetVolume(0x03, ref level1);
                 }
                 catch
@@ -199,9 +199,16 @@ namespace ChatBusinessLayer.Repository
             {
                 this.Chat.ConnectedDeviceConfig.UsbAudio.Input.Value = value;
                 // Same 10/3 scaling as the speaker level; values above 76 make Convert.ToByte
-                // throw, and here nothing catches it.
-                Byte level1 = Convert.ToByte((value * 10) / 3);
-                return _clearDfu.SetVolume(0x04, ref level1);
+                // throw, which the catch turns into false.
+                try
+                {
+                    Byte level1 = Convert.ToByte((value * 10) / 3);
+                    return _clearDfu.SetVolume(0x04, ref level1);
+                }
+                catch
+                {
+                    return false;
+                }
             }
             return true;
         }

@@ -26,9 +26,9 @@ namespace ChatDevice.BusinessService
         // <returns></returns>
         public List<GroupConfigs> GetLocalConfigs()
         {
-            // ToList copies the list but not the groups, so adding factory configs below changes
-            // the user groups held by the repo as well.
-            List<GroupConfigs> result = _repo.UserConfigs.ToList();
+            // Each user group is copied with its own list, so adding factory configs below leaves
+            // the user groups held by the repo as they are.
+            List<GroupConfigs> result = _repo.UserConfigs.Select(g => new GroupConfigs() { GroupName = g.GroupName, Configs = new List<Config>(g.Configs) }).ToList();
             List<GroupConfigs> FactoryConfigs = _repo.FactoryConfigs;
 
             // loop through the factory configs
