@@ -40,6 +40,8 @@ namespace ChatConfiguration.Tests
             Assert.True(read.IsUserConfig);
             Assert.Equal(SpeakerMode.VideoMode, read.SpeakerMode);
             Assert.Equal(70, (int)read.UsbAudio.Output.Value);
+            preset.UsbOutLevel = 10;
+            Assert.Equal(70, (int)device.ConnectedDeviceConfig.UsbAudio.Output.Value);
 
             repo.UserConfigs.RemoveAll(g => g.GroupName == groupName);
             repo.SaveDocument(new XDocument(new XElement("configs", repo.UserConfigs.Select(g => g.ToXElement()))));

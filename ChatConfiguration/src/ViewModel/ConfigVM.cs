@@ -39,9 +39,9 @@ namespace ChatConfiguration.ViewModel
         }
 
         /// <summary>
-        /// Builds a new user preset from the source's group and audio settings, with an empty name.
-        /// It starts dirty so it counts as unsaved. The explicit flag is needed because a
-        /// "ConfigModel" change never marks dirty.
+        /// Builds a new user preset from the source's group and a copy of its audio settings, with
+        /// an empty name. It starts dirty so it counts as unsaved. The explicit flag is needed
+        /// because a "ConfigModel" change never marks dirty.
         /// </summary>
         public ConfigVM(Config config, bool isNewConfig)
         {
@@ -50,10 +50,10 @@ namespace ChatConfiguration.ViewModel
                 ConfigName = string.Empty,
                 GroupName = config.GroupName,
                 IsUserConfig = true,
-                LineAudio = config.LineAudio,
+                LineAudio = new Volume((int)config.LineAudio.Input.Value, config.LineAudio.Input.Mute, (int)config.LineAudio.Output.Value, config.LineAudio.Output.Mute),
                 LineEC = config.LineEC,
                 SpeakerMode = config.SpeakerMode,
-                UsbAudio = config.UsbAudio,
+                UsbAudio = new Volume((int)config.UsbAudio.Input.Value, config.UsbAudio.Input.Mute, (int)config.UsbAudio.Output.Value, config.UsbAudio.Output.Mute),
                 UsbAnalogMix = config.UsbAnalogMix
             };
             _isNewConfig = isNewConfig;
