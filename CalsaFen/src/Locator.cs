@@ -93,9 +93,8 @@ namespace CalsaFen
         public Dictionary<Common.DeviceIdentifier, DiscoveryPackage> Devices
         {
             // Returns a copy so callers can enumerate it while callbacks change the table. The
-            // copy is taken without the lock, so it can race with AddNewDevice or the removal
-            // thread.
-            get { return new Dictionary<Common.DeviceIdentifier, DiscoveryPackage>(_Devices); }
+            // copy is taken under the lock, so AddNewDevice and the removal thread wait for it.
+            get { lock (_DeviceListLockObject) { return new Dictionary<Common.DeviceIdentifier, DiscoveryPackage>(_Devices); } }
         }
 
         /// <summary>

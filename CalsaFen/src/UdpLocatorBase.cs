@@ -71,10 +71,11 @@ namespace CalsaFen
         public bool BroadcastSpecificData(byte[] data)
         {
             bool retVal = true;
-            // The client is bound to the broadcast address on an ephemeral port and is never
-            // closed here. Send returns the bytes sent, so the result is false only for an empty
-            // buffer.
-            UdpClient client = new UdpClient(new System.Net.IPEndPoint(C1LocatorCommon.BroadcastAddress, 0));
+            // The client is bound to any local address on an ephemeral port, may broadcast, and is
+            // never closed here. Send returns the bytes sent, so the result is false only for an
+            // empty buffer.
+            UdpClient client = new UdpClient(new System.Net.IPEndPoint(IPAddress.Any, 0));
+            client.EnableBroadcast = true;
             if (client.Send(data, data.Length, new System.Net.IPEndPoint(C1LocatorCommon.BroadcastAddress, _ListenPort)) == 0)
             {
                 retVal = false;

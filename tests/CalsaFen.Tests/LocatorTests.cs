@@ -121,6 +121,26 @@ namespace CalsaFen.Tests
         }
 
         [Fact]
+        public void BroadcastSpecificDataReachesTheFamilysPort()
+        {
+            byte[] data = { 0x53, 0x30, 0x30, 0x38 };
+            using (UdpClient listener = new UdpClient())
+            using (Locator locator = new Locator())
+            {
+                listener.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                listener.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), C1LocatorCommon.ConvergeListenPort));
+                listener.Client.ReceiveTimeout = 5000;
+                locator.DevicesToLocate = C1LocatorCommon.EDeviceType.Converge;
+
+                Assert.True(locator.BroadcastSpecificData(data));
+                IPEndPoint sender = new IPEndPoint(IPAddress.Any, 0);
+                while (!listener.Receive(ref sender).SequenceEqual(data))
+                {
+                }
+            }
+        }
+
+        [Fact]
         public void AnswerThatIsNotADeviceIsIgnored()
         {
             bool asked = false, arrived = false;
