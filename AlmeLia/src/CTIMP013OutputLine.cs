@@ -480,10 +480,6 @@ namespace AlmeLia
         {
             string configBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            // For this sub-block number, macrostring is returned exactly as it was passed in.
-            if (subBlockNumber == 7)
-                return;
-
             // Sub-block numbers outside 1 to 10 match no case and leave macrostring unchanged.
             switch (subBlockNumber)
             {

@@ -346,7 +346,7 @@ namespace AlmeLia
 
 		public static decimal FILTER_2_FCY_Min
 		{
-			get { return 20000.000m; }
+			get { return 20.000m; }
 		}
 
 		public static decimal FILTER_2_FCY_Default
@@ -1055,7 +1055,7 @@ namespace AlmeLia
 		{
 			bool isValid = true;
 
-			if (System.Convert.ToInt64(filter_2_fcy * 1000) < System.Convert.ToInt64(CTIMP014ProcessingFILTER_2.FILTER_2_FCY_Min) || System.Convert.ToInt64(filter_2_fcy * 1000) > System.Convert.ToInt64(CTIMP014ProcessingFILTER_2.FILTER_2_FCY_Max * 1000))
+			if (System.Convert.ToInt64(filter_2_fcy * 1000) < System.Convert.ToInt64(CTIMP014ProcessingFILTER_2.FILTER_2_FCY_Min * 1000) || System.Convert.ToInt64(filter_2_fcy * 1000) > System.Convert.ToInt64(CTIMP014ProcessingFILTER_2.FILTER_2_FCY_Max * 1000))
 			{
                 isValid = false;
 			}

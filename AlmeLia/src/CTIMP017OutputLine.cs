@@ -350,9 +350,9 @@ namespace AlmeLia
             string tempString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                // Sub-block 7 is the line itself and adds nothing. Numbers without a case leave
-                // macrostring unchanged.
+                // Sub-block 7 is the limiter. Numbers without a case leave macrostring unchanged.
                 case 7:
+                    _TIMP017OutputLineLIMITER.GetEPAMacroString(tempString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 1:
                     _TIMP017OutputLineLEVEL.GetEPAMacroString(tempString, subBlockNumber, parameterNumber, ref macrostring);

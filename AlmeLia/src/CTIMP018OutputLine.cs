@@ -561,7 +561,7 @@ namespace AlmeLia
             string header = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             // Sub-block numbers follow the payload order, with 1 for level through 10 for the bus.
-            // Number 7 and values outside 1 to 10 leave macrostring unchanged.
+            // Values outside 1 to 10 leave macrostring unchanged.
             switch (subBlockNumber)
             {
                 case 1:
@@ -583,6 +583,7 @@ namespace AlmeLia
                     _TIMP018OutputLineGRAPHICEQ.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 7:
+                    _TIMP018OutputLineLIMITER.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 8:
                     _TIMP018OutputLineDELAY.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);

@@ -122,6 +122,27 @@ namespace AlmeLia.Tests
         }
 
         [Fact]
+        public void OutputLineBlocks_BuildTheLimitersMacro()
+        {
+            string macro013 = "", macro017 = "", macro018 = "";
+            new CTIMP013OutputLine().GetEPAMacroString("P", 7, 1, ref macro013);
+            new CTIMP017OutputLine().GetEPAMacroString("P", 7, 1, ref macro017);
+            new CTIMP018OutputLine().GetEPAMacroString("P", 7, 1, ref macro018);
+
+            Assert.StartsWith("P,7,1,", macro013);
+            Assert.StartsWith("P,7,1,", macro017);
+            Assert.StartsWith("P,7,1,", macro018);
+        }
+
+        [Fact]
+        public void ProcessingFilterCentreFrequency_TakesAValueInItsRange()
+        {
+            CTIMP014ProcessingFILTER_2 filter = new CTIMP014ProcessingFILTER_2();
+            filter.FILTER_2_FCY = 250m;
+            Assert.Equal(250m, filter.FILTER_2_FCY);
+        }
+
+        [Fact]
         public void QuietLoadOfATruncatedPayload_LeavesNotificationsOn()
         {
             C1Packet.SPayload payload;
