@@ -28,5 +28,13 @@ namespace BeltaRex.Tests
             Assert.Equal(int.Parse(length), payload.Length);
             Assert.Equal(level, received);
         }
+
+        [Fact]
+        public void OutputLineBuildsItsLimitersMacro()
+        {
+            string macro = "";
+            new CTIMP018OutputLine().GetEPAMacroString("P", 7, 1, ref macro);
+            Assert.StartsWith("P,7,1,", macro);
+        }
     }
 }

@@ -1069,13 +1069,14 @@ namespace BeltaRex
         {
             string temp = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            // Sub-block 7 is this line's own block and produces nothing. Numbers 1–6 and 8–10 go
-            // to the matching child, and any other number leaves macrostring unchanged.
+            // Numbers 1 to 10 go to the matching child, 7 to the limiter, and any other number
+            // leaves macrostring unchanged.
             switch (subBlockNumber)
             {
                 //7
                 //1 2 3 4 5 6 8 9 10
                 case 7:
+                    TIMP018OutputLineLIMITER.GetEPAMacroString(temp, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 1:
                     TIMP018OutputLineLEVEL.GetEPAMacroString(temp, subBlockNumber, parameterNumber, ref macrostring);
