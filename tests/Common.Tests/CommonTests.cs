@@ -127,5 +127,12 @@ namespace Common.Tests
             Assert.Null(DeviceChannelPropertyObjectFactory.GetPropertyObject(DeviceInfo.ProductID.Timp_128, 4, Utahsystem.RoutableType.Microphone, 12));
             Assert.Null(DeviceChannelPropertyObjectFactory.GetPropertyObject(DeviceInfo.ProductID.Timp_120, 4, Utahsystem.RoutableType.Output, 0));
         }
+
+        [Fact]
+        public void DanteOutputLookupFollowsTheCardType()
+        {
+            Assert.NotNull(DeviceChannelPropertyObjectFactory.GetDanteInputPropObject(DeviceInfo.ProductID.GreenRiver128, 1, DeviceCardInfo.DeviceCardType.DanteCard64, 0));
+            Assert.Equal(100u, DeviceChannelPropertyObjectFactory.GetDanteOutputPropObject(DeviceInfo.ProductID.GreenRiver128, 1, DeviceCardInfo.DeviceCardType.DanteCard128, 100).ID);
+        }
     }
 }

@@ -1310,16 +1310,16 @@ namespace Common.Devices
                         {
                             _greenRiverLocIDMaxDantes = new CGreenRiver();
                         }
-                        DeviceInfo objInfo = new DeviceInfo();
-                        // init rx/tx channel count using this device's dante count = device dante + expansion dante
-                        _greenRiverLocIDMaxDantes.DanteInputCount = (uint)objInfo.GetDanteChannelCount(productID) + objInfo.GetMaxDanteExpansionCardChannelCount(productID);
-                        _greenRiverLocIDMaxDantes.DanteOutputCount = (uint)objInfo.GetDanteChannelCount(productID) + objInfo.GetMaxDanteExpansionCardChannelCount(productID);
-                        _greenRiverLocIDMaxDantes.BasicMicrophoneCount = (uint)objInfo.GetBasicMicrophoneCount(productID);
-                        _greenRiverLocIDMaxDantes.OutputGRCount = (uint)objInfo.GetOutputGRCount(productID);
-
-                        _greenRiverLocIDMaxDantes.ExpDanteInputCount = (uint)DeviceCardInfo.GetDanteChannelCount(devCardType);
-                        _greenRiverLocIDMaxDantes.ExpDanteOutputCount = (uint)DeviceCardInfo.GetDanteChannelCount(devCardType);
                     }
+                    DeviceInfo objInfo = new DeviceInfo();
+                    // init rx/tx channel count using this device's dante count = device dante + expansion dante
+                    _greenRiverLocIDMaxDantes.DanteInputCount = (uint)objInfo.GetDanteChannelCount(productID) + objInfo.GetMaxDanteExpansionCardChannelCount(productID);
+                    _greenRiverLocIDMaxDantes.DanteOutputCount = (uint)objInfo.GetDanteChannelCount(productID) + objInfo.GetMaxDanteExpansionCardChannelCount(productID);
+                    _greenRiverLocIDMaxDantes.BasicMicrophoneCount = (uint)objInfo.GetBasicMicrophoneCount(productID);
+                    _greenRiverLocIDMaxDantes.OutputGRCount = (uint)objInfo.GetOutputGRCount(productID);
+
+                    _greenRiverLocIDMaxDantes.ExpDanteInputCount = (uint)DeviceCardInfo.GetDanteChannelCount(devCardType);
+                    _greenRiverLocIDMaxDantes.ExpDanteOutputCount = (uint)DeviceCardInfo.GetDanteChannelCount(devCardType);
 
                     // With no card fitted the base Dante output is returned; any other card type
                     // reads the index from the expansion outputs.
