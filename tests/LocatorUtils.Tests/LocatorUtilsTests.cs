@@ -44,6 +44,26 @@ namespace LocatorUtils.Tests
         }
 
         [Fact]
+        public void DeviceThatStopsArrivingIsRemoved()
+        {
+            bool arrived = false, removed = false;
+            DeviceStandIn device = new DeviceStandIn("S015R,Gone,127.0.0.11");
+            using (new LocatorServiceStandIn())
+            using (DiscoveryServiceClient client = new DiscoveryServiceClient(IPAddress.Loopback, 21335))
+            {
+                client.DeviceArrival += (type, id, data, ticks) => arrived |= id.SerialNumber == "S015R";
+                client.DeviceRemoval += id => removed |= id.SerialNumber == "S015R";
+                client.StartLocating(Common.Enumerations.EActiveProduct.None);
+                Assert.True(WaitFor(() => arrived, 20));
+                device.Dispose();
+
+                // 100 s without an arrival, found by a check that runs every 10 s.
+                Assert.True(WaitFor(() => removed, 125));
+                client.StopLocating();
+            }
+        }
+
+        [Fact]
         public void ClientReportsStoppedWhenNothingListens()
         {
             using (DiscoveryServiceClient client = new DiscoveryServiceClient(IPAddress.Loopback, 21339))
