@@ -1306,10 +1306,7 @@ namespace Common.Devices
                     if (_greenRiverLocIDMaxDantes == null)
                     {
                         // init device info..
-                        if (_greenRiverLocIDMaxDantes == null)
-                        {
-                            _greenRiverLocIDMaxDantes = new CGreenRiver();
-                        }
+                        _greenRiverLocIDMaxDantes = new CGreenRiver();
                     }
                     DeviceInfo objInfo = new DeviceInfo();
                     // init rx/tx channel count using this device's dante count = device dante + expansion dante
