@@ -277,7 +277,20 @@ namespace AlmeLia
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      unchecked
+      {
+        int hash = this._GATEREPORT.GATEREPORT_BXNL.GetHashCode();
+        hash = (hash * 31) + (this._GATEREPORT.GATEREPORT_BXN == null ? 0 : this._GATEREPORT.GATEREPORT_BXN.GetHashCode());
+        hash = (hash * 31) + this._GATEREPORT.GATEREPORT_TOV.GetHashCode();
+        hash = (hash * 31) + this._GATEREPORT.GATEREPORT_RN.GetHashCode();
+        hash = (hash * 31) + this._GATEREPORT.GATEREPORT_PVL.GetHashCode();
+        hash = (hash * 31) + (this._GATEREPORT.GATEREPORT_PV == null ? 0 : this._GATEREPORT.GATEREPORT_PV.GetHashCode());
+        hash = (hash * 31) + this._GATEREPORT.GATEREPORT_MSGL.GetHashCode();
+        hash = (hash * 31) + (this._GATEREPORT.GATEREPORT_MSG == null ? 0 : this._GATEREPORT.GATEREPORT_MSG.GetHashCode());
+        hash = (hash * 31) + this._GATEREPORT.ID.GetHashCode();
+        hash = (hash * 31) + (this._GATEREPORT.Label == null ? 0 : this._GATEREPORT.Label.GetHashCode());
+        return hash;
+      }
     }
 
     virtual public bool IsValid()

@@ -555,7 +555,16 @@ namespace AlmeLia
 		/// <returns></returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = _TIMP013MicrophoneAGC.AGC_GAIN.GetHashCode();
+				hash = ( hash * 31 ) + _TIMP013MicrophoneAGC.AGC_TARGET_LEVEL.GetHashCode();
+				hash = ( hash * 31 ) + _TIMP013MicrophoneAGC.AGC_RESPONSE_TIME.GetHashCode();
+				hash = ( hash * 31 ) + _TIMP013MicrophoneAGC.AGC_THRESHOLD.GetHashCode();
+				hash = ( hash * 31 ) + _TIMP013MicrophoneAGC.ID.GetHashCode();
+				hash = ( hash * 31 ) + ( _TIMP013MicrophoneAGC.Label == null ? 0 : _TIMP013MicrophoneAGC.Label.GetHashCode() );
+				return hash;
+			}
 		}
 
 

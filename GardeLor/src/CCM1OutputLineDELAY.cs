@@ -179,7 +179,13 @@ namespace GardeLor
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = _CM1OutputLineDELAY.DELAY_ENABLE.GetHashCode();
+				hash = (hash * 31) + _CM1OutputLineDELAY.DELAY_VALUE.GetHashCode();
+				hash = (hash * 31) + _CM1OutputLineDELAY.ID.GetHashCode();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()

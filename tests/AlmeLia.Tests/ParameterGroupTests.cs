@@ -135,6 +135,13 @@ namespace AlmeLia.Tests
         }
 
         [Fact]
+        public void EqualParameterGroups_FindEachOtherInAHashSet()
+        {
+            Assert.Contains(new CGATEREPORT(), new System.Collections.Generic.HashSet<CGATEREPORT> { new CGATEREPORT() });
+            Assert.Contains(new CTIMP013MicrophoneAGC(), new System.Collections.Generic.HashSet<CTIMP013MicrophoneAGC> { new CTIMP013MicrophoneAGC() });
+        }
+
+        [Fact]
         public void ProcessingFilterCentreFrequency_TakesAValueInItsRange()
         {
             CTIMP014ProcessingFILTER_2 filter = new CTIMP014ProcessingFILTER_2();

@@ -47,6 +47,12 @@ namespace GardeLor.Tests
         }
 
         [Fact]
+        public void EqualOutputLineDelaysFindEachOtherInAHashSet()
+        {
+            Assert.Contains(new CCM1OutputLineDELAY(), new System.Collections.Generic.HashSet<CCM1OutputLineDELAY> { new CCM1OutputLineDELAY() });
+        }
+
+        [Fact]
         public void HeartbeatWithShortPayloadIsDumpedWithoutThrowing()
         {
             ValbeLia.CommPacketStructure packet = new ValbeLia.CommPacketStructure();
