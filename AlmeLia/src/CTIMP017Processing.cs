@@ -591,7 +591,7 @@ namespace AlmeLia
         /// <summary>
         /// Builds a macro for one parameter of one sub-block. The prefix is
         /// "prefix,subBlock,param,"; for example, ("M", 4, 2) gives "M,4,2,". LEVEL is 1, DELAY 2,
-        /// COMPRESSOR 3, FILTER_1 to FILTER_5 are 4 to 8, and FILTER_7 to FILTER_15 are 10 to 18.
+        /// COMPRESSOR 3, and FILTER_1 to FILTER_15 are 4 to 18.
         /// Any number not listed leaves macrostring unchanged.
         /// </summary>
         virtual public void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -651,6 +651,8 @@ namespace AlmeLia
                     _TIMP017ProcessingFILTER_15.GetEPAMacroString(prefixString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 9:
+                    _TIMP017ProcessingFILTER_6.GetEPAMacroString(prefixString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
                 default:
                     break;
             };

@@ -702,67 +702,66 @@ namespace AlmeLia
             // child then builds on this string.
             string strMacroString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            // 0x9 is the number this block writes as the prefix of its config lines, so it is not
-            // passed to a sub block. For 0x9, and for any number without a case below, macrostring
-            // is left unchanged.
-            if (subBlockNumber != 0x9)
+            // 0x9 is this block's number in its config lines and also FILTER_6's sub-block. For any
+            // number without a case below, macrostring is left unchanged.
+            switch (subBlockNumber)
             {
-                switch (subBlockNumber)
-                {
-                    case 0x1:
-                        _TIMP018ProcessingLEVEL.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0x2:
-                        _TIMP018ProcessingDELAY.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0x3:
-                        _TIMP018ProcessingCOMPRESSOR.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0x4:
-                        _TIMP018ProcessingFILTER_1.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0x5:
-                        _TIMP018ProcessingFILTER_2.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0x6:
-                        _TIMP018ProcessingFILTER_3.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0x7:
-                        _TIMP018ProcessingFILTER_4.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0x8:
-                        _TIMP018ProcessingFILTER_5.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0xa:
-                        _TIMP018ProcessingFILTER_7.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0xb:
-                        _TIMP018ProcessingFILTER_8.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0xc:
-                        _TIMP018ProcessingFILTER_9.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0xd:
-                        _TIMP018ProcessingFILTER_10.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0xe:
-                        _TIMP018ProcessingFILTER_11.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0xf:
-                        _TIMP018ProcessingFILTER_12.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0x10:
-                        _TIMP018ProcessingFILTER_13.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0x11:
-                        _TIMP018ProcessingFILTER_14.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    case 0x12:
-                        _TIMP018ProcessingFILTER_15.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
-                        break;
-                    default:
-                        return;
-                }
+                case 0x1:
+                    _TIMP018ProcessingLEVEL.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x2:
+                    _TIMP018ProcessingDELAY.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x3:
+                    _TIMP018ProcessingCOMPRESSOR.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x4:
+                    _TIMP018ProcessingFILTER_1.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x5:
+                    _TIMP018ProcessingFILTER_2.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x6:
+                    _TIMP018ProcessingFILTER_3.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x7:
+                    _TIMP018ProcessingFILTER_4.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x8:
+                    _TIMP018ProcessingFILTER_5.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x9:
+                    _TIMP018ProcessingFILTER_6.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0xa:
+                    _TIMP018ProcessingFILTER_7.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0xb:
+                    _TIMP018ProcessingFILTER_8.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0xc:
+                    _TIMP018ProcessingFILTER_9.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0xd:
+                    _TIMP018ProcessingFILTER_10.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0xe:
+                    _TIMP018ProcessingFILTER_11.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0xf:
+                    _TIMP018ProcessingFILTER_12.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x10:
+                    _TIMP018ProcessingFILTER_13.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x11:
+                    _TIMP018ProcessingFILTER_14.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                case 0x12:
+                    _TIMP018ProcessingFILTER_15.GetEPAMacroString(strMacroString, subBlockNumber, parameterNumber, ref macrostring);
+                    break;
+                default:
+                    return;
             }
         }
 

@@ -135,6 +135,17 @@ namespace AlmeLia.Tests
         }
 
         [Fact]
+        public void ProcessingBlocks_BuildTheSixthFiltersMacro()
+        {
+            string macro017 = "", macro018 = "";
+            new CTIMP017Processing().GetEPAMacroString("P", 9, 1, ref macro017);
+            new CTIMP018Processing().GetEPAMacroString("P", 9, 1, ref macro018);
+
+            Assert.StartsWith("P,9,1,", macro017);
+            Assert.StartsWith("P,9,1,", macro018);
+        }
+
+        [Fact]
         public void EqualParameterGroups_FindEachOtherInAHashSet()
         {
             Assert.Contains(new CGATEREPORT(), new System.Collections.Generic.HashSet<CGATEREPORT> { new CGATEREPORT() });
