@@ -834,12 +834,19 @@ namespace BrineLor
 
         CommPacketStructure commpacket = new CommPacketStructure(_Common, Kernel);
         // commandId starts at zero and is only changed by the helper through ref. If the helper
-        // leaves it unchanged, the packet goes out with command type zero.
+        // leaves it unchanged, the payload is empty too, and nothing is sent.
         commpacket.CommandType = commandId;
         commpacket.PacketType = 2;
         commpacket.PayloadData = payLoadData;
 
-        epaPacket = commpacket.GetDataStream();
+        if (payLoadData != string.Empty)
+        {
+          epaPacket = commpacket.GetDataStream();
+        }
+        else
+        {
+          isAvailable = false;
+        }
       }
       catch (Exception ex)
       {

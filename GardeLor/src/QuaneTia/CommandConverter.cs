@@ -2293,7 +2293,16 @@ namespace QuaneTia
                 epaPacketStructure.CommandType = cmdType;
                 epaPacketStructure.PacketType = (byte)GardeLor.Constants.EPacketType.Query;
                 epaPacketStructure.PayloadData = payloadData;
-                epaPacket = epaPacketStructure.GetDataStream();
+                // As for set-value, an empty payload means the data type had no legacy mapping,
+                // so the result is a failure and epaPacket stays null.
+                if (payloadData != String.Empty)
+                {
+                    epaPacket = epaPacketStructure.GetDataStream();
+                }
+                else
+                {
+                    success = false;
+                }
             }
 
             catch

@@ -97,8 +97,8 @@ namespace ValbeLia
                     {
                         string s = "EObject type {0} not implemented for translation.";
                         string msg = string.Format(s, ((EDataType)eptype).ToString());
-                        // For an unsupported type the method does not return normally; commandType
-                        // is left unchanged.
+                        // For an unsupported type this only logs: the payload stays empty and
+                        // commandType is left unchanged.
                         E2RCommon.ThrowNotImplementedException("GetGetValuePayloadFomPacket", msg);
                     }
                     break;

@@ -441,8 +441,9 @@ namespace ValbeLia
         }
 
         /// <summary>
-        /// Both the message type and the payload come from GetGetValuePayloadFomPacket. cmdType
-        /// stays 0 unless that helper sets it, and the frame is always packet type 2.
+        /// Both the message type and the payload come from GetGetValuePayloadFomPacket. The frame
+        /// is always packet type 2. An empty payload means the type had no mapping, so no frame is
+        /// built and status is false.
         /// </summary>
         private bool GetEPAForGetValue(C1Packet.SPacket roomrPacket, out byte[] epaPacket)
         {
@@ -464,7 +465,14 @@ namespace ValbeLia
                 commPacket.PacketType = 2; //Packet
                 commPacket.PayloadData = payload;
 
-                epaPacket = commPacket.GetDataStream();
+                if (payload != string.Empty)
+                {
+                    epaPacket = commPacket.GetDataStream();
+                }
+                else
+                {
+                    status = false;
+                }
             }
             catch (Exception ex)
             {
