@@ -30,6 +30,23 @@ namespace BeltaRex.Tests
         }
 
         [Fact]
+        public void GpioOutputCommandCarriesAFiveLetterNameThroughDeviceText()
+        {
+            var sent = new CGPIOATU_OUTCmd();
+            sent.GPIOATU_OUT.GPIOATU_OUT_GN = "Gate1";
+            sent.GPIOATU_OUT.GPIOATU_OUT_GNL = 5;
+            sent.GPIOATU_OUT.GPIOATU_OUT_PN = 3;
+
+            string payload = string.Empty;
+            sent.GetEPACommandPayload(ref payload);
+            var received = new CGPIOATU_OUTCmd();
+            received.SetEPACommandPayload(payload);
+
+            Assert.Equal("Gate1", received.GPIOATU_OUT.GPIOATU_OUT_GN);
+            Assert.Equal(3m, received.GPIOATU_OUT.GPIOATU_OUT_PN);
+        }
+
+        [Fact]
         public void OutputLineBuildsItsLimitersMacro()
         {
             string macro = "";

@@ -73,7 +73,7 @@ namespace BeltaRex
 				{
 				// Out-of-range input is clamped first, then checked. A value the check rejects is
 				// dropped silently: the old value stays and no notification is raised. For
-				// example, 150 stores 99, but 5, and -20 (clamped to -9), leave the field
+				// example, 150 stores 99 and -20 stores -9, but 12.255 leaves the field
 				// unchanged.
 				decimal gpioatu_out_ept = value;
 				if (gpioatu_out_ept > 99.000m) 
@@ -776,14 +776,14 @@ namespace BeltaRex
 		protected bool IsValidGPIOATU_OUT_EPT(decimal gpioatu_out_ept)
 			{
 			bool retVal = true;
-			// Accepts only multiples of 10 from -9 to 99, plus 99 itself. So 0, 10 … 90 and 99
-			// pass, while 5 and -9 fail. The check works on thousandths rounded to a whole number
-			// by Convert.ToInt64, so 10.0004 counts as 10.
+			// Accepts steps of 0.01 from -9 to 99. So -9, 5 and 12.25 pass, while 12.255 fails.
+			// The check works on thousandths rounded to a whole number by Convert.ToInt64, so
+			// 10.0004 counts as 10.
 			if (Convert.ToInt64(gpioatu_out_ept * 1000) < Convert.ToInt64(-9.000 * 1000) || Convert.ToInt64(gpioatu_out_ept * 1000) > Convert.ToInt64(99.000 * 1000))
 				{
 				retVal = false;
 				}
-			else if (Convert.ToInt64(gpioatu_out_ept * 1000) % Convert.ToInt64(10.000 * 1000) != 0 && gpioatu_out_ept != (decimal)99.000)
+			else if (Convert.ToInt64(gpioatu_out_ept * 1000) % Convert.ToInt64(0.010 * 1000) != 0 && gpioatu_out_ept != (decimal)99.000)
 				{
 				retVal = false;
 				}
@@ -794,13 +794,13 @@ namespace BeltaRex
 		protected bool IsValidGPIOATU_OUT_EPN(decimal gpioatu_out_epn)
 			{
 			bool retVal = true;
-			// Accepts multiples of 10 from -999 to 9999, plus 9999 itself. So -990, 0, 20 and 9999
-			// pass, while 5 and -999 fail. Thousandths are rounded as in the EPT check.
+			// Accepts steps of 0.01 from -999 to 9999. So -999, 5 and 9999 pass, while 12.255
+			// fails. Thousandths are rounded as in the EPT check.
 			if (Convert.ToInt64(gpioatu_out_epn * 1000) < Convert.ToInt64(-999.000 * 1000) || Convert.ToInt64(gpioatu_out_epn * 1000) > Convert.ToInt64(9999.000 * 1000))
 				{
 				retVal = false;
 				}
-			else if (Convert.ToInt64(gpioatu_out_epn * 1000) % Convert.ToInt64(10.000 * 1000) != 0 && gpioatu_out_epn != (decimal)9999.000)
+			else if (Convert.ToInt64(gpioatu_out_epn * 1000) % Convert.ToInt64(0.010 * 1000) != 0 && gpioatu_out_epn != (decimal)9999.000)
 				{
 				retVal = false;
 				}
@@ -818,7 +818,7 @@ namespace BeltaRex
 				{
 				retVal = false;
 				}
-			else if (Convert.ToInt64(gpioatu_out_gnl * 1000) % Convert.ToInt64(10.000 * 1000) != 0 && gpioatu_out_gnl != (decimal)9999.000)
+			else if (Convert.ToInt64(gpioatu_out_gnl * 1000) % Convert.ToInt64(0.010 * 1000) != 0 && gpioatu_out_gnl != (decimal)9999.000)
 				{
 				retVal = false;
 				}
@@ -850,7 +850,7 @@ namespace BeltaRex
 				{
 				retVal = false;
 				}
-			else if (Convert.ToInt64(gpioatu_out_bn * 1000) % Convert.ToInt64(10.000 * 1000) != 0 && gpioatu_out_bn != (decimal)9999.000)
+			else if (Convert.ToInt64(gpioatu_out_bn * 1000) % Convert.ToInt64(0.010 * 1000) != 0 && gpioatu_out_bn != (decimal)9999.000)
 				{
 				retVal = false;
 				}
@@ -868,7 +868,7 @@ namespace BeltaRex
 				{
 				retVal = false;
 				}
-			else if (Convert.ToInt64(gpioatu_out_pn * 1000) % Convert.ToInt64(10.000 * 1000) != 0 && gpioatu_out_pn != (decimal)99.000)
+			else if (Convert.ToInt64(gpioatu_out_pn * 1000) % Convert.ToInt64(0.010 * 1000) != 0 && gpioatu_out_pn != (decimal)99.000)
 				{
 				retVal = false;
 				}
@@ -886,7 +886,7 @@ namespace BeltaRex
 				{
 				retVal = false;
 				}
-			else if (Convert.ToInt64(gpioatu_out_pvl * 1000) % Convert.ToInt64(10.000 * 1000) != 0 && gpioatu_out_pvl != (decimal)9999.000)
+			else if (Convert.ToInt64(gpioatu_out_pvl * 1000) % Convert.ToInt64(0.010 * 1000) != 0 && gpioatu_out_pvl != (decimal)9999.000)
 				{
 				retVal = false;
 				}
@@ -918,7 +918,7 @@ namespace BeltaRex
 				{
 				retVal = false;
 				}
-			else if (Convert.ToInt64(gpioatu_out_gepn * 1000) % Convert.ToInt64(10.000 * 1000) != 0 && gpioatu_out_gepn != (decimal)9999.000)
+			else if (Convert.ToInt64(gpioatu_out_gepn * 1000) % Convert.ToInt64(0.010 * 1000) != 0 && gpioatu_out_gepn != (decimal)9999.000)
 				{
 				retVal = false;
 				}
@@ -936,7 +936,7 @@ namespace BeltaRex
 				{
 				retVal = false;
 				}
-			else if (Convert.ToInt64(gpioatu_out_ops * 1000) % Convert.ToInt64(10.000 * 1000) != 0 && gpioatu_out_ops != (decimal)99.000)
+			else if (Convert.ToInt64(gpioatu_out_ops * 1000) % Convert.ToInt64(0.010 * 1000) != 0 && gpioatu_out_ops != (decimal)99.000)
 				{
 				retVal = false;
 				}
@@ -954,7 +954,7 @@ namespace BeltaRex
 				{
 				retVal = false;
 				}
-			else if (Convert.ToInt64(gpioatu_out_md * 1000) % Convert.ToInt64(10.000 * 1000) != 0 && gpioatu_out_md != (decimal)99.000)
+			else if (Convert.ToInt64(gpioatu_out_md * 1000) % Convert.ToInt64(0.010 * 1000) != 0 && gpioatu_out_md != (decimal)99.000)
 				{
 				retVal = false;
 				}
@@ -972,7 +972,7 @@ namespace BeltaRex
 				{
 				retVal = false;
 				}
-			else if (Convert.ToInt64(gpioatu_out_msgl * 1000) % Convert.ToInt64(10.000 * 1000) != 0 && gpioatu_out_msgl != (decimal)9999.000)
+			else if (Convert.ToInt64(gpioatu_out_msgl * 1000) % Convert.ToInt64(0.010 * 1000) != 0 && gpioatu_out_msgl != (decimal)9999.000)
 				{
 				retVal = false;
 				}
