@@ -168,6 +168,8 @@ namespace LocatorUtils
             _clientLogger.Info("[DiscoverySericeClient][StartLocating] {0}", deviceMask);           
             // Stored for the discovery packets, which send it as their device type.
             _devicesToLocate = MapDeviceFamilytoApp(deviceMask);
+            // Cleared so that a start after StopLocating connects again.
+            _stopThread = false;
             
             this.CheckforLocationService(null,null);
         }

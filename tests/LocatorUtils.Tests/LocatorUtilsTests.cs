@@ -40,6 +40,11 @@ namespace LocatorUtils.Tests
                 Assert.Equal(IPAddress.Parse("127.0.0.8"), found["S015B"]);
                 Assert.Equal(LocatorServiceStates.Connected, client.LocatorServiceState);
                 client.StopLocating();
+
+                found.Clear();
+                client.StartLocating(Common.Enumerations.EActiveProduct.None);
+                Assert.True(WaitFor(() => found.ContainsKey("S015A"), 20));
+                client.StopLocating();
             }
         }
 
