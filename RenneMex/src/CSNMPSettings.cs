@@ -2281,9 +2281,8 @@ namespace RenneMex
                 bool HaveParents = true;
                 for (ushort LoopI = 0; LoopI < TheOtherID.Count; LoopI++)
                 {
-                    // Nodes are compared here with the reference operator on object, not with
-                    // Equals as in GetLocalObject.
-                    if ((object)TheOtherID.IDNode[LoopI] != (object)locationid.IDNode[LoopI])
+                    // Nodes are compared with Equals, as in GetLocalObject.
+                    if (TheOtherID.IDNode[LoopI].Equals(locationid.IDNode[LoopI]) == false)
                     {
                         HaveParents = false;
                         break;

@@ -76,6 +76,22 @@ namespace RenneMex.Tests
         }
 
         [Fact]
+        public void SnmpSettingsAreSetByALocationReadFromBytes()
+        {
+            CSNMPSettings snmp = new CSNMPSettings();
+            snmp.SetLocationNodes(new CIDNode[0]);
+            CSetValue sent = new CSetValue();
+            sent.LocationID = snmp.LocationID;
+            CSetValue received = new CSetValue();
+            Assert.True(received.SetPacketData(ThroughBytes(sent.GetPacketData())));
+
+            CSNMPSettings changed = new CSNMPSettings();
+            changed.UserName = "admin";
+            Assert.True(snmp.SetLocalObject(received.LocationID, changed));
+            Assert.Equal("admin", snmp.UserName);
+        }
+
+        [Fact]
         public void EqualizerBandIsReadByItsLocation()
         {
             CConfig config = new CConfig();
