@@ -889,8 +889,8 @@ namespace AlmeLia
                     UInt32 payloadIndex = 0;
                     C1Packet.SPayload param0 =  C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref payloadIndex);
                     // Uses the default arguments, so the ID is overwritten and every changed field
-                    // raises its own event.
-                    BXCF.SetPayloadData(param0);
+                    // raises its own event. A block that refuses its payload fails the packet.
+                    success = BXCF.SetPayloadData(param0);
                 }
                 catch
                 {

@@ -94,6 +94,11 @@ namespace AlmeLia.Tests
 
             Assert.False(received.SetPacketData(NewEndPointCommand().GetPacketData()));
             Assert.Equal("kept", received.RESET.RESET_BXN);
+
+            // A block command whose packet carries a block of another type.
+            C1Packet.SPacket packet = new ParameterMessageBlockCommand().GetPacketData();
+            packet.Payload.Payload = NewEndPointCommand().GetPacketData().Payload.Payload;
+            Assert.False(new ParameterMessageBlockCommand().SetPacketData(packet));
         }
     }
 }
