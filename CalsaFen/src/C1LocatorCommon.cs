@@ -201,10 +201,10 @@ namespace CalsaFen {
                 if (data.Length >= 5) {
                     if (data[0] == 0x1) {
                         string productIDString = new string(Encoding.UTF8.GetChars(data, 1, 4));
-                        // Non-digit text makes Convert.ToUInt16 throw a FormatException, and
-                        // nothing in this method catches it.
-                        UInt16 protocolRev = Convert.ToUInt16(new string(Encoding.UTF8.GetChars(data, 5, 4)));
-                        productId = Convert.ToUInt16(productIDString);
+                        // A header that is not decimal digits is no EPA packet.
+                        UInt16 protocolRev;
+                        if (!UInt16.TryParse(new string(Encoding.UTF8.GetChars(data, 5, 4)), out protocolRev) || !UInt16.TryParse(productIDString, out productId))
+                            return new Tuple<EDeviceType, ushort>(EDeviceType.None, 0);
                         // Product id 0 is treated the same as 100. For either id, only revisions 1
                         // to 4 are accepted.
                         if (productId == TIMP_PRODUCTID || productId == 0  ) //Timp
@@ -235,8 +235,10 @@ namespace CalsaFen {
                     if (data[0] == 0x1) {
                         // Four ASCII decimal digits from commandTypeIndex are parsed and cast to
                         // the enum. The cast accepts any number, so unknown types fall through to
-                        // false. Non-digit text throws here.
-                        switch ((BrivaVik.Constants.EPayloadType)Convert.ToUInt16(new string(Encoding.UTF8.GetChars(data, commandTypeIndex, 0x4)))) {
+                        // false. Non-digit text leaves 0, which is no meter type.
+                        UInt16 commandType;
+                        UInt16.TryParse(new string(Encoding.UTF8.GetChars(data, commandTypeIndex, 0x4)), out commandType);
+                        switch ((BrivaVik.Constants.EPayloadType)commandType) {
                             case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Input:
                             case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Output:
                             case BrivaVik.Constants.EPayloadType.eCmdIDMeterData_Line:
