@@ -116,6 +116,10 @@ namespace CalsaFen
             {
                 result = this._NUdpLocator.BroadcastSpecificData(data);
             }
+            if ((this.DevicesToLocate & C1LocatorCommon.EDeviceType.RoomrBased) == C1LocatorCommon.EDeviceType.RoomrBased)
+            {
+                result = this._RoomrUdpLocator.BroadcastSpecificData(data);
+            }
             if ((this.DevicesToLocate & C1LocatorCommon.EDeviceType.Timpanogos) == C1LocatorCommon.EDeviceType.Timpanogos)
             {
                 result = this._TUdpLocator.BroadcastSpecificData(data);
@@ -180,6 +184,10 @@ namespace CalsaFen
             if ((this.DevicesToLocate & C1LocatorCommon.EDeviceType.NetStream) == C1LocatorCommon.EDeviceType.NetStream)
             {
                 result = this._NUdpLocator.SendSpecificDataToSpecificIP(ipAddress, data);
+            }
+            if ((this.DevicesToLocate & C1LocatorCommon.EDeviceType.RoomrBased) == C1LocatorCommon.EDeviceType.RoomrBased)
+            {
+                result = this._RoomrUdpLocator.SendSpecificDataToSpecificIP(ipAddress, data);
             }
             if ((this.DevicesToLocate & C1LocatorCommon.EDeviceType.Timpanogos) == C1LocatorCommon.EDeviceType.Timpanogos)
             {

@@ -120,17 +120,19 @@ namespace CalsaFen.Tests
             }
         }
 
-        [Fact]
-        public void BroadcastSpecificDataReachesTheFamilysPort()
+        [Theory]
+        [InlineData(C1LocatorCommon.EDeviceType.Converge, C1LocatorCommon.ConvergeListenPort)]
+        [InlineData(C1LocatorCommon.EDeviceType.RoomrBased, C1LocatorCommon.RoomrListenPort)]
+        public void BroadcastSpecificDataReachesTheFamilysPort(C1LocatorCommon.EDeviceType family, int port)
         {
             byte[] data = { 0x53, 0x30, 0x30, 0x38 };
             using (UdpClient listener = new UdpClient())
             using (Locator locator = new Locator())
             {
                 listener.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-                listener.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), C1LocatorCommon.ConvergeListenPort));
+                listener.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), port));
                 listener.Client.ReceiveTimeout = 5000;
-                locator.DevicesToLocate = C1LocatorCommon.EDeviceType.Converge;
+                locator.DevicesToLocate = family;
 
                 Assert.True(locator.BroadcastSpecificData(data));
                 IPEndPoint sender = new IPEndPoint(IPAddress.Any, 0);
@@ -184,6 +186,8 @@ namespace CalsaFen.Tests
             Assert.Equal(C1LocatorCommon.EDeviceType.None, C1LocatorCommon.IsDataEPA(epa("00030001")).Item1);
             Assert.Equal(C1LocatorCommon.EDeviceType.None, C1LocatorCommon.IsDataEPA(epa("01000005")).Item1);
             Assert.Equal(C1LocatorCommon.EDeviceType.None, C1LocatorCommon.IsDataEPA(null).Item1);
+            Assert.Equal(C1LocatorCommon.EDeviceType.None, C1LocatorCommon.IsDataEPA(epa("AB000003")).Item1);
+            Assert.False(C1LocatorCommon.IsMeterData(epa("01000003" + new string('x', 36))));
         }
     }
 }
