@@ -852,7 +852,16 @@ namespace AlmeLia
         /// <returns>A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _TIMP014UserAgentINQUIRE_RESULT.INQUIRE_RESULT_REG_STATUS == null ? 0 : _TIMP014UserAgentINQUIRE_RESULT.INQUIRE_RESULT_REG_STATUS.GetHashCode();
+                hash = (hash * 31) + (_TIMP014UserAgentINQUIRE_RESULT.INQUIRE_RESULT_ACTIVE_PARTIES == null ? 0 : _TIMP014UserAgentINQUIRE_RESULT.INQUIRE_RESULT_ACTIVE_PARTIES.GetHashCode());
+                hash = (hash * 31) + (_TIMP014UserAgentINQUIRE_RESULT.INQUIRE_RESULT_CFW_STATUS == null ? 0 : _TIMP014UserAgentINQUIRE_RESULT.INQUIRE_RESULT_CFW_STATUS.GetHashCode());
+                hash = (hash * 31) + (_TIMP014UserAgentINQUIRE_RESULT.INQUIRE_RESULT_DND_STATUS == null ? 0 : _TIMP014UserAgentINQUIRE_RESULT.INQUIRE_RESULT_DND_STATUS.GetHashCode());
+                hash = (hash * 31) + _TIMP014UserAgentINQUIRE_RESULT.ID.GetHashCode();
+                hash = (hash * 31) + (_TIMP014UserAgentINQUIRE_RESULT.Label == null ? 0 : _TIMP014UserAgentINQUIRE_RESULT.Label.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>

@@ -150,6 +150,7 @@ namespace AlmeLia.Tests
         {
             Assert.Contains(new CGATEREPORT(), new System.Collections.Generic.HashSet<CGATEREPORT> { new CGATEREPORT() });
             Assert.Contains(new CTIMP013MicrophoneAGC(), new System.Collections.Generic.HashSet<CTIMP013MicrophoneAGC> { new CTIMP013MicrophoneAGC() });
+            Assert.Contains(new CTIMP014UserAgentINQUIRE_RESULT(), new System.Collections.Generic.HashSet<CTIMP014UserAgentINQUIRE_RESULT> { new CTIMP014UserAgentINQUIRE_RESULT() });
         }
 
         [Fact]
