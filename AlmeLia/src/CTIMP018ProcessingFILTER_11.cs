@@ -1044,7 +1044,19 @@ namespace AlmeLia
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = (hash * 31) + this._TIMP018ProcessingFILTER_11.FILTER_11_TYPE.GetHashCode();
+                hash = (hash * 31) + this._TIMP018ProcessingFILTER_11.FILTER_11_FCY.GetHashCode();
+                hash = (hash * 31) + this._TIMP018ProcessingFILTER_11.FILTER_11_GAIN.GetHashCode();
+                hash = (hash * 31) + this._TIMP018ProcessingFILTER_11.FILTER_11_BW.GetHashCode();
+                hash = (hash * 31) + this._TIMP018ProcessingFILTER_11.FILTER_11_ENABLE.GetHashCode();
+                hash = (hash * 31) + this._TIMP018ProcessingFILTER_11.FILTER_11_ALL.GetHashCode();
+                hash = (hash * 31) + this._TIMP018ProcessingFILTER_11.ID.GetHashCode();
+                hash = (hash * 31) + this._TIMP018ProcessingFILTER_11.Label.GetHashCode();
+                return hash;
+            }
 		}
 		
 		public virtual bool IsValid()

@@ -151,6 +151,8 @@ namespace AlmeLia.Tests
             Assert.Contains(new CGATEREPORT(), new System.Collections.Generic.HashSet<CGATEREPORT> { new CGATEREPORT() });
             Assert.Contains(new CTIMP013MicrophoneAGC(), new System.Collections.Generic.HashSet<CTIMP013MicrophoneAGC> { new CTIMP013MicrophoneAGC() });
             Assert.Contains(new CTIMP014UserAgentINQUIRE_RESULT(), new System.Collections.Generic.HashSet<CTIMP014UserAgentINQUIRE_RESULT> { new CTIMP014UserAgentINQUIRE_RESULT() });
+            CTIMP018ProcessingFILTER_11 filter = new CTIMP018ProcessingFILTER_11();
+            Assert.Contains(new CTIMP018ProcessingFILTER_11(filter), new System.Collections.Generic.HashSet<CTIMP018ProcessingFILTER_11> { filter });
         }
 
         [Fact]
