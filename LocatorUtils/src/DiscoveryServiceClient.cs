@@ -283,9 +283,13 @@ namespace LocatorUtils
                         }
                     }
                     break;
-                // Network queries are forwarded to the service unchanged.
+                // Network queries are forwarded to the service unchanged while connected; without a
+                // connection there is no service to take them, so they are dropped.
                 case (ushort)EPayloadTypes.Network: // Network Query
-                    WriteByteArrayToClient(C1Packet.PacketToByteArray(packet));
+                    if (this.LocatorServiceState == LocatorServiceStates.Connected)
+                    {
+                        WriteByteArrayToClient(C1Packet.PacketToByteArray(packet));
+                    }
                     break;
                 default:
                     _clientLogger.Info("received bad discovery packet.");
@@ -836,6 +840,8 @@ namespace LocatorUtils
                     this._client.DataRead -= new EventHandler<DataReadEventArgs>(DiscoveryServiceClient_DataRead);                                        
                     this._client.Dispose();
                     this._client = null;
+                    // No longer Connected, so requests are only stored until the next connect.
+                    this.LocatorServiceState = LocatorServiceStates.Stopped;
                 }
             }
             catch(Exception ex)

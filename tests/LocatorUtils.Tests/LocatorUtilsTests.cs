@@ -45,6 +45,9 @@ namespace LocatorUtils.Tests
                 client.StartLocating(Common.Enumerations.EActiveProduct.None);
                 Assert.True(WaitFor(() => found.ContainsKey("S015A"), 20));
                 client.StopLocating();
+
+                Assert.Equal(LocatorServiceStates.Stopped, client.LocatorServiceState);
+                client.SendToLocator(Request("127.0.0.10", 1));
             }
         }
 
@@ -115,24 +118,30 @@ namespace LocatorUtils.Tests
             Assert.True(settings.CDTDumpMsgFraming);
             Assert.Equal(10, settings.CDTSplitQueueThreshold);
         }
+        private static RenneMex.C1Packet.SPacket Request(string address, byte enable)
+        {
+            RenneMex.CVTableDevice device = new RenneMex.CVTableDevice();
+            device.IPAddress = address;
+            RenneMex.CDiscovery discovery = new RenneMex.CDiscovery();
+            discovery.Enable = enable;
+            discovery.VTable.Count = 1;
+            discovery.VTable.VTableDevice = new[] { device };
+            return discovery.GetPacketData();
+        }
+
         [Fact]
         public void SendToLocatorKeepsAndDropsTypedInAddresses()
         {
-            Func<string, byte, RenneMex.C1Packet.SPacket> request = (address, enable) =>
-            {
-                RenneMex.CVTableDevice device = new RenneMex.CVTableDevice();
-                device.IPAddress = address;
-                RenneMex.CDiscovery discovery = new RenneMex.CDiscovery();
-                discovery.Enable = enable;
-                discovery.VTable.Count = 1;
-                discovery.VTable.VTableDevice = new[] { device };
-                return discovery.GetPacketData();
-            };
             DiscoveryServiceClient client = new DiscoveryServiceClient(IPAddress.Loopback, 21339);
-            client.SendToLocator(request("127.000.000.010", 1));
+            client.SendToLocator(Request("127.000.000.010", 1));
             Assert.Equal(new[] { IPAddress.Parse("127.0.0.10") }, client.StaticRequest.Keys.ToArray());
-            client.SendToLocator(request("127.0.0.10", 0));
+            client.SendToLocator(Request("127.0.0.10", 0));
             Assert.Empty(client.StaticRequest);
+
+            // A network query before any connection has no service to go to.
+            RenneMex.C1Packet.SPacket query = Request("127.0.0.10", 1);
+            query.Payload.Header.PayloadType = (ushort)RenneMex.Constants.EPayloadType.Network;
+            client.SendToLocator(query);
         }
     }
 }
