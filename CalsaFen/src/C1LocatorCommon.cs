@@ -1317,6 +1317,9 @@ namespace CalsaFen {
 
                 } catch (Exception ex) {
                     Slf.LoggerService.GetLogger().Error("[Socketwatcher][StartLocating] Error {0} ", ex.ToString());
+                    // Closed before it is dropped, so its port is freed and the receive thread
+                    // stops; the next StartLocating binds a new socket and starts a new thread.
+                    _Socket.Close();
                     _Socket = null;
                 }
             } catch (Exception ex) {
@@ -1374,7 +1377,7 @@ namespace CalsaFen {
 
             EndPoint remEp = new IPEndPoint(IPAddress.Any, 0);
 
-            while (!_QuitThread) {
+            while (!_QuitThread && _Socket != null) {
                 try {
                     // This blocks for up to ReceiveTimeout, which is 20000 ms. With no traffic the
                     // timeout surfaces as a SocketException that the catch logs. The loop
